@@ -1,0 +1,21 @@
+using ABCpdf;
+using Microsoft.Office.Interop.Word;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.FileIO;
+using CalneLia.Billing.Presentation;
+using LanvaFen.Tools.Web;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+using Word1 = Microsoft.Office.Interop.Word;
+
+namespace CalneLia.Billing.Dao
+{
+	/// <summary>
+	/// This class is empty, so every use goes through its type only.
+	/// </summary>
+	public class PdfUtility
+	{
+		
+	}
+}

@@ -1,0 +1,12 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// How analytic section codes are entered: label, code and label, or undefined.
+    /// </summary>
+    public enum EnumCodeSectionAnalytiqueSaisie
+    {
+        Libelle = 1,
+        CodeLibelle = 2,
+        NonDefini = 3,
+    }
+}

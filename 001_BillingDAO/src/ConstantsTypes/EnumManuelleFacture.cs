@@ -1,0 +1,11 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Whether to read the manual flag or set invoices to manual.
+    /// </summary>
+    public enum EnumManuelleFacture
+    { 
+        GiveValueOfFieldFacManuelle = 1,
+        FacturesSerontManuelles = 2,
+    }
+}

@@ -1,0 +1,11 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Whether to read the carry-over flag or mark invoices as carried over.
+    /// </summary>
+    public enum EnumRepriseANFacture
+    {
+        GiveValueOfFieldFacRepriseAN = 1,
+        FacturesSerontReprisesAN = 2,
+    }
+}

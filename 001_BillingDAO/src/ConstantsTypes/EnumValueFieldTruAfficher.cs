@@ -1,0 +1,12 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Three states: no value, true or false; zero matches none of them.
+    /// </summary>
+    public enum EnumValueFieldTruAfficher
+    {
+        WithoutValue = 1,
+        WithValueTrue = 2,
+        WithValueFalse = 3
+    }
+}

@@ -1,0 +1,291 @@
+namespace BillingDAO.DataSets {
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
+    [global::System.Xml.Serialization.XmlRootAttribute("dsTempEspaceExpert01")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
+    public partial class dsTempEspaceExpert01 : global::System.Data.DataSet {
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class TempEspaceExpert01DataTable : global::System.Data.TypedTableBase<TempEspaceExpert01Row> {
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnteeNoPoste = new global::System.Data.DataColumn("teeNoPoste", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeNoPoste);
+                this.columnteeNoEnreg = new global::System.Data.DataColumn("teeNoEnreg", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeNoEnreg);
+                this.columnteeCodeApplication = new global::System.Data.DataColumn("teeCodeApplication", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeCodeApplication);
+                this.columnteeCodeEntite = new global::System.Data.DataColumn("teeCodeEntite", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeCodeEntite);
+                this.columnteeCodeDossier = new global::System.Data.DataColumn("teeCodeDossier", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeCodeDossier);
+                this.columnteeCodeProduit = new global::System.Data.DataColumn("teeCodeProduit", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeCodeProduit);
+                this.columnteeCodeCollabo = new global::System.Data.DataColumn("teeCodeCollabo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeCodeCollabo);
+                this.columnteeDureeMinutesTotal_PRIBEREL = new global::System.Data.DataColumn("teeDureeMinutesTotal_PRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotal_PRIBEREL);
+                this.columnteeDureeMinutesTotal_Activity = new global::System.Data.DataColumn("teeDureeMinutesTotal_Activity", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotal_Activity);
+                this.columnteeDureeMinutesTotal_Evt = new global::System.Data.DataColumn("teeDureeMinutesTotal_Evt", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotal_Evt);
+                this.columnteeDureeMinutesTotal_Prod = new global::System.Data.DataColumn("teeDureeMinutesTotal_Prod", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotal_Prod);
+                this.columnteeDureeMinutesTotalPcdte_PRIBEREL = new global::System.Data.DataColumn("teeDureeMinutesTotalPcdte_PRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotalPcdte_PRIBEREL);
+                this.columnteeDureeMinutesTotalPcdte_Activity = new global::System.Data.DataColumn("teeDureeMinutesTotalPcdte_Activity", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotalPcdte_Activity);
+                this.columnteeDureeMinutesTotalPcdte_Evt = new global::System.Data.DataColumn("teeDureeMinutesTotalPcdte_Evt", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotalPcdte_Evt);
+                this.columnteeDureeMinutesTotalPcdte_Prod = new global::System.Data.DataColumn("teeDureeMinutesTotalPcdte_Prod", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotalPcdte_Prod);
+                this.columnteeHeureMinuteLigne_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteLigne_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigne_PRIBEREL);
+                this.columnteeHeureMinuteLigne_Activity = new global::System.Data.DataColumn("teeHeureMinuteLigne_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigne_Activity);
+                this.columnteeHeureMinuteLigne_Evt = new global::System.Data.DataColumn("teeHeureMinuteLigne_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigne_Evt);
+                this.columnteeHeureMinuteLigne_Prod = new global::System.Data.DataColumn("teeHeureMinuteLigne_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigne_Prod);
+                this.columnteeLibelleEntite = new global::System.Data.DataColumn("teeLibelleEntite", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeLibelleEntite);
+                this.columnteeLibelleCollabo = new global::System.Data.DataColumn("teeLibelleCollabo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeLibelleCollabo);
+                this.columnteeLibelleDossier = new global::System.Data.DataColumn("teeLibelleDossier", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeLibelleDossier);
+                this.columnteeLibelleProduit = new global::System.Data.DataColumn("teeLibelleProduit", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeLibelleProduit);
+                this.columnteeDateDebFrm = new global::System.Data.DataColumn("teeDateDebFrm", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDateDebFrm);
+                this.columnteeDateFinFrm = new global::System.Data.DataColumn("teeDateFinFrm", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDateFinFrm);
+                this.columnteeDateLigne = new global::System.Data.DataColumn("teeDateLigne", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDateLigne);
+                this.columnteeLibelleLigne = new global::System.Data.DataColumn("teeLibelleLigne", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeLibelleLigne);
+                this.columnteeDonneeBrute = new global::System.Data.DataColumn("teeDonneeBrute", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDonneeBrute);
+                this.columnteeDateDebPerPcdte = new global::System.Data.DataColumn("teeDateDebPerPcdte", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDateDebPerPcdte);
+                this.columnteeDateFinPerPcdte = new global::System.Data.DataColumn("teeDateFinPerPcdte", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDateFinPerPcdte);
+                this.columnteePeriodePcdte = new global::System.Data.DataColumn("teePeriodePcdte", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteePeriodePcdte);
+                this.columnteeAfficher = new global::System.Data.DataColumn("teeAfficher", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeAfficher);
+                this.columnteeSommeRegrptActivites = new global::System.Data.DataColumn("teeSommeRegrptActivites", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeSommeRegrptActivites);
+                this.columnteeSommeRegrptActivitesPcdte = new global::System.Data.DataColumn("teeSommeRegrptActivitesPcdte", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeSommeRegrptActivitesPcdte);
+                this.columnteeDureeMinutesTotLigne_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeDureeMinutesTotLigne_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotLigne_ActEvtPRIBEREL);
+                this.columnteeDureeMinutesTotLignePcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeDureeMinutesTotLignePcdte_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeDureeMinutesTotLignePcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteLigne_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteLigne_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigne_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteLignePcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteLignePcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLignePcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteLigne_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteLigne_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigne_ActPRIBEREL);
+                this.columnteeHeureMinuteLigneEcart_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteLigneEcart_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteLigneEcart_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageLigne_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageLigne_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageLigne_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageRupt0_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageRupt0_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageRupt0_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageRupt1_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageRupt1_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageRupt1_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageRupt2_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageRupt2_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageRupt2_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageRupt3_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageRupt3_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageRupt3_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageRupt4_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageRupt4_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageRupt4_ActEvtPRIBEREL);
+                this.columnteeEcartPourcentageRupt5_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeEcartPourcentageRupt5_ActEvtPRIBEREL", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeEcartPourcentageRupt5_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt0_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt0_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt0Pcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt0Pcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0Pcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt0_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt0_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0_ActPRIBEREL);
+                this.columnteeHeureMinuteRupt0_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt0_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0_PRIBEREL);
+                this.columnteeHeureMinuteRupt0_Activity = new global::System.Data.DataColumn("teeHeureMinuteRupt0_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0_Activity);
+                this.columnteeHeureMinuteRupt0_Evt = new global::System.Data.DataColumn("teeHeureMinuteRupt0_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0_Evt);
+                this.columnteeHeureMinuteRupt0_Prod = new global::System.Data.DataColumn("teeHeureMinuteRupt0_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt0_Prod);
+                this.columnteeHeureMinuteRupt1_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt1_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt1Pcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt1Pcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1Pcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt1_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt1_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1_ActPRIBEREL);
+                this.columnteeHeureMinuteRupt1_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt1_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1_PRIBEREL);
+                this.columnteeHeureMinuteRupt1_Activity = new global::System.Data.DataColumn("teeHeureMinuteRupt1_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1_Activity);
+                this.columnteeHeureMinuteRupt1_Evt = new global::System.Data.DataColumn("teeHeureMinuteRupt1_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1_Evt);
+                this.columnteeHeureMinuteRupt1_Prod = new global::System.Data.DataColumn("teeHeureMinuteRupt1_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt1_Prod);
+                this.columnteeHeureMinuteRupt2_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt2_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt2Pcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt2Pcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2Pcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt2_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt2_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2_ActPRIBEREL);
+                this.columnteeHeureMinuteRupt2_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt2_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2_PRIBEREL);
+                this.columnteeHeureMinuteRupt2_Activity = new global::System.Data.DataColumn("teeHeureMinuteRupt2_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2_Activity);
+                this.columnteeHeureMinuteRupt2_Evt = new global::System.Data.DataColumn("teeHeureMinuteRupt2_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2_Evt);
+                this.columnteeHeureMinuteRupt2_Prod = new global::System.Data.DataColumn("teeHeureMinuteRupt2_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt2_Prod);
+                this.columnteeHeureMinuteRupt3_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt3_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt3Pcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt3Pcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3Pcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt3_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt3_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3_ActPRIBEREL);
+                this.columnteeHeureMinuteRupt3_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt3_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3_PRIBEREL);
+                this.columnteeHeureMinuteRupt3_Activity = new global::System.Data.DataColumn("teeHeureMinuteRupt3_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3_Activity);
+                this.columnteeHeureMinuteRupt3_Evt = new global::System.Data.DataColumn("teeHeureMinuteRupt3_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3_Evt);
+                this.columnteeHeureMinuteRupt3_Prod = new global::System.Data.DataColumn("teeHeureMinuteRupt3_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt3_Prod);
+                this.columnteeHeureMinuteRupt4_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt4_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt4Pcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt4Pcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4Pcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt4_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt4_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4_ActPRIBEREL);
+                this.columnteeHeureMinuteRupt4_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt4_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4_PRIBEREL);
+                this.columnteeHeureMinuteRupt4_Activity = new global::System.Data.DataColumn("teeHeureMinuteRupt4_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4_Activity);
+                this.columnteeHeureMinuteRupt4_Evt = new global::System.Data.DataColumn("teeHeureMinuteRupt4_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4_Evt);
+                this.columnteeHeureMinuteRupt4_Prod = new global::System.Data.DataColumn("teeHeureMinuteRupt4_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt4_Prod);
+                this.columnteeHeureMinuteRupt5_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt5_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt5Pcdte_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt5Pcdte_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5Pcdte_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteRupt5_ActPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt5_ActPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5_ActPRIBEREL);
+                this.columnteeHeureMinuteRupt5_PRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteRupt5_PRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5_PRIBEREL);
+                this.columnteeHeureMinuteRupt5_Activity = new global::System.Data.DataColumn("teeHeureMinuteRupt5_Activity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5_Activity);
+                this.columnteeHeureMinuteRupt5_Evt = new global::System.Data.DataColumn("teeHeureMinuteRupt5_Evt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5_Evt);
+                this.columnteeHeureMinuteRupt5_Prod = new global::System.Data.DataColumn("teeHeureMinuteRupt5_Prod", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteRupt5_Prod);
+                this.columnteeHeureMinuteEcartRupt0_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteEcartRupt0_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteEcartRupt0_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteEcartRupt1_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteEcartRupt1_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteEcartRupt1_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteEcartRupt2_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteEcartRupt2_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteEcartRupt2_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteEcartRupt3_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteEcartRupt3_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteEcartRupt3_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteEcartRupt4_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteEcartRupt4_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteEcartRupt4_ActEvtPRIBEREL);
+                this.columnteeHeureMinuteEcartRupt5_ActEvtPRIBEREL = new global::System.Data.DataColumn("teeHeureMinuteEcartRupt5_ActEvtPRIBEREL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeHeureMinuteEcartRupt5_ActEvtPRIBEREL);
+                this.columnteeNoEnregPrd = new global::System.Data.DataColumn("teeNoEnregPrd", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnteeNoEnregPrd);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnteeNoPoste,
+                                this.columnteeNoEnreg,
+                                this.columnteeCodeApplication}, true));
+                this.columnteeNoPoste.AllowDBNull = false;
+                this.columnteeNoPoste.MaxLength = 100;
+                this.columnteeNoEnreg.AllowDBNull = false;
+                this.columnteeCodeApplication.AllowDBNull = false;
+                this.columnteeCodeApplication.MaxLength = 42;
+                this.columnteeCodeEntite.MaxLength = 100;
+                this.columnteeCodeDossier.MaxLength = 100;
+                this.columnteeCodeProduit.MaxLength = 100;
+                this.columnteeCodeCollabo.MaxLength = 100;
+                this.columnteeHeureMinuteLigne_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteLigne_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteLigne_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteLigne_Prod.MaxLength = 35;
+                this.columnteeLibelleEntite.MaxLength = 100;
+                this.columnteeLibelleCollabo.MaxLength = 100;
+                this.columnteeLibelleDossier.MaxLength = 100;
+                this.columnteeLibelleProduit.MaxLength = 100;
+                this.columnteeLibelleLigne.MaxLength = 100;
+                this.columnteeHeureMinuteLigne_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteLignePcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteLigne_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteLigneEcart_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0Pcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteRupt0_Prod.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1Pcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteRupt1_Prod.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2Pcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteRupt2_Prod.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3Pcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteRupt3_Prod.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4Pcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteRupt4_Prod.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5Pcdte_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5_ActPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5_PRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5_Activity.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5_Evt.MaxLength = 35;
+                this.columnteeHeureMinuteRupt5_Prod.MaxLength = 35;
+                this.columnteeHeureMinuteEcartRupt0_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteEcartRupt1_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteEcartRupt2_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteEcartRupt3_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteEcartRupt4_ActEvtPRIBEREL.MaxLength = 35;
+                this.columnteeHeureMinuteEcartRupt5_ActEvtPRIBEREL.MaxLength = 35;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,2753 @@
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Libraries;
+using BillingDAO.Libraries.DataGridViews;
+using BillingDAO.LibrariesBdd;
+using BillingDAO.Tables;
+using System.Windows.Forms;
+using BillingDAO.Forms;
+using Microsoft.VisualBasic;
+using CalneLia.BillingCore.Database;
+namespace BillingDAO.ElementsFacturation
+{
+	/// <summary>
+	/// Builds the report tree of the billing reports window. Each leaf node's Tag holds a
+	/// StruGestionEtatFactu that says which tabs, option groups, date rules and output variant the
+	/// report window uses. Each category node's Tag holds one flagged only as a container. The
+	/// class also checks access rights before opening that window.
+	/// </summary>
+	public class EtatFactu01
+	{
+		private ArgumentsDAO ArgumentsDAO { get; set; }
+
+		private ClassesDAO ClassesDAO { get; set; }
+
+		private RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
+
+		private TreeView01 TreeView01 { get; set; }
+
+		private DataGridView01 DataGridView01 { get; set; }
+
+		/// <summary>
+		/// All helpers share the same ArgumentsDAO and ClassesDAO instances given here.
+		/// </summary>
+		public EtatFactu01(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+		{
+			ArgumentsDAO = myArgumentsDAO;
+			ClassesDAO = myClassesDAO;
+			RenvQrySelectCtrl01 = new RenvQrySelectCtrl01(myArgumentsDAO, myClassesDAO);
+			TreeView01 = new TreeView01(myArgumentsDAO, myClassesDAO);
+			DataGridView01 = new DataGridView01(myArgumentsDAO, myClassesDAO);
+		}
+
+		/// <summary>
+		/// Help text for the mission progress report. It is shown as is, with each column on its
+		/// own line through the CRLF separators.
+		/// </summary>
+		public string szRenvAideForEtatAvancementMission()
+		{
+			return "Cet état permet de récapituler par dossier et mission millésimée " + "si une lettre de mission est signée par le client (voir le module " + "'Lettre de mission'). Il présente également la synthèse des heures " + "budgétées, des heures réalisées et le % d’avancement sur la mission." + "\r\n" + "Description des principales colonnes : " + "\r\n" + " + 'Nom dossier' : nom du dossier du répertoire identification du DP." + "\r\n" + " + 'Raison sociale' : raison sociale du dossier." + "\r\n" + " + 'Mission' : libellé de la mission." + "\r\n" + " + 'Millésime' : millésime de la mission." + "\r\n" + " + 'Lettre mission' : indique si la lettre de mission est signée par le client." + "\r\n" + " + 'Heures budgétées' : nombre d’heures budgétées sur la mission." + "\r\n" + " + 'Heures passées' : nombre d’heures passées." + "\r\n" + " + '% avanc.' : pourcentage d’avancement sur la mission.";
+		}
+
+		/// <summary>
+		/// Builds the explanatory text for the date block. With DatesImposees, bPeriodeTrimestre
+		/// false and viGrpMoisTrimestreAn 1, the result is "La période de calcul doit faire douze
+		/// mois. Présentation mensuelle." With bPeriodeTrimestre true the period reads "trois"
+		/// mois.
+		/// </summary>
+		public string szRenvLibForLblExplicatifDateOnEtats(ref StruDatesForEtat strDatesForEtatArg)
+		{
+			string text = "";
+			switch (strDatesForEtatArg.enumDatesForEtatListeFrm)
+			{
+			case EnumDatesForEtatListe.DatesImposees:
+				text = "La période de calcul doit faire ";
+				text = ((!strDatesForEtatArg.bPeriodeTrimestre) ? (text + "douze") : (text + "trois"));
+				text += " mois.";
+				break;
+			case EnumDatesForEtatListe.DatesLibres:
+				text = "La période de calcul peut avoir une durée variable.";
+				break;
+			}
+			// The presentation suffix is added only when a period sentence was produced. Any other
+			// date mode gives "", with or without a grouping value.
+			if (text != "" && strDatesForEtatArg.viGrpMoisTrimestreAn.HasValue)
+			{
+				int valueOrDefault = strDatesForEtatArg.viGrpMoisTrimestreAn.GetValueOrDefault();
+				// Only 1, 2 and 3 add a suffix. 0, the value the free-date reports store, adds
+				// nothing.
+				switch (valueOrDefault)
+				{
+				case 1:
+					text += " Présentation mensuelle.";
+					break;
+				case 2:
+					text += " Présentation trimestrielle.";
+					break;
+				case 3:
+					text += " Présentation annuelle.";
+					break;
+				}
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// Prepares the team-manager and collaborator filters of the events and activities tab from
+		/// the user's rights. It opens the database connection for the lookups and closes it at the
+		/// end.
+		/// </summary>
+		public void BeforeLoadDbComboActEvtRspEquCollConcerneFrm(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			TableCollaborateurs tableCollaborateurs = new TableCollaborateurs();
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsFactuArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No_affich, EnumEndPrgException.No_EndPrg);
+			// The collaborator record is looked up with the code of the logged-in user.
+			tableCollaborateurs.vszColCodeCollabo = strEtatsFactuArg.strArg.GetUserIdCoalaFrm();
+			ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strEtatsFactuArg.strArg, tableCollaborateurs);
+			// Managers see the full team-manager list and the full collaborator list, and can
+			// change the collaborator.
+			if (strEtatsFactuArg.strDroitsCollPriberel.bDroitManager)
+			{
+				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
+				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1);
+			}
+			else if (strEtatsFactuArg.bDroitRspEquipe)
+			{
+				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateurForRspEquipe(1, true, strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), false, null, null);
+				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
+			}
+			else
+			{
+				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = false;
+				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = false;
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+			}
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strEtatsFactuArg.strArg.strTbaSql);
+		}
+
+		/// <summary>
+		/// Each Rens... method replaces strGestionEtatFactuArg with a freshly initialised instance.
+		/// Settings made for the previous node therefore never carry over, and any per-node
+		/// override must come after this call. The new instance gets imposed twelve-month dates
+		/// with monthly presentation, shows counts in units, and uses the principal help button and
+		/// date label.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesImposees;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 1;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = true;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = true;
+			strGestionEtatFactuArg.szNameOptChoixDataProdNombreUnitesHeures = "Nombre d'unités";
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.bImprimerDetailEtatPriberel = true;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		/// <summary>
+		/// Each report is added under a unique key inside its category, then fetched back by that
+		/// key. A duplicate key would return the first node and configure it twice.
+		/// </summary>
+		private void ChargerEtatsFactuForTreeViewListeBulletinsLignes(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Liste des bulletins et lignes";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "GESBULIEntGrpDossSansTotal";
+			string text3 = "BU et LI (entité/groupe/dossier) sans total";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			// The category text is stored as the category code and the node key as the report
+			// code.
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// Output variants 41 to 47 select the layout within this category. Each leaf must keep
+			// its own value.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 41;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "GESBUEntGrpDossAvecTotal";
+			text3 = "BU (entité/groupe/dossier) avec total";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 42;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "GESLIEntGrpDossAvecTotal";
+			text3 = "LI (entité/groupe/dossier) avec total";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 43;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "GESBULIDossSansTotalGeneral";
+			text3 = "BU et LI par dossier sans total général";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 44;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "GESBUDossAvecTotalGeneral";
+			text3 = "BU par dossier avec total général";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 45;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "GESLIDossAvecTotalGeneral";
+			text3 = "LI par dossier avec total général";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 46;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "GESBULIRecapitulatif";
+			text3 = "BU et LI : récapitulatif";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatListeBulletinsLignes(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 47;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the billing performance reports: free-length period, invoice tab, invoice
+		/// and production categories, owner and firm files, cost-price calculation and the VAT
+		/// option for mission expenses.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatPerformancesFacturation(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = true;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = true;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = true;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewPerformancesFacturation(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Performances - facturation";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "PerformFactuEtatDetail";
+			string text3 = "Etat : détail";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPerformancesFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// The first two entries go to screen, print, Excel or PDF.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "PerformFactuEtatSyntheseDossier";
+			text3 = "Etat : synthèse par dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPerformancesFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "PerformFactuExcelDetailPerfFactDetailXls";
+			text3 = "Détail : vers PerfFactDetail.Xlsx";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPerformancesFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// Entries 3 to 5 write to a named workbook and get the Excel-only context menu.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuXls;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "PerformFactuExcelSynthesePerfFactSyntheseDossierXls";
+			text3 = "Synthèse : vers PerfFactSyntheseDossier.Xlsx";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPerformancesFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuXls;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "PerformFactuExcelSynthesePerfFactSyntheseDossierMissionXls";
+			text3 = "Synthèse : vers PerfFactSyntheseDossierMission.Xlsx";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPerformancesFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuXls;
+			treeNode6.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for billing cost follow-up: imposed twelve-month period with monthly
+		/// presentation, and the collaborator tab shown. The owner and firm file groups are hidden.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesImposees;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 1;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewSuiviCoutFacturation(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Suivi du coût de facturation";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "SuiviCoutFactEntGrpDosMisMil";
+			string text3 = "Par entité / grpe facturation / dossier / mission-millésime";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// Variants 1 to 8 follow the order of the entries: each grouping level gets its own
+			// variant.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactExpCompSignDos";
+			text3 = "Par expert comptable signataire / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactRspDosDos";
+			text3 = "Par responsable dossier / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactRspMisDos";
+			text3 = "Par responsable mission / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactCollabDos";
+			text3 = "Par collaborateur / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactRspMisCollDos";
+			text3 = "Par rsp mission / collaborateur / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactRspDosRspMisCollDos";
+			text3 = "Par rsp dossier/ rsp mission / collaborateur / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviCoutFactExpCompSignRspDosRspMisCollDos";
+			text3 = "Par EC signataire / rsp dossier / rsp mission / collab / dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode9 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviCoutFacturation(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 8;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode9.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings shared by the internal management reports. The collaborator and invoice tabs
+		/// are left to each caller, so every entry below sets them after this call.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatGestionInterne(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg, bool bRensDatasForPeriodeArg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			// When false, the date fields keep their initialised values and the caller must set
+			// the date mode itself, as "GES Synthèse d'activité" does.
+			if (bRensDatasForPeriodeArg)
+			{
+				strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+				strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+				strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			}
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = true;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = true;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.bLancerFrmPrincip01 = true;
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+		}
+
+		private void ChargerEtatsFactuForTreeViewGestionInterne(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Gestion interne";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "GESAnalyseDossierDetailCollAct";
+			string text3 = "GES Analyse dossier (détail) (collab, activité)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "GESAnalyseDossierSyntheseCollAct";
+			text3 = "GES Analyse dossier (synthèse) (collab, activité)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "GESEtatEnCoursParDossierDetail";
+			text3 = "GES Etat des en cours par dossier (détail)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			// From here on the same variant number appears more than once, for example 1 for the
+			// detail of work in progress and for "GES Performances". Each entry also carries its
+			// own report code.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "GESEtatEnCoursParDossierSynthese";
+			text3 = "GES Etat des en cours par dossier (synthèse)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "GESEtatTravauxCoursDetail";
+			text3 = "GES Etat des travaux en cours (détail)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "GESEtatTravauxCoursSynthese";
+			text3 = "GES Etat des travaux en cours (synthèse)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "GESPerformances";
+			text3 = "GES Performances";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text2 = "GESPerformancesParInterlocuteurDossier";
+			text3 = "GES Performances par interlocuteur dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode9 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode9.Tag = strGestionEtatFactuArg;
+			text2 = "GESPerformancesParResponsableDossier";
+			text3 = "GES Performances par responsable dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode10 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode10.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode10.Tag = strGestionEtatFactuArg;
+			text2 = "PerformancesCollaborateurs";
+			text3 = "GES Performances par collaborateur";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode11 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: true);
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = true;
+			strGestionEtatFactuArg.bGrpEtatPerformancesCollaborateursVisible = true;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			// This entry is set up to recompute data before printing: valuation, search in
+			// production and invoices, and emptying and refilling the working tables. Its
+			// detail-print group value (101) and period number differ from the other internal
+			// reports.
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 101;
+			strGestionEtatFactuArg.vlNoPeriodeTbaFrm = 1;
+			strGestionEtatFactuArg.bImprimerDetailEtatPriberel = false;
+			strGestionEtatFactuArg.bCalcValorisationFrm = true;
+			strGestionEtatFactuArg.bRechInProductionFrm = true;
+			strGestionEtatFactuArg.bRechInFacturesFrm = true;
+			strGestionEtatFactuArg.bSupprTbaFrm = true;
+			strGestionEtatFactuArg.bRemplirTbaFrm = true;
+			strGestionEtatFactuArg.bRemplirTablesSqlEtatBudget = true;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 19;
+			treeNode11.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode11.Tag = strGestionEtatFactuArg;
+			text2 = "GESSyntheseActivite";
+			text3 = "GES Synthèse d'activité";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode12 = treeNode.Nodes[text2];
+			// Dates are not filled by the helper here, because this report uses an imposed
+			// twelve-month period with monthly presentation instead of free dates.
+			RensStruGestionEtatFactuForOneEtatGestionInterne(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bRensDatasForPeriodeArg: false);
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesImposees;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 1;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			treeNode12.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode12.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the time-tracking reports: imposed twelve-month period with monthly
+		/// presentation, and the collaborator tab shown. The data choice offers hours, labelled
+		/// "Nombre d'heures".
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesImposees;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 1;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = true;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = true;
+			strGestionEtatFactuArg.szNameOptChoixDataProdNombreUnitesHeures = "Nombre d'heures";
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.bImprimerDetailEtatPriberel = true;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		/// <summary>
+		/// The cost-price option can only be picked by users who hold the right to see and
+		/// calculate cost prices for time.
+		/// </summary>
+		private void SetOptChoixDataProdPrixRevientEnable(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg)
+		{
+			strGestionEtatFactuArg.bOptChoixDataProdPrixRevientEnable = strEtatsFactuArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP;
+		}
+
+		private void ChargerEtatsFactuForTreeViewSuiviDesTemps(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Suivi des temps";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "SuiviDesTempsDetailCollDosMisMil";
+			string text3 = "Détail (collaborateur/dossier/mission/millésime)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// Called after the Rens... call, because that call replaces the instance and would
+			// reset this option.
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviDesTempsDetailDosCollGrp";
+			text3 = "Détail (groupe / collaborateur / dossier)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviDesTempsDetailDosGrpColl";
+			text3 = "Détail (collaborateur / groupe / dossier)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviDesTempsSyntheseColl";
+			text3 = "Synthèse (par collaborateur)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviDesTempsDetailActColl";
+			text3 = "Détail (collaborateur / activité)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviDesTempsSyntheseAct";
+			text3 = "Synthèse (par activité)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "SuiviDesTempsSyntheseDos";
+			text3 = "Synthèse (par dossier)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatSuiviDesTemps(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			SetOptChoixDataProdPrixRevientEnable(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the control balance: free period, both invoice tabs, production and invoice
+		/// categories, and the sales-amount and production-versus-invoice difference groups.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatBalanceControle(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = true;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = true;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewBalanceControle(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Balance de contrôle";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "BalanceControleDetail";
+			string text3 = "Détail";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatBalanceControle(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "BalanceControleTotalDossMissMill";
+			text3 = "Total par dossier/mission/millésime";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatBalanceControle(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "BalanceControleTotalGrpDossMissMill";
+			text3 = "Total par groupe/dossier/mission/millésime";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatBalanceControle(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "BalanceControleRecapGrpFact";
+			text3 = "Récapitulatif par groupe de facturation";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatBalanceControle(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the ledger reports: free period, collaborator and invoice tabs, and both
+		/// category groups with the sales-amount group.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatGrandLivre(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = true;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewGrandLivre(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Grand livre";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "GrandLivreGrdLivOrientationPortrait";
+			string text3 = "Grand livre (orientation : portrait)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivreGrdLivOrientationPaysage";
+			text3 = "Grand livre (orientation : paysage)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivreTotalCollab";
+			text3 = "Total par collaborateur";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivreTotalMission";
+			text3 = "Total par mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivreGrdLivDossierTempsFactures";
+			text3 = "Grand livre par dossier (Temps / factures)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// The two ledger-per-file reports hide both category groups and leave out
+			// mission-expense comment lines.
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bSansLigneCommentaireFM = true;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 8;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivreGrdLivDossierTPFDFMKMFactures";
+			text3 = "Grand livre par dossier (Temps / FD / FM / KM / factures)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bSansLigneCommentaireFM = true;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 9;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			// The three cost-price entries exist only for users with the cost-price right. Without
+			// it they are never added to the tree, and variants 5 to 7 are not reachable here.
+			if (strEtatsFactuArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP)
+			{
+				text2 = "GrandLivrePxRevTpsFraisFactAvecPptaire";
+				text3 = "Prix de revient (temps / frais / factures) : détail (avec pptaire)";
+				treeNode.Nodes.Add(text2, text3, 8);
+				TreeNode treeNode8 = treeNode.Nodes[text2];
+				RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+				strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+				treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+				treeNode8.Tag = strGestionEtatFactuArg;
+			}
+			if (strEtatsFactuArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP)
+			{
+				text2 = "GrandLivrePxRevTpsFraisFactSansPptaire";
+				text3 = "Prix de revient (temps / frais / factures) : détail (sans pptaire)";
+				treeNode.Nodes.Add(text2, text3, 8);
+				TreeNode treeNode9 = treeNode.Nodes[text2];
+				RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+				strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+				treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+				treeNode9.Tag = strGestionEtatFactuArg;
+			}
+			if (strEtatsFactuArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP)
+			{
+				text2 = "GrandLivrePxRevTpsFraisFactSynthese";
+				text3 = "Prix de revient (temps/frais/factures) : synthèse";
+				treeNode.Nodes.Add(text2, text3, 8);
+				TreeNode treeNode10 = treeNode.Nodes[text2];
+				RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+				strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+				treeNode10.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+				treeNode10.Tag = strGestionEtatFactuArg;
+			}
+			text2 = "GrandLivrePxVteTpsFraisFactAvecPptaire";
+			text3 = "Prix de vente (temps / frais / factures) : détail (avec pptaire)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode11 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 10;
+			treeNode11.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode11.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivrePxVteTpsFraisFactSansPptaire";
+			text3 = "Prix de vente (temps / frais / factures) : détail (sans pptaire)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode12 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 11;
+			treeNode12.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode12.Tag = strGestionEtatFactuArg;
+			text2 = "GrandLivrePxVteTpsFraisFactSynthese";
+			text3 = "Prix de vente (temps/frais/factures) : synthèse";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode13 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatGrandLivre(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 12;
+			treeNode13.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode13.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the fees versus budgeted time comparison: free period, no production or
+		/// invoice tabs, and the comparison flag set.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bComparatifHonTpsFrm = true;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewComparHonorTpsPriberel(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Comparatif Honoraires / temps budgétés";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "ComparHonorTpsPriberelExpComptSign";
+			string text3 = "Par expert comptable signataire";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "ComparHonorTpsPriberelRspDossier";
+			text3 = "Par responsable dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "ComparHonorTpsPriberelRspMission";
+			text3 = "Par responsable mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "ComparHonorTpsPriberelCollabMission";
+			text3 = "Par collaborateur mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "ComparHonorTpsPriberelRspMissColl";
+			text3 = "Par rsp mission / collab mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 8;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "ComparHonorTpsPriberelRspDosRspMisColl";
+			text3 = "Par rsp dossier/rsp mission/collab mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "ComparHonorTpsPriberelExpComptSignRspDosRspMisColl";
+			text3 = "Par EC signataire/rsp dossier/rsp mission/collab mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparHonorTpsPriberel(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		/// <summary>
+		/// These two entries are built inline rather than through a Rens helper. They set the same
+		/// flags, and also show the budget valuation, free-zone and product tabs with the
+		/// comparison flag.
+		/// </summary>
+		private void ChargerEtatsFactuForTreeViewComparGestCabPriberel(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Comparatif gestion cabinet / budget";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "ComparGestCabPriberelEtatDetailleProduction";
+			string text3 = "CGB Etat détaillé de la production";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			// A new instance is created and initialised here, so nothing from the category node's
+			// Tag is reused.
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = text2;
+			strGestionEtatFactuArg.szNomEtat = text3;
+			strGestionEtatFactuArg.szCodeCategorie = text;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = true;
+			strGestionEtatFactuArg.bOngletProduitsVisible = true;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = true;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bComparatifHonTpsFrm = true;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "ComparGestCabPriberelEtatRecapProduction";
+			text3 = "CGB Etat récapitulatif de la production";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = text2;
+			strGestionEtatFactuArg.szNomEtat = text3;
+			strGestionEtatFactuArg.szCodeCategorie = text;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = true;
+			strGestionEtatFactuArg.bOngletProduitsVisible = true;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = true;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bComparatifHonTpsFrm = true;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the file lists: free period, the file and free-zone tabs, and no mission,
+		/// production or invoice tabs unless a caller turns one on.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatDossiers(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = true;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		/// <summary>
+		/// Sets node01 and szCodeNoeud01, which the following file entries use as parent and
+		/// category code. It must run before AddNodeCategorieEtatListeLettreMission.
+		/// </summary>
+		private void AddNodeCategorieDossiers(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			strEtatsFactuArg.szCodeNoeud01 = "Dossiers";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(strEtatsFactuArg.szCodeNoeud01, strEtatsFactuArg.szCodeNoeud01, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			strEtatsFactuArg.node01 = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			strEtatsFactuArg.node01.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Adds the mission-by-file lists under node01, so node01 must already point to the
+		/// Dossiers category.
+		/// </summary>
+		private void AddNodeCategorieEtatListeLettreMission(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			string text = "DossiersMissionsProspect";
+			string text2 = "DOS Missions des dossiers prospect";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			// 2 selects prospect files, 1 files in production and 3 the general list.
+			strGestionEtatFactuArg.viGrpDossierProductionProspectFrm = 2;
+			treeNode.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode.Tag = strGestionEtatFactuArg;
+			text = "DossiersMissionsProduction";
+			text2 = "DOS Missions des dossiers en production";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode2 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.viGrpDossierProductionProspectFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text = "DossiersListeGenerale";
+			text2 = "DOS Dossiers : liste générale";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode3 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.viGrpDossierProductionProspectFrm = 3;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text = "DossiersEntreeSortieClients";
+			text2 = "DOS Entrée - sortie des clients";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode4 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+		}
+
+		private void ChargerEtatsFactuForTreeViewDossiers(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			AddNodeCategorieDossiers(ref strEtatsFactuArg);
+			string text = "DossiersCarnetAdresse";
+			string text2 = "DOS Carnet d'adresses";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode.Tag = strGestionEtatFactuArg;
+			text = "DossiersSansMission";
+			text2 = "DOS Dossiers sans mission";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode2 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			// Lists only files without a mission. The next entry sets the reverse pair, files
+			// without a client account.
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = true;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text = "DossiersSansCompteClient";
+			text2 = "DOS Dossiers sans compte client";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode3 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = true;
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			// Adds the four mission and client entries here, so they appear between "sans compte
+			// client" and "triés par commune" in the tree.
+			AddNodeCategorieEtatListeLettreMission(ref strEtatsFactuArg);
+			text = "DossiersTriesParCommune";
+			text2 = "DOS Dossier triés par commune";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode4 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text = "DossiersTriesParDateCloture";
+			text2 = "DOS Dossiers triés par date de clôture";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode5 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text = "DossiersTriParCategFiscale";
+			text2 = "DOS Tri par catégorie fiscale";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode6 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text = "DossiersEtiquette105x37";
+			text2 = "DOS Etiquettes 105,0 x 37,0";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode7 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text = "DossiersEtiquette610x270";
+			text2 = "DOS Etiquettes 61,0 x 27,0";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode8 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text = "DossiersEtiquette991x339";
+			text2 = "DOS Etiquettes 99,1 x 33,9";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode9 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode9.Tag = strGestionEtatFactuArg;
+			text = "DossiersEtiquette889x270";
+			text2 = "DOS Etiquettes 88,9 x 27,0";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode10 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatDossiers(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text);
+			strGestionEtatFactuArg.bDossiersWithoutMissionsFrm = false;
+			strGestionEtatFactuArg.bDossiersWithoutCompteClientFrm = false;
+			treeNode10.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode10.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the client portfolio reports. bLibelleReduitArg sets both shortened-label
+		/// flags for a missing signing accountant and a missing mission collaborator. The grouped
+		/// reports pass true, and the summary, progress and billing plan reports pass false.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatPortefClient(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg, bool bLibelleReduitArg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.bLibelleReduitOnCodeExpComptSignNonRensFrm = bLibelleReduitArg;
+			strGestionEtatFactuArg.bLibelleReduitOnCodeCollabMissionNonRensFrm = bLibelleReduitArg;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewPortefClient(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Etat du portefeuille client";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "EtatPortefClientExpComptSign";
+			string text3 = "Par expert comptable signataire";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientRspDoss";
+			text3 = "Par responsable dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientRspMiss";
+			text3 = "Par responsable mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientCollMiss";
+			text3 = "Par collaborateur mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientRspMissCollMiss";
+			text3 = "Par rsp mission / collaborateur mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientRspDosRspMisCollMis";
+			text3 = "Par rsp dossier/rsp mission/collaborateur mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientExpComptSignRspDosRspMisCollMis";
+			text3 = "Par EC signataire/rsp dossier/rsp mission/collaborateur mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientSynthesePriberelProdCADossier";
+			text3 = "Etat de synthese Budget - Production - CA par dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode9 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: false);
+			// The budget, production and revenue summary also shows the invoice tab and invoice
+			// categories.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 8;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode9.Tag = strGestionEtatFactuArg;
+			text2 = "EtatAvancementMissions";
+			text3 = "Etat d'avancement des missions en cours";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode10 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 9;
+			treeNode10.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode10.Tag = strGestionEtatFactuArg;
+			text2 = "EtatPortefClientPlanFactDossMiss";
+			text3 = "Plan de facturation par dossier - mission";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode11 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatPortefClient(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bLibelleReduitArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 10;
+			treeNode11.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode11.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the revenue comparison between entities: two date blocks, the first
+		/// labelled "Période n", plus a second entity selector.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bComparatifHonTpsFrm = true;
+			strGestionEtatFactuArg.bDbcCodeEntitePrincip02Visible = true;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = true;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période n";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewComparatifCAEntite(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Etat comparatif du chiffre d'affaires entre entité";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "ComparCAEntreEntite";
+			string text3 = "Etat comparatif entre entité du Chiffre d’affaires (N et N-1)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCADetailMoisExpCompSignEntRspDosDossEuros";
+			text3 = "CA : détail par mois (expert/cabinet/rsp dossier/dossier) (en Euros)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCADetailMoisExpCompSignEntRspDosDossKEuros";
+			text3 = "CA : détail par mois (expert/cabinet/rsp dossier/dossier) (en KEuros)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 13;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCADetailMoisCabinetGrpRspDossEuros";
+			text3 = "CA : détail par mois (cabinet / grp facturation/rsp dossier) (en Euros)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCADetailMoisCabinetGrpRspDossKEuros";
+			text3 = "CA : détail par mois (cabinet / grp facturation/rsp dossier) (en KEuros)";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 15;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCAExcelCADossVersFacturesXls";
+			text3 = "Chiffre d'affaires par dossier : vers Factures.Xlsx";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// The revenue-per-file export hides the production tabs. Variants 101 to 103 are the
+			// workbook exports, which get the Excel-only menu.
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 101;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuXls;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCAExcelCAMoisDossVersCAFactureXls";
+			text3 = "Chiffre d'affaires par mois / dossier : vers CAFacture.Xlsx";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 102;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuXls;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text2 = "ComparCAExcelEnCoursDossCollVersEnCoursXls";
+			text3 = "En cours par dossier / collaborateur : vers encours.Xlsx";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode9 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatComparatifCAEntite(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 103;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuXls;
+			treeNode9.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the events and activities reports. Only the file and events tabs are shown
+		/// and the principal date block is hidden. The two checkbox flags come from the caller, and
+		/// the date label is the events one.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatEvtAct(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg, bool bChkEvtActTempsPassesVisibleArg, bool bChkEvtActBudgetsPlanningsVisibleArg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = false;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = true;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période n";
+			strGestionEtatFactuArg.bChkEvtActTempsPassesVisible = bChkEvtActTempsPassesVisibleArg;
+			strGestionEtatFactuArg.bChkEvtActBudgetsPlanningsVisible = bChkEvtActBudgetsPlanningsVisibleArg;
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesEvtAct;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewEvtAct(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Evènements et activités";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "EvtActCumulCollActDoss";
+			string text3 = "Cumuls d'heures par collaborateurs/activités/dossiers";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActCumulCollDoss";
+			text3 = "Cumuls d'heures par collaborateurs/dossiers";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActCumulActColl";
+			text3 = "Cumuls d'heures par activités/collaborateurs";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActCumulActDoss";
+			text3 = "Cumuls d'heures par activités/dossiers";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActDetailCollActDoss";
+			text3 = "Détail des heures par collaborateurs/activités/dossiers";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActDetailCollDoss";
+			text3 = "Détail des heures par collaborateurs/dossiers";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActDetailActColl";
+			text3 = "Détail des heures par activités/collaborateurs";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode8 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActDetailActDoss";
+			text3 = "Détail des heures par activités/dossiers";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode9 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 8;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode9.Tag = strGestionEtatFactuArg;
+			text2 = "EvtActSommeRegrptDossAct";
+			text3 = "Evènements et activités : regroupement par dossiers/activités";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode10 = treeNode.Nodes[text2];
+			// The grouping report shows neither the time-spent nor the budget and planning
+			// checkbox.
+			RensStruGestionEtatFactuForOneEtatEvtAct(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2, bChkEvtActTempsPassesVisibleArg: false, bChkEvtActBudgetsPlanningsVisibleArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 9;
+			treeNode10.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode10.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the legal obligation lists: file and legal obligations tabs only, no date
+		/// block, and the obligations date label.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatObligationsLegales(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = false;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = true;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période n";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesOlg;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewObligationsLegales(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Obligations légales";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "OlgLstSynthetiqueDoss";
+			string text3 = "Liste synthétique des obligations légales par dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatObligationsLegales(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "OlgLstDetailleeDoss";
+			text3 = "Liste détaillée des obligations légales par dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatObligationsLegales(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "OlgLstSynthetiqueColl";
+			text3 = "Liste synthétique des obligations légales par collaborateur";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatObligationsLegales(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			// Reuses variants 1 and 2 from the per-file lists, so the per-collaborator lists
+			// differ only by report code and name.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "OlgLstDetailleeColl";
+			text3 = "Liste détaillée des obligations légales par collaborateur";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatObligationsLegales(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "OlgLstTypeOlg";
+			text3 = "Liste des obligations légales par type d'obligation légale";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatObligationsLegales(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text2 = "OlgLstOlgParLibelle";
+			text3 = "Liste des obligations légales par libellé";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode7 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatObligationsLegales(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings for the contact lists: no date at all, file and contacts tabs only, and the
+		/// contacts date label.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatContacts(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.AucuneDate;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = false;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = true;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = false;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période n";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesContacts;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		private void ChargerEtatsFactuForTreeViewContacts(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			string text = "Gestion des contacts";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(text, text, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			TreeNode treeNode = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			treeNode.Tag = strGestionEtatFactuArg;
+			string text2 = "ContactsLstSynthDoss";
+			string text3 = "Liste synthétique des contacts par dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode2 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatContacts(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text2 = "ContactsLstDetailleeDoss";
+			text3 = "Liste détaillée des contacts par dossier";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode3 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatContacts(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text2 = "ContactsLstParNom";
+			text3 = "Liste des contacts par nom";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode4 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatContacts(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text2 = "ContactsLstParCategorie";
+			text3 = "Liste des contacts par catégorie";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode5 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatContacts(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text2 = "ContactsAnnuaireTelephonique";
+			text3 = "Annuaire téléphonique";
+			treeNode.Nodes.Add(text2, text3, 8);
+			TreeNode treeNode6 = treeNode.Nodes[text2];
+			RensStruGestionEtatFactuForOneEtatContacts(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text3, text, text2);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+		}
+
+		/// <summary>
+		/// Settings shared by the firm reports: free period, most filter tabs, and the sales-amount
+		/// group. The comparison flag comes from the caller and is true only for the two CAC
+		/// activity declarations.
+		/// </summary>
+		private void RensStruGestionEtatFactuForOneEtatsCabinet(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg, string szNomEtatArg, string szCodeNoeud01Arg, string szCodeNoeud02Arg, bool bComparatifHonTpsArg)
+		{
+			strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.szCodeEtat = szCodeNoeud02Arg;
+			strGestionEtatFactuArg.szNomEtat = szNomEtatArg;
+			strGestionEtatFactuArg.szCodeCategorie = szCodeNoeud01Arg;
+			strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre = false;
+			strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.DatesLibres;
+			strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+			strGestionEtatFactuArg.bButtonHelpVisible = true;
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = true;
+			strGestionEtatFactuArg.bOngletDossiersVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+			strGestionEtatFactuArg.bOngletMissionsVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIVisible = true;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = true;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = true;
+			strGestionEtatFactuArg.bOngletProduitsVisible = true;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.bComparatifHonTpsFrm = bComparatifHonTpsArg;
+			strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = false;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesLignesFacturesVisible = true;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			strGestionEtatFactuArg.bGrpDossierProprietaireVisible = false;
+			strGestionEtatFactuArg.bGrpDossierCabinetVisible = false;
+			strGestionEtatFactuArg.bGrpMontantVenteLigProdVisible = true;
+			strGestionEtatFactuArg.bGrpEcartProdFactureVisible = false;
+			strGestionEtatFactuArg.bGrpChoixDataProdEtatSortieVisible = false;
+			strGestionEtatFactuArg.bGrpCalcPrixRevientPerfVisible = false;
+			strGestionEtatFactuArg.bChkPrendreEnCompteMontantTVAPourFMVisible = false;
+			strGestionEtatFactuArg.bGrpDateDebFin01PrincipVisible = true;
+			strGestionEtatFactuArg.bGrpDateDebFin02PrincipVisible = false;
+			strGestionEtatFactuArg.szNameGrpDateDebFin01Princip = "Période de calcul";
+			strGestionEtatFactuArg.cmdAideEtat = strEtatsFactuArg.cmdAideEtatPrincip;
+			strGestionEtatFactuArg.lblTexteExplicatifForDates = strEtatsFactuArg.lblTexteExplicatifForDatesPrincip;
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 1;
+		}
+
+		/// <summary>
+		/// Hides the production, invoice, product and collaborator filters for the mission and
+		/// accounting entries. It must run after the Rens call, or that call would restore them.
+		/// </summary>
+		private void SetOngletsEtatsCabinetMisMil(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg)
+		{
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+		}
+
+		private void AddNodeCategorieEtatsCabinet(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			strEtatsFactuArg.szCodeNoeud01 = "Etats cabinet";
+			strEtatsFactuArg.trvTreeView.Nodes.Add(strEtatsFactuArg.szCodeNoeud01, strEtatsFactuArg.szCodeNoeud01, 1);
+			strEtatsFactuArg.lIndiceNode++;
+			strEtatsFactuArg.node01 = strEtatsFactuArg.trvTreeView.Nodes[strEtatsFactuArg.lIndiceNode];
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			strGestionEtatFactuArg.Initialize();
+			strGestionEtatFactuArg.bNoeudConteneur = true;
+			strEtatsFactuArg.node01.Tag = strGestionEtatFactuArg;
+		}
+
+		private void ChargerEtatsFactuForTreeViewEtatsCabinet(ref StruEtatsFactu strEtatsFactuArg)
+		{
+			StruGestionEtatFactu strGestionEtatFactuArg = new StruGestionEtatFactu();
+			AddNodeCategorieEtatsCabinet(ref strEtatsFactuArg);
+			string text = "EtatsCabinetMILListeMissions";
+			string text2 = "MIL Liste missions";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 0;
+			treeNode.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode.Tag = strGestionEtatFactuArg;
+			text = "MILListeMissionsEntGrp";
+			text2 = "MIL Liste missions par entité / groupe";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode2 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 1;
+			treeNode2.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode2.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetMISFicheMission";
+			text2 = "MIS Fiche mission";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode3 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 2;
+			treeNode3.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode3.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetMISFicheMission2";
+			text2 = "MIS Fiche mission 2";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode4 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 3;
+			treeNode4.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode4.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetCPTABalanceAgeeClient";
+			text2 = "CPTA Balance âgée client";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode5 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 15;
+			treeNode5.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode5.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetCPTAGrandLivreClient";
+			text2 = "CPTA Grand livre client";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode6 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.bOngletAutreVisible = true;
+			strGestionEtatFactuArg.bGrpEtatCPTAGrandLivreClientVisible = true;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 16;
+			treeNode6.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode6.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetCPTAComparaisonFacturationComptabilite";
+			text2 = "CPTA Comparaison facturation - comptabilité";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode7 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			SetOngletsEtatsCabinetMisMil(ref strEtatsFactuArg, ref strGestionEtatFactuArg);
+			strGestionEtatFactuArg.bOngletAutreVisible = true;
+			strGestionEtatFactuArg.bGrpEtatCompFactuComptaVisible = true;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 17;
+			treeNode7.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode7.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetFACTListeFacturesSynthetique";
+			text2 = "FACT Liste synthétique des factures";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode8 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			// The invoice lists show the second invoice tab instead of going through
+			// SetOngletsEtatsCabinetMisMil.
+			strGestionEtatFactuArg.bOngletFacturesIIVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 21;
+			treeNode8.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode8.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetFACTListeFacturesDetaille";
+			text2 = "FACT Liste détaillée des factures";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode9 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.bOngletFacturesIIVisible = true;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 21;
+			treeNode9.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode9.Tag = strGestionEtatFactuArg;
+			// The collaborator price list exists only for users with the cost-price right. It uses
+			// no date and only the collaborator tab with an entity selector.
+			if (strEtatsFactuArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP)
+			{
+				text = "EtatsCabinetCOLLPrixCollaborateurs";
+				text2 = "COLL Liste des prix des collaborateurs";
+				strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+				TreeNode treeNode10 = strEtatsFactuArg.node01.Nodes[text];
+				RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+				strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 0;
+				strGestionEtatFactuArg.bOngletAutreVisible = false;
+				strGestionEtatFactuArg.bGrpEtatCompFactuComptaVisible = false;
+				strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = false;
+				strGestionEtatFactuArg.bOngletMissionsVisible = false;
+				strGestionEtatFactuArg.bOngletProductionIVisible = false;
+				strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+				strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+				strGestionEtatFactuArg.bOngletDossiersVisible = false;
+				strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+				strGestionEtatFactuArg.bOngletProduitsVisible = false;
+				strGestionEtatFactuArg.bOngletCollaborateursVisible = true;
+				strGestionEtatFactuArg.bGrpEntiteCollaborateurVisible = true;
+				strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm = EnumDatesForEtatListe.AucuneDate;
+				strGestionEtatFactuArg.strDatesForEtat.viGrpMoisTrimestreAn = 0;
+				strGestionEtatFactuArg.viGrpEtatSortieFrm = 20;
+				treeNode10.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+				treeNode10.Tag = strGestionEtatFactuArg;
+			}
+			text = "EtatsCabinetPRDANouveaux";
+			text2 = "PRD A nouveaux";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode11 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 4;
+			treeNode11.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode11.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDActivitesSaisieDesTemps";
+			text2 = "PRD Activités saisie des temps";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode12 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible = false;
+			strGestionEtatFactuArg.bOngletDossiersVisible = false;
+			strGestionEtatFactuArg.bOngletCollaborateursVisible = false;
+			strGestionEtatFactuArg.bOngletMissionsVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletEvtActVisible = false;
+			strGestionEtatFactuArg.bOngletOlgVisible = false;
+			strGestionEtatFactuArg.bOngletContactsVisible = false;
+			strGestionEtatFactuArg.bOngletValorPriberelVisible = false;
+			strGestionEtatFactuArg.bOngletAutreVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 5;
+			treeNode12.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode12.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDCAPxVtebudgeteSurDossiers";
+			text2 = "PRD CA et Px de vente budgété sur les dossiers";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode13 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 6;
+			treeNode13.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode13.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDCAParDossier";
+			text2 = "PRD CA par dossier";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode14 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.bOngletProductionIVisible = false;
+			strGestionEtatFactuArg.bOngletProductionIIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 7;
+			treeNode14.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode14.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDDeclarationActiviteCAC";
+			text2 = "PRD Déclaration activité CAC";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode15 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 20;
+			treeNode15.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode15.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDDeclarationActiviteCAC2";
+			text2 = "PRD Déclaration activité CAC 2";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode16 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: true);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 21;
+			treeNode16.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode16.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDElementsFacturationDossier";
+			text2 = "PRD Eléments de facturation par dossier";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode17 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 8;
+			treeNode17.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode17.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDElementsFacturationMission";
+			text2 = "PRD Eléments de facturation par mission";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode18 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 9;
+			treeNode18.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode18.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDElementsNonFacturesDossier";
+			text2 = "PRD Eléments non facturés par dossier";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode19 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 10;
+			treeNode19.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode19.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDElementsNonFacturesMission";
+			text2 = "PRD Eléments non facturés par mission";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode20 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 11;
+			treeNode20.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode20.Tag = strGestionEtatFactuArg;
+			// The cost-price entry exists only with the cost-price right. It and the sale-price
+			// entry below both use variant 12 and are told apart by report code.
+			if (strEtatsFactuArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP)
+			{
+				text = "EtatsCabinetPRDTempsDossierPxRevient";
+				text2 = "PRD Temps dossier - Prix de revient";
+				strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+				TreeNode treeNode21 = strEtatsFactuArg.node01.Nodes[text];
+				RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+				strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+				strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+				strGestionEtatFactuArg.viGrpEtatSortieFrm = 12;
+				treeNode21.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+				treeNode21.Tag = strGestionEtatFactuArg;
+			}
+			text = "EtatsCabinetPRDTempsDossierPxVente";
+			text2 = "PRD Temps dossier - Prix de vente";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode22 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 12;
+			treeNode22.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode22.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDFraisDeMission";
+			text2 = "PRD Frais de mission";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode23 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 0;
+			strGestionEtatFactuArg.bOngletZonesLibresIVisible = false;
+			strGestionEtatFactuArg.bOngletZonesLibresIIVisible = false;
+			strGestionEtatFactuArg.bOngletProduitsVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			// This entry stores no output variant at all.
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = null;
+			treeNode23.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode23.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDListeEnCoursRepriseAN";
+			text2 = "PRD Liste des en-cours et reprises d'à nouveaux";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode24 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 0;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = true;
+			// The carry-forward and work-in-progress list is the only firm report that shows the
+			// second production tab and the carry-forward and line status groups.
+			strGestionEtatFactuArg.bOngletProductionIIVisible = true;
+			strGestionEtatFactuArg.bGrpLignesProductionRepriseANVisible = true;
+			strGestionEtatFactuArg.bGrpStatutLigneProdEnCoursVisible = true;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 18;
+			treeNode24.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode24.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDTempsDossierNbreHeures";
+			text2 = "PRD Temps collaborateur - Nombre d'heures";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode25 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpImprimerDetailEtatPriberel = 0;
+			strGestionEtatFactuArg.bGrpCategoriesProductionVisible = false;
+			strGestionEtatFactuArg.bOngletFacturesIVisible = false;
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 13;
+			treeNode25.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode25.Tag = strGestionEtatFactuArg;
+			text = "EtatsCabinetPRDTotauxHebdomadaires";
+			text2 = "PRD Totaux hebdomadaires";
+			strEtatsFactuArg.node01.Nodes.Add(text, text2, 8);
+			TreeNode treeNode26 = strEtatsFactuArg.node01.Nodes[text];
+			RensStruGestionEtatFactuForOneEtatsCabinet(ref strEtatsFactuArg, ref strGestionEtatFactuArg, text2, strEtatsFactuArg.szCodeNoeud01, text, bComparatifHonTpsArg: false);
+			strGestionEtatFactuArg.viGrpEtatSortieFrm = 14;
+			treeNode26.ContextMenuStrip = strEtatsFactuArg.contextMenuEcranImprXlsPdf;
+			treeNode26.Tag = strGestionEtatFactuArg;
+		}
+
+		public void LancerChargerTreeViewForEtatsFactu(ref StruEtatsFactu strEtatsFactuArg, bool bSupprTreeViewArg)
+		{
+			// When the existing nodes are kept, the counter is still reset to -1 above. It then
+			// only matches the new root nodes if the tree had no top-level nodes left.
+			if (bSupprTreeViewArg)
+			{
+				TreeView01.SupprimerAllNodesOnTreeView(ref strEtatsFactuArg.trvTreeView);
+			}
+			strEtatsFactuArg.trvTreeView.ImageList = DataGridView01.ChargerListeImagesForTreeView();
+			// Image index 3 is the tree-wide default. Add calls that pass an image index override
+			// it: 1 is used for every category node and 8 for every report node.
+			strEtatsFactuArg.trvTreeView.ImageIndex = 3;
+			// Set to -1 so the first category added gets index 0. Each category method increments
+			// this counter right after adding its root node and then reads Nodes[lIndiceNode].
+			// This only works if every top-level node is added through these methods, one
+			// increment per node, in call order.
+			strEtatsFactuArg.lIndiceNode = -1;
+			// All and Facturation both load the thirteen billing categories. The order of these
+			// calls is the order of the root nodes and of their lIndiceNode values.
+			if (strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.All || strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.Facturation)
+			{
+				ChargerEtatsFactuForTreeViewGestionInterne(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewListeBulletinsLignes(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewPerformancesFacturation(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewSuiviCoutFacturation(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewSuiviDesTemps(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewBalanceControle(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewGrandLivre(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewComparGestCabPriberel(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewComparHonorTpsPriberel(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewPortefClient(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewComparatifCAEntite(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewDossiers(ref strEtatsFactuArg);
+				ChargerEtatsFactuForTreeViewEtatsCabinet(ref strEtatsFactuArg);
+			}
+			if (strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.All || strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.EvenementActivites)
+			{
+				ChargerEtatsFactuForTreeViewEvtAct(ref strEtatsFactuArg);
+			}
+			if (strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.All || strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.ObligationsLegales)
+			{
+				ChargerEtatsFactuForTreeViewObligationsLegales(ref strEtatsFactuArg);
+			}
+			if (strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.All || strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.Contacts)
+			{
+				ChargerEtatsFactuForTreeViewContacts(ref strEtatsFactuArg);
+			}
+			// LettreMission loads only the Dossiers category with its four mission and client
+			// entries. No other value adds this subset, and All does not reach this branch.
+			if (strEtatsFactuArg.enumFrmFactuEtats01VpdFrm == EnumFrmFactuEtats01.LettreMission)
+			{
+				AddNodeCategorieDossiers(ref strEtatsFactuArg);
+				AddNodeCategorieEtatListeLettreMission(ref strEtatsFactuArg);
+			}
+			// Expands the tree before selecting, so the selected category is shown open.
+			strEtatsFactuArg.trvTreeView.ExpandAll();
+			// Looks up the category by its display text, so a change to a category label must be
+			// mirrored here. LettreMission has no case and leaves the selection to the control.
+			switch (strEtatsFactuArg.enumFrmFactuEtats01VpdFrm)
+			{
+			case EnumFrmFactuEtats01.All:
+				strEtatsFactuArg.trvTreeView.SelectedNode = TreeView01.nodeRechNodeOnTreeView(ref strEtatsFactuArg.trvTreeView, "Gestion interne");
+				break;
+			case EnumFrmFactuEtats01.EvenementActivites:
+				strEtatsFactuArg.trvTreeView.SelectedNode = TreeView01.nodeRechNodeOnTreeView(ref strEtatsFactuArg.trvTreeView, "Evènements et activités");
+				break;
+			case EnumFrmFactuEtats01.Facturation:
+				strEtatsFactuArg.trvTreeView.SelectedNode = TreeView01.nodeRechNodeOnTreeView(ref strEtatsFactuArg.trvTreeView, "Gestion interne");
+				break;
+			case EnumFrmFactuEtats01.ObligationsLegales:
+				strEtatsFactuArg.trvTreeView.SelectedNode = TreeView01.nodeRechNodeOnTreeView(ref strEtatsFactuArg.trvTreeView, "Obligations légales");
+				break;
+			case EnumFrmFactuEtats01.Contacts:
+				strEtatsFactuArg.trvTreeView.SelectedNode = TreeView01.nodeRechNodeOnTreeView(ref strEtatsFactuArg.trvTreeView, "Gestion des contacts");
+				break;
+			}
+		}
+
+		private void OpenFormFrmFactuEtats01(ref string szTypeLancementEtatsAccessArg)
+		{
+			FrmFactuEtats01 frmFactuEtats = new FrmFactuEtats01(ArgumentsDAO, ClassesDAO);
+			// The main window is hidden before the report window is shown modally.
+			ArgumentsDAO.CacherFenFrmMain01();
+			// The launch type is compared in upper case, so "all" and "ALL" behave the same. "ALL"
+			// opens the Facturation view. Any unlisted type falls to the default and opens the All
+			// view, which also includes events, legal obligations and contacts.
+			switch (Strings.UCase(szTypeLancementEtatsAccessArg))
+			{
+			case "ALL":
+				frmFactuEtats.gEnumFrmFactuEtats01VpdFrm = EnumFrmFactuEtats01.Facturation;
+				break;
+			case "ESPACE_EXPERT_UN_COL":
+				frmFactuEtats.gEnumFrmFactuEtats01VpdFrm = EnumFrmFactuEtats01.EvenementActivites;
+				break;
+			case "GESTION_CONTACTS":
+				frmFactuEtats.gEnumFrmFactuEtats01VpdFrm = EnumFrmFactuEtats01.Contacts;
+				break;
+			case "OBLIGATIONS_LEGALES":
+				frmFactuEtats.gEnumFrmFactuEtats01VpdFrm = EnumFrmFactuEtats01.ObligationsLegales;
+				break;
+			case "LISTES_LETTRE_MISSION":
+				frmFactuEtats.gEnumFrmFactuEtats01VpdFrm = EnumFrmFactuEtats01.LettreMission;
+				break;
+			default:
+				frmFactuEtats.gEnumFrmFactuEtats01VpdFrm = EnumFrmFactuEtats01.All;
+				break;
+			}
+			// Blocks until the report window closes.
+			frmFactuEtats.ShowDialog();
+		}
+
+		/// <summary>
+		/// Fills the principal filter from the caller's arguments. It then uses the launch type
+		/// passed in, checks rights, and opens the report window only if the check passes.
+		/// </summary>
+		public void LancerOuvrirNewEtatsAccessFrmFactuEtats01(ref StruArg strArgArg, string szTypeLancementEtatsAccessArg)
+		{
+			StruEtatsAccess strEtatsAccessArg = new StruEtatsAccess(ArgumentsDAO, ClassesDAO);
+			strEtatsAccessArg.Initialize();
+			strEtatsAccessArg.RensStruFiltrePrcp01(ref strArgArg);
+			strEtatsAccessArg.szTypeLancementEtatsAccessFrm = szTypeLancementEtatsAccessArg;
+			if (bDroitLancerOuvrirNewEtatsAccess(ref strEtatsAccessArg))
+			{
+				OpenFormFrmFactuEtats01(ref szTypeLancementEtatsAccessArg);
+			}
+		}
+
+		public bool bDroitLancerOuvrirNewEtatsAccess(ref StruEtatsAccess strEtatsAccessArg)
+		{
+			// result decides whether the rights flag is checked at all, and result2 is the value
+			// returned. The method returns false only when the check applies and the flag is not
+			// set.
+			bool result = true;
+			bool result2 = true;
+			// Comparison is done in upper case. Types that are not listed keep result true, so
+			// they go through the rights check like ALL.
+			switch (Strings.UCase(strEtatsAccessArg.szTypeLancementEtatsAccessFrm))
+			{
+			case "ALL":
+			case "ESPACE_EXPERT_UN_COL":
+			case "GESTION_CONTACTS":
+			case "OBLIGATIONS_LEGALES":
+				break;
+			// The mission letter lists skip the rights check, so this launch type is always
+			// allowed.
+			case "LISTES_LETTRE_MISSION":
+				result = false;
+				break;
+			}
+			// The flag goes through bNullBoolean, so a flag that is not set is treated like a
+			// refused right. Refusal shows a message and returns false. The caller then does not
+			// open the window.
+			if (result && !ClassesDAO.Library.bNullBoolean(strEtatsAccessArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsEtatsAccessFrm))
+			{
+				string message = "Vous n'avez pas les droits d'accès à cette fonctionnalité ...";
+				ClassesDAO.CopyLibrary.DialogMess(bBeep: true, message, "Outil Facturation");
+				result2 = false;
+			}
+			return result2;
+		}
+
+		/// <summary>
+		/// Same as LancerOuvrirNewEtatsAccessFrmFactuEtats01, except that the launch type is taken
+		/// from the filter header filled by RensStruFiltrePrcp01 instead of from a parameter.
+		/// </summary>
+		public void LancerOuvrirNewEtatsAccessVBNetWithStruArg(StruArg strArgArg)
+		{
+			StruEtatsAccess strEtatsAccessArg = new StruEtatsAccess(ArgumentsDAO, ClassesDAO);
+			strEtatsAccessArg.Initialize();
+			strEtatsAccessArg.RensStruFiltrePrcp01(ref strArgArg);
+			// Must run after RensStruFiltrePrcp01, because that call fills the header this value
+			// is read from.
+			strEtatsAccessArg.szTypeLancementEtatsAccessFrm = strEtatsAccessArg.strFiltrePrcp01.strFiltreDatasEntete.vszTypeLancementEtatsAccessFrm;
+			if (bDroitLancerOuvrirNewEtatsAccess(ref strEtatsAccessArg))
+			{
+				OpenFormFrmFactuEtats01(ref strEtatsAccessArg.szTypeLancementEtatsAccessFrm);
+			}
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace BillingDAO.MajStruBase
+{
+    /// <summary>
+    /// Yes is zero, so a default-initialised value reads as Yes.
+    /// </summary>
+    public enum EnumCreateBaseWithAttachDb
+    {
+        Yes = 0,
+        No = 1
+    }
+}

@@ -1,0 +1,619 @@
+using Microsoft.VisualBasic;
+using CalneLia.BillingCore.Database;
+using System;
+
+namespace BillingDAO.TgiEtats
+{
+	public class Tgi24
+	{
+		private BillingDAO.Libraries.ArgumentsDAO ArgumentsDAO
+		{
+			get;
+			set;
+		}
+		private BillingDAO.Libraries.ClassesDAO ClassesDAO
+		{
+			get;
+			set;
+		}
+
+		private BillingDAO.LibrariesBdd.RenvQrySelectCtrl01 RenvQrySelectCtrl01
+		{
+			get;
+			set;
+		}
+
+		public Tgi24(BillingDAO.Libraries.ArgumentsDAO myArgumentsDAO, BillingDAO.Libraries.ClassesDAO myClassesDAO)
+		{
+			ArgumentsDAO = myArgumentsDAO;
+			ClassesDAO = myClassesDAO;
+			RenvQrySelectCtrl01 = new BillingDAO.LibrariesBdd.RenvQrySelectCtrl01(myArgumentsDAO, myClassesDAO);
+		}
+
+		/// <summary>
+		/// Returns true when the staff member with code vszCodeCollaboArg belongs to at least one
+		/// team that the team head vszRspEquipeArg is also part of. Returns false when the team
+		/// head is in no team.
+		/// </summary>
+		public bool bTesteCollaboAppartientEquipeRsp(ref BillingDAO.ConstantsTypes.StruArg strArgArg, string vszCodeCollaboArg, string vszRspEquipeArg)
+		{
+			bool flag = false;
+			var recordsetClass = new ADODB.RecordsetClass();
+			var recordsetClass2 = new ADODB.RecordsetClass();
+			bool result = false;
+			string str = "Select Distinct Eqc01.eqcNoEnregEqu ";
+			str += "From EquipeCollabo As Eqc01 ";
+			string str2 = str;
+			str = str2 + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + Strings.Space(1) + "Where" + Strings.Space(1);
+			str += "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(vszRspEquipeArg, false);
+			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass, str, strArgArg);
+			if (recordsetClass.RecordCount > 0)
+			{
+				recordsetClass.MoveFirst();
+				flag = false;
+				// Stops at the first team that matches, so no further count queries run after a
+				// hit.
+				while (!flag && !result)
+				{
+					if (!recordsetClass.EOF)
+					{
+						str = "Select count(*) As Nbre002 From EquipeCollabo As Eqc01 ";
+						str2 = str;
+						str = str2 + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + "Where Eqc01.eqcNoEnregEqu = ";
+						str2 = str;
+						str = str2 + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass, "eqcNoEnregEqu"), false) + " And Col01.colCodeCollabo = ";
+						str += ClassesDAO.Library.szRenvChaineSQL(vszCodeCollaboArg, false);
+						ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass2, str, strArgArg);
+						if (recordsetClass2.RecordCount > 0 && ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass2, "Nbre002")) > 0)
+						{
+							result = true;
+						}
+						recordsetClass2.Close();
+						recordsetClass.MoveNext();
+					}
+					else
+					{
+						flag = true;
+					}
+				}
+			}
+			recordsetClass.Close();
+			return result;
+		}
+
+		private void FiltrerCollabosEquipeTol(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
+		{
+			bool flag = false;
+			string text = "";
+			var recordsetClass = new ADODB.RecordsetClass();
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
+			{
+				text = "Select Distinct tolLibelleCollaborateurPrevu ";
+				text += "From TempObligationLegale";
+				text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
+				ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass, text, strObligLegalesArg.strArg);
+				if (recordsetClass.RecordCount > 0)
+				{
+					recordsetClass.MoveFirst();
+					flag = false;
+					while (!flag)
+					{
+						if (recordsetClass.EOF)
+						{
+							flag = true;
+							break;
+						}
+						if (!bTesteCollaboAppartientEquipeRsp(ref strObligLegalesArg.strArg, ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
+						{
+							// Deletes every temp row for this staff value still inside the
+							// caller's temp-table scope, so one failed team test drops all of that
+							// person's obligations from the report.
+							text = "Delete From TempObligationLegale";
+							text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
+							string text2 = text;
+							text = text2 + Strings.Space(1) + "And" + Strings.Space(1) + "TempObligationLegale.tolLibelleCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), false);
+							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.ZERO_Non_Affiche, EnumEndPrgException.ZERO_No_EndPrg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+						}
+						recordsetClass.MoveNext();
+					}
+				}
+				recordsetClass.Close();
+			}
+		}
+
+		private void RenvQrySelectWhereOlg(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
+		{
+			string text = "";
+			string text2 = "";
+			string text4 = "";
+			text4 = "Select V01.olrNoEnreg, V01.olrDatePrevue, ";
+			text4 += "V01.olrDatePrevueCalculee, V01.olrDatePrevueModifiee, \r\n";
+			text4 += "V01.olrDateRealisation, V01.olrCodeCollaborateurPrevu, \r\n";
+			text4 += "V01.olrCodeCollaborateurRealise, V01.olrNoEnregCpcDestReal, V01.olrRefGuidCpcDestReal, ";
+			text4 += "V01.olgNoEnreg, \r\n";
+			text4 += "V01.olrObligationRealisee, V01.olrObligationTenueParClient, \r\n";
+			text4 += "V01.olrCodeDossier, V01.clpPeriodiciteDate, V01.olgLibelleSimplifie, \r\n";
+			text4 += "V01.obcLibelle, V01.obcCodeReferenceCoala, V01.prdCodeProduit, \r\n";
+			text4 += "V01.olgLibelle4000, ";
+			text4 += "V01.libelleProduit, \r\n";
+			text4 += "Dos01.dosNomDossier, Col02.colNomCollabo as nomCol, \r\n";
+			text4 += "Olg01.olgLibelle, Olg01.olgNomDeclaration, \r\n";
+			text4 += "Cpc01.cpcNomComplet \r\n";
+			// The select list, source joins, key column and WHERE text are stored in the loop
+			// structure instead of being run here; the paged reading loop puts them together
+			// later.
+			strObligLegalesArg.strRuptBclePro.szDebQry = text4;
+			text4 = "viewObligationLegale01 As V01 \r\n";
+			text4 += "Left Join Dossiers As Dos01 On ";
+			text4 += "(Dos01.dosCodeDossier = V01.olrCodeDossier) \r\n";
+			text4 += "Left Join DossierSuppl As Dop01 On ";
+			text4 += "(Dop01.dopNoEnregDos = V01.olrNoEnregDos) \r\n";
+			text4 += "Left Join Collaborateurs As Col02 On ";
+			text4 += "(Col02.colCodeCollabo = V01.olrCodeCollaborateurPrevu) \r\n";
+			text4 += "Left Join Collaborateurs As Col03 On ";
+			text4 += "(Col03.colNoEnreg = Dop01.dopNoEnregColExpertComptableSignataire) \r\n";
+			text4 += "Left Join C_PE_Contact As Cpc01 On ";
+			text4 += "(Cpc01.cpcNoEnreg = V01.olrNoEnregCpcDestReal) \r\n";
+			text4 += "Left Join ObligationLegale As Olg01 On ";
+			text4 += "(Olg01.olgNoEnreg = V01.olgNoEnreg) ";
+			strObligLegalesArg.strRuptBclePro.szTableName = text4;
+			strObligLegalesArg.strRuptBclePro.szAliasName = "";
+			strObligLegalesArg.strRuptBclePro.szAliasNameForBornes = "V01";
+			// Paging runs on the view's record number, so the bounds are applied through alias
+			// V01.
+			strObligLegalesArg.strRuptBclePro.szFieldName = "olrNoEnreg";
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDosArchive))
+			{
+				// Archive filter on client files: 1 keeps only files not archived, 2 keeps only
+				// archived ones; a null flag counts as not archived.
+				int? num = strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDosArchive;
+				if (num.HasValue)
+				{
+					switch (num.GetValueOrDefault())
+					{
+					case 1:
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						break;
+					case 2:
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						break;
+					}
+				}
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive))
+			{
+				// Same three-way choice for staff: 1 keeps unblocked staff, 2 keeps blocked staff,
+				// any other value applies no filter.
+				int? num = strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive;
+				if (num.HasValue)
+				{
+					switch (num.GetValueOrDefault())
+					{
+					case 1:
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						break;
+					case 2:
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						break;
+					}
+				}
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "V01.olrDatePrevue >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "V01.olrDatePrevue <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
+			}
+			int? num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossier;
+			if (num2.HasValue)
+			{
+				// 1 means all client files, 2 one file code, 3 a code range; each end of the range
+				// is optional, so a range with only a start is open-ended.
+				switch (num2.GetValueOrDefault())
+				{
+				case 1:
+					break;
+				case 2:
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.olrCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
+					}
+					break;
+				case 3:
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.olrCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
+					}
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.olrCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
+					}
+					break;
+				}
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "Dos01.dosResponsableDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm))
+			{
+				// These conditions are written into text2 and not into text because they name the
+				// mission alias Mis01, which only exists inside the subquery built below.
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
+				text2 = text2 + "Mis01.grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
+				text2 = text2 + "Mis01.misResponsableMission = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01, false);
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
+				text2 = text2 + "Mis01.misCollaborateurMission = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01, false);
+			}
+			// Mission-based filters are gathered apart and applied through one subquery on the
+			// file number, so a file matches when any one of its missions meets all of them
+			// together.
+			if (Strings.Len(text2) > 0)
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "V01.olrNoEnregDos In (Select Mis01.misNoEnregDos From viewMissions03 As Mis01" + " Where " + text2 + ")";
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "Col03.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
+			}
+			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi;
+			if (num2.HasValue)
+			{
+				switch (num2.GetValueOrDefault())
+				{
+				case 1:
+					break;
+				case 2:
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.olrCodeCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
+					}
+					break;
+				case 3:
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.olrCodeCollaborateurPrevu >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
+					}
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.olrCodeCollaborateurPrevu <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
+					}
+					break;
+				}
+			}
+			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpActiviteSaisieTemps;
+			if (num2.HasValue)
+			{
+				switch (num2.GetValueOrDefault())
+				{
+				case 1:
+					break;
+				case 2:
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.prdCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit, false);
+					}
+					break;
+				case 3:
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.prdCodeProduit >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb, false);
+					}
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin))
+					{
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+						text = text + "V01.prdCodeProduit <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin, false);
+					}
+					break;
+				}
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "Dos01.dosGroupeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier, false);
+			}
+			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregDestinataireOlgContactFrm))
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "V01.olrNoEnregCpcDestReal = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregDestinataireOlgContactFrm, false);
+			}
+			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpObligationLegale;
+			if (num2.HasValue)
+			{
+				int valueOrDefault = num2.GetValueOrDefault();
+				if (valueOrDefault == 2 && !ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale))
+				{
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+					text = text + "V01.olgNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale, false);
+				}
+			}
+			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpStatutOlg;
+			if (num2.HasValue)
+			{
+				switch (num2.GetValueOrDefault())
+				{
+				// Status 1 keeps obligations done, 2 keeps those not done; a null done flag counts
+				// as not done.
+				case 1:
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+					text = text + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
+					break;
+				case 2:
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+					text = text + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+					break;
+				}
+			}
+			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpTenueOlg;
+			if (num2.HasValue)
+			{
+				switch (num2.GetValueOrDefault())
+				{
+				// 1 keeps obligations not kept by the client, 2 keeps those kept by the client;
+				// null counts as not kept.
+				case 1:
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+					text = text + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+					break;
+				case 2:
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+					text = text + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
+					break;
+				}
+			}
+			// A periodicity of 100 or 0 (null counts as 0) means no periodicity filter; any other
+			// value must equal the row's periodicity, with a null periodicity read as 0.
+			if (ClassesDAO.CopyLibrary.lNullZero(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg) != 100 && ClassesDAO.CopyLibrary.lNullZero(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg) != 0)
+			{
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text = text + "IsNull(V01.clpPeriodiciteDate, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg, false);
+			}
+			string text6 = "";
+			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgComptable)
+			{
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
+				text6 += "(V01.obcCodeReferenceCoala = 'Comptable')";
+			}
+			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgFiscale)
+			{
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
+				text6 += "(V01.obcCodeReferenceCoala = 'Fiscale')";
+			}
+			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgJuridiqueOrdinaire)
+			{
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
+				text6 += "(V01.obcCodeReferenceCoala = 'Juridique')";
+			}
+			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgSociale)
+			{
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
+				text6 += "(V01.obcCodeReferenceCoala = 'SocialeSalaries')";
+			}
+			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgSocialeNonSalarie)
+			{
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
+				text6 += "(V01.obcCodeReferenceCoala = 'SocialeTNS')";
+			}
+			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgMemoPersonnel)
+			{
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
+				text6 += "(V01.obcCodeReferenceCoala = 'Memo')";
+			}
+			if (Strings.Len(text6) > 0)
+			{
+				// The OR-joined family tests are wrapped in parentheses so that they bind as one
+				// term when ANDed with the other conditions.
+				text6 = "(" + text6 + ")";
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text += text6;
+			}
+			else
+			{
+				// With no obligation family ticked, the filter keeps only rows whose family
+				// reference is null, not every row; ticking none is a narrowing choice, not "no
+				// filter".
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
+				text += "V01.obcCodeReferenceCoala Is Null";
+			}
+			strObligLegalesArg.strRuptBclePro.szQryWhereAll = text;
+		}
+
+		private void RemplirTol(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
+		{
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strObligLegalesArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ZERO_Non_Affiche, EnumEndPrgException.ZERO_No_EndPrg);
+			ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
+			// The temp table is emptied and the running record number reset before filling, so
+			// tolNoEnreg numbers from 1 for each report run.
+			ClassesDAO.SupprTablesTemp01.SupprTempObligationLegale(strObligLegalesArg.strArg);
+			strObligLegalesArg.lNoEnregTol = 0;
+			RenvQrySelectWhereOlg(ref strObligLegalesArg);
+			// When the count check asks for bounded reading, rows are fetched one range at a time
+			// until the loop flags its end; otherwise one full pass runs, and only if at least one
+			// row was counted.
+			if (ClassesDAO.LibraryBdd.bCpterEnregBeforeLireBcleWithStruRuptBclePro(ref strObligLegalesArg.strRuptBclePro, ref strObligLegalesArg.strArg))
+			{
+				ClassesDAO.LibraryBdd.AvantDebutBouclePrincipaleWithStruRuptBclePro(ref strObligLegalesArg.strRuptBclePro);
+				while (!strObligLegalesArg.strRuptBclePro.bFinBcle)
+				{
+					if (!ClassesDAO.LibraryBdd.bTesteFinBclePrincipaleBorneWithStruRuptBclePro(ref strObligLegalesArg.strRuptBclePro))
+					{
+						RemplirTolBoucle(ref strObligLegalesArg);
+					}
+				}
+			}
+			else if (strObligLegalesArg.strRuptBclePro.lNombreEnregPro > 0)
+			{
+				RemplirTolBoucle(ref strObligLegalesArg);
+			}
+			// The destination recordset must be closed before the team filter and the label
+			// update, which work on the temp table with separate SQL statements.
+			ClassesDAO.LibraryBdd.CloseRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
+			// The team filter runs after the transfer because it works on the rows already written
+			// rather than on the source query.
+			FiltrerCollabosEquipeTol(ref strObligLegalesArg);
+			string text = "UPDATE TempObligationLegale ";
+			// Overwrites the full obligation label written during the transfer with the first 2400
+			// characters taken straight from the obligation table.
+			text += "Set TempObligationLegale.tolLibelleCompletObligation = SubString(ObligationLegale.olgLibelle, 1, 2400) ";
+			text += "From TempObligationLegale, ObligationLegale";
+			text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
+			text += " And TempObligationLegale.tolNoEnregOlg = ObligationLegale.olgNoEnreg";
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.ZERO_Non_Affiche, EnumEndPrgException.ZERO_No_EndPrg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strObligLegalesArg.strArg.strTbaSql);
+		}
+
+		private void RemplirTolBoucle(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
+		{
+			// Starting the last shown value at -100000 makes the first row always refresh the
+			// counter.
+			int num = -100000;
+			string strQryFrm = ClassesDAO.LibraryBdd.szRenvQryForSelectBoucleWithStruRuptBclePro(ref strObligLegalesArg.strRuptBclePro);
+			ClassesDAO.LibraryBdd.OpenRecordSetADODB(strObligLegalesArg.rcdOrigTol, strQryFrm, strObligLegalesArg.strArg);
+			// Caps the destination buffer at 1000 pending rows; how they are flushed is handled by
+			// the destination record helpers.
+			strObligLegalesArg.strRcdDestTol.lCpteurRcdDestMaxi = 1000;
+			if (strObligLegalesArg.rcdOrigTol.RecordCount > 0)
+			{
+				strObligLegalesArg.rcdOrigTol.MoveFirst();
+				num = -100000;
+				bool flag = false;
+				while (!flag)
+				{
+					if (!strObligLegalesArg.rcdOrigTol.EOF)
+					{
+						// The number goes up before the insert, so the first row written gets 1.
+						strObligLegalesArg.lNoEnregTol++;
+						ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
+						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoPoste", strObligLegalesArg.strArg.GetUserIdCoalaFrm());
+						ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoEnreg", new int?(strObligLegalesArg.lNoEnregTol));
+						ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDateDebFrm", strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+						ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDateFinFrm", strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDatePrevue", strObligLegalesArg.rcdOrigTol, "olrDatePrevue");
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDatePrevueCalculee", strObligLegalesArg.rcdOrigTol, "olrDatePrevueCalculee");
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDatePrevueModifiee", strObligLegalesArg.rcdOrigTol, "olrDatePrevueModifiee");
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDateRealisation", strObligLegalesArg.rcdOrigTol, "olrDateRealisation");
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolCategorieObligation", strObligLegalesArg.rcdOrigTol, "obcLibelle");
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleDestinataireObligation", strObligLegalesArg.rcdOrigTol, "cpcNomComplet");
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolCodeDossier", strObligLegalesArg.rcdOrigTol, "olrCodeDossier");
+						// Where a readable name is missing, the code is stored in its place so the
+						// report column is never blank when a code exists.
+						if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "dosNomDossier"))) > 0)
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleDossier", strObligLegalesArg.rcdOrigTol, "dosNomDossier");
+						}
+						else
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleDossier", strObligLegalesArg.rcdOrigTol, "olrCodeDossier");
+						}
+						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleCompletObligation", Strings.Mid(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olgLibelle4000")), 1, 2400));
+						if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olgLibelleSimplifie"))) == 0)
+						{
+							ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleSimplifieObligation", Strings.Mid(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olgLibelle")), 1, 255));
+						}
+						else
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleSimplifieObligation", strObligLegalesArg.rcdOrigTol, "olgLibelleSimplifie");
+						}
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNomDeclarationObligation", strObligLegalesArg.rcdOrigTol, "olgNomDeclaration");
+						// Reads back the short label just stored in the destination row and
+						// appends the obligation number, so two obligations with the same short
+						// label still give distinct keys.
+						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleNoEnregOlg", Strings.Mid(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleSimplifieObligation"), 240) + Convert.ToString(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olgNoEnreg")));
+						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoEnregOlg", strObligLegalesArg.rcdOrigTol, "olgNoEnreg");
+						if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "libelleProduit"))) > 0)
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleActiviteSaisieTemps", strObligLegalesArg.rcdOrigTol, "libelleProduit");
+						}
+						else
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleActiviteSaisieTemps", strObligLegalesArg.rcdOrigTol, "prdCodeProduit");
+						}
+						if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "nomCol"))) > 0)
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleCollaborateurPrevu", strObligLegalesArg.rcdOrigTol, "nomCol");
+						}
+						else
+						{
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleCollaborateurPrevu", strObligLegalesArg.rcdOrigTol, "olrCodeCollaborateurPrevu");
+						}
+						// A null done flag is shown as "Non fait".
+						if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olrObligationRealisee")) == 0)
+						{
+							ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolStatutObligation", "Non fait");
+						}
+						else
+						{
+							ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolStatutObligation", "Fait");
+						}
+						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibellePeriodicite", ClassesDAO.ObligationsLegales.szRenvPeriodiciteObligationLegales(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "clpPeriodiciteDate")));
+						ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
+						// The screen counter refreshes only once more than 30 rows have passed
+						// since its last refresh, so the display does not slow the transfer.
+						if (strObligLegalesArg.lNoEnregTol > num + 30)
+						{
+							ArgumentsDAO.AffCompteurInFrmMain01("Transferer obligations " + Convert.ToString(strObligLegalesArg.lNoEnregTol));
+							num = strObligLegalesArg.lNoEnregTol;
+						}
+						strObligLegalesArg.rcdOrigTol.MoveNext();
+					}
+					else
+					{
+						flag = true;
+					}
+				}
+			}
+			strObligLegalesArg.rcdOrigTol.Close();
+		}
+
+		public void LancerEditionObligationsLegalesWithStruArg(BillingDAO.ConstantsTypes.StruArg strArgArg)
+		{
+			var strObligLegalesArg = new BillingDAO.ConstantsTypes.StruObligLegales(ArgumentsDAO, ClassesDAO);
+			var appliFiltrePrcp = new AppliFiltrePrcp01(ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
+			strObligLegalesArg.Initialize();
+			ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
+			ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
+			strObligLegalesArg.strArg = strArgArg;
+			// Filters come from the shared application filter state; the other entry point takes
+			// them ready-made from the caller's structure.
+			strObligLegalesArg.strFiltrePrcp01 = appliFiltrePrcp.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01);
+			RemplirTol(ref strObligLegalesArg);
+		}
+
+		public void LancerEditionObligationsLegalesWithStruTbaTbq(ref BillingDAO.ConstantsTypes.StruTbaTbq strTbaTbqArg)
+		{
+			var strObligLegalesArg = new BillingDAO.ConstantsTypes.StruObligLegales(ArgumentsDAO, ClassesDAO);
+			strObligLegalesArg.Initialize();
+			strObligLegalesArg.strArg = strTbaTbqArg.strArg;
+			ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
+			ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
+			strObligLegalesArg.strFiltrePrcp01 = strTbaTbqArg.strFiltrePrcp01;
+			RemplirTol(ref strObligLegalesArg);
+		}
+	}
+}

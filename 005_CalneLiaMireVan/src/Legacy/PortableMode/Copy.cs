@@ -1,0 +1,1103 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+
+namespace CalneLia.MireVan.Legacy.PortableMode;
+
+public class Copy {
+	public enum TypeEtat {
+		Arret,
+		Analyse,
+		Copie
+	}
+
+	public delegate bool DestinationFileValidator(XFileInfo destinationFile);
+
+	public delegate bool DestinationDirectoryValidator(
+		XDirectoryInfo destinationDirectory);
+
+	public delegate bool SourceFileValidator(XFileInfo sourceFile);
+
+	public delegate bool SourceDirectoryValidator(XDirectoryInfo sourceDirectory);
+
+	public delegate bool FilePairValidator(XFileInfo sourceFile,
+		XFileInfo destinationFile);
+
+	public delegate bool DirectoryPairValidator(XDirectoryInfo sourceDirectory,
+		XDirectoryInfo destinationDirectory);
+
+	public delegate ErrorLevel CopyErrorValidator(XFileInfo source,
+		XItemInfo destination);
+
+	private TypeEtat etat;
+	private Stopwatch stopwatch = new Stopwatch();
+	private readonly int longueurCheminMax = 247;
+	private readonly int longueurCheminPlusFichierMax = 259;
+	private CopyReport copyReport;
+
+	private List<XFileInfo> filesToDelete = new List<XFileInfo>();
+
+	private List<XDirectoryInfo> directoriesToDelete =
+		new List<XDirectoryInfo>();
+
+	private List<XDirectoryInfo> directoriesToCreate =
+		new List<XDirectoryInfo>();
+
+	private List<KeyValuePair<XFileInfo, XFileInfo>> filesToCopy =
+		new List<KeyValuePair<XFileInfo, XFileInfo>>();
+
+	private int numberOfFilesToCopy;
+	private int numberOfCopiedFiles;
+	private string pathOfCurrentlyCopiedFile;
+	private int deltaLongueurChemins;
+	private DestinationFileValidator validateDestinationFile;
+	private DestinationDirectoryValidator validateDestinationDirectory;
+	private SourceFileValidator validateSourceFile;
+	private SourceDirectoryValidator validateSourceDirectory;
+	private FilePairValidator validateFilePair;
+	private DirectoryPairValidator validateDirectoryPair;
+	private CopyErrorValidator copyErrorLevel;
+
+	public TypeEtat Etat => etat;
+
+	public CopyReport CopyReport => copyReport;
+
+	public int NumberOfFilesToCopy => numberOfFilesToCopy;
+
+	public int NumberOfCopiedFiles => numberOfCopiedFiles;
+
+	public string PathOfCurrentlyCopiedFile => pathOfCurrentlyCopiedFile;
+
+	public long ElapsedMilliseconds =>
+		stopwatch == null ? 0 : stopwatch.ElapsedMilliseconds;
+
+	public DestinationFileValidator ValidateDestinationFile {
+		get => validateDestinationFile;
+		set => validateDestinationFile = value;
+	}
+
+	public DestinationDirectoryValidator ValidateDestinationDirectory {
+		get => validateDestinationDirectory;
+		set => validateDestinationDirectory = value;
+	}
+
+	public SourceFileValidator ValidateSourceFile {
+		get => validateSourceFile;
+		set => validateSourceFile = value;
+	}
+
+	public SourceDirectoryValidator ValidateSourceDirectory {
+		get => validateSourceDirectory;
+		set => validateSourceDirectory = value;
+	}
+
+	public FilePairValidator ValidateFilePair {
+		get => validateFilePair;
+		set => validateFilePair = value;
+	}
+
+	public DirectoryPairValidator ValidateDirectoryPair {
+		get => validateDirectoryPair;
+		set => validateDirectoryPair = value;
+	}
+
+	public CopyErrorValidator CopyErrorLevel {
+		get => copyErrorLevel;
+		set => copyErrorLevel = value;
+	}
+
+	public Copy(DestinationFileValidator validateDestinationFile,
+		DestinationDirectoryValidator validateDestinationDirectory,
+		SourceFileValidator validateSourceFile,
+		SourceDirectoryValidator validateSourceDirectory,
+		FilePairValidator validateFilePair,
+		DirectoryPairValidator validateDirectoryPair,
+		CopyErrorValidator copyErrorLevel) {
+		etat = TypeEtat.Arret;
+		filesToDelete = new List<XFileInfo>();
+		directoriesToDelete = new List<XDirectoryInfo>();
+		directoriesToCreate = new List<XDirectoryInfo>();
+		filesToCopy = new List<KeyValuePair<XFileInfo, XFileInfo>>();
+		numberOfFilesToCopy = 0;
+		numberOfCopiedFiles = 0;
+		pathOfCurrentlyCopiedFile = null;
+		copyReport = new CopyReport();
+		this.validateDestinationFile = validateDestinationFile;
+		this.validateDestinationDirectory = validateDestinationDirectory;
+		this.validateSourceFile = validateSourceFile;
+		this.validateSourceDirectory = validateSourceDirectory;
+		this.validateFilePair = validateFilePair;
+		this.validateDirectoryPair = validateDirectoryPair;
+		this.copyErrorLevel = copyErrorLevel;
+	}
+
+	/// <summary>
+	/// Runs the plan built by InitializeCopy in a fixed order: file deletions, directory deletions,
+	/// directory creation, then copies. Directories must exist before any file is copied into them.
+	/// </summary>
+	public CopyReport DoCopy() {
+		copyReport = new CopyReport();
+		etat = TypeEtat.Copie;
+		stopwatch.Reset();
+		stopwatch.Start();
+		// A failed deletion is only a warning and never stops the run. Each success is also logged
+		// at Information level, so ErrorList holds successes as well as failures.
+		foreach (XFileInfo item in filesToDelete) {
+			if (item.Delete()) {
+				copyReport.ErrorList.Add(new DeletionError(item,
+					ErrorLevel.Information));
+				copyReport.IncrementDeletedFilesCount();
+			} else {
+				copyReport.ErrorList.Add(new DeletionFailError(item,
+					ErrorLevel.Warning));
+			}
+		}
+
+		foreach (XDirectoryInfo item2 in directoriesToDelete) {
+			if (item2.Delete()) {
+				copyReport.ErrorList.Add(new DeletionError(item2,
+					ErrorLevel.Information));
+				// Removed directories are added to the same deleted-files counter as files.
+				copyReport.IncrementDeletedFilesCount();
+			} else {
+				copyReport.ErrorList.Add(new DeletionFailError(item2,
+					ErrorLevel.Warning));
+			}
+		}
+
+		foreach (XDirectoryInfo item3 in directoriesToCreate) {
+			// One directory that cannot be created ends the whole run with a fatal error, because
+			// the copies that follow would target it.
+			if (!item3.Create()) {
+				copyReport.ErrorList.Add(new CreationFailError(item3,
+					ErrorLevel.FatalError));
+				stopwatch.Stop();
+				etat = TypeEtat.Arret;
+				copyReport.ElapsedMilliseconds =
+					stopwatch.ElapsedMilliseconds;
+				return copyReport;
+			}
+		}
+
+		foreach (KeyValuePair<XFileInfo, XFileInfo> item4 in filesToCopy) {
+			// Existence is read before the copy, because the copy itself would make it true. This
+			// is what separates overwritten files from created ones in the report.
+			bool exists = item4.Value.Exists;
+			if (item4.Key.CopyToNonRecursive(item4.Value)) {
+				numberOfCopiedFiles++;
+				pathOfCurrentlyCopiedFile = item4.Value.FullPath;
+				if (exists) {
+					copyReport.IncrementOverwrittenFilesCount();
+				} else {
+					copyReport.IncrementCreatedFilesCount();
+				}
+
+				continue;
+			}
+
+			copyReport.ErrorList.Add(new CopyFailError(item4.Key,
+				item4.Value,
+				copyErrorLevel(item4.Key, item4.Value)));
+			if (copyReport.ErrorList[copyReport.ErrorList.Count - 1]
+			   .Fatal) {
+				stopwatch.Stop();
+				etat = TypeEtat.Arret;
+				copyReport.ElapsedMilliseconds = stopwatch.ElapsedMilliseconds;
+				return copyReport;
+			}
+		}
+
+		stopwatch.Stop();
+		etat = TypeEtat.Arret;
+		copyReport.ElapsedMilliseconds = stopwatch.ElapsedMilliseconds;
+		return copyReport;
+	}
+
+	/// <summary>
+	/// Builds the plan (deletions, creations, copies) without touching the disk. The lists are only
+	/// added to here and are emptied only by the constructor, so a second call on the same instance
+	/// adds to the earlier plan.
+	/// </summary>
+	public CopyReport InitializeCopy(string sourcePath,
+		string destinationPath) {
+		etat = TypeEtat.Analyse;
+		stopwatch.Reset();
+		stopwatch.Start();
+		// Destination length minus source length. For example, a source of 10 characters and a
+		// destination of 25 gives 15. The deletion filters subtract this from each entry key
+		// before comparing it with longueurCheminMax.
+		deltaLongueurChemins =
+			destinationPath.Length - sourcePath.Length;
+		CopyReport result =
+			SubInitializeCopy(sourcePath, destinationPath);
+		stopwatch.Stop();
+		etat = TypeEtat.Arret;
+		result.ElapsedMilliseconds = stopwatch.ElapsedMilliseconds;
+		return result;
+	}
+
+	/// <summary>
+	/// Walks one directory level and recurses into subdirectories. It returns early with the
+	/// current report as soon as the last error added is Fatal.
+	/// </summary>
+	private CopyReport SubInitializeCopy(string sourcePath,
+		string destinationPath) {
+		// Each call, including each recursive one, replaces the field. Callers merge the result
+		// with +=.
+		copyReport = new CopyReport();
+		XDirectoryInfo directoryInfo =
+			DirectoryInfoFactory.GetDirectoryInfo(sourcePath);
+		XDirectoryInfo directoryInfo2 =
+			DirectoryInfoFactory.GetDirectoryInfo(destinationPath);
+		// If the source path is not a directory, it is treated as a single file. A source that is
+		// neither a file nor a directory yields an empty report and adds nothing to the plan.
+		if (!directoryInfo.Exists) {
+			XFileInfo fileInfo = FileInfoFactory.GetFileInfo(sourcePath);
+			if (!fileInfo.Exists) {
+				return copyReport;
+			}
+
+			XFileInfo xFileInfo;
+			// If the destination is an existing directory, the file keeps its name inside it.
+			// Otherwise the destination path itself is taken as the target file name.
+			if (directoryInfo2.Exists) {
+				xFileInfo =
+					FileInfoFactory.GetFileInfo(Path.Combine(
+						destinationPath,
+						fileInfo.Name));
+				if (validateSourceFile(fileInfo)) {
+					filesToCopy.Add(new
+							KeyValuePair<XFileInfo, XFileInfo>(fileInfo,
+							xFileInfo));
+				}
+			} else {
+				xFileInfo = FileInfoFactory.GetFileInfo(destinationPath);
+				// Only the immediate parent is queued for creation; deeper missing ancestors are
+				// not checked here.
+				if (!xFileInfo.GetParent().Exists) {
+					directoriesToCreate.Add(xFileInfo.GetParent());
+				}
+
+				if (xFileInfo.Exists) {
+					try {
+						// An exception from the pair validator, such as one raised while reading
+						// timestamps, is turned into a CopyError whose level comes from
+						// copyErrorLevel.
+						if (validateFilePair(fileInfo, xFileInfo)) {
+							filesToCopy.Add(new
+									KeyValuePair<XFileInfo, XFileInfo>(
+										fileInfo,
+										xFileInfo));
+						}
+					} catch (Exception) {
+						copyReport.ErrorList.Add(new
+								CopyError(fileInfo,
+									xFileInfo,
+									copyErrorLevel(fileInfo,
+										xFileInfo)));
+						if (copyReport.ErrorList[
+							       copyReport.ErrorList.Count - 1]
+						   .Fatal) {
+							return copyReport;
+						}
+					}
+				} else if (validateSourceFile(fileInfo)) {
+					filesToCopy.Add(new KeyValuePair<XFileInfo, XFileInfo>(
+						fileInfo,
+						xFileInfo));
+				}
+			}
+
+			return copyReport;
+		}
+
+		if (!directoryInfo2.Exists) {
+			directoriesToCreate.Add(directoryInfo2);
+		}
+
+		Dictionary<string, XFileInfo> dictionary =
+			new Dictionary<string, XFileInfo>();
+		Dictionary<string, XDirectoryInfo> dictionary2 =
+			new Dictionary<string, XDirectoryInfo>();
+		// An unreadable source directory is reported at Information level only. This branch is
+		// skipped without failing the whole run.
+		try {
+			dictionary = directoryInfo.Files;
+			dictionary2 = directoryInfo.Directories;
+		} catch (UnauthorizedAccessException) {
+			copyReport.ErrorList.Add(new XError(
+				"Accès refusé au répertoire " + directoryInfo.FullPath,
+				ErrorLevel.Information));
+			return copyReport;
+		}
+
+		Dictionary<string, XFileInfo> dictionary3 =
+			new Dictionary<string, XFileInfo>();
+		Dictionary<string, XDirectoryInfo> dictionary4 =
+			new Dictionary<string, XDirectoryInfo>();
+		try {
+			dictionary3 = directoryInfo2.Files;
+			dictionary4 = directoryInfo2.Directories;
+		} catch (UnauthorizedAccessException) {
+			copyReport.ErrorList.Add(new XError("Accès refusé au répertoire " +
+			                                    directoryInfo2.FullPath,
+				ErrorLevel.Information));
+			return copyReport;
+		}
+
+		// A destination entry missing from the source is queued for deletion only when the
+		// delegate returns false. A delegate that returns true keeps that entry.
+		foreach (string key in dictionary3.Keys) {
+			if (!dictionary.ContainsKey(key) &&
+			    key.Length - deltaLongueurChemins <= longueurCheminMax &&
+			    !validateDestinationFile(dictionary3[key])) {
+				filesToDelete.Add(dictionary3[key]);
+			}
+		}
+
+		foreach (string key2 in dictionary4.Keys) {
+			if (!dictionary2.ContainsKey(key2) &&
+			    key2.Length - deltaLongueurChemins <= longueurCheminMax &&
+			    !validateDestinationDirectory(dictionary4[key2])) {
+				directoriesToDelete.Add(dictionary4[key2]);
+			}
+		}
+
+		// These are source files with no counterpart at the destination. Files present on both
+		// sides are handled by the pair loop further down.
+		foreach (string key3 in dictionary.Keys) {
+			if (dictionary3.ContainsKey(key3)) {
+				continue;
+			}
+
+			// The destination path length plus the entry name must stay within longueurCheminMax.
+			// For example, 230 + 30 = 260 is over 247, so a PathTooLongError is recorded with an
+			// excess of 13 and the file is skipped as a warning.
+			if (destinationPath.Length + key3.Length <= longueurCheminMax) {
+				if (validateSourceFile(dictionary[key3])) {
+					try {
+						filesToCopy.Add(new
+								KeyValuePair<XFileInfo, XFileInfo>(
+									dictionary[key3],
+									directoryInfo2
+									   .InitializeNewFile(key3)));
+					} catch (PathTooLongException) {
+						// Here the excess is unknown, so 0 is passed. Any other exception while
+						// preparing the target is fatal.
+						copyReport.ErrorList.Add(new
+								PathTooLongError(dictionary[key3],
+									0,
+									ErrorLevel.Warning));
+					} catch (Exception) {
+						List<XItemInfo> list = new List<XItemInfo>();
+						list.Add(dictionary[key3]);
+						copyReport.ErrorList.Add(new
+								XError(list,
+									ErrorLevel.FatalError));
+					}
+				}
+			} else {
+				copyReport.ErrorList.Add(new
+						PathTooLongError(dictionary[key3],
+							destinationPath.Length +
+							key3.Length - longueurCheminMax,
+							ErrorLevel.Warning));
+			}
+		}
+
+		foreach (string key4 in dictionary2.Keys) {
+			if (dictionary4.ContainsKey(key4)) {
+				continue;
+			}
+
+			if (destinationPath.Length + key4.Length <= longueurCheminMax) {
+				if (validateSourceDirectory(dictionary2[key4])) {
+					try {
+						// The field is read as the left operand before the recursive call replaces
+						// it. Because C# evaluates left to right, the parent's errors survive the
+						// merge.
+						copyReport +=
+							SubInitializeCopy(
+								Path.Combine(sourcePath, key4),
+								Path.Combine(
+									destinationPath,
+									key4));
+						// A fatal error deep in the tree ends the analysis at every level above
+						// it.
+						if (copyReport.ErrorList.Count != 0 &&
+						    copyReport.ErrorList[
+							       copyReport.ErrorList.Count - 1]
+						       .Fatal) {
+							return copyReport;
+						}
+					} catch (PathTooLongException) {
+						copyReport.ErrorList.Add(new
+								PathTooLongError(dictionary2[key4],
+									0,
+									ErrorLevel.Warning));
+					} catch (Exception) {
+						List<XItemInfo> list2 = new List<XItemInfo>();
+						list2.Add(dictionary2[key4]);
+						copyReport.ErrorList.Add(new
+								XError(list2,
+									ErrorLevel.FatalError));
+					}
+				}
+			} else {
+				copyReport.ErrorList.Add(new
+						PathTooLongError(dictionary2[key4],
+							destinationPath.Length +
+							key4.Length - longueurCheminMax,
+							ErrorLevel.Warning));
+			}
+		}
+
+		// For files present on both sides, validateFilePair decides whether the source overwrites
+		// the destination.
+		foreach (string key5 in dictionary.Keys) {
+			if (!dictionary3.ContainsKey(key5)) {
+				continue;
+			}
+
+			try {
+				if (validateFilePair(dictionary[key5],
+					    dictionary3[key5])) {
+					filesToCopy.Add(new
+							KeyValuePair<XFileInfo, XFileInfo>(
+								dictionary[key5],
+								dictionary3[key5]));
+				}
+			} catch (Exception) {
+				copyReport.ErrorList.Add(new
+						CopyError(dictionary[key5],
+							dictionary3[key5],
+							copyErrorLevel(
+								dictionary[key5],
+								dictionary3[key5])));
+				if (copyReport.ErrorList[
+					       copyReport.ErrorList.Count - 1].Fatal) {
+					return copyReport;
+				}
+			}
+		}
+
+		// Subdirectories present on both sides are recursed into only if validateDirectoryPair
+		// accepts the pair.
+		foreach (string key6 in dictionary2.Keys) {
+			if (dictionary4.ContainsKey(key6) &&
+			    validateDirectoryPair(dictionary2[key6], dictionary4[key6])) {
+				copyReport +=
+					SubInitializeCopy(Path.Combine(sourcePath, key6),
+						Path.Combine(destinationPath, key6));
+				if (copyReport.ErrorList.Count != 0 &&
+				    copyReport.ErrorList[
+					       copyReport.ErrorList.Count - 1].Fatal) {
+					return copyReport;
+				}
+			}
+		}
+
+		// This is set only when a level finishes without an early return, so after a fatal stop it
+		// may not match filesToCopy.Count.
+		numberOfFilesToCopy = filesToCopy.Count;
+		return copyReport;
+	}
+
+	/// <summary>
+	/// Mirrors one tree with default rules. Every destination-only file and directory is deleted,
+	/// and every source item is accepted.
+	/// </summary>
+	public static CopyReport XCopy(string sourcePath,
+		string destinationPath) {
+		DestinationFileValidator validateDestinationFile =
+			delegate(XFileInfo destinationFile) {
+				_ = destinationFile;
+				return false;
+			};
+		DestinationDirectoryValidator validateDestinationDirectory =
+			delegate(XDirectoryInfo destinationDirectory) {
+				_ = destinationDirectory;
+				return false;
+			};
+		SourceFileValidator validateSourceFile =
+			delegate(XFileInfo sourceFile) {
+				_ = sourceFile;
+				return true;
+			};
+		SourceDirectoryValidator validateSourceDirectory =
+			delegate(XDirectoryInfo sourceDirectory) {
+				_ = sourceDirectory;
+				return true;
+			};
+		// An existing destination file is overwritten only when the source is strictly newer;
+		// equal timestamps mean no copy.
+		FilePairValidator validateFilePair =
+			(XFileInfo sourceFile,
+				XFileInfo destinationFile) =>
+				sourceFile.LastWriteTime.CompareTo(
+					destinationFile
+					   .LastWriteTime) > 0;
+		DirectoryPairValidator validateDirectoryPair =
+			delegate(XDirectoryInfo sourceDirectory,
+				XDirectoryInfo destinationDirectory) {
+				_ = sourceDirectory;
+				_ = destinationDirectory;
+				return true;
+			};
+		// A failure on a ".doc" file is only a warning and every other failure is fatal. The
+		// extension comparison is case-sensitive, so ".DOC" counts as fatal.
+		CopyErrorValidator copyErrorLevel =
+			(XFileInfo source,
+				XItemInfo destination) =>
+				Path.GetExtension(source.Name) != null &&
+				Path.GetExtension(source.Name).Equals(".doc")
+					? ErrorLevel.Warning
+					: ErrorLevel.FatalError;
+		Copy copy = new Copy(validateDestinationFile,
+			validateDestinationDirectory,
+			validateSourceFile,
+			validateSourceDirectory,
+			validateFilePair,
+			validateDirectoryPair,
+			copyErrorLevel);
+		CopyReport copyReport = copy.InitializeCopy(sourcePath,
+			destinationPath);
+		// If the analysis ended on a fatal error, nothing is deleted, created or copied.
+		if (copyReport.ErrorList.Count > 0 &&
+		    copyReport.ErrorList[copyReport.ErrorList.Count - 1].Fatal) {
+			return copyReport;
+		}
+
+		copyReport += copy.DoCopy();
+		return copyReport;
+	}
+
+	/// <summary>
+	/// Sources and destinations are paired by index, so both lists must have the same count. A
+	/// mismatch is fatal before any pair is processed. A fatal result in one pair does not prevent
+	/// the following pairs from running.
+	/// </summary>
+	public static CopyReport XCopy(IList<string> sources,
+		IList<string> destinations) {
+		CopyReport copyReport = new CopyReport();
+		if (sources.Count > destinations.Count) {
+			copyReport.ErrorList.Add
+				(new XError("Plus de répertoires source " +
+				            "que de répertoires destination",
+					ErrorLevel.FatalError));
+			return copyReport;
+		}
+
+		if (sources.Count < destinations.Count) {
+			copyReport.ErrorList.Add
+				(new XError("Moins de répertoires source " +
+				            "que de répertoires destination",
+					ErrorLevel.FatalError));
+			return copyReport;
+		}
+
+		for (int i = 0; i < sources.Count; i++) {
+			copyReport += XCopy(sources[i], destinations[i]);
+		}
+
+		return copyReport;
+	}
+}
+
+internal class CopyError : XError {
+	private XItemInfo sourceItem;
+
+	private XItemInfo destinationItem;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			stringBuilder.Append("Impossible de recopier ");
+			stringBuilder.Append(sourceItem.FullPath);
+			stringBuilder.Append(" vers ");
+			stringBuilder.Append(destinationItem.FullPath);
+			// This message always blames a newer file on the server, whatever actually caused the
+			// failure.
+			stringBuilder.Append(" : le fichier sur le " +
+			                     "serveur est plus récent.");
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get {
+			return new List<XItemInfo> { sourceItem, destinationItem };
+		}
+	}
+
+	public CopyError(XItemInfo sourceItem, XItemInfo destinationItem,
+		ErrorLevel errorLevel) {
+		this.sourceItem = sourceItem;
+		this.destinationItem = destinationItem;
+		ErrorLevel = errorLevel;
+	}
+}
+
+internal class CopyFailError : XError {
+	private XItemInfo sourceItem;
+
+	private XItemInfo destinationItem;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			stringBuilder.Append("Impossible de copier ");
+			stringBuilder.Append(sourceItem.FullPath);
+			stringBuilder.Append(" vers ");
+			stringBuilder.Append(destinationItem.FullPath);
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get {
+			return new List<XItemInfo> { sourceItem, destinationItem };
+		}
+	}
+
+	public CopyFailError(XItemInfo sourceItem, XItemInfo destinationItem,
+		ErrorLevel errorLevel) {
+		this.sourceItem = sourceItem;
+		this.destinationItem = destinationItem;
+		ErrorLevel = errorLevel;
+	}
+}
+
+public class CopyReport {
+	private List<XError> errorList;
+	private int deletedFilesCount;
+	private int createdFilesCount;
+	private int overwrittenFilesCount;
+	private long elapsedMilliseconds;
+
+	public List<XError> ErrorList => errorList;
+
+	public int DeletedFilesCount => deletedFilesCount;
+
+	public int CreatedFilesCount => createdFilesCount;
+
+	public int OverwrittenFilesCount => overwrittenFilesCount;
+
+	public int CopiedFilesCount =>
+		createdFilesCount + overwrittenFilesCount;
+
+	public long ElapsedMilliseconds {
+		get => elapsedMilliseconds;
+		set => elapsedMilliseconds = value;
+	}
+
+	public CopyReport() {
+		deletedFilesCount = 0;
+		createdFilesCount = 0;
+		overwrittenFilesCount = 0;
+		elapsedMilliseconds = 0L;
+		errorList = new List<XError>();
+	}
+
+	public void IncrementDeletedFilesCount() {
+		deletedFilesCount++;
+	}
+
+	public void IncrementCreatedFilesCount() {
+		createdFilesCount++;
+	}
+
+	public void IncrementOverwrittenFilesCount() {
+		overwrittenFilesCount++;
+	}
+
+	/// <summary>
+	/// Returns a new report and leaves both operands unchanged. Errors are concatenated in order,
+	/// so a fatal error from report2 stays last, which the Fatal checks rely on. Elapsed times are
+	/// summed as well.
+	/// </summary>
+	public static CopyReport operator +(CopyReport report1,
+		CopyReport report2) {
+		CopyReport copyReport = new CopyReport();
+		copyReport.errorList.AddRange(report1.ErrorList);
+		copyReport.errorList.AddRange(report2.ErrorList);
+		copyReport.deletedFilesCount = report1.DeletedFilesCount +
+		                               report2.DeletedFilesCount;
+		copyReport.createdFilesCount =
+			report1.CreatedFilesCount + report2.CreatedFilesCount;
+		copyReport.overwrittenFilesCount = report1.OverwrittenFilesCount +
+		                                   report2
+		                                      .OverwrittenFilesCount;
+		copyReport.ElapsedMilliseconds = report1.ElapsedMilliseconds +
+		                                 report2.ElapsedMilliseconds;
+		return copyReport;
+	}
+}
+
+internal class CreationFailError : XError {
+	private XItemInfo itemInfo;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			stringBuilder.Append("Impossible de créer le ");
+			if (itemInfo is XFileInfo) {
+				stringBuilder.Append("fichier ");
+			} else if (itemInfo is XDirectoryInfo) {
+				stringBuilder.Append("répertoire ");
+			}
+
+			stringBuilder.Append(itemInfo.FullPath);
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get { return new List<XItemInfo> { itemInfo }; }
+	}
+
+	public CreationFailError(XItemInfo itemInfo, ErrorLevel errorLevel) {
+		this.itemInfo = itemInfo;
+		ErrorLevel = errorLevel;
+	}
+}
+
+internal class DeletionError : XError {
+	private XItemInfo itemInfo;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			stringBuilder.Append("Le ");
+			if (itemInfo is XFileInfo) {
+				stringBuilder.Append("fichier ");
+			} else if (itemInfo is XDirectoryInfo) {
+				stringBuilder.Append("répertoire ");
+			}
+
+			stringBuilder.Append(itemInfo.FullPath);
+			stringBuilder.Append(" a été effacé");
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get { return new List<XItemInfo> { itemInfo }; }
+	}
+
+	public DeletionError(XItemInfo itemInfo, ErrorLevel errorLevel) {
+		this.itemInfo = itemInfo;
+		ErrorLevel = errorLevel;
+	}
+}
+
+internal class DeletionFailError : XError {
+	private XItemInfo itemInfo;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			stringBuilder.Append("Impossible d'effacer le ");
+			if (itemInfo is XFileInfo) {
+				stringBuilder.Append("fichier ");
+			} else if (itemInfo is XDirectoryInfo) {
+				stringBuilder.Append("répertoire ");
+			}
+
+			stringBuilder.Append(itemInfo.FullPath);
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get { return new List<XItemInfo> { itemInfo }; }
+	}
+
+	public DeletionFailError(XItemInfo itemInfo, ErrorLevel errorLevel) {
+		this.itemInfo = itemInfo;
+		ErrorLevel = errorLevel;
+	}
+}
+
+internal class DirectoryInfoFactory {
+	public static XDirectoryInfo GetDirectoryInfo(string path) {
+		if (new Regex("^http://").IsMatch(path)) {
+			return null;
+		}
+
+		return new LocalDirectoryInfo(path);
+	}
+}
+
+public class DossierExtraitNG {
+	private string codeDossier;
+	private Dictionary<ApplicationExtractible, string> proprietaires;
+	private List<FichierExtraitNG> fichiers;
+	private bool extractionNouvelleGeneration = true;
+
+	private DossierExtraitNG() { }
+
+	public DossierExtraitNG(string code) {
+		proprietaires =
+			new Dictionary<ApplicationExtractible, string>();
+		codeDossier = code;
+	}
+
+	public string CodeDossier => codeDossier;
+
+	public bool ExtractionNouvelleGeneration {
+		get => extractionNouvelleGeneration;
+		set => extractionNouvelleGeneration = value;
+	}
+
+	public List<FichierExtraitNG> Fichiers =>
+		fichiers ?? (fichiers = new List<FichierExtraitNG>());
+
+	/// <summary>
+	/// Lists each owner once, skipping applications whose owner is null.
+	/// </summary>
+	public List<string> Proprietaires() {
+		List<string> result = new List<string>();
+		foreach (KeyValuePair<ApplicationExtractible, string> proprietaire
+		 in proprietaires) {
+			if (proprietaire.Value != null &&
+			    !result.Contains(proprietaire.Value)) {
+				result.Add(proprietaire.Value);
+			}
+		}
+
+		return result;
+	}
+
+	public string ProprietaireDe(
+		ApplicationExtractible application) {
+		string value = null;
+		bool flag =
+			proprietaires.TryGetValue(application,
+				out value);
+		string result;
+		if (flag) {
+			result = value;
+		} else {
+			result = null;
+		}
+
+		return result;
+	}
+
+	/// <summary>
+	/// An application counts as checked out only while it has a non-null owner. Calling Extraire
+	/// with null therefore releases it.
+	/// </summary>
+	public bool EstExtraite(ApplicationExtractible application) {
+		return ProprietaireDe(application) != null;
+	}
+
+	public void ToutExtraire(string proprietaire) {
+		Extraire(ApplicationExtractible.ApplicationBudget, proprietaire);
+		Extraire(ApplicationExtractible.ApplicationCompta, proprietaire);
+		Extraire(ApplicationExtractible.ApplicationConseil, proprietaire);
+		Extraire(ApplicationExtractible.ApplicationDp, proprietaire);
+		Extraire(ApplicationExtractible.ApplicationImmo, proprietaire);
+		Extraire(ApplicationExtractible.ApplicationPaye,
+			proprietaire);
+		Extraire(ApplicationExtractible.ApplicationRevision,
+			proprietaire);
+	}
+
+	public void Extraire(ApplicationExtractible applicationExtractible,
+		string proprietaire) {
+		// The indexer adds or replaces, so checking out again simply changes the owner.
+		proprietaires[applicationExtractible] = proprietaire;
+	}
+}
+
+public class FichierExtraitNG {
+	private string nomCentral;
+	private string nomLocal;
+	private string serialNumber;
+	private string machineName;
+	private string dateExtraction;
+	private string collaborateur;
+
+	public string NomCentral {
+		get => nomCentral;
+		set => nomCentral = value;
+	}
+
+	public string NomLocal {
+		get => nomLocal;
+		set => nomLocal = value;
+	}
+
+	public string SerialNumber {
+		get => serialNumber;
+		set => serialNumber = value;
+	}
+
+	public string MachineName {
+		get => machineName;
+		set => machineName = value;
+	}
+
+	public string DateExtraction {
+		get => dateExtraction;
+		set => dateExtraction = value;
+	}
+
+	public string Collaborateur {
+		get => collaborateur;
+		set => collaborateur = value;
+	}
+
+	/// <summary>
+	/// Writes five '|'-separated fields on one line. Collaborateur is not written, so it does not
+	/// survive a write and parse round trip.
+	/// </summary>
+	public void WriteTo(StreamWriter writer) {
+		writer.Write(NomCentral);
+		writer.Write('|');
+		writer.Write(NomLocal);
+		writer.Write('|');
+		writer.Write(SerialNumber);
+		writer.Write('|');
+		writer.Write(MachineName);
+		writer.Write('|');
+		writer.WriteLine(DateExtraction);
+	}
+
+	public static FichierExtraitNG ParseLine(string line) {
+		// A line is accepted only with exactly five fields; any other count returns null. A '|'
+		// inside a stored value shifts the field count and makes the line unreadable.
+		string[] array = line.Split('|');
+		if (array.Length != 5) {
+			return null;
+		}
+
+		return new FichierExtraitNG {
+			NomCentral = array[0],
+			NomLocal = array[1],
+			SerialNumber = array[2],
+			MachineName = array[3],
+			DateExtraction = array[4]
+		};
+	}
+
+	public FichierExtraitNG() { }
+}
+
+internal class FileInfoFactory {
+	public static XFileInfo GetFileInfo(string path) {
+		if (new Regex("^http://").IsMatch(path)) {
+			return null;
+		}
+
+		return new LocalFileInfo(path);
+	}
+}
+
+internal class ImpossibleUnlockError : XError {
+	private CalneLia.Kernel.Model.Dossier.Dossier dossier;
+
+	private XDirectoryInfo serverDirectoryInfo;
+
+	private XDirectoryInfo laptopDirectoryInfo;
+
+	private string nomApplication;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			// Without an application name, the message refers to the whole client file.
+			if (!string.IsNullOrEmpty(nomApplication)) {
+				stringBuilder.Append(
+					string.Format(
+						"Impossible de déverrouiller l'application {0} du dossier {1}",
+						nomApplication, dossier.NomDossier()));
+			} else {
+				stringBuilder.Append(string.Format(
+					"Impossible de déverrouiller le dossier {0}",
+					dossier.NomDossier()));
+			}
+
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get {
+			return new List<XItemInfo>
+				{ serverDirectoryInfo, laptopDirectoryInfo };
+		}
+	}
+
+	public ImpossibleUnlockError(
+		CalneLia.Kernel.Model.Dossier.Dossier dossier,
+		XDirectoryInfo serverDirectoryInfo,
+		XDirectoryInfo laptopDirectoryInfo, string nomApplication,
+		ErrorLevel errorLevel) {
+		this.dossier = dossier;
+		this.nomApplication = nomApplication;
+		this.serverDirectoryInfo = serverDirectoryInfo;
+		this.laptopDirectoryInfo = laptopDirectoryInfo;
+		ErrorLevel = errorLevel;
+	}
+}
+
+internal class InconsistantLockError : XError {
+	private CalneLia.Kernel.Model.Dossier.Dossier dossier;
+
+	private XDirectoryInfo serverDirectoryInfo;
+
+	private XDirectoryInfo laptopDirectoryInfo;
+
+	private string nomApplication;
+
+	public override string Message {
+		get {
+			System.Text.StringBuilder stringBuilder = new
+				System.Text.StringBuilder(MessageStart);
+			if (!string.IsNullOrEmpty(nomApplication)) {
+				stringBuilder.Append(
+					string.Format(
+						"Défaillance interne dans la gestion du verrou de l'application {0} du dossier {1}",
+						nomApplication, dossier.NomDossier()));
+			} else {
+				stringBuilder.Append(string.Format(
+					"Défaillance interne dans la gestion du verrou du dossier {0}",
+					dossier.NomDossier()));
+			}
+
+			return stringBuilder.ToString();
+		}
+	}
+
+	public override List<XItemInfo> InvolvedItems {
+		get {
+			return new List<XItemInfo>
+				{ serverDirectoryInfo, laptopDirectoryInfo };
+		}
+	}
+
+	public InconsistantLockError(
+		CalneLia.Kernel.Model.Dossier.Dossier dossier,
+		XDirectoryInfo serverDirectoryInfo,
+		XDirectoryInfo laptopDirectoryInfo, string nomApplication,
+		ErrorLevel errorLevel) {
+		this.dossier = dossier;
+		this.nomApplication = nomApplication;
+		this.serverDirectoryInfo = serverDirectoryInfo;
+		this.laptopDirectoryInfo = laptopDirectoryInfo;
+		ErrorLevel = errorLevel;
+	}
+}

@@ -1,0 +1,10 @@
+namespace CalneLia.BillingCore.Database
+{
+    public enum EnumAffDialogException
+    {
+        /// <summary>
+        /// Yes is 0, so a defaulted field means Yes.
+        /// </summary>
+        Yes = 0, No = 1
+    }
+}

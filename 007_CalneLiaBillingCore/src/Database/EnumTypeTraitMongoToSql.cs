@@ -1,0 +1,14 @@
+namespace CalneLia.BillingCore.Database
+{
+    public enum EnumTypeTraitMongoToSql
+    {
+        /// <summary>
+        /// Force is 0, so a defaulted field means a forced run, not None.
+        /// </summary>
+        Force = 0,
+        Update = 1,
+        MajStruBaseForce = 2,
+        MajStruBaseUpdate = 3,
+        None = 4
+    }
+}

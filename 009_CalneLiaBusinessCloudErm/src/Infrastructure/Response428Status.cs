@@ -1,0 +1,31 @@
+namespace CalneLia.BusinessCloud.Erm.Infrastructure
+{
+    using System = global::System;
+
+    /// <summary>
+    /// Import status returned for client imports. The text, not the number, is matched when reading
+    /// the response.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "14.1.0.0 (NJsonSchema v11.0.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    internal enum Response428Status
+    {
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Pending")]
+        Pending = 0,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Verifying")]
+        Verifying = 1,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Complete")]
+        Complete = 2,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Quarantined")]
+        Quarantined = 3,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "FileTooLarge")]
+        FileTooLarge = 4,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "InvalidFileType")]
+        InvalidFileType = 5,
+    }
+}

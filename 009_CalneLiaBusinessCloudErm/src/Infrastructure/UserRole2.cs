@@ -1,0 +1,28 @@
+namespace CalneLia.BusinessCloud.Erm.Infrastructure
+{
+    using System = global::System;
+
+    /// <summary>
+    /// Roles as returned in invite listings, matching UserRole text for text. Converting between
+    /// the two must go by text or by identical numbers.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "14.1.0.0 (NJsonSchema v11.0.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    internal enum UserRole2
+    {
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Standard")]
+        Standard = 0,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "UserAdmin")]
+        UserAdmin = 1,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Admin")]
+        Admin = 2,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "Owner")]
+        Owner = 3,
+
+        [global::System.Runtime.Serialization.EnumMember(Value = "SubsAdmin")]
+        SubsAdmin = 4,
+    }
+}

@@ -1,0 +1,89 @@
+using System.IO;
+using CalneLia.Core.Services;
+using CalneLia.Kernel.Core.Common;
+using CalneLia.Kernel.Model.Common;
+using LanvaFen.Tools;
+
+namespace CalneLia.SfaConnector
+{
+    /// <summary>
+    /// Connector settings read once from local\bin\coala.ini under the site folder, with defaults
+    /// "ENTITE", "Manager" and an empty folder group.
+    /// </summary>
+    internal class SfaSettingsService : ISfaSettingsService
+    {
+        private readonly IniFile localBinIniFile;
+
+        /// <summary>
+        /// Entity has no setter, so it is fixed for this instance's lifetime.
+        /// </summary>
+        private readonly string _sfaDefaultEntity;
+
+        private string _sfaDefaultUserProfile;
+
+        private string _sfaDefaultFolderGroup;
+
+
+        /// <summary>
+        /// Constructor.
+        /// Loads parameters from coala.ini file.
+        /// </summary>
+        public SfaSettingsService()
+        {
+            localBinIniFile = new IniFile(Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "local", "bin", "coala.ini"));
+            _sfaDefaultEntity = localBinIniFile.IniReadValue("Configuration", "SFA_DEFAULT_ENTITY", "ENTITE");
+            _sfaDefaultUserProfile = localBinIniFile.IniReadValue("Configuration", "SFA_DEFAULT_USER_PROFILE", "Manager");
+            _sfaDefaultFolderGroup = localBinIniFile.IniReadValue("Configuration", "SFA_DEFAULT_FOLDER_GROUP", string.Empty);
+        }
+
+        /// <summary>
+        /// Get entity name to use. 
+        /// </summary>
+        public string GetDefaultEntityName()
+        {
+            return _sfaDefaultEntity;
+        }
+
+        /// <summary>
+        /// Get user profile to use.
+        /// </summary>
+        public string GetDefaultUserProfile()
+        {
+            return _sfaDefaultUserProfile;
+        }
+
+        /// <summary>
+        /// Set user profile to use.
+        /// </summary>
+        /// <param name="userProfile">User profile name.</param>
+        public void SetDefaultUserProfile(string userProfile)
+        {
+            // Writes the ini file first and then the cached field, so later getters and new
+            // instances see the same value.
+            localBinIniFile.IniWriteValue("Configuration", "SFA_DEFAULT_USER_PROFILE", userProfile);
+            _sfaDefaultUserProfile = userProfile;
+        }
+
+
+        /// <summary>
+        /// Get folder group to use.
+        /// </summary>
+        public string GetDefaultFolderGroup()
+        {
+            return _sfaDefaultFolderGroup;
+        }
+
+
+        /// <summary>
+        /// Set folder group to use.
+        /// </summary>
+        /// <param name="folderGroup">Folder group to set to all new companies.</param>
+        public void SetDefaultFolderGroup(string folderGroup)
+        {
+            // Same order as the profile setter: file first, then the cached value.
+            localBinIniFile.IniWriteValue("Configuration", "SFA_DEFAULT_FOLDER_GROUP", folderGroup);
+            _sfaDefaultFolderGroup = folderGroup;
+        }
+        
+    }
+}
