@@ -1,4 +1,3 @@
-using CalneLia.Kernel.Invoices.BillingLocalizations;
 
 namespace CalneLia.Tools.Invoice.Model
 {

@@ -153,7 +153,7 @@ namespace CalneLia.Tools.Invoice.Model
             var reportedFilesName = fileName;
 
             // Vérification de l'existence du répertoire de configuration pour le service la tâche planifiée
-            string sConfigDirectory = System.IO.Path.Combine(SitePriremex.sitePriremexClass._LeSite().Database.Directory.ToString(), "local", "bin", "http", "tasks");
+            string sConfigDirectory = System.IO.Path.Combine(SiteCoala.siteCoalaClass._LeSite().Database.Directory.ToString(), "local", "bin", "http", "tasks");
             if (!Directory.Exists(sConfigDirectory))
             {
                 Directory.CreateDirectory(sConfigDirectory);
@@ -169,7 +169,7 @@ namespace CalneLia.Tools.Invoice.Model
             }
 
             // Vérification de l'existence du répertoire du log pour le service la tâche planifiée
-            string sLogDirectory = System.IO.Path.Combine(SitePriremex.sitePriremexClass._LeSite().Database.Directory.ToString(), "local", "bases", "factures", "imports");
+            string sLogDirectory = System.IO.Path.Combine(SiteCoala.siteCoalaClass._LeSite().Database.Directory.ToString(), "local", "bases", "factures", "imports");
             if (!Directory.Exists(sLogDirectory))
             {
                 Directory.CreateDirectory(sLogDirectory);
@@ -240,7 +240,7 @@ namespace CalneLia.Tools.Invoice.Model
         {
             StringBuilder ss = new StringBuilder();
             JsonWriter w = new JsonTextWriter(new StringWriter(ss));
-            string sLogDirectory = Path.Combine(SitePriremex.sitePriremexClass._LeSite().Database.Directory.ToString(), "local", "bases", "factures", "imports");
+            string sLogDirectory = Path.Combine(SiteCoala.siteCoalaClass._LeSite().Database.Directory.ToString(), "local", "bases", "factures", "imports");
 
             w.Formatting = Newtonsoft.Json.Formatting.Indented;
             w.WriteStartObject();

@@ -3,7 +3,6 @@ namespace CalneLia.Tools.Invoice.Model
     using System;
     using CalneLia.Tools.Invoice.Model.Descriptors;
     using CalneLia.SmartTransactionsService.Adapter;
-    using CalneLia.SmartTransactionsService.Invoice.Interface;
 
     class Program
     {
