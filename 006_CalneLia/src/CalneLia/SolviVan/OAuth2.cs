@@ -53,7 +53,7 @@ namespace CalneLia.SolviVan
         /// Never throws; every failure becomes a result. The cancellation catch must stay before
         /// the general one, or cancellations would be reported as errors.
         /// </summary>
-        public static Accountant.Core.SolviVan.OAuth2Result GetToken(OAuth2Config config, OAuthEnvConfig envConfig, OAuthAppConfig appConfig)
+        public static CalneLia.Core.SolviVan.OAuth2Result GetToken(OAuth2Config config, OAuthEnvConfig envConfig, OAuthAppConfig appConfig)
         {
             try
             {
@@ -68,10 +68,10 @@ namespace CalneLia.SolviVan
                 };
                 // Blocks on the async login. ConfigureAwait(false) keeps its continuations off any
                 // captured synchronization context on this thread.
-                var auth = oauth2.LoginAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                return new Accountant.Core.SolviVan.OAuth2Result
+                var auth = oauth2.LoginAsync(false, config.SuppressInteractive).ConfigureAwait(false).GetAwaiter().GetResult();
+                return new CalneLia.Core.SolviVan.OAuth2Result
                 {
-                    Status = Accountant.Core.SolviVan.OAuth2ResultStatus.OK,
+                    Status = CalneLia.Core.SolviVan.OAuth2ResultStatus.OK,
                     Bearer = auth.AccessToken.RawToken,
                     CloudId = auth.Identity.CloudId,
                     SolviVan = auth.Identity.SolviVan == Guid.Empty ? string.Empty : $"{auth.Identity.SolviVan}",
@@ -82,17 +82,17 @@ namespace CalneLia.SolviVan
             }
             catch (CloudIdClientCancelledException)
             {
-                return new Accountant.Core.SolviVan.OAuth2Result
+                return new CalneLia.Core.SolviVan.OAuth2Result
                 {
-                    Status = Accountant.Core.SolviVan.OAuth2ResultStatus.UserCancelled,
+                    Status = CalneLia.Core.SolviVan.OAuth2ResultStatus.UserCancelled,
                     Error = string.Empty,
                 };
             }
             catch (Exception ex)
             {
-                return new Accountant.Core.SolviVan.OAuth2Result
+                return new CalneLia.Core.SolviVan.OAuth2Result
                 {
-                    Status = Accountant.Core.SolviVan.OAuth2ResultStatus.Error,
+                    Status = CalneLia.Core.SolviVan.OAuth2ResultStatus.Error,
                     Error = $"{ex}",
                 };
             }
@@ -102,7 +102,7 @@ namespace CalneLia.SolviVan
         /// Only CloudIdClientException becomes an Error result; any other exception propagates out
         /// of Main.
         /// </summary>
-        public static Accountant.Core.SolviVan.OAuth2Result CleanUp(OAuth2Config config, OAuthEnvConfig envConfig, OAuthAppConfig appConfig)
+        public static CalneLia.Core.SolviVan.OAuth2Result CleanUp(OAuth2Config config, OAuthEnvConfig envConfig, OAuthAppConfig appConfig)
         {
             try
             {
@@ -116,16 +116,16 @@ namespace CalneLia.SolviVan
                     Verbose = config.Verbose
                 };
                 oauth2.LogoutAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                return new Accountant.Core.SolviVan.OAuth2Result
+                return new CalneLia.Core.SolviVan.OAuth2Result
                 {
-                    Status = Accountant.Core.SolviVan.OAuth2ResultStatus.OK
+                    Status = CalneLia.Core.SolviVan.OAuth2ResultStatus.OK
                 };
             }
             catch (CloudIdClientException ex)
             {
-                return new Accountant.Core.SolviVan.OAuth2Result
+                return new CalneLia.Core.SolviVan.OAuth2Result
                 {
-                    Status = Accountant.Core.SolviVan.OAuth2ResultStatus.Error,
+                    Status = CalneLia.Core.SolviVan.OAuth2ResultStatus.Error,
                     Error = $"{ex}",
                 };
             }

@@ -11,7 +11,7 @@ namespace CalneLia.SolviVan {
     using System.Threading;
     using System.Threading.Tasks;
     using Sage.Authorisation.SolviVan.CloudId;
-    using OAuthClient = CloudID.OAuthClient;
+    using OAuthClient = Sage.CloudID.OAuthClient;
 
     /// <summary>
     /// Token stores are created once per client and shared by every OAuth instance below, so login,
@@ -180,10 +180,10 @@ namespace CalneLia.SolviVan {
             var thread = new System.Threading.Thread(() => {
                 var dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
                 // Queued before Dispatcher.Run starts pumping, so it is the first work item the
-                // loop executes. If cancellationToken is already cancelled, the dispatcher
-                // operation is aborted and tcs is never completed, so the caller's task never
-                // finishes.
-                _ = dispatcher.InvokeAsync(async () => {
+                // loop executes. Queued with BeginInvoke, as Mono's Dispatcher implements neither
+                // InvokeAsync nor BeginInvokeShutdown; a cancelled token reaches the action, whose
+                // failure completes tcs. The lambda catches every exception itself.
+                _ = dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, (Action)(async () => {
 
                     try {
                         // ConfigureAwait(false) lets the continuation leave the STA thread. The
@@ -198,11 +198,11 @@ namespace CalneLia.SolviVan {
 
                     // Shutting the dispatcher down ends Dispatcher.Run, so the thread exits. This
                     // runs after both success and failure, since exceptions are caught above.
-                    dispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Normal);
+                    dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, (Action)dispatcher.InvokeShutdown);
 
-                }, System.Windows.Threading.DispatcherPriority.Normal, cancellationToken);
+                }));
 
-                // Blocks this thread pumping messages until BeginInvokeShutdown is processed.
+                // Blocks this thread pumping messages until the queued shutdown is processed.
                 System.Windows.Threading.Dispatcher.Run();
             });
 
