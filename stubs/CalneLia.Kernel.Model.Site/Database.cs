@@ -8,6 +8,6 @@ namespace CalneLia.Kernel.Model.Site
     /// <summary>The site's database folder, read from the "SiteDirectory" setting (the current folder when unset).</summary>
     public class Database
     {
-        public DirectoryInfo Directory => new DirectoryInfo(ConfigurationManager.AppSettings["SiteDirectory"] ?? Environment.CurrentDirectory);
+        public DirectoryInfo Directory { get; set; } = new DirectoryInfo(ConfigurationManager.AppSettings["SiteDirectory"] ?? Environment.CurrentDirectory);
     }
 }

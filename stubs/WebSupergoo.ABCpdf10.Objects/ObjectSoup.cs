@@ -1,4 +1,5 @@
 // Stand-in for ABCpdf (WebSupergoo): a small working replacement, only the members this project calls.
+using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -23,20 +24,20 @@ namespace WebSupergoo.ABCpdf10.Objects
             foreach (Match m in ObjectStart.Matches(text))
             {
                 int start = m.Index + m.Length;
-                int end = text.IndexOf("endobj", start);
+                int end = text.IndexOf("endobj", start, StringComparison.Ordinal);
                 if (end < 0)
                 {
                     continue;
                 }
 
-                int stream = text.IndexOf("stream", start, end - start);
+                int stream = text.IndexOf("stream", start, end - start, StringComparison.Ordinal);
                 int number = int.Parse(m.Groups[1].Value);
                 this.Dictionaries[number] = text.Substring(start, (stream < 0 ? end : stream) - start);
                 if (stream >= 0)
                 {
                     int dataStart = stream + "stream".Length;
                     dataStart += text[dataStart] == '\r' ? 2 : 1;
-                    int dataEnd = text.LastIndexOf("endstream", end);
+                    int dataEnd = text.LastIndexOf("endstream", end, StringComparison.Ordinal);
                     Match length = Regex.Match(this.Dictionaries[number], @"/Length\s+(\d+)(\s+\d+\s+R)?");
                     int len;
                     if (length.Success && !length.Groups[2].Success && dataStart + (len = int.Parse(length.Groups[1].Value)) <= dataEnd)
@@ -52,7 +53,7 @@ namespace WebSupergoo.ABCpdf10.Objects
                     }
 
                     byte[] data = new byte[dataEnd - dataStart];
-                    System.Array.Copy(pdf, dataStart, data, 0, data.Length);
+                    Array.Copy(pdf, dataStart, data, 0, data.Length);
                     this.Streams[number] = data;
                 }
             }
