@@ -1,4 +1,3 @@
-
 namespace CalneLia.Tools.Invoice.Model
 {
     /// <summary>
