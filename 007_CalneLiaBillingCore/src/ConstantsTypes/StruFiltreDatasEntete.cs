@@ -52,14 +52,14 @@ public bool bEtatCompFactuComptaDiffOnlyResFrm;
 
 /// <summary>
 /// Sets the pro-lfa, lettering and journal filters to their "all" values and the sort to
-/// eTriCfcColl. Without this call, each enum field stays at 0.
+/// NomDossier. Without this call, each enum field stays at 0.
 /// </summary>
 public void  Initialize()
 {
- enumFiltreProLfaFrm = EnumFiltreProLfa.eTous;
- enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.TypeLettrageTous;
- enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.TypeJournalTous;
- enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.eTriCfcColl;
+ enumFiltreProLfaFrm = EnumFiltreProLfa.None;
+ enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.AvecEcrituresLettrees;
+ enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.TousJournaux;
+ enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.NomDossier;
 }
 
 /// <summary>

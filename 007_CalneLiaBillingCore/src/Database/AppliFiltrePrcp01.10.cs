@@ -1,6 +1,5 @@
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.FileCopier;
-using CalneLia.BillingCore.LibraryScyle;
 
 namespace CalneLia.BillingCore.Database
 {

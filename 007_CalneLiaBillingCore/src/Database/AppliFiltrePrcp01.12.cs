@@ -1,6 +1,5 @@
 using CalneLia.BillingCore.FileCopier;
-using CalneLia.BillingCore.UtilityImprFacture;
-using static CalneLia.BillingCore.ConstantsTypes;
+using CalneLia.BillingCore.ConstantsTypes;
 
 namespace CalneLia.BillingCore.Database
 {

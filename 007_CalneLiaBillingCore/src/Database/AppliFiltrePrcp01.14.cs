@@ -8,18 +8,8 @@ namespace CalneLia.BillingCore.Database
     /// Every read in this class passes EnumReadBookNode.NodeEntete and EnumEndPrgException.Yes, so
     /// a value placed elsewhere in the file is not picked up by this code.
     /// </summary>
-    public class AppliFiltrePrcp01
+    public partial class AppliFiltrePrcp01
     {
-        /// <summary>
-        /// Reader for typed XML elements. Every method below calls it, so it must be set before any
-        /// of them runs.
-        /// </summary>
-        private LibraryXml LibraryXml { get; set; }
-        /// <summary>
-        /// Conversion helpers. The boolean flags, the null handling and the path separators all go
-        /// through this object, so it must also be set before use.
-        /// </summary>
-        private FileCopier.CopyLibrary CopyLibrary { get; set; }
 
         /// <summary>
         /// Reads the application code and the date for invoice preparation. Both come back as

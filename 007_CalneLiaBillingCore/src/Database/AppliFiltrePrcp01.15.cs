@@ -7,20 +7,9 @@ using log4net;
 // Constantes de type
 using CalneLia.BillingCore.ConstantsTypes;
 // Constantes application
-using CalneLia.BillingCore.ConstantsMain;
-using CalneLia.BillingCore.ConstantsErrors;
 // Librairies
-using CalneLia.BillingCore.Libraries;
-using CalneLia.BillingCore.LibrarieStructurePp01;
-using CalneLia.BillingCore.LibrarieDacPp01;
-using CalneLia.BillingCore.LibrariesDialogForms;
-using CalneLia.BillingCore.LibrariesXml;
 // Beans dans AMSWork01.dll
-using Sage.AMSBeans.BeansAcCp01;
 // Applications metiers
-using CalneLia.BillingCore.LibrariesFactures;
-using CalneLia.CoreB.LibAAGenFilPp08;
-using Sage.AMSCoreBusiness.AMSLibraries;
 
 namespace CalneLia.BillingCore.Database
 {

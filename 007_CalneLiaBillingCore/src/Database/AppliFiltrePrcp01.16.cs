@@ -4,7 +4,6 @@ using System.Xml;
 using Microsoft.Win32;
 
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.Core.ConstantsTypes;
 
 using CalneLia.BillingCore.FileCopier;
 

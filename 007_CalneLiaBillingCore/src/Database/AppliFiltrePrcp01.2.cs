@@ -1,4 +1,4 @@
-using static CalneLia.BillingCore.ConstantsTypes;
+using CalneLia.BillingCore.ConstantsTypes;
 
 namespace CalneLia.BillingCore.Database
 {

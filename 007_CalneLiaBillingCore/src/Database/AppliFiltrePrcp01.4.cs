@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using CalneLia.BillingCore.BdfMaj;
 
 
 namespace CalneLia.BillingCore.Database

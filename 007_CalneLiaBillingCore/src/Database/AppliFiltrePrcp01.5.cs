@@ -1,35 +1,15 @@
-using static CalneLia.BillingCore.Library.Library;
-using CalneLia.BillingCore.ModelJson;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.Library;
-using static CalneLia.BillingCore.ConstantsShared.EmplacementFiles;
-using static CalneLia.BillingCore.ConstantsTypes.FiltrasAdoDotNet;
-using static CalneLia.BillingCore.ConstantsTypes.ConfigsServer;
-using static CalneLia.BillingCore.ConstantsTypes.ConstantsShared;
-using CalneLia.BillingCore.FileManage;
 using CalneLia.BillingCore.FileCopier;
 using System.Windows.Forms;
-using CalneLia.BillingCore.Class;
 
 namespace CalneLia.BillingCore.Database
 {
     /// <summary>
     /// Cette classe est charger de lire le fichier XML de filtre.prcp01
     /// </summary>
-    public class AppliFiltrePrcp01
+    public partial class AppliFiltrePrcp01
     {
-        /// <summary>
-        /// XML reader used for every header value below. Each read goes through the same
-        /// StruReadXml passed by ref, so the reader's position and state carry over from one read
-        /// to the next.
-        /// </summary>
-        private LibraryXml LibraryXml { get; set; }
 
-        /// <summary>
-        /// Conversion helpers that normalise the raw strings and integers read from the header
-        /// before they are stored.
-        /// </summary>
-        private CopyLibrary CopyLibrary { get; set; }
 
         /// <summary>
         /// Méthode P qui charge les nodes d'entête du fichier filtre.prcp01

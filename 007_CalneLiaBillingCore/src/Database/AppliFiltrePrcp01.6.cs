@@ -1,4 +1,3 @@
-using CalneLia.Tools;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.FileCopier;
 

@@ -3,8 +3,7 @@ namespace CalneLia.BillingCore.Database {
 
     using BillingCore.FileCopier;
 
-    using static ConstantsExceptions;
-    using static ConstantsTypes;
+    using ConstantsTypes;
 
     #endregion
 
@@ -13,19 +12,11 @@ namespace CalneLia.BillingCore.Database {
     /// class targets EnumReadBookNode.NodeEntete and passes EnumEndPrgException.Yes, so the whole
     /// load follows one error policy.
     /// </summary>
-    public class AppliFiltrePrcp01 {
+    public partial class AppliFiltrePrcp01 {
 
 
         #region Private object
-        /// <summary>
-        /// XML reader used for every header read in this class.
-        /// </summary>
-        private LibraryXml LibraryXml { get; set; }
 
-        /// <summary>
-        /// Supplies the number-to-boolean conversion applied to every flag.
-        /// </summary>
-        private CopyLibrary CopyLibrary { get; set; }
         #endregion
 
 

@@ -1,5 +1,5 @@
 using CalneLia.BillingCore.FileCopier;
-using CalneLia.BillingDAO.Libraries;
+using BillingDAO.Libraries;
 using System;
 using System.IO;
 using System.Text;
@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using CalneLia.BillingCore.Datas;
 
 namespace CalneLia.BillingCore.Database
 {

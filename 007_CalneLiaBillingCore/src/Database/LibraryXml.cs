@@ -1,7 +1,4 @@
-using Model;
-using CalneLia.BillingCore.Database.Models;
 using CalneLia.BillingCore.FileCopier;
-using CalneLia.BillingCore.SQLite.Database;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
 using System;
@@ -267,12 +264,12 @@ namespace CalneLia.BillingCore.Database
                 return null;
             }
         }
-        public int? vlRenvoieUnEltXmlCmiForNum(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iTypeVarArg, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNodeArg)
+        public int? vlRenvoieUnEltXmlCmiForNum(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iStartOccurence, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNode)
         {
             try
             {
-                var szNodeValue = this.vszRenvValueNode(ref strReadXmlArg, szNameFieldArg, enumEndPrgExceptionArg, enumReadBookNodeArg);
-                return this.vlRenvoieUnEltFromXmlCmiForNum(ref strReadXmlArg, szNodeValue, iTypeVarArg, enumEndPrgExceptionArg);
+                var szNodeValue = this.vszRenvValueNode(ref strReadXmlArg, szNameFieldArg, enumEndPrgExceptionArg, enumReadBookNode);
+                return this.vlRenvoieUnEltFromXmlCmiForNum(ref strReadXmlArg, szNodeValue, iStartOccurence, enumEndPrgExceptionArg);
 
             }
             catch (Exception ex)
@@ -298,14 +295,14 @@ namespace CalneLia.BillingCore.Database
         }
 
         /// <summary>
-        /// Empty or null values come back as null, never as an empty string. iTypeVarArg is not
+        /// Empty or null values come back as null, never as an empty string. iStartOccurence is not
         /// used.
         /// </summary>
-        public string vszRenvoieUnEltXmlCmiForString(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iTypeVarArg, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNodeArg)
+        public string vszRenvoieUnEltXmlCmiForString(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iStartOccurence, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNode)
         {
             try
             {
-                var szNodeValue = vszRenvValueNode(ref strReadXmlArg, szNameFieldArg, enumEndPrgExceptionArg, enumReadBookNodeArg);
+                var szNodeValue = vszRenvValueNode(ref strReadXmlArg, szNameFieldArg, enumEndPrgExceptionArg, enumReadBookNode);
                 if (!CopyLibrary.bTesteIsNull(szNodeValue))
                 {
                     return szNodeValue;

@@ -178,7 +178,7 @@ namespace CalneLia.BillingCore.FileCopier
             try
             {
                 // En fonction du flag pour remettre en readonly a false ou non, on rend le fichier no readonly
-                if (this.EnumSetReadOnlyFalse == EnumSetReadOnlyFalse.Yes && File.Exists(this.PathFileNameDestination))
+                if (this.EnumSetReadOnlyFalse == EnumSetReadOnlyFalse.True && File.Exists(this.PathFileNameDestination))
                 {
                     if (!this.SetFileReadOnlyFalseFileCopyArchiving(this.FileOrigin))
                     {

@@ -83,7 +83,7 @@ namespace BillingDAO.Libraries
             }
             else
             {
-                if (majDatasFromMajStruBase == EnumMajDatasFromMajStruBase.MajDatasFromMajStruBasesYes)
+                if (majDatasFromMajStruBase == EnumMajDatasFromMajStruBase.Yes)
                 {
                     // Only when connected and updating from a structure update does the program
                     // run from the "ExpDosCoa" subfolder of the local temporary VALBEDOR folder. The
@@ -115,7 +115,7 @@ namespace BillingDAO.Libraries
             }
             else
             {
-                if (majDatasFromMajStruBase == EnumMajDatasFromMajStruBase.MajDatasFromMajStruBasesYes)
+                if (majDatasFromMajStruBase == EnumMajDatasFromMajStruBase.Yes)
                 {
                     // The folder name "MogoToSql" is used as written. Both the copy step and the
                     // launch path read it from here.
@@ -1141,7 +1141,7 @@ namespace BillingDAO.Libraries
 
             // ForceCopyBinariesYes bypasses the copy-once flag, and the copy runs on every call
             // while it is passed.
-            if (!DatasCopyFilesOdbcVALBEDOR.bCopyBinariesBinDotNetFacturX || enumForceCopyBinaries == EnumForceCopyBinaries.ForceCopyBinariesYes)
+            if (!DatasCopyFilesOdbcVALBEDOR.bCopyBinariesBinDotNetFacturX || enumForceCopyBinaries == EnumForceCopyBinaries.Yes)
             {
                 CopyFilesOdbcVALBEDOR copyFilesOdbcValbedor = new CopyFilesOdbcVALBEDOR(DatasCopyFilesOdbcVALBEDOR);
                 //******            
@@ -1167,7 +1167,7 @@ namespace BillingDAO.Libraries
         {
 
             // Same rule as for FacturX: forcing bypasses bCopyBinariesBinDotNetFacturXMsi.
-            if (!DatasCopyFilesOdbcVALBEDOR.bCopyBinariesBinDotNetFacturXMsi || enumForceCopyBinaries == EnumForceCopyBinaries.ForceCopyBinariesYes)
+            if (!DatasCopyFilesOdbcVALBEDOR.bCopyBinariesBinDotNetFacturXMsi || enumForceCopyBinaries == EnumForceCopyBinaries.Yes)
             {
                 CopyFilesOdbcVALBEDOR copyFilesOdbcValbedor = new CopyFilesOdbcVALBEDOR(DatasCopyFilesOdbcVALBEDOR);
                 //******            
