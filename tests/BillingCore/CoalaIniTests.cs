@@ -1,0 +1,64 @@
+using System.IO;
+using CalneLia.BillingCore.Database;
+using CalneLia.BillingCore.FileCopier;
+using Xunit;
+
+namespace Tests.BillingCore
+{
+    public class CoalaIniTests
+    {
+        private static CoalaIni NewSite(out string localBin)
+        {
+            string site = Path.Combine(Path.GetTempPath(), "CoalaIni-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
+            DatasCopyFilesOdbcVALBEDOR datas = new DatasCopyFilesOdbcVALBEDOR { PathCoalaRacine = site };
+            CoalaIni coalaIni = new CoalaIni(datas, new CopyLibraries(datas));
+            // The code builds Windows paths (root\local\bin\Coala.Ini): the files go where it looks.
+            localBin = coalaIni.szPathCoalaIniLocalBin() + "\\";
+            return coalaIni;
+        }
+
+        [Fact]
+        public void ReadsAndWritesCoalaIniAndServicesWebIni()
+        {
+            CoalaIni coalaIni = NewSite(out string localBin);
+            File.WriteAllText(localBin + "Coala.Ini", "[GI]\r\nGENERERPDFFACTURE=PDF\r\n[services_web]\r\nactivation=1\r\n");
+            File.WriteAllText(localBin + "servicesWeb.ini", "[services_web]\r\nserveur_authentification = 127.0.0.1:8080\r\n");
+
+            Assert.Equal("PDF", coalaIni.GetContentEntryGENERERPDFFACTURE());
+            Assert.True(coalaIni.bServicesWebActivesOnCoala());
+            Assert.Equal("127.0.0.1:8080", coalaIni.szRechServeurServicesWeb());
+
+            Assert.True(coalaIni.bSetBooleanValueOnLocalBinCoalaIni("GI", "SHOWALLOPTIONS", true, false));
+            Assert.True(coalaIni.GetContentEntrySHOWALLOPTIONS());
+            Assert.Contains("SHOWALLOPTIONS=1", File.ReadAllText(localBin + "Coala.Ini"));
+        }
+
+        [Fact]
+        public void IniRulesOfWindows()
+        {
+            NewSite(out string localBin);
+            string path = localBin + "Coala.Ini";
+            File.WriteAllText(path, "; comment\r\n[Gi]\r\n  Devise = \"EUR \"  \r\n[Other]\r\nA=1\r\n");
+            IniFileCore ini = new IniFileCore(path);
+
+            // Section and key names are compared case-insensitively; quotes and blanks are dropped.
+            Assert.Equal("EUR", ini.IniReadValue("GI", "DEVISE"));
+            Assert.Equal("dflt", ini.IniReadValue("GI", "Missing", "dflt"));
+
+            // A new key joins its own section, not the end of the file.
+            ini.IniWriteValue("gi", "Pays", "FR");
+            Assert.Equal("FR", ini.IniReadValue("GI", "PAYS"));
+            Assert.Equal("1", ini.IniReadValue("Other", "A"));
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal("Pays=FR", lines[3]);
+
+            // A missing file is never created by a write and reads as empty.
+            IniFileCore missing = new IniFileCore(path + ".none");
+            missing.IniWriteValue("GI", "X", "1");
+            Assert.False(File.Exists(path + ".none"));
+            Assert.Equal(string.Empty, missing.IniReadValue("GI", "X", "dflt"));
+            Assert.NotNull(missing.ExceptionCopyMessage);
+        }
+    }
+}
