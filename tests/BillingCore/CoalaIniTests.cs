@@ -9,7 +9,8 @@ namespace Tests.BillingCore
     {
         private static CoalaIni NewSite(out string localBin)
         {
-            string site = Path.Combine(Path.GetTempPath(), "CoalaIni-" + Path.GetRandomFileName());
+            // Inside its own folder: the Windows paths the code builds become names in this folder.
+            string site = Path.Combine(Path.GetTempPath(), "CoalaIni-" + Path.GetRandomFileName(), "site");
             Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
             DatasCopyFilesOdbcVALBEDOR datas = new DatasCopyFilesOdbcVALBEDOR { PathCoalaRacine = site };
             CoalaIni coalaIni = new CoalaIni(datas, new CopyLibraries(datas));

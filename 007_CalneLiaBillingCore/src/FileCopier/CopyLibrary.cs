@@ -402,7 +402,7 @@ namespace CalneLia.BillingCore.FileCopier
 
        public string GetNameExecutingAssembly()
         {
-            var strEntryAssemblyPath = System.Reflection.Assembly.GetEntryAssembly().Location;
+            var strEntryAssemblyPath = System.Reflection.Assembly.GetEntryAssembly()?.Location;
 
             if (!string.IsNullOrWhiteSpace(strEntryAssemblyPath))
             {
