@@ -243,7 +243,9 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
     IniText t;
     ini_load(path, &t);
     int header = find_section(&t, section);
+    int changed = 1;
     if (key == NULL) {
+        changed = header >= 0;
         if (header >= 0) {
             int end = section_end(&t, header);
             for (int i = header; i < end; i++) free(t.lines[i]);
@@ -257,6 +259,7 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
             sprintf(line, "%s=%s", key, value);
         }
         if (header < 0) {
+            changed = value != NULL;
             if (value) {
                 t.lines = realloc(t.lines, sizeof(char *) * (t.count + 2));
                 char *head = malloc(strlen(section) + 3);
@@ -274,7 +277,9 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
                     memmove(t.lines + found, t.lines + found + 1, sizeof(char *) * (t.count - found - 1));
                     t.count--;
                 }
-            } else if (value) {
+            } else if (!value) {
+                changed = 0;
+            } else {
                 /* A new key goes after the section's last non-blank line. */
                 int at = section_end(&t, header);
                 while (at > header + 1 && t.lines[at - 1][strspn(t.lines[at - 1], " \t")] == 0) at--;
@@ -285,7 +290,8 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
             }
         }
     }
-    int ok = ini_save(path, &t);
+    /* Deleting what is not there leaves the file as it is (and does not create it). */
+    int ok = changed ? ini_save(path, &t) : 1;
     ini_free(&t);
     return ok;
 }
