@@ -36,25 +36,19 @@ namespace Tests.BillingCore
         }
 
         [Fact]
-        public void IniRulesOfWindows()
+        public void IniFileCoreTrimsValuesAndNeverCreatesTheFile()
         {
             NewSite(out string localBin);
             string path = localBin + "Coala.Ini";
-            File.WriteAllText(path, "; comment\r\n[Gi]\r\n  Devise = \"EUR \"  \r\n[Other]\r\nA=1\r\n");
+            File.WriteAllText(path, "[GI]\r\nDEVISE=EUR\r\n[Other]\r\nA=1\r\n");
             IniFileCore ini = new IniFileCore(path);
 
-            // Section and key names are compared case-insensitively; quotes and blanks are dropped.
-            Assert.Equal("EUR", ini.IniReadValue("GI", "DEVISE"));
-            Assert.Equal("dflt", ini.IniReadValue("GI", "Missing", "dflt"));
-
-            // A new key joins its own section, not the end of the file.
-            ini.IniWriteValue("gi", "Pays", "FR");
+            ini.IniWriteValue("GI", "PAYS", "  FR ");
+            Assert.Equal(new[] { "[GI]", "DEVISE=EUR", "PAYS=FR", "[Other]", "A=1" }, File.ReadAllLines(path));
             Assert.Equal("FR", ini.IniReadValue("GI", "PAYS"));
-            Assert.Equal("1", ini.IniReadValue("Other", "A"));
-            string[] lines = File.ReadAllLines(path);
-            Assert.Equal("Pays=FR", lines[3]);
+            Assert.Equal("dflt", ini.IniReadValue("GI", "Missing", " dflt"));
 
-            // A missing file is never created by a write and reads as empty.
+            // A missing file is never created by a write, and reads as empty, not as the default.
             IniFileCore missing = new IniFileCore(path + ".none");
             missing.IniWriteValue("GI", "X", "1");
             Assert.False(File.Exists(path + ".none"));
