@@ -16,39 +16,21 @@ using Newtonsoft.Json;
 namespace CalneLia.BusinessCloud.Common.NSwag
 {
     /// <summary>
-    /// Holds the HttpClient and base URL of a generated proxy, adds the bearer token of the token
-    /// resolver to every request and reads the JSON answers.
+    /// The generated proxy holds its HttpClient, base URL and serializer settings; this base adds
+    /// the bearer token of the token resolver to every request and reads the JSON answers.
     /// </summary>
     public abstract class ProxyBase
     {
-        protected readonly System.Net.Http.HttpClient _httpClient;
-        protected string _baseUrl;
         private readonly ITokenResolver tokenResolver;
         private readonly ILogger logger;
-        private readonly Lazy<JsonSerializerSettings> settings = new Lazy<JsonSerializerSettings>(() => new JsonSerializerSettings());
 
-        protected ProxyBase(System.Net.Http.HttpClient httpClient, ITokenResolver tokenResolver, ILogger logger)
+        protected ProxyBase(ITokenResolver tokenResolver, ILogger logger)
         {
-            _httpClient = httpClient;
             this.tokenResolver = tokenResolver;
             this.logger = logger;
         }
 
-        /// <summary>The service root; a trailing '/' is added, as the generated paths are relative.</summary>
-        public string BaseUrl
-        {
-            get { return _baseUrl; }
-            set
-            {
-                _baseUrl = value;
-                if (!string.IsNullOrEmpty(_baseUrl) && !_baseUrl.EndsWith("/"))
-                    _baseUrl += '/';
-            }
-        }
-
         public bool ReadResponseAsString { get; set; }
-
-        protected JsonSerializerSettings JsonSerializerSettings => settings.Value;
 
         protected virtual Task PrepareRequestAsync(System.Net.Http.HttpClient client, HttpRequestMessage request, StringBuilder urlBuilder, CancellationToken cancellationToken)
         {
@@ -90,7 +72,7 @@ namespace CalneLia.BusinessCloud.Common.NSwag
             var responseText = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
             try
             {
-                var typedBody = JsonConvert.DeserializeObject<T>(responseText, JsonSerializerSettings);
+                var typedBody = JsonConvert.DeserializeObject<T>(responseText);
                 return new ObjectResponseResult<T>(typedBody, responseText);
             }
             catch (JsonException exception)

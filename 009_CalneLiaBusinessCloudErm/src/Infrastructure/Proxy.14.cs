@@ -1,5 +1,3 @@
-using System = global::System;
-
 namespace CalneLia.BusinessCloud.Erm.Infrastructure
 {
     using System.Linq;

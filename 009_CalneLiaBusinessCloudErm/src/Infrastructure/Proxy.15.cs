@@ -1,5 +1,3 @@
-using System = global::System;
-
 namespace CalneLia.BusinessCloud.Erm.Infrastructure
 {
     internal partial class Proxy : global::CalneLia.BusinessCloud.Common.NSwag.ProxyBase

@@ -14,7 +14,6 @@ namespace CalneLia.BusinessCloud.Erm.Infrastructure
 {
     using System = global::System;
 
-    [global::System.CodeDom.Compiler.GeneratedCode("NSwag", "14.1.0.0 (NJsonSchema v11.0.2.0 (Newtonsoft.Json v13.0.0.0))")]
     internal partial class Proxy: global::CalneLia.BusinessCloud.Common.NSwag.ProxyBase
     {
 

@@ -2,12 +2,29 @@
 
 namespace CalneLia.BusinessCloud.Erm.Infrastructure
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("NSwag", "14.1.0.0 (NJsonSchema v11.0.2.0 (Newtonsoft.Json v13.0.0.0))")]
     internal partial class Proxy : CalneLia.BusinessCloud.Common.NSwag.ProxyBase
     {
         private string _baseUrl;
         private System.Net.Http.HttpClient _httpClient;
         protected Newtonsoft.Json.JsonSerializerSettings JsonSerializerSettings { get; }
+
+        public Proxy(System.Net.Http.HttpClient httpClient, CalneLia.BusinessCloud.Common.ITokenResolver tokenResolver, CalneLia.Core.Log.ILogger logger)
+            : base(tokenResolver, logger)
+        {
+            _httpClient = httpClient;
+            JsonSerializerSettings = new Newtonsoft.Json.JsonSerializerSettings();
+        }
+
+        public string BaseUrl
+        {
+            get { return _baseUrl; }
+            set
+            {
+                _baseUrl = value;
+                if (!string.IsNullOrEmpty(_baseUrl) && !_baseUrl.EndsWith("/"))
+                    _baseUrl += '/';
+            }
+        }
 
         /// <returns>OK.</returns>
         /// <exception cref="CalneLia.BusinessCloud.Common.HttpClient.ApiException">A server side error occurred.</exception>

@@ -70,7 +70,7 @@ public class CreateClientRequest
             IsTaxRegistered = this.IsTaxRegistered,
             TaxScheme = this.TaxScheme != null ? new TaxScheme
             {
-                Id = this.TaxScheme.Id
+                Id = new Guid(this.TaxScheme.Id)
             } : null,
             DateOfTaxRegistration = this.DateOfTaxRegistration,
             TaxNumber = this.TaxNumber,
