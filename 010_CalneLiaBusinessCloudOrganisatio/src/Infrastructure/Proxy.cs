@@ -136,9 +136,6 @@ namespace CalneLia.BusinessCloud.Organisation.Infrastructure
         /// <exception cref="CalneLia.BusinessCloud.Common.HttpClient.ApiException">A server side error occurred.</exception>
         public virtual async global::System.Threading.Tasks.Task<global::CalneLia.BusinessCloud.Common.NSwag.ProxyResponse<V1GetBusinessResponseModel>> V1_Businesses_GetByIdAsync(string expand, global::System.Guid businessId, global::System.Threading.CancellationToken cancellationToken)
         {
-            if (expand == null)
-                throw new global::System.ArgumentNullException("expand");
-
             var client_ = _httpClient;
             var disposeClient_ = false;
             try
