@@ -6,15 +6,15 @@ namespace CalneLia.Core.Log
     /// <summary>The suite's logger; the optional callback gives extra data to log with the message.</summary>
     public interface ILogger
     {
-        void Debug(string message);
+        void Debug(string message, Exception exception = null);
 
         void Debug(string message, Func<object> data);
 
-        void Info(string message);
+        void Info(string message, Exception exception = null);
 
-        void Warn(string message);
+        void Warn(string message, Exception exception = null);
 
-        void Error(string message);
+        void Error(string message, Exception exception = null);
 
         void Error(string message, Func<object> data);
 
