@@ -6,6 +6,11 @@ dotnet build CalneLia.sln -nologo -v:q -clp:NoSummary -m > build.log 2>&1
 rc=$?
 grep -E " error |: error " build.log | sort -u | head -50
 [ $rc -eq 0 ] || { echo "build failed"; exit 1; }
+# Stand-in MongoDB server for the contacts module (013), on 127.0.0.1:27017 while the tests run.
+mono stubs/MongoServer/bin/Debug/net48/MongoServer.exe 27017 > stubs/MongoServer/bin/mongoserver.log 2>&1 &
+mongo_pid=$!
+trap 'kill $mongo_pid 2>/dev/null' EXIT
+for i in $(seq 50); do grep -q listening stubs/MongoServer/bin/mongoserver.log 2>/dev/null && break; sleep 0.2; done
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rm -f tests/results.xml
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/results.xml > tests/run.log 2>&1
