@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using HttpServer;
-using HttpServer.Messages;
 
 namespace CalneLia.Service.MongoDB
 {

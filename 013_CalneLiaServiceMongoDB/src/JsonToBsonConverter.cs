@@ -94,7 +94,7 @@ namespace CalneLia.Service.MongoDB
         /// digits. For example, "{507F1F77-BCF8-6CD7-9943-9011}" gives "507f1f77bcf86cd799439011".
         /// Input with fewer than 24 hex digits returns a shorter string.
         /// </summary>
-        private string ExtractId(string guid)
+        internal static string ExtractId(string guid)
         {
             StringBuilder 定点 = new StringBuilder();
             int length = guid.Length;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using MongoDB.Bson;
 using MongoDB.Driver;
-using CalneLia.Kernel.Core.Common.ConfigurerCoala;
+using static CalneLia.Kernel.Core.Common.ConfigurerCoala;
 using CalneLia.Kernel.Core.IO;
 using CalneLia.Service.Core;
 using CalneLia.Service.Core.Mongo;

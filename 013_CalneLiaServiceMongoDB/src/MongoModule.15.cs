@@ -5,28 +5,16 @@ using MongoDB.Bson.Serialization;
 using MongoDB.Driver;
 using MongoDB.Driver.Core.Operations;
 using Newtonsoft.Json;
-using CalneLia.CasUsuels;
-using CalneLia.Common;
-using CalneLia.FolderReferences;
-using CalneLia.Kernel.Core.Common.ConfigurerCoala;
+using static CalneLia.Kernel.Core.Common.ConfigurerCoala;
 using CalneLia.Kernel.Core.IO;
-using CalneLia.Kernel.Core.Logging;
-using CalneLia.Referencial;
-using CalneLia.Referencial.Entreprise;
 using CalneLia.Service.Core.Mongo;
 using CalneLia.Service.Core.OleDb;
-using CalneLia.Service.Core.Paths;
-using CalneLia.SignatureAssistant;
-using CalneLia.StorageReport;
-using CalneLia.WorkSheets;
 using LanvaFen.Tools;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using CoalaFileWriter = CalneLia.Service.Core.IO.Writer.CoalaFileWriter;
-using Role = CalneLia.Referencial.Entreprise.Contacts.Role;
 
 namespace CalneLia.Service.MongoDB
 {

@@ -19,22 +19,11 @@ using Newtonsoft.Json;
 using CalneLia.Exceptions;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.CoalaType;
-using CalneLia.Kernel.Core.Crypto;
 using CalneLia.Kernel.Core.IO;
 using CalneLia.Kernel.Core.Json;
-using CalneLia.Kernel.Core.Security;
 using CalneLia.Kernel.Model.Common;
-using CalneLia.Kernel.Model.Lib;
-using CalneLia.Misc;
-using CalneLia.Service.Core.Http;
 using CalneLia.Service.Core.Mongo;
-using CalneLia.Ged.Core.Ged;
-using CalneLia.Ged.Core.Ged.Metiers.Dotattach;
 using CalneLia.Service.Linkup;
-using CalneLia.Service.Stad;
-using CalneLia.Service.Tad;
-using LanvaFen.Web.Kernel.Core.Extensions;
-using LanvaFen.Kernel;
 using LanvaFen.Tools;
 
 
@@ -317,7 +306,7 @@ namespace CalneLia.Service.MongoDB
 						if (personneCurrentDuplicated != null)
 						{
 							sb.AppendLine("Suppression de la personne " + item);
-							DeleteMongoObject("Personne", item);
+							DeleteMongoObject("Personne", item, false);
 						}
 					}
 
@@ -403,7 +392,7 @@ namespace CalneLia.Service.MongoDB
 					}
 					catch (Exception e)
 					{
-						Write(LogPrio.Erreur, e.Message + Environment.NewLine + e.StackTrace);
+						Write(LogPrio.Error, e.Message + Environment.NewLine + e.StackTrace);
 					}
 				}
 			}

@@ -3,26 +3,16 @@ using HttpServer.HttpModules;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using MongoDB.Driver.GridFS;
-using CalneLia.Kernel.Common.Injection;
-using CalneLia.Kernel.Core.Command;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Json;
-using CalneLia.Kernel.CoalaScript;
-using CalneLia.Kernel.CoalaScript.Type;
 using CalneLia.Kernel.Database.Sos;
-using CalneLia.Kernel.IO.QueryData;
-using CalneLia.Kernel.IO.QueryData.QueryNodes;
 using CalneLia.Kernel.Model.Common;
-using CalneLia.Kernel.Service.Config;
-using CalneLia.Kernel.Service.Log;
 using CalneLia.Kernel.Service.SData;
-using CalneLia.Kernel.Service.SData.Atom;
 using CalneLia.Kernel.Service.SData.QueryNodes;
 using CalneLia.Service.Core;
 using CalneLia.Service.Core.Mongo;
 using CalneLia.Service.MongoDB.Extraction;
-using CalneLia.Service.MongoDB.Log;
 using LanvaFen.Tools;
 using System;
 using System.Collections;
@@ -299,7 +289,7 @@ namespace CalneLia.Service.MongoDB
         /// and records that fail CheckDate. It calls itself with a larger limit until enough are
         /// found.
         /// </summary>
-        private void FillAutoComplete(FilterDefinition<BsonDocument> q, int totalToSearch, int total, HashSet<string> dejaPris, List<BsonDocument> l, HashSet<string> globalAFiltrer, int date, int nbExclu)
+        private void FillAutoComplete(FilterDefinition<BsonDocument> q, int totalToSearch, int total, HashSet<string> dejaPris, List<BsonDocument> l, HashSet<string> globalAFiltrer, int date, int nbExclu = 0)
         {
             int nbExcluPlusSup = 0;
             using (var mutexScope = new CoalaUpgradeableReadLock(MongoDbConnector.RegularLock))

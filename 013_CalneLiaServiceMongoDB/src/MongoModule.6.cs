@@ -5,30 +5,10 @@ using MongoDB.Driver;
 using CalneLia.Exceptions;
 using CalneLia.Kernel.Core;
 using CalneLia.Kernel.Core.CoalaType;
-using CalneLia.Kernel.Core.Encryption;
-using CalneLia.Kernel.Core.Extensions;
 using CalneLia.Kernel.Core.Json;
-using CalneLia.Kernel.Core.Logger;
-using CalneLia.Kernel.Core.Queries;
-using CalneLia.Kernel.Core.Queries.Criterias;
-using CalneLia.Kernel.Core.Queries.Models;
-using CalneLia.Kernel.Core.Queries.Orders;
-using CalneLia.Kernel.Core.Queries.Results;
 using CalneLia.Kernel.Model.Dossier;
-using CalneLia.Kernel.Model.Models;
-using CalneLia.Kernel.Model.Site.SiteCoala;
-using CalneLia.Kernel.Organe;
-using CalneLia.Kernel.Organe.Module.Mongo;
+using static CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.Service.Core;
-using CalneLia.Service.Core.Model;
-using CalneLia.Service.Ged.Entities.Store;
-using CalneLia.Service.Ged.Manager;
-using LanvaFen.Web.Manager.Model;
-using LanvaFen.Web.SData;
-using LanvaFen.Web.SData.Entities;
-using LanvaFen.Web.SData.Framework;
-using LanvaFen.Web.SData.Helpers;
-using LanvaFen.Resources;
 using LanvaFen.Tools;
 using System;
 using System.Linq;
@@ -41,9 +21,7 @@ using SIC = System.Collections.Concurrent;
 using SL = System.Linq;
 using SX = System.Xml;
 
-using CalneLia.Service.Core.Abonnement;
 using System.Collections.Generic;
-using CalneLia.Kernel.Module.Mongo.Queries.Builders;
 
 namespace CalneLia.Service.MongoDB
 {

@@ -8,7 +8,6 @@ using System.Threading;
 using MongoDB.Bson;
 using System.Collections;
 using MongoDB.Bson.IO;
-using CalneLia.Service.Core.Bson;
 using System.Collections.Generic;
 using MongoDB.Driver;
 using System.Text.RegularExpressions;
@@ -25,7 +24,6 @@ using CalneLia.Kernel.Core.IO;
 using MongoDB.Driver.GridFS;
 using CalneLia.Service.Core.Mongo;
 using LanvaFen.Tools;
-using static CalneLia.Service.Core.ApplicationLogger;
 
 namespace CalneLia.Service.MongoDB
 {
@@ -254,7 +252,7 @@ namespace CalneLia.Service.MongoDB
                 List<String> toBeRemoved = new List<string>();
                 try
                 {
-                    var parsed = JsonConvert.DeserializeObject<JObject>(jsonOperations);
+                    var parsed = Newtonsoft.Json.JsonConvert.DeserializeObject<JObject>(jsonOperations);
                     // Both arrays must be present. A missing key or a wrong value type ends up in
                     // the catch below and reports "invalid json".
                     foreach(JObject o in (parsed["ToBeReplaced"] as JArray))

@@ -6,38 +6,19 @@ using HttpServer.SDATA;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;
 using MongoDB.Driver;
-using CalneLia.Coala.Web.SData;
-using CalneLia.DataClient.Common;
-using CalneLia.Ged.CalneLia.Ged;
-using CalneLia.IRessource;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.IO;
 using CalneLia.Kernel.Core.Json;
-using CalneLia.Kernel.Core.Reflection;
 using CalneLia.Kernel.Model.Common;
 using CalneLia.Kernel.Model.Dossier;
-using CalneLia.Kernel.Model.Exercice;
-using CalneLia.Kernel.Model.GED;
-using CalneLia.Kernel.Model.Ligne;
-using CalneLia.Kernel.Model.Ligne.Verification;
-using CalneLia.Kernel.Model.MetaData;
-using CalneLia.Kernel.Model.Service;
 using CalneLia.Kernel.Model.Site;
-using CalneLia.Kernel.Model.Utils;
 using CalneLia.Kernel.Service;
-using CalneLia.Kernel.Service.Modification;
 using CalneLia.Kernel.Service.SData;
-using CalneLia.Linkup.CalneLia.Linkup.Service;
 using CalneLia.Service.Core;
-using CalneLia.Service.Core.FunctionListManagement;
 using CalneLia.Service.Core.Mongo;
 using CalneLia.Service.Core.Server;
-using CalneLia.Service.Utils;
-using CalneLia.Stad.CalneLia.Stad;
-using LanvaFen.Kernel;
 using LanvaFen.Tools;
-using PassationServiceClass = CalneLia.Kernel.Model.Service.PassationServiceClass;
 
 namespace CalneLia.Service.MongoDB
 {

@@ -3,7 +3,6 @@ using MongoDB.Driver;
 using MongoDB.Driver.GridFS;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using CalneLia.Kernel.Business.Impl;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.IO;
 using CalneLia.Kernel.Model.Site;
@@ -23,9 +22,6 @@ namespace CalneLia.Service.MongoDB
 {
 	public partial class MongoModule : HttpModule
 	{
-		private const string collaboratorType = "Collaborateur";
-		private const string collaboratorOrganizationType = "Collaborateur Cabinet";
-		private const string operatingCompanyType = "Dossier";
 
 		public void SynchronizeToLinkup()
 		{

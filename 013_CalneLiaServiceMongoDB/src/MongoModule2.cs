@@ -10,8 +10,6 @@ using MongoDB.Bson.Serialization;
 using MongoDB.Driver;
 using CalneLia.Service.Core.Mongo;
 using LanvaFen.Tools;
-using LanvaFen.Web;
-using Server;
 
 namespace CalneLia.Service.MongoDB
 {

@@ -1,0 +1,31 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System.Collections;
+
+namespace CalneLia.Kernel.Core.CoalaType
+{
+    /// <summary>The kernel's ordered collection (1-based in its own methods).</summary>
+    public class CoalaCollection : ArrayList
+    {
+        public void AddAll_(ICollection items) { AddRange(items); }
+        /// <summary>1-based index of the item, 0 when absent.</summary>
+        public int IndexOf_(object item) { return IndexOf(item) + 1; }
+        /// <summary>Items from index "from" to index "to", both 1-based and included.</summary>
+        public CoalaCollection CopyFrom_to_(int from, int to)
+        {
+            var copy = new CoalaCollection();
+            for (int i = from; i <= to; i++) copy.Add(this[i - 1]);
+            return copy;
+        }
+        /// <summary>A stable sort of the list by the comparer.</summary>
+        public static void MergeSortComparer(ArrayList list, IComparer comparer)
+        {
+            var items = new object[list.Count];
+            list.CopyTo(items);
+            var sorted = new System.Collections.Generic.List<object>(items);
+            int n = 0;
+            var keyed = sorted.ConvertAll(o => new System.Collections.Generic.KeyValuePair<int, object>(n++, o));
+            keyed.Sort((a, b) => { int c = comparer.Compare(a.Value, b.Value); return c != 0 ? c : a.Key.CompareTo(b.Key); });
+            for (int i = 0; i < keyed.Count; i++) list[i] = keyed[i].Value;
+        }
+    }
+}

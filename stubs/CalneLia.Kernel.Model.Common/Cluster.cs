@@ -1,0 +1,9 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+namespace CalneLia.Kernel.Model.Common
+{
+    /// <summary>The storage unit an object belongs to.</summary>
+    public class Cluster
+    {
+        public bool Touched { get; set; }
+    }
+}

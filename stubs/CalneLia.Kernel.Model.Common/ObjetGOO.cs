@@ -1,0 +1,42 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using CalneLia.Kernel.Core.IO;
+using CalneLia.Kernel.Core.Json;
+
+namespace CalneLia.Kernel.Model.Common
+{
+    /// <summary>A kernel object: its values by attribute name.</summary>
+    public class ObjetGOO
+    {
+        public static CoalaStream FlotDialogue;
+
+        public Valeurs Valeurs { get; } = new Valeurs();
+        public string Nom { get { return Valeurs["nom"] as string; } }
+        public string Code { get { return Valeurs["code"] as string; } }
+        public string Repertoire { get; set; }
+        public Cluster Cluster { get; } = new Cluster();
+        public bool Touched { get; private set; }
+
+        public void SetTouch_(bool touched) { Touched = touched; }
+
+        public JSONObject ToJson()
+        {
+            var json = new JSONObject();
+            foreach (System.Collections.DictionaryEntry e in Valeurs)
+            {
+                object v = e.Value is Historique ? ((Historique)e.Value).DerniereValeur() : e.Value;
+                json.Pairs[(string)e.Key] = v == null ? new JSONNull() : v is bool ? new JSONBoolean((bool)v) : v is double || v is int || v is long ? (JSONAbstract)new JSONNumber(System.Convert.ToDouble(v)) : new JSONString(v.ToString());
+            }
+            return json;
+        }
+
+        /// <summary>Sets the values from the pairs of the JSON object (strings, numbers, booleans; arrays and objects kept as JSON).</summary>
+        public void UpdateFromJSONObject_(JSONObject json)
+        {
+            foreach (System.Collections.DictionaryEntry pair in json.Pairs)
+            {
+                var v = (JSONAbstract)pair.Value;
+                Valeurs[pair.Key] = v is JSONString ? v._String : v is JSONNumber ? (object)((JSONNumber)v).Value : v is JSONBoolean ? (object)((JSONBoolean)v).BoolValue : v is JSONNull ? null : v;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+
+namespace CalneLia.Kernel.Model.Common
+{
+    /// <summary>A kernel object of the script language: values that may be dated.</summary>
+    public class ObjetLangageGOO : ObjetGOO
+    {
+        public class ObjetLangageGOOClass
+        {
+            public object _NewWith_(object values) { return new ObjetLangageGOO(); }
+        }
+
+        public static readonly ObjetLangageGOOClass objetLangageGOOClass = new ObjetLangageGOOClass();
+        private readonly GroupeDeClasses classe = new GroupeDeClasses();
+
+        public GroupeDeClasses _Classe() { return classe; }
+
+        private object ValueAt(string key, int date)
+        {
+            object v = Valeurs[key];
+            var h = v as Historique;
+            if (h == null) return v;
+            object found = null;
+            foreach (int d in h.Dates()) if (date < 0 || d <= date) found = h.ValeurDate_(d);
+            return found;
+        }
+
+        public object GetValueIdFor_date_(string key, int date) { return ValueAt(key, date); }
+        public object GetValueLongFor_date_(string key, int date) { object v = ValueAt(key, date); return v == null ? null : (object)Convert.ToInt64(v); }
+        public object GetValueDoubleFor_date_(string key, int date) { object v = ValueAt(key, date); return v == null ? null : (object)Convert.ToDouble(v); }
+
+        /// <summary>Sets the value; at a date (not int.MinValue) the value becomes dated.</summary>
+        public void SetValueFor_withId_type_date_noFuture_touch_(string key, object value, int type, int date, bool noFuture, bool touch)
+        {
+            if (date == int.MinValue || date < 0) { Valeurs[key] = value; }
+            else
+            {
+                var h = Valeurs[key] as Historique ?? new Historique();
+                h.SetValeur_date_(value, date);
+                Valeurs[key] = h;
+            }
+            if (touch) SetTouch_(true);
+        }
+    }
+}

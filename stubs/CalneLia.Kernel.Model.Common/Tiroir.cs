@@ -1,0 +1,11 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+namespace CalneLia.Kernel.Model.Common
+{
+    /// <summary>An attribute of a kernel class: its type code and whether it is dated.</summary>
+    public class Tiroir
+    {
+        public int Type { get; set; }
+        public int EstHistorique { get; set; }
+        public int GetEstHistorique() { return EstHistorique; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using CalneLia.Kernel.Core.CoalaType;
+using CalneLia.Kernel.Model.Common;
+
+namespace CalneLia.Kernel.Model.Dossier
+{
+    /// <summary>The permanent file of a client folder and its establishments.</summary>
+    public class DossierPermanent : ObjetSData
+    {
+        public CoalaCollection Etablissements { get; } = new CoalaCollection();
+        public CoalaCollection GetEtablissements() { return Etablissements; }
+        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
+        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using CalneLia.Kernel.Service.SData;
+
+namespace CalneLia.Kernel.Service.SData.QueryNodes
+{
+    public class SDataQueryLiteralString : SDataQueryExpression
+    {
+        public string Value { get; set; }
+    }
+}

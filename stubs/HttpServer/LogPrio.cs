@@ -1,0 +1,5 @@
+// Stand-in for the HttpServer web-server library: a small working replacement over System.Net.HttpListener, only the members the code calls.
+namespace HttpServer
+{
+    public enum LogPrio { Trace, Debug, Info, Warning, Error, Fatal }
+}
