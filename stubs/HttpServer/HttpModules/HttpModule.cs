@@ -31,11 +31,13 @@ namespace HttpServer.HttpModules
             Response(response, status, encoding.GetBytes(body ?? string.Empty), encoding, mimeType);
         }
 
+        /// <summary>Sets the answer: its status, type and body (a body set before is replaced).</summary>
         protected void Response(IHttpResponse response, HttpStatusCode status, byte[] body, Encoding encoding, string mimeType)
         {
             response.Status = status;
             response.Encoding = encoding;
             response.ContentType = mimeType + "; charset=" + encoding.WebName;
+            response.Body.SetLength(0);
             response.Body.Write(body, 0, body.Length);
         }
     }
