@@ -4,57 +4,101 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Linq;
 using System.Text;
+using Xunit;
 
 namespace Tests.MongoDB
 {
     /// <summary>
     /// Runs the example host (013_CalneLiaServiceMongoDB/host) on a free port of 127.0.0.1, in a site folder of its
-    /// own; its settings point the module at a MongoDB server on 127.0.0.1 that is not there, with a short timeout.
+    /// own, its module pointed at a MongoDB server on 127.0.0.1 that is not there (short server selection).
     /// </summary>
-    public sealed class MongoHostFixture : IDisposable
+    public class MongoHostFixture : IDisposable
     {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MongoHostFixture).Assembly.Location), "..", "..", "..", ".."));
         private readonly Process host;
+        private readonly Process mongo;
         public string Site { get; }
         public string BaseUrl { get; }
         private readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
 
-        public MongoHostFixture()
+        public MongoHostFixture() : this(false) { }
+
+        /// <param name="withMongo">Whether the local MongoDB server replacement (013_CalneLiaServiceMongoDB/mongod) runs for the host.</param>
+        protected MongoHostFixture(bool withMongo)
         {
-            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MongoHostFixture).Assembly.Location), "..", "..", "..", ".."));
-            string exe = Path.Combine(root, "013_CalneLiaServiceMongoDB", "host", "bin", "Debug", "net48", "CalneLia.Service.MongoDB.Host.exe");
             Site = Path.Combine(Path.GetTempPath(), "mongohost-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Site);
+            int mongoPort = FreePort();
+            if (withMongo) mongo = Run(Path.Combine("mongod", "bin", "Debug", "net48", "MongoWire.Server.exe"), mongoPort.ToString(), "MongoDB replacement listening");
+            int port = FreePort();
+            BaseUrl = "http://127.0.0.1:" + port;
+            host = Run(Path.Combine("host", "bin", "Debug", "net48", "CalneLia.Service.MongoDB.Host.exe"),
+                port + " mongodb://127.0.0.1:" + mongoPort + "/?serverSelectionTimeoutMS=2000", "Listening");
+        }
+
+        private static int FreePort()
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            BaseUrl = "http://127.0.0.1:" + port;
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port)
+            return port;
+        }
+
+        private Process Run(string exe, string arguments, string ready)
+        {
+            exe = Path.Combine(Root, "013_CalneLiaServiceMongoDB", exe);
+            var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
             {
                 WorkingDirectory = Site,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             });
-            host.ErrorDataReceived += (s, e) => { };
-            host.BeginErrorReadLine();
-            var line = host.StandardOutput.ReadLineAsync();
-            if (!line.Wait(TimeSpan.FromSeconds(60)) || line.Result == null || !line.Result.StartsWith("Listening"))
-                throw new InvalidOperationException("The host did not start: " + exe);
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginErrorReadLine();
+            var line = process.StandardOutput.ReadLineAsync();
+            if (!line.Wait(TimeSpan.FromSeconds(60)) || line.Result == null || !line.Result.StartsWith(ready))
+                throw new InvalidOperationException("Did not start: " + exe);
+            return process;
         }
 
         public HttpResponseMessage Send(string method, string path, string body = null)
         {
+            return Send(method, path, body == null ? null : Encoding.UTF8.GetBytes(body));
+        }
+
+        public HttpResponseMessage Send(string method, string path, byte[] body)
+        {
             var request = new HttpRequestMessage(new HttpMethod(method), BaseUrl + path);
-            if (body != null) request.Content = new StringContent(body, Encoding.UTF8);
+            request.Content = new ByteArrayContent(body ?? new byte[0]);
             return client.SendAsync(request).Result;
+        }
+
+        public string Text(string method, string path, string body = null)
+        {
+            HttpResponseMessage response = Send(method, path, body);
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return response.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>The log a route wrote under local\contacts of the site (a file of that name on Windows, a file so named elsewhere).</summary>
+        public string LogOf(string prefix)
+        {
+            return File.ReadAllText(Directory.GetFiles(Site, "*", SearchOption.AllDirectories)
+                .Single(f => f.Substring(Site.Length + 1).Replace('/', '\\').StartsWith("local\\contacts\\" + prefix)));
         }
 
         public void Dispose()
         {
-            if (!host.HasExited) host.Kill();
-            host.Dispose();
+            foreach (Process p in new[] { host, mongo })
+            {
+                if (p == null) continue;
+                if (!p.HasExited) p.Kill();
+                p.Dispose();
+            }
             Directory.Delete(Site, true);
         }
     }

@@ -19,13 +19,6 @@ namespace Tests.MongoDB
             this.host = host;
         }
 
-        /// <summary>The log a route wrote under local\\contacts of the site (one file of that name on Windows, a file so named elsewhere).</summary>
-        private string LogOf(string prefix)
-        {
-            return Directory.GetFiles(host.Site, "*", SearchOption.AllDirectories)
-                .Single(f => f.Substring(host.Site.Length + 1).Replace('/', '\\').StartsWith("local\\contacts\\" + prefix));
-        }
-
         private static void AssertDriverReached(System.Net.Http.HttpResponseMessage response)
         {
             Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
@@ -60,7 +53,7 @@ namespace Tests.MongoDB
             Assert.Equal(HttpStatusCode.BadRequest, missing.StatusCode);
             var fusion = host.Send("POST", "/mongo/$service/fusion", "{\"idRef\":\"507f1f77bcf86cd799439011\",\"ids\":[\"507f1f77bcf86cd799439012\"],\"typeRole\":\"Client\"}");
             Assert.Equal(HttpStatusCode.OK, fusion.StatusCode);
-            string log = File.ReadAllText(LogOf("fusion_"));
+            string log = host.LogOf("fusion_");
             Assert.Contains("Fusion des contacts", log);
             Assert.Contains("Erreur : ", log);
             Assert.Contains("FusionnerContacts", log);
@@ -71,7 +64,7 @@ namespace Tests.MongoDB
         {
             var response = host.Send("POST", "/mongo/$service/maintenanceSociale");
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            string text = File.ReadAllText(LogOf("maintenanceSociale_"));
+            string text = host.LogOf("maintenanceSociale_");
             Assert.StartsWith("Maintenance Sociale", text);
             Assert.Contains("Erreur d'exécution....A timeout occurred", text);
         }
