@@ -29,7 +29,8 @@ namespace Tests.MongoDB
         protected MongoHostFixture(bool withMongo)
         {
             Site = Path.Combine(Path.GetTempPath(), "mongohost-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Site);
+            // A site holds local/contacts, where the routes write their logs (the code's local\contacts under MONO_IOMAP=all).
+            Directory.CreateDirectory(Path.Combine(Site, "local", "contacts"));
             int mongoPort = FreePort();
             if (withMongo) mongo = Run(Path.Combine("mongod", "bin", "Debug", "net48", "MongoWire.Server.exe"), mongoPort.ToString(), "MongoDB replacement listening");
             int port = FreePort();
@@ -50,6 +51,16 @@ namespace Tests.MongoDB
         private Process Run(string exe, string arguments, string ready)
         {
             exe = Path.Combine(Root, "013_CalneLiaServiceMongoDB", exe);
+            if (!File.Exists(exe))
+            {
+                // Built with the solution; built here when the solution does not list the project.
+                string project = Directory.GetFiles(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(exe), "..", "..", "..")), "*.csproj").Single();
+                using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + project + "\" -nologo -v:q") { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    build.StandardOutput.ReadToEnd();
+                    build.WaitForExit();
+                }
+            }
             var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
             {
                 WorkingDirectory = Site,
@@ -84,7 +95,7 @@ namespace Tests.MongoDB
             return response.Content.ReadAsStringAsync().Result;
         }
 
-        /// <summary>The log a route wrote under local\contacts of the site (a file of that name on Windows, a file so named elsewhere).</summary>
+        /// <summary>The log a route wrote under the site's local\contacts (a file so named where MONO_IOMAP does not map it).</summary>
         public string LogOf(string prefix)
         {
             return File.ReadAllText(Directory.GetFiles(Site, "*", SearchOption.AllDirectories)
