@@ -38,16 +38,17 @@ namespace Tests.MongoDB
         }
 
         [Fact]
-        public void PatchStoresRolesThatABigRequestFindsAndMapReduceShowsItsErrorPath()
+        public void PatchChangesAPersonAndStoresARoleThatABigRequestFindsAndMapReduceShowsItsErrorPath()
         {
             const string person = "5f0000000000000000000002", role = "5f0000000000000000000003";
             PostPerson(person, "{\"nom\":\"Bernard\",\"classe\":\"Personne\",\"nomClasse\":\"Personne\"}");
             Assert.Equal(HttpStatusCode.OK, host.Send("POST", "/mongoPatch",
-                "[\"POST\",{\"/mongo/Role/" + role + "\":{\"type\":\"Dossier\",\"idEtablissement\":\"E1\",\"classe\":\"Role\",\"nomClasse\":\"Role\",\"personne\":\"/mongo/Personne/" + person + "\"}}]").StatusCode);
+                "[\"POST\",{\"/mongo/Personne/" + person + "\":{\"nom\":\"Bernardin\",\"classe\":\"Personne\",\"nomClasse\":\"Personne\"}," +
+                "\"/mongo/Role/" + role + "\":{\"type\":\"Dossier\",\"idEtablissement\":\"E1\",\"classe\":\"Role\",\"nomClasse\":\"Role\",\"personne\":\"/mongo/Personne/" + person + "\"}}]").StatusCode);
 
             string found = host.Text("POST", "/mongoBigRequest?include=personne", "idEtablissement eq 'E1'");
             Assert.Contains(role, found);
-            Assert.Contains("\"nom\" : \"Bernard\"", found);
+            Assert.Contains("\"nom\" : \"Bernardin\"", found);
 
             var mapReduce = host.Send("POST", "/mongoMapReduce", "{\"Collection\":\"Role\",\"Map\":\"function(){}\",\"Reduce\":\"function(){}\",\"TargetClass\":\"X\"}");
             Assert.Equal(HttpStatusCode.BadRequest, mapReduce.StatusCode);
