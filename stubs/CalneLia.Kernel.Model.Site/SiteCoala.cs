@@ -1,7 +1,7 @@
 // Stand-in for the maker's CalneLia.Kernel framework (site model): only the members this project calls.
 namespace CalneLia.Kernel.Model.Site
 {
-    /// <summary>Entry point of the host's site model.</summary>
+    /// <summary>Entry point of the host's site model: the site this program works on, and the collaborator signed in (none here).</summary>
     public class SiteCoala
     {
         public static SiteCoala siteCoalaClass = new SiteCoala();
@@ -12,5 +12,7 @@ namespace CalneLia.Kernel.Model.Site
         {
             return this.site ?? (this.site = new Site());
         }
+
+        public CollaborateurConnecte _CollaborateurConnecte() { return new CollaborateurConnecte(); }
     }
 }
