@@ -1,4 +1,3 @@
-using CalneLia.QueryParser;
 
 namespace CalneLia.CloudConnector.IoC
 {

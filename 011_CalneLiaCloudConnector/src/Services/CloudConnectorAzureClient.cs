@@ -17,6 +17,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using CalneLia.Kernel.Model.Site;
+using Application = CalneLia.CloudConnector.Model.Application;
 
 namespace CalneLia.CloudConnector.Services
 {
@@ -793,7 +794,7 @@ namespace CalneLia.CloudConnector.Services
 
             // Only Period batches carry context dates. Each date header is optional, and StartDate
             // or EndDate keeps its default value when its header is absent.
-            if (batch.Metadata.Type == BatchType.Period)
+            if (batch.Metadata.Type == BatchType.AccountingPeriod)
             {
                 // Dates are parsed with the current thread culture unless the text holds AM or PM,
                 // in which case the en-US culture is used. The culture switched for the start date

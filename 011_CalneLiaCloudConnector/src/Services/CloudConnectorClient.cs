@@ -52,7 +52,7 @@ namespace CalneLia.CloudConnector.Services
             var result = JsonConvert.DeserializeObject<OctaveCustomerInfosReturn>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
             // Only a successful check carries the signature that ActivateOrganizationAsync must
             // send back; other statuses return without one.
-            if (result.Status == OctaveCustomerInfosReturnStatus.Success)
+            if (result.Status == OctaveCustomerInfosReturn.CustomerInfosCheckingStatus.Validated)
             {
                 // GetValues throws InvalidOperationException when the header is absent, so the
                 // null or empty check below only covers a header that is present but blank.

@@ -17,7 +17,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Organization = CalneLia.CloudConnector.Model.Organization;
-using Contract = CalneLia.CloudConnector.Model.Contract;
 
 namespace CalneLia.CloudConnector.Services
 {
@@ -108,7 +107,7 @@ namespace CalneLia.CloudConnector.Services
             try
             {
                 var v = await CloudConnectorClient.CheckOctaveInformationsAsync(octaveCustomerInfos).ConfigureAwait(false);
-                if (v.Status == OctaveCustomerInfosReturn.CustomerInfosCheckingStatus.Ok)
+                if (v.Status == OctaveCustomerInfosReturn.CustomerInfosCheckingStatus.Validated)
                 {
                     returnValue = new Tuple<bool, string>(true, v.Signature);
                 }
@@ -172,18 +171,15 @@ namespace CalneLia.CloudConnector.Services
             {
                 Siren = luEntity.CompanyPerson.Siren,
                 Name = luEntity.CompanyPerson.Name,
-                Mivetia = luEntity.IsMivetia,
-                IsDeleted = 0,
-                NoContract = true,
-                OctaveCode = octaveCode,
-                OctaveSignature = signature,
+                CustomerCode = octaveCode,
+                AdministratorEmail = administratorEmail,
                 InvoiceNumber = invoiceNumber
             };
 
             // Envoi de la creation
             try
             {
-                var activateOrganization = await CloudConnectorClient.ActivateOrganizationAsync(organization).ConfigureAwait(false);
+                var activateOrganization = await CloudConnectorClient.ActivateOrganizationAsync(organization, signature).ConfigureAwait(false);
                 if (activateOrganization == null)
                 {
                     AddTreatError.AddError("Ne peut pas activer l'organization dans cloud connector", () => new { organization.Siren });
@@ -192,18 +188,19 @@ namespace CalneLia.CloudConnector.Services
 
                 // Activation dans LinkUp
                 luEntity.CloudConnectorServiceEnabled = true;
-                luEntity.CloudConnectorId = activateOrganization.Id;
+                luEntity.CloudConnectorId = activateOrganization.UniqueId;
                 ContactsService.UpdateCompanyRole(luEntity);
                 ContactsService.AddOrUpdateCompanyPerson(luEntity.CompanyPerson);
 
-                await CloudConnectorAzureClient.UpdateOrganizationByIdAsync(luEntity.CloudConnectorId, luEntity).ConfigureAwait(false);
+                await CloudConnectorAzureClient.UpdateAccountancyPracticeById(luEntity.CloudConnectorId, octaveCode).ConfigureAwait(false);
 
                 var administratorCreated =
-                    await CloudConnectorClient.AddOrganizationAdministratorAsync(luEntity.CloudConnectorId, new Administrator()
+                    await CloudConnectorClient.AddOrganizationAdministratorAsync(luEntity.CloudConnectorId, new Collaborator()
                     {
                         FirstName = luEntity.FirstName,
                         LastName = luEntity.LastName,
-                        Email = administratorEmail
+                        Email = administratorEmail,
+                        IsAdministrator = true
                     }).ConfigureAwait(false);
 
                 // A failed administrator creation is only logged; activation still reports

@@ -1,0 +1,15 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+using CalneLia.Core.CloudConnector.Model.IntegrationReport.Accounting;
+using CalneLia.Core.CloudConnector.Model.IntegrationReport.IntegrationResult.Event;
+using CalneLia.Core.Model.Accounting;
+using AccountPayload = CalneLia.Core.CloudConnector.Model.IntegrationReport.Accounting.SharedAccounting.Account;
+namespace CalneLia.Core.CloudConnector.Model.IntegrationReport.IntegrationResult.Account
+{
+    public class SuccessAccountEvent : AbstractAccountExecuteResult
+    {
+        public SuccessAccountEvent(string message, UpdateAction action, AccountPayload payload) : base(true, message, action, payload)
+        {
+        }
+    }
+}

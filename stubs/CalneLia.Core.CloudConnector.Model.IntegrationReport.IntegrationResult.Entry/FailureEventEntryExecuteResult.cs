@@ -1,0 +1,20 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using CalneLia.Core.CloudConnector.Model.IntegrationReport.Accounting;
+using CalneLia.Core.CloudConnector.Model.IntegrationReport.IntegrationResult.Event;
+using CalneLia.Core.Model.Accounting;
+namespace CalneLia.Core.CloudConnector.Model.IntegrationReport.IntegrationResult.Entry
+{
+    public class FailureEventEntryExecuteResult : FailureEventExecuteResult
+    {
+        public FailureEventEntryExecuteResult(SharedAccountingEventType eventType, string message, UpdateAction action,
+            List<AbstractBaseElementExecuteResult> parts, AccountingBusinessError error, Exception cause)
+            : base(eventType, message, action, parts, error, cause)
+        {
+        }
+
+        public string JournalCode { get; set; }
+        public int EntriesCount { get; set; }
+    }
+}

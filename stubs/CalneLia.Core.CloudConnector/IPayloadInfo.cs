@@ -1,0 +1,9 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+namespace CalneLia.Core.CloudConnector
+{
+    public interface IPayloadInfo
+    {
+        string Name { get; }
+        string ContentType { get; }
+    }
+}

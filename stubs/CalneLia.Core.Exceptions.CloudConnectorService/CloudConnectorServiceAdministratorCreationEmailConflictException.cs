@@ -1,0 +1,9 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+namespace CalneLia.Core.Exceptions.CloudConnectorService
+{
+    public class CloudConnectorServiceAdministratorCreationEmailConflictException : Exception
+    {
+        public CloudConnectorServiceAdministratorCreationEmailConflictException(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using CalneLia.Core.Model.Accounting;
+namespace CalneLia.Core.Model.Accounting.Injector
+{
+    public interface IAccountingAccountUpdateEvent<out TPayload> : IAccountingUpdateEvent<TPayload> where TPayload : IAccountingAccountPayload
+    {
+    }
+}

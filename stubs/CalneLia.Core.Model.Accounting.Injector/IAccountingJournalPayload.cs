@@ -1,0 +1,12 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+namespace CalneLia.Core.Model.Accounting.Injector
+{
+    public interface IAccountingJournalPayload : IAccountingPayload
+    {
+        Guid Id { get; }
+        string Code { get; }
+        string Name { get; }
+        int Type { get; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+namespace CalneLia.Core.Model.CloudConnector
+{
+    public interface IApplicationEntity
+    {
+        string ApplicationId { get; }
+        string Name { get; }
+        bool Private { get; }
+        string Type { get; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+namespace CalneLia.Core.Model.Contact
+{
+    public interface ICollaboratorRole
+    {
+        string Id { get; }
+        string DisplayName { get; }
+        ICollaboratorPerson CollaboratorPerson { get; }
+        bool IsCloudConnectorAdministrator { get; set; }
+        string IsCloudConnectorAdministratorKeyName { get; }
+        bool IsLinkUpActivated { get; set; }
+        bool IsLinkupAdministrator { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+namespace CalneLia.Core.Services
+{
+    public interface ILocalApplication
+    {
+        Guid Id { get; }
+        string Name { get; }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
+using CalneLia.Core.CloudConnector;
+namespace CalneLia.Kernel.Model.Accounting
+{
+    /// <summary>An accounting period of the host program (plain stand-in).</summary>
+    public class ExerciceComptable : IContext
+    {
+        public string ContextName { get; set; }
+        public string AbsolutePath { get; set; }
+        public bool ManageDisplayMsgUnrevisedAccountApi { get; set; }
+        public bool IsDisplayedMsgUnrevisedAccountApi { get; set; }
+        public string FileTxtDisplayMsgUnrevisedAccountApiPath { get; private set; }
+
+        public string GetAbsolutePath() => AbsolutePath;
+
+        public void SetFileTxtDisplayMsgUnrevisedAccountApi()
+        {
+            FileTxtDisplayMsgUnrevisedAccountApiPath = System.IO.Path.Combine(AbsolutePath ?? System.IO.Path.GetTempPath(), "UnrevisedAccountApi.txt");
+        }
+
+        public void FileTxtDisplayMsgUnrevisedAccountApi()
+        {
+        }
+
+        public void SetFileTxtDisplayMsgUnrevisedAccountApiToNull()
+        {
+            FileTxtDisplayMsgUnrevisedAccountApiPath = null;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
+namespace CalneLia.Kernel.Model.Site
+{
+    /// <summary>The open site: its stored record and its services (plain stand-in).</summary>
+    public class SiteEs
+    {
+        public SiteInfo Site { get; set; } = new SiteInfo();
+        public ISfaService SfaService { get; set; } = new SfaServiceOff();
+
+        public SiteInfo GetSite(bool reload = true) => Site;
+    }
+}
