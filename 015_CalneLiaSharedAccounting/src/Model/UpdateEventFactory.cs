@@ -3,7 +3,6 @@ using CalneLia.Core;
 using CalneLia.Core.Model.Accounting;
 using CalneLia.Exceptions;
 using CalneLia.SharedAccounting.Model;
-using LanvaFen.Kernel;
 using System;
 using System.Collections.Generic;
 
