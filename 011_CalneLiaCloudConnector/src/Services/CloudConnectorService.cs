@@ -172,7 +172,6 @@ namespace CalneLia.CloudConnector.Services
                 Siren = luEntity.CompanyPerson.Siren,
                 Name = luEntity.CompanyPerson.Name,
                 CustomerCode = octaveCode,
-                AdministratorEmail = administratorEmail,
                 InvoiceNumber = invoiceNumber
             };
 
