@@ -1,9 +1,10 @@
 // Stand-in for the maker's CalneLia.Core.Log library: only the members this project calls.
+using System;
 using System.Text;
 
 namespace CalneLia.Core.Log
 {
-    /// <summary>Collects a treatment's messages by level; each Get* returns the collected text.</summary>
+    /// <summary>Collects a treatment's messages by level (each Get* returns the collected text) and hands them to the logger, if any.</summary>
     public class AddTreatError
     {
         private readonly StringBuilder fatal = new StringBuilder();
@@ -11,6 +12,15 @@ namespace CalneLia.Core.Log
         private readonly StringBuilder warn = new StringBuilder();
         private readonly StringBuilder info = new StringBuilder();
         private readonly StringBuilder debug = new StringBuilder();
+
+        public AddTreatError() { }
+
+        public AddTreatError(ILogger logger)
+        {
+            Logger = logger;
+        }
+
+        public ILogger Logger { get; }
 
         public bool ExistsTreatFatal { get { return fatal.Length > 0; } }
         public bool ExistsTreatError { get { return error.Length > 0; } }
@@ -23,5 +33,10 @@ namespace CalneLia.Core.Log
         public StringBuilder GetWarn() { return warn; }
         public StringBuilder GetInfo() { return info; }
         public StringBuilder GetDebug() { return debug; }
+
+        public void AddError(string message, Func<object> data) { error.AppendLine(message); Logger?.Error(message, data); }
+        public void AddError(string message, Exception exception, Func<object> data) { error.AppendLine(message); Logger?.Error(message, exception, data); }
+        public void AddInfo(string message, Func<object> data) { info.AppendLine(message); Logger?.Info(message, data); }
+        public void AddDebug(string message, Exception exception, Func<object> data) { debug.AppendLine(message); Logger?.Debug(message, exception, data); }
     }
 }

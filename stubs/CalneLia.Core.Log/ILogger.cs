@@ -7,17 +7,15 @@ namespace CalneLia.Core.Log
     public interface ILogger
     {
         void Debug(string message, Exception exception = null);
-
+        void Debug(string message, Action data);
         void Debug(string message, Func<object> data);
-
+        void Debug(string message, Exception exception, Func<object> data);
         void Info(string message, Exception exception = null);
-
+        void Info(string message, Func<object> data);
         void Warn(string message, Exception exception = null);
-
         void Error(string message, Exception exception = null);
-
+        void Error(string message, Action data);
         void Error(string message, Func<object> data);
-
         void Error(string message, Exception exception, Func<object> data);
     }
 }

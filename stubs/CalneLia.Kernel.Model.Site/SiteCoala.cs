@@ -6,12 +6,9 @@ namespace CalneLia.Kernel.Model.Site
     {
         public static SiteCoala siteCoalaClass = new SiteCoala();
 
-        private Site site;
+        public SiteEs LeSite { get; set; } = new SiteEs();
 
-        public Site _LeSite()
-        {
-            return this.site ?? (this.site = new Site());
-        }
+        public SiteEs _LeSite() => LeSite;
 
         public CollaborateurConnecte _CollaborateurConnecte() { return new CollaborateurConnecte(); }
     }

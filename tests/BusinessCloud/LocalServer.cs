@@ -136,6 +136,14 @@ namespace Tests.BusinessCloud
 
         public void Debug(string message, Func<object> data) { }
 
+        public void Debug(string message, Action data) { }
+
+        public void Debug(string message, Exception exception, Func<object> data) { }
+
+        public void Info(string message, Func<object> data) { }
+
+        public void Error(string message, Action data) => Errors.Add(message);
+
         public void Error(string message, Func<object> data) => Errors.Add(message);
 
         public void Error(string message, Exception exception, Func<object> data) => Errors.Add(message);
