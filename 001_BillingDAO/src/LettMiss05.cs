@@ -2,17 +2,10 @@ using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using LanvaFen.Xls;
-using CalneLia.BillingCore.FileOut;
-using CalneLia.Billing.Bill;
-using CalneLia.Billing.Library;
 using System.Windows.Forms;
 using CalneLia.BillingCore;
-using CalneLia.Accounting.Library;
-using CalneLia.Common;
 using CalneLia.BillingCore.Database;
-using CalneLia.Billing.Projects;
 using DocumentFormat.OpenXml.ExtendedProperties;
-using CalneLia.Billing.ToolsWks;
 using ADODB;
 using LanvaFen.Tools;
 

@@ -1,4 +1,4 @@
-using ClassesDAO;
+using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@ using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Presentation;
 using CalneLia.BillingCore.Database;
 using System;
 using System.Text;

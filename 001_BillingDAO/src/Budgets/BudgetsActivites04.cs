@@ -2,8 +2,6 @@ using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Results;
-using BillingDAO.Tgi;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using System;

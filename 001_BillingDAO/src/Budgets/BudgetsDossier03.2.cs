@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data.Common;
 using ADODB;
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Environnement;
 using System.Data.SqlClient;
 using CalneLia.Core;
 using LanvaFen.Tools;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using System.Windows;
 
 namespace BillingDAO.Budgets

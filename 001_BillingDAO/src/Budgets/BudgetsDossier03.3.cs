@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using BillingDAO.Libraries.ADONETLib;
-using BillingDAO.Libraries.ADOLib;
 using BillingDAO.Libraries;
 using BillingDAO.Others;
-using BillingDAO.Dossiers.Factures;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

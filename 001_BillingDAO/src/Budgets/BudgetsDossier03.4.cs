@@ -1,15 +1,6 @@
 using System.Windows.Forms;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.Constantes.Binaire;
-using static BillingDAO.Constantes.Booleen;
-using static BillingDAO.Constantes.ChampsMBU;
-using static BillingDAO.Constantes.ChampsOperations;
-using static BillingDAO.Constantes.Chrono;
-using static BillingDAO.Constantes.Couleurs;
-using static BillingDAO.Constantes.Curseurs;
-using static BillingDAO.Constantes.MessageBox;
-using static BillingDAO.Constantes.Periodicites;
+using BillingDAO.ConstantsTypes;
 using ClassesDAO = BillingDAO.Libraries.ClassesDAO;
 
 namespace BillingDAO.Budgets

@@ -1,12 +1,10 @@
-using Misc;
 using VBA = Microsoft.VisualBasic.Information;
 
 using ClassesBilling = CalneLia.BillingCore;
 
-using ClassesDAO;
 
-using static ClassesDAO.Library;
-using static BillingDAO.ConstantsTypes;
+using static BillingDAO.Libraries.Library;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

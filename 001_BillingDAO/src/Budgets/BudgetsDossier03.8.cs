@@ -4,16 +4,7 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using CalneLia.AppSystemCustomForms;
-using CalneLia.AppSystemSecurity;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Forms;
-using CalneLia.BillingCore.VBMB;
-using CalneLia.BillingDAO;
-using CalneLia.BillingPresentation;
-using CalneLia.BillingTools;
-using CalneLia.Common.Forms;
-using CalneLia.LoadCoala;
 using System.Windows.Forms;
 
 namespace BillingDAO.Budgets

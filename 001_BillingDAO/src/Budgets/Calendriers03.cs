@@ -5,7 +5,6 @@ using BillingDAO;
 using BillingDAO.ConstantsTypes;
 using LanvaFen.Tools;
 using Microsoft.VisualBasic;
-using LanvaFen.ExtensionsMethods;
 using ADODB;
 
 namespace BillingDAO.Budgets

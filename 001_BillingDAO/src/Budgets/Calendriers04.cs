@@ -5,7 +5,6 @@ using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstTables;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
 

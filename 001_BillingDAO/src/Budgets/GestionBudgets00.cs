@@ -1,6 +1,6 @@
 using System;
 using Microsoft.VisualBasic;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 namespace BillingDAO.Budgets
 {
 	/// <summary>

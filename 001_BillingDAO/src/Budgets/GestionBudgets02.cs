@@ -4,13 +4,11 @@ using System.Windows.Forms;
 using ADODB;
 using Microsoft.VisualBasic;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.DatasStrutTables;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Security;
 
 namespace BillingDAO.Budgets
 {

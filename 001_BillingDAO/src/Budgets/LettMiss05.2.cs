@@ -1,5 +1,4 @@
 using ADODB;
-using BillingDAO.Administrations;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Factures;
 using BillingDAO.Libraries;

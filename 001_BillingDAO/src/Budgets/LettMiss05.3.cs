@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
 using CalneLia.Core;
 using BillingDAO.Libraries;
 using LanvaFen.Xls;

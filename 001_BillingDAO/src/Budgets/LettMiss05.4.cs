@@ -2,7 +2,7 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using DataTable = System.Data.DataTable;
-using ClassesDAO;
+using BillingDAO.Libraries;
 
 
 namespace BillingDAO.Budgets

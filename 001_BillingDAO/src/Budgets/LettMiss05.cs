@@ -1,17 +1,6 @@
 using ADODB;
-using BillingCore;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
-using static BillingCore.Constants;
-using static BillingDAO.ConstantValues.Constants;
-using static BillingCore.LibraryBinary;
-using static BillingCore.LibraryBits;
-using static BillingCore.LibraryInOut;
-using static BillingCore.LibraryPath;
-using static BillingCore.LibraryString;
-using static BillingCore.LibraryStringBuilder;
-using static BillingDAO.DllInfoCommon.DllInfoCommon;
-using static BillingCore.LibraryExcelFile;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

@@ -8,10 +8,8 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.ProduitsCategorie;
 using CalneLia.BillingCore.FileCopier;
 using CalneLia.BillingCore.Database;
-using static CalneLia.BillingCore.LibrariesVB.ModuleSqlFormatVB;
 using StructureAlias = CalneLia.BillingCore.Structure;
 using Interop = CalneLia.BillingCore.Structure.Interop;
-using static CalneLia.BillingCore.LibrariesCS.ModuleSqlFormatCS;
 namespace BillingDAO.Budgets
 {
 	public class LettMiss06

@@ -10,7 +10,7 @@ namespace BillingDAO.Budgets
     using BillingDAO.LibrariesBdd;
     using BillingDAO.Tables;
 
-    using static BillingDAO.ConstantsTypes;
+    using BillingDAO.ConstantsTypes;
 
     using Microsoft.VisualBasic;
 

@@ -7,8 +7,6 @@ using CalneLia.BillingCore.Database;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsTypes.VariablesParams;
-using BillingDAO.LibrariesDAO;
 using BillingDAO.Tables;
 using BillingDAO.LibrariesBdd;
 

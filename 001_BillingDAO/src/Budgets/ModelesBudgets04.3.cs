@@ -1,6 +1,5 @@
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.EnumDAO;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

@@ -1,4 +1,4 @@
-using BillingDAO.ClassesDAO;
+using BillingDAO.Libraries;
 
 namespace BillingDAO.Budgets
 {

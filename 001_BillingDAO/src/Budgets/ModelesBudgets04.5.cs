@@ -4,7 +4,7 @@ using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

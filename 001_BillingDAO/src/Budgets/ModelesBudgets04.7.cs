@@ -7,7 +7,6 @@ using CalneLia.BillingCore.Database;
 using BillingDAO.Forms;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ObjectsClass;
 using BillingDAO.Tables;
 
 namespace BillingDAO.Budgets

@@ -5,7 +5,7 @@ using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

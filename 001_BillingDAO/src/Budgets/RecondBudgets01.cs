@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

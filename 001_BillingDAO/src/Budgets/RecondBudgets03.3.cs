@@ -1,26 +1,6 @@
 using ADODB;
-using BillingDAO.ADOChanges;
-using BillingDAO.Protections;
-using BillingDAO.Parametres;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using BillingCore.Enums;
-using BillingCore.Models;
-using BillingCore.Services;
-using static BillingDAO.ConstantsGlobal.MdtGlobConstants;
-using static BillingDAO.ConstantsGlobal.ArtiGlobConstants;
-using static BillingDAO.ConstantsGlobal.MetaRechGlobConstants;
-using static BillingDAO.ConstantsGlobal.MetaFactGlobConstants;
-using static BillingDAO.ConstantsGlobal.BonDevisGlobConstants;
-using static BillingDAO.ConstantsGlobal.BddFieldsGlobConstants;
-using static BillingDAO.ConstantsGlobal.ProtectionsGlobFuncs;
-using static BillingDAO.ConstantsGlobal.DateGlobFuncs;
-using static BillingDAO.ConstantsStocks.StocksTypesDAO;
-using static BillingDAO.ConstantsStocks.StockReapproFuncsDAO;
-using static BillingDAO.ConstantsStocks.StocksFunctionsDAO;
-using static BillingDAO.ConstantsGlobal.DbFieldNames;
-using static BillingDAO.ConstantsGlobal.TablesNames;
-using static BillingDAO.ConstantsStocks.StockReapproCalcul;
 
 namespace BillingDAO.Budgets
 {

@@ -1,5 +1,4 @@
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Divers;
 using BillingDAO.Libraries;
 
 namespace BillingDAO.Budgets

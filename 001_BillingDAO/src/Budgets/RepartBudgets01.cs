@@ -5,7 +5,7 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using BillingCore;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.Tarifs;
 using Ex = BillingDAO.Libraries.ExtensionMethods;
 
 

@@ -9,20 +9,8 @@ using ADODB;
 using System.Security.Cryptography;
 
 using BillingDAO.Libraries;
-using BillingDAO.Intefaces;
-using BillingDAO.Reports;
 
-using BillingDAO.CommandesReseau;
-using BillingDAO.Commandes;
-using BillingDAO.Versions;
-using BillingDAO.Substitutes;
 using System.Net.Mail;
-using BillingDAO.Greffons;
-using BillingDAO.Accountant.Billing;
-using BillingDAO.Entites;
-using BillingDAO.Log;
-using BillingDAO.ExcelServices;
-using BillingDAO.MainServices;
 using Newtonsoft.Json;
 
 namespace BillingDAO.Budgets

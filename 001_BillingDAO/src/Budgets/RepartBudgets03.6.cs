@@ -5,13 +5,8 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 
 using LanvaFen.Tools;
-using LanvaFen.Display;
-using LanvaFen.WinControls;
-using LanvaFen.WinControls.Grids;
 
-using ClassesDAO;
-using ConstantsDAO;
-using ClassesDAO.DataBases.Connections;
+using BillingDAO.Libraries;
 
 namespace BillingDAO.Budgets
 {

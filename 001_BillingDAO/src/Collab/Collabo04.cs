@@ -1,7 +1,6 @@
 using CalneLia.BillingCore;
-using static BillingDAO.ConstantsTypes;
-using static CalneLia.BillingCore.Database;
-using static CalneLia.BillingCore.SqlServeur.Library;
+using BillingDAO.ConstantsTypes;
+using CalneLia.BillingCore.Database;
 using static BillingDAO.Libraries.ArgumentsDAO;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;

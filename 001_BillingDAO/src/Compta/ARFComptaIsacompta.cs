@@ -2,7 +2,7 @@ using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
 using System;
 using System.Text;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Compta
 {

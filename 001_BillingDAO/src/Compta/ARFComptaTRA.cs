@@ -3,7 +3,7 @@ using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
 using System;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 /// <summary>
 /// Comptabilite pour TRA.

@@ -1,7 +1,6 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Properties;
 using System;
 using System.IO;
 using System.Text;

@@ -1,5 +1,4 @@
 using BillingDAO.ConstantsTypes.Stru;
-using BillingDAO.Dao;
 using BillingDAO.Libraries;
 using System;
 using System.Collections.Generic;

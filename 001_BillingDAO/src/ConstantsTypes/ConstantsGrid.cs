@@ -1,6 +1,5 @@
 // BDDs
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Libraries;
 
 namespace BillingDAO.ConstantsTypes
 {

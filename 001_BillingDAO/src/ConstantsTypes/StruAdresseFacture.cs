@@ -2,9 +2,6 @@
 
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.Tables;
-using CalneLia.BillingCore.LibrariesBdd;
-using CalneLia.BillingCore.Libraries;
 
 
 

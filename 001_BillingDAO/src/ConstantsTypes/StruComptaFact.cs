@@ -2,9 +2,7 @@ using System;
 
 using ADODB;
 
-using CalneLia.BillingCore.Tables;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.LibrariesBdd;
 
 using BillingDAO.Libraries;
 using BillingDAO.Tables;

@@ -1,8 +1,5 @@
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using CalneLia.Billing.Presentation.T1.Types;
-using CalneLia.Billing.Presentation.T1.Types.Constants.T1;
-using BillingDAO.Engines;
 using System;
 using System.Collections.Generic;
 

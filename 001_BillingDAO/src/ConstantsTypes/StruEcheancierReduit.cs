@@ -1,5 +1,4 @@
 using System;
-using BillingDAO.Engines;
 
 namespace BillingDAO.ConstantsTypes
 {

@@ -1,5 +1,4 @@
 using ADODB;
-using static BillingDAO.Engines.ImprimanteEngine;
 
 namespace BillingDAO.ConstantsTypes
 {

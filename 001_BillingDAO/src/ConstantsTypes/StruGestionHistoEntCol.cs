@@ -3,7 +3,6 @@ using ADODB;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
-using static CalneLia.Billing.Presentation.ModuleMain;
 
 namespace BillingDAO.ConstantsTypes
 {

@@ -2,17 +2,11 @@ using System.Windows.Forms;
 using ADODB;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesBase;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
-using CalneLia.Billing.Presentation;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Library;
-using static BillingDAO.Libraries.ProgBarreLibrary;
-using static BillingDAO.Tables.TableFactArchiSql;
-using static CalneLia.Billing.Presentation.ModuleMain;
 
 namespace BillingDAO.ConstantsTypes
 {

@@ -1,7 +1,6 @@
 using ADODB;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
-using CalneLia.Libraries;
 using CalneLia.Tools;
 using System;
 using System.Collections.Generic;
@@ -9,10 +8,7 @@ using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Reports;
-using BillingDAO.StrCommunDAO;
 using BillingDAO.Tables;
-using BillingDAO.Templates.Word;
 using BillingDAO.Compta;
 using CalneLia.BillingCore.Database;
 

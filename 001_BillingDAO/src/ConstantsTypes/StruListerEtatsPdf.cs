@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.StrCommunDAO;
 using BillingDAO.Tables;
 
 namespace BillingDAO.ConstantsTypes

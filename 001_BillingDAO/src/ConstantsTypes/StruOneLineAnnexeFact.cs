@@ -1,5 +1,4 @@
 using BillingDAO.Libraries;
-using BillingDAO.Engines;
 using BillingDAO.Tables;
 
 namespace BillingDAO.ConstantsTypes

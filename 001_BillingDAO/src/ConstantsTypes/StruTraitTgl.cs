@@ -1,7 +1,6 @@
 using System;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using CalneLia.BillingCore.ConstantsDatabase;
 using CalneLia.BillingCore.ConstantsTypes;
 
 namespace BillingDAO.ConstantsTypes

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using BillingDAO.Constants;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 

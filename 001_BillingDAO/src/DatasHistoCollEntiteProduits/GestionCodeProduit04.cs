@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsQuery;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 

@@ -4,9 +4,6 @@ using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 
-using BillingDAO.ConstantsLibrary;
-using CrossLibraryDesktop.LanvafenTools;
-using CrossLibraryDesktop;
 
 namespace BillingDAO.DatasHistoCollEntiteProduits
 {

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using ADODB;
 
 using BillingDAO.Libraries;
-using BillingDAO.ConstantsLibrary;
-using CrossLibraryDesktop.LanvafenTools;
-using CrossLibraryDesktop;
 
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;

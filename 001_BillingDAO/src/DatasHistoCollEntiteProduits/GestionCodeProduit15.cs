@@ -3,7 +3,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ProduitsCategorie;
 using BillingDAO.Tables;
-using BillingDAO.TablesMembers;
 using System;
 using System.Data.Common;
 using System.Data.SqlClient;

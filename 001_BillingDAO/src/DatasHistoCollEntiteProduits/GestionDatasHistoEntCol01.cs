@@ -10,10 +10,6 @@ using System.Data.OleDb;
 using ADODB;
 using System.Windows.Forms;
 
-using BillingDAO.Access.Traitements.Clients.Articles;
-using BillingDAO.Access.Traitements.Clients.Entites;
-using BillingDAO.Access.Requetes.Gestion___Historique.Qualification_par_collaborateur.Reecrire;
-using BillingDAO.Access.Tabellaires.Generaux;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 

@@ -1,13 +1,10 @@
 using ADODB;
 using BillingDAO;
-using BillingDAO.Classes;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.TablesTempA;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Date;
 using System;
 using System.Windows.Forms;
 

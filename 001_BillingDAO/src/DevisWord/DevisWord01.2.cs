@@ -5,20 +5,15 @@ using System.Windows.Forms;
 
 using ADODB;
 
-using CalneLia.BillingCore.Lib;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.FileCopier;
-using CalneLia.BillingCore.Word;
 
-using BillingDAO.Databases;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.MapProcFunRequeteSQL;
 
 using LanvaFen.Xls;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Bibliography;
-using CalneLia.Billing.Presentation;
 
 
 namespace BillingDAO.DevisWord

@@ -1,6 +1,5 @@
 using System;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Dialogues;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Tables;

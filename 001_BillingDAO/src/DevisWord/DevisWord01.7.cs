@@ -8,7 +8,6 @@ using DocumentFormat.OpenXml;
 using BillingDAO.Libraries;
 using BillingDAO;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ClassesTables;
 using CalneLia.BillingCore.Database;
 using Microsoft.VisualBasic.CompilerServices;
 

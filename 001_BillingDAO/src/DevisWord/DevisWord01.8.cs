@@ -1,8 +1,6 @@
 using ADODB;
 using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.SecurityAndConfidentiality;
-using CalneLia.Core.AlgorithmCodeing;
 using System;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;

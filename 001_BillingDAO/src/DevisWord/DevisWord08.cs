@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Presentation;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Newtonsoft.Json;

@@ -2,7 +2,7 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Dossiers
 {

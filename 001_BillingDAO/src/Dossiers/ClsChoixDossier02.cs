@@ -3,7 +3,7 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Missions;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Dossiers
 {

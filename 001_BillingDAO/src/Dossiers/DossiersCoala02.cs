@@ -2,7 +2,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using ADODB;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Tools;
 using System;
 using System.Data.SqlClient;
 using CalneLia.BillingCore.Database;

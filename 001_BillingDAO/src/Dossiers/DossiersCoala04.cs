@@ -3,8 +3,6 @@ using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.ConstantsTypes;
 
-using BillingDAO.Workfolders;
-using BillingDAO.Databases;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;

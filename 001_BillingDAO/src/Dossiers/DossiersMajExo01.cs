@@ -6,15 +6,9 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Configuration;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
-using CalneLia.Billing.Presentation.Messages;
-using CalneLia.Billing.Presentation.MessageBoxOnScreen;
-using CalneLia.Billing.Presentation.Bases;
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Presentation.Utils;
 using System.Windows.Forms.VisualStyles;
 using BillingDAO.Forms;
 

@@ -1,4 +1,3 @@
-using BillingDAO.Arguments;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;

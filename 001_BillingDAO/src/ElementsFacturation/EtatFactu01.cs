@@ -1,6 +1,5 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.DataGridViews;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using System.Data.OleDb;
 using BillingDAO.Tables;
-using BillingDAO.Views;
 using BillingDAO.Properties;
 
 namespace BillingDAO.EtatsGI2Priberel

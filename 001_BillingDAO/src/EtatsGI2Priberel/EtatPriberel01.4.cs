@@ -1,11 +1,9 @@
 using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.BillingCrystalReport;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using CalneLia.Core.Libraries;
 using Microsoft.VisualBasic;
 using System;
 using XLS = LanvaFen.Xls;

@@ -1,15 +1,9 @@
-using BillingDAO.ConstantesProcGlobales;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.DAO;
 using BillingDAO.EtatsGI2Priberel;
-using BillingDAO.Json01;
 using BillingDAO.Libraries;
-using BillingDAO.PublicVariables;
-using BillingDAO.WindowsGC2d;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using CalneLia.Billing;
-using CalneLia.BillingCore.AdoData;
 using System.Data.OleDb;
 using System.Windows.Forms;
 

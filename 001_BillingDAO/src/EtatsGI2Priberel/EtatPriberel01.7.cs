@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ClassesDAO;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

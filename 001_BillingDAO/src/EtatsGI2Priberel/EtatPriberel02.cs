@@ -1,19 +1,12 @@
 using System.Collections.Generic;
 
-using BillingDAO.AccessData;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ErrorHandling;
-using BillingDAO.ExportsExcelGI2Priberel;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.ModelsTable;
 
 using Microsoft.VisualBasic;
 
-using CalneLia.BillingCore.ModelsTable;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.Billing.Presentation;
-using CalneLia.BillingCore.EnvReports;
 using CalneLia.Billing;
 
 namespace BillingDAO.EtatsGI2Priberel

@@ -2,9 +2,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Forms;
-using BillingDAO.Reports;
-using BillingDAO.Reports.Priberel;
-using BillingDAO.Tools;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

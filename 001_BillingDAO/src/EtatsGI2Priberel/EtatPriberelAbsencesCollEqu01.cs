@@ -3,7 +3,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
 using Microsoft.VisualBasic;
-using BillingDAO.LibrariesClasses;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

@@ -3,7 +3,7 @@ using Microsoft.VisualBasic;
 using System.Data.Common;
 using ADODB;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

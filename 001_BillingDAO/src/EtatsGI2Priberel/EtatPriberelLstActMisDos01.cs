@@ -7,13 +7,6 @@ using BillingDAO.Others;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using System;
-using static BillingDAO.ConstantsTypes.CategoriesConstants;
-using static BillingDAO.ConstantsTypes.ConstantGI;
-using static BillingDAO.ConstantsTypes.EnumBdgetTps;
-using static BillingDAO.ConstantsTypes.EnumFiltrePrcp;
-using static BillingDAO.ConstantsTypes.EnumPrcpModulGI;
-using static BillingDAO.ConstantsTypes.EnumProcStock;
-using static BillingDAO.ConstantsTypes.EnumValidKpiTemps;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

@@ -6,12 +6,6 @@ using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using System;
-using static BillingDAO.ConstantsTypes.CategoriesConstants;
-using static BillingDAO.ConstantsTypes.ConstantGI;
-using static BillingDAO.ConstantsTypes.EnumBdgetTps;
-using static BillingDAO.ConstantsTypes.EnumFiltrePrcp;
-using static BillingDAO.ConstantsTypes.EnumPrcpModulGI;
-using static BillingDAO.ConstantsTypes.EnumProcStock;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

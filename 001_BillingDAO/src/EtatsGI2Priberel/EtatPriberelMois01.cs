@@ -3,7 +3,7 @@ using ADODB;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
  
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

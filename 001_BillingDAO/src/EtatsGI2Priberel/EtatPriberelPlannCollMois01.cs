@@ -4,10 +4,7 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
-using CalneLia.BillingCore.DataAccess;
 using CalneLia.BillingCore.Database;
-using CalneLia.SYRACuria;
-using LanvaFen.Display;
 using StdCst = BillingDAO.ConstantsTypes.StdConst;
 using StdSQL = BillingDAO.ConstantsTypes.StdSQLchaineConst;
 

@@ -1,22 +1,13 @@
 using System;
 using ADODB;
-using DataObjectLayer;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesBdd.RenvV01;
 using System.Windows.Forms;
-using CalneLia.BillingCore.Converting;
-using CalneLia.BillingCore.FormattingDatas;
-using CalneLia.BillingCore.ExcelPdfWord;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using CalneLia.BillingCore.Database;
-using CommonInterfaces;
 using CalneLia.Billing;
-using CalneLia.BillingCore.Window;
-using CalneLia.BillingCore.FileDirName;
-using CalneLia.BillingCore.StringFunctions;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.EtatsGI2Priberel

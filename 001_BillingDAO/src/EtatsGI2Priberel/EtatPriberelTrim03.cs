@@ -8,11 +8,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using static BillingDAO.Libraries.ClassesDAO;
 using BillingDAO.ConstantsTypes;
-using static CalneLia.BillingCore.PrmIdsSettingsConsts;
-using static CalneLia.BillingCore.GiFieldLengthConsts;
-using static CalneLia.BillingCore.CoalaMsgCieConsts;
-using static CalneLia.BillingCore.CiFieldLengthConsts;
-using static CalneLia.BillingCore.TbItemConsts;
 namespace BillingDAO.EtatsGI2Priberel
 {
     /************************/

@@ -4,13 +4,10 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
-using CalneLia.BillingCore.Constants;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.FileCopier;
 using System;
 using ADODB;
-using CalneLia.BillingCore.Initialization;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

@@ -3,7 +3,6 @@ using System;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Libraries.Facturation.ElemFact;
 using ADODB;
 using Microsoft.VisualBasic;
 

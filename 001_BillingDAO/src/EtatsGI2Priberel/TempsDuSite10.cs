@@ -4,7 +4,6 @@ using Microsoft.VisualBasic;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsInitialization;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.FileCopier;
 using BillingDAO.Tables;

@@ -5,10 +5,6 @@ using BillingDAO.Libraries;
 using Microsoft.Win32.SafeHandles;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.WinControlsExtended.WinControls.TextBox;
-using CalneLia.Core.Base.Database;
-using CalneLia.Core.Base.Managers;
-using Sage.Commun.BddLogicielCommun.Coala;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

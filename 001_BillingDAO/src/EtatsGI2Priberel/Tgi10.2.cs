@@ -2,11 +2,8 @@ using Microsoft.VisualBasic;
 using ADODB;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Donnees.Globales;
-using CalneLia.BillingCore.Definitions;
-using CalneLia.Core.Database;
 using LanvaFen.Tools;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

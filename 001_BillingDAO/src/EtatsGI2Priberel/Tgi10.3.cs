@@ -1,14 +1,8 @@
 using BillingDAO.Libraries;
 using System.Windows.Forms;
 using LanvaFen.Xls;
-using BillingDAO.ClassesAspose;
 using BillingDAO.ConstantsTypes;
 using System.Data.SqlClient;
-using CalneLia.Billing.Presentation.Tools;
-using static BillingDAO.ConstantsTypes.StruBuaBudActualite;
-using CalneLia.Billing.Core;
-using CalneLia.Billing.Business;
-using CalneLia.Billing.DataAccess;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.EtatsGI2Priberel

@@ -6,9 +6,6 @@ using Microsoft.VisualBasic;
 
 using Xss = LanvaFen.Xls;
 
-using CalneLia.Billing.Presentation;
-using CalneLia.Billing.Data;
-using CalneLia.BillingCore.Entities;
 
 //********************************************************
 //*********** Classe : Tgi10 **********

@@ -3,15 +3,11 @@ using System.Security;
 using System.Windows.Forms;
 using ADODB;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsTypes.GestImputation;
 using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Structure;
-using CalneLia.BillingCore.Structure.Compta;
 using LanvaFen.Tools;
-using LanvaFenResources;
 
 
 namespace BillingDAO.EtatsGI2Priberel

@@ -2,9 +2,6 @@ using System;
 using ADODB;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using ConstantsDAO;
-using BillingDAO.Encapsulation;
-using BillingDAO.CopyWizardLibrary;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 

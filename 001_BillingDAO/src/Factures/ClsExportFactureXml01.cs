@@ -1,7 +1,5 @@
 using ADODB;
-using CalneLia.BillingCore.BO;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.DataAccess.Impl;
 using System;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;

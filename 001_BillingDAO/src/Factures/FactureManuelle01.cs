@@ -1,13 +1,10 @@
 using System;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using COALA.Modules;
-using COALA.Functions;
 using BillingDAO.ConstantsTypes;
 using ADODB;
 using System.Windows.Forms;
 using BillingDAO.Tables;
-using BillingDAO.Sql;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.Factures

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.DataGridViewAttributes;
 using BillingDAO.Forms;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Libraries;

@@ -4,7 +4,6 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Others;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Library;
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;

@@ -6,8 +6,6 @@ using BillingDAO.Libraries;
 using BillingDAO.Others;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Models.Arguments;
-using CalneLia.BillingCore.Models.Database;
 
 namespace BillingDAO.Factures
 {

@@ -4,11 +4,6 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.LibrariesBdd;
-using CalneLia.BillingCore.Mensualisation;
-using CalneLia.BillingCore.Negociation;
-using LanvaFen.Mails;
-using LanvaFen.ModuleTracking;
 using LanvaFen.Tools;
 using System.Data.Odbc;
 

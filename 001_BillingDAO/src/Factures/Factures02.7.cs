@@ -3,7 +3,6 @@ using BillingDAO.Libraries;
 using BillingDAO.Missions;
 using BillingDAO.Others;
 using BillingDAO.ProduitsCategorie;
-using BillingDAO.Sections;
 using System.Windows.Forms;
 
 namespace BillingDAO.Factures

@@ -5,7 +5,6 @@ using BillingDAO.Missions;
 using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Tables;
-using BillingDAO.Tools;
 
 namespace BillingDAO.Factures
 {

@@ -1,5 +1,4 @@
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Component02;
 using BillingDAO.Factures;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
@@ -8,10 +7,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using static BillingDAO.Others.Const_DAO;
-using CalneLia.Core.BaseInfoLibrary;
-using CalneLia.Core.ConstantsTypes;
-using CalneLia.Interop.BaseInfoPresentation;
 
 
 namespace BillingDAO.Factures

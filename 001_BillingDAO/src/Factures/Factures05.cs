@@ -2,25 +2,14 @@ using System;
 using Microsoft.VisualBasic;
 
 using System.Data.Odbc;
-using Sage.Server.SageConfig;
 
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.DatasTraitements;
 
-using CalneLia.BillingCore.Datas;
-using CalneLia.BillingCore.Datas.Tables;
-using CalneLia.BillingCore.Datas.CreateQry;
-using CalneLia.BillingCore.Datas.Renseigne;
-using CalneLia.BillingCore.Datas.EffaceSqlWhere;
-using CalneLia.BillingCore.DatasExport;
-using CalneLia.BillingCore.DatasImport;
 using BillingDAO.Libraries;
 using BillingDAO.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using CalneLia.SsmgtWsFunctions;
-using Sage.Server.SageConfig.CopyLibrary;
 using System.Windows.Forms;
 
 namespace BillingDAO.Factures

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using CalneLia.Billing.ThirdParties.Model.Columns.Factures;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;

@@ -1,13 +1,11 @@
 using ADODB;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Customers;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
 using System;
 using System.Xml;
-using static BillingDAO.ConstantsTypes.StruXlstoTableTempDataCmi;
 using EnumReadBookNode = CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode;
 
 namespace BillingDAO.Factures

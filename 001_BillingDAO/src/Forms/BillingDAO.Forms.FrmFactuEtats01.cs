@@ -1,11 +1,7 @@
-using AccountingTeam.VueConcret;
 using BillingDAO;
 using BillingDAO.ConstantsTypes;
-using ClassesDAO;
+using BillingDAO.Libraries;
 using Microsoft.Win32;
-using Sage.AccountingTeam.Billing;
-using CalneLia.Billing.Core;
-using CalneLia.Billing.Presentation.Controls.Factu;
 using LanvaFen.Tools;
 using System;
 using System.Collections.Generic;

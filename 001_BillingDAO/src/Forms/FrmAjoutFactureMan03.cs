@@ -1,10 +1,3 @@
-using CalneLia.Billing.BillingXML.BusinessLogic;
-using CalneLia.Billing.Business;
-using CalneLia.Billing.Common;
-using CalneLia.Billing.DataAccess;
-using CalneLia.Billing.DataAccess.DAO.BillingV3;
-using CalneLia.Billing.DataAccess.Entities;
-using CalneLia.Billing.DataAccess.Entities.BillingV3;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,25 +5,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using CalneLia.BillingCore.Tools;
 using BillingDAO.Tables;
-using BillingDAO.Forms.Handlers;
-using ClassesDAO;
+using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.Modules.Missions;
-using static ClassesDAO.ClassRef;
-using static ClassesDAO.FacturationCoala;
-using static ClassesDAO.Library;
-using static ClassesDAO.LibraryBdd;
-using static ClassesDAO.Missions06;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.ConstantsTypes.Enums;
+using static BillingDAO.Libraries.Library;
+using static BillingDAO.LibrariesBdd.LibraryBdd;
+using static BillingDAO.Missions.Missions06;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes.Enums;
 using static BillingDAO.ConstantsTypes.EnumBaseOpened;
-using static BillingDAO.Modules.AppliExpert02;
-using static ClassesDAO.CopyLibrary;
-using static ClassesDAO.BudgetsActivites03;
-using static ClassesDAO.ParametreGI03;
-using static ClassesDAO.RechEnregTables;
+using static CalneLia.BillingCore.FileCopier.CopyLibrary;
+using static BillingDAO.Budgets.BudgetsActivites03;
+using static BillingDAO.LibrariesBdd.ParametreGI03;
+using static BillingDAO.LibrariesBdd.RechEnregTables;
 
 public partial class FrmAjoutMission01
 {

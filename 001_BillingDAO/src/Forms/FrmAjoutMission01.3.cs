@@ -1,7 +1,7 @@
 using ADODB;
 using CalneLia.BillingCore;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ClassesDAO;
+using BillingDAO.Libraries;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;

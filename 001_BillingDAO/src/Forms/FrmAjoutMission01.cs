@@ -1,15 +1,10 @@
 using CalneLia.BillingCore;
-using BetterFolderBrowserNS;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using LanvaFen.Xls;
-using LanvaFen.Rtf;
-using CalneLia.Billing.Presentation.ModelPdf;
 using CalneLia.BillingCore.Database;
-using CalneLia.Database;
-using CalneLia.Database.DataTables;
 
 namespace BillingDAO.Forms
 {

@@ -1,4 +1,3 @@
-using BillingResources;
 
 namespace BillingDAO.Forms
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using ClassLibrary1;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 

@@ -8,7 +8,7 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Forms
 {

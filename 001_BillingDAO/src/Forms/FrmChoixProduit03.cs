@@ -1,10 +1,8 @@
-using BillingDAO.CopyCABFORMAT1.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
 using BillingDAO.ProduitsCategorie;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.DirectoryAccess;
 
 namespace BillingDAO.Forms
 {

@@ -1,12 +1,10 @@
 using System.Drawing;
 using LanvaFen.Tools;
-using BillingDAO.CopyCABFORMAT1.Libraries;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using System.Collections.Generic;
 using BillingDAO.ProduitsCategorie;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.DirectoryAccess;
 using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Forms

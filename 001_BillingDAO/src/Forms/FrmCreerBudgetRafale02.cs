@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Collections; // ArrayList, CollectionBase, IEnumerator, Hashtable
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsDatabase;
-using BillingDAO.ConstantsTables;
 using ADODB;
-using CalneLia.Billing.Presentation;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Forms

@@ -9,7 +9,6 @@ namespace BillingDAO.Forms
 	using System.Windows.Forms;
     using BillingDAO.Libraries;
     using BillingDAO.ConstantsTypes;
-    using BillingDAO.ConstantsTypes.Remunerations;
     using Microsoft.VisualBasic;
     using BillingDAO.LibrariesBdd;
     using CustomDataGridView = BillingDAO.Libraries.CustomDataGridView;

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
 
 namespace BillingDAO.Forms
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ADODB;
-using BillingToolsDAO;
-using BilllingToolsDAO;
 using CalneLia.BillingCore;
 using dao = ADODB.Recordset;
 using Core = CalneLia.Billing.Presentation.Core;

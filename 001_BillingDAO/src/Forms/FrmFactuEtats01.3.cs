@@ -1,4 +1,4 @@
-using ClassesDAO;
+using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Forms;
 

@@ -1,15 +1,11 @@
-using BillingDAO.ActiviteEvenement;
-using BillingDAO.ActiviteEvenement.Olg;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesXlsPdf;
 using BillingDAO.ProduitsCategorie;
-using ClassesDAO;
+using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.Core.ExceptionMessage;
 using LanvaFen.Xls;
 using System.Data.SqlClient;
 using System.Windows.Forms;

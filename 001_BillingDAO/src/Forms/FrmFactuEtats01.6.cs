@@ -1,13 +1,8 @@
 using BillingDAO.Libraries;
 using BillingDAO.ProduitsCategorie;
-using BillingDAO.Filtres;
 using BillingDAO.Dossiers;
 using BillingDAO.Factures;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Extensions;
-using BillingDAO.EtatsDefault;
-using BillingDAO.Sage100;
-using BillingDAO.SageCalc;
 using BillingDAO.ConstantsTypes;
 namespace BillingDAO.Forms
 {

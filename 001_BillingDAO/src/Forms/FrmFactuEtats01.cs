@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.ElementsFacturation;
-using BillingDAO.Enums;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Presentation.ConstantsTypes.Enums;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
 using CalneLia.BillingCore.Database;
-using Sage.LanvaFen.Xls;
 
 #endregion
 

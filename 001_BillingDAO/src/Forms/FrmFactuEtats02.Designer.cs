@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesXls;
 using BillingDAO.Libraries;
 
 

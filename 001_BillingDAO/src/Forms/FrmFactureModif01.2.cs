@@ -2,7 +2,7 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using System;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using static BillingDAO.Libraries.Library;
 
 namespace BillingDAO.Forms

@@ -2,7 +2,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using System;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes.Constants;
 
 namespace BillingDAO.Forms
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Accountant;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using System.Drawing;
 

@@ -1,6 +1,5 @@
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Models;
 using BillingDAO.Others;
 using System;
 using System.Data.SqlClient;

@@ -7,10 +7,7 @@ using ADODB;
 using DataSet = System.Data.DataSet;
 
 using BillingDAO.Libraries;
-using BillingDAO.Constants;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Dao;
-using BillingDAO.Frames;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
 

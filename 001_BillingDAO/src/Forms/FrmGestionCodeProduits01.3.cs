@@ -4,33 +4,19 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ADODB;
-using Coala.DLL;
-using Coala.SecurityEnv;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using CalneLia.Billing.Presentation;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.UnhandledExceptions;
-using LanvaFen.Erreurs;
-using LanvaFen.Monnaie;
 using LanvaFen.Xls;
 using LanvaFen.Tools;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Logging;
-using CalneLia.BillingCore.Statistics;
-using CalneLia.BillingCore.Shared;
-using CalneLia.Core.ConstantsTypes;
-using CalneLia.Core.Database;
-using CalneLia.Core.Logging;
-using CalneLia.Core.Statistics;
 
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 
-using BillingDAO.Views;
 
 namespace BillingDAO.Forms
 {

@@ -1,9 +1,7 @@
 using BillingDAO;
 using BillingDAO.Libraries;
 using System.Windows.Forms;
-using static BillingDAO.Constants;
-using static BillingDAO.ConstantsEnumeres;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 using Constantes = BillingDAO.Constants;
 using Enumere = BillingDAO.ConstantsEnumeres;

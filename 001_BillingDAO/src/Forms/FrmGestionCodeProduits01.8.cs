@@ -1,9 +1,5 @@
 using ADODB;
-using BillingDAO.Classes.BillingCalendar;
-using BillingDAO.Classes.BillingTimesheetFunctions;
-using BillingDAO.Classes.BillingUserInterfaceAuthorizations;
-using BillingDAO.ClassesDAO;
-using BillingDAO.Enums;
+using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
 using LanvaFen.Xls;
 using System;

@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Enumerations;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Properties;
-using BillingDAO.Classes.GestionBdd01.GestionCodeProduit;
 
 
 namespace BillingDAO.Forms

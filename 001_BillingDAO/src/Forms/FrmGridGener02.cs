@@ -3,11 +3,9 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BillingDAO.ConstantsLocales;
 
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.Forms;
 
 
 namespace BillingDAO.Forms 

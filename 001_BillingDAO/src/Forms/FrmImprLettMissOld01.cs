@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.Libraries;
-using BillingDAO.OffresLibres;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.TdbLibraries;
 
 namespace BillingDAO.Forms
 {

@@ -1,5 +1,3 @@
-using Accountant.Billing;
-using Billing.Presentation;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using System;

@@ -10,7 +10,7 @@ using BillingDAO.ConstantsTypes;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-using static BillingDAO.MajStruBase;
+using BillingDAO.MajStruBase;
 using static BillingDAO.EnumResources;
 using static Microsoft.VisualBasic.Constants;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ModuleLibrary.Database;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Forms

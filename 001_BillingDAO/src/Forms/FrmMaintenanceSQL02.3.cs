@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ADODB;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using Strings = Microsoft.VisualBasic.Strings;
 
 

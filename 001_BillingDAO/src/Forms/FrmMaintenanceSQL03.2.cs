@@ -5,8 +5,7 @@ using System.Drawing;
 using ADODB;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.ModDeclarations;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Forms
 {

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using BillingDAO;
-using static BillingDAO.Modules.General;
-using static BillingDAO.Modules.ModuleDates;
-using static BillingDAO.Modules.ModuleStructures;
 
 namespace BillingDAO.Forms
 {

@@ -3,23 +3,17 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
-using BillingInternational;
 using BillingDAO;
-using ABCpdf;
 using CalneLia.BillingCore.Database;
-using BillingDAO.Outils;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using ADODB;
 
-using CalneLia.BillingCore.Interface;
 using BillingDAO.Forms;
 using Microsoft.VisualBasic.Devices;
 
 
-using CalneLia.BillingCore.Xml;
 using CalneLia.BillingCore;
-using BillingDAO.Classes;
 using BillingDAO.Tables;
 
 namespace BillingDAO.Forms

@@ -2,7 +2,6 @@ using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
-using static BillingDAO.ConstantsTypes.Arguments;
 
 /// <summary>
 /// Dossier : Clone de la GFC FrmMaintenanceSQL avec ajout des onglets de visualisation des tables

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using ADODB;
 using Microsoft.VisualBasic;
-using BillingDAO.ConstantsDAO;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.ProduitsCategorie;
 using BillingDAO.Tables;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DocumentFormat.OpenXml;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
-using LanvaFen.WinControls;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Forms

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore.ConstantsTypes;
-using SqlHelper3;
 
 
 namespace BillingDAO.Forms

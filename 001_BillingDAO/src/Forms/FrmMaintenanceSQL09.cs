@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BillingDAO.Base.Core;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.DataSources.Tables;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
-using BillingDAO.Tables.Core;
 
 using Microsoft.VisualBasic;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
 using CalneLia.BillingCore;
-using CalneLia.BillingDAO;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;

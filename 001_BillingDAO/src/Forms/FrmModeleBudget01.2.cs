@@ -10,12 +10,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 using BillingDAO.Forms;
 using BillingDAO.Tables;
-using BillingDAO.Reports;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.Functions;
-using BillingDAO.Libraries.FunctionsXls;
-using BillingDAO.Libraries.Functions.Modules;
-using BillingDAO.Constants;
 using BillingDAO.ConstantsTypes;
 #endregion
 

@@ -1,14 +1,11 @@
 using BillingDAO.ConstantsTypes;
-using ClassesDAO;
-using LanvaFen.GxGraphisme;
-using SyntheseFacturation01_DAO;
+using BillingDAO.Libraries;
 using System;
 using System.Data.SqlClient;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Forms;
-using CalneLia.Billing.Presentation;
 
 namespace BillingDAO.Forms
 {

@@ -1,25 +1,11 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.ModelesBudgets;
 using BillingDAO.Tables;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SageCoV1;
-using StandardModule;
-using static BillingDAO.ConstantsTypes.ConstantesReglement;
-using BillingDAO.FctCoala01.Um.Rg;
-using BillingDAO.FctCoala01.Um.Rch;
-using BillingDAO.FctCoala01.Um.Tm;
-using BillingDAO.FctCoala01.Um.Ch;
-using BillingDAO.FctCoala01.Um.Mj;
-using BillingDAO.FctCoala01.Um.Pr;
-using BillingDAO.FctCoala01.Um.Gsi;
-using BillingDAO.FctCoala01.Um.Ar;
-using BillingDAO.FctCoala01.Um.Mc;
-using BillingDAO.ModelesFactures.Missions;
 
 namespace BillingDAO.Forms
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsVariables;
 using BillingDAO.EtatsGI2Priberel;
 using BillingDAO.Libraries;
 

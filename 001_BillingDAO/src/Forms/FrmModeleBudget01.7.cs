@@ -3,24 +3,10 @@ using BillingDAO01 = BillingDAO.Libraries.BillingDAO01;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using BetterFolderBrowser;
-using CalneLia.BillingCore.Business;
-using CalneLia.BillingCore.Data;
-using CalneLia.BillingCore.Exceptions;
-using CalneLia.BillingCore.Objects;
-using CalneLia.BillingCore.Tools;
-using CalneLia.Chart;
-using Finance1;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
-using LanvaFen.FTP02;
-using LanvaFen.WinForms;
 using LanvaFen.Tools;
 using LanvaFen.Xls;
-using CalneLia.Billing.Presentation.Forms;
-using CalneLia.Billing.Presentation.Launch;
-using CalneLia.Billing.Presentation.Properties;
-using Found.I18n;
 
 namespace BillingDAO.Forms
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Primitives;
 
 namespace BillingDAO.Forms
 {

@@ -1,20 +1,9 @@
 using CalneLia;
-using BillingDAO.Commun.Application;
-using BillingDAO.Commun.Global.FunctionsDatabase;
-using BillingDAO.Commun.Global.ModuleGlobal;
-using BillingDAO.Commun.Mapping;
-using BillingDAO.Commun.Metier.MetierCollabo;
-using BillingDAO.Commun.Metier.MetierTraitementsSemaine;
-using processStandard.Commun.Global.FunctionsDatabase;
-using processStandard.Commun.Global.ModuleGlobal;
-using processStandardDAO.Forms;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 using BillingDAO.EtatsGI2Priberel;
-using CalneLia.BillingCore.ConstantsDialogueSage;
 using CalneLia.BillingCore.ConstantsTypes;
-using Sage.Forms;
 using System;
 using System.ComponentModel;
 using System.Data.OleDb;
@@ -22,7 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.VisualBasic;
-using CalneLia.BillingCore.ConstantsTablesSql;
 
 namespace BillingDAO.Forms
 {

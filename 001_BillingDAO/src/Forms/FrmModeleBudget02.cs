@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Primitives;
 
 namespace BillingDAO.Forms
 {

@@ -6,9 +6,7 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
-using CalneLia.BillingCore.Codeurs;
 using CalneLia.BillingCore;
-using BillingDAO.ConstantsTypes.Flags;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace BillingDAO.Forms

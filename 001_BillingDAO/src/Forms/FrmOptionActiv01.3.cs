@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 using ADODB;
-using ClassesDAO;
+using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using CalneLia.Billing.Presentation.Controls.Base.Forms;
 using System.Text;
 
 namespace BillingDAO.Forms

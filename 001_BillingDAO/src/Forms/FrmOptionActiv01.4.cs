@@ -5,11 +5,8 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using BillingCore;
-using BillingCore.Forms;
 using BillingDAO.Forms;
 using ADODB;
-using BillingCore.Interfaces;
 
 
 namespace BillingDAO.Forms

@@ -1,15 +1,9 @@
-using BillingDAO.ConstantesDAO;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.GestionCache;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using CalneLia.Billing.Presentation;
-using CalneLia.Batch01;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.Core;
-using CalneLia.Core.LibraryIO;
-using CalneLia.CoreIO;
 using LanvaFen.Tools;
 using LanvaFen.Xls;
 using System;

@@ -2,13 +2,7 @@ namespace BillingDAO.Forms
 {
 	using System;
 	
-	using CalneLia.BillingCore.ConstantsPrinting;
-	using CalneLia.BillingCore.CopyCore;
 	using CalneLia.BillingCore.Database;
-	using CalneLia.BillingCore.ImprDoc;
-	using CalneLia.BillingCore.Library;
-	using CalneLia.BillingCore.Presentation;
-	using CalneLia.Imprint;
 	
 	public partial class FrmParamEditionFactures01 : System.Windows.Forms.Form
 	{

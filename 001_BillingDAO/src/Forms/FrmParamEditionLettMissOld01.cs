@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.AccountantErrTypes;
-using BillingDAO.DevisWord05Types;
-using BillingDAO.AmisLoginTypes;
 
 namespace BillingDAO.Forms
 {

@@ -7,14 +7,11 @@ using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 using System.Data.Sql;
 using System.Data.OleDb;
-using ClassesDAO;
+using BillingDAO.Libraries;
 
-using CalneLia.BillingCore.Services;
-using CalneLia.BillingCore.DataAccess;
 using CalneLia.BillingCore.Database;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsShared;
 using BillingDAO.ConstantsTypes.Enums;
 
 using BillingDAO.Dossiers;

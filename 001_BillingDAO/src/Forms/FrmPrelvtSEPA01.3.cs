@@ -1,19 +1,13 @@
-using BillingDAO.Actions;
-using BillingDAO.CodeTemporaire;
-using BillingDAO.ConstantsDAO;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using Interop.ADODB;
 using LanvaFen.Xls;
-using CalneLia.BillingCore.FileSystem;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
-using BillingDAO.ConstantsValues;
 namespace BillingDAO.Forms
 {
 	public partial class FrmPrelvtSEPA01 : System.Windows.Forms.Form

@@ -1,6 +1,5 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using ABCpdf;
 using Microsoft.VisualBasic;
 using System;
 using System.Drawing;

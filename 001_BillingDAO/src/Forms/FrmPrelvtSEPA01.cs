@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesBdd.Export;
 
 
 namespace BillingDAO.Forms

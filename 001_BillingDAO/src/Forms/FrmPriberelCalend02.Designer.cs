@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Resources;
 
 namespace BillingDAO.Forms
 {

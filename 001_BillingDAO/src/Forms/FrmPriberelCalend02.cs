@@ -10,9 +10,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
-using BillingDAO.Compilations;
-using BillingDAO.Applications;
-using BillingDAO.Resources;
 
 namespace BillingDAO.Forms
 {

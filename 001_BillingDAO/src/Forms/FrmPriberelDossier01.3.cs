@@ -2,21 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LanvaFen.Tools;
-using LanvaFen.Excel;
 using Microsoft.VisualBasic;
-using ClassesDAO.JetLibraries;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using BillingDAO.Libraries;
-using ABCpdf;
-using ComALH;
-using ClassesDAO;
-using ClassesDAO.Remoting;
-using CalneLia.BillingCore.Logs;
 
-using CalneLia.Billing.Presentation.Domain.ApplicationService.Commun;
-using CalneLia.Billing.Presentation.Domain.ApplicationService.MyServiceAbstractionLayer.Infrastructure.Storing.Metadata.Proxies;
 
 namespace BillingDAO.Forms
 {

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 
-using ClassesDAO;
+using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Forms
 {

@@ -3,17 +3,13 @@ namespace BillingDAO.Forms
 	using System;
 	using System.Data.SqlClient;
 	using System.Windows.Forms;
-	using BillingDAO.ComptabiliteTables;
 	using BillingDAO.ConstantsTypes;
 	using BillingDAO.Dossiers;
 	using BillingDAO.Libraries;
 	using BillingDAO.LibrariesBdd;
-	using BillingDAO.LibrariesEtatFacturation;
-	using BillingDAO.Launched;
 	using BillingDAO.Missions;
 	using BillingDAO.Tables;
 	using BillingDAO.Temps;
-	using BillingDAO.Clients;
 
 	public partial class FrmPriberelEtats01 : System.Windows.Forms.Form
 	{

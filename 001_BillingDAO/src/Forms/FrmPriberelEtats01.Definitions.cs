@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
 using System.Drawing;
-using CalneLia.BillingCore.Constants;
 using BillingDAO.Libraries;
-using BillingDAO.Requetes;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Missions;
-using BillingDAO.Print.Etats;
-using BillingDAO.Print.Etats.ExportJasper;
 using BillingDAO.ConstantsTypes;
 namespace BillingDAO.Forms
 {

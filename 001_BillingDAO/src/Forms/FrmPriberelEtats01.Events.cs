@@ -2,13 +2,9 @@ using CalneLia.BillingCore.ConstantsTypes.Enums;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CalneLia.BillingCore.Constants;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Print.Etats;
-using BillingDAO.Print.Etats.ExportJasper;
-using BillingDAO.Requetes;
 namespace BillingDAO.Forms
 {
 	public partial class FrmPriberelEtats01

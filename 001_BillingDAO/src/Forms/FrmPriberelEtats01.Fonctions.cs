@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
-using CalneLia.BillingCore.Constants;
 using BillingDAO.Libraries;
-using BillingDAO.Requetes;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Print.Etats;
-using BillingDAO.Print.Etats.ExportJasper;
 using BillingDAO.ConstantsTypes;
 namespace BillingDAO.Forms
 {

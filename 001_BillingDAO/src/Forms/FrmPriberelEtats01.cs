@@ -2,7 +2,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.VisualInterface;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

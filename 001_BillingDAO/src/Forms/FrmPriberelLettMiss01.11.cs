@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.InfosJALTERIO01;
 using BillingDAO.ImprModeleFactAndMP100;
-using BillingDAO.ImportsJALTERIO;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.ManipCpte;
 using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace BillingDAO.Forms

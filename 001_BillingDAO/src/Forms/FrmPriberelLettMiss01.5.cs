@@ -7,8 +7,6 @@ using BillingDAO.Dossiers;
 using BillingDAO.Libraries;
 using BillingDAO.Missions;
 using BillingDAO.Tables;
-using BillingDAO.TablesKeys;
-using BillingDAO.Controls;
 
 namespace BillingDAO.Forms
 {

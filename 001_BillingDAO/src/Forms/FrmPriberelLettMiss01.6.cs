@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CalneLia.Billing.Presentation;
 using Microsoft.VisualBasic;
 
 using ADODB;

@@ -3,19 +3,13 @@ extern alias InteropADO;
 using System;
 using Microsoft.VisualBasic;
 
-using ABCpdf.TextFormatting;
 using ADODB;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.FlagsMissFactJuridique;
-using BillingDAO.Reports.ExportCoala;
 using BillingDAO.Tables;
 using LanvaFen.Xls;
 
-using ClassesDAO.RechEnregCommun;
-using ClassesDAO.RechEnregTables;
 
 using System.Windows.Forms;
-using BillingDAO.Reports.FacturesMissions;
 
 namespace BillingDAO.Forms
 {

@@ -1,5 +1,4 @@
 using BillingDAO.ConstantsTypes;
-using ClassesDAO;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,7 +7,6 @@ using LanvaFen.Tools;
 using LanvaFen.Xls;
 using BillingDAO.Libraries;
 using ADODB;
-using DataTable00;
 
 namespace BillingDAO.Forms
 {

@@ -1,9 +1,6 @@
 using System;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Tools;
-using CalneLia.Billing.Presentation.PresentationControl.Helpers;
-using CalneLia.BillingCore.Database.Base;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using System.Data.SqlClient;

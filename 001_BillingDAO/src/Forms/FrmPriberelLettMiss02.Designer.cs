@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using BillingDAO.Constants;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Tools;
 
 namespace BillingDAO.Forms
 {

@@ -10,11 +10,8 @@ using System.Data.SqlClient;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Forms.UserControl;
 using BillingDAO.Tables;
 using BillingDAO.Libraries;
-using LanvaFen.Exports;
-using LanvaFen.Imports;
 using BillingDAO.Forms;
 
 namespace BillingDAO.Forms

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using static BillingDAO.ConstantsTypes.EnumsExcelConstants;
-using static BillingDAO.LibrariesStrServices.Trim;
 using static Microsoft.VisualBasic.Conversion;       // Conversion de type
 using static Microsoft.VisualBasic.Interaction;      // Methodes Interaction.
 using static Microsoft.VisualBasic.Strings;

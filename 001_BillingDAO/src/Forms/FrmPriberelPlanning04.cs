@@ -6,7 +6,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using static LanvaFen.DefineVariables.DVariable;
 
 namespace BillingDAO.Forms
     {

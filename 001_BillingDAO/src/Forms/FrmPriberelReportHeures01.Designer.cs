@@ -1,6 +1,5 @@
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.ToolsBdd;
 
 namespace BillingDAO.Forms
 {

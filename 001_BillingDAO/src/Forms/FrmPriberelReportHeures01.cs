@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BillingDAO.ToolsBdd;
 using BillingDAO.Libraries;
 using System.Data.SqlClient;
 using BillingDAO.LibrariesBdd;

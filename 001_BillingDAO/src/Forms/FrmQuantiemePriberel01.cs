@@ -10,8 +10,6 @@ using BillingDAO.ConstantsTypes;
 using LanvaFen.Tools;
 
 using CalneLia.BillingCore.Database;
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Presentation.Controller;
 
 
 namespace BillingDAO.Forms

@@ -14,8 +14,6 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
 using LanvaFen.Tools;
 
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Presentation.Controller;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using Constants = CalneLia.Billing.Presentation.Constants.Constants;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Presentation.Controller;
 using CalneLia.BillingCore.Database;
 
 using BillingDAO.Others;

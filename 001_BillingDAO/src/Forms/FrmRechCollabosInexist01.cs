@@ -2,14 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.Libraries;
-using BillingDAO.Modules;
-using BillingDAO.ConstantsEnums;
-using BillingDAO.ConstantsBilling;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsStructures;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.SpreadsheetSage;
-using UtilsUpdate;
 using LanvaFen.Xls;
 using CalneLia.BillingCore;
 

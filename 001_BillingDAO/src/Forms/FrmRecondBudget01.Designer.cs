@@ -1,11 +1,9 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.SpreadsheetSage;
 using CalneLia.BillingCore;
 using LanvaFen.Xls;
 using System.Windows.Forms;
-using UtilsUpdate;
 
 namespace BillingDAO.Forms
 {

@@ -7,7 +7,7 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using LanvaFen.Tools;
-using static CalneLia.BillingCore.ConstantsTypes;
+using CalneLia.BillingCore.ConstantsTypes;
 namespace BillingDAO.Forms
 {
 	public partial class FrmRecondBudget05 : System.Windows.Forms.Form

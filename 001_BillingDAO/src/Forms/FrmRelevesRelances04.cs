@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesBdd.QrySelectCtrlTables;
-using CalneLia.BillingCore.Module;
 using BillingDAO.Dossiers;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;

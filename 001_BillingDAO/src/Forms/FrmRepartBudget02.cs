@@ -8,15 +8,10 @@ using BillingDAO.Dossiers;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes.ConstantesTaxesBudget;
 using System.Data.SqlClient;
-using BillingDAO.ConstantsTypes;
-using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using SalaNMwk = BillingDAO.ConstantsTypes.ConstantesSalaNMwk;
-using BillingDAO.Libraries;
-using BillingDAO.Tables;
 
 namespace BillingDAO.Forms
 {

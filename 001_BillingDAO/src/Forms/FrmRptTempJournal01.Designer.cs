@@ -1,5 +1,4 @@
 using BillingDAO.DataSets;
-using BillingDAO.DataSets.dsTempJournal01TableAdapters;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using Microsoft.Reporting.WinForms;

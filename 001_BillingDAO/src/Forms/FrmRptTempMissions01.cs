@@ -2,7 +2,6 @@ using BillingDAO.Libraries;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Presentation;
 
 namespace BillingDAO.Forms
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ABCpdf;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
@@ -9,7 +8,6 @@ using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Spooler;
 
 namespace BillingDAO.Forms
 {

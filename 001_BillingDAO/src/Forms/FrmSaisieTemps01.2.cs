@@ -1,4 +1,3 @@
-using DataTypes;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
@@ -10,7 +9,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ClassesDAO;
 
 namespace BillingDAO.Forms
 {

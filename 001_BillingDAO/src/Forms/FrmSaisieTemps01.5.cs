@@ -3,12 +3,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ADODB;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.System;
-using CalneLia.Billing.Presentation;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using static BillingDAO.ConstantsTypes.ShortcutsTouchesConst;
 using CustomLibrary = CalneLia.BillingCore.Library;
 
 namespace BillingDAO.Forms

@@ -1,7 +1,6 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.ProgramResources;
 using LanvaFen.Tools;
 using System;
 using System.ComponentModel;
@@ -10,9 +9,7 @@ using System.Windows.Forms;
 using CalneLia.BillingCore.ConstantsTypes;
 using static BillingDAO.Libraries.ArgumentsDAO;
 using static BillingDAO.Libraries.ClassesDAO;
-using static BillingDAO.Libraries.ClassesDAO.WindowsClasses;
-using static BillingDAO.ProgramResources.EnumResources;
-using static BillingDAO.ConstantsTypes.ConstantsGestionBases;
+using static BillingDAO.EnumResources;
 
 namespace BillingDAO.Forms
 {

@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using System.Data.Sql;
 using Microsoft.VisualBasic;
 using BillingDAO.Tables;
-using BillingDAO.ConstantsTables;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.ImportExport01;
 using CalneLia.BillingCore.ConstantsTypes;
 using EventArgs = System.EventArgs;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore.Database;
-using BillingDAO.LanceMdiParentBilling;
 
 namespace BillingDAO.Forms
 {

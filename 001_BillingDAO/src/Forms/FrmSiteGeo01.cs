@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Data.SqlClient;
 using CalneLia.BillingCore;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
 
 // Utilisé par le dossier de débiteur
 using CalneLia.Core;
-using CalneLia.SageApplicationService;
 
 
 namespace BillingDAO.Forms

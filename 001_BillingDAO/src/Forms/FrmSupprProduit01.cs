@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CalneLia.Core;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
 
 namespace BillingDAO.Forms
 {

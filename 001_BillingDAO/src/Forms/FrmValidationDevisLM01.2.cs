@@ -1,20 +1,14 @@
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Controls;
 using BillingDAO.Libraries;
 using BillingDAO.ProduitsCategorie;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.Database;
-using CalneLia.Database.BaseGI;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes.Enums;
-using static BillingDAO.ConstantsTypes.EnumsEvents;
-using static BillingDAO.ConstantsTypes.EnumsGrids;
-using static LanvaFen.Sql.Group;
+using BillingDAO.ConstantsTypes.Enums;
 
 namespace BillingDAO.Forms
 {

@@ -2,18 +2,7 @@ using BillingDAO.Forms;
 using Microsoft.VisualBasic;
 using System;
 using System.Windows.Forms;
-using static BillingDAO.Forms.Comptes01;
-using static BillingDAO.Forms.DevisCgv01;
-using static BillingDAO.Forms.DossierClient01;
-using static BillingDAO.Forms.GestionAdressesFrm01;
-using static BillingDAO.Forms.GestionDevis;
-using static BillingDAO.Forms.GestionMissions;
-using static BillingDAO.Forms.SelectionOrdreApercu;
-using static BillingDAO.Forms.SelectionTVA;
-using static BillingDAO.Forms.TarifsFactures;
-using static BillingDAO.Forms.UseFolder01;
-using static BillingDAO.CopyClassesFactory01;
-using static BillingDAO.DevisExporterUtils;
+using static BillingDAO.Others.Comptes01;
 
 namespace BillingDAO.Forms
 {

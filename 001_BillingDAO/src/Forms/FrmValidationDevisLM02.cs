@@ -6,7 +6,7 @@ using BillingDAO.Dossiers;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 
 namespace BillingDAO.Forms

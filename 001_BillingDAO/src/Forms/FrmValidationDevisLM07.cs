@@ -2,14 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BillingDAO.Entities;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
-using BillingDAO.SageObjects;
-using CalneLia.TaskOrders;
-using CalneLia.Tasks;
-using Sage.Interop.Coala.Server.XSection;
-using Sage.Interop.Coala.UserInterface;
 using LanvaFen.Xls;
 
 namespace BillingDAO.Forms

@@ -6,17 +6,11 @@ using Microsoft.VisualBasic;
 using System.Security.Cryptography;
 using ADODB;
 
-using static BillingDAO.Forms.FrmArgMifacilib;
-using static VariablesDAO.VariablesDAO_Shared01;
 using System.Net.Mail;
-using ABCpdf;
-using static LanvaFen.Tools.General.FileAndFolder;
 using System.Security.Policy;
 using System.Net.NetworkInformation;
 using System.Linq.Expressions;
-using CalneLia.BillingCore.BillingTypes.Enums.Arg;
 
-using static BillingDAO.Forms.FrmProgressBarDataGrpTrait;
 
 namespace BillingDAO.Forms
 {

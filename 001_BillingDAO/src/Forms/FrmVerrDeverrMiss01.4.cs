@@ -3,21 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ADODB;
-using LanvaFen.Display;
 using LanvaFen.Xls;
-using LanvaFen.Errs;
-using LanvaFen.Routines;
-using LanvaFen.FileAccess;
-using LanvaFen.Excels;
-using LanvaFen.Structures;
-using LanvaFen.Csts;
-using LanvaFen.Chronos;
-using LanvaFen.Strings;
-using BillingCore;
-using BillingCore.Missions;
-using BillingCore.V40DevMissions;
-using SageBilling.Acores.CoalaInit;
-using SageBilling.Acores.BilLibLoader;
 
 
 namespace BillingDAO.Forms

@@ -1,15 +1,9 @@
-using BillingDAO.BudgetDatas;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Database;
 using BillingDAO.ImprModeleFactAndMP100;
-using BillingDAO.ListClasses;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore;
-using CalneLia.BillingCore.Classes;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.ListClasses;
-using CalneLia.BillingCore.Libraries;
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;

@@ -1,18 +1,10 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.Db;
 using System;
 using System.Windows.Forms;
-using CalneLia.BillingCore.TypeData;
 using System.Security.Permissions;
-using OutlookMailFact;
-using OutlookMailApplic;
-using static CalneLia.BillingCore.Database.Enumeration;
 using CalneLia.BillingCore.Database;
-using static CalneLia.BillingCore.TypeData.OrganizationSocietyStructure;
-using Net.SourceForge.Koogra.Excel;
-using static CalneLia.Billing.Constants.Constants.Row;
 
 namespace BillingDAO.Forms
 {

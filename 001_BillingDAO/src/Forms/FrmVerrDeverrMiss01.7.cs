@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BillingDAO.Libraries;
-using BillingDAO.Reports;
-using BillingDAO.Datasets;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 
-using ABCpdf;
 
 
 

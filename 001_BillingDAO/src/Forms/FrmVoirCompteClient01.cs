@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using static CalneLia.BillingCore.ConstantsTypes;
+using CalneLia.BillingCore.ConstantsTypes;
 
 namespace BillingDAO.Forms
 {

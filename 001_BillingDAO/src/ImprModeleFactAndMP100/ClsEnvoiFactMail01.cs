@@ -3,7 +3,6 @@ using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using CalneLia.BillingCore.XmlData;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

@@ -5,10 +5,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
     using static Microsoft.VisualBasic.DateAndTime;
     using static Microsoft.VisualBasic.Information;
     using static Microsoft.VisualBasic.Strings;
-    using static BillingDAO.ConstantsTypes;
-    using static BillingDAO.ConstantsTypes.Constants;
-    using static CalneLia.BillingCore.ConstantsTypes;
-    using static CalneLia.BillingCore.Database;
+    using BillingDAO.ConstantsTypes;
+    using CalneLia.BillingCore.ConstantsTypes;
+    using CalneLia.BillingCore.Database;
 
     public class ImprFact01
     {

@@ -4,7 +4,7 @@ using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using System;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

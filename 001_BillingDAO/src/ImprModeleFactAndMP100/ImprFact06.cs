@@ -4,8 +4,6 @@ namespace BillingDAO.ImprModeleFactAndMP100
     using BillingDAO.Libraries;
     using BillingDAO.LibrariesBdd;
     using BillingDAO.Properties;
-    using Coala;
-    using Coala.Exceptions;
     using Newtonsoft.Json;
     using CalneLia.BillingCore.Database;
     using LanvaFen.Xls;

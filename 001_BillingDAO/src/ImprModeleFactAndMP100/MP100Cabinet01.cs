@@ -8,7 +8,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Libraries;
 using static Microsoft.VisualBasic.FileSystem;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using DataColumn = System.Data.DataColumn;
 using DataRow = System.Data.DataRow;
 using DataSet = System.Data.DataSet;

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.VisualBasic;
-using CalneLia.Billing.Presentation;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

@@ -7,7 +7,7 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using CalneLia.Billing;
 using CalneLia.Billing.Model;
-using static BillingDAO.ConstantsTypes.Enums;
+using BillingDAO.ConstantsTypes.Enums;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

@@ -3,8 +3,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using CalneLia.Library;
-using CalneLia.Library.BdGenBillingArticle;
 using System;
 
 namespace BillingDAO.ImprModeleFactAndMP100

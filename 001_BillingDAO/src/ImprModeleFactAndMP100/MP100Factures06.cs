@@ -1,9 +1,5 @@
 using System;
 using ADODB;
-using SageGestionCommerciale.Database;
-using SageGestionCommerciale.Database.MenuDb;
-using SageGestionCommerciale.Database.MenuDos;
-using SageGestionCommerciale.Database.MenuFact;
 using Microsoft.VisualBasic;
 using BillingCore = CalneLia.BillingCore;
 

@@ -2,13 +2,12 @@ using ADODB;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Models;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using System;
 using System.Data.SqlClient;
 using System.Xml;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

@@ -3,10 +3,9 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Helper;
 using System;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using static Microsoft.VisualBasic.FileSystem;
 
 namespace BillingDAO.ImprModeleFactAndMP100

@@ -10,7 +10,6 @@ using System.Timers;
 using System.Windows.Forms;
 using MsgBox = Microsoft.VisualBasic.Interaction;
 using Microsoft.VisualBasic;
-using static CalneLia.BillingCore.Database.ClassCopyLibraryZip;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

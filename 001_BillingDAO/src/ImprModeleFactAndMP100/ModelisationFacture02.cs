@@ -8,7 +8,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 namespace BillingDAO.ImprModeleFactAndMP100
 {
 	public class ModelisationFacture02

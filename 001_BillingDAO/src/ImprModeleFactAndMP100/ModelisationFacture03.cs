@@ -2,7 +2,7 @@ using System;
 using CalneLia.BillingCore.Database;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 namespace BillingDAO.ImprModeleFactAndMP100
 {
 	public class ModelisationFacture03

@@ -1,20 +1,14 @@
 using ADODB;
-using BillingDAO.ConstantsCommonLib;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Others;
-using BillingDAO.RequetesComptab;
-using BillingDAO.RequetesMultiTable;
 using BillingDAO.Tables;
 using BillingDAO.Forms;
 using System;
 using System.Text;
-using static BillingDAO.ImprModeleFactAndMP100.ModeleCrw01;
-using static BillingDAO.LibrariesBdd.FindInformInBddCLib;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes.Stru;
+using BillingDAO.ConstantsTypes.Stru;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Database.ADODB;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

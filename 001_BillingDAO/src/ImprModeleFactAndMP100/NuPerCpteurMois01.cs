@@ -1,7 +1,5 @@
 using System;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
-using CalneLia.BillingCore.Constants;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;

@@ -8,12 +8,9 @@ using BillingDAO.Forms;
 
 using LanvaFen.Tools;
 using CalneLia.Billing;
-using LanvaFen.Encrypted;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.Billing.WRAP;
 
-using SqlServerTypes;
 
 
 namespace BillingDAO.Libraries

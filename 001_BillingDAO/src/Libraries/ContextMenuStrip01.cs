@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BillingDAO.Biblios;
 
 namespace BillingDAO.Libraries
 {

@@ -5,12 +5,6 @@ using System.Windows.Forms;
 using ADODB;
 using BillingDAO;
 using CalneLia.BillingCore.Database;
-using LanvaFen.EnregDAO;
-using LanvaFen.Processus;
-using LanvaFen.Schemas;
-using CalneLia.BillingCore.Messages.UpdateLanvaFen;
-using CalneLia.BillingCore.UpdateLanvaFen;
-using LanvaFen.FileManagement;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

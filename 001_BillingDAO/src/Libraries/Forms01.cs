@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Libraries
 {

@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
 using ADODB;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using Microsoft.VisualBasic;
 using System.Drawing;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
-using BillingDAO.TablesTxtObj;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Libraries

@@ -7,24 +7,17 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 // Attention : toutes les librairies de type Sage doivent être déclarées AVANT les références
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Resources;
 using ADODB;
-using CalneLia.BillingDAO;
-using ABCpdf;
 using LanvaFen.Xls;
-using CalneLia.Billing.Presentation;
 using System.ServiceProcess;
-using CalneLia.Billing.Presentation.Helpers;
-using CalneLia.Core.Helpers;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Bibliography;
 using CalneLia.Core;
 using BillingDAO.Forms;
-using WK.Libraries.BetterFolderBrowserNS;
 using System.Security;
 using System.Security.Cryptography;
 using LanvaFen.Tools;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Libraries
 {

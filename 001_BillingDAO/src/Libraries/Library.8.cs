@@ -1,4 +1,3 @@
-using BillingDAO.ConstantsTypes.EnumsNet;
 using Microsoft.Win32;
 using System;
 using System.Globalization;

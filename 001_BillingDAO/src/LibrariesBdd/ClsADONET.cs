@@ -5,7 +5,6 @@ using CalneLia.BillingCore.Database;
 
 using BillingDAO.Libraries;
 using BillingDAO.DataSets;
-using BillingDAO.DataSets.BillingFacturesDataSetTableAdapters;
 
 /// <summary>
 /// 

@@ -7,11 +7,9 @@ using Microsoft.VisualBasic;
 
 using CalneLia.BillingCore.Database;
 
-using DaoBillingLibrary;
 
 using BillingDAO.Libraries;
 using BillingDAO.DataSets;
-using BillingDAO.DataSets.BillingFacturesDataSetTableAdapters;
 
 namespace BillingDAO.LibrariesBdd
 {

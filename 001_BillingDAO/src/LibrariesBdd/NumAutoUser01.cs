@@ -1,7 +1,6 @@
 using ADODB;
 using Microsoft.VisualBasic;
 using BillingDAO.Libraries;
-using BillingDAO.Constants;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;

@@ -8,8 +8,6 @@ using BillingDAO.ConstantsTypes;
 using System.Data.SqlClient;
 using BillingDAO.Tables;
 using System.Windows.Forms;
-using BillingDAO.Rapports01;
-using CalneLia.Core.Interfaces;
 using CalneLia.Billing;
 using System.Data.OleDb;
 

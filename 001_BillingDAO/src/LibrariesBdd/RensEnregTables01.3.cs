@@ -1,7 +1,4 @@
 using ADODB;
-using CalneLia.BillingCore.Libraries;
-using CalneLia.BillingCore.RemoveOLD;
-using CalneLia.Count100.Libraries;
 using BillingDAO.Tables;
 
 

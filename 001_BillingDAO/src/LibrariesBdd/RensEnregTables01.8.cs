@@ -1,6 +1,5 @@
 using ADODB;
 using BillingDAO.Tables;
-using BillingDAO.LibrariesErreurs;
 
 
 namespace BillingDAO.LibrariesBdd

@@ -1,6 +1,5 @@
 using BillingDAO.Libraries;
 using ADODB;
-using BillingDAO.Enums;
 using BillingDAO.Tables;
 
 namespace BillingDAO.LibrariesBdd

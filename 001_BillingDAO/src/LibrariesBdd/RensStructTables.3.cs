@@ -1,10 +1,7 @@
 using LanvaFen.Xls;
-using BillingDAO.Objets;
-using BillingDAO.Window;
 using BillingDAO.Tables;
 using System.Windows.Forms;
 using LanvaFen;
-using CalneLia.BillingCore.Models;
 using ADODB;
 using CalneLia.Billing;
 using DocumentFormat.OpenXml.EMMA;

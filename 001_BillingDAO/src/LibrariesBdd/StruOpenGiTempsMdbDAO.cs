@@ -3,11 +3,6 @@ using System;
 using DAO;
 using ADODB;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Libs.Clients;
-using CalneLia.BillingCore.FacturationOld;
-using CalneLia.BillingCore.DataBase;
-using CalneLia.BillingCore.Libs;
-using CalneLia.BillingCore.Libs.Log;
 
 namespace BillingDAO.LibrariesBdd
 {

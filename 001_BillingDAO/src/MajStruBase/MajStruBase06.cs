@@ -9,8 +9,6 @@ namespace BillingDAO.MajStruBase
     using BillingDAO.ConstantsTypes;
     using Microsoft.Win32;
     using BillingDAO.MajStruBase;
-    using BillingDAO.EditEtatLot;
-    using CalneLia.BillingCore.Services;
     using CalneLia.Billing.Model;
     using CalneLia.Core.Model.Common;
     using Interaction = Microsoft.VisualBasic.Interaction;

@@ -2,16 +2,10 @@ using System;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Iso;
-using CalneLia.BillingCore.Thread;
 using System.Windows.Forms;
-using CalneLia.BillingCore.Strings;
-using CalneLia.BillingCore.Diagnostics;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Forms;
-using BillingDAO.Forms.MaintenanceSQL;
-using BillingDAO.Libraries.BasesNetLib;
 
 namespace BillingDAO.MajStruBase
 {

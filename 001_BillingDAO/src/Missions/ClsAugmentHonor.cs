@@ -1,5 +1,5 @@
 using System;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Missions
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.ParamDll;
 
 namespace BillingDAO.Missions
 {

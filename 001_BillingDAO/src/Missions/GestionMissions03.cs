@@ -8,14 +8,10 @@ using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.Database;
 using Interaction = Microsoft.VisualBasic.Interaction;
 using ADODB;
-using BillingDAO.LibrariesOpenFile;
-using CalneLia.BillingCore.Core;
-using CalneLia.Billing.Presentation;
 using CalneLia.Billing;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ABCpdf;
 using BillingDAO.Tables;
 using BillingDAO.Forms;
 

@@ -1,12 +1,10 @@
 using System.Windows.Forms;
-using Billing.CbmsgSql;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Forms;
-using CalneLia.BillingCore.DI;
 
 namespace BillingDAO.Missions
 {

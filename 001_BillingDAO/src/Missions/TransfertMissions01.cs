@@ -1,24 +1,19 @@
 using System;
-using ABCpdf;
 using ADODB;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Structures;
 using CalneLia.BillingCore.Database;
 using microsoftVisualBasic = Microsoft.VisualBasic;
 using microsoftVisualBasicLegacyFileSystem = Microsoft.VisualBasic.FileSystem;
 
-using static BillingDAO.ConstantsTable;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using static Microsoft.VisualBasic.Constants;
-using static CalneLia.BillingCore.ConstantsTypes;
-using static CalneLia.BillingCore.Database.ConstantsDatabasePrc;
-using static CalneLia.BillingCore.Database.ConstantsDatabasePrc.EnumAffDialogException;
-using static CalneLia.BillingCore.Database.ConstantsDatabasePrc.EnumEndPrgException;
-using static CalneLia.BillingCore.Database.ConstantsDatabasePrc.EnumExecSql;
-using static CalneLia.BillingCore.Database.ConstantsDatabasePrc.EnumFileNameLog;
-using static CalneLia.BillingCore.Database.ConstantsDatabasePrc.EnumWithArgLineCmde;
+using CalneLia.BillingCore.ConstantsTypes;
+using static CalneLia.BillingCore.Database.EnumAffDialogException;
+using static CalneLia.BillingCore.Database.EnumEndPrgException;
+using static CalneLia.BillingCore.Database.EnumFileNameLog;
+using static CalneLia.BillingCore.Database.EnumWithArgLineCmde;
 
 namespace BillingDAO.Missions
 {

@@ -8,7 +8,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using BillingDAO.Libraries;
-using BillingDAO.TablesRens;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.Others

@@ -1,6 +1,6 @@
 using System;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using static Microsoft.VisualBasic.Interaction;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;

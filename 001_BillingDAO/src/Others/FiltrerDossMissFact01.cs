@@ -12,8 +12,7 @@ namespace BillingDAO.Others
     using Microsoft.VisualBasic;
     using CalneLia.BillingCore.Database;
 
-    using static BillingDAO.ConstantsTypes;
-    using static BillingDAO.Tables.Table01;
+    using BillingDAO.ConstantsTypes;
 
     /// <summary> 
     /// Classe donnant les fonctions de filtrer des Dossier de la Factu.

@@ -5,7 +5,7 @@
 
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 #endregion
 

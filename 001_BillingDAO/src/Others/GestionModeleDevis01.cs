@@ -3,7 +3,6 @@ using BillingDAO;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Options;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using System.Windows.Forms;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.RapprochementFacturationEnCours.Libraries;
-using BillingDAO.RapprochementFacturationEnCours.Structures;
 using BillingDAO.Tables;
 
 using CopyLibraryDAO01 = BillingDAO.Libraries.Copy.CopyLibraryDAO01;

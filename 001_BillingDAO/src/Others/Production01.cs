@@ -3,8 +3,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.RapprochementFacturationEnCours.Libraries;
-using BillingDAO.RapprochementFacturationEnCours.Structures;
 using BillingDAO.Tables;
 
 using CopyLibraryDAO01 = BillingDAO.Libraries.Copy.CopyLibraryDAO01;

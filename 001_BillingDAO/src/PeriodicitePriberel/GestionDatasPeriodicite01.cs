@@ -5,12 +5,7 @@ using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore.Database;
 using ADODB;
 using System.Windows.Forms;
-using ConstantsBilling;
-using CalneLia.BillingCore.Utilities.Constants;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
-using CalneLia.Core.FormController;
-using CalneLia.Core.QueryEngine;
 using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.PeriodicitePriberel

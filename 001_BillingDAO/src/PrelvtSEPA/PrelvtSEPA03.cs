@@ -1,12 +1,6 @@
 using System;
 using System.Xml;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.Libraries.Dialogbox01;
-using static BillingDAO.Libraries.LibraryStrings01;
-using static BillingDAO.Libraries.Libraries01;
-using static BillingDAO.Libraries.LibraryCaract01;
-using static BillingDAO.Libraries.LibraryStructs01;
-using static BillingDAO.Libraries.Librarytfs01;
 
 namespace BillingDAO.PrelvtSEPA
 {

@@ -6,8 +6,7 @@ using CalneLia.BillingCore.Database;
 
 using BillingDAO.Libraries;
 using ADODB;
-using static BillingDAO.ConstantsTypes.Enums;
-using static BillingDAO.ConstantsTypes.StruTabProgression;
+using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.LibrariesBdd;
 using Newtonsoft.Json.Linq;
 

@@ -3,13 +3,10 @@ using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
-using LanvaFen.MyTools;
-using LanvaFen.Wrapper;
 using ADODB;
-using static CalneLia.BillingCore.ConstantsTypes.Enums;
+using CalneLia.BillingCore.ConstantsTypes.Enums;
 using static System.Windows.Forms.LinkLabel;
-using static LanvaFen.MyTools.Trace;
-using static BillingDAO.ConstantsTypes.Enums;
+using BillingDAO.ConstantsTypes.Enums;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.PrelvtSEPA

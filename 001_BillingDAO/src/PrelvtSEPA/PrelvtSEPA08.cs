@@ -2,14 +2,10 @@ using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesGeCo02;
-using BillingDAO.RecordSetStructures;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using System;
-using static BillingDAO.ConstantsTypes.InformationsBancairesConstants;
-using static CalneLia.BillingCore.Database;
-using static CalneLia.BillingCore.Database.SqlServer.GestionInformationsBancaires;
+using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.PrelvtSEPA
 {

@@ -7,8 +7,6 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.Tables;
-using CalneLia.BillingCore.XmlLibraries;
 
 namespace BillingDAO.ProduitsCategorie
 {

@@ -7,7 +7,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using System.Data.OleDb;
 using CalneLia.BillingCore;
-using CalneLia.BillingCore.Tables;
 using BillingDAO.Tables;
 
 namespace BillingDAO.ProduitsCategorie

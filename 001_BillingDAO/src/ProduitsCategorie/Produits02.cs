@@ -5,13 +5,9 @@ using Microsoft.VisualBasic;
 
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Outils;
-using BillingDAO.Outils.Outils01;
-using BillingDAO.Outils.Outils02;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using System.Data;
-using CalneLia.BillingCore.Outils;
 using System.Data.SqlClient;
 
 namespace BillingDAO.ProduitsCategorie

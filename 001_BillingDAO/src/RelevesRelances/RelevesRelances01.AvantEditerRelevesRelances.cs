@@ -8,12 +8,10 @@ using BillingDAO;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.RelevesRelances;
-using CalneLia.BillingCore.Sql;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingExceptions;
 using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.Forms;
-using CalneLia.BillingCore.SecurityLogon;
 
 
 

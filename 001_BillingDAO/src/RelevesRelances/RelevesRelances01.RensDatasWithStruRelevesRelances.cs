@@ -7,7 +7,6 @@ using BillingDAO;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.RelevesRelances;
-using CalneLia.BillingCore.Sql;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingExceptions;
 using BillingDAO.ConstantsTypes.Enums;

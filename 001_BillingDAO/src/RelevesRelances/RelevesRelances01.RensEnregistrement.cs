@@ -6,11 +6,9 @@ using BillingDAO;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.RelevesRelances;
-using CalneLia.BillingCore.Sql;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingExceptions;
 using BillingDAO.ConstantsTypes.Enums;
-using CalneLia.BillingCore.SecurityLogon;
 
 namespace BillingDAO.RelevesRelances
 {

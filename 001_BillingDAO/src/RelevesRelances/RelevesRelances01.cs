@@ -5,7 +5,6 @@ using CalneLia.BillingCore.Database;
 using BillingDAO;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using CalneLia.BillingCore.Sql;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.ConstantsTypes.Enums;
 

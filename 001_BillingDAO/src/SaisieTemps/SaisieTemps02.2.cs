@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 namespace BillingDAO.SaisieTemps
 {
 	public partial class SaisieTemps02

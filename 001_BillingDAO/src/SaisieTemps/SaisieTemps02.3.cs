@@ -1,7 +1,5 @@
 using ADODB;
-using BillingDAO.Constants;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.GetValues;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.IO;

@@ -3,12 +3,7 @@ using System.Windows.Forms;
 using LanvaFen.Xls;
 using LanvaFen.Tools;
 
-using BillingDAO.BillingDAODll;
 
-using CalneLia.Billing.Presentation;
-using CalneLia.BillingCore.DataAccess;
-using CalneLia.BillingCore.BillingLogic;
-using ABCpdf;
 using BillingDAO.Libraries;
 
 namespace BillingDAO.SaisieTemps

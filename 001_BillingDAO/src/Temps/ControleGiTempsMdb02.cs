@@ -1,6 +1,4 @@
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Configurations;
-using BillingDAO.Core;
 using BillingDAO.Libraries;
 using System;
 using System.Windows.Forms;

@@ -10,7 +10,6 @@ using Microsoft.VisualBasic;
 
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using CalneLia.Billing.Presentation;
 using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Temps

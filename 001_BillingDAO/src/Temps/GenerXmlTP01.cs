@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.FileCopier;
 using System;
-using static CalneLia.BillingCore.Constants;
 
 namespace BillingDAO.Temps
 {

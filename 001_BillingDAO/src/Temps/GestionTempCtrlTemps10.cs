@@ -10,8 +10,6 @@ using CustomMessageBox = CalneLia.BillingCore.CustomMessageBox;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
-using BillingDAO.Reporting;
-using BillingDAO.Classes;
 
 namespace BillingDAO.Temps
 {

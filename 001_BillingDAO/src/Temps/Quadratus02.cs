@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ForADO;
 using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using BillingDAO.ConstantsTypes;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.FileCopier;
-using CalneLia.BillingCore.StringXml;
 using System;
 using System.Xml;
 

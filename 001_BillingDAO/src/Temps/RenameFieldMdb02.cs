@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes.Constantes;
 using static BillingDAO.LibrariesBdd.LibraryBdd;
 
 namespace BillingDAO.Temps

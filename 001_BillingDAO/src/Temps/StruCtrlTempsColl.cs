@@ -1,15 +1,13 @@
 using ADODB;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.Database;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Sql;
 using LanvaFen.Tools;
 using System;
 using System.Data.Odbc;
-using static CalneLia.BillingCore.ConstantsTypes;
+using CalneLia.BillingCore.ConstantsTypes;
 
 namespace BillingDAO.Temps
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Resources;
-using Billing;
 using CalneLia.BillingCore.Database;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;

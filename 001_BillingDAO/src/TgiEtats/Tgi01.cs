@@ -1,18 +1,15 @@
 using System;
 
-using CalneLia.Utilities;
 
 using Microsoft.VisualBasic;
 using ADODB;
 
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstantsTypesCoala;
 using BillingDAO.LibrariesBdd;
 
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.ConstantsInit;
 using CalneLia.BillingCore.ConstantsTypes;
 
 namespace BillingDAO.TgiEtats

@@ -1,12 +1,11 @@
 using BillingDAO;
-using ClassesDAO;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore;
-using static ClassesDAO.CopyLibrary;
-using static ClassesDAO.LibraryBdd;
-using static CalneLia.BillingCore.FileCopier;
-using static ClassesDAO.Library;
-using static ClassesDAO.Tgi03;
+using static CalneLia.BillingCore.FileCopier.CopyLibrary;
+using static BillingDAO.LibrariesBdd.LibraryBdd;
+using CalneLia.BillingCore.FileCopier;
+using static BillingDAO.Libraries.Library;
+using static BillingDAO.EtatsGI2Priberel.Tgi03;
 
 namespace BillingDAO.TgiEtats
 {

@@ -1,10 +1,7 @@
-using ABCpdf;
 using ADODB;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.LibrariesBdd.MainLibraryBdd;
-using static BillingDAO.LibrariesBdd.RenvQryLibraryBdd;
+using BillingDAO.ConstantsTypes;
 using Microsoft.Reporting.WinForms;
 
 namespace BillingDAO.TgiEtats

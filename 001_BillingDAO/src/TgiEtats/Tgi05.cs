@@ -1,7 +1,7 @@
 using ADODB;
 using System;
 using System.Data.Odbc;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.TgiEtats

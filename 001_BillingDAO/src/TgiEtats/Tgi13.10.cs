@@ -2,17 +2,12 @@ namespace BillingDAO.TgiEtats
 {
 	using System;
 	using System.Data.SqlClient;
-    using CalneLia.SqlClient;
     using CalneLia.BillingCore;
     using ConstantBilling = CalneLia.BillingCore;
-    using static CalneLia.BillingCore.ConstantsTypes;
-    using CalneLia.BillingCore.ExceptionTgiBilling;
+    using CalneLia.BillingCore.ConstantsTypes;
     using ConstanteTgiBilling = CalneLia.BillingCore.ConstanteTgiBilling;
     using ConstBilling = CalneLia.BillingCore.ConstantsBilling;
     using ConstantesGlobales = CalneLia.CloudSageCommun.ConstantesGlobales;
-    using CalneLia.BillingCore.Context;
-    using CalneLia.BillingCore.ParametresDossierGeneraux;
-    using CalneLia.SageEntities.Societe;
     using System.Diagnostics.Contracts;
 
     public partial class Tgi13

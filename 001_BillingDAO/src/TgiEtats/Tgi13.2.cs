@@ -1,7 +1,5 @@
 using BillingDAO.Libraries;
-using CalneLia.BillingPresentation.TgiEtats;
 using CalneLia.BillingCore;
-using CalneLia.BillingPresentation;
 
 namespace BillingDAO.TgiEtats
 {

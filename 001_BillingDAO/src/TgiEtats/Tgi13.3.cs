@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using ABCpdf;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore;
 

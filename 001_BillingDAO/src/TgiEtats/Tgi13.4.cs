@@ -1,16 +1,8 @@
 #region Name Spaces
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.ConstantsTypes.Datas;
-using CalneLia.BillingCore.ConstantsTypes.Options;
 using CalneLia.Core;
-using CalneLia.Core.Libraries;
-using CalneLia.Tools.Conversions;
-using CalneLia.Tools.TDE.Databases;
 using BillingDAO.Libraries;
-using CalneLia.BillingCore.ConstantsTypes.Lists;
 using LanvaFen.Xls;
-using BillingDAO.Factories;
-using BillingDAO.Beans;
 #endregion
 namespace BillingDAO.TgiEtats
 {

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 
-using BillingDAO.Etats;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.DataAccessObject;
 
 namespace BillingDAO.TgiEtats
 {

@@ -1,10 +1,7 @@
 #if TGITGI_DOSSIERS
-using BillingCore;
 using Xls = LanvaFen.Xls;
 using BillingDAO.Libraries;
-using BillingCore.Libraries;
-using static BillingCore.ConstantsPrinter;
-using static CalneLia.BillingCore.ConstantsTypes;
+using CalneLia.BillingCore.ConstantsTypes;
 
 namespace BillingDAO.TgiEtats
 {

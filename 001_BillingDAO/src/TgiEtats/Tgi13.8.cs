@@ -1,5 +1,4 @@
 using BillingDAO.Libraries;
-using BillingDAO.user_components.Tables;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.ConstantsTypes;
 using System.Data.SqlClient;

@@ -1,7 +1,5 @@
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore;
-using CalneLia.BillingCore.MyGenerics;
-using CalneLia.BillingCore.BillingUtilities;
 using CalneLia.BillingCore.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;

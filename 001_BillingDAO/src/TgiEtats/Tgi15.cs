@@ -2,7 +2,6 @@ using System;
 using Microsoft.VisualBasic;
 using BillingDAO.Libraries;
 using ADODB;
-using CalneLia.BillingCore.GestionClassApplication;
 
 namespace BillingDAO.TgiEtats
 {

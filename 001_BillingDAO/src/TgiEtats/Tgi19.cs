@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesJalterio;
 using System;
 
 namespace BillingDAO.TgiEtats

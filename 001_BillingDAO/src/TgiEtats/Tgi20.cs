@@ -2,7 +2,7 @@ using Microsoft.VisualBasic;
 using System;
 using ADODB;
 
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;

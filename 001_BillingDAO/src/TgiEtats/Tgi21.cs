@@ -4,9 +4,6 @@ using ADODB;
 
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesErrors;
-using BillingDAO.LibrariesMessageBox;
-using BillingDAO.LibrariesPerso;
 
 using BillingDAO.ConstantsTypes;
 

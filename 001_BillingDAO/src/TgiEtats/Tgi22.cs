@@ -1,9 +1,8 @@
-using ABCpdf;
 using ADODB;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using System;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.TgiEtats
 {

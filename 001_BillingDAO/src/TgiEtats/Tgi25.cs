@@ -3,8 +3,6 @@ using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.LibrariesDiverses;
-using BillingDAO.LibrariesRenvQry;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;

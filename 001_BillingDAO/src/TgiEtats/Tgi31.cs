@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic;
 
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.TgiEtats
 {

@@ -5,9 +5,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingPresentation.ConstantsDatabase;
-using static BillingDAO.ConstantsTypes.Arguments;
-using static CalneLia.BillingPresentation.ConstantsDatabase.ConstMissionsServices;
 
 namespace BillingDAO.TgiEtats
 {

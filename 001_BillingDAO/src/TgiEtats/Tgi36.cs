@@ -4,7 +4,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes.EnumTypeDesactiverInterfaceMain;
 using static BillingDAO.ConstantsTypes.EnumBaseOpened;
 
 namespace BillingDAO.TgiEtats

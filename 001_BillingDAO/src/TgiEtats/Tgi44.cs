@@ -4,7 +4,6 @@ using BillingDAO.Factures;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
 using CalneLia.BillingCore;
-using CalneLia.BillingCore.Library;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ImprModeleFactAndMP100;
 

@@ -1,8 +1,6 @@
-using ABCpdf;
 using Microsoft.Office.Interop.Word;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
-using CalneLia.Billing.Presentation;
 using LanvaFen.Tools.Web;
 using System.Drawing.Printing;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using LanvaFen.Tools.Web;
-using CalneLia.Billing.Presentation;
 
 namespace CalneLia.Billing.Dao
 {
