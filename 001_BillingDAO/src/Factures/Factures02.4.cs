@@ -4,13 +4,6 @@ namespace BillingDAO.Factures
 
 	public partial class Factures02
 	{
-		#region private ClassesDAO
-		/// <summary>
-		/// Holds the shared library helpers used for every cell conversion in this class.
-		/// </summary>
-		private ClassesDAO ClassesDAO { get; set; }
-		#endregion private ClassesDAO
-
 		/// <summary>
 		/// Copies one row of the invoice-line grid into the line structure, one field per fixed
 		/// column index. The mapping is purely positional, so the grid must expose at least 66

@@ -5,6 +5,7 @@ using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Others;
+using Stru = BillingDAO.ConstantsTypes.Stru;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {
