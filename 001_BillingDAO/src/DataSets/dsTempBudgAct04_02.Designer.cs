@@ -10,8 +10,6 @@ namespace BillingDAO.DataSets {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class viewTempBudgAct04_02DataTable : global::System.Data.TypedTableBase<viewTempBudgAct04_02Row> {
             
             private global::System.Data.DataColumn columntbqNoPoste;

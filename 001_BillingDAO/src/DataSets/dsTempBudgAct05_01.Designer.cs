@@ -4,16 +4,8 @@ namespace BillingDAO.DataSets {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("dsTempBudgAct05_01")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class dsTempBudgAct05_01 : global::System.Data.DataSet {
         
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class viewTempBudgAct05_01DataTable : global::System.Data.TypedTableBase<viewTempBudgAct05_01Row> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -6,8 +6,6 @@ namespace BillingDAO.DataSets {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class viewTempBudgAct05_02DataTable : global::System.Data.TypedTableBase<viewTempBudgAct05_02Row> {
 
             private global::System.Data.DataColumn columntbuNoPoste;

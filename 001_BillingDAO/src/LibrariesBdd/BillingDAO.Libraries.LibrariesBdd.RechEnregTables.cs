@@ -11,7 +11,7 @@ using static Microsoft.VisualBasic.Strings;
 /// the structure from the row; a miss resets the structure, so stale values from an earlier search
 /// never survive a failed lookup.
 /// </summary>
-public class RechEnregTables
+public partial class RechEnregTables
 {
     /// <summary>
     /// Shared helper holder. It gives access to SQL literal formatting, opening and closing

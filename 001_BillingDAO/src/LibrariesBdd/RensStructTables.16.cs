@@ -9,7 +9,7 @@ namespace BillingDAO.LibrariesBdd
     /// Copies one current ADODB row into an in-memory table record, one method per table, each
     /// field read through the LibraryBdd null-value helpers by its column name.
     /// </summary>
-    public class RensStructTables
+    public partial class RensStructTables
     {
         /// <summary>
         /// Never assigned in this class, so every mapping method depends on it being set from
