@@ -174,7 +174,7 @@ namespace BillingDAO.Compta
             }
             catch(Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseComptaMdb", szMessage + this.ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameComptaMdb), EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseComptaMdb", szMessage + this.ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameComptaMdb), EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 AfterCatchTra(ref strSynchroOlgArg);
                 returnValue = false;
             }
@@ -271,7 +271,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneSectionsAnalytiques", lineRead, EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);                
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneSectionsAnalytiques", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);                
 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -365,7 +365,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneComptes", lineRead, EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneComptes", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -459,7 +459,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneJournaux", lineRead, EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneJournaux", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -646,7 +646,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneEcritures", lineRead, EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneEcritures", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -706,7 +706,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterEnteteUneLigneEcritures", lineRead, EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterEnteteUneLigneEcritures", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -907,7 +907,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadFilePathFileNameTxtARFFrm", "", EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadFilePathFileNameTxtARFFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 AfterCatchTra(ref strSynchroOlgArg);
             }
             finally
@@ -979,7 +979,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {                
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerFieldExaNumeroOrdre", "", EnumWithArgLineCmde.sansArgLineCmde, EnumEndPrgException.endPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerFieldExaNumeroOrdre", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
                 this.ARFComptaTRA.AfterCatchTra(ref strSynchroOlgArg);
                 functionReturnValue = false;
             }

@@ -246,11 +246,11 @@ namespace BillingDAO.Compta
             {
                 returnValue = false;
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LectureLignesSuivanteTableLigneComptableTRA", ""
-                    , EnumWithArgLineCmde.NoPathNameArgInMsgLog
-                    , EnumEndPrgException.EndDuePrgException
-                    , EnumAffButtonContinueQuit.AffButtonContinueQuitYes
-                    , EnumAffDialogException.AffMessageNo
-                    , EnumFileNameLog.FileNameIsNoMore
+                    , EnumWithArgLineCmde.No
+                    , EnumEndPrgException.Yes
+                    , EnumAffButtonContinueQuit.AffContinueAffQuit
+                    , EnumAffDialogException.No
+                    , EnumFileNameLog.LocalBaseErreursLog
                     );
                 this.ARFComptaTRA.AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -322,11 +322,11 @@ namespace BillingDAO.Compta
             catch (Exception ex)
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LectureTableLigneComptableTRA", ""
-                    , EnumWithArgLineCmde.NoPathNameArgInMsgLog
-                    , EnumEndPrgException.EndDuePrgException
-                    , EnumAffButtonContinueQuit.AffButtonContinueQuitYes
-                    , EnumAffDialogException.AffMessageNo
-                    , EnumFileNameLog.FileNameIsNoMore
+                    , EnumWithArgLineCmde.No
+                    , EnumEndPrgException.Yes
+                    , EnumAffButtonContinueQuit.AffContinueAffQuit
+                    , EnumAffDialogException.No
+                    , EnumFileNameLog.LocalBaseErreursLog
                     );
                 this.ARFComptaTRA.AfterCatchTra(ref strSynchroOlgArg);
                 bReturnValue = false;
@@ -348,7 +348,7 @@ namespace BillingDAO.Compta
             strSynchroOlg.szPathFileNameComptaMdb = this.ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameBddComptaMdbFrm;
             strSynchroOlg.szCodeDossierARF = this.ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.szCodeDossierFrm;
 
-            if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameComptaMdb, EnumAffDialogException.AffMessageYes))
+            if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameComptaMdb, EnumAffDialogException.Yes))
             {
                 bProcessReturnValue = this.ARFComptaTRA.OuvrirBaseComptaMdb(ref strSynchroOlg);
                 if (bProcessReturnValue)

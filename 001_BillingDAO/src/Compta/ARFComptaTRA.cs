@@ -69,7 +69,7 @@ namespace BillingDAO.Compta
                 // The context text starts with the last step attempted ("Access : " plus the path)
                 // and then repeats the path.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseComptaMdb", szInLastRead +
-                    ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameComptaMdb), EnumWithArgLineCmde.OPT_EWACNORMAL, EnumEndPrgException.OPT_ERRANDPROGRAMME, EnumAffButtonContinueQuit.OPT_CQ_YES, EnumAffDialogException.EnumAE_BOXMSGERROR, EnumFileNameLog.TRACE_DIALOGBOXERROR);
+                    ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameComptaMdb), EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 // AfterCatchTra ends the process, so the false assigned next only matters if that
                 // call returns.
@@ -100,7 +100,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseComptaMdb", "", EnumWithArgLineCmde.OPT_EWACNORMAL, EnumEndPrgException.OPT_ENDNORMAL, EnumAffDialogException.EnumAE_BOXMSGERROR, EnumFileNameLog.TRACE_DIALOGBOXERROR);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseComptaMdb", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 CloseBaseComptaMdbRet = false;
             }
 
@@ -152,7 +152,7 @@ namespace BillingDAO.Compta
             strSynchroOlg.szCodeDossierARF = ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.szCodeDossierFrm;
 
             //Test l'existance de la base.
-            if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameComptaMdb, EnumAffDialogException.EnumAE_MESSAGENONE, EnumFileNameLog.TRACE_DIALOGBOXERROR))
+            if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameComptaMdb, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog))
             {
                 // The matching pass runs only when the file exists and the open succeeded.
                 bResult = OuvrirBaseComptaMdb(ref strSynchroOlg);
@@ -270,7 +270,7 @@ namespace BillingDAO.Compta
                 szQuery += " Order By arlNoEnreg";
 
                 //Ouverture
-                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADODest, szQuery, strSynchroOlgArg.cnnComptaMdb, EnumEndPrgException.OPT_ENDNORMAL, EnumAffDialogException.EnumAE_BOXMSGERROR);
+                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADODest, szQuery, strSynchroOlgArg.cnnComptaMdb, EnumEndPrgException.No, EnumAffDialogException.Yes);
 
                 if (strSynchroOlgArg.rcdADODest.RecordCount > 0)
                 {
@@ -369,7 +369,7 @@ namespace BillingDAO.Compta
                 // returns.
                 bResult = false;
                 //Affiche Erreur.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LectureLignesSuivanteTableLigneComptableTRA", "", EnumWithArgLineCmde.OPT_EWACNORMAL, EnumEndPrgException.OPT_ERRANDPROGRAMME, EnumAffButtonContinueQuit.OPT_CQ_YES, EnumAffDialogException.EnumAE_BOXMSGERROR, EnumFileNameLog.TRACE_DIALOGBOXERROR);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LectureLignesSuivanteTableLigneComptableTRA", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 AfterCatchTra(ref strSynchroOlgArg);
             }
             return bResult;
@@ -413,7 +413,7 @@ namespace BillingDAO.Compta
                 szQuery += " Order By arlNoEnreg";
 
                 //Ouverture de la query.
-                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, szQuery, strSynchroOlgArg.cnnComptaMdb, EnumEndPrgException.OPT_ENDNORMAL, EnumAffDialogException.EnumAE_BOXMSGERROR);
+                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, szQuery, strSynchroOlgArg.cnnComptaMdb, EnumEndPrgException.No, EnumAffDialogException.Yes);
 
                 //Init pour Compteur progression dans boite dialogue FrmMain.
                 strSynchroOlgArg.lCpteur = 0;
@@ -499,7 +499,7 @@ namespace BillingDAO.Compta
             catch (Exception ex)
             {
                 //Affiche Erreur.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LectureTableLigneComptableTRA", "", EnumWithArgLineCmde.OPT_EWACNORMAL, EnumEndPrgException.OPT_ERRANDPROGRAMME, EnumAffButtonContinueQuit.OPT_CQ_YES, EnumAffDialogException.EnumAE_BOXMSGERROR, EnumFileNameLog.TRACE_DIALOGBOXERROR);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LectureTableLigneComptableTRA", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 AfterCatchTra(ref strSynchroOlgArg);
                 bResult = false;

@@ -73,7 +73,7 @@ namespace BillingDAO.Compta
 
                 // The writer below appends, so the old result file is deleted first. The file then
                 // holds only this run's names.
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.AffException);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.Yes);
                 objStreamWriter = new StreamWriter(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, true, Encoding.GetEncoding("iso-8859-1"));
 
                 ClassesDAO.CopyLibraries.CreerRepertoire(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.CoalaIni.szRenvPathTemporaireGI2OnPosteLocal()));
@@ -91,7 +91,7 @@ namespace BillingDAO.Compta
                 // The connection opens a local copy, never the source file. The finally block
                 // removes that copy.
                 ClassesDAO.CopyLibraries.DetruireFichierWithTest(szPathNameXlsTempoForYooz);
-                ClassesDAO.CopyLibraries.bCopyFileWithFSO(ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, szPathNameXlsTempoForYooz, EnumEndPrgException.EndPrgException, EnumAffDialogException.AffException, EnumFileNameLog.Log, string.Empty);
+                ClassesDAO.CopyLibraries.bCopyFileWithFSO(ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, szPathNameXlsTempoForYooz, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, string.Empty);
 
                 clsOpenXlsWithAdo01.gvszPathFileNameExcelVpdFrm = szPathNameXlsTempoForYooz;
                 clsOpenXlsWithAdo01.PrepareConnAndCommand();
@@ -160,7 +160,7 @@ namespace BillingDAO.Compta
                     Directory.CreateDirectory(lSzRep);
                 }
 
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.AffException);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.Yes);
                 objStreamWriter = new StreamWriter(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, true, Encoding.GetEncoding("iso-8859-1"));
 
                 Workbook xlsFileVpd = new Workbook(ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);

@@ -2666,7 +2666,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql = szRequeteSql + "(" + szTableArg + "." + szRadArg + "NoEnregMic = MissionCode.micNoEnreg) ";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strArgArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // The second update runs only if at least one of the two columns is requested. This
@@ -2702,7 +2702,7 @@ namespace BillingDAO.ElementsFacturation
                 szRequeteSql = szRequeteSql + "(" + szTableArg + "." + szRadArg + "NoEnregMis = Missions.misNoEnreg) ";
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strArgArg.strTbaSql,
-                    BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                    BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
             }
 
@@ -2803,7 +2803,7 @@ namespace BillingDAO.ElementsFacturation
                                     vszSqlQuery += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstZApCAC, strCompteClientArg.szFieldCodeDossierCcc), false);
 
                                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlQuery, strArgArg.strTbaSql,
-                                        BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                                        BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                                         EnumQUOTED_IDENTIFIER.No);
                                 }
                                 // The recordset is reopened for each pair, so it is closed every
@@ -2832,8 +2832,8 @@ namespace BillingDAO.ElementsFacturation
             catch (System.Exception exExceptionArg)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exExceptionArg, "RenseignerCompteClient",
-                    vszSqlQuery, BillingCore.Database.EnumWithArgLineCmde.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
-                    BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumFileNameLog.avecFileNameLog);
+                    vszSqlQuery, BillingCore.Database.EnumWithArgLineCmde.Yes, BillingCore.Database.EnumEndPrgException.No,
+                    BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -2911,7 +2911,7 @@ namespace BillingDAO.ElementsFacturation
                                     vszSqlQuery += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstZApCAC, strCompteClientArg.szFieldCodeDossierCcc), false);
 
                                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlQuery, strArgArg.strTbaSql,
-                                        BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                                        BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                                         EnumQUOTED_IDENTIFIER.No);
                                 }
                                 rstcoaDos.Close();
@@ -2977,7 +2977,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "IsNull(TempRptProdUser.truLibelleProduit, '') = ''";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
         }
@@ -3006,7 +3006,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "TempRptProdUser.truCodeEntite = Dossiers.dosCodeDossier";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // Mis pour remplir le libellé du collabo.
@@ -3017,7 +3017,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "(TempRptProdUser.truCodeCollabo = Collaborateurs.colCodeCollabo)";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // This runs after the join on Collaborateurs, so it fills only rows whose collaborator
@@ -3028,7 +3028,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "TempRptProdUser.truLibelleCollabo Is Null";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // One pass per category. TP, FD, KM and FM are the only categories whose labels come
@@ -3044,7 +3044,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "TempRptProdUser.truLibelleProduit Is Null";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // Mission labels are filled first. The code fallback that follows applies only to rows
@@ -3057,7 +3057,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "TempRptProdUser.truLibelleMission Is Null";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // No join fills the group label here, so every NULL group label takes the group code.
@@ -3067,7 +3067,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "TempRptProdUser.truLibelleGroupe Is Null";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // Mis pour remplir le montant ht de la ligne de facture.
@@ -3080,7 +3080,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "TempRptProdUser.truNoEnregLigneFacture = LignesFactures.lfaNoEnreg";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
             
             // The client account is filled per entity and dossier pair for the current user and
@@ -3105,7 +3105,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += "(TempRptProdUser.truNoEnregDos = DossierSuppl.dopNoEnregDos)";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             szRequeteSql = "UPDATE TempRptProdUser";
@@ -3127,7 +3127,7 @@ namespace BillingDAO.ElementsFacturation
             szRequeteSql += ClassesDAO.Library.szRenvChaineSQL("PRODUCTION", false);
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strEleFactArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.dialException01, BillingCore.Database.EnumEndPrgException.sansEndPrg,
+                BillingCore.Database.EnumAffDialogException.Yes, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             return;
@@ -3208,7 +3208,7 @@ namespace BillingDAO.ElementsFacturation
 
             switch (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm)
             {
-                case EnumFiltreProLfa.LigueAUneLigneFact:
+                case EnumFiltreProLfa.LigneFacture:
                     // A link number of 0 or NULL means "nothing chosen". It returns an empty
                     // string rather than matching unlinked lines.
                     if (ClassesDAO.CopyLibrary.lNullZero(strFiltrePrcp01Arg.strFiltreDatasEntete.vlNoEnregLfaForFiltreProLfaFrm) != 0)
@@ -3217,7 +3217,7 @@ namespace BillingDAO.ElementsFacturation
                         szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(strFiltrePrcp01Arg.strFiltreDatasEntete.vlNoEnregLfaForFiltreProLfaFrm, false);
                     }
                     break;
-                case EnumFiltreProLfa.LigueAUneFacture:
+                case EnumFiltreProLfa.Facture:
                     if (ClassesDAO.CopyLibrary.lNullZero(strFiltrePrcp01Arg.strFiltreDatasEntete.vlNoEnregFacForFiltreProLfaFrm) != 0)
                     {
                         // The subquery gathers every invoice line of the chosen invoice, so a
@@ -3229,14 +3229,14 @@ namespace BillingDAO.ElementsFacturation
                         szRequeteSql += ")";
                     }
                     break;
-                case EnumFiltreProLfa.LigueAUneFactAOU:
+                case EnumFiltreProLfa.ProductionLignes:
                     // This case tests proNoEnreg, the line's own record number, not proNoEnregLfa.
                     // Any line with a non-zero record number passes.
                     szRequeteSql = "IsNull(" + szRadicalTableWhile + "proNoEnreg, 0) <> 0";
                     break;
                 // Without a specific invoice link, no filter is produced and the caller adds
                 // nothing.
-                case EnumFiltreProLfa.LigueAUneFactSansFactAOU:
+                case EnumFiltreProLfa.None:
                     break;
             }
 

@@ -98,7 +98,7 @@ namespace BillingDAO.ElementsFacturation
 		public void BeforeLoadDbComboActEvtRspEquCollConcerneFrm(ref StruEtatsFactu strEtatsFactuArg)
 		{
 			TableCollaborateurs tableCollaborateurs = new TableCollaborateurs();
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsFactuArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No_affich, EnumEndPrgException.No_EndPrg);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsFactuArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			// The collaborator record is looked up with the code of the logged-in user.
 			tableCollaborateurs.vszColCodeCollabo = strEtatsFactuArg.strArg.GetUserIdCoalaFrm();
 			ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strEtatsFactuArg.strArg, tableCollaborateurs);

@@ -2384,10 +2384,10 @@ namespace BillingDAO.ElementsFacturation
                     e,
                     szNameSubCalled: "",
                     szWordingError: "",
-                    enumWithExceptionComp: EnumWithArgLineCmde.NoWrite,
-                    enumEndPrgException: EnumEndPrgException.NoEnd,
-                    enumAffDialogException: EnumAffDialogException.AllDialog,
-                    enumFileNameLog: EnumFileNameLog.None);
+                    enumWithExceptionComp: EnumWithArgLineCmde.No,
+                    enumEndPrgException: EnumEndPrgException.No,
+                    enumAffDialogException: EnumAffDialogException.Yes,
+                    enumFileNameLog: EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

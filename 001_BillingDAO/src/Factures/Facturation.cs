@@ -60,7 +60,7 @@ namespace BillingDAO.Factures
 
                 // The database must be open before the event is added and the bills are read; the
                 // finally block closes it again.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFactures.strArg, 3, EnumBaseOpened.BaseGI, BillingCore.EnumAffDialogException.None, BillingCore.EnumEndPrgException.None);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFactures.strArg, 3, EnumBaseOpened.BaseGI, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No);
 
                 DateTime? startDate = strImprFactures.strFiltrePrcp01.strArchivFacturation.vDateDebutArchivFacturationFrm;
                 DateTime? endDate = strImprFactures.strFiltrePrcp01.strArchivFacturation.vDateFinArchivFacturationFrm;
@@ -144,7 +144,7 @@ namespace BillingDAO.Factures
             catch (Exception ex)
             {
                 string szChaineConnection = ClassesDAO.LibraryBdd.szRenvChaineConnectionForErreurLog(ArgumentsDAO.strArg, ArgumentsDAO.strArg.strTbaSql.strSqlSvr, strImprFactures.strArg.strTbaSql.cnnSqlServer.ConnectionString);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerArchiverFacturation", szChaineConnection, BillingCore.EnumWithArgLineCmde.NoCommandLine, BillingCore.EnumEndPrgException.None, BillingCore.EnumAffDialogException.None, BillingCore.EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerArchiverFacturation", szChaineConnection, BillingCore.EnumWithArgLineCmde.No, BillingCore.EnumEndPrgException.No, BillingCore.EnumAffDialogException.No, BillingCore.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -197,7 +197,7 @@ namespace BillingDAO.Factures
 
             // The PDF is generated only when the PostScript file exists and passes the size check;
             // otherwise no report file is produced for this run.
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, BillingCore.EnumAffDialogException.Close, BillingCore.EnumFileNameLog.Default))
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, BillingCore.EnumAffDialogException.No, BillingCore.EnumFileNameLog.LocalBaseErreursLog))
             {
                 ClassesDAO.EtatsPdf01.GenerationPDFGI2WithFilePS(ref strTempsDuSite.strArg, outputDirectory, outputFileName, strTempsDuSite.strImprPS.szPathFileNamePSDestination, false, false, true);
             }
@@ -252,7 +252,7 @@ namespace BillingDAO.Factures
 
             // As with the invoice list, an empty or missing PostScript file leaves the journal PDF
             // absent.
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, BillingCore.EnumAffDialogException.Close, BillingCore.EnumFileNameLog.Default))
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, BillingCore.EnumAffDialogException.No, BillingCore.EnumFileNameLog.LocalBaseErreursLog))
             {
                 ClassesDAO.EtatsPdf01.GenerationPDFGI2WithFilePS(ref strTempsDuSite.strArg, outputDirectory, outputFileName, strTempsDuSite.strImprPS.szPathFileNamePSDestination, false, false, true);
             }

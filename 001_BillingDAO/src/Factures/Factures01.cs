@@ -102,7 +102,7 @@ namespace BillingDAO.Factures
                 szSQLRequest = "";
             }
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.adShow, EnumEndPrgException.adNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Vérif s'il reste des enreg dans ces 2 tables avec le cOfNoEnreg.
             szLibelleNbre = "NbreLfi0011";
@@ -130,7 +130,7 @@ namespace BillingDAO.Factures
                 szSQLRequest = "DELETE FROM CommentaireFacture WHERE cofNoEnreg = ";
                 szSQLRequest += ClassesDAO.Library.szRenvNbreSQLInteger(vlLfaNoEnregCofArg, false);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.adShow, EnumEndPrgException.adNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             }
         }
@@ -208,7 +208,7 @@ namespace BillingDAO.Factures
                     szSQLRequest = "";
                 }
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.adShow, EnumEndPrgException.adNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
         public void cmdChoixLibelle_MouseHover(object sender, EventArgs e)
@@ -531,7 +531,7 @@ namespace BillingDAO.Factures
             szSQLRequest += ClassesDAO.Library.szRenvNbreSQLInteger(strFacArg.vlFacNoEnreg, true);
             szSQLRequest += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.adShow, EnumEndPrgException.adNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         public void RecalculerMontantAcompteEnDeviseEtrangereOneFacture(ref ConstantsTypes.StruArg strArgArg, ref TableFactures strFacArg)
         {
@@ -540,7 +540,7 @@ namespace BillingDAO.Factures
             szSQLRequest = szSQLRequest + ClassesDAO.Library.szRenvNbreSQLInteger(strFacArg.vlFacNoEnreg, true);
             szSQLRequest = szSQLRequest + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.adShow, EnumEndPrgException.adNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// A model, a credit note or a deposit invoice always triggers a recalculation, whatever
@@ -579,7 +579,7 @@ namespace BillingDAO.Factures
             szSQLRequest = szSQLRequest + ClassesDAO.Library.szRenvNbreSQLInteger(strFacArg.vlFacNbreJoursMoisSemEcheance, true);
             szSQLRequest = szSQLRequest + ClassesDAO.Library.szRenvChaineSQL(strFacArg.vszFacGuid, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.adShow, EnumEndPrgException.adNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLRequest, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// Exports the lines of the invoice on screen (vlNoEnregFacFrm) from viewLignesFactures501.
@@ -673,7 +673,7 @@ namespace BillingDAO.Factures
             {
                 // On charge le struct de test uniquement la première fois.
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
                 strRecondMissionArg.strModifyFacture.strFac.vlFacNoEnreg = strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm;
                 // A missing invoice returns false and skips all linked lookups. The currency is
@@ -763,7 +763,7 @@ namespace BillingDAO.Factures
         {
             if (bOpenCloseDatabaseArg == true)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
             }
 
             strRecondMissionArg.strModifyFacture.strDmo.vlDmoNoEnreg = strRecondMissionArg.strModifyFacture.strFac.vlFacNoEnregDmo;
@@ -791,7 +791,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -821,7 +821,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -856,7 +856,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -899,7 +899,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -934,7 +934,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -965,7 +965,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -1005,7 +1005,7 @@ namespace BillingDAO.Factures
             if (bOpenCloseDatabaseArg == true)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             }
 
@@ -1070,7 +1070,7 @@ namespace BillingDAO.Factures
         {
             LancerImprimerLignesFactureWithStruRecondMission(ref strRecondMissionArg, false);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.adShow, EnumEndPrgException.adNo);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             strRecondMissionArg.strModifyFacture.strFai.vlFaiNoEnregFac = strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm;
 

@@ -208,7 +208,7 @@ namespace BillingDAO.Factures
                 {
                     // The connection is opened only for the mission lookup and closed right after,
                     // whether the lookup succeeds or not.
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.adeAffErreurSimple, EnumEndPrgException.epeEndProgram);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     // The lookup is keyed on vlMisNoEnreg. It fills strMis, strMia, strMic and
                     // strMim in the modify structure as a side effect.
                     strRecondMissionArg.strModifyFacture.strMis.vlMisNoEnreg = strOneLineLigFactArg.vlNoEnregMisNew;
@@ -295,7 +295,7 @@ namespace BillingDAO.Factures
             string szCriteria;
             int lNbreEnreg = 0;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.adeAffErreurSimple, EnumEndPrgException.epeEndProgram);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             szCriteria = "Select Count(*) As " + szFldCount;
             szCriteria += " From LignesFactures As Lfa01 ";

@@ -73,7 +73,7 @@ namespace BillingDAO.Factures
 			// the foreign amount at that currency's precision.
 			txtRequeteUpdate01 = clsUpdateLignesFactures01.szExecProcGIUpdateInsertLignesFactures( GetNbreDecimalesDeviseEtrangereFromStruRecondMission( ref  strRecondMissionArg, false));
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( txtRequeteUpdate01, strRecondMissionArg.strArg.strTbaSql, EnumAffDialogException.Default_, EnumEndPrgException.Default_, EnumQUOTED_IDENTIFIER.No);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( txtRequeteUpdate01, strRecondMissionArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
 			// A zero or null line number means the line was new before this save. The number the
 			// insert gave it is read back from the counter so the struct points at the row just
@@ -182,7 +182,7 @@ namespace BillingDAO.Factures
 				{
 					// The base is opened only for the write and closed right after. The old values
 					// are committed only after the save has run.
-					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Default_, EnumEndPrgException.Default_);
+					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 					
 					EnregOneLineForLstLigneFact( ref  strRecondMissionArg, lRowIndexArg);
 

@@ -168,7 +168,7 @@ namespace BillingDAO.Factures
       // The columns have to exist before rows are added and filled by index.
       this.CreeColonnesTableauGeneriqueForLstLigneFact(ref strRecondMissionArg);
       // The database stays open for the whole read loop and is closed only after the recordset.
-      ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE);
+      ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
       string vszOrdreSQL = this.szRenvQryForTableauGeneriqueMissionLstLigneFact(ref strRecondMissionArg);
       ClassesDAO.LibraryBdd.OpenRecordSetADODB(strRecondMissionArg.strModifyFacture.rcdLfa, vszOrdreSQL, strRecondMissionArg.strArg);
       // With no records the loop is skipped, but the recordset and database are still closed and
@@ -262,24 +262,24 @@ namespace BillingDAO.Factures
       // no grouping around them.
       if (bOk) {
         //'OK. Supprimez...
-        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE);
+        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
         //'Effacement des lignes de facturation
         vszOrdreSQL = "DELETE FROM LignesFactures ";
         vszOrdreSQL += " Where lfaNoEnregFac = ";
         // The invoice number is formatted as an SQL integer literal, which removes the need for
         // quoting.
         vszOrdreSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
-        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         //'Effacement de l'annexe
         vszOrdreSQL = "DELETE FROM FactureAnnexe ";
         vszOrdreSQL += " Where faaNoEnregFac = ";
         vszOrdreSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
-        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         //'Effacement des acomptes sur facture
         vszOrdreSQL = "DELETE FROM LigFactAcompte ";
         vszOrdreSQL += " Where lfcNoEnregFac = ";
         vszOrdreSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
-        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         //'Recalcul des échéances
         ClassesDAO.Factures01.RecalculerEcheancierOneFacture(strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
         //'Effacement Imputation d'acompte
@@ -358,7 +358,7 @@ namespace BillingDAO.Factures
         // The reload flag is set before the database work, so the grid is reloaded once the update
         // has run.
         strRecondMissionArg.strModifyFacture.bRechargerTableauLignesFactures = true;
-        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE);
+        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
         string vszOrdreSQL = "Update LignesFactures Set lfaCompte = ";
         vszOrdreSQL += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.strModifyFacture.strOneLineLigFact.vszCodeCompteNew, true);
         vszOrdreSQL += "lfaCodeSectionAnalytique = ";
@@ -367,7 +367,7 @@ namespace BillingDAO.Factures
         vszOrdreSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
         vszOrdreSQL += " And lfaNoEnregCaf = ";
         vszOrdreSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlNoEnregCafNew, false);
-        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.INTERNAL, CalneLia.BillingCore.Database.EnumEndPrgException.TRUE, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszOrdreSQL, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
       }
     }

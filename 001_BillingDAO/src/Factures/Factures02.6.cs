@@ -79,13 +79,13 @@ namespace BillingDAO.Factures
 				// Set before the update so the invoice line grid is reloaded and shows the code
 				// written to the other lines.
 				strRecondMissionArg.strModifyFacture.bRechargerTableauLignesFactures = true;
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.DonotDisplayException, CalneLia.BillingCore.Database.EnumEndPrgException.DonotEndPrg);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 				// Writes the statistics code on every rule row that shares this invoice and this
 				// line's category record, so all matching lines change at once.
 				string szsql = "Update Regles Set regCodeStatistique = " + ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.strModifyFacture.strOneLineLigFact.vszCodeStatistiqueNew, false);
 				szsql = szsql + " Where lfaNoEnregFac = " + ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
                 szsql = szsql + " And lfaNoEnregCaf = " + ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlNoEnregCafNew, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szsql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.DonotDisplayException, CalneLia.BillingCore.Database.EnumEndPrgException.DonotEndPrg, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szsql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
 			}
 		}

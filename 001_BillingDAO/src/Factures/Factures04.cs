@@ -449,7 +449,7 @@ namespace  BillingDAO.Factures
             // The connection is opened here and must be closed at the end of this method.
             // Exceptions are shown in a dialog and end the program, as the enum values passed
             // indicate.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             string szReadAllRcd = szRenvQryForTableauGeneriqueMissionLstAnnexes(ref strRecondMissionArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strRecondMissionArg.strModifyFacture.rcdLfa, szReadAllRcd, strRecondMissionArg.strArg);
@@ -604,14 +604,14 @@ namespace  BillingDAO.Factures
       {
           // The connection is opened only after confirmation and closed again right after the
           // delete.
-          ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg);
+          ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
           // The delete is keyed on the invoice record number alone, so all annex rows of the
           // invoice go in one statement.
           sqlStatement = "DELETE FROM FactureAnnexe ";
           sqlStatement += " Where faaNoEnregFac = ";
           sqlStatement += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
-          ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlStatement, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+          ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlStatement, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
           ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
 

@@ -259,7 +259,7 @@ namespace BillingDAO.Factures
                 // order changes what the procedure receives.
                 if (bEnregOneLine == true)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                     szRequeteSql = "EXECUTE procGIAffecterAcompteSurFactureVente ";
                     szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.strArg.GetUserIdCoalaFrm(), true);
@@ -273,7 +273,7 @@ namespace BillingDAO.Factures
                     szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.strOneLineAcompte.vlNoEnregLfc, true);
                     szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLDouble(strRecondMissionArg.strModifyFacture.strOneLineAcompte.vlfMontantAcompteDeduitNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                     // After the procedure has run, its outcome and the foreign-currency amount are
                     // fetched from the user's NumAutoUser record.
@@ -417,7 +417,7 @@ namespace BillingDAO.Factures
 
             CreeColonnesTableauGeneriqueForLstAcomptes(ref strRecondMissionArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             szRequeteSql = szRenvQryForTableauGeneriqueMissionLstAcomptes(ref strRecondMissionArg);
 
@@ -483,12 +483,12 @@ namespace BillingDAO.Factures
 
 			if (bObtenirEnreg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 				szRequeteSql = "DELETE FROM LigFactAcompte ";
 				szRequeteSql = szRequeteSql + " Where lfcNoEnregFac = ";
 				szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm, false);
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 				strRecondMissionArg.strModifyFacture.bRechargerTableauLignesFactures = false;
 				strRecondMissionArg.strModifyFacture.bRechargerTableauEcheancier = false;
                 strRecondMissionArg.strModifyFacture.bRechargerTableauAnnexes = false;
@@ -786,12 +786,12 @@ namespace BillingDAO.Factures
                 if (bObtenirPriberel)
                 {
                     ClassesDAO.Factures01.bLoadDatasFacturesModifyWithStruRecondMission(ref strRecondMissionArg, false, false);
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                     szRequeteSql = "DELETE FROM LigFactAcompte ";
                     szRequeteSql = szRequeteSql + " Where lfcNoEnreg = ";
                     szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.strOneLineAcompte.vlNoEnregLfc, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionNo, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
 
                     strRecondMissionArg.strModifyFacture.bRechargerTableauLignesFactures = false;

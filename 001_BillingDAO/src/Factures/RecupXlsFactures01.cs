@@ -98,7 +98,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureEcheancier", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureEcheancier", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -126,7 +126,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureTVA", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureTVA", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -169,7 +169,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureMail", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureMail", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -207,7 +207,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempLigneFactureImpr", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempLigneFactureImpr", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -237,7 +237,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureAnnexe", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureAnnexe", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -288,7 +288,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureImpr", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFactureImpr", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -331,7 +331,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempLigFacLibelle", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempLigFacLibelle", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -381,7 +381,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempLigneFacture", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempLigneFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         //*************************************************************************
@@ -445,7 +445,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFacture", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEnregInTempFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion AddOneEnregInTempTableTf.. - Ajout d' un enreg dans une des tables temporaires tfa, tfi ou tfl. 
@@ -580,7 +580,7 @@ namespace BillingDAO.Factures
                         strXmlReadCmiArg.strImpFactXls.strTfa.viTfaRegltDeCeMois = null; // None
                         strXmlReadCmiArg.strImpFactXls.strTfa.viTfaRegltEchJourDateFacture = ClassesDAO.Library.iRenvIntegerWithBoolean(true); //True
                         strXmlReadCmiArg.strImpFactXls.strTfa.vlTfaRegltDelaiReglement = null;
-                        strXmlReadCmiArg.strImpFactXls.strTfa.vlTfaRegltDateReglement = ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Day, strXmlReadCmiArg.strImpFactXls.strTfa.vTfaDateFacture, strXmlReadCmiArg.strImpFactXls.strTfa.vTfaDateEcheance);
+                        strXmlReadCmiArg.strImpFactXls.strTfa.vlTfaRegltDateReglement = ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Days, strXmlReadCmiArg.strImpFactXls.strTfa.vTfaDateFacture, strXmlReadCmiArg.strImpFactXls.strTfa.vTfaDateEcheance);
                     }
                 }
                 // A due date later than the invoice date is moved back to the invoice date, and
@@ -914,7 +914,7 @@ namespace BillingDAO.Factures
             catch (Exception ex)
             {
                 bTemp = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesterImportFacturesReussi", "", EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrNoEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesterImportFacturesReussi", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bTemp;
         }
@@ -934,12 +934,12 @@ namespace BillingDAO.Factures
             szSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
             // The procedure result is not read here; success is checked afterwards through a flag
             // that it is expected to set.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strXmlReadCmiArg.strArg.strTbaSql, EnumAffDialogException.ShowDialogException, EnumEndPrgException.ErrEndException, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strXmlReadCmiArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             // A failed import is logged with the full SQL text and reported to the user, but no
             // exception is thrown, so the caller carries on.
             if (!(bTesterImportFacturesReussi(ref strXmlReadCmiArg.strArg, strXmlReadCmiArg.strImpFactXls.szCodeAppliForImport)))
             {
-                ClassesDAO.CopyLibraries.logErreur("Retour d'erreur récuperation temps Excel/Quadratus", szSql, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LimitedErrLogMigrationToSergelErpLx, EnumLevelFileNameLog.NoLevelFileNameLog);
+                ClassesDAO.CopyLibraries.logErreur("Retour d'erreur récuperation temps Excel/Quadratus", szSql, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.None);
                 string szMessageAffVpdTemp = "Une erreur est survenue lors de la récupération des factures.\r\n";
                 szMessageAffVpdTemp += "Veuillez appeler le service d'assistance Contoso Compta.";
                 ClassesDAO.CopyLibrary.DialogMess(true, szMessageAffVpdTemp, "Contoso Compta");
@@ -978,7 +978,7 @@ namespace BillingDAO.Factures
             PreparerImportDatasForXlsAndXml(ref strXmlReadCmiArg, "IMPORT_FACTURE");
             //***************************************
             // 26122019 Bug 270412. Mis en fonction.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ShowDialogException, EnumEndPrgException.ErrEndException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             //***************************************          
             clsClsOpenXlsWithAdo01.gvszNameFeuilleExcelVpdFrm = strXmlReadCmiArg.strImpFactXls.szNameFeuilleExcelFrm; // "Facture"
             clsClsOpenXlsWithAdo01.gvszPathFileNameExcelVpdFrm = strXmlReadCmiArg.strImpFactXls.szPathFileNameExcelFrm;
@@ -1012,7 +1012,7 @@ namespace BillingDAO.Factures
             {
                 // The message includes the sheet row index reached, to locate the failing row;
                 // this dialog ends the program.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerRecupererDonneesFacturesFromFileExcel", "No ligne Excel " + Convert.ToString(strXmlReadCmiArg.strImpFactXls.lNoLigneExcel), EnumWithArgLineCmde.WithNoPrecLineCmde, EnumEndPrgException.ErrEndException, EnumAffDialogException.ShowDialogException, EnumFileNameLog.NoFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerRecupererDonneesFacturesFromFileExcel", "No ligne Excel " + Convert.ToString(strXmlReadCmiArg.strImpFactXls.lNoLigneExcel), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion Execution sp from new datas from Excel

@@ -845,7 +845,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                                     this.ClassesDAO.ImprFact01.GetPdfFactureImpr(ref strImprFacturesLoc);
                                 switch (typResuGeneratePdfLoc)
                                 {
-                                    case EnumAppelImprimerUneFacture.FactureAvecPdf:
+                                    case EnumAppelImprimerUneFacture.ConcatenerPDF:
                                         //last chargement
                                         strImprFacturesLoc.szNamePdf = strImprFacturesLoc.strFacGenerPDF.szNomEtatPdf;
                                         strImprFacturesLoc.szPathFileNamePdf =

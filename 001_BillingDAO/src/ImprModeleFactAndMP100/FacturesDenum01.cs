@@ -235,7 +235,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception excep)
                 {
                 // Any exception shows no dialog and ends the program (EnumEndPrgException.Yes).
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerDenumeroterFactures","",EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No,EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerDenumeroterFactures","",EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No,EnumFileNameLog.LocalBaseErreursLog);
                 }
 
             }

@@ -195,7 +195,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // Operation par siege et groupe ****************************************************************************************
 
             // Recuperer la source - charger les enregistrements du tableau generique
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
 
             // Determiner l'etat des colonnes du tableau
             CreeColonnesTableauEnvoyerParMailFactures(ref strGridGenerFormArg);
@@ -268,7 +268,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // Operation par siege et groupe ****************************************************************************************
 
             // Recuperer la source - charger les enregistrements du tableau generique
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
 
             // Supprimer les anciens enregistrements du tableau de travail
             ClassesDAO.SupprTablesTemp01.SupprTempFactureMail(strGridGenerFormArg.strArg, "EXP_XLS_EMAILFACT");
@@ -348,7 +348,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             szSql = szSql + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempFactureMail(strGridGenerFormArg.strArg, "EXP_XLS_EMAILFACT");
             szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
             szSql = szSql + "TempFactureMail.tfzCodeEntite = Dossiers.dosCodeDossier";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0, EnumQUOTED_IDENTIFIER.No);
 
             // Mise a jour libelle Colloabo
             szSql = "UPDATE TempFactureMail ";
@@ -359,7 +359,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
             // The collaborator is the current user, set as tfzCodeCollabo for every row above.
             szSql = szSql + "TempFactureMail.tfzCodeCollabo = Collaborateurs.colCodeCollabo";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0, EnumQUOTED_IDENTIFIER.No);
 
             {
                 // Second pass over the grid. It copies each row's tick state and displayed address
@@ -401,7 +401,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                         // This mirrors the grid, which falls back to dosEmail when that address is
                         // empty.
                         szSql = szSql + "IsNull(tfzFmaAdresseEmailEnvoi, '') = ''";
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0, EnumQUOTED_IDENTIFIER.No);
                     }
 
                     // Mise a jour etat tfzFactureEnvoyeeParMail
@@ -411,7 +411,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     // therefore always reflects the current ticks as 1 or 0.
                     szSql = szSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(bDossierSelectionnePourFacturation), false);
                     szSql = szSql + szSqlWhereForEnreg;
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0, EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0, EnumQUOTED_IDENTIFIER.No);
                 }
             }
 
@@ -481,7 +481,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // Operation sur les controles de la page *******************************************************************************
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strGridGenerFormArg.strArg, strGridGenerFormArg.strArg.strArgConst.vszCodeAppliCptaImprFact);
             // The base is closed again before sending; each send is expected to open what it needs
             // itself.

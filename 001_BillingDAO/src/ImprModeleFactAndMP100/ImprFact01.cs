@@ -87,7 +87,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // On error the whole value is replaced by "", so a failed argument prints as an
                 // empty field instead of as a partial one.
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szFormateChaineImprimerPS", "", EnumWithArgLineCmde.Without, EnumEndPrgException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szFormateChaineImprimerPS", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
             }
             return sz;
         }
@@ -120,7 +120,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     // The copy keeps the template's file name, so a later copy of the same
                     // template overwrites the earlier one in the temporary folder.
                     szPathFileName = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathFileName) + strImprPSArg.szFileNamePSOrigine;
-                    b = ClassesDAO.CopyLibraries.bCopyFileWithFSO(sz, szPathFileName, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath, szLastErrorMessage);
+                    b = ClassesDAO.CopyLibraries.bCopyFileWithFSO(sz, szPathFileName, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, szLastErrorMessage);
                     sz = szPathFileName;
                 }
 
@@ -128,7 +128,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 {
                     // Checks that the file exists and has a size, so an empty template counts as a
                     // failure here rather than producing an empty page.
-                    b = ClassesDAO.Library.bTesteExisteFichierTaille(sz, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithoutPath);
+                    b = ClassesDAO.Library.bTesteExisteFichierTaille(sz, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 }
                 if (b)
                 {
@@ -160,7 +160,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 b = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bChargeFilePS", sz, EnumWithArgLineCmde.Without, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithoutPath);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bChargeFilePS", sz, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -429,7 +429,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
         }
@@ -540,7 +540,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargerDatasEntiteImprFacturesWithGrpNoEnregDos", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargerDatasEntiteImprFacturesWithGrpNoEnregDos", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -1292,7 +1292,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFacImprAndCompta", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFacImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -1331,7 +1331,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetLfaImprAndCompta", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetLfaImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -1382,7 +1382,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFaeImprAndCompta", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFaeImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -1446,7 +1446,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 b = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bFactureVersImpression", "", EnumWithArgLineCmde.Without, EnumEndPrgException.Yes, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bFactureVersImpression", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No);
             }
             return b;
         }
@@ -1650,7 +1650,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvMillesimesFacture", "", EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvMillesimesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
             }
             return sz;
         }
@@ -1810,7 +1810,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechAdresseDossierPourImpressionFacture", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechAdresseDossierPourImpressionFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -1899,7 +1899,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -1962,7 +1962,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -2066,7 +2066,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerDatasCalculated", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerDatasCalculated", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -2347,7 +2347,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "imprimerUneFacture", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "imprimerUneFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -2463,7 +2463,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             // The file check runs even after a failed extraction, so a file left from an earlier
             // run on the same path still counts as found.
-            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 enumAppelImprimerUneFacture = EnumAppelImprimerUneFacture.GenererPS;
             }
@@ -2481,7 +2481,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 enumAppelImprimerUneFacture = EnumAppelImprimerUneFacture.GenererPS;
             }
-            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfElectroFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfElectroFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 enumAppelImprimerUneFacture = EnumAppelImprimerUneFacture.GenererPS;
             }
@@ -2854,7 +2854,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                             {
                                 case EnumAppelImprimerUneFacture.ConcatenerPDF:
                                     {
-                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath(), EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath(), EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                                         {
                                             ConcatenerPdfFactures(ref strImprFacturesArg, szOnePdfFileNamePath, strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath(), enumEndPrgExceptionArg);
                                         }
@@ -2935,7 +2935,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                                                         // The PS file is converted and merged only when it
                                                         // exists and is not empty, so an invoice that wrote
                                                         // nothing is left out of the merged PDF.
-                                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+                                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                                                         {
                                                             strImprFacturesArg.strFacGenerPDF.enumOnePdfFileNamePath = EnumOnePdfFileNamePath.OnePdfFileNamePath;
                                                             PS2PDF(ref strImprFacturesArg.strArg, strImprFacturesArg.strImprPS.szPathFileNamePSDestination, strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath());
@@ -2992,7 +2992,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ImprimerCalculerFactures", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ImprimerCalculerFactures", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
                 return false;
             }
         }
@@ -3063,7 +3063,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerImprimerFactures", "", EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerImprimerFactures", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
             }
         }
 
@@ -3163,7 +3163,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             if (strArgArg.GetCoalaEnDevFrm())
             {
-                ClassesDAO.CopyLibraries.logErreur("VB-PS2PDF", szLogFileName, null, null, EnumFileNameLog.LogFileNameWithoutPath, EnumLevelFileNameLog.DevWithDebug);
+                ClassesDAO.CopyLibraries.logErreur("VB-PS2PDF", szLogFileName, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
             // A short pause after the process exits gives the output file time to be released
             // before it is merged.

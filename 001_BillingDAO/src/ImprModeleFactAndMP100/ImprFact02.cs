@@ -76,7 +76,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "CalcMontantTVATotalTTC", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "CalcMontantTVATotalTTC", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -135,7 +135,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursTVALfaImprFact", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursTVALfaImprFact", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -500,7 +500,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "CalculeMontantTauxTVAFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "CalculeMontantTauxTVAFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -700,7 +700,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "ImprimerAcomptesDeduitsSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "ImprimerAcomptesDeduitsSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -909,7 +909,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerUneLigneFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerUneLigneFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -980,7 +980,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerParLigneSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerParLigneSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1145,7 +1145,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursImprimerParRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursImprimerParRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1210,7 +1210,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerParLibelleSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerParLibelleSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1232,7 +1232,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursImprimerParRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursImprimerParRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1360,7 +1360,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerParLibelleSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerParLibelleSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1439,7 +1439,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursImprimerParRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "InitCpteursImprimerParRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1634,7 +1634,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "ImprimerLignesFactureRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "ImprimerLignesFactureRuptureMisMilSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1693,7 +1693,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exceptionE)
             {
                 szResultat = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "szRenvModeTVA", szSelectSql, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "szRenvModeTVA", szSelectSql, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return szResultat;
         }
@@ -1957,7 +1957,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exceptionE)
             {
                 szResultat = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "szRenvModeReglementWithStruDateDelaiRgltForImpr", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "szRenvModeReglementWithStruDateDelaiRgltForImpr", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return szResultat;
         }
@@ -2384,7 +2384,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptionE)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerTotalFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionE, "imprimerTotalFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }

@@ -161,7 +161,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerUnePageAnnexeEcheancierSql", "", EnumWithArgLineCmde.WithoutArg, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerUnePageAnnexeEcheancierSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
 
@@ -361,7 +361,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerLignesAnnexeEcheancierSql", "", EnumWithArgLineCmde.WithoutArg, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerLignesAnnexeEcheancierSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
         }
@@ -598,7 +598,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerAnnexeFactureSql", "", EnumWithArgLineCmde.WithoutArg, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerAnnexeFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
         }
@@ -752,7 +752,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 // Errors are shown but do not end the program. The struct may then be partly
                 // filled.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RenvInformationsBancairesFacture", "", EnumWithArgLineCmde.WithoutArg, EnumEndPrgException.NoEndPrg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RenvInformationsBancairesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
             }
         }
 
@@ -860,7 +860,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // On error the text is empty, and the dialog is asked to end the program without a
                 // message.
                 szRenvStandardFormatBanqueRibDossierRet = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szRenvNomBanqueRibDossier", "", EnumWithArgLineCmde.WithoutArg, EnumEndPrgException.EndPrgWithoutMsg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szRenvNomBanqueRibDossier", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
             }
             return szRenvStandardFormatBanqueRibDossierRet;
         }
@@ -1252,7 +1252,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierPiedFacture", "", EnumWithArgLineCmde.WithoutArg, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierPiedFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
         }
@@ -1316,7 +1316,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerTotalFinAnnexeEcheancier", "", EnumWithArgLineCmde.WithoutArg, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerTotalFinAnnexeEcheancier", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
         }
@@ -1465,7 +1465,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierFactureSql", "", EnumWithArgLineCmde.WithoutArg, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
                 return false;
             }
 

@@ -57,7 +57,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             // The file is deleted before the StreamWriter opens it, so each run starts from an
             // empty file.
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.NePasAfficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.No))
             {
                 Microsoft.VisualBasic.FileSystem.Kill(szPathFileName);
             }
@@ -121,7 +121,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             string szPathFileName = "c:\\essai.xml";
 
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.NePasAfficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.No))
             {
                 Microsoft.VisualBasic.FileSystem.Kill(szPathFileName);
             }
@@ -153,7 +153,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         private void writeXml()
         {
             string szPathFileName = "c:\\essai.xml";
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.NePasAfficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.No))
             {
                 Microsoft.VisualBasic.FileSystem.Kill(szPathFileName);
             }
@@ -213,7 +213,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void CreateEnteteJsonFacture(ref StruFactureXml strFactureXmlArg, String szLibelleDescriptionArg)
         {
-            CreateEnteteJsonFacture(ref strFactureXmlArg, szLibelleDescriptionArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            CreateEnteteJsonFacture(ref strFactureXmlArg, szLibelleDescriptionArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Opens the output for one file: it deletes any old file, then builds an in-memory JSON
@@ -226,7 +226,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             try
             {
 
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strFactureXmlArg.szPathFileNameJson, EnumAffDialogException.NePasAfficher))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strFactureXmlArg.szPathFileNameJson, EnumAffDialogException.No))
                 {
                     Microsoft.VisualBasic.FileSystem.Kill(strFactureXmlArg.szPathFileNameJson);
                 }
@@ -255,7 +255,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CreateEnteteJsonFacture", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CreateEnteteJsonFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -270,12 +270,12 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void AddFragmentLineJsonFactureJson(ref StruFactureXml strFactureXmlArg, String szFieldArg, string szValueArg)
         {
-            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, szValueArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, szValueArg, EnumEndPrgException.No);
         }
 
         public void AddFragmentLineJsonFactureJson(ref StruFactureXml strFactureXmlArg, String szFieldArg, int lValueArg)
         {
-            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, lValueArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, lValueArg, EnumEndPrgException.No);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -312,7 +312,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -330,7 +330,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -348,7 +348,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -360,7 +360,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void WriteDatasJsonInFileJsonEntetePiedFacture(ref StruFactureXml strFactureXmlArg, ref StruFactureJson strFactureJsonArg)
         {
-            WriteDatasJsonInFileJsonEntetePiedFacture(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            WriteDatasJsonInFileJsonEntetePiedFacture(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Finishes the file: it closes "$resources", adds "$totalResults", closes the root and
@@ -404,7 +404,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileJsonEntetePiedFacture", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileJsonEntetePiedFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -421,7 +421,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void InitialiserFileJsonFactureEntetePied(ref StruImprFactures strImprFacturesArg)
         {
-            InitialiserFileJsonFactureEntetePied(ref strImprFacturesArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            InitialiserFileJsonFactureEntetePied(ref strImprFacturesArg, EnumEndPrgException.No);
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void InitializeArrrayForListeLigneJson(ref StruImprFactures strImprFacturesArg, ref StruFactureJson strFactureJsonArg, string szPartOfTitleArg)
         {
-            InitializeArrrayForListeLigneJson(ref strImprFacturesArg, ref strFactureJsonArg, szPartOfTitleArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            InitializeArrrayForListeLigneJson(ref strImprFacturesArg, ref strFactureJsonArg, szPartOfTitleArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Opens a named list inside the current invoice object, as "name": { "$descriptor": ...,
@@ -492,7 +492,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "InitializeArrrayForListeLigneJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "InitializeArrrayForListeLigneJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -639,7 +639,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             string szPathFileNameImageJsonForModelisation = szRenvPathFileNameImageJsonForModelisation(ref strImprFacturesArg);
 
             if ((ClassesDAO.CopyLibrary.szNullVide(szPathFileNameImageJsonForModelisation) != "")
-                && (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameImageJsonForModelisation, EnumAffDialogException.NePasAfficher, EnumFileNameLog.pasDeFileNameLog) == true))
+                && (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameImageJsonForModelisation, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog) == true))
             {
                 strImprFacturesArg.strFactureXml.objJsonTextWriter.WritePropertyName("facPathFileNameImageXml");
                 strImprFacturesArg.strFactureXml.objJsonTextWriter.WriteStartObject();
@@ -1125,7 +1125,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEltInListeEntetePiedFactureJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEltInListeEntetePiedFactureJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1139,7 +1139,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void AddLineInListeLigneFactureAnnexeJsonForModelisation(ref StruFactureXml strFactureXmlArg, ref StruFactureJson strFactureJsonArg, ref StruImprFactures strImprFacturesArg, Boolean bEstCommentaireLfiArg)
         {
-            AddLineInListeLigneFactureAnnexeJsonForModelisation(ref strFactureXmlArg, ref strFactureJsonArg, ref strImprFacturesArg, bEstCommentaireLfiArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddLineInListeLigneFactureAnnexeJsonForModelisation(ref strFactureXmlArg, ref strFactureJsonArg, ref strImprFacturesArg, bEstCommentaireLfiArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Writes one line object into the list that is open now, and is shared by the invoice
@@ -1201,7 +1201,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureAnnexeJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureAnnexeJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1212,7 +1212,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void AddLineInListeLigneFactureJsonForModelisation(ref StruImprFactures strImprFacturesArg)
         {
-            AddLineInListeLigneFactureJsonForModelisation(ref strImprFacturesArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddLineInListeLigneFactureJsonForModelisation(ref strImprFacturesArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Adds the current invoice line. When szCommentLigneFacture is not empty, it also adds a
@@ -1244,7 +1244,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1276,7 +1276,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneAnnexeJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneAnnexeJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1315,7 +1315,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneEcheancierJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneEcheancierJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1515,7 +1515,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneTVAJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneTVAJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1556,7 +1556,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileFactureModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileFactureModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1568,7 +1568,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void WriteDatasJsonEndOfArrayJson(ref StruFactureXml strFactureXmlArg, ref StruFactureJson strFactureJsonArg)
         {
-            WriteDatasJsonEndOfArrayJson(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            WriteDatasJsonEndOfArrayJson(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Closes a list opened by InitializeArrrayForListeLigneJson, adding its "$resources"
@@ -1599,7 +1599,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1617,7 +1617,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneAnnexe", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneAnnexe", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1632,14 +1632,14 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneTVA", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneTVA", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
         }
         public void WriteDatasJsonEndOfArrayLigneFacture(ref StruImprFactures strImprFacturesArg)
         {
-            WriteDatasJsonEndOfArrayLigneFacture(ref strImprFacturesArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            WriteDatasJsonEndOfArrayLigneFacture(ref strImprFacturesArg, EnumEndPrgException.No);
         }
         public bool WriteDatasJsonEndOfArrayLigneFacture(ref StruImprFactures strImprFacturesArg, EnumEndPrgException enumEndPrgExceptionArg)
         {
@@ -1655,7 +1655,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneFacture", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1670,7 +1670,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneEcheancier", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneEcheancier", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }

@@ -273,7 +273,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechListeTemplateModelesForConfigXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgTableLineCmde01, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurSubVb, CalneLia.BillingCore.Database.EnumFileNameLog.FileLogCrystal);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechListeTemplateModelesForConfigXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }       //private bool RechListeTemplateModelesForConfigXml(ref StruImprFactures strImprFacturesArg, ref StruClasseForXml strClasseForXmlArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg)
@@ -336,7 +336,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneFactureInConfigXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgTableLineCmde01, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurSubVb, CalneLia.BillingCore.Database.EnumFileNameLog.FileLogCrystal);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneFactureInConfigXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }       //private bool AddOneFactureInConfigXml(ref StruImprFactures strImprFacturesArg, ref StruClasseForXml strClasseForXmlArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg)
@@ -366,7 +366,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             bool bConnectionAlreadyOpened = strImprFacturesArg.strArg.strTbaSql.bOpenCnnSqlServer01;
             try
             {
-                if (!bConnectionAlreadyOpened && !ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurSubVb, enumEndPrgExceptionArg))
+                if (!bConnectionAlreadyOpened && !ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, enumEndPrgExceptionArg))
                 {
                     return false;
                 }
@@ -531,7 +531,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddListeFacturesInConfigXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgTableLineCmde01, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurSubVb, CalneLia.BillingCore.Database.EnumFileNameLog.FileLogCrystal);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddListeFacturesInConfigXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }       //private bool AddListeFacturesInConfigXml(ref StruImprFactures strImprFacturesArg, ref StruClasseForXml strClasseForXmlArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)
@@ -604,7 +604,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch(Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteConfigXmlModelisationData", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgTableLineCmde01, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurSubVb, CalneLia.BillingCore.Database.EnumFileNameLog.FileLogCrystal);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteConfigXmlModelisationData", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }       //private bool WriteConfigXmlModelisationData(ref StruImprFactures strImprFacturesArg, ref StruClasseForXml strClasseForXmlArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)
@@ -837,7 +837,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
 
             //Vider le fichier avec les informations de configuration pour la modélisation
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strClasseForXmlArg.szPathFileNameXml, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurFunctionVb))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strClasseForXmlArg.szPathFileNameXml, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 // Any earlier configuration file is deleted before the writer is opened so that a
                 // stale file from a previous run never survives if writing fails later.
@@ -879,7 +879,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
 
             // This overload stops the program on an exception and ignores the boolean result.
-            LancerWriteConfigXmlModelisationFacture(ref strImprFacturesArg, CalneLia.BillingCore.Database.EnumEndPrgException.ArretProgramme, enumAppelNumeroterFacturesArg);
+            LancerWriteConfigXmlModelisationFacture(ref strImprFacturesArg, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, enumAppelNumeroterFacturesArg);
 
         }       //public void LancerWriteConfigXmlModelisationFacture(ref StruImprFactures strImprFacturesArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)
 
@@ -934,7 +934,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch(Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerWriteConfigXmlModelisationFacture", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgTableLineCmde01, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.ErreurSubVb, CalneLia.BillingCore.Database.EnumFileNameLog.FileLogCrystal);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerWriteConfigXmlModelisationFacture", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }       //public bool LancerWriteConfigXmlModelisationFacture(ref StruImprFactures strImprFacturesArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)

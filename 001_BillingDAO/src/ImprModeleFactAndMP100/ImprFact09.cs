@@ -139,7 +139,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }

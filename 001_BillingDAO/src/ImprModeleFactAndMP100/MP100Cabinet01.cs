@@ -170,7 +170,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			StruMP100 strMP100Arg = new StruMP100(ArgumentsDAO, ClassesDAO);
 			strMP100Arg.Initialize();
 			ClassesDAO.MP100Tiers01.DebutGenererFichierMP100LoadXml(ref strArgArg, ref strMP100Arg, 2);
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100Arg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.eAffichageDialogBox, EnumEndPrgException.eSansEnd);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100Arg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 			GenererFichierCabinet(ref strMP100Arg);
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strMP100Arg.strArg.strTbaSql);
 			ClassesDAO.MP100Tiers01.FinGenererFichierMP100(ref strMP100Arg, 2);

@@ -431,7 +431,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             this.ClassesDAO.MP100Tiers01.DebutGenererFichierMP100LoadXml(ref strArgArg, ref strMP100Arg, 3);
 
             // renseignement du recordset de TImportMP100
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100Arg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgException);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100Arg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // lancement de la génération du fichier
             if (!this.bGenererFichierFactures(ref strMP100Arg))

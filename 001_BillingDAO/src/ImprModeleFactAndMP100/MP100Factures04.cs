@@ -154,7 +154,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 {
                     // The file is opened only if it exists and passes the size test; otherwise
                     // nothing is read and an error row is logged below.
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strFiltrePrcp01.strFiltreLiaisonMP100.szPathFileNameFileMP100Factures), EnumAffDialogException.AffException))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strFiltrePrcp01.strFiltreLiaisonMP100.szPathFileNameFileMP100Factures), EnumAffDialogException.Yes))
                     {
                         // ---
                         iNoFile = Microsoft.VisualBasic.FileSystem.FreeFile();
@@ -255,7 +255,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // *********
                 // Ouvrir la base pour ce traitement Géné
                 // ----
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesLoc.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffException, EnumEndPrgException.NoEndPrg);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesLoc.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
                 // ---
                 strImprFacturesLoc.strComptaFact.bOpenRcdTimWithEcrituresTimOk = false;
                 // Opening in delete mode clears the earlier content of the temporary table so the

@@ -326,7 +326,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     szPathFileNameLoc = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles()) + ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strArg.strArgTrait.vszFileNameGenerXmlComptaFrm);
 
                     //Verifier s'il existe deja 
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LogWithoutFileName))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                     {
                         // Any list file left from a previous run is deleted, so the list only ever
                         // names files from this run.
@@ -351,7 +351,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 szPathFileNameLoc = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles()) + szBufferLoc;
 
                 //Verifier s'il existe deja 
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LogWithoutFileName))
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                 {
                     // A stale file of the same name is removed before reopening in Output mode.
                     FileSystem.Kill(szPathFileNameLoc);

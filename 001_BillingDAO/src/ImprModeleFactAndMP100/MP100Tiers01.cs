@@ -1035,12 +1035,12 @@ namespace BillingDAO.ImprModeleFactAndMP100
             strMP100Arg.lNbreLignesEcritesMP100 = 0;
             strMP100Arg.lfNoVersionMP100 = ClassesDAO.ContenuRepertoire03.lfLanceGetNumeroVersionMP100(strArgArg, false);
 
-            if (bBack && ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(ClassesDAO.CopyLibrary.szNullVide(strMP100Arg.vszPathFileNameTestMP100Frm), EnumAffDialogException.AvecMessageBoxException))
+            if (bBack && ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(ClassesDAO.CopyLibrary.szNullVide(strMP100Arg.vszPathFileNameTestMP100Frm), EnumAffDialogException.Yes))
             {
                 // Deletes the old count file so a failed run cannot leave a stale count behind.
                 Kill(strMP100Arg.vszPathFileNameTestMP100Frm);
             }
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameTempo, EnumAffDialogException.AvecMessageBoxException))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameTempo, EnumAffDialogException.Yes))
             {
                 Kill(szFileNameTempo);
             }
@@ -1161,21 +1161,21 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
                 if (strMP100Arg.lNbreLignesEcritesMP100 > 0 || !bBack)
                 {
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.AvecMessageBoxException))
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.Yes))
                     {
                         Kill(szPathFileName);
                     }
                     FileCopy(szFileNameTempo, szPathFileName);
                 }
 
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameTempo, EnumAffDialogException.AvecMessageBoxException))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameTempo, EnumAffDialogException.Yes))
                 {
                     Kill(szFileNameTempo);
                 }
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "FinGenererFichierMP100", szPathFileName, EnumWithArgLineCmde.Non, EnumEndPrgException.SansFinPrgException, EnumAffDialogException.SansAffichageException, EnumFileNameLog.SansFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "FinGenererFichierMP100", szPathFileName, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1193,7 +1193,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             strMP100.Initialize();
             DebutGenererFichierMP100LoadXml(ref strArgArg, ref strMP100, 1);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.SansAffichageException, EnumEndPrgException.SansFinPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Clears previous errors for this application code, so the error table only reflects
             // this run. Every later check appends to it.
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strMP100.strArg, strMP100.strArg.strArgConst.vszCodeApplicationErrFactFrm);

@@ -88,7 +88,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                             string szModeleNameLocal = ClassesDAO.CopyLibrary.szExtraitFileNameWithoutExtensionWithFileName(szFileNameModel);
                             // A file is kept only if it exists with a non-zero size and its name
                             // is not yet listed, so the first folder read wins on duplicates.
-                            if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathAndNameFile, EnumAffDialogException.Yes, EnumFileNameLog.Yes) && fileInfo.Length > 0
+                            if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathAndNameFile, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) && fileInfo.Length > 0
                                 && !bRechModeleInListeModele(ref strListSectionArg, szModeleNameLocal))
                             {
                                 // Count, name list and path list grow together, keeping the same
@@ -111,7 +111,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -253,13 +253,13 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // A missing executable is only logged; the method still goes on and returns true.
                 if (!ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameExe, EnumAffDialogException.Yes))
                 {
-                    ClassesDAO.CopyLibraries.logErreur("Fichier introuvable : " + szPathFileNameExe, szPathFileName, null, null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Error);
+                    ClassesDAO.CopyLibraries.logErreur("Fichier introuvable : " + szPathFileNameExe, szPathFileName, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                 }
                 else
                 {
                     if (strImprFacturesArg.strArg.GetCoalaEnDevFrm())
                     {
-                        ClassesDAO.CopyLibraries.logErreur("VB-" + TITLE_FUNCTION, szPathFileNameExe, null, null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Error);
+                        ClassesDAO.CopyLibraries.logErreur("VB-" + TITLE_FUNCTION, szPathFileNameExe, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                     }
                     if (!ClassesDAO.CopyLibraries.ShellProcessusOther(szPathFileExe, szPathFileNameExe, szArgLigneCmde, bWithActivation, bWaitProcess, bWatchExit)) return false;
                 }
@@ -272,7 +272,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, szPathFileName, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, szPathFileName, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }

@@ -74,7 +74,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 				if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szFileNameImageArg)) > 0)
 				{
 					string fileName = szRenvPathFileNameImageForModelisation(ref strArgArg, szFileNameImageArg);
-					if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(fileName, EnumAffDialogException.eNonAffichageDialogBox, EnumFileNameLog.SansLog))
+					if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(fileName, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog))
 					{
 						pictureBoxArg.Image = Image.FromFile(fileName);
 						flag = true;
@@ -89,7 +89,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LoadImageForModelisationFrm", "", EnumWithArgLineCmde.SansArgLineCmde, EnumEndPrgException.eAvecEnd);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LoadImageForModelisationFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
 			}
 		}
 
@@ -266,7 +266,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 		{
 			try
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrwArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.eAffichageDialogBox, EnumEndPrgException.eSansEnd);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrwArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 				Libraries.TreeView01 treeView = new Libraries.TreeView01(ArgumentsDAO, ClassesDAO);
 				treeView.SupprimerAllNodesOnTreeView(ref strModeleCrwArg.trvTreeViewTravail);
 				strModeleCrwArg.trvTreeViewTravail.ImageList = DataGridView01.ChargerListeImagesForTreeView();

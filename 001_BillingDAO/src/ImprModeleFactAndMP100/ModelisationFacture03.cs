@@ -52,7 +52,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererPDFFactureWithModelisation", "", EnumWithArgLineCmde.SansArgLineCmde, enumEndPrgExceptionArg);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererPDFFactureWithModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
 				return false;
 			}
 		}

@@ -301,7 +301,7 @@ namespace BillingDAO.PrelvtSEPA
 	
 			// The connection opens before the grid is rebuilt and closes only after the recordset
 			// is closed. Any early exit between the two would leave it open.
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.enumNonAffDialogueException, EnumEndPrgException.enumNonLeavePrgWithException);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			this.CreeColonnesTableauCorrMandatSepa(ref strPrlvtSepaArg);
 
@@ -353,7 +353,7 @@ namespace BillingDAO.PrelvtSEPA
 		/// <param name="strPrlvtSepaArg"></param>
 		public void CorrigerDatasMandatSepaCorrMandatSepa(ref ConstantsTypes.StruPrlvtSepa strPrlvtSepaArg)
 		{
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.enumNonAffDialogueException, EnumEndPrgException.enumNonLeavePrgWithException);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			// The flag is set before any write, so it is true even if the lookup or the update
 			// below does not succeed.
 			strPrlvtSepaArg.bDatasMandatsSepaModified = true;

@@ -252,7 +252,7 @@ namespace BillingDAO.PrelvtSEPA {
                     // combo may name a file that was since deleted or moved.
                     if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName,
                         CalneLia.BillingCore.Database.EnumAffDialogException.No,
-                        CalneLia.BillingCore.Database.EnumFileNameLog.No)) {
+                        CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog)) {
 
                         szMessageErreur = "Le fichier Xml Sepa " + ClassesDAO.Library.szEntourerChaineWithApostrophes(szPathFileName) + " n'existe pas.";
                         ClassesDAO.CopyLibrary.DialogMess(true, szMessageErreur, "Sage Gestion Cabinet Experts");
@@ -338,7 +338,7 @@ namespace BillingDAO.PrelvtSEPA {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EnvoyerFichierXmlPrelevementSepaParMail", "Erreur",
                    CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
-                   CalneLia.BillingCore.Database.EnumFileNameLog.No);
+                   CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

@@ -49,7 +49,7 @@ namespace BillingDAO.PrelvtSEPA
                     vszBufferLoc = Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.Strings.Mid(vszBufferArg, 1, iPos - 1));
                     strXmlReadCmiArg.strTim.vTimFacDateFacture
                         = ClassesDAO.LibraryXml.vRenvoieUnEltFromXmlCmiForDate(vszBufferLoc, 3,
-                                                                               EnumEndPrgException.EndPrgExcep);
+                                                                               EnumEndPrgException.Yes);
 
                     // Text that ends right after the first dash keeps only the date.
                     if (Microsoft.VisualBasic.Strings.Len(vszBufferArg) > iPos)
@@ -116,7 +116,7 @@ namespace BillingDAO.PrelvtSEPA
                     // separator in strReadXml for this purpose.
                     strXmlReadCmiArg.strTim.vlfTimMontantDebit = ClassesDAO.LibraryXml.vlfRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml,
                                                                                                                         objNodeLoc.InnerText,
-                                                                                                                        1, EnumEndPrgException.EndPrgExcep);
+                                                                                                                        1, EnumEndPrgException.Yes);
                 }
 
                 objNodeLoc = ClassesDAO.LibraryXml.GetSelectSingleNodeWithXPath(strXmlReadCmiArg.strReadXml.objBookNodeDrctDbtTxInf,
@@ -132,7 +132,7 @@ namespace BillingDAO.PrelvtSEPA
                 {
                     strXmlReadCmiArg.strTir.vTirDateSignatureSEPA = ClassesDAO.LibraryXml.vRenvoieUnEltFromXmlCmiForDate(objNodeLoc.InnerText,
                                                                                                                          10,
-                                                                                                                         EnumEndPrgException.EndPrgExcep);
+                                                                                                                         EnumEndPrgException.Yes);
                 }
 
                 objNodeLoc = ClassesDAO.LibraryXml.GetSelectSingleNodeWithXPath(strXmlReadCmiArg.strReadXml.objBookNodeDrctDbtTxInf,
@@ -287,7 +287,7 @@ namespace BillingDAO.PrelvtSEPA
                         strPrlvtSepaArg.strDatasEnteteEcheanceSepa.vDateEcheance = ClassesDAO.LibraryXml
                                                                                              .vRenvoieUnEltFromXmlCmiForDate(objNodeLoc.InnerText,
                                                                                                                              10,
-                                                                                                                             EnumEndPrgException.EndPrgExcep);
+                                                                                                                             EnumEndPrgException.Yes);
                     }
 
                     objNodeLoc = ClassesDAO.LibraryXml.GetSelectSingleNodeWithXPath(strXmlReadCmiArg.strReadXml.objBookNode03Sepa,
@@ -357,7 +357,7 @@ namespace BillingDAO.PrelvtSEPA
                             = ClassesDAO.LibraryXml.vlfRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml,
                                                                                     objNodeLoc.InnerText,
                                                                                     1,
-                                                                                    EnumEndPrgException.EndPrgExcep);
+                                                                                    EnumEndPrgException.Yes);
                     }
 
                     objNodeLoc = ClassesDAO.LibraryXml.GetSelectSingleNodeWithXPath(strXmlReadCmiArg.strReadXml.objBookNodeEnteteSepa,
@@ -368,7 +368,7 @@ namespace BillingDAO.PrelvtSEPA
                             = ClassesDAO.LibraryXml.vlRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml,
                                                                                     objNodeLoc.InnerText,
                                                                                     1,
-                                                                                    EnumEndPrgException.EndPrgExcep);
+                                                                                    EnumEndPrgException.Yes);
                     }
 
                     objNodeLoc = ClassesDAO.LibraryXml.GetSelectSingleNodeWithXPath(strXmlReadCmiArg.strReadXml.objBookNodeEnteteSepa,
@@ -442,8 +442,8 @@ namespace BillingDAO.PrelvtSEPA
                 strXmlReadCmi.lNoEnregTim = 0;
 
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmi.strArg, 3, 
-                                                             ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NotAffExceptDial,
-                                                             EnumEndPrgException.NotEndPrgExcep);
+                                                             ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No,
+                                                             EnumEndPrgException.No);
                 // Only the rows of this application code are deleted, and this happens before any
                 // insert. A missing file still leaves both temporary tables emptied for this code.
                 ClassesDAO.SupprTablesTemp01.SupprTempImportMP100(strXmlReadCmi.strArg, strXmlReadCmi.strArg.strArgConst.vszCodeAppliCptaImprFact);
@@ -459,12 +459,12 @@ namespace BillingDAO.PrelvtSEPA
                 // When the file does not exist, the check shows its own dialog and nothing is
                 // imported. The cleanup below still runs.
                 if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszPathFileNameXmlRead,
-                                                                        EnumAffDialogException.AffExceptDial))
+                                                                        EnumAffDialogException.Yes))
                 {
                     strXmlReadCmi.strReadXml.szPathFileNameXmlRead = vszPathFileNameXmlRead;
 
-                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, EnumEndPrgException.EndPrgExcep,
-                                                              EnumAffDialogException.AffExceptDial);
+                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, EnumEndPrgException.Yes,
+                                                              EnumAffDialogException.Yes);
                     // The group header is read before the batches, so that it is cleared and
                     // filled first.
                     ReadDatasXmlSepaDatasEntete(ref strXmlReadCmi, ref strPrlvtSepaArg);

@@ -248,7 +248,7 @@ namespace BillingDAO.PrelvtSEPA
 		/// </summary>
 		public void LancerReadDatasInPsePslXmlSepa(ref BillingDAO.ConstantsTypes.StruPrlvtSepa strPrlvtSepaArg)
 		{
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.None, Database.EnumEndPrgException.None);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
 
 			// The temporary rows are deleted by application code before any insert, so record
 			// numbers restarting from the current counter do not collide with rows left by an

@@ -78,7 +78,7 @@ namespace BillingDAO.PrelvtSEPA {
 						szFileNameDotWithIndex = szPathLocalPrintWordPrlvtSepa + szFileName;
 						// A missing file is what ends the search, so an existing file is never
 						// overwritten by the generated copy.
-						if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szFileNameDotWithIndex, EnumAffDialogException.Yes, EnumFileNameLog.No)) { //7112
+						if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szFileNameDotWithIndex, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog)) { //7112
 							bExistsFile = true;
 							strDatasDevisWordArg.strDatasForPreImprSepa.szFileNameDocumentDotLocalPreImprSepa = szFileName;
 						}
@@ -537,7 +537,7 @@ namespace BillingDAO.PrelvtSEPA {
 							  strDatasDevisWordArg.strDatasForPreImprSepa.szPathFileNameModeleLocal,
 							  EnumEndPrgException.Yes,
 							  EnumAffDialogException.Yes,
-							  EnumFileNameLog.No,
+							  EnumFileNameLog.LocalBaseErreursLog,
 							  strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))) {
 							szErrorInFunction = "Erreur. Le fichier '" + strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;
 							szErrorInFunction += "' n'a pu être copié en '";
@@ -651,7 +651,7 @@ namespace BillingDAO.PrelvtSEPA {
 							 szPathFileNameNew,
 							 EnumEndPrgException.Yes,
 							 EnumAffDialogException.Yes,
-							 EnumFileNameLog.No,
+							 EnumFileNameLog.LocalBaseErreursLog,
 							 strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))) {
 							szTextMsgBox = "Erreur. Le fichier '" + strDatasDevisWordArg.strDatasForPreImprSepa.szPathFileNameModeleLocal;
 							szTextMsgBox += "' n'a pu être copié en '";
@@ -789,7 +789,7 @@ namespace BillingDAO.PrelvtSEPA {
 				// The size-checking helper is used here. A missing template is logged and sets bOk
 				// to false, which stops generation.
 				if (!(ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation,
-					EnumAffDialogException.Yes, EnumFileNameLog.No))) {
+					EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))) {
 					szErrorInFunction = "Document 'modèle pré-imprimé SEPA' n'existe pas ";
 					szErrorInFunction += strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;
 					ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref

@@ -470,7 +470,7 @@ namespace BillingDAO.PrelvtSEPA
                 // 1079 is not.
                 if (ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strPsl.vPslReqdColltnDt) == false
                     && ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == false
-                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.dtiJour, strPrlvtSepaArg.strPsl.vPslReqdColltnDt, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
+                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPrlvtSepaArg.strPsl.vPslReqdColltnDt, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
                 {
                     szMessEnteteLigneErrorArg = szRenvEnteteMessErrPrlvtSepa(ref strPrlvtSepaArg);
 
@@ -490,7 +490,7 @@ namespace BillingDAO.PrelvtSEPA
                 // collection date.
                 if (ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA) == false
                     && ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == false
-                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.dtiJour, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
+                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
                 {
 
                     szMessEnteteLigneErrorArg = szRenvEnteteMessErrPrlvtSepa(ref strPrlvtSepaArg);
@@ -534,7 +534,7 @@ namespace BillingDAO.PrelvtSEPA
             String szMessEnteteLigneErrorArg;
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA) == false
                 && ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == false
-                && ClassesDAO.Library.DateDiff(EnumIntervalDate.dtiJour, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) < 0)
+                && ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) < 0)
             {
                 szMessEnteteLigneErrorArg = szRenvEnteteMessErrPrlvtSepa(ref strPrlvtSepaArg);
                 szMessEnteteLigneErrorArg += "La date de signature -";
@@ -746,8 +746,8 @@ namespace BillingDAO.PrelvtSEPA
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg,
                                                     EnumTypeModeSql.SQLW,
                                                     EnumBaseOpened.BaseGI,
-                                                    EnumAffDialogException.Affichage,
-                                                    EnumEndPrgException.AvecStrEndPrgDAO);
+                                                    EnumAffDialogException.Yes,
+                                                    EnumEndPrgException.Yes);
 
             // The total is read once for the progress text. The loop bound is read again on every
             // pass, but nothing here adds or removes rows.

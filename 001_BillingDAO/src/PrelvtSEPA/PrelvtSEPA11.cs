@@ -209,8 +209,8 @@ namespace BillingDAO.PrelvtSEPA
                 // Exceptions are reported and logged here and not rethrown. The caller cannot tell
                 // whether the file was produced.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excExceptionArg, "LancerProduireFileComptaFromSepa",
-                                                              "", EnumWithArgLineCmde.NoArg, EnumEndPrgException.EndMajeuscule,
-                                                              EnumAffDialogException.No, EnumFileNameLog.DefFileNameLog);
+                                                              "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
+                                                              EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion

@@ -183,7 +183,7 @@ namespace BillingDAO.PrelvtSEPA
 			// and no database access happens.
 			if (!bRazGridArg)
 			{
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, (short)3, EnumBaseOpened.BaseGI, EnumAffDialogException.ciAffDialogException, EnumEndPrgException.ciPrgContinue);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, (short)3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 				string strReqSQLArg = "Select * From PrlvtSepaEntete As Pse01 ";
 				// Only headers of the current batch are listed, keyed by strPsa.vlPsaNoEnreg; the
 				// id is inserted as an SQL integer literal, not as a parameter.

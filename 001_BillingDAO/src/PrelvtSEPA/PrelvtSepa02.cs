@@ -537,7 +537,7 @@ namespace BillingDAO.PrelvtSEPA
 			strImprFactures.RechActivationHorodatageFactures( true, true );
 			
 			//Ouvrir la BD SQL Server
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop  );
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No  );
 
 			//Détruire les données des tables errTableErreur et tmpTableErreurAFormatter
 			ClassesDAO.SupprTablesTemp01.SupprTableErreur( strPrlvtSepaArg.strArg, strPrlvtSepaArg.vszCodeApplicationErrFact );
@@ -1513,7 +1513,7 @@ void ChargerGridFromTirAnTim( ref StruPrlvtSepa strPrlvtSepaArg, EnumPrlvtSepaOr
 	string szQuery;
 	bool bEnd;
 
-	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop );
+	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No );
 	szQuery = szRenvQryForTableauPrlvtSepaFromTimAndTir( ref strPrlvtSepaArg, enumPrlvtSepaOrigDataArg );
 
 	ClassesDAO.LibraryBdd.OpenRecordSetADODB( strPrlvtSepaArg.rcdTim, szQuery, strPrlvtSepaArg.strArg );
@@ -1696,7 +1696,7 @@ void SetToNullDateReglementAndSupprOneLigneInPsl( ref StruPrlvtSepa strPrlvtSepa
 	szQuery += ClassesDAO.Library.szRenvNbreSQLInteger( strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregPsl, true );
 	szQuery += ClassesDAO.Library.szRenvNbreSQLInteger(  ClassesDAO.Library.iRenvIntegerWithBoolean( true ) , false );
 
-	ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+	ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 
 	if ( ClassesDAO.CopyLibrary.lNullZero( strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregFae ) == 0 )
 	{
@@ -1770,7 +1770,7 @@ public void SuppressionLigPrlvtSepaWithStruOneLinePrlvtSepa( ref StruPrlvtSepa s
 		TransfertOneLineOnStruOneLinePrlvtSepa( ref strPrlvtSepaArg, ref strPrlvtSepaArg.strOneLinePrlvtSepa, strPrlvtSepaArg.grdDataGridEcheances.CurrentRow.Index );
 
 		//'Ouvrir la BD SQL Server
-		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop  );
+		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No  );
 		szQuery = "Delete From TempImportMP100";
 		szQuery += " Where timNoPoste = ";
 		szQuery += ClassesDAO.Library.szRenvChaineSQL( strPrlvtSepaArg.strArg.GetUserIdCoalaFrm(), false );
@@ -1779,7 +1779,7 @@ public void SuppressionLigPrlvtSepaWithStruOneLinePrlvtSepa( ref StruPrlvtSepa s
 		szQuery += " And timNoEnreg = ";
 		szQuery += ClassesDAO.Library.szRenvNbreSQLInteger( strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregTim, false );
 		
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 
 		szQuery = "Delete From TempRIB";
 		szQuery += " Where tirNoPoste = ";
@@ -1789,7 +1789,7 @@ public void SuppressionLigPrlvtSepaWithStruOneLinePrlvtSepa( ref StruPrlvtSepa s
 		szQuery += " And tirNoEnreg = ";
 		szQuery += ClassesDAO.Library.szRenvNbreSQLInteger( strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregTim, false );
 		
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 
 		SetToNullDateReglementAndSupprOneLigneInPsl( ref strPrlvtSepaArg );
 
@@ -1813,7 +1813,7 @@ public bool bBeforeRazAllLinesGridInPrlvtSepa( ref StruPrlvtSepa strPrlvtSepaArg
 	string szMessInvit;
 
 	//'Ouvrir la BD SQL Server
-	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop  );
+	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No  );
 
 	if ( strPrlvtSepaArg.grdDataGridEcheances.Rows.Count == 0 )
 	{
@@ -1903,7 +1903,7 @@ public void LancerEnregistrerGridPrlvtSepaInTimAndTir( ref StruPrlvtSepa strPrlv
 	string szQuery;
 
 	//'Ouvrir la BD SQL Server
-	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop  );
+	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No  );
 
 	//'On remet à 0 le résultat tim pour tous les enregs afin d'ignorer les lignes modifiées supprimées
 	szQuery = "Update TempImportMP100 Set timTransfertMP100 = ";
@@ -1913,7 +1913,7 @@ public void LancerEnregistrerGridPrlvtSepaInTimAndTir( ref StruPrlvtSepa strPrlv
 	szQuery += " And timCodeApplication = ";
 	szQuery += ClassesDAO.Library.szRenvChaineSQL( strPrlvtSepaArg.vszCodeApplicationForTim, false );
 
-	ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+	ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 
 	//'Pour chaque ligne tableau, on met à jour la table Tim
 	for ( int lI = 0; lI < strPrlvtSepaArg.grdDataGridEcheances.Rows.Count; lI++ )
@@ -1947,7 +1947,7 @@ public void LancerEnregistrerGridPrlvtSepaInTimAndTir( ref StruPrlvtSepa strPrlv
 		// column 29 of the row.
 		szQuery += ClassesDAO.Library.szRenvNbreSQLInteger( strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregTim, false );
 
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 
 		szQuery = "Update TempRIB Set ";
 		szQuery += "tirMotifPrelevementSepa = ";
@@ -1962,7 +1962,7 @@ public void LancerEnregistrerGridPrlvtSepaInTimAndTir( ref StruPrlvtSepa strPrlv
 		szQuery += " And tirNoEnreg = ";
 		szQuery += ClassesDAO.Library.szRenvNbreSQLInteger( strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregTim, false );
 		
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 	}
 
 	//'Fermer la BD SQL Server
@@ -2141,7 +2141,7 @@ bool bGenererNumeroVirementEBICS( ref StruPrlvtSepa strPrlvtSepaArg )
 	string szMessInvit;
 
 	//'Ouvrir la BD SQL Server
-	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop  );
+	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No  );
 
 	// The value is read before the procedure runs, because the check below compares it with the
 	// reloaded value.
@@ -2150,7 +2150,7 @@ bool bGenererNumeroVirementEBICS( ref StruPrlvtSepa strPrlvtSepaArg )
 	szQuery= "EXECUTE procGISetFieldDodNumeroVirementEBICS ";
 	szQuery+= ClassesDAO.Library.szRenvChaineSQL( strPrlvtSepaArg.szCodeEntitePrlvt, false );
 
-	ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
+	ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szQuery, strPrlvtSepaArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No );
 
 	ClassesDAO.RechEnregTables.bRechEnregTableDossierAutreWithCode( strPrlvtSepaArg.strArg, strPrlvtSepaArg.strDodEntite, strPrlvtSepaArg.strDosEntite );
 
@@ -2193,7 +2193,7 @@ bool bTesterFichierPrelevementGenereExisteDeja( ref StruPrlvtSepa strPrlvtSepaAr
 	bool bResult = true;
 	string szMessInvit;
 
-	if ( ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO( strPrlvtSepaArg.vszPathFileNamePrlvtToGenere, EnumAffDialogException.ciErreADOAffichMessage ) )
+	if ( ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO( strPrlvtSepaArg.vszPathFileNamePrlvtToGenere, EnumAffDialogException.Yes ) )
 	{
 		szMessInvit = Entete1;
 		szMessInvit = szMessInvit + strPrlvtSepaArg.vszPathFileNamePrlvtToGenere + "\r\n";
@@ -2225,7 +2225,7 @@ bool bTesterHistoriquePrelevementGenereExisteDeja( ref StruPrlvtSepa strPrlvtSep
 	string szMessInvit;
 
 	//'Ouvrir la BD SQL Server
-	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ciErreADONoAffichMessage, EnumEndPrgException.ciErreADONoStop  );
+	ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strPrlvtSepaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No  );
 
 	ClassesDAO.PrelvtSEPA04.RensSomeDatasForPsaPrlvtSepa( ref strPrlvtSepaArg );
 

@@ -234,7 +234,7 @@ namespace BillingDAO.ProduitsCategorie
         public void LancerChargerTreeViewForGestionDatasModeRglt(ref StruDatasModeRglt strDatasModeRgltArg, bool bSupprTreeViewArg)
         {
             // Ouvrir la base SqlServer GI
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Non, EnumEndPrgException.Non);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Supprimer les Noeuds du TreeView
             if (bSupprTreeViewArg == true)
             {
@@ -256,7 +256,7 @@ namespace BillingDAO.ProduitsCategorie
                 szQrySelect += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                 // Errors from this call show no dialog and do not end the program, and the loading
                 // below runs either way.
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySelect, strDatasModeRgltArg.strArg.strTbaSql, EnumAffDialogException.Non, EnumEndPrgException.Non, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySelect, strDatasModeRgltArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             // Lancer chargement dans le TreeView
             ChargerModeRgltForTreeView(ref strDatasModeRgltArg);

@@ -188,8 +188,8 @@ namespace BillingDAO.ProduitsCategorie
         public void LancerChgtCodeProduitWithStruChgtMis(ref ConstantsTypes.StruChgtMis strChgtMisArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3,
-                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // The connection opened above is closed at the end even when the user answers No.
             bool bConfirmZZZ;
@@ -250,8 +250,8 @@ namespace BillingDAO.ProduitsCategorie
                     szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.strPrdOld.vszPrdCodeProduit, true);
                     szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.strPrdNew.vszPrdCodeProduit, true);
                     szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.strCaf.vszCafCodeCategorie, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                                CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                                CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
                 else
                 {
@@ -306,8 +306,8 @@ namespace BillingDAO.ProduitsCategorie
             if (bOpenDatabaseArg)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3,
-                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             }
 
             bool bLancerHarmoVehic = true;
@@ -408,8 +408,8 @@ namespace BillingDAO.ProduitsCategorie
                 szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeProduitOld, true);
                 szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeProduitNew, true);
                 szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeCategorie, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                            CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                            CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
 
             // Checks after the procedure that the old code is gone. Finding it again means the
@@ -585,8 +585,8 @@ namespace BillingDAO.ProduitsCategorie
                 szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strArg.GetUserIdCoalaFrm(), true);
                 szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.strSupprOneData.strPrdSuppr.vszPrdCodeProduit, true);
                 szQry += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.strCaf.vszCafCodeCategorie, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                            CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                            CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
 
             if (strChgtMisArg.strMaintSql.strSupprOneData.bOkSupprPrd)
@@ -1002,8 +1002,8 @@ namespace BillingDAO.ProduitsCategorie
             if (bOpenDatabaseArg)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3,
-                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             }
 
             // The flag is reset here, so any result left in the structure from earlier is ignored.
@@ -1069,8 +1069,8 @@ namespace BillingDAO.ProduitsCategorie
             {
                 szQry = "Delete From Famille Where famNoEnreg = ";
                 szQry += ClassesDAO.Library.szRenvNbreSQLInteger(strChgtMisArg.strMaintSql.strSupprOneData.vlFamNoEnregSuppr, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                            CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                            CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 // In batch mode, the successful deletion is also written to the error table as a
                 // log line.
                 if (!strChgtMisArg.strMaintSql.strSupprOneData.bDialogBoxForSuppr)
@@ -1098,8 +1098,8 @@ namespace BillingDAO.ProduitsCategorie
             if (bOpenDatabaseArg)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3,
-                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             }
 
             strChgtMisArg.strMaintSql.strSupprOneData.bOkSupprPrd = true;
@@ -1178,56 +1178,56 @@ namespace BillingDAO.ProduitsCategorie
             ArgumentsDAO.AffCompteurInFrmMain01("Réalimenter les activités et frais et débours");
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             szQry = "EXECUTE procGIAjouterAllEnregInCategorieFamille";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIMajAllProduitsInTableProduits";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIAjouterProduitsForfTypePer";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIAjouterProduitsPuissanceFiscaleVehicule";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIAjoutMotifsAbsenceInProduits";
             szQry += ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), true);
             // The second argument is the integer form of false.
             szQry += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
 
             ClassesDAO.SynchroObligations03.LancerSynchroObligationsPaysDevisesDpts(ref strArgArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             szQry = "EXECUTE procGIAddEnregPredefinisInPeriodicite";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIAjouterFamillesMarket";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIAjouterFamillesRisques";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "EXECUTE procGIAjouterUpdateSemainesTypeCalendrier";
             szQry += ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
 
@@ -1296,8 +1296,8 @@ namespace BillingDAO.ProduitsCategorie
             #region Ouverture de la base de données
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strAjoutProduitArg.strArg, 3,
-                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Aucun,
-                CalneLia.BillingCore.Database.EnumEndPrgException.MessageEtStop);
+                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             #endregion
 

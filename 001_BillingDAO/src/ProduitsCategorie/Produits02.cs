@@ -55,7 +55,7 @@ namespace BillingDAO.ProduitsCategorie
             string szTypeProduit;
             string szCodeProduit;
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogErreur, EnumEndPrgException.EndPrgErreur);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             //Supprimer toutes les données de la table TempDevisDocumentFiliere remplie par le traitement Début.
             this.ClassesDAO.SupprTablesTemp01.SupprTempDevisDocumentFiliere(strChgtMisArg.strArg, strChgtMisArg.strMaintSql.szCodeApplicationForTdd);
@@ -253,7 +253,7 @@ namespace BillingDAO.ProduitsCategorie
             {
                 // The connection opened here is the one the loop and the lookups use, and it is
                 // closed after the loop.
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogErreur, EnumEndPrgException.EndPrgErreur);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 //Maj de la table des produits et supprimer le produit si le pgme le demande.
                 this.SupprimerProduitsWithTddBoucle(ref strChgtMisArg);
 
@@ -322,7 +322,7 @@ namespace BillingDAO.ProduitsCategorie
                         {
                             // The error table is written through the database, so a connection is
                             // opened just for this one record.
-                            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogErreur, EnumEndPrgException.EndPrgErreur);
+                            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                             this.ClassesDAO.LibraryBdd.AjoutEnregErreurADOWithRecordSet(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliForErreur, szMsgConfirmation);
                             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
                         }
@@ -346,7 +346,7 @@ namespace BillingDAO.ProduitsCategorie
             {
                 // The Excel row counter is added to the message to point at the row being
                 // processed when the error happened.
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerSupprimerProduitsWithFileExcel", "No ligne Excel " + Convert.ToString(strChgtMisArg.strMaintSql.lNoLigneExcelProduitSuppr01), EnumWithArgLineCmde.WithoutArgLineCmde, EnumEndPrgException.EndPrgErreur, EnumAffDialogException.AffDialogErreur, EnumFileNameLog.Errors);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerSupprimerProduitsWithFileExcel", "No ligne Excel " + Convert.ToString(strChgtMisArg.strMaintSql.lNoLigneExcelProduitSuppr01), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion

@@ -98,7 +98,7 @@ namespace BillingDAO.ProduitsCategorie {
 
             // A missing or zero-size file skips the loop entirely and produces a single error
             // message.
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeProduitWithFileFrm), EnumAffDialogException.AfficheDialog, EnumFileNameLog.AppliEnCours) == true)
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeProduitWithFileFrm), EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true)
             {
                 lChannelPathFileNameWithFichierCompletFileAfterExport = Microsoft.VisualBasic.FileSystem.FreeFile();
                 Microsoft.VisualBasic.FileSystem.FileOpen(lChannelPathFileNameWithFichierCompletFileAfterExport, strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeProduitWithFileFrm, OpenMode.Input, OpenAccess.Read, OpenShare.LockRead, -1);
@@ -243,7 +243,7 @@ namespace BillingDAO.ProduitsCategorie {
             // Clearing happens before processing, so the report shows only errors from this run.
             ClassesDAO.Collabo02.SupprTjoAndErrForSupprCollabosProduits(ref strChgtMisArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffDialog, EnumEndPrgException.NoEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             ChangementMultiCodesProduitWithFile(ref strChgtMisArg);
 

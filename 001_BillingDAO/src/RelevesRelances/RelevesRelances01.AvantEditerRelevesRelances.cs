@@ -31,12 +31,12 @@ namespace BillingDAO.RelevesRelances
             // output type leaves both fields unchanged.
             switch (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm)
             {
-                case EnumTypeSortieReleveRelance.ReleveAvecDoublesInteretsEtFrais:
+                case EnumTypeSortieReleveRelance.Releve:
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.rcdTilOrig, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilEnteteReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvEnteteReleveEntiteDossier(ref strRelevesRelancesArg)));
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.rcdTilOrig, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilPiedReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvPiedReleveEntiteDossier(ref strRelevesRelancesArg)));
                     break;
 
-                case EnumTypeSortieReleveRelance.ReleveAvecTransmissionContentieuxEtRelances:
+                case EnumTypeSortieReleveRelance.Relance:
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.rcdTilOrig, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilEnteteReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvEnteteRelanceEntiteDossier(ref strRelevesRelancesArg)));
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.rcdTilOrig, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilPiedReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvPiedRelanceEntiteDossier(ref strRelevesRelancesArg)));
                     break;
@@ -85,7 +85,7 @@ namespace BillingDAO.RelevesRelances
             strRelevesRelancesArg.lNoEnregTrr = 0;
 
             // PribeRel 001420 - Début
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.YES, EnumEndPrgException.YES);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             // PribeRel 001420 - Fin
 
             strRelevesRelancesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = this.ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
@@ -103,7 +103,7 @@ namespace BillingDAO.RelevesRelances
             szReqSql = szReqSql + this.ClassesDAO.Library.szRenvChaineSQL(null, true);
             szReqSql = szReqSql + this.ClassesDAO.Library.szRenvNbreSQLInteger(null, false);
             // PribeRel 000141 - Début
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strRelevesRelancesArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.YES, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strRelevesRelancesArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // PribeRel 000141 - Fin
 
             // Préparer les tables temporaires
@@ -192,14 +192,14 @@ namespace BillingDAO.RelevesRelances
             // Default values are applied again, because this entry point may receive settings that
             // were never passed through the preparation step.
             this.RensDatasNonRenseigneesInStruRelevesRelancesXml(ref strRelevesRelancesArg);
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.YES, EnumEndPrgException.YES);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             strRelevesRelancesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = this.ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
 
             // Mettre à jour Ter avec Trr
             szReqSql = "EXECUTE procGIUpdateTerWithTrr ";
             szReqSql = szReqSql + this.ClassesDAO.Library.szRenvChaineSQL(strRelevesRelancesArg.strArg.GetUserIdCoalaFrm(), true);
             szReqSql = szReqSql + this.ClassesDAO.Library.szRenvChaineSQL(strRelevesRelancesArg.szCodeApplicationTerTrr, false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strRelevesRelancesArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.YES, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strRelevesRelancesArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Options d'impression
             szReqSql = "Update TempEditRelance Set terImprimerDetailLignesComptables = ";
@@ -208,7 +208,7 @@ namespace BillingDAO.RelevesRelances
             szReqSql = szReqSql + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.iRenvIntegerWithBoolean(strRelevesRelancesArg.strRelevesRelancesXml.bImprimerAdresseNomEntite), false);
             szReqSql = szReqSql + Strings.Space(1) + "Where" + Strings.Space(1) + "terNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strRelevesRelancesArg.strArg.GetUserIdCoalaFrm(), false);
             szReqSql = szReqSql + " And terCodeApplication = " + this.ClassesDAO.Library.szRenvChaineSQL(strRelevesRelancesArg.szCodeApplicationTerTrr, false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strRelevesRelancesArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.YES, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strRelevesRelancesArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (this.bRechEnregDossierEntiteReleves(ref strRelevesRelancesArg) == true)
             {
@@ -312,7 +312,7 @@ namespace BillingDAO.RelevesRelances
             this.RelevesRelancesPreparerWithStruRelevesRelances(ref strRelevesRelancesArg);
 
             // Afficher le journal s'il contient des messages
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.YES, EnumEndPrgException.YES);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             bExisteJournalLocal = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempJournal(strRelevesRelancesArg.strArg);
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRelevesRelancesArg.strArg.strTbaSql);
             if (bExisteJournalLocal == true)

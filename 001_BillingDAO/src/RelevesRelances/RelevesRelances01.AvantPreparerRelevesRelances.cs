@@ -146,12 +146,12 @@ namespace BillingDAO.RelevesRelances
             // effect at that time.
             switch (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm)
             {
-                case CalneLia.BillingCore.ConstantsTypes.EnumTypeSortieReleveRelance.ReleveAvecDoublesInteretsEtFrais:
+                case CalneLia.BillingCore.ConstantsTypes.EnumTypeSortieReleveRelance.Releve:
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.strRcdDestTil.rcdDest, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilEnteteReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvEnteteReleveEntiteDossier(ref strRelevesRelancesArg)));
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.strRcdDestTil.rcdDest, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilPiedReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvPiedReleveEntiteDossier(ref strRelevesRelancesArg)));
                     break;
 
-                case CalneLia.BillingCore.ConstantsTypes.EnumTypeSortieReleveRelance.ReleveAvecTransmissionContentieuxEtRelances:
+                case CalneLia.BillingCore.ConstantsTypes.EnumTypeSortieReleveRelance.Relance:
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.strRcdDestTil.rcdDest, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilEnteteReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvEnteteRelanceEntiteDossier(ref strRelevesRelancesArg)));
                     this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strRelevesRelancesArg.strRcdDestTil.rcdDest, BillingDAO.ConstantsTypes.Enums.EnumTable03VALBEDOR016TempLibelle_V1_2_3_3.tilPiedReleve, this.ClassesDAO.CopyLibrary.szNullVide(this.vszRenvPiedRelanceEntiteDossier(ref strRelevesRelancesArg)));
                     break;

@@ -37,9 +37,9 @@ namespace BillingDAO.RelevesRelances
             {
                 strRelevesRelancesArg.strRelevesRelancesXml.viChoixRechClientDebiteurCrediteur = 3;
             }
-            if (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm == EnumTypeSortieReleveRelance.RelancesSeules)
+            if (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm == EnumTypeSortieReleveRelance.Relance)
             {
-                strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm = EnumTypeSortieReleveRelance.ReleveAvecTransmissionContentieuxEtRelances;
+                strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm = EnumTypeSortieReleveRelance.Relance;
             }
             // Civilité du client
             if (this.ClassesDAO.CopyLibrary.lfNullZero(strRelevesRelancesArg.strRelevesRelancesXml.viChoixEditionTitreCiviliteClient) == 0)
@@ -188,10 +188,10 @@ namespace BillingDAO.RelevesRelances
             // Libellé de l'état
             switch (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm)
             {
-                case EnumTypeSortieReleveRelance.ReleveAvecDoublesInteretsEtFrais:
+                case EnumTypeSortieReleveRelance.Releve:
                     strRelevesRelancesArg.vszLibelleEtatReleveRelance = "Relevé";
                     break;
-                case EnumTypeSortieReleveRelance.ReleveAvecTransmissionContentieuxEtRelances:
+                case EnumTypeSortieReleveRelance.Relance:
                     strRelevesRelancesArg.vszLibelleEtatReleveRelance = "Relance";
                     break;
             }

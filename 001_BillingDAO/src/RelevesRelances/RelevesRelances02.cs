@@ -286,7 +286,7 @@ namespace BillingDAO.RelevesRelances
             // The grid is filled from the temporary table prepared for this workstation. The query
             // builder scopes it to the given application code.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No);
 
             var szReqSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRelevesRelances(strGridGenerFormArg.strArg, null, false, vszCodeApplicationArg);
 
@@ -392,7 +392,7 @@ namespace BillingDAO.RelevesRelances
                 if (bOpenAndCloseBddArg == true)
                 {
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                        EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces);
+                        EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No);
                 }
 
                 // The row to save is the one indexed by strGridGenerFormArg.vlNoEnregLigne.
@@ -474,7 +474,7 @@ namespace BillingDAO.RelevesRelances
                     vszSql = vszSql + ClassesDAO.Library.szRenvChaineSQL(vszCompteDossier, false);
 
                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql, strGridGenerFormArg.strArg.strTbaSql,
-                        BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces,
+                        BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                         EnumQUOTED_IDENTIFIER.No);
                 }
 
@@ -515,7 +515,7 @@ namespace BillingDAO.RelevesRelances
                     vszSql = vszSql + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregTerLocal, false);
 
                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql, strGridGenerFormArg.strArg.strTbaSql,
-                        BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces,
+                        BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                         EnumQUOTED_IDENTIFIER.No);
                 }
 
@@ -541,7 +541,7 @@ namespace BillingDAO.RelevesRelances
             var rstDonneesTableau = new RecordsetClass();
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No);
 
             // Walks every row of the detail grid, including unticked ones. This way a line the
             // user unticked is also written back as 0.
@@ -582,7 +582,7 @@ namespace BillingDAO.RelevesRelances
                 vszSql = vszSql + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregTerLocal, false);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql, strGridGenerFormArg.strArg.strTbaSql,
-                    BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces,
+                    BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
             }
 
@@ -614,7 +614,7 @@ namespace BillingDAO.RelevesRelances
             vszSql += vszWhere;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql, strGridGenerFormArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces,
+                BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // The total is read back from the database rather than summed in memory, so the client
@@ -650,7 +650,7 @@ namespace BillingDAO.RelevesRelances
             // One connection serves all rows. That is why the per-row call below receives false
             // for opening and closing.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No);
 
             for (int vlIndiceBoucle = 0; vlIndiceBoucle <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; vlIndiceBoucle++)
             {
@@ -791,7 +791,7 @@ namespace BillingDAO.RelevesRelances
             CreeColonnesTableauListeRelevesRelancesDetail(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.aucunMessage, BillingCore.Database.EnumEndPrgException.pagAcces);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No);
 
             // Only the lines of the account held in strOneRelRelGrid01.szNumeroCompteDetail are
             // loaded. That field must be set before this call.

@@ -278,7 +278,7 @@ namespace BillingDAO.RelevesRelances
             {
                 // A read failure is shown without ending the program, and the content is dropped.
                 // The finally block then sees an empty string and writes nothing.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SendContentErreursTxtToTableErreurs", "Erreur", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SendContentErreursTxtToTableErreurs", "Erreur", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 szEnvoiFactMailFileMessageErreursTxt = "";
             }
             finally
@@ -390,7 +390,7 @@ namespace BillingDAO.RelevesRelances
             {
                 // The failing address is put in the caption so the user can tell which account
                 // failed. Other ticked rows are still processed because the exception stops here.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EnvoyerFichierPDFRelRelParMail", "Erreur " + strRelevesRelancesArg.strRelRelParMail.szMailDossier, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EnvoyerFichierPDFRelRelParMail", "Erreur " + strRelevesRelancesArg.strRelRelParMail.szMailDossier, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -607,7 +607,7 @@ namespace BillingDAO.RelevesRelances
             // signature and is not an error.
             if (bOk && (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strRelevesRelancesArg.strRelRelParMail.strDmaEntite.vszDmaPathFileNameSignatureMailRelRel)) != 0))
             {
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(strRelevesRelancesArg.strRelRelParMail.strDmaEntite.vszDmaPathFileNameSignatureMailRelRel, EnumAffDialogException.Yes, EnumFileNameLog.No) == false)
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(strRelevesRelancesArg.strRelRelParMail.strDmaEntite.vszDmaPathFileNameSignatureMailRelRel, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == false)
                 {
                     bOk = false;
                     szMessUser = "Le fichier de signature du mail n'existe pas (";

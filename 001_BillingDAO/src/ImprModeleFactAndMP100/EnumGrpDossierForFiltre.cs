@@ -1,0 +1,10 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// File group choice of the main filter.
+    /// </summary>
+    public enum EnumGrpDossierForFiltre
+    {
+        Monodossier = 0,
+    }
+}
