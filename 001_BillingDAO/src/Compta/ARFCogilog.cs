@@ -132,7 +132,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseComptaMdb");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseComptaMdb", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 functionReturnValue = false;
             }
             return functionReturnValue;
@@ -174,7 +174,7 @@ namespace BillingDAO.Compta
             }
             catch(Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseComptaMdb", szMessage + this.ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameComptaMdb), EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseComptaMdb", szMessage + this.ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameComptaMdb), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 AfterCatchTra(ref strSynchroOlgArg);
                 returnValue = false;
             }
@@ -271,7 +271,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneSectionsAnalytiques", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);                
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneSectionsAnalytiques", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);                
 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -365,7 +365,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneComptes", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneComptes", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -459,7 +459,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneJournaux", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneJournaux", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -646,7 +646,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneEcritures", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneEcritures", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -706,7 +706,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterEnteteUneLigneEcritures", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterEnteteUneLigneEcritures", lineRead, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 
                 AfterCatchTra(ref strSynchroOlgArg);
             }
@@ -907,7 +907,7 @@ namespace BillingDAO.Compta
             {
                 functionReturnValue = false;
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadFilePathFileNameTxtARFFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadFilePathFileNameTxtARFFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 AfterCatchTra(ref strSynchroOlgArg);
             }
             finally
@@ -942,12 +942,12 @@ namespace BillingDAO.Compta
                     strSynchroOlgArg.lCpteur = 0;
                     var sqlString = "Select * From ExerciceARF ";
                     sqlString += " Where exaCodeDossier = ";
-                    sqlString += this.ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.szCodeDossierARF);
+                    sqlString += this.ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.szCodeDossierARF, false);
                     // Years are numbered 1, 2, 3... in start-date order for the folder, e.g. three
                     // years starting in 2019, 2020 and 2021 get 1, 2 and 3. This is done again on
                     // every run, before any lines are imported.
                     sqlString += " Order By exaDateDebut";
-                    this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, sqlString, strSynchroOlgArg.cnnComptaMdb);
+                    this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, sqlString, strSynchroOlgArg.cnnComptaMdb, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
 
                     if (strSynchroOlgArg.rcdADOMdb.RecordCount > 0)
                     {
@@ -979,7 +979,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {                
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerFieldExaNumeroOrdre", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerFieldExaNumeroOrdre", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 this.ARFComptaTRA.AfterCatchTra(ref strSynchroOlgArg);
                 functionReturnValue = false;
             }
@@ -1008,7 +1008,7 @@ namespace BillingDAO.Compta
                 strSynchroOlg.szCodeDossierARF = this.ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.szCodeDossierFrm;
                 this.DicoPosFieldLigARF = new Dictionary<int, PosFieldLigARF>();
 
-                if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameTxtARF))
+                if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameTxtARF, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                 {
                     // Fiscal-year numbering runs only when the import file exists and is not
                     // empty; otherwise the import is skipped and false is written.

@@ -41,25 +41,25 @@ namespace BillingDAO.Compta
         {
             return "Select * From LigneComptableTRA " +
                     " Where arlDate = " +
-                    ClassesDAO.Library.szRenvDateSQL(strSynchroOlgArg.LigneComptableTRA.vArlDate) +
+                    ClassesDAO.Library.szRenvDateSQL(strSynchroOlgArg.LigneComptableTRA.vArlDate, false, false) +
                     " And arlCodeDossier = " +
-                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlCodeDossier) +
+                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlCodeDossier, false) +
                     " And arlCodeJournal = " +
-                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlCodeJournal) +
+                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlCodeJournal, false) +
                     " And arlNumeroCompte = " +
-                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlNumeroCompte) +
+                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlNumeroCompte, false) +
                     " And arlNumeroPieceTra = " +
-                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlNumeroPieceTra) +
+                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlNumeroPieceTra, false) +
                     " And arlLibelleEcritureTra = " +
-                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlLibelleEcritureTra) +
+                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlLibelleEcritureTra, false) +
                     " And arlLettrageTra = " +
-                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlLettrageTra) +
+                    ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.LigneComptableTRA.vszArlLettrageTra, false) +
                     " And arlNomBaliseImport = " +
-                    ClassesDAO.Library.szRenvChaineSQL("ANAMVT") +
+                    ClassesDAO.Library.szRenvChaineSQL("ANAMVT", false) +
                     " And arlNumeroEcriture = " +
-           ClassesDAO.Library.szRenvNbreIntSQL(strSynchroOlgArg.LigneComptableTRA.vlArlNumeroEcriture) +
+           ClassesDAO.Library.szRenvNbreIntSQL(strSynchroOlgArg.LigneComptableTRA.vlArlNumeroEcriture, false) +
                     " And arlNoEnreg > " +
-        ClassesDAO.Library.szRenvNbreIntSQL(strSynchroOlgArg.LigneComptableTRA.vlArlNoEnreg) +
+        ClassesDAO.Library.szRenvNbreIntSQL(strSynchroOlgArg.LigneComptableTRA.vlArlNoEnreg, false) +
             " Order By arlNoEnreg";
         }
 
@@ -123,7 +123,7 @@ namespace BillingDAO.Compta
 
                 // rcdADODest is opened and closed within each call, while rcdADOMdb stays on the
                 // entry row, so the Update further down writes to the entry being processed.
-                this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADODest, szQuery, strSynchroOlgArg.cnnComptaMdb);
+                this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADODest, szQuery, strSynchroOlgArg.cnnComptaMdb, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
 
                 if (strSynchroOlgArg.rcdADODest.RecordCount > 0)
                 {
@@ -271,10 +271,10 @@ namespace BillingDAO.Compta
             {
                 szQuery = "Select * From LigneComptableTRA ";
                 szQuery += " Where arlCodeDossier = ";
-                szQuery += this.ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.szCodeDossierARF);
+                szQuery += this.ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.szCodeDossierARF, false);
                 szQuery += " Order By arlNoEnreg";
 
-                this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, szQuery, strSynchroOlgArg.cnnComptaMdb);
+                this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, szQuery, strSynchroOlgArg.cnnComptaMdb, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
                 strSynchroOlgArg.lCpteur = 0;
                 // lCpteur and lCpteurBis are reset here, before any entry row is read, so the
                 // values shown by AffCpteurForArfCompta start from this point.
@@ -348,7 +348,7 @@ namespace BillingDAO.Compta
             strSynchroOlg.szPathFileNameComptaMdb = this.ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameBddComptaMdbFrm;
             strSynchroOlg.szCodeDossierARF = this.ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.szCodeDossierFrm;
 
-            if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameComptaMdb, EnumAffDialogException.Yes))
+            if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlg.szPathFileNameComptaMdb, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
             {
                 bProcessReturnValue = this.ARFComptaTRA.OuvrirBaseComptaMdb(ref strSynchroOlg);
                 if (bProcessReturnValue)

@@ -85,7 +85,7 @@ namespace BillingDAO.Compta
             // Number, label and case file code go through the 255-length helper, while the comment
             // goes through the helper without a length.
             CommandInsert.Parameters.AddWithValue("@copLibelle", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszCopLibelle, 255));
-            CommandInsert.Parameters.AddWithValue("@copCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszCopCommentaire));
+            CommandInsert.Parameters.AddWithValue("@copCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszCopCommentaire, null));
             CommandInsert.Parameters.AddWithValue("@copCodeDossier", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszCopCodeDossier, 255));
             // use the command object's connection property to assign the connection object
             CommandInsert.Connection = MyConnection;

@@ -78,7 +78,7 @@ namespace BillingDAO.Compta
             // Use Parameters.AddWithValue to add parameters and values.
             CommandInsert.Parameters.AddWithValue("@jonCode", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszJonCode, 255));
             CommandInsert.Parameters.AddWithValue("@jonLibelle", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszJonLibelle, 255));
-            CommandInsert.Parameters.AddWithValue("@jonCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszJonCommentaire));
+            CommandInsert.Parameters.AddWithValue("@jonCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszJonCommentaire, null));
             CommandInsert.Parameters.AddWithValue("@jonCodeDossier", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszJonCodeDossier, 255));
             // use the command object's connection property to assign the connection object
             CommandInsert.Connection = MyConnection;

@@ -110,12 +110,12 @@ namespace BillingDAO.Compta
             vCommand.Parameters.AddWithValue("@arlPourMilleSectAnalyt", ClassesDAO.CopyLibrary.GetValueFieldDoubleForParameter(vlfArlPourMilleSectAnalyt));
             // SectionsFormatees and Commentaire are the only text fields called without the 255
             // size argument.
-            vCommand.Parameters.AddWithValue("@arlSectionsFormatees", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlSectionsFormatees));
+            vCommand.Parameters.AddWithValue("@arlSectionsFormatees", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlSectionsFormatees, null));
             vCommand.Parameters.AddWithValue("@arlLibelleJournal", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlLibelleJournal, 255));
             vCommand.Parameters.AddWithValue("@arlLibelleCompte", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlLibelleCompte, 255));
             vCommand.Parameters.AddWithValue("@arlLibelleSectAna", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlLibelleSectAna, 255));
             vCommand.Parameters.AddWithValue("@arlDateEcheance", ClassesDAO.CopyLibrary.GetValueFieldDateTimeForParameter(vArlDateEcheance));
-            vCommand.Parameters.AddWithValue("@arlCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlCommentaire));
+            vCommand.Parameters.AddWithValue("@arlCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszArlCommentaire, null));
 
             // Attached last, so every parameter is in place before the statement runs.
             vCommand.Connection = MyConnection;

@@ -65,7 +65,7 @@ namespace BillingDAO.Compta
             // called without the 255 size argument.
             VCommand.Parameters.AddWithValue("@senCode", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszSenCode, 255));
             VCommand.Parameters.AddWithValue("@senLibelle", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszSenLibelle, 255));
-            VCommand.Parameters.AddWithValue("@senCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszSenCommentaire));
+            VCommand.Parameters.AddWithValue("@senCommentaire", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszSenCommentaire, null));
             VCommand.Parameters.AddWithValue("@senCodeDossier", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszSenCodeDossier, 255));
 
             VCommand.Connection = MyConnection;

@@ -84,7 +84,7 @@ namespace BillingDAO.Compta
 			catch (Exception ex)
 			{
 				bRet = false;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, nameof(TreatEncodingFileImportARF), "");
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, nameof(TreatEncodingFileImportARF), "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 
 			return bRet;

@@ -113,7 +113,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithOleDb", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithOleDb", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bRes = false;
             }
             finally
@@ -176,7 +176,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithWorkSheet", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithWorkSheet", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bRes = false;
             }
             finally
@@ -234,7 +234,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerLectureExcelFileYooz", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerLectureExcelFileYooz", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bRes = false;
             }
 

@@ -109,12 +109,12 @@ namespace BillingDAO.ElementsFacturation
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
 				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1);
-				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1, false, null, "");
 			}
 			else if (strEtatsFactuArg.bDroitRspEquipe)
 			{
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
-				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, "");
 				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateurForRspEquipe(1, true, strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), false, null, null);
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
 			}
@@ -122,8 +122,8 @@ namespace BillingDAO.ElementsFacturation
 			{
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = false;
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = false;
-				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
-				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, "");
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, "");
 			}
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strEtatsFactuArg.strArg.strTbaSql);
 		}
@@ -2725,7 +2725,7 @@ namespace BillingDAO.ElementsFacturation
 			if (result && !ClassesDAO.Library.bNullBoolean(strEtatsAccessArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsEtatsAccessFrm))
 			{
 				string message = "Vous n'avez pas les droits d'accès à cette fonctionnalité ...";
-				ClassesDAO.CopyLibrary.DialogMess(bBeep: true, message, "Outil Facturation");
+				ClassesDAO.CopyLibrary.DialogMess(true, message, "Outil Facturation");
 				result2 = false;
 			}
 			return result2;

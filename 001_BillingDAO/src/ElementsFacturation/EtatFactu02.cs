@@ -2382,8 +2382,8 @@ namespace BillingDAO.ElementsFacturation
                 // what the exception itself carries.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     e,
-                    szNameSubCalled: "",
-                    szWordingError: "",
+                    "",
+                    "",
                     enumWithExceptionComp: EnumWithArgLineCmde.No,
                     enumEndPrgException: EnumEndPrgException.No,
                     enumAffDialogException: EnumAffDialogException.Yes,

@@ -107,7 +107,7 @@ namespace BillingDAO.Factures
             Recordset rs = new RecordsetClass();
             bool rtn;
             rtn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             TableFactures strFac = new TableFactures
             {

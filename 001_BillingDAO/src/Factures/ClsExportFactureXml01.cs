@@ -61,7 +61,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ErrExecpt)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "WriteOneTag", szNameFieldArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "WriteOneTag", szNameFieldArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
         }
@@ -83,7 +83,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ErrExecpt)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "ParcourirFieldsOneEnreg", szTableNameArg + "/" + szNameFieldLoc);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "ParcourirFieldsOneEnreg", szTableNameArg + "/" + szNameFieldLoc, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -223,7 +223,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ErrExecpt)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "BouclerAutreTable", szQryLoc);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "BouclerAutreTable", szQryLoc, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -286,7 +286,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception ErrExecpt)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "BouclerFacturesExportees", szQryLoc);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrExecpt, "BouclerFacturesExportees", szQryLoc, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -296,7 +296,7 @@ namespace BillingDAO.Factures
         /// </summary>
         public void LancerExporterDatasFacturesToXml()
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             BouclerFacturesExportees();
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
         }

@@ -115,7 +115,7 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 80;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             //--- Colonne index 01
             strGridGenerFormArg.grdDataGrid.Columns.Add("coloLibelleDossierNew", "Dossier");
             varCol = strGridGenerFormArg.grdDataGrid.Columns[1];
@@ -163,7 +163,7 @@ namespace BillingDAO.Factures
             varCol.ReadOnly = false;
             varCol.Width = 60;
             varCol.DefaultCellStyle.Format = "0.00";
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             varCol.SortMode = DataGridViewColumnSortMode.NotSortable;
             //--- Colonne index 07
@@ -177,7 +177,7 @@ namespace BillingDAO.Factures
             varCol.DefaultCellStyle.Format = "0.00";
             if (bcolorZoneEditableModifiable)
             {
-                DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+                DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             }
             varCol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             varCol.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -189,7 +189,7 @@ namespace BillingDAO.Factures
             varCol.Width = 70;
             szRenvLibelleTabFormatGrid = ClassesDAO.Library.szRenvFormatDtgMonnaiePrixUnitaire();
             varCol.DefaultCellStyle.Format = szRenvLibelleTabFormatGrid;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             varCol.SortMode = DataGridViewColumnSortMode.NotSortable;
             //--- Colonne index 09
@@ -199,7 +199,7 @@ namespace BillingDAO.Factures
             varCol.ReadOnly = false;
             varCol.Width = 70;
             varCol.DefaultCellStyle.Format = "c";
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             varCol.SortMode = DataGridViewColumnSortMode.NotSortable;
             //--- Colonne index 10
@@ -208,14 +208,14 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 90;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableForListeWithClickDroit);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableForListeWithClickDroit, false);
             //--- Colonne index 11
             strGridGenerFormArg.grdDataGrid.Columns.Add("coloLibelleLigneDeTempsNew", "Libellé ligne TP");
             varCol = strGridGenerFormArg.grdDataGrid.Columns[11];
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 90;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             //--- Colonne index 12
             oDataGridViewCheckBoxColumn = new();
             oDataGridViewCheckBoxColumn.HeaderText = "Facturer";
@@ -225,7 +225,7 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 50;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             // The header context menus on the check box columns (12, 13, 14, 16) are supplied by
             // the caller through the grid structure.
             varCol.HeaderCell.ContextMenuStrip = strGridGenerFormArg.contextMenuChkBoxFacturer;
@@ -238,7 +238,7 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 50;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.HeaderCell.ContextMenuStrip = strGridGenerFormArg.contextMenuChkBoxNePasFacturer;
             //--- Colonne index 14
             oDataGridViewCheckBoxColumn = new();
@@ -249,7 +249,7 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 50;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.HeaderCell.ContextMenuStrip = strGridGenerFormArg.contextMenuChkBoxDejaFacture;
             //--- Colonne index 15
             strGridGenerFormArg.grdDataGrid.Columns.Add("coloDateFacturationUlterieureNew", "Dte fact. ult.");
@@ -257,7 +257,7 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.DefaultCellStyle.Format = "d";
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.Width = 70;
             varCol.ToolTipText = szRenvToolTipTextDateFacturationUlterieure();
             //--- Colonne index 16
@@ -271,7 +271,7 @@ namespace BillingDAO.Factures
             varCol.Visible = strGridGenerFormArg.strFacturerAnp.bColumnChkProNonRevalorisableVisible;
             varCol.ReadOnly = false;
             varCol.Width = 60;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableSeule, false);
             varCol.HeaderCell.ContextMenuStrip = strGridGenerFormArg.contextMenuChkBoxNonRevalorisable;
             varCol.ToolTipText = szRenvToolTipTextNonRevalorisable();
             //--- Colonne index 17
@@ -303,7 +303,7 @@ namespace BillingDAO.Factures
             varCol.Visible = true;
             varCol.ReadOnly = false;
             varCol.Width = 90;
-            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableForListeWithClickDroit);
+            DataGridView01.SetBackColorToColumnGrid(ref varCol, strCol.colorZoneEditableForListeWithClickDroit, false);
             //--- Colonne index 20
             strGridGenerFormArg.grdDataGrid.Columns.Add("coloNomRspDossier", "Rsp dossier");
             varCol = strGridGenerFormArg.grdDataGrid.Columns[20];
@@ -806,7 +806,7 @@ namespace BillingDAO.Factures
             clsUpdateProduction01.strPro.vszProGuidRefTP = tablePro.vszProGuidRefTP;
 
             szQry = clsUpdateProduction01.szExecProcGIUpdateInsertLigneProduction();
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //---
             tableCoa.vszCoaLibelleCommentaire = strGridGenerFormArg.strOneLineFacturerAnp.vszCommentaireFacturationNew;
             ReecritAjoutEnreg01.EnregOneLineCommentaireFacturation(strGridGenerFormArg.strArg, ref tablePro, ref tableCoa);
@@ -888,7 +888,7 @@ namespace BillingDAO.Factures
                 {
                     strGridGenerFormArg.strFacturerAnp.bDatasLineRecorded = true;
                     // The database stays open only around the write.
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     EnregOneLineForFacturerAnp01(ref strGridGenerFormArg, lRowIndexArg);
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGridGenerFormArg.strArg.strTbaSql);
                 }
@@ -1280,7 +1280,7 @@ namespace BillingDAO.Factures
             // that only the mission can change.
             FrmChoixMission01 frmChoixMission01 = new(ArgumentsDAO, ClassesDAO);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             TransfertOneLineOnStruOneLineFacturerAnpDataGrid(ref strGridGenerFormArg, lRowIndexArg);
             RechEntDosGrpMisForEltFac(ref strGridGenerFormArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGridGenerFormArg.strArg.strTbaSql);
@@ -1636,7 +1636,7 @@ namespace BillingDAO.Factures
             bool bFinEnregTrouve;
 
             CreeColonnesTableauGeneriqueForFacturationAnp(ref strGridGenerFormArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             //---
             string szQry = ClassesDAO.FacturationAnp02.szRenvQryForTableauGeneriqueFacturationAnp(
                                                                     ref strGridGenerFormArg,
@@ -1784,7 +1784,7 @@ namespace BillingDAO.Factures
             int lIndiceLigne;
             Boolean bFin;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             //---
             string szQry = ClassesDAO.FacturationAnp02.szRenvQryForTableauGeneriqueFacturationAnp(
                                                                     ref strGridGenerFormArg,
@@ -1890,7 +1890,7 @@ namespace BillingDAO.Factures
             clsValorisationProduction01.gvDateFin = strGridGenerFormArg.strFacturerAnp.strFacturerAnpFiltre.vDatePrepaFacture;
             szQry = clsValorisationProduction01.szExecProcGILancerValorisationProduction();
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //---
             ArgumentsDAO.CacherFenFrmMain01();
         }
@@ -2001,7 +2001,7 @@ namespace BillingDAO.Factures
         /// </summary>
         private void PreparerLesFactures(ref BillingDAO.ConstantsTypes.StruGridGenerForm strGridGenerFormArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             //--- Message pour l'utilisateur.
             DialogMessComptaAnalytique(ref strGridGenerFormArg);
             //--- Message pour l'utilisateur.
@@ -2022,7 +2022,7 @@ namespace BillingDAO.Factures
             //---
             szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CoalaIni.iRenvMajProdModif(), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //---
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGridGenerFormArg.strArg.strTbaSql);
             //--- Message pour l'utilisateur.
@@ -2061,7 +2061,7 @@ namespace BillingDAO.Factures
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CoalaIni.iRenvMajProdModif(), true);
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                 //---
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             else
             {
@@ -2078,7 +2078,7 @@ namespace BillingDAO.Factures
                     szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CoalaIni.iRenvMajProdModif(), true);
                     szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                     //---
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
                 else
                 {
@@ -2092,7 +2092,7 @@ namespace BillingDAO.Factures
                     //---
                     szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CoalaIni.iRenvMajProdModif(), false);
                     //---
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
             }
         }
@@ -2109,7 +2109,7 @@ namespace BillingDAO.Factures
             Boolean bLancerPreparerFacture;
             Boolean bExistsDatasFOACInGrid = false;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             PreparerTablesTempoAndSupprFactures(ref strGridGenerFormArg);
             ValorisationProcStockeesSql(ref strGridGenerFormArg);
             // The lines are queried only when the user has expert generation rights and the
@@ -2149,7 +2149,7 @@ namespace BillingDAO.Factures
                 //--- précédemment supprimées si Facturer activités non prévues.
                 if (bPrepaFact)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strGridGenerFormArg.strFacturerAnp.strRcdDestTpr, strGridGenerFormArg.strArg);
                     InsertIntoTprLignesProductionActNonPrev(ref strGridGenerFormArg);
                     ClassesDAO.LibraryBdd.CloseRecordSetRcdDest(strGridGenerFormArg.strFacturerAnp.strRcdDestTpr, strGridGenerFormArg.strArg);
@@ -2261,7 +2261,7 @@ namespace BillingDAO.Factures
             Boolean bExistsDatasFOACInGrid = false;
             string szMess;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             //--- Valorisation
             ValorisationProcStockeesSql(ref strGridGenerFormArg);
             //---
@@ -2407,7 +2407,7 @@ namespace BillingDAO.Factures
 
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
             //---
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             ClassesDAO.SupprTablesTemp01.SupprTempRptProdUser(strGridGenerFormArg.strArg, 
                                                                 strGridGenerFormArg.strFacturerAnp.strFacturerAnpFiltre.vszCodeAppliPrepaFacture,
                                                                 EnumValueFieldTruAfficher.WithoutValue, 
@@ -2573,7 +2573,7 @@ namespace BillingDAO.Factures
 
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
             //---
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             strGridGenerFormArg.strFacturerAnp.lNoEnregTpr = 0;
             ClassesDAO.SupprTablesTemp01.SupprTempProduction(strGridGenerFormArg.strArg,
                                                                 strGridGenerFormArg.strFacturerAnp.strFacturerAnpFiltre.vszCodeAppliPrepaFacture);

@@ -71,7 +71,7 @@ namespace BillingDAO.Factures
             TableMissionMillesime TableMissionMillesime = new TableMissionMillesime();
             TableMissions TableMissions = new TableMissions();
             TableMissionAutre TableMissionAutre = new TableMissionAutre();
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             TableMissions.vlMisNoEnreg = vlNoEnregMisArg;
             ClassesDAO.RechEnregTables.bRechEnregTableMissionsWithMisNoEnreg(strArgArg, TableMissions, TableMissionAutre,
                                                                              TableMissionCode, TableMissionMillesime);
@@ -88,7 +88,7 @@ namespace BillingDAO.Factures
             TableMissionMillesime TableMissionMillesime = new TableMissionMillesime();
             TableMissions TableMissions = new TableMissions();
             TableMissionAutre TableMissionAutre = new TableMissionAutre();
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             TableMissions.vlMisNoEnreg = vlNoEnregMisArg;
             ClassesDAO.RechEnregTables.bRechEnregTableMissionsWithMisNoEnreg(strArgArg, TableMissions, TableMissionAutre,
                                                                              TableMissionCode, TableMissionMillesime);
@@ -240,7 +240,7 @@ namespace BillingDAO.Factures
             {
                 string szMess = "Erreur SQL\r\n";
                 szMess += "Impossible de rechercher la facture ajoutée.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
             }
         }
 
@@ -384,7 +384,7 @@ namespace BillingDAO.Factures
             // Only this last argument is formatted without a trailing separator, which closes the
             // argument list.
             szSqlWhere = szSqlWhere + ClassesDAO.Library.szRenvChaineSQL(strFactureManArg.strFac.vszFacGuid, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlWhere, strFactureManArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlWhere, strFactureManArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace BillingDAO.Factures
             szSQL = szSQL + ClassesDAO.Library.szRenvChaineSQL(strFactureManArg.strArg.GetUserIdCoalaFrm(), false);
             szSQL = szSQL + " And nauCodeApplication = ";
             szSQL = szSQL + ClassesDAO.Library.szRenvChaineSQL(strFactureManArg.szCodeAppli, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQL, strFactureManArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQL, strFactureManArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace BillingDAO.Factures
                     }
                 }
                 szMess += " est clôturé.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                 bRenv = false;
             }
             return bRenv;
@@ -526,16 +526,16 @@ namespace BillingDAO.Factures
         {
             string szMess;
             bool bEnr = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Reaffecter tous les enregistrements numa de l'agent.
             NumAutoUser01 NumAutoUser = new NumAutoUser01(ArgumentsDAO, ClassesDAO);
             // The user's auto-number rows are prepared before validation, so this happens even
             // when the add is refused.
-            NumAutoUser.PrepareNumAutoUser(ref strFactureManArg.strArg, strFactureManArg.szCodeAppli);
+            NumAutoUser.PrepareNumAutoUser(ref strFactureManArg.strArg, strFactureManArg.szCodeAppli, false);
             if (ClassesDAO.CopyLibrary.lNullZero(strFactureManArg.vlNoEnregMisFrm) == 0)
             {
                 szMess = "La mission n'a pas été précisée.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                 bEnr = false;
             }
             // La mission
@@ -547,14 +547,14 @@ namespace BillingDAO.Factures
                 {
                     szMess = "Erreur SQL\r\n";
                     szMess += "Impossible de rechercher la mission sélectionnée.";
-                    ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                    ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                     bEnr = false;
                 }
             }
             if (bEnr && strFactureManArg.bAllMissEntiteForAddFactureManuelle && ClassesDAO.CopyLibrary.lNullZero(strFactureManArg.vlNoEnregGroupeFacture) == 0)
             {
                 szMess = "Le groupe de facturation de la facture n'a pas été précisé.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                 bEnr = false;
             }
             if (bEnr)
@@ -567,7 +567,7 @@ namespace BillingDAO.Factures
                         if (ClassesDAO.CopyLibrary.lfNullZero(strFactureManArg.vlfMontantEcheanceAcomptePHFFrm) == 0)
                         {
                             szMess = "Le montant du prélèvement hors facture n'a pas été précisé.";
-                            ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                            ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                             bEnr = false;
                         }
                         break;
@@ -575,13 +575,13 @@ namespace BillingDAO.Factures
                         if (ClassesDAO.CopyLibrary.lfNullZero(strFactureManArg.vlfMontantEcheanceAcomptePHFFrm) == 0)
                         {
                             szMess = "Le montant de l'acompte n'a pas été précisé.";
-                            ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                            ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                             bEnr = false;
                         }
                         else if (string.IsNullOrWhiteSpace(strFactureManArg.vszCodeModeReglement))
                         {
                             szMess = "Le mode de règlement n'a pas été précisé.";
-                            ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                            ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                             bEnr = false;
                         }
                         break;
@@ -595,7 +595,7 @@ namespace BillingDAO.Factures
                         if (ClassesDAO.CopyLibrary.bTesteIsNull(strFactureManArg.vDateEcheanceAcomptePHFFrm))
                         {
                             szMess = "La date d'échéance n'a pas été précisée.";
-                            ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                            ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                             bEnr = false;
                         }
                         break;
@@ -603,7 +603,7 @@ namespace BillingDAO.Factures
                         if (ClassesDAO.CopyLibrary.bTesteIsNull(strFactureManArg.vDateEcheanceAcomptePHFFrm))
                         {
                             szMess = "La date du versement n'a pas été précisée.";
-                            ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                            ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                             bEnr = false;
                         }
                         break;
@@ -616,7 +616,7 @@ namespace BillingDAO.Factures
             {
                 szMess = "Erreur SQL\r\n";
                 szMess += "Impossible de rechercher le groupe de facturation de la facture.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
                 bEnr = false;
             }
             // Le groupe de facturation n'est pas clos.
@@ -703,12 +703,12 @@ namespace BillingDAO.Factures
             string szSQL, szMess, szMessFixe;
             bool bEnr = true;
             szMessFixe = "Vous ne pouvez pas créer l'avoir : ";
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strFactureManArg.vDateFactureAvoirFrm))
             {
                 bEnr = false;
                 szMess = szMessFixe + "la date de l'avoir n'est pas précisée.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
             }
             if (bEnr && ClassesDAO.CopyLibrary.iCompDate(strFactureManArg.vDateFactureAvoirFrm, strFactureManArg.strFac.vFacDate) > 0)
             {
@@ -718,14 +718,14 @@ namespace BillingDAO.Factures
                 szMess += "' est inférieure à la date de la facture de vente '";
                 szMess += ClassesDAO.Library.szRenvoieDatePourExportCoala(strFactureManArg.strFac.vFacDate);
                 szMess += "'.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
             }
             // The date is passed by reference, so the check may change the credit note's date.
             if (bEnr && !ClassesDAO.PrelvtSEPA01.bTesterMoisClotureDefinitif(ref strFactureManArg.strArg, strFactureManArg.strDosEntite.vszDosCodeDossier, ref strFactureManArg.vDateFactureAvoirFrm, false))
             {
                 bEnr = false;
                 szMess = szMessFixe + "sur cette entité, le mois est clôturé définitivement.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMess);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess, "");
             }
             // Le groupe de facturation n'est pas clos.
             if (bEnr) 
@@ -740,7 +740,7 @@ namespace BillingDAO.Factures
                 szSQL = szSQL + ClassesDAO.Library.szRenvChaineSQL(strFactureManArg.szCodeAppli, true);
                 szSQL = szSQL + ClassesDAO.Library.szRenvNbreSQLInteger(strFactureManArg.vlNoEnregFacAvoirAdd, true);
                 szSQL = szSQL + ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strFactureManArg.vDateFactureAvoirFrm, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQL, strFactureManArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQL, strFactureManArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 // Reaffecter tous les enregistrements numa de l'agent.
                 NumAutoUser01 NumAutoUser = new NumAutoUser01(ArgumentsDAO, ClassesDAO);
                 strFactureManArg.strNau.vszNauUser = strFactureManArg.strArg.GetUserIdCoalaFrm();

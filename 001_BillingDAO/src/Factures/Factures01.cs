@@ -681,7 +681,7 @@ namespace BillingDAO.Factures
                 if (!ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(strRecondMissionArg.strArg, strRecondMissionArg.strModifyFacture.strFac))
                 {
                     szLibelleMessageToDisplay = "Cette facture n'existe plus dans la base de données.";
-                    ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szLibelleMessageToDisplay);
+                    ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szLibelleMessageToDisplay, "");
                     bLoadDatasFacturesModifyWithStruRecondMission = false;
                 }
                 else
@@ -1091,7 +1091,7 @@ namespace BillingDAO.Factures
             if ((ClassesDAO.CopyLibrary.lNullZero(strRecondMissionArg.strModifyFacture.strFai.vlFaiNoEnreg) == 0))
             {
                 szLibelleMessageToDisplay = "Erreur. Il n'est pas possible de rechercher le montant dû de la facture.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szLibelleMessageToDisplay);
+                ClassesDAO.CopyLibrary.DialogMess(true, szLibelleMessageToDisplay, "");
                 bRechMontantDuOneFactureWithStruRecondMission = false;
             }
             else

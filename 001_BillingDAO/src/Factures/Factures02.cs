@@ -142,7 +142,7 @@ namespace BillingDAO.Factures
             objColumn = strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[0];
             objColumn.Visible = true;
             objColumn.ReadOnly = bIsColumnReadOnly;
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: colorColumn, bEnableBackForReadOnly: bReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorColumn, bReadOnly);
             objColumn.Width = 55;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloCommentaireNew", "Ct");
@@ -151,7 +151,7 @@ namespace BillingDAO.Factures
             objColumn.ReadOnly = bIsColumnReadOnly;
             // The comment column always gets the right-click colour, whatever the access level.
             // Its tooltip points users to the context menu instead of in-cell typing.
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: strColorGrid.colorZoneWithClickDroitSeul, false);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneWithClickDroitSeul, false);
             objColumn.Width = 80;
             objColumn.ToolTipText = "Clic droit pour modifier ou consulter le commentaire de la ligne de facture.";
 
@@ -161,21 +161,21 @@ namespace BillingDAO.Factures
             objColumn.ReadOnly = bIsColumnReadOnly;
             // Mission and vintage always pass the list/right-click colour. They become effectively
             // uncoloured only through bEnableBackForReadOnly when the column is read-only.
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: strColorGrid.colorZoneEditableForListeWithClickDroit, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableForListeWithClickDroit, bIsColumnReadOnly);
             objColumn.Width = 120;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloCodeMillesimeNew", "Mill.");
             objColumn = strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[3];
             objColumn.Visible = true;
             objColumn.ReadOnly = bIsColumnReadOnly;
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: strColorGrid.colorZoneEditableForListeWithClickDroit, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableForListeWithClickDroit, bIsColumnReadOnly);
             objColumn.Width = 70;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloLibelleLigneFactureNew", "Libellé");
             objColumn = strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[4];
             objColumn.Visible = true;
             objColumn.ReadOnly = bIsColumnReadOnly;
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: strColorGrid.colorZoneEditableWithClickDroit, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableWithClickDroit, bIsColumnReadOnly);
             objColumn.Width = 120;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloNombreNew", "Nombre");
@@ -188,11 +188,11 @@ namespace BillingDAO.Factures
             // colour with bEnableBackForReadOnly false, so the colour is applied anyway.
             if (bIsColumnReadOnly == false)
             {
-                DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: strColorGrid.colorZoneEditableWithClickDroit, bEnableBackForReadOnly: bIsColumnReadOnly);
+                DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableWithClickDroit, bIsColumnReadOnly);
             }
             else
             {
-                DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: strColorGrid.colorZoneWithClickDroitSeul, false);
+                DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneWithClickDroitSeul, false);
             }
 
             objColumn.Width = 60;
@@ -205,7 +205,7 @@ namespace BillingDAO.Factures
             // The rate format comes from the library, so currency or percentage display stays
             // consistent with other grids. It is not a fixed pattern here.
             objColumn.DefaultCellStyle.Format = ClassesDAO.Library.szFormatDtgMonnaieMontantPourcentage();
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bIsColumnReadOnly);
             objColumn.Width = 60;
             objColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -216,7 +216,7 @@ namespace BillingDAO.Factures
             // The "c" format uses the current culture's currency symbol and decimal places for the
             // amount.
             objColumn.DefaultCellStyle.Format = "c";
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bIsColumnReadOnly);
             objColumn.Width = 70;
             objColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -230,7 +230,7 @@ namespace BillingDAO.Factures
             // 2 gives "0.##", so 12.5 displays as 12.5 and 12.345 as 12.35. With 0, the format is
             // "0." and shows the integer part only.
             objColumn.DefaultCellStyle.Format = "0." + new string('#', GetNbreDecimalesDeviseEtrangereFromStruRecondMission(ref strRecondMissionArg, true));
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bIsColumnReadOnly);
             objColumn.Width = 70;
             objColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -241,7 +241,7 @@ namespace BillingDAO.Factures
             // "0.##" drops trailing zeros, so 20.00 shows as 20 and 5.50 as 5.5.
             objColumn.DefaultCellStyle.Format = "0.##";
             objColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bEnableBackForReadOnly: bIsColumnVisible);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bIsColumnVisible);
             objColumn.Width = 60;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloCodeCompteNew", "Compte");
@@ -251,7 +251,7 @@ namespace BillingDAO.Factures
             // Account and the two section columns reuse colorColumn and bReadOnly from the rights
             // checks. That is why they look different in partial-right mode than the columns that
             // pass bIsColumnReadOnly.
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorBack: colorColumn, bEnableBackForReadOnly: bReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, colorColumn, bReadOnly);
             objColumn.Width = 60;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloCodeSectionAnalytiqueNew", "Code section");
@@ -277,7 +277,7 @@ namespace BillingDAO.Factures
             // "F0" shows whole numbers only. Sorting is disabled because the order number and rank
             // define the line sequence, and a user sort would only show a misleading order.
             objColumn.DefaultCellStyle.Format = "F0";
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bIsColumnReadOnly);
             objColumn.Width = 50;
             objColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
 
@@ -285,7 +285,7 @@ namespace BillingDAO.Factures
             objColumn = strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[14];
             objColumn.Visible = true;
             objColumn.ReadOnly = bIsColumnReadOnly;
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableWithClickDroit, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableWithClickDroit, bIsColumnReadOnly);
             objColumn.Width = 60;
 
             strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns.Add("coloRangNew", "Rang");
@@ -293,7 +293,7 @@ namespace BillingDAO.Factures
             objColumn.Visible = true;
             objColumn.ReadOnly = bIsColumnReadOnly;
             objColumn.DefaultCellStyle.Format = "F0";
-            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bEnableBackForReadOnly: bIsColumnReadOnly);
+            DataGridView01.SetBackColorToColumnGrid(ref objColumn, strColorGrid.colorZoneEditableSeule, bIsColumnReadOnly);
             objColumn.Width = 45;
             objColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
 

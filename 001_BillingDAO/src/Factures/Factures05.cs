@@ -52,7 +52,7 @@ namespace BillingDAO.Factures
 
             strColorGrid.Initialize();
             
-            DataGridView01.RensStruColorGridWithTableCollaborateurs(strGridGenerFormArg.strArg, ref strColorGrid);
+            DataGridView01.RensStruColorGridWithTableCollaborateurs(strGridGenerFormArg.strArg, ref strColorGrid, false);
 
             bool bAffChpsGenerClpOk;
             // The unplanned-activity columns (A facturer Anp, deferred billing date and billing
@@ -260,7 +260,7 @@ namespace BillingDAO.Factures
             colTemp.ReadOnly = true;
             DataGridView01.SetBackColorToColumnGrid(ref colTemp, strColorGrid.colorZoneWithClickDroitSeul, false);
             colTemp.Width = 40;
-            colTemp.ToolTipText = ClassesDAO.SaisieTemps02.szRenvToolTipTextChkIndicateurJustifs();
+            colTemp.ToolTipText = ClassesDAO.SaisieTemps02.szRenvToolTipTextChkIndicateurJustifs(false);
 
             strGridGenerFormArg.grdDataGrid.Columns.Add("coloCodeCollabo", "CodeCollabo");
             colTemp = strGridGenerFormArg.grdDataGrid.Columns[strGridGenerFormArg.grdDataGrid.ColumnCount - 1];
@@ -318,13 +318,13 @@ namespace BillingDAO.Factures
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin))
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
-                functionReturnValue = functionReturnValue + szAliasTableProduction + ".proDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                functionReturnValue = functionReturnValue + szAliasTableProduction + ".proDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                 }
 
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut))
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
-                functionReturnValue = functionReturnValue + szAliasTableProduction + ".proDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                functionReturnValue = functionReturnValue + szAliasTableProduction + ".proDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                 }
 
             if(!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.viGrpNonFacturablesLigProd02Frm))
@@ -336,14 +336,14 @@ namespace BillingDAO.Factures
                     case 1:
                         {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
-                        functionReturnValue = functionReturnValue + "IsNull(" + szAliasTableProduction + ".proLigneNonFacturable, 0) <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                        functionReturnValue = functionReturnValue + "IsNull(" + szAliasTableProduction + ".proLigneNonFacturable, 0) <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         break;
                         }
 
                     case 2:
                         {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
-                        functionReturnValue = functionReturnValue + "IsNull(" + szAliasTableProduction + ".proLigneNonFacturable, 0) =" + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                        functionReturnValue = functionReturnValue + "IsNull(" + szAliasTableProduction + ".proLigneNonFacturable, 0) =" + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         break;
                         }
 
@@ -413,7 +413,7 @@ namespace BillingDAO.Factures
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                 functionReturnValue = functionReturnValue + szAliasTableProduction + ".dosResponsableDossier = " 
-                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01);
+                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
                 }
             
             //...Eventuel filtres table Dossiers Suppl
@@ -422,7 +422,7 @@ namespace BillingDAO.Factures
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                 functionReturnValue = functionReturnValue + szAliasTableProduction + ".colCodeCollabo = "
-                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier);
+                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
                 }
             
             //...Eventuel filtres table Entite
@@ -431,7 +431,7 @@ namespace BillingDAO.Factures
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                 functionReturnValue = functionReturnValue + szAliasTableProduction + ".grpCodeEntite = "
-                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
                 }
 
             //...Eventuel des filtres dans la table Missions
@@ -443,7 +443,7 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".grpCodeGroupe = "
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation, false);
                     }
 
                     break;
@@ -457,14 +457,14 @@ namespace BillingDAO.Factures
                         // Strings.Chr(32) is a space separating the operator from the quoted
                         // value.
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".grpCodeGroupe >=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb, false);
                     }
 
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".grpCodeGroupe <=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin, false);
                     }
                     break;
                     }
@@ -479,7 +479,7 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCodeDossier = "
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                     }
 
                     break;
@@ -491,14 +491,14 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCodeDossier >=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                     }
 
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCodeDossier <=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                     }
                     break;
                     }
@@ -509,14 +509,14 @@ namespace BillingDAO.Factures
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                 functionReturnValue = functionReturnValue + szAliasTableProduction + ".misResponsableMission = " 
-                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01);
+                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01, false);
                 }
 
             if(!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01))
                 {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                 functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCollaborateurMission = " 
-                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01);
+                                                          + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01, false);
                 }
 
             switch (strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.viGrpMillesime)
@@ -527,7 +527,7 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCodeMillesime = "
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
                     }
 
                     break;
@@ -539,14 +539,14 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCodeMillesime >=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
                     }
 
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".misCodeMillesime <=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
                     }
                     break;
                     }
@@ -562,7 +562,7 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".micCodeMission = "
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission, false);
                     }
 
                     break;
@@ -574,14 +574,14 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".micCodeMission >=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb, false);
                     }
 
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".micCodeMission <=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin, false);
                     }
                     break;
                     }
@@ -597,7 +597,7 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".micLibelleMission = "
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission, false);
                     }
 
                     break;
@@ -609,14 +609,14 @@ namespace BillingDAO.Factures
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".micLibelleMission >=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb, false);
                     }
 
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref functionReturnValue);
                         functionReturnValue = functionReturnValue + szAliasTableProduction + ".micLibelleMission <=" + Strings.Chr(32)
-                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin);
+                                                                  + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin, false);
                     }
                     break;
                     }
@@ -739,11 +739,11 @@ namespace BillingDAO.Factures
             // Numeric cells hold formatted strings, so each value is first normalised for the
             // decimal separator and then parsed back to a double; an empty cell gives no value
             // rather than zero.
-            strOneLineProLfaArg.vlfNombreProduction = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[10].Value), true);
-            strOneLineProLfaArg.vlfPrixUnitaireRevient = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[11].Value), true);
-            strOneLineProLfaArg.vlfPrixTotalRevient = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[12].Value), true);
-            strOneLineProLfaArg.vlfPrixUnitaireVente = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[13].Value), true);
-            strOneLineProLfaArg.vlfPrixTotalVente = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[14].Value), true);
+            strOneLineProLfaArg.vlfNombreProduction = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[10].Value), true, false);
+            strOneLineProLfaArg.vlfPrixUnitaireRevient = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[11].Value), true, false);
+            strOneLineProLfaArg.vlfPrixTotalRevient = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[12].Value), true, false);
+            strOneLineProLfaArg.vlfPrixUnitaireVente = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[13].Value), true, false);
+            strOneLineProLfaArg.vlfPrixTotalVente = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject( strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[14].Value), true, false);
             strOneLineProLfaArg.bChkNonFacturable = ClassesDAO.Library.bReadOnDataGridViewCell(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[15].Value);
             strOneLineProLfaArg.bChkDejaFacturee = ClassesDAO.Library.bReadOnDataGridViewCell(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[16].Value);
             strOneLineProLfaArg.bChkNonRevalorisable = ClassesDAO.Library.bReadOnDataGridViewCell(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[17].Value);
@@ -784,11 +784,11 @@ namespace BillingDAO.Factures
             // and "0.000" column formats; totals use the currency's decimal count. For example,
             // 3.5 hours at a total of 175 gives "3.50", "50.000" and "175.00" when the currency
             // has 2 decimals.
-            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[10].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfNombreProduction, 2));
-            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[11].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixUnitaireRevient, 3));
-            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[12].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixTotalRevient, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
-            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[13].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixUnitaireVente, 3));
-            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[14].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixTotalVente, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[10].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfNombreProduction, 2, false));
+            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[11].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixUnitaireRevient, 3, false));
+            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[12].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixTotalRevient, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false));
+            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[13].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixUnitaireVente, 3, false));
+            strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[14].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strGridGenerFormArg.strOneLineProLfa.vlfPrixTotalVente, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false));
             strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[15].Value = strGridGenerFormArg.strOneLineProLfa.bChkNonFacturable;
             strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[16].Value = strGridGenerFormArg.strOneLineProLfa.bChkDejaFacturee;
             strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[17].Value = strGridGenerFormArg.strOneLineProLfa.bChkNonRevalorisable;
@@ -902,24 +902,24 @@ namespace BillingDAO.Factures
 
             // The hours count and the overall quantity are shown separately because quantities
             // from other categories are summed into the total as well.
-            szQry = "Nombre d'heures : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbNbreTotalHeuresTp, 2)) +
-                    " ; Nombre total : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbNombreTotal, 2));
+            szQry = "Nombre d'heures : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbNbreTotalHeuresTp, 2, false)) +
+                    " ; Nombre total : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbNombreTotal, 2, false));
 
             // Cost figures appear in the footer only when the user has the same right that shows
             // the cost columns (bAffTpPxRevient).
             if (strGridGenerFormArg.strDroitsCollPriberel.bAffAndCalcPrixRevientForTP)
                 {
-                szQry = szQry + " ; Prix de revient total : " + ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbPrixRevientTotal, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+                szQry = szQry + " ; Prix de revient total : " + ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbPrixRevientTotal, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false));
                 // The unit cost is a weighted average, the total cost over the total quantity of
                 // all lines, not only "TP" lines. For example, a cost of 300 over quantities 2 and
                 // 4 gives 50. The division goes through vlfRenvDivision2Numbers so that an empty
                 // or zero total is passed to that helper rather than divided here.
-                szQry = szQry + " ; Prix de revient unitaire : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(ClassesDAO.Library.vlfRenvDivision2Numbers(dbPrixRevientTotal, dbNombreTotal), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
+                szQry = szQry + " ; Prix de revient unitaire : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(ClassesDAO.Library.vlfRenvDivision2Numbers(dbPrixRevientTotal, dbNombreTotal, false), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), false));
                 }
 
-            szQry = szQry + " ; Prix de vente total : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbPrixVenteTotal, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+            szQry = szQry + " ; Prix de vente total : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(dbPrixVenteTotal, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false));
             // The average unit sale price uses the same weighted formula over all displayed lines.
-            szQry = szQry + " ; Prix de vente unitaire : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(ClassesDAO.Library.vlfRenvDivision2Numbers(dbPrixVenteTotal, dbNombreTotal), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
+            szQry = szQry + " ; Prix de vente unitaire : "+ ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(ClassesDAO.Library.vlfRenvDivision2Numbers(dbPrixVenteTotal, dbNombreTotal, false), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), false));
             strGridGenerFormArg.lblCompteur.Text = szQry;
         }
 
@@ -941,7 +941,7 @@ namespace BillingDAO.Factures
 
             // The connection is opened in mode 3 and must stay open until the recordset below is
             // fully read; both are closed after the loop.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //...On remplit la requête 
             string szQryDataGrid1 = szRenvQryForTableauGeneriqueForGridProLfa(ref strGridGenerFormArg);
@@ -1002,7 +1002,7 @@ namespace BillingDAO.Factures
             // its code is kept for the filter.
             Tables.TableCollaborateurs rtbColSignataireExpert = new Tables.TableCollaborateurs();
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //
             // ...Reprise des dates
@@ -1303,7 +1303,7 @@ namespace BillingDAO.Factures
             strRecondMissionTemp.strModifyFacture.vlNoEnregFacFrm = strRecondMissionTemp.strFiltrePrcp01.strFiltreAutre.vlNoEnregFacForProLfaFrm;
 
             //...Bascule vers les écrans des facturations            
-            if (ClassesDAO.Factures01.bLoadDatasFacturesModifyWithStruRecondMission(ref strRecondMissionTemp))
+            if (ClassesDAO.Factures01.bLoadDatasFacturesModifyWithStruRecondMission(ref strRecondMissionTemp, false, false))
             {
                 FrmFactureModif02 frmDonneDetailFactTemp = new FrmFactureModif02(this.ArgumentsDAO, this.ClassesDAO);
                 // The dates are cleared so that the detail form is driven only by the invoice and

@@ -191,7 +191,7 @@ namespace BillingDAO.Factures
             {
                 // An error here is shown in a dialog and swallowed. The caller then goes on to
                 // read the next section of the same invoice.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureImpr");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureImpr", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -309,7 +309,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureLibelleAndFactureLibelleImpr");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureLibelleAndFactureLibelleImpr", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -402,7 +402,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlLigneFactureImpr");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlLigneFactureImpr", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -524,7 +524,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlLignesFactures");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlLignesFactures", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -585,7 +585,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureAnnexe");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureAnnexe", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -642,7 +642,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureTVA");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureTVA", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -705,7 +705,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureMail");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureMail", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -766,7 +766,7 @@ namespace BillingDAO.Factures
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureEcheancier");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlFactureEcheancier", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -987,7 +987,7 @@ namespace BillingDAO.Factures
             {
                 // An error outside the child readers ends the loop for the rest of the file.
                 // Records already written remain, and the caller still runs the transfer.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlAllFactures");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "ReadDatasXmlAllFactures", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1041,20 +1041,20 @@ namespace BillingDAO.Factures
 
                 // The database is opened before the file check, so it is opened and closed even
                 // when the file does not exist.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // szNullVide turns a null path into a value the existence check can take.
                 var szPathFileNameXmlFrm = ClassesDAO.CopyLibrary.szNullVide(strXmlReadCmiArg.strImpFactXls.szPathFileNameXmlFrm);
                 // When the file is missing nothing is imported and no message is shown. The method
                 // then releases the document and closes the base as usual.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameXmlFrm))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameXmlFrm, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                 {
                     // The loader reads the path from szPathFileNameXmlRead, so it must be set
                     // before loading.
                     strXmlReadCmiArg.strReadXml.szPathFileNameXmlRead = szPathFileNameXmlFrm;
                     // The boolean result is not checked, so the import runs whether or not the
                     // load reports success.
-                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmiArg.strReadXml);
+                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmiArg.strReadXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
                     RecupDatasFactureFromFileXml(ref strXmlReadCmiArg);
                 }
                 // The DOM is released on both paths, normal and failure, so a large file is not
@@ -1067,7 +1067,7 @@ namespace BillingDAO.Factures
                 // On failure the XML document is released and the error is shown in a dialog.
                 // Nothing is thrown back to the caller.
                 strXmlReadCmiArg.strReadXml.SetObjXMLDOMCmiToNull();
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "LancerRecupDatasFactureFromFileXml");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "LancerRecupDatasFactureFromFileXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

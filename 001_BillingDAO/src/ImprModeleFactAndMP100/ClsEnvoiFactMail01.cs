@@ -96,7 +96,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // On any exception the method returns false after showing the error dialog; the
                 // XML file may be left incomplete.
                 bResult = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererFileXmlForEnvoiMail", "Erreur " + gszPathFileNameXml, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererFileXmlForEnvoiMail", "Erreur " + gszPathFileNameXml, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bResult;
         }

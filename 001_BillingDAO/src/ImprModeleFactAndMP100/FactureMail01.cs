@@ -193,7 +193,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             var rcdDOSADO = new Recordset();
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdDOSADO,
                                                                   "Select dosCodeDossier From Dossiers As Dos01" +
@@ -314,7 +314,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "SendContentErreursTxtToTableErreurs",
                                                                                   "Erreur",
                                                                                   EnumWithArgLineCmde.Yes,
-                                                                                  EnumEndPrgException.Yes);
+                                                                                  EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 szContentErreursFormTxtLoc = "";
             }
             finally
@@ -430,7 +430,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                         
                         this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequSQLLoc,
                                                                            strImprFacturesArg.strArg.strTbaSql,
-                                                                           EnumAffDialogException.No);
+                                                                           EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     
                         // The tool's error text file is copied into the error table on success and
                         // on failure alike, so problems it reports are never lost.
@@ -488,7 +488,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EnvoyerFichierPDFFactureParMail",
                                                                                   "Erreur " + strImprFacturesArg.szAdresseMail,
                                                                                   EnumWithArgLineCmde.Yes,
-                                                                                  EnumEndPrgException.Yes);
+                                                                                  EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -543,7 +543,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ReadTexteMailFactureElectro", "Erreur",
                                                                                   EnumWithArgLineCmde.Yes,
-                                                                                  EnumEndPrgException.Yes);
+                                                                                  EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 szTexteFileRet = "";
             }
 
@@ -570,7 +570,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 var bOKToSend = true;
 
                 // vérifier que le PDF est généré --> message pour l'utilisateur
-                if (bOKToSend && (!this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strImprFacturesArg.szPathFileNamePdf, EnumAffDialogException.Yes)))
+                if (bOKToSend && (!this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strImprFacturesArg.szPathFileNamePdf, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog)))
                 {
                     bOKToSend = false;
                     szMessInfoEnvoiEmailFactureLoc = "Le fichier PDF (" + strImprFacturesArg.szPathFileNamePdf +
@@ -598,7 +598,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 {
                     if (!this.ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strDmaEntite
                                                                                .vszDmaPathFileNameSignatureMailFacture,
-                                                                           EnumAffDialogException.Yes))
+                                                                           EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                     {
                         bOKToSend = false;
                         szMessInfoEnvoiEmailFactureLoc = "Le fichier de signature du mail n'existe pas (";
@@ -654,7 +654,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EnvoyerOneFactureParMail", "",
                                                                                   EnumWithArgLineCmde.No,
-                                                                                  EnumEndPrgException.Yes);
+                                                                                  EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -687,7 +687,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             // Confirming sends every printed or posted invoice, with no selection form and no
             // invoice number passed in.
-            if (this.ClassesDAO.Library.bDialogMess(bDefButtonYes, szMessMessageDialogError))
+            if (this.ClassesDAO.Library.bDialogMess(bDefButtonYes, szMessMessageDialogError, "", BillingDAO.ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.Yes))
             {
                 this.LancerEnvoyerFacturesParMail(ref strArgArg, false, false, null);
             }
@@ -695,7 +695,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 // When the user declines, the error table for this application is still cleared,
                 // so old messages are not shown again.
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 this.ClassesDAO.SupprTablesTemp01.SupprTableErreur(strArgArg, strArgArg.strArgConst.vszCodeAppliCptaImprFact);
                 this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
             }
@@ -761,7 +761,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 //--- Load + possible traduction des formats de facture
                 this.LoadStruImprFactures(ref strImprFacturesLoc, ref strArgArg, bChoisirFacturesMailWithFormArg, bWithNoEnregFacInArgsArg, vlNoEnregFacFrmArg);
                 
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesLoc.strArg, 3);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesLoc.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // The error table is cleared only for batch runs. With the selection form, earlier
                 // messages are kept.
@@ -971,7 +971,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerEnvoyerFacturesParMail", "",
                                                                                   EnumWithArgLineCmde.No,
-                                                                                  EnumEndPrgException.Yes);
+                                                                                  EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

@@ -87,7 +87,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // On error the whole value is replaced by "", so a failed argument prints as an
                 // empty field instead of as a partial one.
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szFormateChaineImprimerPS", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szFormateChaineImprimerPS", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return sz;
         }
@@ -209,7 +209,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvContenuVariableSubstituee");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvContenuVariableSubstituee", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return sz;
         }
@@ -359,7 +359,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 r = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTransformeContenuFilePS");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTransformeContenuFilePS", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return r;
         }
@@ -376,7 +376,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 if (!strImprPSArg.bOpenFilePSDestination)
                 {
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strImprPSArg.szPathFileNamePSDestination))
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strImprPSArg.szPathFileNamePSDestination, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                     {
                         System.IO.File.Delete(strImprPSArg.szPathFileNamePSDestination);
                     }
@@ -401,7 +401,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
             }
         }
@@ -429,7 +429,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -540,7 +540,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargerDatasEntiteImprFacturesWithGrpNoEnregDos", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargerDatasEntiteImprFacturesWithGrpNoEnregDos", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -611,7 +611,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWh);
                 szQryWh = szQryWh + "Fac01.facEtat In (";
-                szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I");
+                szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I", false);
                 szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("C", false);
                 szQryWh = szQryWh + ")" + Space(1);
                 // Electronic invoices are built from the stored calculated tables, so an invoice
@@ -628,8 +628,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWh);
             szQryWh = szQryWh + "(Fac01.facEtat In (";
-            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("P");
-            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("H");
+            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("P", false);
+            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("H", false);
             // szRenvChaineSQL("", false) adds the empty-string literal with no trailing comma,
             // which closes the IN list.
             szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("", false);
@@ -641,7 +641,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWh);
             szQryWh = szQryWh + "(Fac01.facEtat In (";
-            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I");
+            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I", false);
             szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("C", false);
             szQryWh = szQryWh + ")" + Space(1) + ")";
         }
@@ -788,8 +788,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
                         szQryWhAutre += "Fac01.facEtat In (";
-                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I");
-                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H");
+                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I", false);
+                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H", false);
                         szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("C", false);
                         szQryWhAutre += ")" + Space(1);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
@@ -875,7 +875,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
                                 szQryWhAutre += "Fac01.facEtat In (";
-                                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I");
+                                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I", false);
                                 szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("C", false);
                                 szQryWhAutre = szQryWhAutre + ")" + Space(1);
                             }
@@ -897,8 +897,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
                 szQryWhAutre += "Fac01.facEtat In (";
-                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I");
-                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H");
+                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I", false);
+                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H", false);
                 szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("C", false);
                 szQryWhAutre += ")" + Space(1);
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
@@ -1292,7 +1292,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFacImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFacImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1331,7 +1331,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetLfaImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetLfaImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1382,7 +1382,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFaeImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFaeImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1446,7 +1446,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 b = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bFactureVersImpression", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bFactureVersImpression", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return b;
         }
@@ -1650,7 +1650,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvMillesimesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvMillesimesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return sz;
         }
@@ -1810,7 +1810,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechAdresseDossierPourImpressionFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechAdresseDossierPourImpressionFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1899,7 +1899,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1962,7 +1962,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -2066,7 +2066,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerDatasCalculated", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerDatasCalculated", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -2347,7 +2347,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "imprimerUneFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "imprimerUneFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -2992,7 +2992,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ImprimerCalculerFactures", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ImprimerCalculerFactures", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -3063,7 +3063,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerImprimerFactures", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerImprimerFactures", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

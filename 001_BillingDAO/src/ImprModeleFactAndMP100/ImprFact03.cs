@@ -161,7 +161,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerUnePageAnnexeEcheancierSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerUnePageAnnexeEcheancierSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
 
@@ -361,7 +361,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerLignesAnnexeEcheancierSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerLignesAnnexeEcheancierSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -409,7 +409,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 bool bFaaFound = false;
                 // FactureAnnexe rows are sorted by linked invoice line and then by their own
                 // number, which fixes their print order.
-                string szSelectSql = "Select * From FactureAnnexe Where faaNoEnregFac = " + ClassesDAO.Library.szRenvNbreSQLInteger(strImprFacturesArg.strFac.vlFacNoEnreg);
+                string szSelectSql = "Select * From FactureAnnexe Where faaNoEnregFac = " + ClassesDAO.Library.szRenvNbreSQLInteger(strImprFacturesArg.strFac.vlFacNoEnreg, false);
                 szSelectSql = szSelectSql + " Order By faaNoEnregLfa, faaNoEnreg";
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdSelFaaADO, szSelectSql, strImprFacturesArg.strArg);
                 // Steps (1) to (3) run only when the invoice has FactureAnnexe rows, so the
@@ -420,7 +420,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     bool bEndLoop;
                     // Sorts the invoice lines into the invoice-body order before both passes, so
                     // the annex lists them in the same order as the invoice.
-                    strImprFacturesArg.rcdLfaADO.Sort = ClassesDAO.Factures02.szRenvOrderByTableLignesFactures();
+                    strImprFacturesArg.rcdLfaADO.Sort = ClassesDAO.Factures02.szRenvOrderByTableLignesFactures("", "", false);
                     if (strImprFacturesArg.rcdLfaADO.RecordCount > 0)
                     {
                         strImprFacturesArg.rcdLfaADO.MoveFirst();
@@ -598,7 +598,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerAnnexeFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerAnnexeFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -752,7 +752,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 // Errors are shown but do not end the program. The struct may then be partly
                 // filled.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RenvInformationsBancairesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RenvInformationsBancairesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -860,7 +860,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // On error the text is empty, and the dialog is asked to end the program without a
                 // message.
                 szRenvStandardFormatBanqueRibDossierRet = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szRenvNomBanqueRibDossier", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szRenvNomBanqueRibDossier", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return szRenvStandardFormatBanqueRibDossierRet;
         }
@@ -1252,7 +1252,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierPiedFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierPiedFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1316,7 +1316,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerTotalFinAnnexeEcheancier", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerTotalFinAnnexeEcheancier", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1465,7 +1465,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "imprimerEcheancierFactureSql", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
 

@@ -93,7 +93,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exceptExcepLoc)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptExcepLoc, "LancerGenerationPDFFactures");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptExcepLoc, "LancerGenerationPDFFactures", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -112,7 +112,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             //Recherche des informations du pays à l'aide du TdnCodePaysISO_3166_1_Alpha_2 ou szCodePaysISOArg
             szReqSQLLoc = "Select * From viewDevisePays01 Where payCodePaysISO_3166_1_Alpha_2 = ";
             // The country code goes through szRenvChaineSQL, which builds the SQL literal for it.
-            szReqSQLLoc += ClassesDAO.Library.szRenvChaineSQL(szCodePaysISOArg);
+            szReqSQLLoc += ClassesDAO.Library.szRenvChaineSQL(szCodePaysISOArg, false);
 
             #endregion
 
@@ -145,7 +145,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             //Recherche des informations du pays à l'aide du TdnCodePaysISO_3166_1_Alpha_2 ou szCodePaysISOArg
             szReqSQLLoc = "Select * From viewDevisePays01 Where payCodePaysISO_3166_1_Alpha_2 = ";
-            szReqSQLLoc += ClassesDAO.Library.szRenvChaineSQL(szCodePaysISOArg);
+            szReqSQLLoc += ClassesDAO.Library.szRenvChaineSQL(szCodePaysISOArg, false);
 
             #endregion
 

@@ -1702,7 +1702,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // exception stay on disk.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                                                                             System.Reflection.MethodInfo.GetCurrentMethod().Name,
-                                                                            "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                                                                            "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1779,7 +1779,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // As in the single-file method, the failure is shown and then swallowed.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                                                                             System.Reflection.MethodInfo.GetCurrentMethod().Name,
-                                                                            "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                                                                            "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

@@ -149,8 +149,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			PrintLine(strMP100Arg.iNumFileTempoTxt, "");
 			PrintLine(strMP100Arg.iNumFileTempoTxt, "");
 			string text = "Cabinet ";
-			text += ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosNomDossier);
-			text = text + " (" + ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosCodeDossier) + "). ";
+			text += ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosNomDossier, false);
+			text = text + " (" + ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosCodeDossier, false) + "). ";
 			// Each control call must run before its matching line is built, because the line
 			// depends on bRIBOk. Each call also receives text, which begins as "Cabinet <name>
 			// (<code>). ".

@@ -78,8 +78,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 string szSqlWithNoState;
                 string szSqlComplement;
                 string szOrderBy;
-                szSqlWithNoState = " From TempImportMP100 Where timNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strImprFacturesArg.strArg.GetUserIdCoalaFrm());
-                szSqlWithNoState += " And timCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strImprFacturesArg.strArg.strArgConst.vszCodeAppliCptaImprFact);
+                szSqlWithNoState = " From TempImportMP100 Where timNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strImprFacturesArg.strArg.GetUserIdCoalaFrm(), false);
+                szSqlWithNoState += " And timCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strImprFacturesArg.strArg.strArgConst.vszCodeAppliCptaImprFact, false);
                 // When set, only rows already marked as posted are read.
                 if (strImprFacturesArg.strComptaFact.bOpenRcdTimWithEcrituresTimOk == true)
                 {
@@ -88,19 +88,19 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 if (ClassesDAO.CopyLibrary.bTesteIsNull(strImprFacturesArg.strComptaFact.vOpenRcdTimDateDebut) == false)
                 {
                     szSqlWithNoState += " And timDatePiece >= ";
-                    szSqlWithNoState += ClassesDAO.Library.szRenvDateSQL(strImprFacturesArg.strComptaFact.vOpenRcdTimDateDebut, true);
+                    szSqlWithNoState += ClassesDAO.Library.szRenvDateSQL(strImprFacturesArg.strComptaFact.vOpenRcdTimDateDebut, true, false);
                 }
                 if (ClassesDAO.CopyLibrary.bTesteIsNull(strImprFacturesArg.strComptaFact.vOpenRcdTimDateFin) == false)
                 {
                     szSqlWithNoState = szSqlWithNoState + " And timDatePiece <= ";
-                    szSqlWithNoState += ClassesDAO.Library.szRenvDateSQL(strImprFacturesArg.strComptaFact.vOpenRcdTimDateFin, true);
+                    szSqlWithNoState += ClassesDAO.Library.szRenvDateSQL(strImprFacturesArg.strComptaFact.vOpenRcdTimDateFin, true, false);
                 }
                 // The multi-instalment test reads only rows whose entity does not use
                 // multi-instalment entry. A null value counts as false.
                 if (strImprFacturesArg.strComptaFact.enumTimOpenRecordSet == EnumTimOpenRecordSet.OpenRcdTimTestMultiEcheance)
                 {
                     szSqlWithNoState = szSqlWithNoState + " And IsNull(timExeSaisieMultiEcheance, 0) = ";
-                    szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                    szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                 }
                 switch (strImprFacturesArg.strComptaFact.enumDatasFromEcheancierForCompta)
                 {
@@ -108,13 +108,13 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     // strTim.vlTimNoEnregFac, which must be set before the call.
                     case EnumDatasFromEcheancierForCompta.WithDatasFromEcheancierCompta:
                         szSqlWithNoState += " And IsNull(timDatasFromEcheancierForCompta, 0) = ";
-                        szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                        szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                         szSqlWithNoState += " And IsNull(timNoEnregFac, 0) = ";
-                        szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(strImprFacturesArg.strComptaFact.strTim.vlTimNoEnregFac);
+                        szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(strImprFacturesArg.strComptaFact.strTim.vlTimNoEnregFac, false);
                         break;
                     case EnumDatasFromEcheancierForCompta.WithoutDatasFromEcheancierCompta:
                         szSqlWithNoState += " And IsNull(timDatasFromEcheancierForCompta, 0) = ";
-                        szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        szSqlWithNoState += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                         break;
                     case EnumDatasFromEcheancierForCompta.None:
                         // no specific filter
@@ -196,7 +196,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "OpenRecordSetTimForCompta");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "OpenRecordSetTimForCompta", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -460,7 +460,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exT)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT,
-                    "PreparePathFileNameResultTxtCompta", szPathFileName);
+                    "PreparePathFileNameResultTxtCompta", szPathFileName, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -479,7 +479,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "CloseFileResultTxtCompta");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "CloseFileResultTxtCompta", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -496,7 +496,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 if (strImprFacturesArg.strComptaFact.bOpenFileComptaTxt == false)
                 {
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strComptaFact.vszPathNameFileResultTxtComptaFrm)))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strComptaFact.vszPathNameFileResultTxtComptaFrm), CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                     {
                         FileSystem.Kill(strImprFacturesArg.strComptaFact.vszPathNameFileResultTxtComptaFrm);
                     }
@@ -577,7 +577,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             Recordset rcdLibOrig = new Recordset();
             try
             {
-                szWhereFabRefGuidFac = Strings.Space(1) + "Where" + Strings.Space(1) + "fabNoEnregFac = " + ClassesDAO.Library.szRenvNbreSQLInteger(strImprFacturesArg.strFac.vlFacNoEnreg);
+                szWhereFabRefGuidFac = Strings.Space(1) + "Where" + Strings.Space(1) + "fabNoEnregFac = " + ClassesDAO.Library.szRenvNbreSQLInteger(strImprFacturesArg.strFac.vlFacNoEnreg, false);
                 // An empty message creates no row. The update below then only clears fabErreur on
                 // a row that already exists.
                 if (Strings.Len(szMessErrArg) > 0)
@@ -596,13 +596,13 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     ClassesDAO.LibraryBdd.CloseNothingRecordSetADO(rcdLibOrig);
                 }
                 szSql = "Update FactureLibelle Set fabErreur = ";
-                szSql += ClassesDAO.Library.szRenvChaineSQL(Strings.Mid(ClassesDAO.Library.szEpurStringConstants(szMessErrArg), 1, 500));
+                szSql += ClassesDAO.Library.szRenvChaineSQL(Strings.Mid(ClassesDAO.Library.szEpurStringConstants(szMessErrArg), 1, 500), false);
                 szSql += szWhereFabRefGuidFac;
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strImprFacturesArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strImprFacturesArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "UpdateFactureLibelleWithErreur");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "UpdateFactureLibelleWithErreur", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -718,7 +718,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 strImprFacturesArg.strComptaFact.strTim.vszTimNoPoste = strImprFacturesArg.strArg.GetUserIdCoalaFrm();
                 strImprFacturesArg.strComptaFact.strTim.vszTimCodeApplication = strImprFacturesArg.strArg.strArgConst.vszCodeAppliCptaImprFact;
                 strImprFacturesArg.strComptaFact.strTim.vlTimNoEnreg = strImprFacturesArg.strComptaFact.lNoEnregTim;
-                strImprFacturesArg.strComptaFact.strTim.vszTimCompteAnalytique = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(strImprFacturesArg.strComptaFact.strTim.vszTimCompteAnalytique);
+                strImprFacturesArg.strComptaFact.strTim.vszTimCompteAnalytique = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(strImprFacturesArg.strComptaFact.strTim.vszTimCompteAnalytique, false);
                 ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strImprFacturesArg.strRcdDestTim, strImprFacturesArg.strArg);
                 ClassesDAO.RensEnregTables01.RensEnregTableTempImportMP100(ref strImprFacturesArg.strRcdDestTim.rcdDest, ref strImprFacturesArg.strComptaFact.strTim);
                 ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strImprFacturesArg.strRcdDestTim, strImprFacturesArg.strArg);
@@ -737,7 +737,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "InsertTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "InsertTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -787,7 +787,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "AddEnregRegroupeInTempImportMP100ComptaFact");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "AddEnregRegroupeInTempImportMP100ComptaFact", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -854,7 +854,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererLfaFaaVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererLfaFaaVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1020,7 +1020,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererEcheancierVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererEcheancierVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1088,7 +1088,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantTTCOneFactureVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantTTCOneFactureVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1115,7 +1115,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererImputationAvoirOneFactureVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererImputationAvoirOneFactureVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1133,7 +1133,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantDuOneFactureVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantDuOneFactureVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1158,7 +1158,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantAcompteDeduitOneFactureVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantAcompteDeduitOneFactureVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1493,7 +1493,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererOneFactureVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererOneFactureVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1518,7 +1518,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantTVAAcompteVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantTVAAcompteVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1543,7 +1543,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantTVAFactureVersTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "TransfererMontantTVAFactureVersTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1660,7 +1660,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exT)
             {
                 bReturn = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "bTraiterUneFactureCompta");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "bTraiterUneFactureCompta", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bReturn;
         }
@@ -1682,7 +1682,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // them.
                 ClassesDAO.ImprFact01.RensNoEnregFacImprForStruImprFactures(ref strImprFacturesArg);
                 PreparePathFileNameResultTxtCompta(ref strImprFacturesArg);
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // --- Chargement des préférences sur le fonctionnement de la civilité dossier ---
                 strImprFacturesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(
                     Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
@@ -1783,7 +1783,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exT)
             {
                 bReturn = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "bTransfererFacturesVersTim");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "bTransfererFacturesVersTim", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bReturn;
         }
@@ -1802,7 +1802,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 bReturn = true;
                 if (strImprFacturesArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsGenerationExpertFrm)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     strImprFacturesArg.strComptaFact.bOpenRcdTimWithEcrituresTimOk = true;
                     strImprFacturesArg.strComptaFact.enumTimOpenRecordSet = EnumTimOpenRecordSet.OpenRcdTimTestMultiEcheance;
                     strImprFacturesArg.strComptaFact.enumDatasFromEcheancierForCompta = EnumDatasFromEcheancierForCompta.None;
@@ -1831,7 +1831,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exT)
             {
                 bReturn = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "bComptabiliserFacturesWithMultiEcheances");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "bComptabiliserFacturesWithMultiEcheances", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bReturn;
         }
@@ -1860,7 +1860,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception exT)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "LancerComptabiliserFacturesSql");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exT, "LancerComptabiliserFacturesSql", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1883,7 +1883,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             // The base is reopened here because bTransfererFacturesVersTim closed it before
             // returning.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             if (ClassesDAO.LibraryBdd.bRechEnregExistInErreur(strImprFacturesArg.strArg, strImprFacturesArg.strArg.GetCodeApplicationErrFactFrm(), false))
             {
                 TempJournal01 TempJournal01 = new TempJournal01(ArgumentsDAO, ClassesDAO);

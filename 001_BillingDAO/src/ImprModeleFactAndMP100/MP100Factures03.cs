@@ -609,7 +609,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 bRenvFuctionReturnValueArg = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesterUneLigneContenuTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesterUneLigneContenuTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRenvFuctionReturnValueArg;
         }
@@ -680,9 +680,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     {
                         szErrArg = "Pour la ou les factures sélectionnées, ";
                         szErrArg += "la somme des débits (";
-                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantDebArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantDebArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie, "");
                         szErrArg += ") n'est pas égale à la somme des crédits (";
-                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantCredArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantCredArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie, "");
                         szErrArg += ").\r\n";
                         szErrArg += "Impossible ";
                         switch (strImprFacturesArg.iTypeTraitement)
@@ -739,7 +739,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     szSqlArg = szSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
                     szSqlArg = szSqlArg + "timNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strImprFacturesArg.strArg.GetUserIdCoalaFrm(), false);
                     szSqlArg = szSqlArg + " And timCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strImprFacturesArg.strArg.strArgConst.vszCodeAppliCptaImprFact, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlArg, strImprFacturesArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlArg, strImprFacturesArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                     BillingEvent evBillingArg = new BillingEvent();
 
@@ -761,13 +761,13 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     szSqlArg += " And TempImportMP100.timNoPoste = viewTempImportMP100_01.timNoPoste";
                     szSqlArg += " And TempImportMP100.timCodeApplication = viewTempImportMP100_01.timCodeApplication";
                     szSqlArg += " And TempImportMP100.timNoEnregFac = viewTempImportMP100_01.timNoEnregFac";
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlArg, strImprFacturesArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlArg, strImprFacturesArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
             }
             catch (Exception ex)
             {
                 bRenvFuctionReturnValueArg = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesterContenuTempImportMP100Boucle");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesterContenuTempImportMP100Boucle", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRenvFuctionReturnValueArg;
         }

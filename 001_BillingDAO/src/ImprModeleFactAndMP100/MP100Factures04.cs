@@ -88,7 +88,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 // A parse failure is only shown to the user; the caller still adds the row with
                 // whatever fields were filled before the exception.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "DecrypteChaineFileImportFactureVersTim");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "DecrypteChaineFileImportFactureVersTim", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }        // ====        
         /// <summary>
@@ -154,7 +154,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 {
                     // The file is opened only if it exists and passes the size test; otherwise
                     // nothing is read and an error row is logged below.
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strFiltrePrcp01.strFiltreLiaisonMP100.szPathFileNameFileMP100Factures), EnumAffDialogException.Yes))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strFiltrePrcp01.strFiltreLiaisonMP100.szPathFileNameFileMP100Factures), EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                     {
                         // ---
                         iNoFile = Microsoft.VisualBasic.FileSystem.FreeFile();
@@ -214,7 +214,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception exc)
             {
                 bTransfererOk = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "TransfererFileImportFactureVersTim");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "TransfererFileImportFactureVersTim", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             // --- --- --- --- --- --- --- --- --- --- --- --- --- --- --- ---
             return bTransfererOk;
@@ -312,7 +312,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // on CATCH
             catch (Exception exc)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "LancerRecupererFileImportEcrituresDeMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "LancerRecupererFileImportEcrituresDeMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
         }    // LancerRecupererFileImportEcrituresDeMP100()

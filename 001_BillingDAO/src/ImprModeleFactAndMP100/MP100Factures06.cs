@@ -401,7 +401,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereEnteteFichierXML");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereEnteteFichierXML", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -433,7 +433,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereFinFichierXml");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereFinFichierXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -545,7 +545,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireEcheancesOfFacture");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireEcheancesOfFacture", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -658,7 +658,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireUneLigneComptable");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireUneLigneComptable", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -766,7 +766,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireListeJournalInFileXml");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireListeJournalInFileXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -854,7 +854,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ParcourirEcrituresUnExerciceComptable");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ParcourirEcrituresUnExerciceComptable", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -933,7 +933,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerGenererXMLWithTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerGenererXMLWithTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

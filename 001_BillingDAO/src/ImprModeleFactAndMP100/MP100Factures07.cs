@@ -52,7 +52,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PreparerTablesForXmlEbicsRead");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PreparerTablesForXmlEbicsRead", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -102,7 +102,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 if (vintPosTest > 0)
                 {
                     vszBufferTest = Strings.Mid(vszBufferArg, vintPosTest + 1);
-                    strXmlReadCmiArg.strTim.vTimFacDateFacture = ClassesDAO.LibraryXml.vRenvoieUnEltFromXmlCmiForDate(vszBufferTest, 11);
+                    strXmlReadCmiArg.strTim.vTimFacDateFacture = ClassesDAO.LibraryXml.vRenvoieUnEltFromXmlCmiForDate(vszBufferTest, 11, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 objNodeTest = strXmlReadCmiArg.strReadXml.objBookNodeTP.SelectSingleNode("RmtInf/Strd/RfrdDocRltdDt");
                 if (objNodeTest != null)
                 {
-                    strXmlReadCmiArg.strTim.vTimDateEcheance = ClassesDAO.LibraryXml.vRenvoieUnEltFromXmlCmiForDate(objNodeTest.InnerText, 10);
+                    strXmlReadCmiArg.strTim.vTimDateEcheance = ClassesDAO.LibraryXml.vRenvoieUnEltFromXmlCmiForDate(objNodeTest.InnerText, 10, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 }
 
                 objNodeTest = strXmlReadCmiArg.strReadXml.objBookNodeTP.SelectSingleNode("RmtInf/Strd/Invcr/Id/OrgId/PrtryId/Id");
@@ -180,7 +180,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadLinesXmlEbics");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadLinesXmlEbics", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -221,7 +221,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadDatasXmlEBICSVersTimTir");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadDatasXmlEBICSVersTimTir", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -242,7 +242,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
                 strXmlReadCmi.lNoEnregTim = 0;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmi.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmi.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // Removes this application's earlier rows from both temporary tables before the
                 // import. Each run therefore holds only the lines of the current file, and the
@@ -258,10 +258,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 string vszFileNameTest = ClassesDAO.CopyLibrary.szNullVide(strXmlReadCmi.strArg.strArgTrait.vszPathFileNameXmlEbicsFrm);
                 // When the file does not exist, nothing is read. The temporary tables stay empty
                 // after the purge above, and the recordsets and the base are still closed below.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszFileNameTest))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszFileNameTest, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                 {
                     strXmlReadCmi.strReadXml.szPathFileNameXmlRead = vszFileNameTest;
-                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml);
+                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
                     ReadDatasXmlEBICSVersTimTir(ref strXmlReadCmi);
                 }
                 // The loaded document is released on both the normal path and the error path.
@@ -276,7 +276,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 strXmlReadCmi.strReadXml.SetObjXMLDOMCmiToNull();
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerTransfertXmlEBICSVersTimTir");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerTransfertXmlEBICSVersTimTir", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -288,10 +288,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             string vszBuffer = "UPDATE FactureEcheancier SET faeDateReglement = NULL ";
             vszBuffer = vszBuffer + Strings.Space(1) + "Where" + Strings.Space(1);
-            vszBuffer = vszBuffer + "faeNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFaeArg);
+            vszBuffer = vszBuffer + "faeNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFaeArg, false);
             vszBuffer = vszBuffer + " And faeDateReglement Is Not NULL";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -304,14 +304,14 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             string vszBuffer = "UPDATE Factures SET facDateReglement = NULL ";
             vszBuffer += Strings.Space(1) + "Where" + Strings.Space(1);
-            vszBuffer += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFacArg);
+            vszBuffer += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFacArg, false);
             vszBuffer += " And facNoEnregDos In (Select dosNoEnreg From Dossiers Where ";
-            vszBuffer += "dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(szCodeDossierArg);
+            vszBuffer += "dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(szCodeDossierArg, false);
             vszBuffer += ")";
-            vszBuffer += " And facDate = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(vDateFactureArg);
+            vszBuffer += " And facDate = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(vDateFactureArg, false);
             vszBuffer += " And facDateReglement Is Not NULL";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 strXmlReadCmi.Initialize();
                 strXmlReadCmi.strArg = strArgArg;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmi.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmi.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 PreparerTablesForXmlEbicsRead(ref strXmlReadCmi);
                 SupprFileXmlEBICSWithTimTir(ref strXmlReadCmi);
                 ClassesDAO.LibraryBdd.CloseNothingRecordSetADO(strXmlReadCmi.rcdTimOrig);
@@ -362,7 +362,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetFacDateReglementToNullWithSupprFileXmlEBICS");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetFacDateReglementToNullWithSupprFileXmlEBICS", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -375,9 +375,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
             SetFacDateReglementToNullWithSupprFileXmlEBICS(ref strArgArg);
 
             string vszFileNameTest = ClassesDAO.CopyLibrary.szNullVide(strArgArg.strArgTrait.vszPathFileNameXmlEbicsFrm);
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszFileNameTest))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszFileNameTest, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(vszFileNameTest);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(vszFileNameTest, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
             }
         }
 
@@ -389,10 +389,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             string vszBuffer = "UPDATE Factures SET facDateReglement = NULL ";
             vszBuffer += Strings.Space(1) + "Where" + Strings.Space(1);
-            vszBuffer += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFacArg);
+            vszBuffer += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFacArg, false);
             vszBuffer += " And facDateReglement Is Not NULL";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             string vszBuffer = "Select * From PrlvtSepaEntete As Pse01 ";
             vszBuffer += "Inner Join PrlvtSepaLigne As Psl01 On (Psl01.pslNoEnregPse = Pse01.pseNoEnreg) ";
-            vszBuffer += "Where Pse01.pseNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPse.vlPseNoEnreg);
+            vszBuffer += "Where Pse01.pseNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPse.vlPseNoEnreg, false);
             vszBuffer += " Order By Psl01.pslNumeroLigneEcheance";
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPrlvtSepaArg.rcdPsl, vszBuffer, strPrlvtSepaArg.strArg);
@@ -461,7 +461,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             RazStructTables.RazStruTableDossiers(strPrlvtSepaArg.strDosDossier);
 
             string vszBuffer = "Select * From PrlvtSepaEntete As Pse01 ";
-            vszBuffer += "Where Pse01.pseNoEnregPsa = " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg);
+            vszBuffer += "Where Pse01.pseNoEnregPsa = " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg, false);
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPrlvtSepaArg.rcdPse, vszBuffer, strPrlvtSepaArg.strArg);
             if (strPrlvtSepaArg.rcdPse.RecordCount > 0)
@@ -498,7 +498,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void SetFacDateReglementToNullWithPsaPsePsl(ref StruPrlvtSepa strPrlvtSepaArg, EnumPrlvtSepaSupprData enumPrlvtSepaSupprDataArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string vszBuffer;
             switch (enumPrlvtSepaSupprDataArg)
@@ -506,15 +506,15 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 case EnumPrlvtSepaSupprData.ciPrlvtSepaSupprOneSupraPrlvtInHisto:
                     // When the batch data cannot be filled from the combo, no dates are cleared,
                     // but the procedure is still called with the current batch number.
-                    if (ClassesDAO.PrelvtSEPA01.bRensDatasPsaFromDbComboInStruPrlvtSepa(ref strPrlvtSepaArg))
+                    if (ClassesDAO.PrelvtSEPA01.bRensDatasPsaFromDbComboInStruPrlvtSepa(ref strPrlvtSepaArg, false))
                     {
                         SetFacDateReglementToNullOnePsaBoucle(ref strPrlvtSepaArg);
                     }
 
                     vszBuffer = "EXECUTE procGISupprimerOnePrlvtSepaOnPsa " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg, true);
-                    vszBuffer += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                    vszBuffer += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strPrlvtSepaArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     break;
 
                 case EnumPrlvtSepaSupprData.ciPrlvtSepaSupprOneFilePrlvtInHisto:
@@ -528,9 +528,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     }
 
                     vszBuffer = "EXECUTE procGISupprimerOnePrlvtSepaOnPse " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPse.vlPseNoEnreg, true);
-                    vszBuffer += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                    vszBuffer += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strPrlvtSepaArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszBuffer, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     break;
 
             }
@@ -544,9 +544,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void SupprOneFilePrlvtXmlSepa(string szPathFileNameXmlArg)
         {
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameXmlArg))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameXmlArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFileNameXmlArg);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFileNameXmlArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
             }
             else
             {

@@ -89,7 +89,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LoadImageForModelisationFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LoadImageForModelisationFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -128,10 +128,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			text = text + Strings.Space(1) + "Where" + Strings.Space(1);
 			// Loads every entity flagged as the firm's own, plus the entity chosen in the filter
 			// even when it has no such flag.
-			text = text + "IsNull(Dossiers.dosCabinetEntite, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+			text = text + "IsNull(Dossiers.dosCabinetEntite, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 			text = text + Strings.Space(1) + "Or" + Strings.Space(1);
 			text += "Dossiers.dosCodeDossier = ";
-			text += ClassesDAO.Library.szRenvChaineSQL(strModeleCrwArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+			text += ClassesDAO.Library.szRenvChaineSQL(strModeleCrwArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 			text += " Order By Dossiers.dosNomDossier";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, text, strModeleCrwArg.strArg);
 			if (recordset.RecordCount > 0)
@@ -204,7 +204,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
 				text2 += "IsNull(Dos01.dosCodeDossier, '') = ";
-				text2 += ClassesDAO.Library.szRenvChaineSQL(szCodeEntiteArg);
+				text2 += ClassesDAO.Library.szRenvChaineSQL(szCodeEntiteArg, false);
 			}
 			// A WHERE clause is added only if at least one filter applies. With no filters, all
 			// groups are read.
@@ -289,7 +289,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerChargerTreeViewForModelesCrw");
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerChargerTreeViewForModelesCrw", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 	}

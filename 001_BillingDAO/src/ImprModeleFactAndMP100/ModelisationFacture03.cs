@@ -52,7 +52,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererPDFFactureWithModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererPDFFactureWithModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				return false;
 			}
 		}

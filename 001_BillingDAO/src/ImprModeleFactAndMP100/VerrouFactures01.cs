@@ -409,7 +409,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerVerrouillerFactures", "");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerVerrouillerFactures", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -554,7 +554,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             bool bTesterGroupeClotureForVerrouRet = true;
 
             // On contrôle que le groupe de facturation sélectionné n'est pas clôturé.
-            if (!ClassesDAO.PrelvtSEPA01.bTesterGroupeFacturationCloture(ref strMissionBudgetArg.strArg, szCodeEntiteArg, szCodeGroupeArg, ref strMissionBudgetArg.vDateFinMonthOfDbComboFrm))
+            if (!ClassesDAO.PrelvtSEPA01.bTesterGroupeFacturationCloture(ref strMissionBudgetArg.strArg, szCodeEntiteArg, szCodeGroupeArg, ref strMissionBudgetArg.vDateFinMonthOfDbComboFrm, false))
             {
                 bTesterGroupeClotureForVerrouRet = false;
                 string sz1 = "Le groupe de facturation sélectionné est clôturé sur le mois sélectionné. ";
@@ -674,7 +674,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             strImprFacturesLoc.RechActivationHorodatageFactures(true, true);
 
             // 1. Pas de traitement si le mois est déjà définitivement clôturé.
-            if (!ClassesDAO.PrelvtSEPA01.bTesterMoisClotureDefinitif(ref strMissionBudgetArg.strArg, strGestionMissDossPriberelArg.strTablesMission.strDosEntite.vszDosCodeDossier, ref strMissionBudgetArg.vDateFinMonthOfDbComboFrm))
+            if (!ClassesDAO.PrelvtSEPA01.bTesterMoisClotureDefinitif(ref strMissionBudgetArg.strArg, strGestionMissDossPriberelArg.strTablesMission.strDosEntite.vszDosCodeDossier, ref strMissionBudgetArg.vDateFinMonthOfDbComboFrm, false))
             {
                 bLancerVerrouillerFacturesWithStruMissionBudgetRet = false;
                 string sz1 = "Vous ne pouvez ";

@@ -253,7 +253,7 @@ namespace BillingDAO.LibelleCommentaire
         {
             // The first connection serves only the confirmation and the destination check; it is
             // closed before any work starts.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             bool bContinueOk = true;
             if (bDerniereConfirmationTransfertCopieLibComm(ref strChgtMisArg, "") == false)
             {
@@ -274,7 +274,7 @@ namespace BillingDAO.LibelleCommentaire
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
             if (bContinueOk)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // Old journal and error lines for this application code are cleared first, so the
                 // report shows only this run.
                 ClassesDAO.SupprTablesTemp01.SupprTempJournal(strChgtMisArg.strArg);
@@ -325,7 +325,7 @@ namespace BillingDAO.LibelleCommentaire
 
         public void LancerEditerLibelleCommentaireEntite(ref StruChgtMis strChgtMisArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             ClassesDAO.SupprTablesTemp01.SupprTempJournal(strChgtMisArg.strArg);
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strChgtMisArg.strArg, strChgtMisArg.strMaintSql.strMaintCom.szCodeAppliLibComm);
             EditerLibelleCommentaireEntite(ref strChgtMisArg);

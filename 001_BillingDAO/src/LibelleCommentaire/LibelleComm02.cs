@@ -41,7 +41,7 @@ namespace BillingDAO.LibelleCommentaire
            // Reset first so a caller sees false on every early exit; it is set to true only just
            // before the procedure runs.
            strChgtMisArg.strMaintSql.strMaintCom.bCodeRenommeOk = false;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             bool bContinueOk = true;
             if (bDerniereConfirmationRenommerLibComm(ref strChgtMisArg) == false)
             {
@@ -91,7 +91,7 @@ namespace BillingDAO.LibelleCommentaire
                 szSql += ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.strMaintCom.strComOrig.vszComTypeCommentaire, true);
                 szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strChgtMisArg.strMaintSql.strMaintCom.strDosDest.vlDosNoEnreg, true);
                 szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strChgtMisArg.strMaintSql.strMaintCom.strComOrig.vlComNoEnreg, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strChgtMisArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strChgtMisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
         }

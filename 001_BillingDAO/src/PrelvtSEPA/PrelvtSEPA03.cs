@@ -181,7 +181,7 @@ namespace BillingDAO.PrelvtSEPA
             catch (Exception objException)
             {
                 ClassesDAO.CopyLibraries
-                          .AfficherDialogBoxErrorWithException(objException, "ReadOneLineXmlSepa");
+                          .AfficherDialogBoxErrorWithException(objException, "ReadOneLineXmlSepa", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -239,7 +239,7 @@ namespace BillingDAO.PrelvtSEPA
             catch (Exception objException)
             {
                 ClassesDAO.CopyLibraries
-                          .AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlSepaDrctDbtTxInfVersTimTir");
+                          .AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlSepaDrctDbtTxInfVersTimTir", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -323,7 +323,7 @@ namespace BillingDAO.PrelvtSEPA
             catch (Exception objException)
             {
                 ClassesDAO.CopyLibraries
-                          .AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlSepaPmtInfVersTimTir");
+                          .AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlSepaPmtInfVersTimTir", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -415,7 +415,7 @@ namespace BillingDAO.PrelvtSEPA
             catch (Exception objException)
             {
                 ClassesDAO.CopyLibraries
-                          .AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlSepaDatasEntete");
+                          .AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlSepaDatasEntete", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -483,7 +483,7 @@ namespace BillingDAO.PrelvtSEPA
                 // In this path only the XML document is released before the error is shown.
                 strXmlReadCmi.strReadXml.SetObjXMLDOMCmiToNull();
                 ClassesDAO.CopyLibraries
-                          .AfficherDialogBoxErrorWithException(objException, "LancerTransfertXmlSepaVersTimTir");
+                          .AfficherDialogBoxErrorWithException(objException, "LancerTransfertXmlSepaVersTimTir", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

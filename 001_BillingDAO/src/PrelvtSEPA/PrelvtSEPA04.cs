@@ -81,9 +81,9 @@ namespace BillingDAO.PrelvtSEPA
                 string szCmd5 = "EXECUTE procGIInsertOneEnregPrlvtSepaSupraEntete "; //Sqlsvr
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnregDos, true);
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoVirement, true);
-                szCmd5 = szCmd5 + ClassesDAO.Library.szRenvDateHeureSQL(strPrlvtSepaArg.strPsa.vPsaDateHeureGeneration, doWriteComaBefore: true, doWriteQuoteInSqlV: true);
+                szCmd5 = szCmd5 + ClassesDAO.Library.szRenvDateHeureSQL(strPrlvtSepaArg.strPsa.vPsaDateHeureGeneration, true, true);
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNbOfTxs, true);
-                szCmd5 = szCmd5 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPsa.vlfPsaCtrlSum, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, doWriteQuoteInSqlV: true);
+                szCmd5 = szCmd5 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPsa.vlfPsaCtrlSum, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsa.vszPsaNameEntite, true);
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsa.vszPsaCtry, true);
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsa.vszPsaAdrLine1, true);
@@ -96,8 +96,8 @@ namespace BillingDAO.PrelvtSEPA
                 szCmd5 = szCmd5 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsa.vszPsaInformationsBancaires, true);
                 // The last parameter is passed with doWriteComaBefore false and every earlier one
                 // with true. The order of parameters must follow the stored procedure's signature.
-                szCmd5 = szCmd5 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsa.vszPsaPainVersion, doWriteComaBefore: false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmd5, strPrlvtSepaArg.strArg.strTbaSql);
+                szCmd5 = szCmd5 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsa.vszPsaPainVersion, false);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmd5, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             // The batch record is re-read after the insert or update, so that vlPsaNoEnreg and
             // vszPsaGuid hold the stored values. Header records link to the batch through these
@@ -120,11 +120,11 @@ namespace BillingDAO.PrelvtSEPA
                 szCmd8 = szCmd8 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPse.vszPseMsgId, true);
                 szCmd8 = szCmd8 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPse.vszPseTypeSequenceSepa, true);
                 szCmd8 = szCmd8 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPse.vlPseNbOfTxs, true);
-                szCmd8 = szCmd8 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPse.vlfPseCtrlSum, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, doWriteQuoteInSqlV: true);
+                szCmd8 = szCmd8 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPse.vlfPseCtrlSum, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                 szCmd8 = szCmd8 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPse.vszPseFileNameXml, true);
                 szCmd8 = szCmd8 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPse.vszPseFileNameXmlWithoutExtension, true);
-                szCmd8 = szCmd8 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPse.vlPseNoOrdreFile, doWriteComaBefore: false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmd8, strPrlvtSepaArg.strArg.strTbaSql);
+                szCmd8 = szCmd8 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPse.vlPseNoOrdreFile, false);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmd8, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             // The header is re-read by batch number and file order, so that the lines link to the
             // stored vlPseNoEnreg and vszPseGuid.
@@ -185,7 +185,7 @@ namespace BillingDAO.PrelvtSEPA
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsl.vlPslNoEnregDos, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslPmtInfId, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsl.vlPslNbOfTxs, true);
-                szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPsl.vlfPslCtrlSum, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, doWriteQuoteInSqlV: true);
+                szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPsl.vlfPslCtrlSum, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strPrlvtSepaArg.strPsl.vPslReqdColltnDt, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslTypeSequenceSepa, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslNameEntite, true);
@@ -199,7 +199,7 @@ namespace BillingDAO.PrelvtSEPA
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslIdentifiantCreancierSepaEntite, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslInstrId, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslEndToEndId, true);
-                szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPsl.vlfPslMontantEcheance, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, doWriteQuoteInSqlV: true);
+                szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLDouble(strPrlvtSepaArg.strPsl.vlfPslMontantEcheance, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslMndtId, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strPrlvtSepaArg.strPsl.vPslDtOfSgntr, true);
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strPsl.vszPslIbanNonFormateDossier, true);
@@ -230,8 +230,8 @@ namespace BillingDAO.PrelvtSEPA
                 szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsl.viPslPrelevementHorsFacture, true);
                 // The parameter order must match procGIInsertOneEnregPrlvtSepaLigne exactly. A
                 // field added here needs the same position in the procedure.
-                szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsl.vlPslNumeroLigneEcheance, doWriteComaBefore: false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmd18, strPrlvtSepaArg.strArg.strTbaSql);
+                szCmd18 = szCmd18 + ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsl.vlPslNumeroLigneEcheance, false);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmd18, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
         // Xml file
@@ -753,18 +753,18 @@ namespace BillingDAO.PrelvtSEPA
                     if (ClassesDAO.CopyLibrary.lNullZero(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregFae) == 0)
                     {
                         szCmdArg = "Update Factures Set facDateReglement = "; //Sqlsvr
-                        szCmdArg += ClassesDAO.Library.szRenvDateSQLSqlSrvr(strPrlvtSepaArg.vDateHeureForXml);
+                        szCmdArg += ClassesDAO.Library.szRenvDateSQLSqlSrvr(strPrlvtSepaArg.vDateHeureForXml, false);
                         szCmdArg += " Where facNoEnreg = ";
-                        szCmdArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregFac);
+                        szCmdArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregFac, false);
                         szCmdArg += " And facDateReglement Is Null";
                         gbdADO.bExecuterCmdSqlConnection(szCmdArg, EnumAffDialogException.No, EnumEndPrgException.No);
                     }
                     else
                     {
                         szCmdArg = "UPDATE FactureEcheancier SET faeDateReglement = "; //Sqlsvr
-                        szCmdArg += ClassesDAO.Library.szRenvDateSQLSqlSrvr(strPrlvtSepaArg.vDateHeureForXml);
+                        szCmdArg += ClassesDAO.Library.szRenvDateSQLSqlSrvr(strPrlvtSepaArg.vDateHeureForXml, false);
                         szCmdArg += " Where faeNoEnreg = ";
-                        szCmdArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregFae);
+                        szCmdArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoEnregFae, false);
                         szCmdArg = szCmdArg + " And faeDateReglement" + " Is NULL";
                         gbdADO.bExecuterCmdSqlConnection(szCmdArg, EnumAffDialogException.No, EnumEndPrgException.No);
                     }
@@ -828,11 +828,11 @@ namespace BillingDAO.PrelvtSEPA
             ADODB.Recordset rsArg = new ADODB.RecordsetClass();
             szCmdArg = "Select Distinct timDateEcheanceNew From TempImportMP100";
             szCmdArg += " Where timNoPoste = ";
-            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strArg.GetUserIdCoalaFrm());
+            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strArg.GetUserIdCoalaFrm(), false);
             szCmdArg += " And timCodeApplication = ";
-            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.vszCodeApplicationForTim);
+            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.vszCodeApplicationForTim, false);
             szCmdArg += " And timTypeSEPANew = ";
-            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.szLibelleTypeSequenceToGenere);
+            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.szLibelleTypeSequenceToGenere, false);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rsArg, szCmdArg, strPrlvtSepaArg.strArg);
             if (rsArg.RecordCount > 0)
             {
@@ -878,17 +878,17 @@ namespace BillingDAO.PrelvtSEPA
             string szCmdPsl;
             szCmdPse = "From PrlvtSepaEntete ";
             szCmdPse += " Where pseNoOrdreFile > ";
-            szCmdPse += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.vlNombreTo(strPrlvtSepaArg.lNoFilePrelevement));
+            szCmdPse += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.vlNombreTo(strPrlvtSepaArg.lNoFilePrelevement), false);
             szCmdPse += " And pseNoEnregPsa = ";
-            szCmdPse += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg);
+            szCmdPse += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg, false);
             szCmdPsl = "Delete From PrlvtSepaLigne"; //Sqlserver
             szCmdPsl = szCmdPsl + " Where pslNoEnregPse In (Select pseNoEnreg " + szCmdPse;
             szCmdPsl += ")";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmdPsl, strPrlvtSepaArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmdPsl, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Lines are deleted before their headers, because the line delete selects its rows
             // through a sub-query on the headers.
             szCmdPsl = "Delete " + szCmdPse; 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmdPsl, strPrlvtSepaArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmdPsl, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         //Xml file
         private void SupprEnregEnTropInPslFileXmlSepa(ref StruPrlvtSepa strPrlvtSepaArg)
@@ -897,17 +897,17 @@ namespace BillingDAO.PrelvtSEPA
             szCmdArg = "Delete From PrlvtSepaLigne"; 
             szCmdArg += " Where pslNoEnregPse In (Select pseNoEnreg From PrlvtSepaEntete ";
             szCmdArg += " Where pseNoEnregPsa = ";
-            szCmdArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg);
+            szCmdArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strPsa.vlPsaNoEnreg, false);
             // Line records of this batch are deleted unless their line number is among those
             // written in this run. This relies on TempDevisLM being filled during the run, so it
             // must happen before the table is cleared.
             szCmdArg = szCmdArg + ") And pslNumeroLigneEcheance Not In (Select " + strPrlvtSepaArg.szFieldInTcp;
             szCmdArg += " From TempDevisLM Where tcpNoPoste = ";
-            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strArg.GetUserIdCoalaFrm());
+            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strArg.GetUserIdCoalaFrm(), false);
             szCmdArg += " And tcpCodeApplication = ";
-            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.vszCodeApplicationForTim);
+            szCmdArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.vszCodeApplicationForTim, false);
             szCmdArg += ")";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmdArg, strPrlvtSepaArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCmdArg, strPrlvtSepaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         // Xml file
         private void CountLinesForOneTypeSequence(ref StruPrlvtSepa strPrlvtSepaArg)

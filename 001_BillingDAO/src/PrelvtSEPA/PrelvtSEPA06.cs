@@ -282,7 +282,7 @@ namespace BillingDAO.PrelvtSEPA {
 				}
 			}
 			catch (Exception ex) {
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensDbcModeleLocauxModifModelePreImprSepa");
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensDbcModeleLocauxModifModelePreImprSepa", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 
 		} //RensDbcModeleLocauxModifModelePreImprSepa

@@ -127,20 +127,20 @@ namespace BillingDAO.PrelvtSEPA
             szQryArg += " Where Psa01.psaNoEnregDos = ";
             // String values go through szRenvChaineSQL and the record number through
             // szRenvNbreSQLInteger, never through raw concatenation.
-            szQryArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strDosEntite.vlDosNoEnreg);
+            szQryArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strDosEntite.vlDosNoEnreg, false);
             szQryArg += " And Psa01.psaCodeBicEntite = ";
-            szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strUnEltLignePrelev2.szCodeBIC);
+            szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strUnEltLignePrelev2.szCodeBIC, false);
 
             if (bWithCodeDossierCustomerArg == true)
             {
                 szQryArg += " And Dos01.dosCodeDossier = ";
-                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszCodeDossier);
+                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszCodeDossier, false);
             }
 
             if (bWithRumArg == true)
             {
                 szQryArg += " And Psl01.pslMndtId = ";
-                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszNumeroMandatSEPA);
+                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszNumeroMandatSEPA, false);
             }
 
             return szQryArg;
@@ -244,7 +244,7 @@ namespace BillingDAO.PrelvtSEPA
                                                 false,
                                                 null);
             szQryArg += " And Psl01.pslTypeSequenceSepa = ";
-            szQryArg += ClassesDAO.Library.szRenvChaineSQL("OOFF");
+            szQryArg += ClassesDAO.Library.szRenvChaineSQL("OOFF", false);
             szQryArg += szRenvQryOrderByForRechInPsePsl(ref strPrlvtSepaArg);
             // The query filters on client file, RUM and OOFF, so the RecordCount greater than 0
             // test below means at least one earlier one-off use of this RUM exists.
@@ -287,7 +287,7 @@ namespace BillingDAO.PrelvtSEPA
                                                 false,
                                                 null);
             szQryArg += " And Psl01.pslTypeSequenceSepa = ";
-            szQryArg += ClassesDAO.Library.szRenvChaineSQL("FNAL");
+            szQryArg += ClassesDAO.Library.szRenvChaineSQL("FNAL", false);
             szQryArg += szRenvQryOrderByForRechInPsePsl(ref strPrlvtSepaArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstPsaPse, szQryArg, strPrlvtSepaArg.strArg);
 

@@ -73,7 +73,7 @@ namespace BillingDAO.ProduitsCategorie
             dgvCbcCreateRtn.DisplayMember = "comCodeCommentaire";
             dgvCbcCreateRtn.Name = "coloCodeCommentaireNew";
 
-            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule, false);
 
             return dgvCbcCreateRtn;
         }
@@ -142,7 +142,7 @@ namespace BillingDAO.ProduitsCategorie
             dgvCbcCreateRtn.DisplayMember = "cafNomCodeCategorie001";
             dgvCbcCreateRtn.Name = "coloCodeCategorieNew";
 
-            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule, false);
 
             return dgvCbcCreateRtn;
         }

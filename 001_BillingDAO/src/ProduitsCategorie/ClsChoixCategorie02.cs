@@ -86,7 +86,7 @@ namespace BillingDAO.ProduitsCategorie
             if (gbValiderResFrm)
             {
                 clsChoixCategorie01Frm.strCaf.vszCafCodeCategorie = frmChoixCategorie02Frm.gvszCodeCategorieResFrm;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int) EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int) EnumBaseOpened.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 clsChoixCategorie01Frm.LoadElementsResFrm();
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
             }
@@ -145,7 +145,7 @@ namespace BillingDAO.ProduitsCategorie
 
                     szQryCategorie = szRenvQryForCategorieFamille(gszCodeOrLibelleCategorieSaisi);
 
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int) EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int) EnumBaseOpened.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRequest, szQryCategorie, ArgumentsDAO.strArg);
                     lgRsRecordRtn = rstRequest.RecordCount;
 
@@ -166,7 +166,7 @@ namespace BillingDAO.ProduitsCategorie
                     {
                         clsChoixCategorie01Frm.strCaf.vszCafCodeCategorie = szRetour;
                         ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg,
-                                                             (int) EnumBaseOpened.BaseGI);
+                                                             (int) EnumBaseOpened.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                         clsChoixCategorie01Frm.LoadElementsResFrm();
                         ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
                         gbValiderResFrm = true;

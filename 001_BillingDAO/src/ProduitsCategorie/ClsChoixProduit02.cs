@@ -89,7 +89,7 @@ namespace BillingDAO.ProduitsCategorie
                 {
                     // The connection is opened just for the count and closed straight after, so
                     // the caller's connection state is left as it was.
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     szAlias = "NbreAct0001";
                     szReq = "Select count(*) As " + szAlias;
                     szReq = szReq + " From " + szRenvViewNameForSaisieAssisteeTPCls() + " As Prd02 ";
@@ -143,7 +143,7 @@ namespace BillingDAO.ProduitsCategorie
             }
             else
             {
-                szMyRt = RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(strSelProdCatArg, false, gviChoixLettreMissionVpdFrm, gviChoixVerrouProduitVpdFrm, gbWithProduitNullVpdFrm, szLibelleDossierSaisiArg, enumCodeProduitSaisieArg);
+                szMyRt = RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(strSelProdCatArg, false, gviChoixLettreMissionVpdFrm, gviChoixVerrouProduitVpdFrm, gbWithProduitNullVpdFrm, szLibelleDossierSaisiArg, enumCodeProduitSaisieArg, false, "", null);
             }
 
             return szMyRt;
@@ -195,7 +195,7 @@ namespace BillingDAO.ProduitsCategorie
                 {
                     szReqSQL = szRenvQryForProduit(gszCodeOrLibelleProduitSaisi, ref strSelProdCat, enumCodeProduitSaisie, bPriseEnCompteSaisieAssisteeTP());
 
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     ClassesDAO.LibraryBdd.OpenRecordSetADODB(Rs01, szReqSQL, ArgumentsDAO.strArg);
 
                     // RecordCount is only read; whether it is exact depends on how
@@ -223,7 +223,7 @@ namespace BillingDAO.ProduitsCategorie
                     {
                         clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg = vlNoEnreg;
 
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                         clsChoixProduit01Frm.LoadElementsResFrm(ArgumentsDAO.strArg);
                         ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
 
@@ -276,7 +276,7 @@ namespace BillingDAO.ProduitsCategorie
                         {
                             clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg = vlNoEnreg;
 
-                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                             clsChoixProduit01Frm.LoadElementsResFrm(ArgumentsDAO.strArg);
                             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
                         }

@@ -85,21 +85,21 @@ namespace BillingDAO.ProduitsCategorie
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[1];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableWithClickDroit);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableWithClickDroit, false);
             columnDataGrid.Width = 300;
 
             strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns.Add("coloDocFilExtensionUn", "1ère extension");
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[2];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule, false);
             columnDataGrid.Width = 70;
 
             strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns.Add("coloDocFilExtensionDeux", "2ème extension");
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[3];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule, false);
             columnDataGrid.Width = 70;
 
             cellDataGridCheckBox = new DataGridViewCheckBoxColumn();
@@ -109,7 +109,7 @@ namespace BillingDAO.ProduitsCategorie
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[4];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule, false);
             columnDataGrid.Width = 40;
 
             cellDataGridCheckBox = new DataGridViewCheckBoxColumn();
@@ -119,14 +119,14 @@ namespace BillingDAO.ProduitsCategorie
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[5];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule, false);
             columnDataGrid.Width = 60;
 
             strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns.Add("coloDocFilNoOrdreDevisProjet", "No ordre");
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[6];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule, false);
             // "F0" shows the order number with no decimals.
             columnDataGrid.DefaultCellStyle.Format = "F0";
             columnDataGrid.Width = 40;
@@ -135,7 +135,7 @@ namespace BillingDAO.ProduitsCategorie
             columnDataGrid = strDatasModeRgltArg.grdDataGridDocumentsFiliere.Columns[7];
             columnDataGrid.Visible = true;
             columnDataGrid.ReadOnly = false;
-            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnDataGrid, struColorGrid.colorZoneEditableSeule, false);
             columnDataGrid.Width = 330;
 
             // The hidden column 8 is read back as tddNoEnregDef when the grid is transferred to
@@ -177,7 +177,7 @@ namespace BillingDAO.ProduitsCategorie
 
             CreeColonnesTableauFiliereDocument(ref strDatasModeRgltArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltArg.strArg, 3);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             qrySql = szRenvQryForTableauFiliereDocument(ref strDatasModeRgltArg, ref strGestionModeRgltArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdDataGli, qrySql, strDatasModeRgltArg.strArg);
@@ -253,11 +253,11 @@ namespace BillingDAO.ProduitsCategorie
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddNoEnregPrd", lfixInt );
                 lfixInt = strGestionModeRgltArg.strDfe.vlDfeNoEnreg;
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddNoEnregDfe", lfixInt );
-                lfixInt = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasModeRgltArg.grdDataGridDocumentsFiliere[8, strDatasModeRgltArg.lNoEnregTdd].Value));
+                lfixInt = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasModeRgltArg.grdDataGridDocumentsFiliere[8, strDatasModeRgltArg.lNoEnregTdd].Value), false);
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddNoEnregDef", lfixInt);
 
                 szFixStr = ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasModeRgltArg.grdDataGridDocumentsFiliere[0, strDatasModeRgltArg.lNoEnregTdd].Value);
-                ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddNoTranche", ClassesDAO.Library.vlRenvoieVariantIntegerWithString(szFixStr));
+                ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddNoTranche", ClassesDAO.Library.vlRenvoieVariantIntegerWithString(szFixStr, false));
 
                 szFixStr = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strDatasModeRgltArg.grdDataGridDocumentsFiliere.Rows[strDatasModeRgltArg.lNoEnregTdd].Cells[1].Value);
                 ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddDefNameDocumentWordModele", szFixStr);
@@ -276,7 +276,7 @@ namespace BillingDAO.ProduitsCategorie
                 bfixBool = ClassesDAO.Library.bReadOnDataGridViewCell(strDatasModeRgltArg.grdDataGridDocumentsFiliere[5, strDatasModeRgltArg.lNoEnregTdd].Value);
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddDefEditionDocument", ClassesDAO.Library.iRenvIntegerWithBoolean(bfixBool));
 
-                lnoEnregTdd = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strDatasModeRgltArg.grdDataGridDocumentsFiliere.Rows[strDatasModeRgltArg.lNoEnregTdd].Cells[6].Value));
+                lnoEnregTdd = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strDatasModeRgltArg.grdDataGridDocumentsFiliere.Rows[strDatasModeRgltArg.lNoEnregTdd].Cells[6].Value), false);
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strDatasModeRgltArg.strRcdDestTdd.rcdDest, "tddDefNumeroOrdreDocument", lnoEnregTdd);
                 ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strDatasModeRgltArg.strRcdDestTdd, strDatasModeRgltArg.strArg);
             }
@@ -337,7 +337,7 @@ namespace BillingDAO.ProduitsCategorie
                             qrySqlTblPri = qrySqlTblPri + " And tddDefNameDocumentWordModele = ";
                             qrySqlTblPri = qrySqlTblPri + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdDataTblPri, "tddDefNameDocumentWordModele"), false); ;
                             qrySqlTblPri = qrySqlTblPri + " And tddNoTranche <> ";
-                            qrySqlTblPri = qrySqlTblPri + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdDataTblPri, "tddNoTranche"));
+                            qrySqlTblPri = qrySqlTblPri + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdDataTblPri, "tddNoTranche"), false);
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdDataTblSec, qrySqlTblPri, strDatasModeRgltArg.strArg);
                             if (rcdDataTblSec.RecordCount > 0)
                             {
@@ -380,7 +380,7 @@ namespace BillingDAO.ProduitsCategorie
         {
             string qrySqlExecuteSqlSvr;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltArg.strArg, 3);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
             // The flag is reset before any work, so a failed check or a refused empty save leaves
@@ -401,7 +401,7 @@ namespace BillingDAO.ProduitsCategorie
                 qrySqlExecuteSqlSvr = qrySqlExecuteSqlSvr + ClassesDAO.Library.szRenvChaineSQL(strDatasModeRgltArg.strArg.GetUserIdCoalaFrm(), true);
                 qrySqlExecuteSqlSvr = qrySqlExecuteSqlSvr + ClassesDAO.Library.szRenvChaineSQL("DEF_SAISIE", true);
                 qrySqlExecuteSqlSvr = qrySqlExecuteSqlSvr + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeRgltArg.strDfe.vlDfeNoEnreg, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qrySqlExecuteSqlSvr, strDatasModeRgltArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qrySqlExecuteSqlSvr, strDatasModeRgltArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // Set only after the procedure call returns without throwing.
                 strDatasModeRgltArg.bTableauSauvegarde = true;

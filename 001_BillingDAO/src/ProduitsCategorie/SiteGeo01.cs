@@ -180,8 +180,8 @@ namespace BillingDAO.ProduitsCategorie
             strOneLineSiteGeoArg.vszLibelleSiteOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[4].Value);
             strOneLineSiteGeoArg.vszCodeSiteNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[1].Value);
             strOneLineSiteGeoArg.vszCodeSiteOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[5].Value);
-            strOneLineSiteGeoArg.vlNoEnregPrd = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[2].Value));
-            strOneLineSiteGeoArg.vlNoEnregCaf = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[3].Value));
+            strOneLineSiteGeoArg.vlNoEnregPrd = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[2].Value), false);
+            strOneLineSiteGeoArg.vlNoEnregCaf = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[3].Value), false);
             strOneLineSiteGeoArg.vszCodeCategorie = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strSiteGeoArg.grdDataGrid01.Rows[lRowIndexArg].Cells[6].Value);
         }
 
@@ -222,7 +222,7 @@ namespace BillingDAO.ProduitsCategorie
         {
             this.CreeColonnesTableauForGridSiteGeo(ref strSiteGeoArg);
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSiteGeoArg.strArg, 3, EnumBaseOpened.BaseGI);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSiteGeoArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             var szQuery = this.szRenvQryForTableauGeneriqueForGridSiteGeo(ref strSiteGeoArg);
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSiteGeoArg.rcdPrd, szQuery, strSiteGeoArg.strArg);
@@ -337,7 +337,7 @@ namespace BillingDAO.ProduitsCategorie
             bool functionReturnValue;
             functionReturnValue = true;
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSiteGeoArg.strArg, 3, EnumBaseOpened.BaseGI);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSiteGeoArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             if (functionReturnValue == true)
             {
@@ -516,10 +516,10 @@ namespace BillingDAO.ProduitsCategorie
                     // entered one; this runs before the label update, which reuses the record
                     // loaded under the old code.
                     string szQuery = "EXECUTE procGIChangerMinusMajusCodeProduit ";
-                    szQuery += ClassesDAO.Library.szRenvChaineSQL(strSiteGeoArg.strPrdNew.vszPrdCodeProduit);
-                    szQuery += ClassesDAO.Library.szRenvChaineSQL(strSiteGeoArg.strOneLineSiteGeo.vszCodeSiteNew);
+                    szQuery += ClassesDAO.Library.szRenvChaineSQL(strSiteGeoArg.strPrdNew.vszPrdCodeProduit, false);
+                    szQuery += ClassesDAO.Library.szRenvChaineSQL(strSiteGeoArg.strOneLineSiteGeo.vszCodeSiteNew, false);
                     szQuery += ClassesDAO.Library.szRenvChaineSQL(strSiteGeoArg.strOneLineSiteGeo.vszCodeCategorie, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strSiteGeoArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strSiteGeoArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
                 // The product is rewritten only when the label differs; if only the code changed,
                 // the procedure call above is the only write.
@@ -581,7 +581,7 @@ namespace BillingDAO.ProduitsCategorie
                 {
                     // The connection is opened here because EnregOneLineForSiteGeo expects it
                     // open; bTesterCodeSiteGeoFact closed its own one.
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSiteGeoArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSiteGeoArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     this.EnregOneLineForSiteGeo(ref strSiteGeoArg, lRowIndexArg);
                     // After a save the new values become the old ones, so the same row is not seen
                     // as modified again.
