@@ -1,11 +1,11 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection criterion: one value (2) or a range (3), as the filters read viGrp* (1 being all).
     /// </summary>
     public enum EnumElementsCriteresCodeMission
     {
-        CodeMissionUnique = 0,
-        CodeMissionDebFin = 1,
+        CodeMissionUnique = 2,
+        CodeMissionDebFin = 3,
     }
 }

@@ -1,11 +1,11 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsDateSelection
     {
-        DateSuperieureAEgale = 0,
-        DateEgale = 1,
+        DateSuperieureAEgale = 1,
+        DateEgale = 2,
     }
 }

@@ -1,12 +1,12 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsDossierProdProspectDevis
     {
-        DossierProduction = 0,
-        Prospect = 1,
-        Devis = 2,
+        DossierProduction = 1,
+        Prospect = 2,
+        Devis = 3,
     }
 }

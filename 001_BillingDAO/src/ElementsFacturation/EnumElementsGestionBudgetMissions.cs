@@ -1,13 +1,13 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsGestionBudgetMissions
     {
-        BudgetDetaille = 0,
-        BudgetGlobal = 1,
-        SansBudget = 2,
-        PasDeGestionBudget = 3,
+        BudgetDetaille = 1,
+        BudgetGlobal = 2,
+        SansBudget = 3,
+        PasDeGestionBudget = 4,
     }
 }

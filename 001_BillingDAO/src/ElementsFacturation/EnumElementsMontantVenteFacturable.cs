@@ -1,11 +1,11 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsMontantVenteFacturable
     {
-        MontantVenteFacturable = 0,
-        MontantVenteNonFacturable = 1,
+        MontantVenteFacturable = 1,
+        MontantVenteNonFacturable = 2,
     }
 }

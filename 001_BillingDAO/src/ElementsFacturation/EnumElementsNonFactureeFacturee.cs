@@ -1,11 +1,11 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsNonFactureeFacturee
     {
-        LignesNonFaturees = 0,
-        LignesDejaFacturees = 1,
+        LignesNonFaturees = 1,
+        LignesDejaFacturees = 2,
     }
 }

@@ -1,12 +1,12 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsProdRepriseAN
     {
-        AvecSansRepriseAN = 0,
-        SansRepriseAXFM = 1,
-        RepriseANFM = 2,
+        AvecSansRepriseAN = 1,
+        SansRepriseAXFM = 2,
+        RepriseANFM = 3,
     }
 }

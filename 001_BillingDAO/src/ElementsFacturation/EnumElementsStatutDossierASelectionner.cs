@@ -1,12 +1,12 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsStatutDossierASelectionner
     {
-        TousStatutDossierCoches = 0,
-        NonArchive = 1,
-        Archive = 2,
+        TousStatutDossierCoches = 1,
+        NonArchive = 2,
+        Archive = 3,
     }
 }

@@ -1,11 +1,11 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsStatutFacturationLigneProduction
     {
-        Facturable = 0,
-        NonFacturable = 1,
+        Facturable = 1,
+        NonFacturable = 2,
     }
 }

@@ -1,11 +1,11 @@
 namespace BillingDAO.ConstantsTypes
 {
     /// <summary>
-    /// Choice of a pre-billing selection criterion (the order its cases are tested in).
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
     /// </summary>
     public enum EnumElementsStatutMissionASelectionner
     {
-        StatutMissionNonCoche = 0,
-        StatutMissionCoche = 1,
+        StatutMissionNonCoche = 1,
+        StatutMissionCoche = 2,
     }
 }

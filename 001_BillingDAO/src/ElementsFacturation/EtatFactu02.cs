@@ -2384,7 +2384,7 @@ namespace BillingDAO.ElementsFacturation
                     e,
                     "",
                     "",
-                    enumWithExceptionComp: EnumWithArgLineCmde.No,
+                    EnumWithArgLineCmde.No,
                     enumEndPrgException: EnumEndPrgException.No,
                     enumAffDialogException: EnumAffDialogException.Yes,
                     enumFileNameLog: EnumFileNameLog.LocalBaseErreursLog);

@@ -2,6 +2,7 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore;
+using Database = CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Factures
 {

@@ -72,7 +72,7 @@ namespace BillingDAO.Factures
             // One connection serves both the mission and the vintage lists. The file and group
             // lists above open their own connections.
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseMaster);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             if (strFactureManArg.strFrmFactMan.bRequeryMic)
             {
                 strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlMissionWithNoEnregDosAndGrp(false, vlNoEnregGroupeFacturation, vlNoEnregDossier, 3, 1, 3, 3, 3), "MissionCode");
@@ -103,7 +103,7 @@ namespace BillingDAO.Factures
             ClsChoixDossier03.RazElementsForResultat();
 
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseMaster);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             vlNoEnregGroupeFacturation = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis), true, true);
             vlNoEnregDossier = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis), true, true);
             vlLibelleCodeMission = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcCodeLibelleMissionSelMis), true, true);
@@ -160,7 +160,7 @@ namespace BillingDAO.Factures
             int? vlNoEnregDossier;
 
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseMaster);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             vlNoEnregDossier = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis), true, true);
             // The group list depends on the file currently selected, so the file combo has to be
             // set before this runs.
@@ -173,7 +173,7 @@ namespace BillingDAO.Factures
         void LoadDbComboGroupeFacturationForEnteteFacture(ref StruFactureMan strFactureManArg)
         {
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseMaster);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(strFactureManArg.strDosEntite.vlDosNoEnreg, false), "Groupes");
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationFacture, "grpLibCodeGroupe0001", "grpNoEnreg", "");
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
@@ -189,7 +189,7 @@ namespace BillingDAO.Factures
         void LoadDbComboGroupeFacturationForLfa01(ref StruFactureMan strFactureManArg)
         {
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseMaster);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(strFactureManArg.strDosEntite.vlDosNoEnreg, false), "Groupes");
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", "");
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
@@ -257,7 +257,7 @@ namespace BillingDAO.Factures
         /// </summary>
         public void LoadOnStruFactureManDatasEntGrpDosFactureManuelle(ref StruFactureMan strFactureManArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             strFactureManArg.strDosEntite.vszDosCodeDossier = strFactureManArg.vszCodeEntiteVpdFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strFactureManArg.strArg, strFactureManArg.strDosEntite);
             strFactureManArg.strDosDossier.vszDosCodeDossier = strFactureManArg.vszCodeDossierVpdFrm;
@@ -383,7 +383,7 @@ namespace BillingDAO.Factures
             switch (strFactureManArg.enumTypeFactureForAddFrm)
             {
                 case EnumTypeFactureForAdd.PrlvtHorsFacture:
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     strFactureManArg.strMis.vlMisNoEnreg = strFactureManArg.vlNoEnregMisFrm;
                     bool bExistsMis;
                     bExistsMis = ClassesDAO.RechEnregTables.bRechEnregTableMissionsWithMisNoEnreg(strFactureManArg.strArg, strFactureManArg.strMis, strFactureManArg.strMia, strFactureManArg.strMic, strFactureManArg.strMim);
@@ -532,7 +532,7 @@ namespace BillingDAO.Factures
             strFactureManArg.Initialize();
             strFactureManArg.RensStruFiltrePrcp01(ref strArgArg);
             strFactureManArg.CopyAttributes(false, EnumTypeFactureForAdd.Avoir, null);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             {
                 // A null or zero invoice number is rejected before any lookup. Each later check
                 // runs only while every earlier one has passed, so at most one message is shown.

@@ -195,7 +195,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // Operation par siege et groupe ****************************************************************************************
 
             // Recuperer la source - charger les enregistrements du tableau generique
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
 
             // Determiner l'etat des colonnes du tableau
             CreeColonnesTableauEnvoyerParMailFactures(ref strGridGenerFormArg);
@@ -268,7 +268,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // Operation par siege et groupe ****************************************************************************************
 
             // Recuperer la source - charger les enregistrements du tableau generique
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
 
             // Supprimer les anciens enregistrements du tableau de travail
             ClassesDAO.SupprTablesTemp01.SupprTempFactureMail(strGridGenerFormArg.strArg, "EXP_XLS_EMAILFACT");
@@ -481,7 +481,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             // Operation sur les controles de la page *******************************************************************************
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumKeyBaseForOpenSql.BASE_SIEGE, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, 0);
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strGridGenerFormArg.strArg, strGridGenerFormArg.strArg.strArgConst.vszCodeAppliCptaImprFact);
             // The base is closed again before sending; each send is expected to open what it needs
             // itself.

@@ -561,7 +561,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 sz1 += "Il n'est pas possible de ";
                 sz1 += szRenvTermeVerrouillerDeverrouiller(iTypeTraitementArg);
                 sz1 = sz1 + (Strings.Space(1)) + szRenvTermeFactureForVerrou(iTypeTraitementArg) + ".";
-                ClassesDAO.CopyLibrary.DialogMess(sz1);
+                ClassesDAO.CopyLibrary.DialogMess(true, sz1, "");
             }
 
             return bTesterGroupeClotureForVerrouRet;
@@ -681,7 +681,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 sz1 += szRenvTermeVerrouillerDeverrouiller(iTypeTraitementArg);
                 sz1 = sz1 + (Strings.Space(1)) + szRenvTermeFactureForVerrou(iTypeTraitementArg) + ":" + (Strings.Space(1));
                 sz1 += "sur cette entité, le mois est clôturé définitivement.";
-                ClassesDAO.CopyLibrary.DialogMess(sz1);
+                ClassesDAO.CopyLibrary.DialogMess(true, sz1, "");
             }
 
             // 2. On transfère les datas dans les structures attendues.

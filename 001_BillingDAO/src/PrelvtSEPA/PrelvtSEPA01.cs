@@ -369,7 +369,7 @@ namespace BillingDAO.PrelvtSEPA {
                         szFileWithoutExtension = ClassesDAO.CopyLibrary.szExtraitFileNameWithoutExtensionWithFileName(szFileWithExtension);
                         // Zero-length files are skipped, so a file left empty by an aborted
                         // generation never shows up in the combo.
-                        if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileName, SC.Yes, SFle.Yes)) {
+                        if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileName, SC.Yes, SFle.LocalBaseErreursLog)) {
                             if (fileInfo.Length > 0) {
                                 strListSectionArg.lNbreSections += 1;
 

@@ -2,6 +2,7 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore;
+using Database = CalneLia.BillingCore.Database;
 using System.Windows.Forms;
 
 namespace BillingDAO.PrelvtSEPA

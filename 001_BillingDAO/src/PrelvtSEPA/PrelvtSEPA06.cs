@@ -392,7 +392,7 @@ namespace BillingDAO.PrelvtSEPA {
 			string szErrorInFunction;
 			try {
 				if (bOpenDataBaseArg) {
-					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, (int)EnumBaseSqlServerADO.BaseTraitement,
+					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3,
 						EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 				}
 				//
@@ -910,7 +910,7 @@ namespace BillingDAO.PrelvtSEPA {
 			try {
 				if (bOpenDataBaseArg) {
 					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg,
-						(int)EnumBaseSqlServerADO.BaseTraitement, EnumBaseOpened.BaseGI,
+						3, EnumBaseOpened.BaseGI,
 						EnumAffDialogException.No, EnumEndPrgException.No);
 				}
 				// The civility-before-name setting is read before the header data, because client
@@ -966,7 +966,7 @@ namespace BillingDAO.PrelvtSEPA {
 			bool bOpenRecord = false;
 			try {
 				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg,
-					(int)EnumBaseSqlServerADO.BaseTraitement, EnumBaseOpened.BaseGI,
+					3, EnumBaseOpened.BaseGI,
 					EnumAffDialogException.No, EnumEndPrgException.No);
 				//
 				ClassesDAO.SupprTablesTemp01.SupprTableErreur(strDatasDevisWordArg.strArg,

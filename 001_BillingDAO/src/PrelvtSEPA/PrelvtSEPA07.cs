@@ -744,7 +744,7 @@ namespace BillingDAO.PrelvtSEPA
             // helper uses strPrlvtSepaArg.strArg, so none of them may be called outside this
             // window.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg,
-                                                    EnumTypeModeSql.SQLW,
+                                                    3,
                                                     EnumBaseOpened.BaseGI,
                                                     EnumAffDialogException.Yes,
                                                     EnumEndPrgException.Yes);

@@ -153,7 +153,7 @@ namespace BillingDAO.PrelvtSEPA
             int vlNoEnregLigneGrid = 0;
             // ouvre la base de données SQLServer avec ADO //
             // un message d'erreur de connexion sera créé si nécessaire //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, EnumParamOpenConnect.enOpenConnectGroupUtil, ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Créer les colonnes du tableau //
             CreeColonnesTableauImprMandatSepa(ref strGridGenerFormArg);
             // Préparation de la requête SQL pour l'impression des man //
@@ -224,7 +224,7 @@ namespace BillingDAO.PrelvtSEPA
         {
             // Sauver l'état actuel des contrôles Affichage compteur dans les contrôles de prélévmt SEPA //
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, EnumParamOpenConnect.enOpenConnectGroupUtil, ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // The counter is reset and the earlier TDO_IMPR_SEPA rows are deleted before writing.
             // Numbering then restarts at 1, and no file ticked in an earlier pass is printed
             // again.

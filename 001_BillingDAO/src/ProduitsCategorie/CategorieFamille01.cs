@@ -102,7 +102,7 @@ namespace BillingDAO.ProduitsCategorie
             objChoixCat03.gbLibelleDeBaseVpdFrm = true;
 
             objChoixCat03.gbFactActPrevActivationVpdFrm = bFactActPrevActivationArg;
-            objChoixCat03.gbReglesALVOVIKActivationVpdFrm = bReglesALVOVIKActivationArg;
+            objChoixCat03.gbReglesACRABULIActivationVpdFrm = bReglesALVOVIKActivationArg;
             
 
             /*On ouvre la connection nécessaire*/

@@ -85,7 +85,7 @@ namespace BillingDAO.RelevesRelances
             strRelevesRelancesArg.lNoEnregTrr = 0;
 
             // PribeRel 001420 - Début
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             // PribeRel 001420 - Fin
 
             strRelevesRelancesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = this.ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
@@ -192,7 +192,7 @@ namespace BillingDAO.RelevesRelances
             // Default values are applied again, because this entry point may receive settings that
             // were never passed through the preparation step.
             this.RensDatasNonRenseigneesInStruRelevesRelancesXml(ref strRelevesRelancesArg);
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             strRelevesRelancesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = this.ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
 
             // Mettre à jour Ter avec Trr
@@ -312,7 +312,7 @@ namespace BillingDAO.RelevesRelances
             this.RelevesRelancesPreparerWithStruRelevesRelances(ref strRelevesRelancesArg);
 
             // Afficher le journal s'il contient des messages
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, (int)EnumBaseGi.InOutSqlSvr, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             bExisteJournalLocal = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempJournal(strRelevesRelancesArg.strArg);
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRelevesRelancesArg.strArg.strTbaSql);
             if (bExisteJournalLocal == true)

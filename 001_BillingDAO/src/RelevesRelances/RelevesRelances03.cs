@@ -168,7 +168,7 @@ namespace BillingDAO.RelevesRelances
         {
             Recordset recordset = new RecordsetClass();
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, EnumConnectFormInclut.Yes, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             CreeColonnesTableauEnvoyerParMailRelRel(ref strGridGenerFormArg);
             string szQry = szRenvQryEnvoyerParMailRelRel(ref strGridGenerFormArg);
@@ -326,7 +326,7 @@ namespace BillingDAO.RelevesRelances
                 clsEnvoiFactMail01.ServeurName = strRelevesRelancesArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm;
                 #endregion
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, EnumConnectFormInclut.Yes, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
                 // Nothing is sent when the XML cannot be built. In that case a "préparation" error
                 // is recorded and no send record is written.
@@ -405,7 +405,7 @@ namespace BillingDAO.RelevesRelances
             bool bOk = true;
 
             #region Test des données d'entrée
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, EnumConnectFormInclut.Yes, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             strRelevesRelancesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
             // The dossier is found from the record number taken from grid column 5. The
@@ -554,7 +554,7 @@ namespace BillingDAO.RelevesRelances
         /// <param name="strRelevesRelancesArg">Structure des arguments pour les Relevés et Relances</param>
         public void AvantLancerEnvoyerParMailRelRel(ref StruRelevesRelances strRelevesRelancesArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, EnumConnectFormInclut.Yes, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Errors left by a previous run for this application code are removed first, so the
             // final report shows only this run.
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strRelevesRelancesArg.strArg, strRelevesRelancesArg.strRelRelParMail.szCodeAppliRelRel);
@@ -591,7 +591,7 @@ namespace BillingDAO.RelevesRelances
             AvantLancerEnvoyerParMailRelRel(ref strRelevesRelancesArg);
 
             #region Verif Choix aob (1ou5) Mail
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, EnumConnectFormInclut.Yes, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRelevesRelancesArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Only report choices 1 to 5 are accepted. Any other value stops the run before a row
             // is processed.
             if ((strRelevesRelancesArg.strRelevesRelancesXml.viChoixEtatReleveRelance < 1) || (strRelevesRelancesArg.strRelevesRelancesXml.viChoixEtatReleveRelance > 5))
