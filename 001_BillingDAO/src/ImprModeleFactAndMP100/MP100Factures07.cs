@@ -73,7 +73,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 if (vintPosTest > 1)
                 {
                     vszBufferTest = Strings.Mid(vszBufferArg, 1, vintPosTest - 1);
-                    strXmlReadCmiArg.strTim.vlTimNoEnregFac = ClassesDAO.LibraryXml.vlRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, vszBufferTest);
+                    strXmlReadCmiArg.strTim.vlTimNoEnregFac = ClassesDAO.LibraryXml.vlRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, vszBufferTest, 1, EnumEndPrgException.No);
                     if (Strings.Len(vszBufferArg) > vintPosTest)
                     {
                         vszBufferTest = Strings.Mid(vszBufferArg, vintPosTest + 1);
@@ -120,7 +120,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 objNodeTest = strXmlReadCmiArg.strReadXml.objBookNodeTP.SelectSingleNode("RmtInf/Strd/RfrdDocAmt/DuePyblAmt");
                 if (objNodeTest != null)
                 {
-                    strXmlReadCmiArg.strTim.vlfTimMontantDebit = ClassesDAO.LibraryXml.vlfRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, objNodeTest.InnerText);
+                    strXmlReadCmiArg.strTim.vlfTimMontantDebit = ClassesDAO.LibraryXml.vlfRenvoieUnEltFromXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, objNodeTest.InnerText, 1, EnumEndPrgException.No);
                 }
 
                 objNodeTest = strXmlReadCmiArg.strReadXml.objBookNodeTP.SelectSingleNode("CdtrAgt/FinInstnId/BIC");
