@@ -414,8 +414,8 @@ namespace BillingDAO.Libraries
 
                 bIfRetVal = false;
 
-                // The text file is read only when the enum is _0No.
-                if (readFileCopieTableSqlSvrTxt == EnumReadFileCopieTableSqlSvrTxt._0No)
+                // The text file is read only when the enum is Yes.
+                if (readFileCopieTableSqlSvrTxt == EnumReadFileCopieTableSqlSvrTxt.Yes)
                 {
                     strArgs.szArgumentApp = szLireLigneCommandeInFileTxt();
                 }
