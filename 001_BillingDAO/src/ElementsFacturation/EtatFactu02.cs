@@ -2385,9 +2385,9 @@ namespace BillingDAO.ElementsFacturation
                     "",
                     "",
                     EnumWithArgLineCmde.No,
-                    enumEndPrgException: EnumEndPrgException.No,
-                    enumAffDialogException: EnumAffDialogException.Yes,
-                    enumFileNameLog: EnumFileNameLog.LocalBaseErreursLog);
+                    EnumEndPrgException.No,
+                    EnumAffDialogException.Yes,
+                    EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

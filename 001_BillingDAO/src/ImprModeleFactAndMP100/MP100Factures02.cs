@@ -1685,7 +1685,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strImprFacturesArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // --- Chargement des préférences sur le fonctionnement de la civilité dossier ---
                 strImprFacturesArg.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(
-                    Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
+                    ConstantsTypes.Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
                 ClassesDAO.ImprFact01.OpenRecordSetFacImprAndCompta(ref strImprFacturesArg);
                 strImprFacturesArg.strComptaFact.bOpenRcdTimWithEcrituresTimOk = false;
                 // The import table has to be emptied before the first insert, otherwise rows from
