@@ -54,10 +54,10 @@ namespace BillingDAO.ElementsFacturation
                     ClassesDAO.Tgi01.LancerRemplirTempRptProdUserWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "GESEtatEnCoursParDossierDetail":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "GESEtatEnCoursParDossierSynthese":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "GESEtatTravauxCoursDetail":
                     ClassesDAO.Tgi17.LancerRemplirLaTableTempTravEnCoursWithStruTbaTbq(ref strTbaTbqArg);
@@ -151,7 +151,7 @@ namespace BillingDAO.ElementsFacturation
                     break;
                 case "ComparGestCabPriberelEtatDetailleProduction":
                 case "ComparGestCabPriberelEtatRecapProduction":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "EtatPortefClientPlanFactDossMiss":
                 case "EtatPortefClientCollMiss":
@@ -170,18 +170,18 @@ namespace BillingDAO.ElementsFacturation
                 case "ComparCADetailMoisExpCompSignEntRspDosDossEuros":
                 case "ComparCADetailMoisExpCompSignEntRspDosDossKEuros":
                 case "ComparCADetailMoisCabinetGrpRspDossKEuros":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "ComparCAExcelCADossVersFacturesXls":
                     ClassesDAO.Tgi22.LancerRensCAParDossierWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "ComparCAExcelCAMoisDossVersCAFactureXls":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 // The order matters here. The first call fills the working table, and the second
                 // call transfers data for this export, so it must not run before the first.
                 case "ComparCAExcelEnCoursDossCollVersEnCoursXls":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     ClassesDAO.Tgi23.LancerTransfertTpiVersTruJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "DossiersTriesParDateCloture":
@@ -280,10 +280,10 @@ namespace BillingDAO.ElementsFacturation
                     ClassesDAO.Tgi22.LancerRensCAParDossierWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "EtatsCabinetPRDDeclarationActiviteCAC":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "EtatsCabinetPRDDeclarationActiviteCAC2":
-                    ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruTbaTbq(ref strTbaTbqArg);
+                    ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruTbaTbq(ref strTbaTbqArg);
                     break;
                 case "EtatsCabinetPRDElementsFacturationDossier":
                     // The four billing-element reports, by file and by mission, billed and
