@@ -109,12 +109,12 @@ namespace BillingDAO.ElementsFacturation
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
 				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1);
-				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1, false, null, "");
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1, false, null, null);
 			}
 			else if (strEtatsFactuArg.bDroitRspEquipe)
 			{
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
-				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, "");
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, null);
 				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateurForRspEquipe(1, true, strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), false, null, null);
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
 			}
@@ -122,8 +122,8 @@ namespace BillingDAO.ElementsFacturation
 			{
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = false;
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = false;
-				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, "");
-				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, "");
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, null);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, null);
 			}
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strEtatsFactuArg.strArg.strTbaSql);
 		}

@@ -76,7 +76,7 @@ namespace BillingDAO.Factures
             if (strFactureManArg.strFrmFactMan.bRequeryMic)
             {
                 strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlMissionWithNoEnregDosAndGrp(false, vlNoEnregGroupeFacturation, vlNoEnregDossier, 3, 1, 3, 3, 3), "MissionCode");
-                strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcCodeLibelleMissionSelMis, "micLibCodeMission001", "micNoEnreg", "");
+                strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcCodeLibelleMissionSelMis, "micLibCodeMission001", "micNoEnreg", null);
             }
 
             // The vintage list is filtered by group, file and mission code as read from the combos
@@ -84,7 +84,7 @@ namespace BillingDAO.Factures
             if (strFactureManArg.strFrmFactMan.bRequeryMil)
             {
                 strFactureManArg.strFrmFactMan.clsForDataComboMillesimeSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlMillesimeWithNoEnregDosGrpMic(false, vlNoEnregGroupeFacturation, vlNoEnregDossier, vlLibelleCodeMission, 3, 1, 3, 3, 3), "Missions");
-                strFactureManArg.strFrmFactMan.clsForDataComboMillesimeSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcMillesimeSelMis, "mimCodeMillesime001", "misNoEnreg", "");
+                strFactureManArg.strFrmFactMan.clsForDataComboMillesimeSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcMillesimeSelMis, "mimCodeMillesime001", "misNoEnreg", null);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
         }
@@ -132,14 +132,14 @@ namespace BillingDAO.Factures
                 ClsChoixDossier03.clsChoixMissionVpd01Frm.gviGrpStatutMissionClotureFacturationVpdFrm = 1;
                 ClsChoixDossier03.clsChoixMissionVpd01Frm.gviGrpStatutMissionTransfertVpdFrm = 3;
                 strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.LoadDatas(ObjConnection, ClsChoixDossier03.szQryCtrlDossiers(), "Dossiers");
-                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg", "");
+                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg", null);
                 strFactureManArg.strFrmFactMan.dbcDossierClientSelMis.MaxDropDownItems = 15;
             }
             else if (bOnLoadFormArg)
             {
                 ClsChoixDossier03.RazElementsForResultat();
                 strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.LoadDatas(ObjConnection, ClsChoixDossier03.szQryCtrlDossiers(), "Dossiers");
-                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg", "");
+                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg", null);
                 strFactureManArg.strFrmFactMan.dbcDossierClientSelMis.Enabled = false;
             }
             if (bOnLoadFormArg)
@@ -165,7 +165,7 @@ namespace BillingDAO.Factures
             // The group list depends on the file currently selected, so the file combo has to be
             // set before this runs.
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntiteAndNoEnregDossier(strFactureManArg.strDosEntite.vlDosNoEnreg, vlNoEnregDossier, false), "Groupes");
-            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", "");
+            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", null);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
         }
 
@@ -175,7 +175,7 @@ namespace BillingDAO.Factures
             SqlConnection ObjConnection = null;
             ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(strFactureManArg.strDosEntite.vlDosNoEnreg, false), "Groupes");
-            strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationFacture, "grpLibCodeGroupe0001", "grpNoEnreg", "");
+            strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationFacture, "grpLibCodeGroupe0001", "grpNoEnreg", null);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
             // The selection is made after the connection is closed and the list is bound, so the
             // value matches an item in the bound list.
@@ -191,7 +191,7 @@ namespace BillingDAO.Factures
             SqlConnection ObjConnection = null;
             ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(strFactureManArg.strDosEntite.vlDosNoEnreg, false), "Groupes");
-            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", "");
+            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", null);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
         }
 

@@ -266,12 +266,12 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 {
                     // Amounts are rounded to two decimals and use a comma as the decimal
                     // separator, right-aligned in 13 characters.
-                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantDebit")), false, false, 2, ""), ".", ","), 13, 1, true, false);
+                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantDebit")), false, false, 2, null), ".", ","), 13, 1, true, false);
                 }
                 // si non ( le montant debit = 0 et montant credit >=0 ) si le montant debit = 0 et montant credit < 0 alors on remet le montant crédit positif au débit
                 else if (ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantCredit")) < 0)
                 {
-                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(-1 * ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantCredit")), false, false, 2, ""), ".", ","), 13, 1, true, false);
+                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(-1 * ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantCredit")), false, false, 2, null), ".", ","), 13, 1, true, false);
                 }
                 else
                 {
@@ -286,12 +286,12 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // si le montant credit > 0 alors on met le montant crédit 
                 else if (ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantCredit")) > 0)
                 {
-                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantCredit")), false, false, 2, ""), ".", ","), 13, 1, true, false);
+                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantCredit")), false, false, 2, null), ".", ","), 13, 1, true, false);
                 }
                 // si non (le montant credit >= 0 et montant debit = 0) et si le montant credit = 0 et montant debit < 0 alors on remet le montant debit positif au crédit
                 else if (ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantDebit")) < 0)
                 {
-                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(-1 * ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantDebit")), false, false, 2, ""), ".", ","), 13, 1, true, false);
+                    szLigneATraiter = szLigneATraiter + ClassesDAO.Library.szCompChpVsiGttt(ClassesDAO.Library.vszRemplacerCaracteresDansChaine(ClassesDAO.Library.szMoneyRounded(-1 * ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strMP100Arg.rcdTimADO, "timMontantDebit")), false, false, 2, null), ".", ","), 13, 1, true, false);
                 }
                 else
                 {

@@ -680,9 +680,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     {
                         szErrArg = "Pour la ou les factures sélectionnées, ";
                         szErrArg += "la somme des débits (";
-                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantDebArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie, "");
+                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantDebArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                         szErrArg += ") n'est pas égale à la somme des crédits (";
-                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantCredArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie, "");
+                        szErrArg += ClassesDAO.Library.szMoneyRounded(dblMontantCredArg, true, true, strImprFacturesArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                         szErrArg += ").\r\n";
                         szErrArg += "Impossible ";
                         switch (strImprFacturesArg.iTypeTraitement)
