@@ -8,7 +8,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Libraries;
 using static Microsoft.VisualBasic.FileSystem;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using DataColumn = System.Data.DataColumn;
 using DataRow = System.Data.DataRow;
 using DataSet = System.Data.DataSet;
@@ -149,8 +149,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			PrintLine(strMP100Arg.iNumFileTempoTxt, "");
 			PrintLine(strMP100Arg.iNumFileTempoTxt, "");
 			string text = "Cabinet ";
-			text += ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosNomDossier);
-			text = text + " (" + ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosCodeDossier) + "). ";
+			text += ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosNomDossier, false);
+			text = text + " (" + ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosCodeDossier, false) + "). ";
 			// Each control call must run before its matching line is built, because the line
 			// depends on bRIBOk. Each call also receives text, which begins as "Cabinet <name>
 			// (<code>). ".
@@ -170,7 +170,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			StruMP100 strMP100Arg = new StruMP100(ArgumentsDAO, ClassesDAO);
 			strMP100Arg.Initialize();
 			ClassesDAO.MP100Tiers01.DebutGenererFichierMP100LoadXml(ref strArgArg, ref strMP100Arg, 2);
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100Arg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.eAffichageDialogBox, EnumEndPrgException.eSansEnd);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMP100Arg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 			GenererFichierCabinet(ref strMP100Arg);
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strMP100Arg.strArg.strTbaSql);
 			ClassesDAO.MP100Tiers01.FinGenererFichierMP100(ref strMP100Arg, 2);

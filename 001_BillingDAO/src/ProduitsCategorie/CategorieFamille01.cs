@@ -73,7 +73,7 @@ namespace BillingDAO.ProduitsCategorie
             dgvCbcCreateRtn.DisplayMember = "comCodeCommentaire";
             dgvCbcCreateRtn.Name = "coloCodeCommentaireNew";
 
-            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule, false);
 
             return dgvCbcCreateRtn;
         }
@@ -102,7 +102,7 @@ namespace BillingDAO.ProduitsCategorie
             objChoixCat03.gbLibelleDeBaseVpdFrm = true;
 
             objChoixCat03.gbFactActPrevActivationVpdFrm = bFactActPrevActivationArg;
-            objChoixCat03.gbReglesALVOVIKActivationVpdFrm = bReglesALVOVIKActivationArg;
+            objChoixCat03.gbReglesACRABULIActivationVpdFrm = bReglesALVOVIKActivationArg;
             
 
             /*On ouvre la connection nécessaire*/
@@ -142,7 +142,7 @@ namespace BillingDAO.ProduitsCategorie
             dgvCbcCreateRtn.DisplayMember = "cafNomCodeCategorie001";
             dgvCbcCreateRtn.Name = "coloCodeCategorieNew";
 
-            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref dgvCbcCreateRtn, strColorGridArg.colorZoneEditableSeule, false);
 
             return dgvCbcCreateRtn;
         }
