@@ -22,6 +22,10 @@ namespace BillingDAO.Forms
         #region Déclaration de mes variables globales
 
         #region Gestion des datas du tableau
+        /// <summary>
+        /// Treatment code chosen by the caller. It decides which handlers the grid gets and which
+        /// name the manager menu item receives.
+        /// </summary>
         public string gszTypeTraitement = string.Empty;
 
         #endregion Gestion des datas du tableau
@@ -35,6 +39,10 @@ namespace BillingDAO.Forms
         #region Gestion de la recond des missions
 
         private EnumTypeAugmHonorMiss gEnumTypeAugmHonorMiss = EnumTypeAugmHonorMiss.None;
+        /// <summary>
+        /// These amounts and rates stay null until a value is entered, which keeps an unset value
+        /// distinct from zero.
+        /// </summary>
         private double? gvlfMontantPlanFact = default;
         private double? gvlfTauxAugmentationPlanFact = default;
         private double? gvlfArrondiPlanFact = default;

@@ -4,7 +4,6 @@ namespace BillingDAO.Forms
 {
     public partial class FrmVerrDeverrMiss01 : Form
     {
-        public string gszTypeTraitement;
         private ToolStripMenuItem MnuVerrouillerLesMissionsToolStripMenuItem;
         private ToolStripMenuItem MnuDeverrouillerLesMissionsToolStripMenuItem;
         private ToolStripMenuItem MnuCloturerLesMissionsToolStripMenuItem;
@@ -52,18 +51,6 @@ namespace BillingDAO.Forms
         private ToolStripMenuItem MnuAffecterFactActPrevDateActivationToolStripMenuItem;
         private ToolStripMenuItem MnuMajDatasFactActPrevToolStripMenuItem;
         internal ToolStripMenuItem MnuTraitementsToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherAllLinesModifDatesBudgetToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherAllLinesModifDatesBudgetToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherChkRecondPriberelSelonAnneeFrm;
-        private ToolStripMenuItem MnuCocherChkModifDatesBudgetFrm;
-        private ToolStripMenuItem MnuDeCocherChkRecondPriberelSelonAnneeFrm;
-        private ToolStripMenuItem MnuDeCocherChkModifDatesBudgetFrm;
-        private ToolStripMenuItem MnuCocherAllLinesImporterModelePriberelToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherAllLinesImporterModelePriberelToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherChkAvecAttributsModeleBudgetFrm;
-        private ToolStripMenuItem MnuDecocherChkAvecAttributsModeleBudgetFrm;
-        private ToolStripMenuItem MnuCocherChkImportModeleBudgetFrm;
-        private ToolStripMenuItem MnuDeCocherChkImportModeleBudgetFrm;
 
         private void CacherAllMenusFrm()
         {

@@ -7,18 +7,9 @@ namespace BillingDAO.Forms
 {
     public partial class FrmVerrDeverrMiss01 : Form
     {
-        private BillingDAO.Libraries.ArgumentsDAO ArgumentsDAO { get; set; }
-        private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
         private BillingDAO.LibrariesBdd.RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
         private BillingDAO.Libraries.DataGridView01 DataGridView01 { get; set; }
-        private BillingDAO.ImprModeleFactAndMP100.GestionEnvoiMailsFact01 GestionEnvoiMailsFact01 { get; set; }
-        private BillingDAO.ImprModeleFactAndMP100.FacturesGrid01 FacturesGrid01 { get; set; }
 
-        /// <summary>
-        /// Treatment code chosen by the caller. It decides which handlers the grid gets and which
-        /// name the manager menu item receives.
-        /// </summary>
-        public string gszTypeTraitement;
         public string gszModeleMission;
         /// <summary>
         /// Nullable year passed on from the calling form; null means no year was carried over.
@@ -58,7 +49,6 @@ namespace BillingDAO.Forms
         private ToolStripMenuItem MnuDeCocherChkImportModeleBudgetFrm = new ToolStripMenuItem();
 
         //CTRL01 - Fin
-        public bool gbDroitsLectureSeuleFrm;
 
         /// <summary>
         /// The helper objects are built from the injected DAO arguments before InitializeComponent,
@@ -190,73 +180,16 @@ namespace BillingDAO.Forms
             }
         }
 
-        private BillingDAO.ConstantsTypes.EnumTypeAugmHonorMiss gEnumTypeAugmHonorMiss;
-        /// <summary>
-        /// These amounts and rates stay null until a value is entered, which keeps an unset value
-        /// distinct from zero.
-        /// </summary>
-        private double? gvlfMontantPlanFact = null;
-        private double? gvlfTauxAugmentationPlanFact = null;
-        private double? gvlfArrondiPlanFact = null;
-        private bool gbAppliquerReglesCO_Pourcentage = false;
-        private bool gbAppliquerOnLignesSelectionneesOnly = false;
         /// <summary>
         /// Initialised here so the filter always holds a value even before any filter is chosen.
         /// </summary>
         private StruFiltrePrcp01 gStrFiltrePrcp01 = new StruFiltrePrcp01();
 
-        private ToolStripMenuItem MnuVerrouillerLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuDeverrouillerLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuCloturerLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuDecloturerLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuAfficherToutesLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuAfficherToutesLesFacturesToolStripMenuItem;
-        private ToolStripMenuItem MnuSupprimerLesFacturesProjetToolStripMenuItem;
-        private ToolStripMenuItem MnuEnvoyerLesFacturesParMailToolStripMenuItem;
-        private ToolStripMenuItem MnuExportExcelListeFacturesMailToolStripMenuItem;
-        private ToolStripMenuItem MnuCreerLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuImporterLeModeleDeMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherToutesLesLignesToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherToutesLesLignesToolStripMenuItem;
-        private ToolStripMenuItem MnuAffecterUnResponsableMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuAffecterUnTypeBudgetDeMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuAffecterInfoBancairesMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuAffecterUnModeleDeMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuReconduireLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuFixerAugmentationToolStripMenuItem;
-        private ToolStripMenuItem MnuImprimerLesMissionsToolStripMenuItem;
-        private ToolStripMenuItem MnuImprimerLesEnvoisDeFactureParMailToolStripMenuItem;
-        private ToolStripMenuItem MnuSelectNewDatesBudgetMissionStripMenuItem;
-        private ToolStripMenuItem MnuMajDatesBudgetMissionStripMenuItem;
-        private ToolStripMenuItem MnuImportModeleBudgetStripMenuItem;
-        private ToolStripMenuItem MnuVerrouillerLesBudgetsToolStripMenuItem;
-        private ToolStripMenuItem MnuDeverrouillerLesBudgetsToolStripMenuItem;
-        private ToolStripMenuItem MnuCloturerLesBudgetsToolStripMenuItem;
-        private ToolStripMenuItem MnuDecloturerLesBudgetsToolStripMenuItem;
-        private ToolStripMenuItem MnuAffecterCalendrierCollToolStripMenuItem;
-        private ToolStripMenuItem MnuSupprimerCalendrierCollToolStripMenuItem;
-        private ToolStripMenuItem MnuReconduireCalendrierCollToolStripMenuItem;
-        private ToolStripMenuItem MnuSelectUnCalendrierPriberelForCollToolStripMenuItem;
-        private ToolStripMenuItem MnuReconduireCalendrierCldToolStripMenuItem;
-        private ToolStripMenuItem MnuEffacerCalendrierCldToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherAllLinesFactActPrevToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherFactActPrevLettreMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherFactActPrevBudgetToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherFactActPrevMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuCocherFactActPrevDevisLMToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherAllLinesFactActPrevToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherFactActPrevLettreMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherFactActPrevBudgetToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherFactActPrevMissionToolStripMenuItem;
-        private ToolStripMenuItem MnuDecocherFactActPrevDevisLMToolStripMenuItem;
-        private ToolStripMenuItem MnuAffecterFactActPrevDateActivationToolStripMenuItem;
-        private ToolStripMenuItem MnuMajDatasFactActPrevToolStripMenuItem;
 
         private IContainer components;
         internal MenuStrip MnuStrip01;
         internal ToolStripMenuItem TraitementToolStripMenuItem;
         internal ToolStripMenuItem FermerToolStripMenuItem;
-        internal ToolStripMenuItem MnuTraitementsToolStripMenuItem;
         internal Label lblCompteur01;
         internal Panel panelGrid01;
         internal Panel panelCompteur01;
