@@ -16,8 +16,7 @@ using LanvaFen.Tools;
 
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using Constants = CalneLia.Billing.Presentation.Constants.Constants;
-using EnumResources = BillingDAO.ConstantsTypes.EnumResources;
+using EnumResources = BillingDAO.EnumResources;
 using ClassesDAO = BillingDAO.Libraries.ClassesDAO;
 
 namespace BillingDAO.Forms
