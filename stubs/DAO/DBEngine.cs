@@ -1,6 +1,5 @@
 // Stand-in for the Jet DAO library (Microsoft DAO 3.6): only the members this project calls. There is no Jet engine under Mono, so opening, creating or compacting a database fails as a missing engine does.
 using System;
-using System.Collections.Generic;
 
 namespace DAO
 {
@@ -8,10 +7,11 @@ namespace DAO
     {
         public DBEngine()
         {
-            Workspaces = new List<Workspace> { new Workspace() };
+            Workspaces = new Workspaces();
+            Workspaces.Append(new Workspace());
         }
 
-        public List<Workspace> Workspaces { get; }
+        public Workspaces Workspaces { get; }
 
         public void CompactDatabase(string SrcName, string DstName, object DstLocale = null, object Options = null, object SrcLocale = null)
         {

@@ -1,14 +1,13 @@
 // Stand-in for the Jet DAO library (Microsoft DAO 3.6): only the members this project calls. There is no Jet engine under Mono, so opening, creating or compacting a database fails as a missing engine does.
-using System.Collections.Generic;
 
 namespace DAO
 {
     public class Database
     {
         public string Name { get; set; }
-        public List<TableDef> TableDefs { get; } = new List<TableDef>();
-        public List<QueryDef> QueryDefs { get; } = new List<QueryDef>();
-        public List<Relation> Relations { get; } = new List<Relation>();
+        public TableDefs TableDefs { get; } = new TableDefs();
+        public QueryDefs QueryDefs { get; } = new QueryDefs();
+        public Relations Relations { get; } = new Relations();
 
         public Recordset OpenRecordset(string Name, object Type = null, object Options = null, object LockEdit = null) { throw Workspace.NoEngine(); }
         public void Execute(string Query, object Options = null) { throw Workspace.NoEngine(); }

@@ -1,5 +1,4 @@
 // Stand-in for the Jet DAO library (Microsoft DAO 3.6): only the members this project calls. There is no Jet engine under Mono, so opening, creating or compacting a database fails as a missing engine does.
-using System.Collections.Generic;
 
 namespace DAO
 {
@@ -10,7 +9,7 @@ namespace DAO
         public string SourceTableName { get; set; }
         public int Attributes { get; set; }
         public Fields Fields { get; } = new Fields();
-        public List<Index> Indexes { get; } = new List<Index>();
+        public Indexes Indexes { get; } = new Indexes();
         public Properties Properties { get; } = new Properties();
 
         public Field CreateField(object Name = null, object Type = null, object Size = null) { throw Workspace.NoEngine(); }

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using ADODB;
 using CalneLia.BillingCore;
 using dao = ADODB.Recordset;
-using Core = CalneLia.Billing.Presentation.Core;
-using Etat = CalneLia.BillingCore.Etat;
-using Facture = CalneLia.BillingCore.Facture;
 
 namespace BillingDAO.Forms
 {

@@ -3,7 +3,6 @@ using BillingDAO.Libraries;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 
-using Constantes = BillingDAO.Constants;
 using Enumere = BillingDAO.ConstantsEnumeres;
 using TypeStruct = BillingDAO.ConstantsTypes;
 using TablesDAO = BillingDAO.Tables;

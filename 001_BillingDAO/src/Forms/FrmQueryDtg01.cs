@@ -16,7 +16,6 @@ using LanvaFen.Tools;
 
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using Constants = CalneLia.Billing.Presentation.Constants.Constants;
 using EnumResources = BillingDAO.ConstantsTypes.EnumResources;
 using ClassesDAO = BillingDAO.Libraries.ClassesDAO;
 

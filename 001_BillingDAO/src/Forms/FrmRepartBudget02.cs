@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using SalaNMwk = BillingDAO.ConstantsTypes.ConstantesSalaNMwk;
 
 namespace BillingDAO.Forms
 {

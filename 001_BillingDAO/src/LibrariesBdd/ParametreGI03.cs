@@ -1,4 +1,5 @@
 using System;
+using Enums = BillingDAO.ConstantsTypes.Enums;
 
 using CalneLia.BillingCore.Database;
 

@@ -5,9 +5,6 @@ using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using BillingDAO.Libraries;
-using SCaMi = LanvaFen.Tools.ConstantsTypes;
-using SCaTa = LanvaFen.Tools.Tables;
-using SCaXl = LanvaFen.Xls.Libraries;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.LibrariesBdd

@@ -1,7 +1,6 @@
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 using ADODB;
-using DAO;
 
 namespace BillingDAO.LibrariesBdd
 {

@@ -5,9 +5,7 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 
-using CopyLibraryDAO01 = BillingDAO.Libraries.Copy.CopyLibraryDAO01;
 
-using _ = CalneLia.Language.Strings;
 
 namespace BillingDAO.Others
 {
