@@ -2,7 +2,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore;
-using LanvaFen.Xls;
 using System.Windows.Forms;
 
 namespace BillingDAO.Forms

@@ -1,5 +1,4 @@
 #if TGITGI_DOSSIERS
-using Xls = LanvaFen.Xls;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.ConstantsTypes;
 
