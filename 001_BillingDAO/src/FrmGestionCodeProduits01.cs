@@ -3,7 +3,6 @@ using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using CalneLia.Billing;
 using CalneLia.BillingCore;
-using LanvaFen.Xls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Linq.Expressions;

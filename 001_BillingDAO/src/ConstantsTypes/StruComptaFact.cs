@@ -92,8 +92,8 @@ namespace BillingDAO.ConstantsTypes
             strExe = new TableExercices();
             strCpt = new TableComptes();
             
-            enumDatasFromEcheancierForCompta = EnumDatasFromEcheancierForCompta.ecfTims;
-            enumTimOpenRecordSet = EnumTimOpenRecordSet.enumTimEcheanceErrEcheance;
+            enumDatasFromEcheancierForCompta = EnumDatasFromEcheancierForCompta.None;
+            enumTimOpenRecordSet = EnumTimOpenRecordSet.None;
 
             rcdExeADO = new ADODB.Recordset();
 

@@ -58,7 +58,7 @@ namespace BillingDAO.ConstantsTypes
             bOpenDataBase = false;
             bCloseDataBase = false;
 
-            EnumEndPrgException02 = EnumEndPrgException.None;
+            EnumEndPrgException02 = EnumEndPrgException.No;
             vlNoEnregFac = null;
 
             SetOpenCloseDatabaseToSau();

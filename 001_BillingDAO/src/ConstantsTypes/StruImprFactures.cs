@@ -1,7 +1,6 @@
 using ADODB;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
-using CalneLia.Tools;
 using System;
 using System.Collections.Generic;
 using BillingDAO.ConstantsTypes.Enums;

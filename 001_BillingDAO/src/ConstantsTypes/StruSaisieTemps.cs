@@ -92,7 +92,7 @@ namespace BillingDAO.ConstantsTypes
 
             this.strTablesMission.Initialize();
 	        // enumImprSaisieTemps is not reset, so the last print mode stays in effect.
-	        this.enumGridSaisieTemps = EnumGridSaisieTemps.NONE;
+	        this.enumGridSaisieTemps = EnumGridSaisieTemps.Aucun;
         }
     }
 }

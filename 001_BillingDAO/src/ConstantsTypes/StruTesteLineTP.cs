@@ -26,7 +26,7 @@ namespace BillingDAO.ConstantsTypes
         /// </summary>
         public void Initialize()
         {
-            this.enumCategForLigFactSaisTpsFrm = EnumCategForLigFactSaisTps.NONE;
+            this.enumCategForLigFactSaisTpsFrm = EnumCategForLigFactSaisTps.Aucun;
         }
     }
 }

@@ -2,7 +2,6 @@ using ADODB;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
-using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using CalneLia.BillingCore.ConstantsTypes;

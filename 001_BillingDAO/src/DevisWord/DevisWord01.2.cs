@@ -11,7 +11,6 @@ using CalneLia.BillingCore.FileCopier;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 
-using LanvaFen.Xls;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Bibliography;
 

@@ -1,5 +1,4 @@
 using ADODB;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 using System;
 using Microsoft.VisualBasic;

@@ -6,7 +6,6 @@ using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using Microsoft.VisualBasic;
 using System;
-using XLS = LanvaFen.Xls;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

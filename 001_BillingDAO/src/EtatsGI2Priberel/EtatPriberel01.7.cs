@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Microsoft.Reporting.WinForms;
 
 using BillingDAO.ConstantsTypes;
 

@@ -1,6 +1,5 @@
 using BillingDAO.Libraries;
 using System.Windows.Forms;
-using LanvaFen.Xls;
 using BillingDAO.ConstantsTypes;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 
-using Xss = LanvaFen.Xls;
 
 
 //********************************************************

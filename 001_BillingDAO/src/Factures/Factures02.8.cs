@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Missions;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Tables;
 

@@ -6,7 +6,6 @@ using BillingDAO.Libraries;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Drawing;
-using LanvaFen.Xls;
 
 using Microsoft.VisualBasic.CompilerServices;
 

@@ -3,7 +3,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Forms

@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using CalneLia.BillingCore.ConstantsTypes;
-using LanvaFen.Xls;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

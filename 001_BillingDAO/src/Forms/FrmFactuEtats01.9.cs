@@ -3,7 +3,6 @@
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.Forms

@@ -19,7 +19,6 @@ using System.Windows.Forms;
 
 using BillingDAO;
 
-using Microsoft.Reporting.WinForms;
 
 using LanvaFen.Tools;
 

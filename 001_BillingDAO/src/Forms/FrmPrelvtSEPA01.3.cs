@@ -1,7 +1,6 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using LanvaFen.Xls;
 using System;
 using System.Data;
 using System.Drawing;

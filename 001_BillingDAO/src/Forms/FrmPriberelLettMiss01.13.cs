@@ -1,4 +1,3 @@
-using LanvaFen.Xls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

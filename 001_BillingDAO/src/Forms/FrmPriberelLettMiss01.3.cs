@@ -1,6 +1,5 @@
 using BillingDAO.Libraries;
 using Newtonsoft.Json;
-using LanvaFen.Xls;
 using LanvaFen.Tools;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using Microsoft.VisualBasic;
 
 using ADODB;
 
-using LanvaFen.Xls;
 using LanvaFen.Tools;
 
 #endregion

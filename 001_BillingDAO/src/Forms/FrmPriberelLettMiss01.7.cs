@@ -8,7 +8,6 @@ using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.Database;
-using LanvaFen.Xls;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

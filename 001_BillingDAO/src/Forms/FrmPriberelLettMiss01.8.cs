@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
-using LanvaFen.Xls;
 
 
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using VB = Microsoft.VisualBasic;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 using BillingDAO.Libraries;
 using ADODB;
 

@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using System.Data;
 using System.Data.SqlClient;
 
-using LanvaFen.Xls;
 
 using BillingDAO.Others;
 using BillingDAO.Libraries;

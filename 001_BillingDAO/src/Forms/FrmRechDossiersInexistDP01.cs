@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using LanvaFen.Xls;
 using CalneLia.BillingCore;
 
 namespace BillingDAO.Forms

@@ -8,7 +8,6 @@ using BillingDAO.Others;
 
 using Microsoft.VisualBasic;
 
-using LanvaFen.Xls;
 
 using System;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
-using LanvaFen.Xls;
 
 namespace BillingDAO.Forms
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ADODB;
-using LanvaFen.Xls;
 
 
 namespace BillingDAO.Forms

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System;
 using Microsoft.VisualBasic;
 using BillingDAO.ConstantsTypes;
-using LanvaFen.Xls;
 namespace BillingDAO.Forms
 {
     public partial class FrmRecupZentera01 : Form

@@ -6,7 +6,6 @@ namespace BillingDAO.ImprModeleFactAndMP100
     using BillingDAO.Properties;
     using Newtonsoft.Json;
     using CalneLia.BillingCore.Database;
-    using LanvaFen.Xls;
     using System;
     using System.Data.Odbc;
     using System.IO;

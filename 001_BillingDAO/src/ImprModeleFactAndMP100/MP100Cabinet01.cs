@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 using ADODB;
 using Microsoft.CSharp.RuntimeBinder;

@@ -8,7 +8,6 @@ using Microsoft.VisualBasic.CompilerServices;
 // Attention : toutes les librairies de type Sage doivent être déclarées AVANT les références
 using CalneLia.BillingCore.Database;
 using ADODB;
-using LanvaFen.Xls;
 using System.ServiceProcess;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Bibliography;

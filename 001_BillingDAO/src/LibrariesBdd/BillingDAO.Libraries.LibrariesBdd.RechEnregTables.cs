@@ -13,20 +13,6 @@ using static Microsoft.VisualBasic.Strings;
 /// </summary>
 public partial class RechEnregTables
 {
-    /// <summary>
-    /// Shared helper holder. It gives access to SQL literal formatting, opening and closing
-    /// recordsets, and filling the structures.
-    /// </summary>
-    private ClassesDAO ClassesDAO { get; set; }
-    /// <summary>
-    /// Resets most table structures when a lookup finds nothing.
-    /// </summary>
-    private RazStructTables RazStructTables { get; set; }
-    /// <summary>
-    /// Resets the DossierTer, DossierQuatre and DossierAutre structures. Their fill routines are
-    /// the ...ADODB variants.
-    /// </summary>
-    private RazStructTables03 RazStructTables03 { get; set; }
 
     #region Recherche d'enregistrement table Factures with Guid
     /// <summary>

@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using ADODB;
 using Microsoft.VisualBasic;
-using LanvaFen.Xls;
 
 namespace BillingDAO.LibrariesBdd
 {

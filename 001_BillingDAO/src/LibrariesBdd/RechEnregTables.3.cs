@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LanvaFen.Xls;
 using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;

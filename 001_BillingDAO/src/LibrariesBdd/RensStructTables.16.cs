@@ -11,11 +11,6 @@ namespace BillingDAO.LibrariesBdd
     public partial class RensStructTables
     {
         /// <summary>
-        /// Never assigned in this class, so every mapping method depends on it being set from
-        /// outside before it is called.
-        /// </summary>
-        private ClassesDAO ClassesDAO { get; set; }
-        /// <summary>
         /// Reads only the current row and never moves the cursor; the caller positions the
         /// recordset and must ensure it is not at BOF or EOF.
         /// </summary>

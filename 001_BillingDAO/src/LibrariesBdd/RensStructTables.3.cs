@@ -1,4 +1,3 @@
-using LanvaFen.Xls;
 using BillingDAO.Tables;
 using System.Windows.Forms;
 using LanvaFen;

@@ -9,7 +9,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.RelevesRelances;
 using BillingDAO.ConstantsTypes;
-using CalneLia.BillingExceptions;
 using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.Forms;
 

@@ -24,7 +24,7 @@ namespace BillingDAO.Tables
         /// <summary>
         /// Code FJ dans Priremex
         /// </summary>
-        public string vszPraCodeFormeJuridiquePriremex;
+        public string vszPraCodeFormeJuridiqueCoala;
         /// <summary>
         /// Code FEO dans C_FLUXEDI_APPLICATION
         /// </summary>

@@ -104,7 +104,7 @@ namespace BillingDAO.Tables
         /// <summary>
         /// A plain string. It may be null.
         /// </summary>
-        public string vszPrdCodePayePriremex;
+        public string vszPrdCodePayeCoala;
         /// <summary>
         /// Valeur vraie => le compte auxiliaire de FD doit être routé sur la bonne BU Ateliers ou sans BU pour FB
         /// </summary>

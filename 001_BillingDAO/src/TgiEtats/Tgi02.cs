@@ -2,7 +2,6 @@ using ADODB;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using BillingDAO.ConstantsTypes;
-using Microsoft.Reporting.WinForms;
 
 namespace BillingDAO.TgiEtats
 {

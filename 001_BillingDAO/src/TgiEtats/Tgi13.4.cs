@@ -2,7 +2,6 @@
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.Core;
 using BillingDAO.Libraries;
-using LanvaFen.Xls;
 #endregion
 namespace BillingDAO.TgiEtats
 {

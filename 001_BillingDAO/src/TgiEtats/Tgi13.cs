@@ -4,7 +4,6 @@ using CalneLia.BillingCore.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 
 
 #region ETAT Tgi13

@@ -1,11 +1,9 @@
-using Microsoft.Office.Interop.Word;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
 using LanvaFen.Tools.Web;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using Word1 = Microsoft.Office.Interop.Word;
 
 namespace CalneLia.Billing.Dao
 {
