@@ -56,6 +56,8 @@ namespace ADODB
         public void Open(object Source = null, object ActiveConnection = null, CursorTypeEnum CursorType = CursorTypeEnum.adOpenUnspecified, LockTypeEnum LockType = LockTypeEnum.adLockUnspecified, int Options = -1)
         {
             if (open) throw new InvalidOperationException("Operation is not allowed when the object is open.");
+            if (ActiveConnection == null) ActiveConnection = this.ActiveConnection;
+            if (Source == null) Source = this.Source;
             if (Source == null && ActiveConnection == null && fields != null && fields.AppendedTable != null)
             {
                 // A recordset built with Fields.Append lives in memory only.
