@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using System.Data;
 using System.Data.SqlClient;
 
-using LanvaFen.Xls;
 
 using BillingDAO.Others;
 using BillingDAO.Libraries;
@@ -16,8 +15,7 @@ using LanvaFen.Tools;
 
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using Constants = CalneLia.Billing.Presentation.Constants.Constants;
-using EnumResources = BillingDAO.ConstantsTypes.EnumResources;
+using EnumResources = BillingDAO.EnumResources;
 using ClassesDAO = BillingDAO.Libraries.ClassesDAO;
 
 namespace BillingDAO.Forms
