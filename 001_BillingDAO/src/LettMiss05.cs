@@ -19,7 +19,7 @@ namespace BillingDAO
         /// reads TempBudgAct08 back, and copies one row's monthly minutes into
         /// strOneLineLettMissPriberelGlob.
         /// </summary>
-        public class LettMiss05
+        public partial class LettMiss05
         {
             private ArgumentsDAO ArgumentsDAO { get; set; }
             private ClassesDAO ClassesDAO { get; set; }

@@ -14,12 +14,6 @@ namespace BillingDAO.Budgets
     {
         #region HandleEvent TextBox
 
-        /// <summary>
-        /// Must be assigned before any load method in this class runs.
-        /// TransfertOneEnregRcdOnStruOneLineMissBudgGlobMinutesNew dereferences Library and
-        /// LibraryBdd on it for every column, so a null here fails on the first period.
-        /// </summary>
-        BillingDAO.Libraries.ClassesDAO ClassesDAO { set; get; }
 
 
         #endregion

@@ -7,9 +7,6 @@ namespace BillingDAO.Budgets
 {
 	public partial class BudgetsDossier03
 	{
-		private Libraries.ArgumentsDAO ArgumentsDAO { get; set; }
-		private Libraries.ClassesDAO ClassesDAO { get; set; }
-		private Libraries.DataGridView01 DataGridView01 { get; set; }
 
 		public void AppelFenetresChoixForMissBudgPriberelGlob01(ref ConstantsTypes.StruMissionBudget strMissionBudgetArg, ref ConstantsTypes.StruGestionMissDossPriberel strGestionMissDossPriberelArg, int lRowIndexArg, int iColumnIndexArg, DataGridViewCellMouseEventArgs e, ref bool bLoadDataGridPriberelGlobArg)
 		{

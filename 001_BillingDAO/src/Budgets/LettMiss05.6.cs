@@ -5,7 +5,6 @@ namespace BillingDAO.Budgets
 {
     public partial class LettMiss05
     {
-        private ClassesDAO ClassesDAO { get; set; }
 
         /// <summary>
         /// Creates the budget row for one staff member when the grid line has none yet. The new row

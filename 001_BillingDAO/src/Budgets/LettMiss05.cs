@@ -7,13 +7,6 @@ namespace BillingDAO.Budgets
     public partial class LettMiss05
     {
         /// <summary>
-        /// Must be assigned before TransfertOneEnregRcdOnStruOneLineLettMissPriberelGlob runs, since
-        /// every field read goes through its LibraryBdd member and a null here fails on the first
-        /// read.
-        /// </summary>
-        private ClassesDAO ClassesDAO { get; set; }
-
-        /// <summary>
         /// Takes a snapshot by copying each New field into its Old twin: the 48 monthly minute
         /// slots, collaborator code, cumulative minutes, quantieme, Mbu record number, Mbu GUID and
         /// periodicity code. Name, total sale price, vlNoEnregMpi and vlNoEnregTbe have no Old copy

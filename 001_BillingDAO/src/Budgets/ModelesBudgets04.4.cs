@@ -6,7 +6,7 @@ namespace BillingDAO.Budgets
     /// Budget-template helpers that move the data of one global budget grid row into the row record
     /// held in the model structure.
     /// </summary>
-    public class ModelesBudgets04
+    public partial class ModelesBudgets04
     {
         #region FONCTIONS
 

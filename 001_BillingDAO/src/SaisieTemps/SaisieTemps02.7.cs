@@ -9,9 +9,6 @@ namespace BillingDAO.SaisieTemps
 {
     public partial class SaisieTemps02
     {
-        private ArgumentsDAO ArgumentsDAO { get; set; }
-        private ClassesDAO ClassesDAO { get; set; }
-        private DataGridView01 DataGridView01 { get; set; }
 
         /// <summary>
         /// Checks one grid line field by field and stops at the first failure. On failure it shows

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BillingDAO.SaisieTemps
 {
-    public class SaisieTemps02
+    public partial class SaisieTemps02
     {
         private BillingDAO.Libraries.ArgumentsDAO ArgumentsDAO { get; set; }
         private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
