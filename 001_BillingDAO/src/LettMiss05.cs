@@ -5,7 +5,6 @@ using LanvaFen.Xls;
 using System.Windows.Forms;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using DocumentFormat.OpenXml.ExtendedProperties;
 using ADODB;
 using LanvaFen.Tools;
 

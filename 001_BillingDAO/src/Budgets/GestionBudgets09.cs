@@ -9,9 +9,7 @@ using BillingDAO.LibrariesBdd;
 
 using BillingDAO.Forms;
 using ConstantsTypes = BillingDAO.ConstantsTypes;
-using XMLObject = BillingDAO.ObjetXML;
 
-using Utilities = CalneLia.LanvaFen.Utilities;
 
 namespace BillingDAO.Budgets
 {

@@ -8,8 +8,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.ProduitsCategorie;
 using CalneLia.BillingCore.FileCopier;
 using CalneLia.BillingCore.Database;
-using StructureAlias = CalneLia.BillingCore.Structure;
-using Interop = CalneLia.BillingCore.Structure.Interop;
 namespace BillingDAO.Budgets
 {
 	public class LettMiss06

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using Ex = BillingDAO.Libraries.ExtensionMethods;
 
 
 namespace BillingDAO.Budgets

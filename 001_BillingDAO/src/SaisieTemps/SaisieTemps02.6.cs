@@ -6,7 +6,6 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
-using DocumentFormat.OpenXml.Packaging;
 using System.Data.SqlClient;
 using System.Diagnostics.Eventing.Reader;
 using System.Security.Policy;

@@ -5,7 +5,6 @@ using ADODB;
 using VB = Microsoft.VisualBasic;
 using Microsoft.VisualBasic;
 using Constantes = BillingDAO.ConstantsTypes;
-using CustomMessageBox = CalneLia.BillingCore.CustomMessageBox;
 
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
