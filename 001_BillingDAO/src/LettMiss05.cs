@@ -220,7 +220,7 @@ namespace BillingDAO
 
                 // Errors are shown in a dialog and the program keeps running, so a failed
                 // procedure still lets the caller go on with tables that may be empty or stale.
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             /// <summary>
             /// Fills the table first, then sets which month columns are visible. The visibility
@@ -257,7 +257,7 @@ namespace BillingDAO
                 szRqtSQLtoExecute += this.ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.szCodeAppliForPriberelGlob, true);
                 szRqtSQLtoExecute += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false);
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             /// <summary>
             /// Returns the SELECT on TempBudgAct08 for this user, application, file and mission.

@@ -616,7 +616,7 @@ namespace BillingDAO.Budgets
         /// </summary>
         public void DeleteTacheAndReportActiviteOnAnotherCollaboForTac(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogBoxArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             strPlannCollPriberelArg.strTac.vlTacNoEnreg = strPlannCollPriberelArg.strPlannForRepPlan.vlNoEnregTacForRepPlan;
             ClassesDAO.RechEnregTables.bRechEnregTableTachesCollaborateurs(strPlannCollPriberelArg.strArg, strPlannCollPriberelArg.strTac);
@@ -633,7 +633,7 @@ namespace BillingDAO.Budgets
                 string szSqlTemp = "EXECUTE procGIDeleteInTacAndReportOneEnregOnAnotherCollabo ";
                 szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strPlannForRepPlan.vlNoEnregTacForRepPlan, true);
                 szSqlTemp += ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strPlannForRepPlan.szCodeCollaboReportForRepPlan, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                 strPlannCollPriberelArg.strPlannForRepPlan.bActiviteReporteeForTac = true;
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
@@ -645,7 +645,7 @@ namespace BillingDAO.Budgets
         /// </summary>
         public void DeleteTacheAndReportActiviteOnAnotherCollaboForTag(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogBoxArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             strPlannCollPriberelArg.strTag.vlTagNoEnreg = strPlannCollPriberelArg.strPlannForRepPlan.vlNoEnregTagForRepPlan;
             ClassesDAO.RechEnregTables.bRechEnregTableTachesCollaborateursGlobal(strPlannCollPriberelArg.strArg, strPlannCollPriberelArg.strTag);
@@ -662,7 +662,7 @@ namespace BillingDAO.Budgets
                 string szSqlTemp = "EXECUTE procGIRazOneEnregTagAndReportOneEnregOnAnotherCollabo ";
                 szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strPlannForRepPlan.vlNoEnregTagForRepPlan, true);
                 szSqlTemp += ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strPlannForRepPlan.szCodeCollaboReportForRepPlan, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                 strPlannCollPriberelArg.strPlannForRepPlan.bActiviteReporteeForTac = true;
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
@@ -675,7 +675,7 @@ namespace BillingDAO.Budgets
         /// </summary>
         public void ReporterActiviteOnPlanningPriberelWithPeriodiciteWithTac(ref StruPlannCollPriberel strPlannCollPriberelArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strPlannCollPriberelArg.strArg, "REAFF_PLANN_UN_COLLABO_VB");
 
@@ -686,7 +686,7 @@ namespace BillingDAO.Budgets
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strPlannForRepPlan.vlHeureDebutPlageHoraireForRepPlan, true);
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strPlannForRepPlan.vlHeureFinPlageHoraireForRepPlan, true);
             szSqlTemp += ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strPlannForRepPlan.szModeReaffectationForRepPlan, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             global::BillingDAO.LibrariesBdd.TempJournal01 clsTempJournal01Temp = new global::BillingDAO.LibrariesBdd.TempJournal01(ArgumentsDAO, ClassesDAO);
             clsTempJournal01Temp.LancerTransfertErreurVersTempJournal(ref strPlannCollPriberelArg.strArg, "REAFF_PLANN_UN_COLLABO_VB", true, true);
@@ -718,7 +718,7 @@ namespace BillingDAO.Budgets
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), true);
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -766,7 +766,7 @@ namespace BillingDAO.Budgets
                 Result = true;
                 if (bOpenCloseDataBaseArg)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 }
 
                 szSqlTemp = "Select Count(*) As " + szMess;
@@ -883,7 +883,7 @@ namespace BillingDAO.Budgets
                 {
                     if (bOpenCloseDataBaseArg)
                     {
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     }
 
                     Periodicite.vlMbuNoEnreg = strOneLineModifLigPriberelDetArg.vlNoEnregMbuNewFrm;
@@ -921,7 +921,7 @@ namespace BillingDAO.Budgets
             lParaQtm = null;
             strClickDroitQuantiemeArg.bOkTrait = true;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             Periodicite.vlMbuNoEnreg = strClickDroitQuantiemeArg.vlNoEnregMbuNewFrm;
 
@@ -1226,7 +1226,7 @@ namespace BillingDAO.Budgets
                 sbInsertTemp.Append(ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vszRefGuidPam, true));
                 sbInsertTemp.Append(ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.szNewGuidPam, false));
                 sbInsertTemp.Append(")");
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sbInsertTemp.ToString(), strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sbInsertTemp.ToString(), strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
             else
             {
@@ -1250,7 +1250,7 @@ namespace BillingDAO.Budgets
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(vlDureeReportArg, false);
             szSqlTemp += szWherePamForReport(ref strPlannCollPriberelArg, szPamEtatArg, szCodeCollaboReportArg, vDateReportArg, vlPamNoEnregPamArg);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -1264,7 +1264,7 @@ namespace BillingDAO.Budgets
             szSqlTemp = "DELETE FROM PlanningActiviteModif ";
             szSqlTemp += szWherePamForReport(ref strPlannCollPriberelArg, strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vszTbmPamEtat, null, null, strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlTbmPamNoEnregPam);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
         }
 
         public bool bDecloturerActiviteOnPriberel(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogBoxArg)
@@ -1285,7 +1285,7 @@ namespace BillingDAO.Budgets
             szTexteTemp += "?";
             if (ClassesDAO.Library.bDialogMess(bDialogBoxArg, szTexteTemp, "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo.Yes))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
                 DecloturerOneActivite(ref strPlannCollPriberelArg);
 
@@ -1316,7 +1316,7 @@ namespace BillingDAO.Budgets
             szTexteTemp += "?";
             if (ClassesDAO.Library.bDialogMess(bDialogBoxArg, szTexteTemp, "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo.Yes))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 // A line with an existing "C" row is not closed a second time. The dialog is
                 // shown, but lNbreActivites is still incremented and true is returned, as on
                 // success.
@@ -1348,7 +1348,7 @@ namespace BillingDAO.Budgets
             bOk = true;
             // The database is opened before any validation and closed once at the end, so every
             // early refusal still falls through to CloseBaseSqlServerADO.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             Collabo01.vszColCodeCollabo = strPlannCollPriberelArg.szCodeCollaboForReport;
             // The report collaborator is looked up before the null checks. Its name is only used
             // in the confirmation text when the code differs from the line's collaborator.
@@ -1456,7 +1456,7 @@ namespace BillingDAO.Budgets
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlNoEnregBag, true);
             szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strPlannForAffecter.vlNoEnregPamForAffecter, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -1514,7 +1514,7 @@ namespace BillingDAO.Budgets
 
             bResultFin = false;
             bOk = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.enumAffDialogOui, EnumEndPrgException.enumEndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             // Days of a month shown as a global planning cannot receive detailed tasks. This is a
             // hard stop with no confirmation.

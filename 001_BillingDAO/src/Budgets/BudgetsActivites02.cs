@@ -40,7 +40,7 @@ namespace BillingDAO.Budgets
             System.Nullable<System.DateTime> vCvrDteDebut = ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPlannCollPriberelArg.strPlannCollForTcr.rcdCvr, "cvrDateDebut");
             if ((ClassesDAO.CopyLibrary.bTesteIsNull(vCvrDteDebut) == false) && (ClassesDAO.CopyLibrary.bTesteIsNull(strPlannCollPriberelArg.strPlannCollForTcr.vDateFinRupt) == false))
             {
-                if (ClassesDAO.Library.DateDiff(EnumIntervalDate.DateDay, strPlannCollPriberelArg.strPlannCollForTcr.vDateFinRupt, vCvrDteDebut) > 1)
+                if (ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPlannCollPriberelArg.strPlannCollForTcr.vDateFinRupt, vCvrDteDebut) > 1)
                 {
                     bCtrlRupRt = true;
                 }

@@ -304,7 +304,7 @@ namespace BillingDAO.Budgets
         public void SetTacheCollaborateurGlobalDateForPlanning(ref StruPlannCollPriberel strPlannCollPriberelArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             var szRequete = "Update TachesCollaborateursGlobal Set tagDate = ";
             szRequete = szRequete +
                         ClassesDAO.Library.szRenvDateSQLSqlSrvr(
@@ -315,7 +315,7 @@ namespace BillingDAO.Budgets
                             strPlannCollPriberelArg.strOneLinePlannCollPriberel02.vlNoEnregTag,
                             false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strPlannCollPriberelArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd, EnumQUOTED_IDENTIFIER.No);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
         }
 
@@ -326,7 +326,7 @@ namespace BillingDAO.Budgets
         public void SetTacheCollaborateurGlobalHeuresAffecteesForPlanning(ref StruPlannCollPriberel strPlannCollPriberelArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             var szRequete = "Update TachesCollaborateursGlobal Set tagNombreMinutesAffectees = ";
             szRequete = szRequete +
                         ClassesDAO.Library.szRenvNbreSQLInteger(
@@ -337,7 +337,7 @@ namespace BillingDAO.Budgets
                             strPlannCollPriberelArg.strOneLinePlannCollPriberel02.vlNoEnregTag,
                             false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strPlannCollPriberelArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd, EnumQUOTED_IDENTIFIER.No);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
         }
 
@@ -348,7 +348,7 @@ namespace BillingDAO.Budgets
         public void SetTacheCollaborateurEnActiviteFaiteForPlanning(ref StruPlannCollPriberel strPlannCollPriberelArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             string szRequete;
             // A line linked to a per-collaborator task (Tac) updates that task. Otherwise the flag
             // goes on the global task (Tag). A null Tac number counts as zero.
@@ -380,7 +380,7 @@ namespace BillingDAO.Budgets
             }
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strPlannCollPriberelArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd, EnumQUOTED_IDENTIFIER.No);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
         }
 
@@ -395,7 +395,7 @@ namespace BillingDAO.Budgets
         public void SetTacheCollaborateurEnActiviteFaiteForSaisieTemps(ref StruPlannCollPriberel strPlannCollPriberelArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             var szRequete = "";
             switch (strPlannCollPriberelArg.strPlannSaisTps.szOrigData)
             {
@@ -436,7 +436,7 @@ namespace BillingDAO.Budgets
             }
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strPlannCollPriberelArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd, EnumQUOTED_IDENTIFIER.No);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
         }
 
@@ -482,7 +482,7 @@ namespace BillingDAO.Budgets
                             ClassesDAO.Library.szRenvNbreSQLInteger(
                                 strPlannCollPriberelArg.strOneLinePlannAlertes.vlAnpNoEnreg, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strPlannCollPriberelArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
                 // After the delete, the screen line goes back to being the source it came from. It
                 // becomes a monthly carry-over ("Report" / PAM_SUR_LE_MOIS) when a Pam record is
@@ -524,7 +524,7 @@ namespace BillingDAO.Budgets
         {
             var szRequete = "";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             switch (strPlannCollPriberelArg.strOneLinePlannAlertes.vszTbaOrigData)
             {
                 case "ANP":
@@ -613,7 +613,7 @@ namespace BillingDAO.Budgets
             }
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strPlannCollPriberelArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
         }
@@ -627,7 +627,7 @@ namespace BillingDAO.Budgets
             DateTime? vDate;
             if (bOpenCloseDataBaseArg)
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // The alert settings are looked up under the "PLANNINGS" application name and the
             // collaborator code of the alerts being shown. The result of this lookup is not
             // checked, so if nothing is found, whatever is already in strPar is used, subject to
@@ -716,7 +716,7 @@ namespace BillingDAO.Budgets
                                ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(
                                    strPlannCollPriberelArg.strPlannAlertes.vDateFinWithPar, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szExecRemplirTba, strPlannCollPriberelArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd, EnumQUOTED_IDENTIFIER.No);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         #endregion forAlertesPriberel
@@ -838,7 +838,7 @@ namespace BillingDAO.Budgets
             // The base is closed before any dialog opens, so the account window opens its own
             // connection.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.DoNotAffDlg, CalneLia.BillingCore.Database.EnumEndPrgException.DoNotEnd);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             tableDosEntite.vszDosCodeDossier = szCodeEntiteArg;
             ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strArgArg, tableDosEntite);
             tableDosDossier.vszDosCodeDossier = szCodeDossierArg;

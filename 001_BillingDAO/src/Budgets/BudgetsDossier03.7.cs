@@ -86,7 +86,7 @@ namespace BillingDAO.Budgets
             szRequeteSql += "From TempBudgAct08 " + szQyrWhere;
             szRequeteSql += ")";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strMissionBudgetArg.strArg.strTbaSql,
-                EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgExceptionYes,
+                EnumAffDialogException.Yes, EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Update
@@ -152,7 +152,7 @@ namespace BillingDAO.Budgets
             szRequeteSql += "TempBudgAct08.tbeCodeApplication = Tbe01.tbeCodeApplication And ";
             szRequeteSql += "TempBudgAct08.tbeNoEnregMis = Tbe01.tbeNoEnregMis";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strMissionBudgetArg.strArg.strTbaSql,
-                EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgExceptionYes,
+                EnumAffDialogException.Yes, EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // The new row is read back as the highest number under the filter, which is the value
@@ -181,7 +181,7 @@ namespace BillingDAO.Budgets
                 // follows.
                 szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false); // 4
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strMissionBudgetArg.strArg.strTbaSql,
-                    EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgExceptionYes,
+                    EnumAffDialogException.Yes, EnumEndPrgException.Yes,
                     ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
@@ -202,7 +202,7 @@ namespace BillingDAO.Budgets
             ADODB.Recordset DaoRecordset = new ADODB.Recordset();
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg,
-                3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgExceptionYes);
+                3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             // A zero vlNoEnregBua marks a line that has never been saved, so a row is inserted
             // first. The Update below then targets the number that the insert left in
@@ -328,7 +328,7 @@ namespace BillingDAO.Budgets
                 strMissionBudgetArg.strOneLineMissBudgGlob.vlNoEnregTbe,
                 false, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strMissionBudgetArg.strArg.strTbaSql,
-                EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgExceptionYes,
+                EnumAffDialogException.Yes, EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Exécuter requête avec TbaSql
@@ -339,7 +339,7 @@ namespace BillingDAO.Budgets
             szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(strMissionBudgetArg.strOneLineMissBudgGlob.vlNoEnregTbe, true); // 4
             szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger((int?)ClassesDAO.Library.iRenvIntegerWithBoolean(false), false); // 5
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strMissionBudgetArg.strArg.strTbaSql,
-                EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgExceptionYes,
+                EnumAffDialogException.Yes, EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Nouvelles valeurs dans strMissionBudgetArg

@@ -96,7 +96,7 @@ namespace BillingDAO.Budgets
 		{
 
 			ADODB.Recordset rqTemp = new ADODB.Recordset();
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			// The value is cleared before the lookup. Otherwise a month with no stored row would
@@ -152,7 +152,7 @@ namespace BillingDAO.Budgets
 		public void EnregAfterModifyTempsAdministratifOneCalendar(ref ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelArg)
 		{
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			// Nothing is written unless a month is chosen and the calendar number is neither null
@@ -168,7 +168,7 @@ namespace BillingDAO.Budgets
 				szReq += (ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strPlannCollPriberelArg.strPlannCalendCld.vDateDebutMonthOfDbComboFrm, true));
 				szReq += (ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(ClassesDAO.CopyLibrary.vRechDateFinMois(strPlannCollPriberelArg.strPlannCalendCld.vDateDebutMonthOfDbComboFrm), false));
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			}
 
@@ -189,7 +189,7 @@ namespace BillingDAO.Budgets
 			bool bRetAddOneCalendar = true;
 
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			string szReq, szMess;
@@ -269,7 +269,7 @@ namespace BillingDAO.Budgets
 				szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strPlannAddOneCld.szCodeCal, true));
 				szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strPlannAddOneCld.szLibelleCalSaisiFrm, false));
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			}
 
@@ -410,7 +410,7 @@ namespace BillingDAO.Budgets
 
 			string szReq, szMess;
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			//Message de confirmation
@@ -459,7 +459,7 @@ namespace BillingDAO.Budgets
 				// The trailing flag is sent to the procedure as the integer form of true.
 				szReq += (ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false));
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 				// In batch mode the outcome is recorded in the error table, and the message names
 				// vlNewYear.
@@ -507,7 +507,7 @@ namespace BillingDAO.Budgets
 			// result under the same name.
 			szNameField = "Nbre" + "101212";
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			//Message de confirmation
@@ -697,7 +697,7 @@ namespace BillingDAO.Budgets
 					szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strCalOld.vszCalLibelle, false));
 
 
-					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 					if(!bDialogMessArg)
 					{
@@ -743,7 +743,7 @@ namespace BillingDAO.Budgets
 
 			if(bOpenCloseDataBaseArg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			}
 
 
@@ -863,7 +863,7 @@ namespace BillingDAO.Budgets
 				szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strCalOld.vszCalCode, true));
 				szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strCalOld.vszCalLibelle, false));
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 				if(!bDialogMessArg)
 				{
@@ -909,7 +909,7 @@ namespace BillingDAO.Budgets
 
 			if(bOpenCloseDataBaseArg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			}
 
 
@@ -1008,7 +1008,7 @@ namespace BillingDAO.Budgets
 				szReq += (ClassesDAO.Library.szRenvChaineSQL((strPlannCollPriberelArg.strArg.GetUserIdCoalaFrm() ), true));
 				szReq += (ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strRecondCldOneCld.vlNoEnregCal, false));
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 				//Ecrire une phrase d'erreur selon que la fonction est appelée par BudFolderBrowser ou FrmPriberelCalend01
 				if(!bDialogMessArg)
@@ -1053,7 +1053,7 @@ namespace BillingDAO.Budgets
 
 			if(bOpenCloseDataBaseArg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			}
 
 
@@ -1097,7 +1097,7 @@ namespace BillingDAO.Budgets
 				szReq += (ClassesDAO.Library.szRenvChaineSQL((strPlannCollPriberelArg.strArg.GetUserIdCoalaFrm() ), true));
 				szReq += (ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strRecondCldOneCld.vlNoEnregCal, false));
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogNO, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNO, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPlannCollPriberelArg.strArg.strTbaSql, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			}
 

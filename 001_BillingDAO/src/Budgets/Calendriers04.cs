@@ -258,7 +258,7 @@ namespace BillingDAO.Budgets
 					szRequeteSql,
 					strChgtMisArg.strArg.strTbaSql,
 					EnumAffDialogException.No,
-					EnumEndPrgException.EndPrgFalse,
+					EnumEndPrgException.No,
 					EnumQUOTED_IDENTIFIER.No
 				);
 			}
@@ -345,7 +345,7 @@ namespace BillingDAO.Budgets
 				(int)EnumSqlCnn.BaseGC,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
-				EnumEndPrgException.EndPrgFalse
+				EnumEndPrgException.No
 			);
 
 			//-- Changer les codes des variables key
@@ -584,7 +584,7 @@ namespace BillingDAO.Budgets
 					szRequeteSql,
 					strChgtMisArg.strArg.strTbaSql,
 					EnumAffDialogException.No,
-					EnumEndPrgException.EndPrgFalse,
+					EnumEndPrgException.No,
 					EnumQUOTED_IDENTIFIER.No
 				);
 			}
@@ -669,7 +669,7 @@ namespace BillingDAO.Budgets
 				(int)EnumSqlCnn.BaseGC,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
-				EnumEndPrgException.EndPrgFalse
+				EnumEndPrgException.No
 			);
 
 			//-- Changer les codes des variables key

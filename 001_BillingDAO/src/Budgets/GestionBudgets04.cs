@@ -894,7 +894,7 @@ namespace BillingDAO.Budgets
                             // Builds the call to the insert or update procedure for one production
                             // line and runs it.
                             szChaineForCmd = objClsUpdateProduction01.szExecProcGIUpdateInsertLigneProduction();
-                            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineForCmd, strPlannCollPriberelArg.strArg.strTbaSql, Database.EnumAffDialogException.eAffDialogExceptionYes, Database.EnumEndPrgException.eEndPrgExceptionYes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineForCmd, strPlannCollPriberelArg.strArg.strTbaSql, Database.EnumAffDialogException.Yes, Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                             // The line is read again by GUID to get its number, which is only
                             // known after an insert. Then the task, global task and alert
@@ -1061,7 +1061,7 @@ namespace BillingDAO.Budgets
                     objClsValorisationProduction01.gvDateFin = Microsoft.VisualBasic.DateAndTime.DateSerial(2060, 12, 31);
                     szChaineForCmd = objClsValorisationProduction01.szExecProcGILancerValorisationProduction();
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineForCmd, strPlannCollPriberelArg.strArg.strTbaSql, Database.EnumAffDialogException.eAffDialogExceptionYes, Database.EnumEndPrgException.eEndPrgExceptionYes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineForCmd, strPlannCollPriberelArg.strArg.strTbaSql, Database.EnumAffDialogException.Yes, Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
             }
             else
@@ -1094,7 +1094,7 @@ namespace BillingDAO.Budgets
                     break;
             }
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineForCmd, strPlannCollPriberelArg.strArg.strTbaSql, Database.EnumAffDialogException.eAffDialogExceptionYes, Database.EnumEndPrgException.eEndPrgExceptionYes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineForCmd, strPlannCollPriberelArg.strArg.strTbaSql, Database.EnumAffDialogException.Yes, Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bTacheCollaborateurEnActivite == true)
             {

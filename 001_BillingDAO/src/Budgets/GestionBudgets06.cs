@@ -155,7 +155,7 @@ namespace BillingDAO.Budgets
             CreeColonnesTableauGeneriqueForGridAbsencesPriberel(ref strGridGenerFormArg, ref strPlannCollPriberelArg);
 
             // Ouverture de la connexion SqlServerADO.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffExceptSql, CalneLia.BillingCore.Database.EnumEndPrgException.NoStopEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Lancement de la procédure de constitution de la query générique de liste Absences.
             string szQryForSelect = szRenvQryForTableauGeneriqueForPriberelAbsences(ref strPlannCollPriberelArg);

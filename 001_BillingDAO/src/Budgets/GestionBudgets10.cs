@@ -129,8 +129,8 @@ namespace BillingDAO.Budgets
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg,
                                                          3,
                                                          ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                         EnumAffDialogException.AffichageNon,
-                                                         EnumEndPrgException.DemarragePrg);
+                                                         EnumAffDialogException.No,
+                                                         EnumEndPrgException.No);
 
 
             szQry = szRenvQryForTableauGeneriqueForGridRecondSupprCalendCldPriberel(ref strGridGenerFormArg);
@@ -234,7 +234,7 @@ namespace BillingDAO.Budgets
             //==========================================
             //* SCRUTTATION
             //==========================================
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(StruPlannCollPriberel001.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffichageNon, EnumEndPrgException.DemarragePrg);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(StruPlannCollPriberel001.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // ======================================================
             // Gestion des Tables TEMP
             // ======================================================

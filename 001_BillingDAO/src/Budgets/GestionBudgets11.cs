@@ -169,7 +169,7 @@ namespace BillingDAO.Budgets
             CreeColonnesTableauGeneriqueForGridCalendSemPriberel(ref strGridGenerFormArg, ref strPlannCollPriberelArg);
 
             //--- Ouverture de la base sql server
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AfficherOui, CalneLia.BillingCore.Database.EnumEndPrgException.FinPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // The query filters on the planning key vlNoEnregPtt of the current calendar, so only
             // that calendar's days are loaded.
@@ -353,13 +353,13 @@ namespace BillingDAO.Budgets
 
             // The connection is opened and closed around this single statement, the same way as in
             // the load step.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AfficherOui, CalneLia.BillingCore.Database.EnumEndPrgException.FinPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             szReqSql = "UPDATE PlageTpsSemLig SET pscNombreMinutesTravaillees = ";
             szReqSql = szReqSql + ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strOneLinePlannCalendSem.vlTempsTrav, false);
             szReqSql = szReqSql + " WHERE pscNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strOneLinePlannCalendSem.vlNoEnregPsc, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strPlannCollPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AfficherOui, CalneLia.BillingCore.Database.EnumEndPrgException.FinPrgOui, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strPlannCollPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
         }

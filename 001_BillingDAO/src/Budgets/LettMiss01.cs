@@ -465,7 +465,7 @@ namespace BillingDAO.Budgets
                 tnNoeudDossier.ContextMenuStrip = strMissionBudgetArg.contextMenuDossier;
 
                 // On ouvre la base
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffExcepNone, EnumEndPrgException.EndPrgExcepNone);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
                 // On rajoute tous les enregistrements des dossiers tables du dossier courant dans la structure 
                 strGestionMissDossPriberelNoeudDossier.Initialize();

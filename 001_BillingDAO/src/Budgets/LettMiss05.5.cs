@@ -53,8 +53,8 @@ namespace BillingDAO.Budgets
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strMissionBudgetArg.strArg, 
                                                           3, 
                                                           C.EnumBaseOpened.BaseGI, 
-                                                          EnumAffDialogException.ADNoAffDialogException, 
-                                                          EnumEndPrgException.ADNoEndPrgException);
+                                                          EnumAffDialogException.No, 
+                                                          EnumEndPrgException.No);
             // Reglages .IsMbu dans le tableau generique for Missions
             ClassesDAO.LettMiss04.RechEnregInMpiAndTransfertBuaVersMpi(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
 

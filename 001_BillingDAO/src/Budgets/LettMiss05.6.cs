@@ -63,7 +63,7 @@ namespace BillingDAO.Budgets
             szQuery += "Max(tbeNoMois45), Max(tbeNoMois46), Max(tbeNoMois47), Max(tbeNoMois48) ";
             szQuery +=  "From TempBudgAct08 " + szQueryWhere;
             szQuery += ")";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoDialog, EnumEndPrgException.ResumeNextAddMessErr, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // The insert only copied the tbeNoMois columns. This second statement fills the
             // tbeMois columns from the view, joined on the same post, file, application and
             // engagement keys. It must run after the insert, so that the new row is included in
@@ -123,7 +123,7 @@ namespace BillingDAO.Budgets
             szQuery += "TempBudgAct08.tbeCodeDossier = Tbe01.tbeCodeDossier And ";
             szQuery += "TempBudgAct08.tbeCodeApplication = Tbe01.tbeCodeApplication And ";
             szQuery += "TempBudgAct08.tbeNoEnregMis = Tbe01.tbeNoEnregMis";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoDialog, EnumEndPrgException.ResumeNextAddMessErr, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Reads back the number that was just assigned. The grid line's vlNoEnregTbe must hold
             // it before the caller builds the WHERE clause of its own update.
             szQuery = "Select Max(tbeNoEnreg) As MaxTbeNoEnreg001 From TempBudgAct08 " + szQueryWhere;
@@ -144,7 +144,7 @@ namespace BillingDAO.Budgets
                 szQuery += ClassesDAO.Library.szRenvChaineSQL(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosCodeDossier, true);
                 szQuery += ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.szCodeAppliForPriberelGlob, true);
                 szQuery += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoDialog, EnumEndPrgException.ResumeNextAddMessErr, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
 
@@ -158,7 +158,7 @@ namespace BillingDAO.Budgets
             string szQuery;
             ADODB.Recordset rsAdo = new ADODB.Recordset();
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoDialog, EnumEndPrgException.ResumeNextAddMessErr);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // A zero vlNoEnregMpi marks a line with no stored row yet. The insert has to run first
             // because it sets vlNoEnregTbe, which the WHERE clause below depends on.
             if(ClassesDAO.CopyLibrary.lNullZero(strMissionBudgetArg.strOneLineLettMissPriberelGlob.vlNoEnregMpi) == 0)
@@ -274,7 +274,7 @@ namespace BillingDAO.Budgets
             // The last two arguments here are false, whereas the insert passes true for the same
             // call. The two clauses are therefore not necessarily identical.
             szQuery += ClassesDAO.RepartBudgets03.szRenvQryWhereForTbe(ref strMissionBudgetArg.strArg, strMissionBudgetArg.szCodeAppliForPriberelGlob, strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosCodeDossier, strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, strMissionBudgetArg.strOneLineLettMissPriberelGlob.vlNoEnregTbe, false, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoDialog, EnumEndPrgException.ResumeNextAddMessErr, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Runs after the update so that it works on the minutes just written. It recalculates
             // totals and selling price for the row identified by vlNoEnregTbe.
             szQuery = "EXECUTE procGIAfterModifTbeOnUpdateInsert ";
@@ -282,7 +282,7 @@ namespace BillingDAO.Budgets
             szQuery += ClassesDAO.Library.szRenvChaineSQL(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosCodeDossier, true);
             szQuery += ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.szCodeAppliForPriberelGlob, true);
             szQuery += ClassesDAO.Library.szRenvNbreSQLInteger(strMissionBudgetArg.strOneLineLettMissPriberelGlob.vlNoEnregTbe, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoDialog, EnumEndPrgException.ResumeNextAddMessErr, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Reloads the line after the procedure has run. The grid then shows the stored total,
             // the row's Mpi number and the selling price, rather than the values typed in.
             szQuery = szRenvQryForTableauGeneriqueForLettMissPriberelGlob(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg, false);

@@ -598,7 +598,7 @@ namespace BillingDAO.Budgets
                 szRrequeteSQL = szRrequeteSQL + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false);
                 // Errors are shown in a dialog and the program continues. The method does not
                 // report whether the delete succeeded.
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRrequeteSQL, strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffichageActif, CalneLia.BillingCore.Database.EnumEndPrgException.SoftwareContinue, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRrequeteSQL, strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strMissionBudgetArg.strArg.strTbaSql);
             }
@@ -629,7 +629,7 @@ namespace BillingDAO.Budgets
 
                     szRrequeteSQL = "Delete From MissionActPrev Where mctNoEnreg = ";
                     szRrequeteSQL = szRrequeteSQL + ClassesDAO.Library.szRenvNbreSQLInteger(strMissionBudgetArg.strOneLineLettMissFactActPrev.vlNoEnregMct, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRrequeteSQL, strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffichageActif, CalneLia.BillingCore.Database.EnumEndPrgException.SoftwareContinue, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRrequeteSQL, strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strMissionBudgetArg.strArg.strTbaSql);
 

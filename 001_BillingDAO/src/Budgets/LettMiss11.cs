@@ -472,7 +472,7 @@ namespace BillingDAO.Budgets
             this.CreeColonnesTableauGeneriqueForDossLettMissLstFact(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
             // The database is opened only for the duration of the query and is closed again before
             // the totals are computed.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.affMsgOuiQueErr, CalneLia.BillingCore.Database.EnumEndPrgException.endApp);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             var input = this.szRenvQryForTableauGeneriqueMissionLstFact(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strMissionBudgetArg.rcdMiss, input, strMissionBudgetArg.strArg);
             // When RecordCount is 0, MoveFirst is skipped, so an empty result set simply leaves an
@@ -568,7 +568,7 @@ namespace BillingDAO.Budgets
             }
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strMissionBudgetArg.grdDataGridLstFact.CurrentRow) == false)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.affMsgOuiQueErr, CalneLia.BillingCore.Database.EnumEndPrgException.endApp);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
                 // Reads the current row back from the grid to get its record number, then reloads
                 // the invoice from the database, so the checks use current data rather than what
                 // the grid shows.
@@ -662,7 +662,7 @@ namespace BillingDAO.Budgets
             string szMess, szSqlLigFact;
             bool bTraitementOk = true;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.affMsgOuiQueErr, CalneLia.BillingCore.Database.EnumEndPrgException.endApp);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strMissionBudgetArg.grdDataGridLstFact.CurrentRow) == false)
             {
                 this.TransfertOneLineOnStruOneLineLstFactLettMissDataGrid(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg, strMissionBudgetArg.grdDataGridLstFact.CurrentRow.Index);
@@ -715,7 +715,7 @@ namespace BillingDAO.Budgets
                     szSqlLigFact = szSqlLigFact + ", " + ClassesDAO.Library.szRenvNbreSQLInteger(strMissionBudgetArg.strOneLineLstFactLettMiss.vlNoEnregFac, false);
                     szSqlLigFact = szSqlLigFact + ", " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CoalaIni.iRenvMajProdModif(), false);
                     szSqlLigFact = szSqlLigFact + ", 1";
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLigFact, strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affMsgOuiQueErr, CalneLia.BillingCore.Database.EnumEndPrgException.endApp, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLigFact, strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     // The row is removed from the grid right away, and the reload flag tells the
                     // caller to rebuild the grid. The totals labels are not recalculated here.
                     strMissionBudgetArg.bRechargerTableauLstFact = true;
@@ -736,7 +736,7 @@ namespace BillingDAO.Budgets
             string szSql;
 
             rcdTest = new ADODB.Recordset();
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.affMsgOuiQueErr, CalneLia.BillingCore.Database.EnumEndPrgException.endApp);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             szSql = "Select Gra01.*, Grp01.* From Groupes As Grp01 ";
             szSql = szSql + " Left Join GroupeAutre As Gra01 On (Grp01.grpNoEnreg = Gra01.graNoEnregGrp) ";
             szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
@@ -809,7 +809,7 @@ namespace BillingDAO.Budgets
                     SType_FrmChoixGroupeFacturation01.ShowDialog();
                     if (SType_FrmChoixGroupeFacturation01.gbOkChoixGrpResFrm == true)
                     {
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.affMsgOuiQueErr, CalneLia.BillingCore.Database.EnumEndPrgException.endApp);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
                         strMissionBudgetArg.strTablesMission.strGrp.vszGrpCodeGroupe = SType_FrmChoixGroupeFacturation01.gszCodeGroupeFacturationResFrm;
                         // The chosen code is looked up again in the database. If the lookup fails,
                         // the result flag is set to false, so the closure check below is skipped.

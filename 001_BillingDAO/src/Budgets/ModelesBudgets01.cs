@@ -337,7 +337,7 @@ namespace BillingDAO.Budgets
 					// Counts whole months, both ends included. For example, a budget from 1
 					// January to 31 December gives a DateDiff of 11, plus 1, so 12. The result is
 					// then kept within 1 to 18.
-					strRecondPriberelArg.strEnregMisInMod.lNbreMoisInBudgetOfMission = ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Month, strRecondPriberelArg.strMia.vMiaDateDebutBudget, strRecondPriberelArg.strMia.vMiaDateFinBudget) + 1;
+					strRecondPriberelArg.strEnregMisInMod.lNbreMoisInBudgetOfMission = ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Months, strRecondPriberelArg.strMia.vMiaDateDebutBudget, strRecondPriberelArg.strMia.vMiaDateFinBudget) + 1;
 				}
 				// A missing or reversed date range gives 12 months by default.
 				if (strRecondPriberelArg.strEnregMisInMod.lNbreMoisInBudgetOfMission <= 0)

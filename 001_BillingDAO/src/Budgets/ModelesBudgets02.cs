@@ -119,7 +119,7 @@ namespace BillingDAO.Budgets
             BillingDAO.Libraries.TreeView01 TreeView01 = new BillingDAO.Libraries.TreeView01(this.ArgumentsDAO, this.ClassesDAO);
             // The database is opened before the tree is filled and closed after, so
             // ChargerModelesForTreeView expects an open connection and does not open one itself.
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // When bSupprTreeViewArg is false the existing nodes stay. Templates already present
             // are not added again because the key check skips them.
             if (bSupprTreeViewArg == true)
@@ -147,12 +147,12 @@ namespace BillingDAO.Budgets
             szQry += " Where Mof01.mofCodeModele = ";
             szQry += this.ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, false);
             szQry += ")";
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             szQry = "Delete From ModelesBudgetActivite Where cmbNoEnregMof In (";
             szQry += "Select mofNoEnreg From ModPlanFact Where mofCodeModele = ";
             szQry += this.ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, false);
             szQry += ")";
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
     /// <summary>
     /// Only asks for confirmation and returns the user's answer; nothing is deleted here. The
@@ -191,7 +191,7 @@ namespace BillingDAO.Budgets
             TableModPlanFact TableModPlanFact = new TableModPlanFact();
             string szMsg;
             bValiderRes = true;
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             string szCodeModCopy;
             szCodeModCopy = this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(Interaction.InputBox("Donnez le nouveau nom du modèle de mission / budget", "Atelier Facturation Demo", strGestionModeleArg.strMof.vszMofCodeModele), true);
             if (bValiderRes == true)
@@ -244,7 +244,7 @@ namespace BillingDAO.Budgets
                 szQry += this.ClassesDAO.Library.szRenvChaineSQL(szCodeModCopy, false);
                 szQry += " WHERE mofCodeModele = ";
                 szQry += this.ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, false);
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
             return bValiderRes;
@@ -261,7 +261,7 @@ namespace BillingDAO.Budgets
             string szMsg;
             string szQry;
             bool bValiderRes = true;
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             if (bValiderRes == true)
             {
                 szMsg = "Confirmez-vous la suppression du modèle de mission / budget '";
@@ -276,7 +276,7 @@ namespace BillingDAO.Budgets
             {
                 szQry = "EXECUTE procGISupprimerModeleMission ";
                 szQry += this.ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, false);
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoAfficherDialog, EnumEndPrgException.EndPrgNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
             return bValiderRes;

@@ -127,10 +127,10 @@ namespace BillingDAO.Budgets
 
             // The staff member's name comes from cell 0, to the left of the 48 monthly columns.
             // The staff code that identifies that person is read separately from cell 100.
-            strModeleBudgetArg.strOneLineModPriberelGlob.szNomCollaboNew = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[0].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szNomCollaboNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[0].Value);
             // The displayed periodicity label is kept apart from the periodicity codes read from
             // cells 111 and 112.
-            strModeleBudgetArg.strOneLineModPriberelGlob.szLibellePeriodiciteNew = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[49].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szLibellePeriodiciteNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[49].Value);
             // The total is read from the grid as typed and is not computed from the 48 months
             // above. If the cells do not agree, the stored total can differ from their sum.
             strModeleBudgetArg.strOneLineModPriberelGlob.vlNbreMinutesCumulNew = Library.vlRenvMinutesWithStringFormateeHHMM(Library.szRenvoieHeureHHMMWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[50].Value));
@@ -138,43 +138,43 @@ namespace BillingDAO.Budgets
             // column goes through decimal-separator formatting before the integer conversion, so
             // text typed with either decimal separator is handled the same way. The time columns
             // instead go through HH:MM parsing.
-            strModeleBudgetArg.strOneLineModPriberelGlob.vlQuantiemeNew = Library.vlRenvoieVariantIntegerWithString(Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[51].Value));
+            strModeleBudgetArg.strOneLineModPriberelGlob.vlQuantiemeNew = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[51].Value));
 
             // Cells from 100 upward hold the identifiers and previous values for the row. Only the
             // indexes used here are read. The layout must match the columns set up for
             // grdDataGridBudgetGlobal, because a wrong index either reads the wrong field without
             // any error or throws when that column does not exist.
-            strModeleBudgetArg.strOneLineModPriberelGlob.szCodeCollaboNew = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[100].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szCodeCollaboNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[100].Value);
             // The record numbers are stored as integers, but their cells are passed through the
             // same number formatting as the quantities. This lets a cell holding a formatted or
             // decimal number still convert.
-            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregCmb = Library.vlRenvoieVariantIntegerWithString(Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[101].Value));
-            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregTbe = Library.vlRenvoieVariantIntegerWithString(Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[103].Value));
+            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregCmb = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[101].Value));
+            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregTbe = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[103].Value));
 
             // The old staff code sits in cell 104, four columns after the new code in cell 100.
             // Comparing the two shows whether the staff member on the row was changed.
-            strModeleBudgetArg.strOneLineModPriberelGlob.szCodeCollaboOld = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[104].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szCodeCollaboOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[104].Value);
             // This is the old total in minutes, parsed as HH:MM just like the new total in cell
             // 50.
             strModeleBudgetArg.strOneLineModPriberelGlob.vlNbreMinutesCumulOld = Library.vlRenvMinutesWithStringFormateeHHMM(Library.szRenvoieHeureHHMMWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[105].Value));
             // This is the old quantity, converted from cell 106 in the same way as the new one in
             // cell 51.
-            strModeleBudgetArg.strOneLineModPriberelGlob.vlQuantiemeOld = Library.vlRenvoieVariantIntegerWithString(Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[106].Value));
-            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregMbuOld = Library.vlRenvoieVariantIntegerWithString(Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[109].Value));
+            strModeleBudgetArg.strOneLineModPriberelGlob.vlQuantiemeOld = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[106].Value));
+            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregMbuOld = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[109].Value));
             // The new record number comes from cell 107, while the old one above comes from cell
             // 109. In the columns from 107 to 112, each new value sits before its old counterpart,
             // but the assignments here list old before new. Keep the cell index with its field,
             // not with the position of the line.
-            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregMbuNew = Library.vlRenvoieVariantIntegerWithString(Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[107].Value));
-            strModeleBudgetArg.strOneLineModPriberelGlob.szRefGuidMbuOld = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[110].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.vlNoEnregMbuNew = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[107].Value));
+            strModeleBudgetArg.strOneLineModPriberelGlob.szRefGuidMbuOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[110].Value);
             // The new reference is cell 108 and the old one above is cell 110. Each old/new pair
             // here is two cells apart, just like the record numbers in cells 107 and 109.
-            strModeleBudgetArg.strOneLineModPriberelGlob.szRefGuidMbuNew = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[108].Value);
-            strModeleBudgetArg.strOneLineModPriberelGlob.szCodePeriodiciteOld = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[112].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szRefGuidMbuNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[108].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szCodePeriodiciteOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[112].Value);
             // The new periodicity code is cell 111 and the old one above is cell 112. Unlike the
             // pairs before it, these two cells are next to each other. Cell 49 holds only the
             // periodicity label, so the code has to be read from here.
-            strModeleBudgetArg.strOneLineModPriberelGlob.szCodePeriodiciteNew = Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[111].Value);
+            strModeleBudgetArg.strOneLineModPriberelGlob.szCodePeriodiciteNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strModeleBudgetArg.grdDataGridBudgetGlobal.Rows[lRowIndexArg].Cells[111].Value);
         }
 
         #endregion

@@ -486,8 +486,8 @@ namespace BillingDAO.Budgets
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                          3,
                                                          BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                         CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                         CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                         CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                         CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szQry = szRenvQryForTableauGeneriqueModeleRegles(ref strModeleBudgetArg, ref strGestionModeleArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strModeleBudgetArg.rcdMod, szQry, strModeleBudgetArg.strArg);
             if (strModeleBudgetArg.rcdMod.RecordCount > 0)
@@ -786,7 +786,7 @@ namespace BillingDAO.Budgets
                 "EXECUTE procGIRensFieldRangTableModelesReglesOneMof " +
                 ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// Inserts or updates the rule for the current row. It opens the database itself, so it can
@@ -809,8 +809,8 @@ namespace BillingDAO.Budgets
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                          3,
                                                          BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                         CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                         CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                         CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                         CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             strCaf.vszCafCodeCategorie = strModeleBudgetArg.strOneLineModPlanFact.vszCodeCategorieNew;
             // The category is looked up by its code to get its record number and GUID, which are
@@ -912,8 +912,8 @@ namespace BillingDAO.Budgets
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                                  3,
                                                                  BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                                 CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                                 CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                                 CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     // Enregistrement des données dans les tables .
                     EnregOneLineForPlanFactMod(ref strModeleBudgetArg, ref strGestionModeleArg, lRowIndexArg);
 
@@ -1300,8 +1300,8 @@ namespace BillingDAO.Budgets
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                              3,
                                                              BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                             CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                             CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szQry = "Update ModelesRegles Set modLibelle = ";
                 szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strOneLineModPlanFact.vszLibelleRegleNew, false);
                 szQry = szQry + " Where modNoEnregMof = ";
@@ -1309,7 +1309,7 @@ namespace BillingDAO.Budgets
                 szQry = szQry + " And modNoEnregCaf = ";
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strModeleBudgetArg.strOneLineModPlanFact.vlNoEnregCafNew, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
             }
         }
@@ -1466,7 +1466,7 @@ namespace BillingDAO.Budgets
             szQry = szQry + " And modNumeroMois >= ";
             szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strModeleBudgetArg.strOneLineModPlanFact.vlMoisRegleNew, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// Inserts one propagated copy. The first month (counter 1) keeps the original rank. Later
@@ -1656,8 +1656,8 @@ namespace BillingDAO.Budgets
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                                  3,
                                                                  BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                                 CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                                 CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                                 CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     // 'Récupérer les valeurs du tableau'
 
 
@@ -1754,8 +1754,8 @@ namespace BillingDAO.Budgets
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                              3,
                                                              BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                             CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                             CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szQry = "Update ModelesRegles Set modCompte = ";
                 szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strOneLineModPlanFact.vszCodeCompteNew, true);
                 szQry = szQry + "modCodeSectionAnalytique = ";
@@ -1765,7 +1765,7 @@ namespace BillingDAO.Budgets
                 szQry = szQry + " And modNoEnregCaf = ";
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strModeleBudgetArg.strOneLineModPlanFact.vlNoEnregCafNew, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
             }
         }
@@ -1838,8 +1838,8 @@ namespace BillingDAO.Budgets
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                              3,
                                                              BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                             CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                             CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szQry = "Update ModelesRegles Set modCodeStatistique = ";
                 szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strOneLineModPlanFact.vszCodeStatistiqueNew, false);
                 szQry = szQry + " Where modNoEnregMof = ";
@@ -1847,7 +1847,7 @@ namespace BillingDAO.Budgets
                 szQry = szQry + " And modNoEnregCaf = ";
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strModeleBudgetArg.strOneLineModPlanFact.vlNoEnregCafNew, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
             }
         }
@@ -1970,15 +1970,15 @@ namespace BillingDAO.Budgets
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                              3,
                                                              BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                             CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                             CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 string szQry;
 
                 szQry = "DELETE FROM ModelesRegles WHERE modNoEnreg = ";
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strModeleBudgetArg.strOneLineModPlanFact.vlNoEnregMod, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // 'Reclasser la liste des modèles plan facturation .'
                 ReclasserPlanFacturationOnMod(ref strModeleBudgetArg, ref strGestionModeleArg);
@@ -2003,13 +2003,13 @@ namespace BillingDAO.Budgets
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg,
                                                              3,
                                                              BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Dialog,
-                                                             CalneLia.BillingCore.Database.EnumEndPrgException.Ok);
+                                                             CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                                             CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 string szQry = "DELETE FROM ModelesRegles ";
                 szQry = szQry + " Where modNoEnregMof = ";
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strModeleBudgetArg.strArg.strTbaSql
-, CalneLia.BillingCore.Database.EnumAffDialogException.Dialog, CalneLia.BillingCore.Database.EnumEndPrgException.Ok, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
                 strModeleBudgetArg.bRechargerTableauPlanFact = true;
             }

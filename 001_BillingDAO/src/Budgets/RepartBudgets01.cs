@@ -172,8 +172,8 @@ namespace BillingDAO.Budgets
                     szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondPriberelArg.vlNoEnregMisOld, false);
                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql,
                                                        strRecondPriberelArg.strArg.strTbaSql,
-                                                       EnumAffDialogException.AffException,
-                                                       EnumEndPrgException.NoWaitExit,
+                                                       EnumAffDialogException.Yes,
+                                                       EnumEndPrgException.No,
                                                        EnumQUOTED_IDENTIFIER.No);
 
                     strRecondPriberelArg.bUpdatePriseEnComptePeriodeCongesForPriberel = true;
@@ -190,8 +190,8 @@ namespace BillingDAO.Budgets
                 szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondPriberelArg.vlNoEnregMisOld, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql,
                                                    strRecondPriberelArg.strArg.strTbaSql,
-                                                   EnumAffDialogException.AffException,
-                                                   EnumEndPrgException.NoWaitExit,
+                                                   EnumAffDialogException.Yes,
+                                                   EnumEndPrgException.No,
                                                    EnumQUOTED_IDENTIFIER.No);
 
                 strRecondPriberelArg.bUpdatePriseEnComptePeriodeCongesForPriberel = true;

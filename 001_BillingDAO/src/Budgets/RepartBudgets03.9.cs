@@ -42,7 +42,7 @@ namespace BillingDAO.Budgets
             // the grid. For example, rows 3, 7 and 5 give 8.
             strRecondPriberelArg.vlNoEnregMaxTbe = ClassesDAO.CopyLibrary.lNullZero(strRecondPriberelArg.vlNoEnregMaxTbe) + 1;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Oui, EnumEndPrgException.Non);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             // The insert is guarded by NOT EXISTS on the same user, file or template, application,
             // mission record and record number. Running it twice for the same key adds no
@@ -66,7 +66,7 @@ namespace BillingDAO.Budgets
             szRequete += " And tbeNoEnreg = ";
             szRequete += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondPriberelArg.vlNoEnregMaxTbe, false);
             szRequete += "))";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strRecondPriberelArg.strArg.strTbaSql, EnumAffDialogException.Oui, EnumEndPrgException.Non, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strRecondPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             // This must run after the insert, because the procedure fills in the month data of the
             // temp-table rows that belong to this key.
@@ -76,7 +76,7 @@ namespace BillingDAO.Budgets
             szRequete += ClassesDAO.Library.szRenvChaineSQL(strRecondPriberelArg.szCodeAppliRepart, true);
             szRequete += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondPriberelArg.vlNoEnregMisOld, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strRecondPriberelArg.strArg.strTbaSql, EnumAffDialogException.Oui, EnumEndPrgException.Non, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strRecondPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             // This connection was opened by this method, so it is closed here. That happens even
             // when the insert or procedure fails, because those failures are shown rather than
@@ -360,7 +360,7 @@ namespace BillingDAO.Budgets
 
             // The database is neither opened nor closed here, so the caller must already hold the
             // strTbaSql connection open.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strRecondPriberelArg.strArg.strTbaSql, EnumAffDialogException.Oui, EnumEndPrgException.Non, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strRecondPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
     }
 }

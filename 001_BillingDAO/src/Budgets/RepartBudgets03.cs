@@ -209,7 +209,7 @@ namespace BillingDAO.Budgets
             // Only the last argument is built with false, so no separator follows it and the
             // EXECUTE line ends cleanly.
             szSqlCde += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlCde, strRecondPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.WhenError, CalneLia.BillingCore.Database.EnumEndPrgException.OnAffError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlCde, strRecondPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         // PROC : RendreVisibleColonnesMoisRepartPriberelGlobForMission : Rendre visible les colonnes event4 Form.eFrmRecondRepartPriberelGlob
@@ -403,7 +403,7 @@ namespace BillingDAO.Budgets
             // their previous percentages instead of raising an error.
             szSqlCdeUpdate += " And IsNull(tbeNbreMinutesTotal, 0) <> 0";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlCdeUpdate, strRecondPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.WhenError, CalneLia.BillingCore.Database.EnumEndPrgException.OnAffError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlCdeUpdate, strRecondPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
 
@@ -421,7 +421,7 @@ namespace BillingDAO.Budgets
                                                   strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregTbe, 
                                                   true, 
                                                   false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlCde, strRecondPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.WhenError, CalneLia.BillingCore.Database.EnumEndPrgException.OnAffError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlCde, strRecondPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
     }

@@ -328,7 +328,7 @@ namespace BillingDAO.Budgets
                     // The month gap between the current report month and the row month is turned
                     // into an activity column number.
                     vlValeurColonneActivite =
-                        ClassesDAO.Library.DateDiff(EnumIntervalDate.iIntervalMonth, strPlannCollPriberelArg.strPlannReportHeures.vMoisCourantForReport, vDateMoisOrigine);
+                        ClassesDAO.Library.DateDiff(EnumIntervalDate.Months, strPlannCollPriberelArg.strPlannReportHeures.vMoisCourantForReport, vDateMoisOrigine);
 
                     // A gap of 0 or 1, or a negative one, keeps the base column; a gap of 3 with
                     // base 5 gives column 8.

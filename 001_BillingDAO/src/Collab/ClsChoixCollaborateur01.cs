@@ -117,7 +117,7 @@ namespace BillingDAO.Collab
                 {
                     szQrySelect = szRenvQryForCollaborateur(gszLibelleCollaboSaisi);
 
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffException, EnumEndPrgException.NoEndPrgException);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
                     ClassesDAO.LibraryBdd.OpenRecordSetADODB(RsCtrl, szQrySelect, ArgumentsDAO.strArg);
                     Nor = RsCtrl.RecordCount;
                     if (Nor > 0)
@@ -138,7 +138,7 @@ namespace BillingDAO.Collab
                     {
                         clsChoixCollaborateur01Frm.strCol.vszColCodeCollabo = szCodeCollaborateurWhenQryIs;
 
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffException, EnumEndPrgException.NoEndPrgException);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
                         clsChoixCollaborateur01Frm.LoadElementsResFrm();
                         ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
 
@@ -164,7 +164,7 @@ namespace BillingDAO.Collab
                         {
                             clsChoixCollaborateur01Frm.strCol.vszColCodeCollabo = frmChoixCollab02.gvszCodeCollaboResFrm;
 
-                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffException, EnumEndPrgException.NoEndPrgException);
+                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
                             clsChoixCollaborateur01Frm.LoadElementsResFrm();
                             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
                         }
@@ -221,7 +221,7 @@ namespace BillingDAO.Collab
             Tables.TableCollaborateurs strTableCollaborateurs = new Tables.TableCollaborateurs();
             bool bRes = false;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffException, EnumEndPrgException.NoEndPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             strTableCollaborateurs.vszColCodeCollabo = gszCodeCurrentUserVpdFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(ArgumentsDAO.strArg, strTableCollaborateurs);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);

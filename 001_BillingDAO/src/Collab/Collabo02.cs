@@ -157,8 +157,8 @@ namespace BillingDAO.Collab
             szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strArg.GetUserIdCoalaFrm(), true);
             szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeCollaboSuppr, true);
             szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLocalVar, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.TbAffExceptionADO
-                , EnumEndPrgException.TbQuitPrgSiErrExecRqSql, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLocalVar, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.Yes
+                , EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             TestApresEffacerDatasOneCollabo(ref strChgtMisArg);
         }
         #endregion  /*  - SupprimerOneCollaboWithoutDatas
@@ -214,8 +214,8 @@ namespace BillingDAO.Collab
             szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql
                 .szCodeAppliSupprEntGrpDosCol, true);
             szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeCollaboSuppr, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLocalVar, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.TbAffExceptionADO
-                , EnumEndPrgException.TbQuitPrgSiErrExecRqSql, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLocalVar, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.Yes
+                , EnumEndPrgException.Yes, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             if (bGetFlagNauResultatOKSupprCollabo(ref strChgtMisArg))
             {
                 TestApresEffacerDatasOneCollabo(ref strChgtMisArg);
@@ -468,7 +468,7 @@ namespace BillingDAO.Collab
             if (bOpenDataBaseArg)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                    , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                    , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             }
 
             if (bLancerSupprimerProdRet)
@@ -531,7 +531,7 @@ namespace BillingDAO.Collab
             szSqlLocalVar = szSqlLocalVar + Strings.Space(1) + "And" + Strings.Space(1);
             szSqlLocalVar = szSqlLocalVar + "tcrNoEnregCol " + "In (Select proNoEnregCol From Production)";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLocalVar, strChgtMisArg.strArg.strTbaSql
-                , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrExecRqSql
+                , EnumAffDialogException.Yes, EnumEndPrgException.Yes
                 , ConstantsTypes.EnumQUOTED_IDENTIFIER.No); 
         }
         #endregion  /*  - SupprInTcrCollabosWithTemps
@@ -573,7 +573,7 @@ namespace BillingDAO.Collab
                     if (bCollabosSansTempsArg)
                     {
                         ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                            , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                            , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                         SupprInTcrCollabosWithTemps(ref strChgtMisArg);
                         if (ClassesDAO.RechEnregTablesTemp01.bRechEnregTempCtrlTemps(strChgtMisArg.strArg
                             , strChgtMisArg.strFiltrePrcp01.strFiltreCollabos.szCodeApplicationForTcrFrm
@@ -677,7 +677,7 @@ namespace BillingDAO.Collab
                     SupprTjoAndErrForSupprCollabosProduits(ref strChgtMisArg);
                 }
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                    , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                    , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 SupprimerCollabosWithTcrBoucle(ref strChgtMisArg);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
             }
@@ -732,7 +732,7 @@ namespace BillingDAO.Collab
         private void TransfererAllCollabosSupprimesInTcr(ref StruChgtMis strChgtMisArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                    , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                    , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             ClassesDAO.SupprTablesTemp01.SupprTempCtrlTemps(strChgtMisArg.strArg, strChgtMisArg.strFiltrePrcp01
                 .strFiltreCollabos.szCodeApplicationForTcrFrm);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strChgtMisArg.strMaintSql.strRcdDestTcr
@@ -784,7 +784,7 @@ namespace BillingDAO.Collab
         public void SupprTjoAndErrForSupprCollabosProduits(ref StruChgtMis strChgtMisArg)
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             ClassesDAO.SupprTablesTemp01.SupprTempJournal(strChgtMisArg.strArg);
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliForErreur);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
@@ -842,7 +842,7 @@ namespace BillingDAO.Collab
                         else
                         {
                             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                                , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                                , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                             ClassesDAO.LibraryBdd.AjoutEnregErreurADOWithRecordSet(strChgtMisArg.strArg
                                 , strChgtMisArg.strFiltrePrcp01.strFiltreCollabos.szCodeApplicationForTcrFrm, szMessArg);
                             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
@@ -991,7 +991,7 @@ namespace BillingDAO.Collab
                 szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvChaineSQL(szCodeCollaboOldLocal, true);
                 szSqlLocalVar = szSqlLocalVar + ClassesDAO.Library.szRenvChaineSQL(szCodeCollaboNewLocal, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlLocalVar, strChgtMisArg.strArg.strTbaSql
-                    , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrExecRqSql
+                    , EnumAffDialogException.Yes, EnumEndPrgException.Yes
                 , ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             if (bContinuerBooleanRet)
@@ -1041,7 +1041,7 @@ namespace BillingDAO.Collab
         {
             SupprTjoAndErrForSupprCollabosProduits(ref strChgtMisArg);
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI
-                , EnumAffDialogException.TbAffExceptionADO, EnumEndPrgException.TbQuitPrgSiErrConnADO);
+                , EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             ChangerOneCodeCollaboWithStruChgtMis(ref strChgtMisArg, bWithNewCodeCollaboInexistsArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisArg.strArg.strTbaSql);
             TempJournal01 myTempJournal01 = new TempJournal01(ArgumentsDAO, ClassesDAO);

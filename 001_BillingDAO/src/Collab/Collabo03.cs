@@ -48,7 +48,7 @@ namespace BillingDAO.Collab
             int iNumFreeFile = -1;
             // The file is opened only when the check finds it exists with a non-zero size;
             // otherwise one message covers the whole file and nothing is renamed.
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeCollaboWithFileFrm), EnumAffDialogException.TRUE) == true)
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeCollaboWithFileFrm), EnumAffDialogException.Yes) == true)
             { 
                 // FreeFile returns a file number not in use, so the same number must be passed to
                 // LineInput, EOF and FileClose.
@@ -77,7 +77,7 @@ namespace BillingDAO.Collab
                         // InStr is 1-based and returns 0 when there is no tab. For "AB\tCD" it
                         // returns 3, so the old code is Mid(1, 2) = "AB" and the new code is
                         // Mid(4) = "CD".
-                        int iNumPosTab = Microsoft.VisualBasic.Strings.InStr(1, szSourceLigneLu, Conversion.Chr(9) + "", CompareMethod.Binary);
+                        int iNumPosTab = Microsoft.VisualBasic.Strings.InStr(1, szSourceLigneLu, Strings.Chr(9) + "", CompareMethod.Binary);
 
                         // Without a tab the whole line is taken as the old code and the new code
                         // is empty, so the line is reported as incomplete below.
@@ -178,7 +178,7 @@ namespace BillingDAO.Collab
 
             // The GI base must be open before processing, since each rename and each logged error
             // uses it.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.FALSE, EnumEndPrgException.FALSE);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             ChangementMultiCodesCollaborateurWithFile(ref strChgtMisArg);
 

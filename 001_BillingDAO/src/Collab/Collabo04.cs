@@ -52,7 +52,7 @@ namespace BillingDAO.Collab
             frmChoixCollabo02Loc.ShowDialog();
 
             // Enregistre le résultat dans NumAutoUser.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.FALSE, EnumEndPrgException.FALSE);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             LibrariesBdd.NumAutoUser01 NumAutoUser01Loc = new LibrariesBdd.NumAutoUser01(ArgumentsDAO, ClassesDAO);
             // Prepares the NumAutoUser row for this user and application code, so the update below
@@ -85,7 +85,7 @@ namespace BillingDAO.Collab
                 szRequeteSqlLoc += ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
                 szRequeteSqlLoc += " And nauCodeApplication = ";
                 szRequeteSqlLoc += ClassesDAO.Library.szRenvChaineSQL(AppliFiltrePrcp01Loc.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01).strFiltreCollabos.szCodeApplicationForChoixCollaboFrm);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlLoc, strArgArg.strTbaSql, EnumAffDialogException.FALSE, EnumEndPrgException.FALSE, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlLoc, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
 
             // Closes the base on both paths, whether or not the choice was validated.

@@ -44,7 +44,7 @@ namespace BillingDAO.GiTempsMdb
             }
             catch (Exception exc)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "OpenBasesMdbSynchro", "", EnumWithArgLineCmde.Ok, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "OpenBasesMdbSynchro", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
 
@@ -70,7 +70,7 @@ namespace BillingDAO.GiTempsMdb
             }
             catch (Exception exc)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "CloseBasesMdbSynchro", "", EnumWithArgLineCmde.Ok, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "CloseBasesMdbSynchro", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
 

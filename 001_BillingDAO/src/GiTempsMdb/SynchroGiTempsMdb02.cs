@@ -30,8 +30,8 @@ namespace BillingDAO.GiTempsMdb
             {
                 // One failing file goes to the shared error dialog with the end-program flag set,
                 // so the remaining files may not be copied.
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "CopyOneFileForJustifsDoc", fiArg.FullName, EnumWithArgLineCmde.WithArgLineCmdeNO,
-                    EnumEndPrgException.EndPrgException, EnumAffDialogException.AffDialogExceptionYES);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "CopyOneFileForJustifsDoc", fiArg.FullName, EnumWithArgLineCmde.No,
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
         void CopyDirectoryJustifsDoc(DirectoryInfo sourceArg, ref DirectoryInfo targetArg)
@@ -64,8 +64,8 @@ namespace BillingDAO.GiTempsMdb
             {
                 // Errors listing the folder or creating subfolders are reported here with no path,
                 // unlike the per-file handler.
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "CopyDirectoryJustifsDoc", "", EnumWithArgLineCmde.WithArgLineCmdeNO,
-                    EnumEndPrgException.EndPrgException, EnumAffDialogException.AffDialogExceptionYES);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "CopyDirectoryJustifsDoc", "", EnumWithArgLineCmde.No,
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
         void SynchroJustifsDocOneCollabo(ref StruSynchroMdb strSynchroMdbArg, string szPathSourceArg, string szPathTargetArg)
@@ -88,8 +88,8 @@ namespace BillingDAO.GiTempsMdb
             }
             catch (Exception eError)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "SynchroJustifsDocOneCollabo", "", EnumWithArgLineCmde.WithArgLineCmdeNO,
-                    EnumEndPrgException.EndPrgException, EnumAffDialogException.AffDialogExceptionYES);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "SynchroJustifsDocOneCollabo", "", EnumWithArgLineCmde.No,
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
         public void LancerSynchroJustifsDocOneCollaboWithFile(ref StruSynchroMdb strSynchroMdbArg)
@@ -106,8 +106,8 @@ namespace BillingDAO.GiTempsMdb
             }
             catch (Exception eError)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "LancerSynchroJustifsDocOneCollaboWithFile", "", EnumWithArgLineCmde.WithArgLineCmdeNO,
-                    EnumEndPrgException.EndPrgException, EnumAffDialogException.AffDialogExceptionYES);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "LancerSynchroJustifsDocOneCollaboWithFile", "", EnumWithArgLineCmde.No,
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
         public void LancerSynchroJustifsDocOneCollaboWithSql(ref StruSynchroMdb strSynchroMdbArg)
@@ -119,8 +119,8 @@ namespace BillingDAO.GiTempsMdb
                 strStruCtrlTempsColl.RensStruFiltrePrcp01(strSynchroMdbArg.strArg);
                 // The open asks for no dialog and no program end on failure, so later steps run
                 // against whatever state it leaves.
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strStruCtrlTempsColl.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogExceptionNO,
-                    EnumEndPrgException.NoEndPrgException);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strStruCtrlTempsColl.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No,
+                    EnumEndPrgException.No);
                 // The staff member is looked up by the user id of their account, and their firm is
                 // then found through the record number stored on the staff row.
                 strStruCtrlTempsColl.strCol.vszColCodeCollabo = strStruCtrlTempsColl.strArg.GetUserIdCoalaFrm(); // D'abord, CodeCollabo provient de son Compte Coala
@@ -141,8 +141,8 @@ namespace BillingDAO.GiTempsMdb
             }
             catch (Exception eError)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "LancerSynchroJustifsDocOneCollaboWithSql", "", EnumWithArgLineCmde.WithArgLineCmdeNO,
-                    EnumEndPrgException.EndPrgException, EnumAffDialogException.AffDialogExceptionYES);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eError, "LancerSynchroJustifsDocOneCollaboWithSql", "", EnumWithArgLineCmde.No,
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes);
             }
         }
     }

@@ -46,7 +46,7 @@ namespace BillingDAO.Missions
         public void Initialize()
         {
             bAugmentationHonoraires = false;
-            enumTypeAugmHonorMissFixerFrm = EnumTypeAugmHonorMiss.StdConstruct;
+            enumTypeAugmHonorMissFixerFrm = EnumTypeAugmHonorMiss.None;
         }
     }
 }

@@ -118,8 +118,8 @@ namespace BillingDAO.Missions
             CreeColonnesTableauForGridMissionCode(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int) EnumTypeBase.SageGI,
-                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.VbYesNo,
-                 CalneLia.BillingCore.Database.EnumEndPrgException.VbYesNo);
+                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string szRenvQry = szRenvQryForTableauGeneriqueForGridMissionCode(ref strGridGenerFormArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstAdodb, szRenvQry, strGridGenerFormArg.strArg);
@@ -181,8 +181,8 @@ namespace BillingDAO.Missions
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int) EnumTypeBase.SageGI,
-                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.VbYesNo,
-                 CalneLia.BillingCore.Database.EnumEndPrgException.VbYesNo);
+                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             for (i = 0; i < strGridGenerFormArg.grdDataGrid.Rows.Count; i++)
             {
@@ -208,7 +208,7 @@ namespace BillingDAO.Missions
                 szSqlUpdate = szSqlUpdate + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregMic, false);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlUpdate,
-                    strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.VbYesNo, CalneLia.BillingCore.Database.EnumEndPrgException.VbYesNo,
+                    strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
 
                 // The counter shows the zero-based row index, so the last message for 10 rows

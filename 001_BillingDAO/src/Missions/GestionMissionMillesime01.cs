@@ -80,8 +80,8 @@ namespace BillingDAO.Missions
             CreeColonnesTableauForGridMissionMillesime(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumTypeBase.SageGI,
-                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.VbYesNo,
-                 CalneLia.BillingCore.Database.EnumEndPrgException.VbYesNo);
+                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string szRenvQry = szRenvQryForTableauGeneriqueForGridMissionMillesime();
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstAdodb, szRenvQry, strGridGenerFormArg.strArg);
@@ -131,8 +131,8 @@ namespace BillingDAO.Missions
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumTypeBase.SageGI,
-                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.VbYesNo,
-                 CalneLia.BillingCore.Database.EnumEndPrgException.VbYesNo);
+                 EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             for (i = 0; i < strGridGenerFormArg.grdDataGrid.Rows.Count; i++)
             {
@@ -150,7 +150,7 @@ namespace BillingDAO.Missions
                 szSqlUpdate = szSqlUpdate + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregMim, false);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlUpdate,
-                    strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.VbYesNo, CalneLia.BillingCore.Database.EnumEndPrgException.VbYesNo,
+                    strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(ref strGridGenerFormArg, "Traitement en cours " + Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)));

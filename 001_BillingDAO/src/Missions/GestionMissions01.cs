@@ -645,8 +645,8 @@ namespace BillingDAO.Missions
             this.ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.ADODB_MsgErreurs,
-                CalneLia.BillingCore.Database.EnumEndPrgException.ADODB_MsgErreurs_EndPrg);
+                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             // Clears earlier errors for this application code, so the report shown at the end
             // lists only this run's errors.
             this.ClassesDAO.SupprTablesTemp01.SupprTableErreur(strGridGenerFormArg.strArg, strGridGenerFormArg.szCodeAppliForErreur);
@@ -896,8 +896,8 @@ namespace BillingDAO.Missions
             int? lNoEnregMissionOldPcdt = null;
             bool bCreerMissionPcdt = false;
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMission.strArg, 3,
-                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.ADODB_MsgErreurs,
-                CalneLia.BillingCore.Database.EnumEndPrgException.ADODB_MsgErreurs_EndPrg);
+                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             this.ClassesDAO.SupprTablesTemp01.SupprTableErreur(strRecondMission.strArg, strGridGenerFormArg.szCodeAppliForErreur);
             for (int iI = 0; iI < strGridGenerFormArg.grdDataGrid.Rows.Count; iI ++)
             {
@@ -974,8 +974,8 @@ namespace BillingDAO.Missions
             string szLibelleEntite;
             string szStringVar;
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.ADODB_MsgErreurs,
-                CalneLia.BillingCore.Database.EnumEndPrgException.ADODB_MsgErreurs_EndPrg);
+                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             tblDos.vszDosCodeDossier = strGridGenerFormArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
             this.ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strGridGenerFormArg.strArg, tblDos);
             szLibelleEntite = this.ClassesDAO.Library.szRenvChaineWith3Chaines(

@@ -212,7 +212,7 @@ namespace BillingDAO.Missions
             strTablemodplanfact = new TableModPlanFact();
             strRcdsetDwh = new ADODB.Recordset();
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
-                strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Deactivated, EnumEndPrgException.Deactivated);
+                strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             //' variables locales pour stocker le contenu du modele de mission
             strTablemodplanfact.vszMofCodeModele = strGridGenerFormArg.strAddMissionGrid01.szCodeModeleFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableModPlanFactWithCode(strGridGenerFormArg.strArg, strTablemodplanfact);
@@ -1203,7 +1203,7 @@ namespace BillingDAO.Missions
             strModeleFrmCreerMissionsRafale01 = new BillingDAO.Forms.FrmCreerMissionsRafale01(ArgumentsDAO, ClassesDAO);
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
-                strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Deactivated, EnumEndPrgException.Deactivated);
+                strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             //' procédure pour supprimer les missions TMI avant de lancer la création des missions
             ClassesDAO.SupprTablesTemp01.SupprTempMissions(
                 strGridGenerFormArg.strArg, strGridGenerFormArg.strArg.strArgConst.vszCodeApplicationTmiFrm);
@@ -1367,7 +1367,7 @@ namespace BillingDAO.Missions
                         szSqlString += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strModeleFrmCreerMissionsRafale01.gbAjoutMissAvecListeActivitesPrevuesFacturation), true);
                         szSqlString += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strModeleFrmCreerMissionsRafale01.gbAjoutMissAvecReferentielActivitesPrevuesFacturation), false);
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(
-                            szSqlString, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Deactivated, EnumEndPrgException.Deactivated, EnumQUOTED_IDENTIFIER.No);
+                            szSqlString, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                     }
                     //' sauver les infos dans la table TMI
                     if (bCreationMission)
@@ -1412,8 +1412,8 @@ namespace BillingDAO.Missions
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     excep, "LancerCreationMissionsAvecModeleMission", string.Empty,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.Deactivated, EnumAffDialogException.Deactivated,
-                    EnumFileNameLog.FileLog1);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No,
+                    EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

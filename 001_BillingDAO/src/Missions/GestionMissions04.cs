@@ -170,7 +170,7 @@ namespace BillingDAO.Missions
             string szSql = null;
 
             // Ouverture base GI
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.gkAffDialogExceptionOuiOui, EnumEndPrgException.gkEndPrgException);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             // Création des colonnes du tableau
             CreeColonnesTableauMajRefFactActPrev(ref strGridGenerFormArg);
@@ -586,7 +586,7 @@ namespace BillingDAO.Missions
             // Saves the counter label state so it can be restored after the loop.
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.gkAffDialogExceptionOuiOui, EnumEndPrgException.gkEndPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             bool bREF_FACT_ACT = false;
             bool bREF_FACT_BUDGET = false;
@@ -627,7 +627,7 @@ namespace BillingDAO.Missions
                 szSql += " Where misNoEnreg = ";
                 szSql += ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregLigne, false);
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.gkAffDialogExceptionOuiOui, EnumEndPrgException.gkEndPrgException, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                 // The procedure runs after the Missions update and before the MissionAutre update.
                 // The MissionAutre UPDATE changes only rows that already match miaNoEnregMis, so
@@ -635,7 +635,7 @@ namespace BillingDAO.Missions
                 szSql = "EXECUTE procGITestAjoutOneEnregInMissionAutre ";
                 szSql += ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregLigne, false);
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.gkAffDialogExceptionOuiOui, EnumEndPrgException.gkEndPrgException, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                 // Affectation avec la ligne MissionAutre
                 szSql = "UPDATE MissionAutre SET miaRefFacActPrevMission = ";
@@ -656,7 +656,7 @@ namespace BillingDAO.Missions
                 szSql += " Where miaNoEnregMis = ";
                 szSql += ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregLigne, false);
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.gkAffDialogExceptionOuiOui, EnumEndPrgException.gkEndPrgException, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
 
             // Restores the counter label to the state saved before the loop.

@@ -1193,7 +1193,7 @@ namespace BillingDAO.Missions
                         // are within the allowed limits; then it is rewritten only if its span in
                         // days exceeds the maximum duration. A zero maximum flags any span longer
                         // than zero days.
-                        if (ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.IntervalJour, vLocDateDebutMission, vLocDateFinMission) > ClassesDAO.CopyLibrary.lNullZero(strTstRecMissArg.vlDureeMaxPeriodeMissionFrm))
+                        if (ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Days, vLocDateDebutMission, vLocDateFinMission) > ClassesDAO.CopyLibrary.lNullZero(strTstRecMissArg.vlDureeMaxPeriodeMissionFrm))
                         {
                             bLocModifRequired = true;
                         }

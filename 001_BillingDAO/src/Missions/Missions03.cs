@@ -144,8 +144,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + szWhereForMissions;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bAffCpteurArg == true)
             {
@@ -162,8 +162,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + szWhereForMissions;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bAffCpteurArg == true)
             {
@@ -178,8 +178,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + szWhereForMissions;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bAffCpteurArg == true)
             {
@@ -195,8 +195,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + szWhereForMissions;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bAffCpteurArg == true)
             {
@@ -211,8 +211,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + szWhereForMissions;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bAffCpteurArg == true)
             {
@@ -227,8 +227,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + szWhereForMissions;
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         //Remplissage table temporaire missions
@@ -351,8 +351,8 @@ namespace BillingDAO.Missions
                 if (bOpenCloseDatabaseArg == true)
                 {
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmiArg.strArg,
-                        3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogException,
-                        EnumEndPrgException.LndStdPrg);
+                        3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                        EnumEndPrgException.No);
                 }
 
                 string szQryDossiersWhere, szQryRptMissions, szQryWhere = "";
@@ -434,8 +434,8 @@ namespace BillingDAO.Missions
             strRemplirTmiArg.szCodeGrpNewRech = null;
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmiArg.strArg, 3,
-                ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             szSqlRequest = "Select Distinct grpCodeGroupe, grpLibelle From viewMissions03 ";
             szSqlRequest = szSqlRequest + Strings.Space(1) + "Where" + Strings.Space(1);
@@ -659,8 +659,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmi.strArg, 3, ConstantsTypes
                 .EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             RechercherReglesBULIChevauchent(ref strRemplirTmi.strArg);
 
@@ -741,8 +741,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmi.strArg, 3, 
                 ConstantsTypes.EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             RechercherReglesMisCOFOPRACMontantNull(ref strRemplirTmi.strArg);
 
@@ -796,8 +796,8 @@ namespace BillingDAO.Missions
                         szSqlRequest = szSqlRequest + "IsNull(Regles.regPourcentage, 0) = 0";
 
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strQryForDtg.strArg.strTbaSql,
-                            EnumAffDialogException.AffDialogException,
-                            EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                            EnumAffDialogException.Yes,
+                            EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         // The journal line is built from the temp table columns, so it is written
                         // even when the delete found nothing left to remove.
@@ -872,8 +872,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmi.strArg, 3,
                 ConstantsTypes.EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             SupprimerReglesFOCOACPRMontantNul(ref strRemplirTmi.strArg);
 
@@ -887,8 +887,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
                 ConstantsTypes.EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             szSqlRequest = "Delete From Regles";
             szSqlRequest = szSqlRequest + Strings.Space(1) + "Where" + Strings.Space(1);
@@ -898,8 +898,8 @@ namespace BillingDAO.Missions
             szSqlRequest = szSqlRequest + "(Select cafNoEnreg From CategorieFamille)";
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlRequest, strArgArg.strTbaSql,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -1010,8 +1010,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes
                 .EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             CorrigerDossiersSansNomOuRaisonSociale(ref strArgArg);
 
@@ -1089,8 +1089,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCatRegleMisLfaArg.strArg, 3,
                 ConstantsTypes.EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             //Lire categorie famille pour catégorie nouvelle
             strCatRegleMisLfaArg.strCaf.vszCafCodeCategorie = strCatRegleMisLfaArg.szCatRegleNew;
@@ -1230,8 +1230,8 @@ namespace BillingDAO.Missions
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmi.strArg, 3, ConstantsTypes
                 .EnumBaseOpened.BaseGI,
-                EnumAffDialogException.AffDialogException,
-                EnumEndPrgException.LndStdPrg);
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
 
             RechercheReglesMisWithCatInconnue(ref strRemplirTmi.strArg);
 

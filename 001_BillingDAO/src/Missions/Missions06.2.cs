@@ -44,8 +44,8 @@ namespace BillingDAO.Missions
                 strRecondMissionArg.strModifyMission.bChoixCompteClientOK = true;
 
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-                BillingCore.Database.EnumEndPrgException.PasDeFin);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+                BillingCore.Database.EnumEndPrgException.No);
 
                 TableDossiers strDosTmp = new TableDossiers();
                 TableComptes strCptTmp = new TableComptes();
@@ -81,7 +81,7 @@ namespace BillingDAO.Missions
                         szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm);
 
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                            BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                            BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                             EnumQUOTED_IDENTIFIER.No);
 
                         break;
@@ -95,7 +95,7 @@ namespace BillingDAO.Missions
                         szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(FrmChoixCompte.gszCodeSectionAnalytiqueResFrm);
 
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                            BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                            BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                             EnumQUOTED_IDENTIFIER.No);
 
                         break;
@@ -133,8 +133,8 @@ namespace BillingDAO.Missions
                 strRecondMissionArg.strModifyMission.bChoixCompteVenteDefautOK = true;
 
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-                BillingCore.Database.EnumEndPrgException.PasDeFin);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+                BillingCore.Database.EnumEndPrgException.No);
 
                 strDosTmp.vszDosCodeDossier = strRecondMissionArg.szCodeEntiteFrm;
                 strCptTmp.vszCptCompte = frmChoixCompte.gszCompteResFrm;
@@ -185,8 +185,8 @@ namespace BillingDAO.Missions
                 strRecondMissionArg.strModifyMission.bChoixCompteAuxiliaireFDOK = true;
 
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-                BillingCore.Database.EnumEndPrgException.PasDeFin);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+                BillingCore.Database.EnumEndPrgException.No);
 
                 strDosTmp.vszDosCodeDossier = strRecondMissionArg.szCodeEntiteFrm;
                 strCptTmp.vszCptCompte = frmChoixCompte.gszCompteResFrm;
@@ -213,7 +213,7 @@ namespace BillingDAO.Missions
                 szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(frmChoixCompte.gszCodeSectionAnalytiqueResFrm);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                    BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                    BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
@@ -249,8 +249,8 @@ namespace BillingDAO.Missions
                 strRecondMissionArg.strModifyMission.szNewCodeDossierProprietaire = frmChoixDossier.gszCodeDossier;
 
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-                BillingCore.Database.EnumEndPrgException.PasDeFin);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+                BillingCore.Database.EnumEndPrgException.No);
 
                 szRequeteSql = "Update Dossiers Set dosProprietaireDossier = ";
                 szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.strModifyMission.szNewCodeDossierProprietaire);
@@ -258,7 +258,7 @@ namespace BillingDAO.Missions
                 szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.szCodeDossierFrm);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
@@ -280,8 +280,8 @@ namespace BillingDAO.Missions
             TableDossierMail strDmaTmp = new TableDossierMail();
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, BillingDAO.ConstantsTypes.EnumModeOuvertureBdd.SansModifBdd,
-            BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-            BillingCore.Database.EnumEndPrgException.PasDeFin);
+            BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+            BillingCore.Database.EnumEndPrgException.No);
 
             // The dossier row is read first. Its record number is the key used to find the
             // DossierMail row.
@@ -306,7 +306,7 @@ namespace BillingDAO.Missions
                 // row to change.
                 szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.szCodeDossierFrm);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // On met l'adresse email comme adresse email facture
                 szRequeteSql = "UPDATE DossierMail SET dmaAdresseEmailFacture = ";
@@ -317,7 +317,7 @@ namespace BillingDAO.Missions
                 szRequeteSql += "(Select dosNoEnreg From Dossiers Where dosCodeDossier = ";
                 szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.szCodeDossierFrm) + ")";
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);

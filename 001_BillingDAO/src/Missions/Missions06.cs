@@ -162,8 +162,8 @@ namespace BillingDAO.Missions
                     if (bOpenCloseDatabaseArg)
                     {
                         ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-                        EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-                        BillingCore.Database.EnumEndPrgException.PasDeFin);
+                        EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+                        BillingCore.Database.EnumEndPrgException.No);
                     }
 
                     // The calculation uses the last day of the invoice month as its base date, and
@@ -1256,8 +1256,8 @@ namespace BillingDAO.Missions
             string szRequeteSql;
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-            EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-            BillingCore.Database.EnumEndPrgException.PasDeFin);
+            EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+            BillingCore.Database.EnumEndPrgException.No);
 
             szRequeteSql = "Update Dossiers Set dosArchive = ";
             // The box is turned into an integer flag for SQL. The same value is passed to the log
@@ -1267,7 +1267,7 @@ namespace BillingDAO.Missions
             szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.szCodeDossierFrm);
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             // The log is written after the update, on the same open connection.
@@ -1287,8 +1287,8 @@ namespace BillingDAO.Missions
             string szRequeteSql;
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-            EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-            BillingCore.Database.EnumEndPrgException.PasDeFin);
+            EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+            BillingCore.Database.EnumEndPrgException.No);
 
             szRequeteSql = "Update Dossiers Set dosAvecSeuilFacturation = ";
             szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSeuilFacturationArg, false)), false);
@@ -1296,7 +1296,7 @@ namespace BillingDAO.Missions
             szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.szCodeDossierFrm);
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
@@ -1324,8 +1324,8 @@ namespace BillingDAO.Missions
             if (FrmChoixDevise.gbValiderResFrm)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
-                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.SansDialog,
-                BillingCore.Database.EnumEndPrgException.PasDeFin);
+                EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
+                BillingCore.Database.EnumEndPrgException.No);
 
                 strRecondMissionArg.strModifyFacture.strDmo.vszDmoCodeDeviseISO = FrmChoixDevise.gszCodeISODeviseResFrm;
                 // Looks up the chosen ISO code so that its label, record number and GUID are
@@ -1343,7 +1343,7 @@ namespace BillingDAO.Missions
                 szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(strRecondMissionArg.strModifyFacture.vlNoEnregFacFrm);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql,
-                    BillingCore.Database.EnumAffDialogException.SansDialog, BillingCore.Database.EnumEndPrgException.PasDeFin,
+                    BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No,
                     EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);

@@ -252,7 +252,7 @@ namespace BillingDAO.Missions
 
             // Dialog and end-of-program exception modes are NonApplicable, and no return value is
             // read. Whether the delete worked is known only from the check that follows.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.NonApplicable, CalneLia.BillingCore.Database.EnumEndPrgException.NonApplicable, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strRecondMissionArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             // The lookup is keyed on strMis.vlMisNoEnreg. It is reset to the deleted number here
             // because the earlier lookup may have filled the structure.
@@ -292,7 +292,7 @@ namespace BillingDAO.Missions
             string szMessErr;
 
             // Ouvrir Bases SQL 29/01/2021
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NonApplicable, CalneLia.BillingCore.Database.EnumEndPrgException.NonApplicable);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Loads the mission to delete by number, which fills the strMis, strMia, strMic and
             // strMim parts used in the confirmation text.

@@ -171,7 +171,7 @@ namespace BillingDAO.PeriodicitePriberel
                 3,
                 EnumBaseOpened.BaseGI,
                 EnumAffDialogException.No, 
-                EnumEndPrgException.EndPrgWith); 
+                EnumEndPrgException.Yes); 
 
             // Clearing is optional so the caller can choose between a full reload and adding to
             // what is already shown. Without the clear, existing keys block duplicate nodes.
@@ -336,7 +336,7 @@ namespace BillingDAO.PeriodicitePriberel
                 3,
                 EnumBaseOpened.BaseGI,
                 EnumAffDialogException.No,
-                EnumEndPrgException.EndPrgWith);
+                EnumEndPrgException.Yes);
 
             szReqSelect = "Select * From PeriodiciteLigne Where ";
             szReqSelect += " plgNoEnregMbu = ";
@@ -678,7 +678,7 @@ namespace BillingDAO.PeriodicitePriberel
                 strDatasPeriodiciteArg.strArg,
                 3,
                 EnumBaseOpened.BaseGI, EnumAffDialogException.No,
-                EnumEndPrgException.EndPrgWith);
+                EnumEndPrgException.Yes);
 
             // Staging goes through the connection opened just above, and that connection is closed
             // only after the transfer, so the checks and the procedure see the same staged rows.
@@ -749,7 +749,7 @@ namespace BillingDAO.PeriodicitePriberel
                     3,
                     EnumBaseOpened.BaseGI,
                     EnumAffDialogException.No,
-                    EnumEndPrgException.EndPrgWith);
+                    EnumEndPrgException.Yes);
 
                 szReqSql = "Delete From PeriodiciteLigne Where plgNoEnregMbu = ";
                 szReqSql += ClassesDAO.Library.szRenvNbreSQLInteger(

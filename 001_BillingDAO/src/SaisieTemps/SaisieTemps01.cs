@@ -47,7 +47,7 @@ namespace BillingDAO.SaisieTemps
             // The database is opened just for the two record lookups and closed before the
             // document path is read, so nothing after the Close call may query these tables.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI,
-                EnumAffDialogException.bNoAffDialog, EnumEndPrgException.bNoEndPrg);
+                EnumAffDialogException.No, EnumEndPrgException.No);
             strGestionSaisieTempsCollArg.strCol.vszColCodeCollabo = strPlannCollPriberelArg.szCodeCollaboBua;
             ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strPlannCollPriberelArg.strArg, strGestionSaisieTempsCollArg.strCol);
             // The file record is found by the number stored on the employee record, so the

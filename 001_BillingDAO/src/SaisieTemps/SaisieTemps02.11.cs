@@ -309,8 +309,8 @@ namespace BillingDAO.SaisieTemps
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(
                 szSQL
                 , strPlannCollPriberelArg.strArg.strTbaSql
-                , CalneLia.BillingCore.Database.EnumAffDialogException.Aucun
-                , CalneLia.BillingCore.Database.EnumEndPrgException.Aucun
+                , CalneLia.BillingCore.Database.EnumAffDialogException.No
+                , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , EnumQUOTED_IDENTIFIER.No);
         }
 
@@ -332,8 +332,8 @@ namespace BillingDAO.SaisieTemps
                 strArgArg
                 , 3
                 , EnumBaseOpened.BaseGI
-                , CalneLia.BillingCore.Database.EnumAffDialogException.Aucun
-                , CalneLia.BillingCore.Database.EnumEndPrgException.Aucun);
+                , CalneLia.BillingCore.Database.EnumAffDialogException.No
+                , CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             strTableVerrouillage.vVerMoisTemps = ClassesDAO.CopyLibrary.vRechDateFinMois(vDateArg);
 
@@ -379,8 +379,8 @@ namespace BillingDAO.SaisieTemps
                 strArgArg
                 , 3
                 , EnumBaseOpened.BaseGI
-                , CalneLia.BillingCore.Database.EnumAffDialogException.Aucun
-                , CalneLia.BillingCore.Database.EnumEndPrgException.Aucun);
+                , CalneLia.BillingCore.Database.EnumAffDialogException.No
+                , CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             ClassesDAO.RechEnregTables.bRechCountEnregInTable(
                 strArgArg
@@ -418,8 +418,8 @@ namespace BillingDAO.SaisieTemps
                 strArgArg
                 , 3
                 , EnumBaseOpened.BaseGI
-                , CalneLia.BillingCore.Database.EnumAffDialogException.Aucun
-                , CalneLia.BillingCore.Database.EnumEndPrgException.Aucun);
+                , CalneLia.BillingCore.Database.EnumAffDialogException.No
+                , CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             strTableProduction.vlProNoEnreg = vlNoEnregProArg;
             ClassesDAO.RechEnregTables.bRechEnregTableProductionWithNoEnreg(
@@ -782,8 +782,8 @@ namespace BillingDAO.SaisieTemps
                         strPlannCollPriberelArg.strArg
                         , 3
                         , EnumBaseOpened.BaseGI
-                        , CalneLia.BillingCore.Database.EnumAffDialogException.Aucun
-                        , CalneLia.BillingCore.Database.EnumEndPrgException.Aucun);
+                        , CalneLia.BillingCore.Database.EnumAffDialogException.No
+                        , CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     SupprOneLigneTempsInProductionForSaisieTemps(
                         ref strPlannCollPriberelArg
                         , ref strGestionSaisieTempsArg
@@ -825,8 +825,8 @@ namespace BillingDAO.SaisieTemps
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(
                 szSQL
                 , strPlannCollPriberelArg.strArg.strTbaSql
-                , CalneLia.BillingCore.Database.EnumAffDialogException.Aucun
-                , CalneLia.BillingCore.Database.EnumEndPrgException.Aucun
+                , CalneLia.BillingCore.Database.EnumAffDialogException.No
+                , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , EnumQUOTED_IDENTIFIER.No);
         }
     }

@@ -18,7 +18,7 @@ namespace BillingDAO.SaisieTemps
             ClsUpdateProduction01 production = new ClsUpdateProduction01(this.ArgumentsDAO, this.ClassesDAO);
             TableProduction tableProductionArg = new TableProduction();
             TableCommentaireTache tableCommentaireTacheArg = new TableCommentaireTache();
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AfficherDialog, EnumEndPrgException.PrgContinue);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
             if (!strPlannCollPriberelArg.strSaisieTemps.bSupprEnregFMKM)
             {
                 production.Initialize();
@@ -99,7 +99,7 @@ namespace BillingDAO.SaisieTemps
                 // so the number stays unchanged and the GUID built above is the only handle to
                 // find the new row again.
                 string qryUpd = production.szExecProcGIUpdateInsertLigneProduction();
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qryUpd, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.AfficherDialog, EnumEndPrgException.PrgContinue, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qryUpd, strPlannCollPriberelArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                 // After an insert, the new record number is read back through the GUID and stored
                 // with it, so a later save of the same line updates that row instead of inserting
                 // a second one.
@@ -131,7 +131,7 @@ namespace BillingDAO.SaisieTemps
             string szSql = this.szRenvQryForFMKMSaisieTemps(ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg);
             // The connection is opened again because the delete path or the mileage step may have
             // closed it.
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AfficherDialog, EnumEndPrgException.PrgContinue);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPlannCollPriberelArg.rcdForAff, szSql, strPlannCollPriberelArg.strArg);
             // The line shows the expense flag as long as at least one FM or KM row points at it.
             if (strPlannCollPriberelArg.rcdForAff.RecordCount > 0)
@@ -169,7 +169,7 @@ namespace BillingDAO.SaisieTemps
             TableCollaborateurs tableCollaborateursArg = new TableCollaborateurs();
             double? dblNombre;
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AfficherDialog, EnumEndPrgException.PrgContinue);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
             tableCollaborateursArg.vszColCodeCollabo = strPlannCollPriberelArg.szCodeCollaboBua;
             this.ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strPlannCollPriberelArg.strArg, tableCollaborateursArg);
             this.RechEntDosGrpMisForSaisieTemps(ref strPlannCollPriberelArg, strPlannCollPriberelArg.strSaisieTemps.strOneLineSaisieTemps.vlNoEnregMisNew);

@@ -25,8 +25,8 @@ namespace BillingDAO.SaisieTemps
                                     strPlannCollPriberelArg.strArg,
                                     3,
                                     EnumBaseOpened.BaseGI,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.NonAffDialogException,
-                                    CalneLia.BillingCore.Database.EnumEndPrgException.NonEndPrgException);
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                                    CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The lookup keys are copied from the row's new values into the mission table
             // structures. Group, mission code, label, vintage, entity and client file must all be

@@ -393,7 +393,7 @@ namespace BillingDAO.SaisieTemps
                                 }
                                 break;
                             }
-                        case EnumGridSaisieTemps.FraisDebours:
+                        case EnumGridSaisieTemps.FraisDeboursComplet:
                         case EnumGridSaisieTemps.FraisDeboursOnglet:
                             {
                                 lNewColumnIndex = (int)EnumColumnSaisieTemps.COD_SOUSMILLMISSION;
@@ -435,7 +435,7 @@ namespace BillingDAO.SaisieTemps
 								lNewColumnIndex = (int)EnumColumnSaisieTemps.LibelleLigneLibre;
 							}
                             break;
-                        case EnumGridSaisieTemps.FraisDebours:
+                        case EnumGridSaisieTemps.FraisDeboursComplet:
                         case EnumGridSaisieTemps.FraisDeboursOnglet:
                             if (strPlannCollPriberelArg.strSaisieTemps.bColumnLibelleLibreVisible == true)
                             {
@@ -477,7 +477,7 @@ namespace BillingDAO.SaisieTemps
                         case EnumGridSaisieTemps.Temps:
                             lNewColumnIndex = (int)EnumColumnSaisieTemps.Nombre;
                             break;
-                        case EnumGridSaisieTemps.FraisDebours:
+                        case EnumGridSaisieTemps.FraisDeboursComplet:
                         case EnumGridSaisieTemps.FraisDeboursOnglet:
                             lNewColumnIndex = (int)EnumColumnSaisieTemps.CodeTva;
                             break;
@@ -504,7 +504,7 @@ namespace BillingDAO.SaisieTemps
                         case EnumGridSaisieTemps.Temps:
                             lNewColumnIndex = (int)EnumColumnSaisieTemps.HeureDebut;
                             break;
-                        case EnumGridSaisieTemps.FraisDebours:
+                        case EnumGridSaisieTemps.FraisDeboursComplet:
                         case EnumGridSaisieTemps.FraisDeboursOnglet:
                             lNewColumnIndex = (int)EnumColumnSaisieTemps.PrixUnitaire;
                             break;
@@ -523,7 +523,7 @@ namespace BillingDAO.SaisieTemps
                         case EnumGridSaisieTemps.Temps:
                             lNewColumnIndex = (int)EnumColumnSaisieTemps.HeureDebut;
                             break;
-                        case EnumGridSaisieTemps.FraisDebours:
+                        case EnumGridSaisieTemps.FraisDeboursComplet:
                         case EnumGridSaisieTemps.FraisDeboursOnglet:
                             // For expense lines, PrixTotal is the last column unless
                             // CmdCommentFacturation is visible. Otherwise the cursor wraps to the
@@ -589,7 +589,7 @@ namespace BillingDAO.SaisieTemps
                 switch (strPlannCollPriberelArg.strSaisieTemps.enumGridSaisieTemps)
                 {
                     case EnumGridSaisieTemps.Temps:
-                    case EnumGridSaisieTemps.FraisDebours:
+                    case EnumGridSaisieTemps.FraisDeboursComplet:
                         if (strPlannCollPriberelArg.strSaisieTemps.bColumnNoJourVisible)
                         {
                             lNewColumnIndex= (int)EnumColumnSaisieTemps.NoJour;

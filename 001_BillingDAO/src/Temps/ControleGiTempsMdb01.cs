@@ -29,7 +29,7 @@ namespace BillingDAO.Temps
             strCtrlTempsCollArg.strOpenGiTempsMdbDAO.bddGiTempsMdb.Execute(szQryArg);
             if (ArgumentsDAO.strArg.GetCoalaEnDevFrm() == true)
             {
-                ClassesDAO.CopyLibraries.logErreur("MdbDAO", szQryArg, null, null, Database.EnumFileNameLog.TraceMdb, Database.EnumLevelFileNameLog.Information);                
+                ClassesDAO.CopyLibraries.logErreur("MdbDAO", szQryArg, null, null, Database.EnumFileNameLog.LocalBaseErreursLog, Database.EnumLevelFileNameLog.Information);                
             }
         }
 
@@ -83,7 +83,7 @@ namespace BillingDAO.Temps
             catch (Exception exceptionExp)
             {
                 string szProcNameExp = szRenvCodeCollaboForErrorMdb(ref strCtrlTempsCollArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bAppelChgtVersionBaseMdb", szProcNameExp, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bAppelChgtVersionBaseMdb", szProcNameExp, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -311,7 +311,7 @@ namespace BillingDAO.Temps
             catch (Exception exceptionExp)
             {
                 functionReturnValue = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bRechTempsNonEnvoyesOneCollBeforeAfterCurrentMonth", szReqExtra, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bRechTempsNonEnvoyesOneCollBeforeAfterCurrentMonth", szReqExtra, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -401,7 +401,7 @@ namespace BillingDAO.Temps
             catch (Exception exceptionExp)
             {
                 functionReturnValue = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bTraiterOneWeekOneColl", szReqExtra, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bTraiterOneWeekOneColl", szReqExtra, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -506,7 +506,7 @@ namespace BillingDAO.Temps
             catch (Exception exceptionExp)
             {
                 functionReturnValue = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bRemplirTableTcrWithOneColl", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bRemplirTableTcrWithOneColl", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -534,7 +534,7 @@ namespace BillingDAO.Temps
             {
                 functionReturnValue = false;
                 string szProcNameExp = szRenvCodeCollaboForErrorMdb(ref strCtrlTempsCollArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bAddEnregInTcrBaseInexistante", szProcNameExp, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bAddEnregInTcrBaseInexistante", szProcNameExp, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -590,7 +590,7 @@ namespace BillingDAO.Temps
             catch (Exception exceptionExp)
             {
                 functionReturnValue = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bGetFileTimes", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bGetFileTimes", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -681,7 +681,7 @@ namespace BillingDAO.Temps
             {
                 functionReturnValue = false;
                 szProcName = szRenvCodeCollaboForErrorMdb(ref strCtrlTempsCollArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bAppelChgtVersionBaseMdb", szProcName, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bAppelChgtVersionBaseMdb", szProcName, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -789,7 +789,7 @@ namespace BillingDAO.Temps
                             {
                                 // The compacted copy replaces the original database. If the output
                                 // is missing or the copy fails, the DAO pass is skipped.
-                                if (ClassesDAO.CopyLibraries.bCopyFileWithFSO(strCtrlTempsCollArg.szPathFileNameCompact, strCtrlTempsCollArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.NoLog, szPathFileUsrName) == false)
+                                if (ClassesDAO.CopyLibraries.bCopyFileWithFSO(strCtrlTempsCollArg.szPathFileNameCompact, strCtrlTempsCollArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.LocalBaseErreursLog, szPathFileUsrName) == false)
                                 {
                                     bBaseNonSupprVerifJetComp = true;
                                 }
@@ -904,7 +904,7 @@ namespace BillingDAO.Temps
                             {
                                 if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strCtrlTempsCollArg.szPathFileNameCompact, Database.EnumAffDialogException.Yes))
                                 {
-                                    if (ClassesDAO.CopyLibraries.bCopyFileWithFSO(strCtrlTempsCollArg.szPathFileNameCompact, strCtrlTempsCollArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.NoLog, szPathFileUsrName) == false)
+                                    if (ClassesDAO.CopyLibraries.bCopyFileWithFSO(strCtrlTempsCollArg.szPathFileNameCompact, strCtrlTempsCollArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.LocalBaseErreursLog, szPathFileUsrName) == false)
                                     {
                                         bBaseNonSupprVerifJetComp = true;
                                     }
@@ -983,7 +983,7 @@ namespace BillingDAO.Temps
             {
                 functionReturnValue = false;
                 szProcName = szRenvCodeCollaboForErrorMdb(ref strCtrlTempsCollArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bCompacterBaseMdbWithJetCompAndDAO", szProcName, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "bCompacterBaseMdbWithJetCompAndDAO", szProcName, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.Yes, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return functionReturnValue;
         }
@@ -1107,7 +1107,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception exceptionExp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "TraiterOneCollaboCtrlTemps", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "TraiterOneCollaboCtrlTemps", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1200,7 +1200,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception exceptionExp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "SupprimerBadGUIDOnProduction", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "SupprimerBadGUIDOnProduction", string.Empty, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1351,7 +1351,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception exceptionExp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "PrepareTableTempCtrlTemps", szQry, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "PrepareTableTempCtrlTemps", szQry, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -1547,7 +1547,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception exceptionExp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "LancerControleGiTempsMdb", szQry, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.NoLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exceptionExp, "LancerControleGiTempsMdb", szQry, Database.EnumWithArgLineCmde.No, Database.EnumEndPrgException.No, Database.EnumAffDialogException.No, Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

@@ -56,7 +56,7 @@ namespace BillingDAO.Temps
                 // A leftover temporary file from an interrupted run is deleted. Otherwise
                 // OpenMode.Output would still truncate it, but a locked leftover would surface
                 // here rather than later.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strSaisieTPArg.szPathFileNameTemp, EnumAffDialogException.kParamAffDialogExceptionYes))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strSaisieTPArg.szPathFileNameTemp, EnumAffDialogException.Yes))
                     FileSystem.Kill(strSaisieTPArg.szPathFileNameTemp);
                 // FreeFile returns the next unused VB file number. It must be taken right before
                 // FileOpen, and it stays owned by the argument until FermerFichierSaisieTPTxt
@@ -69,7 +69,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 bPreparerFichierTxtSaisieTPRet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bPreparerFichierTxtSaisieTP", "", EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bPreparerFichierTxtSaisieTP", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bPreparerFichierTxtSaisieTPRet;
@@ -101,7 +101,7 @@ namespace BillingDAO.Temps
                 // The non-short-circuit | means the size test is always run, even when
                 // bTailleSupZeroArg is false. Publication happens when the file is non-empty or
                 // when empty files are allowed.
-                if ((ClassesDAO.Library.bTesteExisteFichierTaille(strSaisieTPArg.szPathFileNameTemp, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo) | !bTailleSupZeroArg))
+                if ((ClassesDAO.Library.bTesteExisteFichierTaille(strSaisieTPArg.szPathFileNameTemp, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) | !bTailleSupZeroArg))
                 {
                     szPathFileNameTxt = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strSaisieTPArg.szPathSaisieTP);
                     szPathFileNameTxt += strSaisieTPArg.szFileNameTxt;
@@ -113,7 +113,7 @@ namespace BillingDAO.Temps
 
                     // The old destination is deleted first so that FileCopy does not fail on an
                     // existing or read-only target.
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameTxt, EnumAffDialogException.kParamAffDialogExceptionYes))
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameTxt, EnumAffDialogException.Yes))
                         FileSystem.Kill(szPathFileNameTxt);
                     szPathFileNameTempBis = "";
 
@@ -127,7 +127,7 @@ namespace BillingDAO.Temps
 
                     // The temporary file is removed only after a successful copy. If the copy
                     // throws, the temporary file stays for inspection.
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strSaisieTPArg.szPathFileNameTemp, EnumAffDialogException.kParamAffDialogExceptionYes))
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strSaisieTPArg.szPathFileNameTemp, EnumAffDialogException.Yes))
                         FileSystem.Kill(strSaisieTPArg.szPathFileNameTemp);
                     szPathFileNameTempBis = "";
                 }
@@ -135,7 +135,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "FermerFichierSaisieTPTxt", szPathFileNameTempBis, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "FermerFichierSaisieTPTxt", szPathFileNameTempBis, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -239,7 +239,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererValorisationsTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererValorisationsTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -349,7 +349,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererMissionsTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererMissionsTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -395,7 +395,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererVerrouillageTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererVerrouillageTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -455,7 +455,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererValeursProduitsTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererValeursProduitsTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -512,7 +512,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoDossierTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoDossierTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -576,7 +576,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoQualificationTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoQualificationTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -635,7 +635,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoPuissFiscaleVehicTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoPuissFiscaleVehicTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -690,7 +690,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoCollaborateurTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererHistoCollaborateurTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -744,7 +744,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererCollaborateursTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererCollaborateursTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -805,7 +805,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererActivitesTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererActivitesTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -862,7 +862,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererDossierCompteClientTxt", strSql, EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionYes, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenererDossierCompteClientTxt", strSql, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -878,13 +878,13 @@ namespace BillingDAO.Temps
             {
                 ClassesDAO.CopyLibraries.CreerRepertoire(ClassesDAO.CopyLibrary.szNullVide(strSaisieTPArg.szPathSaisieTP));
                 szPathFileNameFlag = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strSaisieTPArg.szPathSaisieTP) + "_estamp_";
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameFlag, EnumAffDialogException.kParamAffDialogExceptionYes))
-                    ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFileNameFlag, EnumAffDialogException.kParamAffDialogExceptionYes);
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameFlag, EnumAffDialogException.Yes))
+                    ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFileNameFlag, EnumAffDialogException.Yes);
             }
             catch (Exception ex)
             {
                 strSaisieTPArg.bErreurSaisieTP = true;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "DetruireFichierEstampSaisieTP", "", EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgNo, EnumAffDialogException.kParamAffDialogExceptionNo, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "DetruireFichierEstampSaisieTP", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -907,7 +907,7 @@ namespace BillingDAO.Temps
                 strSaisieTP.szPathSaisieTP = ClassesDAO.CoalaIni.szPathLocalBasesSaisieTP();
                 // The connection is opened with dialogs and program exit turned off, so a failed
                 // open does not stop here. Only the exports that follow will fail.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSaisieTP.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.kParamAffDialogExceptionNo, EnumEndPrgException.kParamEndPrgNo);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSaisieTP.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
                 if (strSaisieTP.bErreurSaisieTP == false)
                 {
                     strSaisieTP.szFileNameTxt = "Activites";
@@ -985,7 +985,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerGenererFichierSaisieTPWithStruArg", "", EnumWithArgLineCmde.kParamWithArgLineCmdeOui, EnumEndPrgException.kParamEndPrgError, EnumAffDialogException.kParamAffDialogExceptionNo, EnumFileNameLog.kParamFileNameLogNo);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerGenererFichierSaisieTPWithStruArg", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

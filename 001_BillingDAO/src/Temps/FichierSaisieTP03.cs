@@ -255,7 +255,7 @@ namespace BillingDAO.Temps
                 szPathFileNameTxt += ".Txt";
                 // The file is only opened when this existence and size check passes. Otherwise
                 // nothing is copied and no error is raised here.
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameTxt, EnumAffDialogException.AffDialogEndPrgException_Yes)
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameTxt, EnumAffDialogException.Yes)
                ) // (Voir API pres147.prg) Avant .... ( IntFic.Txt)
                 {
                     // FreeFile gives an unused file number so that this input file does not clash
@@ -279,7 +279,7 @@ namespace BillingDAO.Temps
         // Recherche du champ coalidFacturation dans DossierAutre
         private void RechCoolIdFacturation(
             ref StruSaisieTP strSaisieTPArg,
-            EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.AffDialogYes)
+            EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.Yes)
         {
             string szSqlTxt = string.Empty;
 
@@ -332,9 +332,9 @@ namespace BillingDAO.Temps
                 // Unlike the parsing methods, a failed query here shows the SQL text and lets the
                 // program continue, leaving the billing identifier unchanged.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, MethodBase.GetCurrentMethod().Name, szSqlTxt, 
-                    EnumWithArgLineCmde.WithArgLineCmdeNo, 
-                    EnumEndPrgException.EndPrgException_No, 
-                    EnumAffDialogException.AffDialogEndPrgException_Yes);
+                    EnumWithArgLineCmde.No, 
+                    EnumEndPrgException.No, 
+                    EnumAffDialogException.Yes);
             }
         }
 
@@ -360,7 +360,7 @@ namespace BillingDAO.Temps
                      + ClassesDAO.CopyLibraries.szRenvFileTempoXml("SaisieDeconnectee");
                 //------------------------------------------------------------------
 
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strSaisieTPArg.szPathFileNameTempSaisieDeconnecteeXml, EnumAffDialogException.AffDialogEndPrgException_Yes))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strSaisieTPArg.szPathFileNameTempSaisieDeconnecteeXml, EnumAffDialogException.Yes))
                 { // ' Existe on Vire  
                     // Any leftover temporary file is deleted before this file is opened for
                     // output.
@@ -487,17 +487,17 @@ namespace BillingDAO.Temps
                 {
                     ClassesDAO.CopyLibraries.logErreur("Ecriture de " + strSaisieTPArg.szPathFileNamePermSaisieDeconnecteeXml, "",
                         null, null,
-                        EnumFileNameLog.LogMainYes,
-                        EnumLevelFileNameLog.Debug);
+                        EnumFileNameLog.LocalBaseErreursLog,
+                        EnumLevelFileNameLog.Information);
                 }
 
             }
             catch (Exception ex)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, MethodBase.GetCurrentMethod().Name, "",
-                    EnumWithArgLineCmde.WithArgLineCmdeNo,
-                    EnumEndPrgException.EndPrgException_No,
-                    EnumAffDialogException.AffDialogEndPrgException_Yes);
+                    EnumWithArgLineCmde.No,
+                    EnumEndPrgException.No,
+                    EnumAffDialogException.Yes);
             }
         }
 
@@ -510,7 +510,7 @@ namespace BillingDAO.Temps
         //---------------------------------------------------------------------------------------
         public void EnvoyerFichierXMLSaisieDeconnectee(
             ref StruSaisieTP strSaisieTPArg,
-            EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.AffDialogEndPrgException_Yes)
+            EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.Yes)
         {
             try
             {
@@ -532,8 +532,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, MethodBase.GetCurrentMethod().Name, "", EnumWithArgLineCmde.WithArgLineCmdeNo, EnumEndPrgException.EndPrgException_No,
-                   EnumAffDialogException.AffDialogEndPrgException_Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, MethodBase.GetCurrentMethod().Name, "", EnumWithArgLineCmde.No, EnumEndPrgException.No,
+                   EnumAffDialogException.Yes);
             }
         }
 
@@ -587,15 +587,15 @@ namespace BillingDAO.Temps
 
                 // Errors are shown in a dialog and the program does not end, so the caller
                 // continues even if the file was not written.
-                EnvoyerFichierXMLSaisieDeconnectee(ref strSaisieTPArg, EnumAffDialogException.AffDialogEndPrgException_Yes);
+                EnvoyerFichierXMLSaisieDeconnectee(ref strSaisieTPArg, EnumAffDialogException.Yes);
 
             }
             catch (Exception ex)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, MethodBase.GetCurrentMethod().Name, "",
-                    EnumWithArgLineCmde.WithArgLineCmdeNo,
-                    EnumEndPrgException.EndPrgException_No,
-                    EnumAffDialogException.AffDialogEndPrgException_Yes);
+                    EnumWithArgLineCmde.No,
+                    EnumEndPrgException.No,
+                    EnumAffDialogException.Yes);
             }
         }
     }

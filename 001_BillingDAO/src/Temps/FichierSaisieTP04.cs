@@ -212,7 +212,7 @@ namespace BillingDAO.Temps
             {
                 bResult = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEnvoyerFichierArChgtMissUnCollVersCool", "",
-                    EnumWithArgLineCmde.NonWithArgLineCmde, EnumEndPrgException.NonEndPrg, EnumAffDialogException.NonAffDialog, EnumFileNameLog.NonFileNameLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -487,7 +487,7 @@ namespace BillingDAO.Temps
 
                 // If the local file is missing or empty, nothing is sent, the row is not flagged
                 // and true is still returned, so the caller moves on to the next row.
-                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameMdb, EnumAffDialogException.AffDialog, EnumFileNameLog.FileNameLog) == true)
+                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameMdb, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true)
                 {
                     strEnvoiVersCoolArg.szPathDestOnServerCool = @"cabinet\local\bases\temps_coll\" + szCodeCollaboArg + @"\ar";
                     strEnvoiVersCoolArg.szPathOrigOnCoala = szPathCoala;
@@ -519,7 +519,7 @@ namespace BillingDAO.Temps
                         // A failed update is neither shown nor reflected in bResult, so the row
                         // may stay unflagged and the file is sent again on the next run.
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strEnvoiVersCoolArg.strArg.strTbaSql,
-                                                                      EnumAffDialogException.NonAffDialog, EnumEndPrgException.NonEndPrg,
+                                                                      EnumAffDialogException.No, EnumEndPrgException.No,
                                                                       EnumQUOTED_IDENTIFIER.No);
                     }
                 }
@@ -816,7 +816,7 @@ namespace BillingDAO.Temps
             {
                 bResult = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRecupFichiersSaisieTPCool", "",
-                    EnumWithArgLineCmde.NonWithArgLineCmde, EnumEndPrgException.NonEndPrg, EnumAffDialogException.NonAffDialog, EnumFileNameLog.NonFileNameLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bResult;
@@ -914,7 +914,7 @@ namespace BillingDAO.Temps
             {
                 bResult = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEnvoyerFichierChgtMissionVersCool", "",
-                    EnumWithArgLineCmde.NonWithArgLineCmde, EnumEndPrgException.NonEndPrg, EnumAffDialogException.NonAffDialog, EnumFileNameLog.NonFileNameLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

@@ -57,14 +57,14 @@ namespace BillingDAO.Temps
 	                if (strXmlReadCmiArg.strDatasEnteteXml.vszNoVersionXml == "2")
 	                {
 
-                        strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszCoolIdFacturation = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COOLIDFACTURATION", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                        strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszCoolIdFacturation = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COOLIDFACTURATION", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
 	                }
 
-                    strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszUserCoala = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "USER", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszUserCoala = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "USER", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SAISIEDECONNECTEE", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SAISIEDECONNECTEE", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
 
 
@@ -102,7 +102,7 @@ namespace BillingDAO.Temps
 
                     // This follows the same TRUE, FALSE or unset rule as SAISIEDECONNECTEE. The
                     // option is parsed here, but this file has no public accessor that returns it.
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "PROGUID_UNIQUEIDENTIFIER", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "PROGUID_UNIQUEIDENTIFIER", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszProGuidIsUniqueIdentifier = vszVariable;
                     if (Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(vszVariable)) == "TRUE")
@@ -125,7 +125,7 @@ namespace BillingDAO.Temps
 
                     // Each option below follows the same rule. TRUE sets the flag, FALSE clears it
                     // and keeps the text, and any other value clears both.
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FORFAITACTIVITE", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FORFAITACTIVITE", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieForfaitActivite = vszVariable;
 
@@ -144,7 +144,7 @@ namespace BillingDAO.Temps
                         }
                     }
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COMPTEAUXILIAIREFD", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COMPTEAUXILIAIREFD", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieCompteAuxiliaireFD = vszVariable;
 
@@ -163,7 +163,7 @@ namespace BillingDAO.Temps
                         }
                     }
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SECTIONANALYTIQUEFD", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SECTIONANALYTIQUEFD", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieSectionAnalytiqueFD = vszVariable;
 
@@ -182,7 +182,7 @@ namespace BillingDAO.Temps
                         }
                     }
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SAISIEASSISTEETEMPS", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SAISIEASSISTEETEMPS", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieAssisteeTemps = vszVariable;
 
@@ -201,7 +201,7 @@ namespace BillingDAO.Temps
                         }
                     }
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SAISIELIBELLELIBRESAISIEFD", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "SAISIELIBELLELIBRESAISIEFD", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieLibelleLibreSaisieFD = vszVariable;
 
@@ -220,7 +220,7 @@ namespace BillingDAO.Temps
                         }
                     }
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COLONNECODEACTIVITESAISIETEMPS", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COLONNECODEACTIVITESAISIETEMPS", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieColonneCodeActiviteSaisieTemps = vszVariable;
 
@@ -239,7 +239,7 @@ namespace BillingDAO.Temps
                         }
                     }
 
-                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COLONNECODEACTIVITESAISIEFD", 2, EnumEndPrgException.EndPrgException0, EnumReadBookNode.BookMarkNodeAucun);
+                    vszVariable = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "COLONNECODEACTIVITESAISIEFD", 2, EnumEndPrgException.Yes, EnumReadBookNode.NodeEntete);
 
                     strXmlReadCmiArg.strGi2SaisieDeconnecteeXml.vszSaisieColonneCodeActiviteSaisieFD = vszVariable;
 
@@ -287,7 +287,7 @@ namespace BillingDAO.Temps
 
 
                 // Le fichier s'il existe
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szVariable, EnumAffDialogException.AffDialogException1))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szVariable, EnumAffDialogException.No))
                 {
 
 
@@ -300,7 +300,7 @@ namespace BillingDAO.Temps
                     strXmlReadCmiArg.strReadXml.iTypeTrait = 8;
                     strXmlReadCmiArg.strReadXml.szDecimalSeparator = ClassesDAO.CopyLibrary.szGetDecimalSeparator();
                     strXmlReadCmiArg.strReadXml.szPathFileNameXmlRead = szVariable;
-                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmiArg.strReadXml, EnumEndPrgException.EndPrgException1, EnumAffDialogException.AffDialogException1);
+                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmiArg.strReadXml, EnumEndPrgException.No, EnumAffDialogException.No);
 
                     ReadDatasEnteteXmlGi2SaisieDeconnecteeXml(strXmlReadCmiArg);
 

@@ -43,7 +43,7 @@ namespace BillingDAO.Temps
                 szCheminComplet = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathFileNameXml) + szFileNameXmlCmiArg;
 
                 // An older copy with the same name is removed before the copy is made.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szCheminComplet, EnumAffDialogException.N) == true)
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szCheminComplet, EnumAffDialogException.No) == true)
                 {
                     Kill(szCheminComplet);
                 }
@@ -63,7 +63,7 @@ namespace BillingDAO.Temps
                 // Errors here are logged without a dialog, and the end-program flag is passed as
                 // O.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Exc, "CopierFichiersXMLCmiOneCollabo", szCheminComplet
-                    , default(EnumWithArgLineCmde), EnumEndPrgException.O, EnumAffDialogException.N, default(EnumFileNameLog));
+                    , default(EnumWithArgLineCmde), EnumEndPrgException.Yes, EnumAffDialogException.No, default(EnumFileNameLog));
             }
         }
 
@@ -257,7 +257,7 @@ namespace BillingDAO.Temps
 
                 // Any file with the same name left by an earlier run is deleted first, so
                 // numbering from 1 on each run overwrites old batches.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szCheminComplet, EnumAffDialogException.N) == true)
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szCheminComplet, EnumAffDialogException.No) == true)
                 {
                     Kill(szCheminComplet);
                 }
@@ -595,7 +595,7 @@ namespace BillingDAO.Temps
 
                 //On ouvre la base So6
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCmiXmlArg.strArg, 3,
-                    EnumBaseOpened.BaseGI, EnumAffDialogException.O, EnumEndPrgException.N);
+                    EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
                 // This must run before OpenRcdChgtMission, because the query there filters on
                 // vlNoEnregCmiMax.

@@ -190,7 +190,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseFileNameXmlTPInFileTxt", "", EnumWithArgLineCmde.False, EnumEndPrgException.True, EnumAffDialogException.True, EnumFileNameLog.False);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseFileNameXmlTPInFileTxt", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -249,7 +249,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjouteFileNameXmlTPInFileTxt", szFileNameFileTxt, EnumWithArgLineCmde.False, EnumEndPrgException.True, EnumAffDialogException.True, EnumFileNameLog.False);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjouteFileNameXmlTPInFileTxt", szFileNameFileTxt, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -271,7 +271,7 @@ namespace BillingDAO.Temps
                 strXmlReadCmiArg.strReadXml.objRoot.AppendChild((System.Xml.XmlNode)strXmlReadCmiArg.strReadXml.objXMLDOMAmi.CreateTextNode("\r\n"));
                 ClassesDAO.CopyLibraries.CreerRepertoire(ClassesDAO.CopyLibrary.szNullVide(szRenvPathXmlTP(strXmlReadCmiArg)));
                 // An existing file with the same name is deleted before the new one is saved.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameToSave, EnumAffDialogException.True) == true)
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameToSave, EnumAffDialogException.Yes) == true)
                 {
                     Microsoft.VisualBasic.FileSystem.Kill(szFileNameToSave);
                 }
@@ -569,7 +569,7 @@ namespace BillingDAO.Temps
                             // The SQL is logged only in development mode.
                             if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm() == true)
                             {
-                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.GiCoala);
+                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.LocalBaseErreursLog);
                             }
 
                             break;
@@ -598,7 +598,7 @@ namespace BillingDAO.Temps
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strXmlReadCmiArg.rcdProXml01, szRequeteSql, strXmlReadCmiArg.strArg);
                             if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm() == true)
                             {
-                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.GiCoala);
+                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.LocalBaseErreursLog);
                             }
 
                             break;
@@ -1134,7 +1134,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 bTesteAvantEnvoiXmlTPForFacturation = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesteAvantEnvoiXmlTPForFacturation", "", EnumWithArgLineCmde.False, EnumEndPrgException.True, default, default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesteAvantEnvoiXmlTPForFacturation", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, default, default);
             }
             finally
             {

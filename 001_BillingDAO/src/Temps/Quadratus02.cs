@@ -1017,7 +1017,7 @@ namespace BillingDAO.Temps
             strXmlReadCmiArg.strZentera.bNewVersionBaseSql = true;
             strXmlReadCmiArg.strZentera.szCodeAppliForPrt = "IMPORT_TEMPS";
             strXmlReadCmiArg.bSqlServer = true;
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)ConstColDAO.EnumTraceDateFichierLog.Timer, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.YesAffDialog, EnumEndPrgException.NoEndPrg);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)ConstColDAO.EnumTraceDateFichierLog.Timer, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             clsOpenExcelForZentera.gvszNameFeuilleExcelVpdFrm = strXmlReadCmiArg.strZentera.szNameFeuilleExcelFrm;
             clsOpenExcelForZentera.gvszPathFileNameExcelVpdFrm = strXmlReadCmiArg.strZentera.szPathFileNameExcelFrm;
@@ -1053,7 +1053,7 @@ namespace BillingDAO.Temps
                 // The Excel row number is shown to help locate the line that failed. It is the row
                 // reached in the last pass, which may be a later read of the sheet and not the
                 // pass in which the error happened.
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRecupererDonneesTempsFromFileExcel", "No ligne Excel " + System.Convert.ToString(strXmlReadCmiArg.strZentera.lNoLigneExcel), EnumWithArgLineCmde.WithOutArgLigneCmde, EnumEndPrgException.NoEndPrg, EnumAffDialogException.YesAffDialog, EnumFileNameLog.FileNameDef);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRecupererDonneesTempsFromFileExcel", "No ligne Excel " + System.Convert.ToString(strXmlReadCmiArg.strZentera.lNoLigneExcel), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion
@@ -1088,7 +1088,7 @@ namespace BillingDAO.Temps
                         szSqlSelect += this.ClassesDAO.Library.szRenvChaineSQL(strXmlReadCmiArg.strArg.GetUserIdCoalaFrm(), true);
                         szSqlSelect += this.ClassesDAO.Library.szRenvChaineSQL(strXmlReadCmiArg.szCodeAppliImportTemps, true);
                         szSqlSelect += this.ClassesDAO.Library.szRenvChaineSQL(strXmlReadCmiArg.strZentera.szCodeCollaboCurrent, false);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlSelect, strXmlReadCmiArg.strArg.strTbaSql, EnumAffDialogException.YesAffDialog, EnumEndPrgException.NoEndPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlSelect, strXmlReadCmiArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         objRcdThc.MoveNext();
                     }
                     else
@@ -1199,7 +1199,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception excep)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRecupererDatasHistoCollFromFileExcel", "No ligne Excel " + System.Convert.ToString(strXmlReadCmiArg.strZentera.lNoLigneExcel), EnumWithArgLineCmde.WithOutArgLigneCmde, EnumEndPrgException.NoEndPrg, EnumAffDialogException.YesAffDialog, EnumFileNameLog.FileNameDef);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRecupererDatasHistoCollFromFileExcel", "No ligne Excel " + System.Convert.ToString(strXmlReadCmiArg.strZentera.lNoLigneExcel), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion

@@ -38,7 +38,7 @@ namespace BillingDAO.Temps
 			// WHERE clause, and not passed as a parameter.
 			sz_sql = sz_sql + "WHERE acrFileNameXml = " + this.ClassesDAO.Library.szRenvChaineSQL(strAcrArg.vszAcrFileNameXml, false);
 
-			this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg, recset, sz_sql, strXmlReadCmiArg.cnnMdbXml, EnumEndPrgException._False, EnumAffDialogException._False);
+			this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg, recset, sz_sql, strXmlReadCmiArg.cnnMdbXml, EnumEndPrgException.No, EnumAffDialogException.No);
 			// Only acknowledgements whose file name matches an existing AccRecept row are
 			// recorded. An unknown name updates nothing and raises no error. When several rows
 			// match, only the current row is updated.
@@ -61,15 +61,15 @@ namespace BillingDAO.Temps
 			// over the remaining lines.
 			try
 			{
-                strAcr.vszAcrFileNameXml = this.ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FILE_NAME_XML", 2, EnumEndPrgException._False, EnumReadBookNode._30_Essai_Same_Cptr_Same_Seq_Before_True);
-                strAcr.vAcrDateTraitementFileXml = this.ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "DATE_TRAITEMENT", 3, EnumEndPrgException._False, EnumReadBookNode._30_Essai_Same_Cptr_Same_Seq_Before_True);
+                strAcr.vszAcrFileNameXml = this.ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FILE_NAME_XML", 2, EnumEndPrgException.No, EnumReadBookNode.NodeEntete);
+                strAcr.vAcrDateTraitementFileXml = this.ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "DATE_TRAITEMENT", 3, EnumEndPrgException.No, EnumReadBookNode.NodeEntete);
                 // In xml file
                 // <DATE_TRAITEMENT>2009-01-15T02:01:27Z</DATE_TRAITEMENT>
                 MajTableAccReceptOnMdbWithXmlAcr(strXmlReadCmiArg, strAcr);
 			}
             catch (Exception err)
 			{
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "ReadLinesAmiInXml", "", EnumWithArgLineCmde._NONE, EnumEndPrgException._False, EnumAffDialogException._False, EnumFileNameLog._LogErrorBillCburXmlRecup);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "ReadLinesAmiInXml", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
         private void ReadDatasEnteteXmlAcr(BillingDAO.ConstantsTypes.StruXmlReadCmi strXmlReadCmiArg)
@@ -86,8 +86,8 @@ namespace BillingDAO.Temps
                     ClassesDAO.LibraryXml.ReadDatasEnteteXmlStruDatasEnteteXml(ref strXmlReadCmiArg.strReadXml, ref strXmlReadCmiArg.strDatasEnteteXml);
                     if (strXmlReadCmiArg.strDatasEnteteXml.vszNoVersionXml == "1")
                     {
-                        strAcr.vszAcrFileNameXml = this.ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FILE_NAME_XML", 2, EnumEndPrgException._False, EnumReadBookNode._30_Essai_Same_Cptr_Same_Seq_Before_True);
-                        strAcr.vAcrDateTraitementFileXml = this.ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "DATE_TRAITEMENT", 3, EnumEndPrgException._False, EnumReadBookNode._30_Essai_Same_Cptr_Same_Seq_Before_True);
+                        strAcr.vszAcrFileNameXml = this.ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FILE_NAME_XML", 2, EnumEndPrgException.No, EnumReadBookNode.NodeEntete);
+                        strAcr.vAcrDateTraitementFileXml = this.ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "DATE_TRAITEMENT", 3, EnumEndPrgException.No, EnumReadBookNode.NodeEntete);
                         // In xml file
                         // <DATE_TRAITEMENT>2009-01-15T02:01:27Z</DATE_TRAITEMENT>
                         MajTableAccReceptOnMdbWithXmlAcr(strXmlReadCmiArg, strAcr);
@@ -96,7 +96,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception err)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "ReadDatasEnteteXmlAcr", "", EnumWithArgLineCmde._NONE, EnumEndPrgException._False, EnumAffDialogException._False, EnumFileNameLog._LogErrorBillCburXmlRecup);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "ReadDatasEnteteXmlAcr", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         private void ReadFileXmlLinesAcr(BillingDAO.ConstantsTypes.StruXmlReadCmi strXmlReadCmiArg)
@@ -121,7 +121,7 @@ namespace BillingDAO.Temps
             }
 			catch (Exception err)
 			{
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "ReadFileXmlLinesAcr", "", EnumWithArgLineCmde._NONE, EnumEndPrgException._False, EnumAffDialogException._False, EnumFileNameLog._LogErrorBillCburXmlRecup);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "ReadFileXmlLinesAcr", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -167,7 +167,7 @@ namespace BillingDAO.Temps
                             // read, but it still reaches the delete step below.
                             if (Fi.Length > 0L)
                             {
-								this.ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, EnumEndPrgException._True, EnumAffDialogException._True);
+								this.ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 								ReadFileXmlLinesAcr(strXmlReadCmi);
 							}
                             // The file is deleted whether or not it was empty or failed to
@@ -197,7 +197,7 @@ namespace BillingDAO.Temps
 			catch (Exception err)
 			{
 				strXmlReadCmi.strReadXml.SetObjXMLDOMCmiToNull();
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "LanceReadXmlAcr", "", EnumWithArgLineCmde._NONE, EnumEndPrgException._False, EnumAffDialogException._False, EnumFileNameLog._LogErrorBillCburXmlRecup);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(err, "LanceReadXmlAcr", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 		#endregion

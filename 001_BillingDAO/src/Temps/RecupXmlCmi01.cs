@@ -54,7 +54,7 @@ namespace BillingDAO.Temps
             // SQL Server goes through the shared connection carried by strArg.
             if (!strXmlReadCmiArg.bSqlServer)
             {
-                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg, rstRechCmi, szSqlStr, strXmlReadCmiArg.cnnMdbXml, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError);
+                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg, rstRechCmi, szSqlStr, strXmlReadCmiArg.cnnMdbXml, EnumEndPrgException.No, EnumAffDialogException.Yes);
             }
             else
             {
@@ -136,7 +136,7 @@ namespace BillingDAO.Temps
                     // In development mode every executed statement is written to the debug log.
                     if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm())
                     {
-                        ClassesDAO.CopyLibraries.logErreur("SQL-Mdb", szSqlStr, null, null, EnumFileNameLog.NameFileVbPerso, EnumLevelFileNameLog.LevelDebug);
+                        ClassesDAO.CopyLibraries.logErreur("SQL-Mdb", szSqlStr, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                     }
                 }
             }
@@ -144,7 +144,7 @@ namespace BillingDAO.Temps
             {
                 // Errors are reported without ending the program, so the caller moves on to the
                 // next record.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjoutEnregChgtMissionOnGiTempsMdb", "", EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjoutEnregChgtMissionOnGiTempsMdb", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         
@@ -167,7 +167,7 @@ namespace BillingDAO.Temps
                 szSqlStr += ClassesDAO.Library.szRenvChaineSQL(strXmlReadCmiArg.vszCodeCollaboSiteAmi, false);
                 szSqlStr += " And amiNoEnregCmi = " + ClassesDAO.Library.szRenvNbreSQLInteger(strXmlReadCmiArg.strCmi.vlCmiNoEnreg, false);
 
-                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg, rstRech, szSqlStr, strXmlReadCmiArg.cnnMdbXml, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError);
+                ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg, rstRech, szSqlStr, strXmlReadCmiArg.cnnMdbXml, EnumEndPrgException.No, EnumAffDialogException.Yes);
 
                 // If the acknowledgement row already exists, nothing is inserted, so a file can be
                 // replayed without creating duplicates.
@@ -188,7 +188,7 @@ namespace BillingDAO.Temps
                     strXmlReadCmiArg.cnnMdbXml.Execute(szSqlStr, out _, -1);
                     if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm())
                     {
-                        ClassesDAO.CopyLibraries.logErreur("SQL-Mdb", szSqlStr, null, null, EnumFileNameLog.NameFileVbPerso, EnumLevelFileNameLog.LevelDebug);
+                        ClassesDAO.CopyLibraries.logErreur("SQL-Mdb", szSqlStr, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                     }
                 }
 
@@ -198,7 +198,7 @@ namespace BillingDAO.Temps
             {
                 // The SQL text is passed to the error dialog so that a failing statement can be
                 // seen.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjoutEnregAcRecChgtMissOnGiTempsMdb", szSqlStr, EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjoutEnregAcRecChgtMissOnGiTempsMdb", szSqlStr, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -262,7 +262,7 @@ namespace BillingDAO.Temps
                     strXmlReadCmiArg.cnnMdbXml.Execute(szSqlStr, out _, -1);
                     if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm())
                     {
-                        ClassesDAO.CopyLibraries.logErreur("SQL-Mdb", szSqlStr, null, null, EnumFileNameLog.NameFileVbPerso, EnumLevelFileNameLog.LevelDebug);
+                        ClassesDAO.CopyLibraries.logErreur("SQL-Mdb", szSqlStr, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                     }
                 }
 
@@ -279,7 +279,7 @@ namespace BillingDAO.Temps
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneXmlCmi", "", EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TraiterUneLigneXmlCmi", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -297,35 +297,35 @@ namespace BillingDAO.Temps
             {
                 // NoEndProgram is passed to every reader so that a missing element does not stop
                 // the program.
-                EnumEndPrgException iGStop = EnumEndPrgException.NoEndProgram;
+                EnumEndPrgException iGStop = EnumEndPrgException.No;
 
                 // The file name is stored with the record along with the transfer fields.
-                strXmlReadCmiArg.strCmi.vszFileNameCmiXml = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FILE_NAME_XML", 2, iGStop, EnumReadBookNode.GiGrpTP);
+                strXmlReadCmiArg.strCmi.vszFileNameCmiXml = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "FILE_NAME_XML", 2, iGStop, EnumReadBookNode.NodeTP);
 
-                strXmlReadCmiArg.strCmi.vlCmiNoEnreg = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnreg", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeEntiteOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteOld", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeGroupeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeOld", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeDossierOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDossierOld", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeMissionOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMissionOld", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeOld", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeEntiteNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteNew", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeGroupeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeNew", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeDossierNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDossierNew", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeMissionNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMissionNew", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiLibelleMissionNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiLibelleMissionNew", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeNew", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExiste = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExiste", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExistePas = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExistePas", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiChoixSiChgtEntiteSiFactures = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiChgtEntiteSiFactures", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiChoixTransfertHistorique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertHistorique", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiChoixTransfertBudgetsPlannings = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertBudgetsPlannings", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vCmiDateChgt = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "cmiDateChgt", 3, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vszCmiCodeCollabo = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeCollabo", 2, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.viCmiTransfertCollabos = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiTransfertCollabos", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.viCmiSuppressionLogique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiSuppressionLogique", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiNoEnregAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregAutreSite", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiNoEnregSvtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregSvtAutreSite", 1, iGStop, EnumReadBookNode.GiGrpTP);
-                strXmlReadCmiArg.strCmi.vlCmiNoEnregPcdtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregPcdtAutreSite", 1, iGStop, EnumReadBookNode.GiGrpTP);
+                strXmlReadCmiArg.strCmi.vlCmiNoEnreg = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnreg", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeEntiteOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteOld", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeGroupeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeOld", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeDossierOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDossierOld", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeMissionOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMissionOld", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeOld", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeEntiteNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteNew", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeGroupeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeNew", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeDossierNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDossierNew", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeMissionNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMissionNew", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiLibelleMissionNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiLibelleMissionNew", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeNew", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExiste = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExiste", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExistePas = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExistePas", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiChoixSiChgtEntiteSiFactures = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiChgtEntiteSiFactures", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiChoixTransfertHistorique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertHistorique", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiChoixTransfertBudgetsPlannings = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertBudgetsPlannings", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vCmiDateChgt = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "cmiDateChgt", 3, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vszCmiCodeCollabo = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeCollabo", 2, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.viCmiTransfertCollabos = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiTransfertCollabos", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.viCmiSuppressionLogique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiSuppressionLogique", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiNoEnregAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregAutreSite", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiNoEnregSvtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregSvtAutreSite", 1, iGStop, EnumReadBookNode.NodeTP);
+                strXmlReadCmiArg.strCmi.vlCmiNoEnregPcdtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregPcdtAutreSite", 1, iGStop, EnumReadBookNode.NodeTP);
 
                 // Every field is overwritten before the line is applied, so no value is carried
                 // over from the previous line.
@@ -333,7 +333,7 @@ namespace BillingDAO.Temps
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bReadLinesCmiInXml", "", EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bReadLinesCmiInXml", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -349,7 +349,7 @@ namespace BillingDAO.Temps
         {
             try
             {
-                EnumEndPrgException iGStop = EnumEndPrgException.NoEndProgram;
+                EnumEndPrgException iGStop = EnumEndPrgException.No;
                 strXmlReadCmiArg.strReadXml.objNodes = strXmlReadCmiArg.strReadXml.objXMLDOMCmi.SelectNodes("VALBEDOR");
                 foreach (System.Xml.XmlNode node in strXmlReadCmiArg.strReadXml.objNodes)
                 {
@@ -359,32 +359,32 @@ namespace BillingDAO.Temps
                     // read afterwards by ReadFileXmlLinesCmi.
                     if (strXmlReadCmiArg.strDatasEnteteXml.vszNoVersionXml == "1")
                     {
-                        strXmlReadCmiArg.strCmi.vlCmiNoEnreg = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnreg", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeEntiteOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteOld", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeGroupeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeOld", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeDossierOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDosssierOld", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeMissionOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMisssionOld", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeOld", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeEntiteNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteNew", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeGroupeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeNew", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeDossierNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDosssierNew", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeMissionNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMisssionNew", 2, iGStop, EnumReadBookNode.GiTpPrinc);
+                        strXmlReadCmiArg.strCmi.vlCmiNoEnreg = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnreg", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeEntiteOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteOld", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeGroupeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeOld", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeDossierOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDosssierOld", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeMissionOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMisssionOld", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeOld = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeOld", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeEntiteNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeEntiteNew", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeGroupeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeGroupeNew", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeDossierNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeDosssierNew", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeMissionNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMisssionNew", 2, iGStop, EnumReadBookNode.NodeEntete);
                         // Version "1" files carry no mission label, so the label is set to null
                         // rather than keeping the value from an earlier file.
                         strXmlReadCmiArg.strCmi.vszCmiLibelleMissionNew = null;
-                        strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeNew", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExiste = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExiste", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExistePas = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExistePas", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiChoixSiChgtEntiteSiFactures = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiChgtEntiteSiFactures", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiChoixTransfertHistorique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertHistorique", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiChoixTransfertBudgetsPlannings = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertBudgetsPlannings", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vCmiDateChgt = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "cmiDateChgt", 3, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vszCmiCodeCollabo = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeCollabo", 2, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.viCmiTransfertCollabos = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiTransfertCollabos", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.viCmiSuppressionLogique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiSuppressionLogique", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiNoEnregAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregAutreSite", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiNoEnregSvtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregSvtAutreSite", 1, iGStop, EnumReadBookNode.GiTpPrinc);
-                        strXmlReadCmiArg.strCmi.vlCmiNoEnregPcdtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregPcdtAutreSite", 1, iGStop, EnumReadBookNode.GiTpPrinc);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeMillesimeNew = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeMillesimeNew", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExiste = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExiste", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiChoixSiMissionExistePas = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiMissionExistePas", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiChoixSiChgtEntiteSiFactures = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixSiChgtEntiteSiFactures", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiChoixTransfertHistorique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertHistorique", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiChoixTransfertBudgetsPlannings = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiChoixTransfertBudgetsPlannings", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vCmiDateChgt = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref strXmlReadCmiArg.strReadXml, "cmiDateChgt", 3, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vszCmiCodeCollabo = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref strXmlReadCmiArg.strReadXml, "cmiCodeCollabo", 2, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.viCmiTransfertCollabos = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiTransfertCollabos", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.viCmiSuppressionLogique = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiSuppressionLogique", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiNoEnregAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregAutreSite", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiNoEnregSvtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregSvtAutreSite", 1, iGStop, EnumReadBookNode.NodeEntete);
+                        strXmlReadCmiArg.strCmi.vlCmiNoEnregPcdtAutreSite = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref strXmlReadCmiArg.strReadXml, "cmiNoEnregPcdtAutreSite", 1, iGStop, EnumReadBookNode.NodeEntete);
 
                         // A version "1" record is applied here, and no line nodes are read for it
                         // afterwards.
@@ -394,7 +394,7 @@ namespace BillingDAO.Temps
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadDatasEnteteXmlCmi", "", EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadDatasEnteteXmlCmi", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             
@@ -428,7 +428,7 @@ namespace BillingDAO.Temps
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadFileXmlLinesCmi", "", EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ReadFileXmlLinesCmi", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -495,7 +495,7 @@ namespace BillingDAO.Temps
                                     ArgumentsDAO.AffCompteurInFrmMain01(szMessage);
                                     // Loading passes EndProgram, so a file that cannot be loaded
                                     // ends the program instead of being skipped.
-                                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, EnumEndPrgException.EndProgram, EnumAffDialogException.NoViewError);
+                                    ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmi.strReadXml, EnumEndPrgException.Yes, EnumAffDialogException.No);
                                     ReadFileXmlLinesCmi(strXmlReadCmi);
                                 }
                                 // The processed files are deleted for every XML file, including
@@ -541,7 +541,7 @@ namespace BillingDAO.Temps
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bLanceReadXmlCmi", "", EnumWithArgLineCmde.withArgumentsLineCommand, EnumEndPrgException.NoEndProgram, EnumAffDialogException.ViewError, EnumFileNameLog.NameFileLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bLanceReadXmlCmi", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return strXmlReadCmi.strReadXml.bWriteFileXmlAmi;

@@ -601,11 +601,11 @@ namespace BillingDAO.Temps
                 foreach (System.Xml.XmlNode curNode in strXmlReadCmiArg.strReadXml.objNodes)
                 {
                     strXmlReadCmiArg.strReadXml.objBookNode = curNode;
-                    strXmlReadCmiArg.strXmlReadTP.vlNoVersionXml = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref (strXmlReadCmiArg.strReadXml), "VERSION", 1, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
-                    strXmlReadCmiArg.strXmlReadTP.vDateDebEnteteXml = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref (strXmlReadCmiArg.strReadXml), "DATE_DEB", 3, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
-                    strXmlReadCmiArg.strXmlReadTP.vDateFinEnteteXml = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref (strXmlReadCmiArg.strReadXml), "DATE_FIN", 3, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
-                    strXmlReadCmiArg.strXmlReadTP.vDateVerrouTemporelEnteteXml = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref (strXmlReadCmiArg.strReadXml), "VERROU_TEMPOREL", 3, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
-                    string szModiRefLig = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref (strXmlReadCmiArg.strReadXml), "MODIF_REF_LIG", 2, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
+                    strXmlReadCmiArg.strXmlReadTP.vlNoVersionXml = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref (strXmlReadCmiArg.strReadXml), "VERSION", 1, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
+                    strXmlReadCmiArg.strXmlReadTP.vDateDebEnteteXml = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref (strXmlReadCmiArg.strReadXml), "DATE_DEB", 3, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
+                    strXmlReadCmiArg.strXmlReadTP.vDateFinEnteteXml = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref (strXmlReadCmiArg.strReadXml), "DATE_FIN", 3, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
+                    strXmlReadCmiArg.strXmlReadTP.vDateVerrouTemporelEnteteXml = ClassesDAO.LibraryXml.vRenvoieUnEltXmlCmiForDate(ref (strXmlReadCmiArg.strReadXml), "VERROU_TEMPOREL", 3, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
+                    string szModiRefLig = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref (strXmlReadCmiArg.strReadXml), "MODIF_REF_LIG", 2, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
                     // Only the text FALSE, in any case, turns MODIF_REF_LIG off. A missing or
                     // empty element, or any other value, leaves it on.
                     if (Microsoft.VisualBasic.Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(szModiRefLig)) == "FALSE")
@@ -616,8 +616,8 @@ namespace BillingDAO.Temps
                     {
                         strXmlReadCmiArg.strXmlReadTP.bModifRefLigXml = true;
                     }
-                    strXmlReadCmiArg.strXmlReadTP.vszCollCourantXmlTP = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref (strXmlReadCmiArg.strReadXml), "COLLABORATEUR", 2, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
-                    strXmlReadCmiArg.strXmlReadTP.vlNbreLignesEnteteXml = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref (strXmlReadCmiArg.strReadXml), "NBRE_LIGNES", 1, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
+                    strXmlReadCmiArg.strXmlReadTP.vszCollCourantXmlTP = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref (strXmlReadCmiArg.strReadXml), "COLLABORATEUR", 2, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
+                    strXmlReadCmiArg.strXmlReadTP.vlNbreLignesEnteteXml = ClassesDAO.LibraryXml.vlRenvoieUnEltXmlCmiForNum(ref (strXmlReadCmiArg.strReadXml), "NBRE_LIGNES", 1, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
                 }
                 // Only DATE_CREATION is read from the ENTETE child. The other header values sit
                 // directly under VALBEDOR.
@@ -625,7 +625,7 @@ namespace BillingDAO.Temps
                 foreach (System.Xml.XmlNode curNode in strXmlReadCmiArg.strReadXml.objNodes)
                 {
                     strXmlReadCmiArg.strReadXml.objBookNode = curNode;
-                    strXmlReadCmiArg.strXmlReadTP.vszDateCreationXml = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref (strXmlReadCmiArg.strReadXml), "DATE_CREATION", 2, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Without);
+                    strXmlReadCmiArg.strXmlReadTP.vszDateCreationXml = ClassesDAO.LibraryXml.vszRenvoieUnEltXmlCmiForString(ref (strXmlReadCmiArg.strReadXml), "DATE_CREATION", 2, eEnumEndPrgException, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete);
                 }
             }
             catch (Exception exc)
@@ -746,7 +746,7 @@ namespace BillingDAO.Temps
             catch (Exception exc)
             {
                 bTesterImportTempsReussiRet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "bTesterImportTempsReussi", "", Database.EnumWithArgLineCmde.Yes, Database.EnumEndPrgException.YesEnd);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "bTesterImportTempsReussi", "", Database.EnumWithArgLineCmde.Yes, Database.EnumEndPrgException.Yes);
             }
             return bTesterImportTempsReussiRet;
         }
@@ -794,12 +794,12 @@ namespace BillingDAO.Temps
 
                     if (!bTesterImportTempsReussi(strXmlReadCmiArg.strArg, strXmlReadCmiArg.szCodeAppliImportTemps))
                     {
-                        ClassesDAO.CopyLibraries.logErreur("Retour d'erreur", szRequete, null, null, Database.EnumFileNameLog.FileLogPrinc, Database.EnumLevelFileNameLog.First);
-                        ClassesDAO.CopyLibraries.logErreur("Erreur sur import de temps", strXmlReadCmiArg.strReadXml.szNameFileXmlRead, null, null, Database.EnumFileNameLog.FileLogPrinc, Database.EnumLevelFileNameLog.First);
+                        ClassesDAO.CopyLibraries.logErreur("Retour d'erreur", szRequete, null, null, Database.EnumFileNameLog.LocalBaseErreursLog, Database.EnumLevelFileNameLog.Error);
+                        ClassesDAO.CopyLibraries.logErreur("Erreur sur import de temps", strXmlReadCmiArg.strReadXml.szNameFileXmlRead, null, null, Database.EnumFileNameLog.LocalBaseErreursLog, Database.EnumLevelFileNameLog.Error);
                     }
                     else
                     {
-                        ClassesDAO.CopyLibraries.logErreur("Import de temps réussi", strXmlReadCmiArg.strReadXml.szNameFileXmlRead, null, null, Database.EnumFileNameLog.FileLogImportTempsOK, Database.EnumLevelFileNameLog.Second);
+                        ClassesDAO.CopyLibraries.logErreur("Import de temps réussi", strXmlReadCmiArg.strReadXml.szNameFileXmlRead, null, null, Database.EnumFileNameLog.LocalBaseImportTempsXmlLog, Database.EnumLevelFileNameLog.Information);
                     }
 
                     AjoutEnregInTempCollaboForXmlTP(strXmlReadCmiArg);
@@ -908,7 +908,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception exc)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "LireUnRepertoireXML_TP", "", Database.EnumWithArgLineCmde.Yes, Database.EnumEndPrgException.YesEnd);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exc, "LireUnRepertoireXML_TP", "", Database.EnumWithArgLineCmde.Yes, Database.EnumEndPrgException.Yes);
             }
             finally
             {

@@ -74,8 +74,8 @@ namespace BillingDAO.Temps
                  }
                  else
                  {//********* connexion Mdb bckup ou base courante 
-                    ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg,rstMdbXml, szSqlSrvr, strXmlReadCmiArg.cnnMdbXml,EnumEndPrgException.endprgfalse,
-                                                                  EnumAffDialogException.affDialogYes);
+                    ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strXmlReadCmiArg.strArg,rstMdbXml, szSqlSrvr, strXmlReadCmiArg.cnnMdbXml,EnumEndPrgException.No,
+                                                                  EnumAffDialogException.Yes);
                   }
 
                 if (rstMdbXml.RecordCount > 0)
@@ -217,7 +217,7 @@ namespace BillingDAO.Temps
             {
                 // Errors are reported in a dialog with the SQL text built so far, which is empty
                 // if the failure came before the query was built.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"MajTableAccReceptOnSqlSrvr", szSqlSrvr, EnumWithArgLineCmde.mjLineCmde);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"MajTableAccReceptOnSqlSrvr", szSqlSrvr, EnumWithArgLineCmde.Yes);
             }
          
         }
@@ -277,7 +277,7 @@ namespace BillingDAO.Temps
              }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"CreateDOMEnteteXmlAcrOneEnreg" ,"", EnumWithArgLineCmde.mjLineCmde);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"CreateDOMEnteteXmlAcrOneEnreg" ,"", EnumWithArgLineCmde.Yes);
             }
         }
         /// <summary>
@@ -325,7 +325,7 @@ namespace BillingDAO.Temps
                 strXmlReadCmiArg.strXMLTPMultisite.iTypeFilePathXmlTP = EnumFilePathXmlTP.fromCliXmlTP;
                 ClassesDAO.GenerXmlTP01.AjouteFileNameXmlTPInFileTxt(strXmlReadCmiArg.strArg,strXmlReadCmiArg.strXMLTPMultisite);
             }
-            catch (Exception ex){ ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"WriteDatasXmlInFileAcrOneEnreg" ,"",EnumWithArgLineCmde.mjLineCmde);}
+            catch (Exception ex){ ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"WriteDatasXmlInFileAcrOneEnreg" ,"",EnumWithArgLineCmde.Yes);}
         }
         /// <summary>
         /// Generation du xml un par enregistrement en ecritutre physique Date by (client/server)
@@ -346,7 +346,7 @@ namespace BillingDAO.Temps
                 }
 
             }
-            catch (Exception ex){  ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"EcrireFichierXmlAccReceptOneEnreg", "" ,EnumWithArgLineCmde.mjLineCmde);}
+            catch (Exception ex){  ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,"EcrireFichierXmlAccReceptOneEnreg", "" ,EnumWithArgLineCmde.Yes);}
         
         }
         /// <summary>

@@ -303,7 +303,7 @@ namespace BillingDAO.Temps
                 // failed copy leaves no base.
                 if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
                     strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                    EnumAffDialogException.constEnumNoDspExc))
+                    EnumAffDialogException.No))
                 {
                     FileSystem.Kill(strTravBddArg.strOpenGiTempsMdbDAO
                         .szPathNameCollGiTempsMdb);
@@ -311,7 +311,7 @@ namespace BillingDAO.Temps
 
                 if (!this.ClassesDAO.Library.bTesteExisteRepertoire(
                     szPathDestinationCollabo,
-                        EnumAffDialogException.constEnumNoDspExc))
+                        EnumAffDialogException.No))
                 {
                     this.ClassesDAO.CopyLibraries
                         .CreerRepertoire(szPathDestinationCollabo);
@@ -332,7 +332,7 @@ namespace BillingDAO.Temps
                 // The previous backup is replaced each time. Only the last old base is kept.
                 if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
                     strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsSau1Mdb,
-                        EnumAffDialogException.constEnumNoDspExc))
+                        EnumAffDialogException.No))
                 {
                     FileSystem.Kill(strTravBddArg.strOpenGiTempsMdbDAO
                         .szPathNameCollGiTempsSau1Mdb);
@@ -839,10 +839,10 @@ namespace BillingDAO.Temps
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "MajGiTempsMdbWithFilesXmlDAO", strTravBddArg.strOpenGiTempsMdbDAO
-                        .szPathNameCollGiTempsMdb, EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                        EnumEndPrgException.constEnumEndPrgNDst,
-                        EnumAffDialogException.constEnumDspExc,
-                        EnumFileNameLog.constEnumUnlNameLogFile01);
+                        .szPathNameCollGiTempsMdb, EnumWithArgLineCmde.Yes,
+                        EnumEndPrgException.No,
+                        EnumAffDialogException.Yes,
+                        EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1146,10 +1146,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "RenommerSupprimerFieldsColMdbDAO", strTravBddArg
                         .strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1169,10 +1169,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "RenommerSupprimerFieldsAmiMdbDAO", strTravBddArg
                         .strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1244,10 +1244,10 @@ namespace BillingDAO.Temps
                     ex, "SupprimerFieldsVersion",
                             strTravBddArg.strOpenGiTempsMdbDAO
                             .szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1387,10 +1387,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err,
                         "CorrigerTableProdModifOnGiTempsMdbDAO",
                             strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde, 
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc, 
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes, 
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes, 
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1403,7 +1403,7 @@ namespace BillingDAO.Temps
                 string szPathFileToKill = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(
                     strTravBddArg.vszPathBaseCollabo) + "histotps.txt";
                 if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
-                    szPathFileToKill, EnumAffDialogException.constEnumNoDspExc))
+                    szPathFileToKill, EnumAffDialogException.No))
                 {
                     FileSystem.Kill(szPathFileToKill);
                 }
@@ -1411,7 +1411,7 @@ namespace BillingDAO.Temps
                 szPathFileToKill = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(
                     strTravBddArg.vszPathBaseCollabo) + "recuptps.txt";
                 if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
-                    szPathFileToKill, EnumAffDialogException.constEnumNoDspExc))
+                    szPathFileToKill, EnumAffDialogException.No))
                 {
                     FileSystem.Kill(szPathFileToKill);
                 }
@@ -1421,10 +1421,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err,
                          "SupprimerHistotpsRecutps",
                             strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde, 
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumNoDspExc, 
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes, 
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.No, 
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1444,10 +1444,10 @@ namespace BillingDAO.Temps
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "CloseZoneTravStruTravBddDAO", "",
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1463,10 +1463,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "VerifBddWithStruTravBdd",
                             strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1543,10 +1543,10 @@ namespace BillingDAO.Temps
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err,
                      "ForcerChampProCodeCollaboInLowCaseDAO", "",
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde, 
-                            EnumEndPrgException.constEnumEndPrgDst,
-                            EnumAffDialogException.constEnumDspExc, 
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes, 
+                            EnumEndPrgException.Yes,
+                            EnumAffDialogException.Yes, 
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1604,10 +1604,10 @@ namespace BillingDAO.Temps
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err,
                          "SupprProCodeCollaboSaisieDecentraliseeOnMdb", szLibelleErrProC,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde, 
-                            EnumEndPrgException.constEnumEndPrgDst,
-                            EnumAffDialogException.constEnumDspExc, 
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes, 
+                            EnumEndPrgException.Yes,
+                            EnumAffDialogException.Yes, 
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1672,10 +1672,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "MajGiTempsForVersionCollaborateursAcRecChgtMissDAO",
                             strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1750,10 +1750,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "MajOthersFieldsInTablesGiTempsDAO",
                             strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1785,7 +1785,7 @@ namespace BillingDAO.Temps
                 // Si GiTemps.Mdb non existe alors vraiment la premiere fois sur la base.
                 if (!this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
                     strTravBdd.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                    EnumAffDialogException.constEnumNoDspExc))
+                    EnumAffDialogException.No))
                 {
                     // La première fois on force la copie de la base GiTemps.mdb.
                     CopierBaseGiTempsMdb(strTravBdd);
@@ -1927,10 +1927,10 @@ namespace BillingDAO.Temps
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     ex, "LancerTesterChangementVersionGiTempsMdbWithPath",
                         strTravBdd.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb,
-                            EnumWithArgLineCmde.constEnumAvecArgLgnCmde,
-                            EnumEndPrgException.constEnumEndPrgNDst,
-                            EnumAffDialogException.constEnumDspExc,
-                            EnumFileNameLog.constEnumUnlNameLogFile01);
+                            EnumWithArgLineCmde.Yes,
+                            EnumEndPrgException.No,
+                            EnumAffDialogException.Yes,
+                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

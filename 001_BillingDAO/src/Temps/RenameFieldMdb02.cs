@@ -94,7 +94,7 @@ namespace BillingDAO.Temps
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                     "AppliquerChgtMissionOnNewGiTempsMdbStruTravBddDAO", strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb
-                    , EnumWithArgLineCmde.NoWithArgLineCmde, EnumEndPrgException.YesEndPrgException, EnumAffDialogException.NoAffDialogException);
+                    , EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No);
             }
         }
 
@@ -228,7 +228,7 @@ namespace BillingDAO.Temps
             {
                 // On error lNoEnregCmiMax keeps its previous value and the program continues.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechNoEnregCmiMaxOnMdb", ""
-                    , EnumWithArgLineCmde.NoWithArgLineCmde, EnumEndPrgException.NoEndPrgException, EnumAffDialogException.NoAffDialogException);
+                    , EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
             }
         }
 
@@ -293,8 +293,8 @@ namespace BillingDAO.Temps
                         strCmiXmlTemp.strArg.strTbaSql.strSqlSvr = strTravBddArg.strArg.strTbaSql.strSqlSvr;
 
                         ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCmiXmlTemp.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                            EnumAffDialogException.NoAffDialogException,
-                            EnumEndPrgException.NoEndPrgException);
+                            EnumAffDialogException.No,
+                            EnumEndPrgException.No);
 
                         ClassesDAO.GenerXmlCmi01.RechNoEnregCmiMaxOnSqlServer(strCmiXmlTemp);
 
@@ -342,7 +342,7 @@ namespace BillingDAO.Temps
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                     "TesterAppliquerCmiOnMdbWithSqlSrvrDAO", strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb
-                    , EnumWithArgLineCmde.NoWithArgLineCmde, EnumEndPrgException.YesEndPrgException, EnumAffDialogException.NoAffDialogException);
+                    , EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No);
             }
         }
 
@@ -642,7 +642,7 @@ namespace BillingDAO.Temps
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                     "CopierTableProductionSqlServer", ""
-                    , EnumWithArgLineCmde.NoWithArgLineCmde, EnumEndPrgException.NoEndPrgException, EnumAffDialogException.NoAffDialogException);
+                    , EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
             }
         }
 
@@ -701,8 +701,8 @@ namespace BillingDAO.Temps
                     // *** Ouvrir la base GiGesGco_xxxxxxxxx 
                     // ***********************************************************
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTravBddArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                        EnumAffDialogException.NoAffDialogException,
-                        EnumEndPrgException.NoEndPrgException);
+                        EnumAffDialogException.No,
+                        EnumEndPrgException.No);
                     // ****************************
                     // Opérer le transfert de table
                     // Faire le transfert sur bdd Mdb
@@ -785,7 +785,7 @@ namespace BillingDAO.Temps
                 szQryTemp = szQryTemp + " acrDateEnvoi <= " + ClassesDAO.Library.szRenvDateSQL(vDtSuppr);
 
                 ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strTravBddArg.strArg, ADO_rcdAccRecept, szQryTemp, strTravBddArg.cnnMdb,
-                    EnumEndPrgException.NoEndPrgException, EnumAffDialogException.NoAffDialogException);
+                    EnumEndPrgException.No, EnumAffDialogException.No);
                 if (ADO_rcdAccRecept.RecordCount > 0)
                 {
                     ADO_rcdAccRecept.MoveFirst();
@@ -834,7 +834,7 @@ namespace BillingDAO.Temps
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                     "RenvoyerTempsNonEnvoyesStruTravBddDAO", strTravBddArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb
-                    , EnumWithArgLineCmde.NoWithArgLineCmde, EnumEndPrgException.YesEndPrgException, EnumAffDialogException.NoAffDialogException);
+                    , EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No);
             }
         }
 

@@ -59,7 +59,7 @@ namespace BillingDAO.Temps
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseSynchroADO", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseSynchroADO", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -382,7 +382,7 @@ namespace BillingDAO.Temps
 				// Unlike the other methods, an error here closes the connections and shows a
 				// logged message without leaving the program.
 				CloseBaseSynchroADO(strSynchroADOArg);
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetVerrouTemporelNullOnOneCollaborateur", sqlCmd, CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetVerrouTemporelNullOnOneCollaborateur", sqlCmd, CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -415,7 +415,7 @@ namespace BillingDAO.Temps
 			catch (Exception ex)
 			{
 				CloseBaseSynchroADO(strSynchroADOLoc);
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerSetVerrouTemporelNullOnOneCollaborateur", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerSetVerrouTemporelNullOnOneCollaborateur", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 

@@ -477,7 +477,7 @@ namespace BillingDAO.Temps
 			{
                 szMsgErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\t";
 				szMsgErr = szMsgErr + strVerifBddArg.szTableClientName + " / " + strVerifBddArg.szFieldClientName;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprFieldClient", szMsgErr, EnumWithArgLineCmde.WithoutArgLineCmde, EnumEndPrgException.EndPrgException);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprFieldClient", szMsgErr, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
 			}
 		}
 
@@ -571,7 +571,7 @@ namespace BillingDAO.Temps
 			{
                 szMsgErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\r\n";
 				szMsgErr = szMsgErr + "Index : " + strVerifBddArg.szIndexClientName + "\r\n";
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprIndexClient", szMsgErr, EnumWithArgLineCmde.WithArgLineCmde, EnumEndPrgException.EndPrgException);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprIndexClient", szMsgErr, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes);
 			}
 		}
 
@@ -636,7 +636,7 @@ namespace BillingDAO.Temps
                 szMsgErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\r\n";
 
 				szMsgErr = szMsgErr + "Table : " + strVerifBddArg.szTableClientName + "\r\n";
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprTableClient", szMsgErr, EnumWithArgLineCmde.WithoutArgLineCmde, EnumEndPrgException.EndPrgException);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprTableClient", szMsgErr, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
 			}
 		}
 
@@ -701,7 +701,7 @@ namespace BillingDAO.Temps
 			{
                 szMsgErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\r\n";
 				szMsgErr = szMsgErr + strVerifBddArg.szRelationClientName + "\r\n";
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprRelationClient", szMsgErr, EnumWithArgLineCmde.WithoutArgLineCmde, EnumEndPrgException.EndPrgException);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprRelationClient", szMsgErr, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
 			}
 		}
 
@@ -760,7 +760,7 @@ namespace BillingDAO.Temps
 			{
                 szMsgErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\r\n";
 				szMsgErr = szMsgErr + strVerifBddArg.szQueryClientName + "\r\n";
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprQueryClient", szMsgErr, EnumWithArgLineCmde.WithoutArgLineCmde, EnumEndPrgException.EndPrgException);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprQueryClient", szMsgErr, EnumWithArgLineCmde.No, EnumEndPrgException.Yes);
 			}
 		}
 	}
