@@ -159,17 +159,17 @@ private void TransfertOneLineOnStruOneLineRepartPriberelGlobDataGrid(ref Billing
   strRecondPriberelArg.strOneLineRepartPriberelGlob.vlfPourcentHeuresTotNew = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[51].Value, true), true, false);
   // The cumulative time is read as HH:MM text and then stored as a whole number of minutes. For
   // example, "12:30" gives 12 × 60 + 30 = 750.
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNbreMinutesCumulNew = Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[52].Value, false, true));
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNbreMinutesCumulNew = ClassesDAO.Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[52].Value, false, true));
   // The cell value is formatted to a number string first and then converted to an integer, so the
   // stored field is whole.
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlQuantiemeNew = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[53].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlQuantiemeNew = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[53].Value), true);
 
   // Cells 102 to 109 hold codes and record numbers that tie the row back to stored records; they
   // are normally hidden from the user rather than edited.
   strRecondPriberelArg.strOneLineRepartPriberelGlob.szCodeDossierOrModele = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[102].Value, true);
   // This record number is converted through a formatted number string to an integer, the same way
   // as the other record numbers in this block.
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregMbuNew = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[103].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregMbuNew = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[103].Value), true);
   strRecondPriberelArg.strOneLineRepartPriberelGlob.szRefGuidMbuNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[104].Value, true);
   // This is the periodicity code that pairs with the label in cell 50.
   strRecondPriberelArg.strOneLineRepartPriberelGlob.szCodePeriodiciteNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[105].Value, true);
@@ -178,9 +178,9 @@ private void TransfertOneLineOnStruOneLineRepartPriberelGlobDataGrid(ref Billing
   strRecondPriberelArg.strOneLineRepartPriberelGlob.szCodeCollaboNew = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[106].Value, true);
   // Cells 107 to 109 give three more record numbers, each converted to an integer the same way as
   // cell 103.
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregMis = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[107].Value), true);
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregBua = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[108].Value), true);
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregTbe = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[109].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregMis = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[107].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregBua = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[108].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregTbe = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[109].Value), true);
 
   // Cells 110 to 119 describe the previous state of the row: staff code, periodicity code, totals,
   // cumulative time, day number, the date range and the previous record reference.
@@ -192,8 +192,8 @@ private void TransfertOneLineOnStruOneLineRepartPriberelGlobDataGrid(ref Billing
   strRecondPriberelArg.strOneLineRepartPriberelGlob.vlfPourcentHeuresTotOld = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[113].Value, true), true, false);
   // The previous cumulative time is converted from HH:MM to minutes exactly like cell 52, so the
   // old and new values are in the same unit when compared. For example, "08:15" gives 495.
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNbreMinutesCumulOld = Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[114].Value, false, true));
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlQuantiemeOld = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[115].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNbreMinutesCumulOld = ClassesDAO.Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[114].Value, false, true));
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlQuantiemeOld = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[115].Value), true);
   // The start and end dates come from cells 116 and 117. These are the only date conversions in
   // the method, and there is a single range per row rather than separate new and previous ranges.
   strRecondPriberelArg.strOneLineRepartPriberelGlob.vDateDebut = ClassesDAO.Library.vRenvoieDateWithStringWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[116].Value);
@@ -203,7 +203,7 @@ private void TransfertOneLineOnStruOneLineRepartPriberelGlobDataGrid(ref Billing
   // 103 and 104. Cell 119 is the highest index read, so the grid must have at least 120 columns.
   // The row index must also be within the grid's rows, or the indexer on Rows throws before any
   // field is set.
-  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregMbuOld = Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[118].Value), true);
+  strRecondPriberelArg.strOneLineRepartPriberelGlob.vlNoEnregMbuOld = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGridGenerFormArg.grdDataGrid.Rows[lRowIndexArg].Cells[118].Value), true);
   // The record passed in is taken by ref, so all these assignments land in the caller's copy. The
   // method only overwrites fields and reads no existing value, so the order of the assignments has
   // no effect on the result.
