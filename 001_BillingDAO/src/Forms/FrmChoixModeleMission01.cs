@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using BillingDAO.Libraries;
+
+namespace BillingDAO.Forms
+{
+    public partial class FrmChoixModeleMission01 : Form
+    {
+        private ArgumentsDAO ArgumentsDAO { get; set; }
+        private ClassesDAO ClassesDAO { get; set; }
+
+        public FrmChoixModeleMission01(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+        {
+            ArgumentsDAO = myArgumentsDAO;
+            ClassesDAO = myClassesDAO;
+        }
+    }
+}
