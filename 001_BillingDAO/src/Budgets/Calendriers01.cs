@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ADODB;
 
 using CalneLia.BillingCore.Database;
+using Database = CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Budgets
 {
@@ -96,7 +97,7 @@ namespace BillingDAO.Budgets
 		{
 
 			ADODB.Recordset rqTemp = new ADODB.Recordset();
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			// The value is cleared before the lookup. Otherwise a month with no stored row would
@@ -152,7 +153,7 @@ namespace BillingDAO.Budgets
 		public void EnregAfterModifyTempsAdministratifOneCalendar(ref ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelArg)
 		{
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			// Nothing is written unless a month is chosen and the calendar number is neither null
@@ -189,7 +190,7 @@ namespace BillingDAO.Budgets
 			bool bRetAddOneCalendar = true;
 
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			string szReq, szMess;
@@ -410,7 +411,7 @@ namespace BillingDAO.Budgets
 
 			string szReq, szMess;
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			//Message de confirmation
@@ -507,7 +508,7 @@ namespace BillingDAO.Budgets
 			// result under the same name.
 			szNameField = "Nbre" + "101212";
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
 			//Message de confirmation
@@ -743,7 +744,7 @@ namespace BillingDAO.Budgets
 
 			if(bOpenCloseDataBaseArg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			}
 
 
@@ -909,7 +910,7 @@ namespace BillingDAO.Budgets
 
 			if(bOpenCloseDataBaseArg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			}
 
 
@@ -1053,7 +1054,7 @@ namespace BillingDAO.Budgets
 
 			if(bOpenCloseDataBaseArg)
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int) ConstantsTypes.EnumSiOpenDataBase.OpenDataBase, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, (Database.EnumAffDialogException) CalneLia.BillingCore.Database.EnumAffDialogException.No, (Database.EnumEndPrgException) CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			}
 
 

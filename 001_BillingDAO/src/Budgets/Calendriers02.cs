@@ -48,7 +48,7 @@ namespace BillingDAO.Budgets
         {
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strPlannCollPriberelArg.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
 
             // The lookup takes its key from strPttOld, so the record number must be copied there
@@ -76,7 +76,7 @@ namespace BillingDAO.Budgets
             string szRequete;
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strPlannCollPriberelArg.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
 
             szRequete = "UPDATE PlageTempsSemType Set pttNombreMinutesTempsAdministratif = ";
@@ -134,7 +134,7 @@ namespace BillingDAO.Budgets
             bRet = true;
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strPlannCollPriberelArg.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
             szMessage = "Etes-vous sur d'affecter le temps administratif de la semaine type\r\n";
             szMessage += "aux calendriers type qui en dépendent ?";
@@ -183,7 +183,7 @@ namespace BillingDAO.Budgets
             bRet = true;
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strPlannCollPriberelArg.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
             szMessage = "Etes-vous sur d'affecter les heures travaillées et non travaillées de la semaine type\r\n";
             szMessage += "aux calendriers (type et collaborateur) qui en dépendent ?";
@@ -294,7 +294,7 @@ namespace BillingDAO.Budgets
             // Ouvrir la base.   
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strChgtMisLoc.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
             // bOkSupprPrd starts true, and each step below may clear it. Later steps run only
             // while it stays true, so the order is: existence, user confirmation, dependency
@@ -356,7 +356,7 @@ namespace BillingDAO.Budgets
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strPlannCollPriberelArg.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
 
             // Test saisie renseigné
@@ -483,7 +483,7 @@ namespace BillingDAO.Budgets
             // Ouvrir la base.   
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strChgtMisLoc.strArg,
-                            (int)EnumBaseParam.BaseParamCEG,
+                            3,
                             EnumBaseOpened.BaseGI);
             strChgtMisLoc.strMaintSql.strPtt.vlPttNoEnreg = strPlannCollPriberelArg.strPlannCalendSem.vlNoEnregPtt;
             if (!ClassesDAO.RechEnregTables

@@ -342,7 +342,7 @@ namespace BillingDAO.Budgets
 			//-- Ouvrir la base de données
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
 				strChgtMisArg.strArg,
-				(int)EnumSqlCnn.BaseGC,
+				3,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
 				EnumEndPrgException.No
@@ -666,7 +666,7 @@ namespace BillingDAO.Budgets
 			//-- Ouvrir la base de données
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
 				strChgtMisArg.strArg,
-				(int)EnumSqlCnn.BaseGC,
+				3,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
 				EnumEndPrgException.No

@@ -265,7 +265,7 @@ namespace BillingDAO.Budgets
             Libraries.TreeView01 TreeView01 = new Libraries.TreeView01(ArgumentsDAO, ClassesDAO);
 
             // Pour connexion avec ADODB:
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int)ConstantsTypes.EnumTypOuvrBase.OuvrBdbADO, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // REMPLISSAGE DU TREEVIEW :
             if (bSupprTreeViewArg)
@@ -321,7 +321,7 @@ namespace BillingDAO.Budgets
             if (!strGestCollOnLoadFormForEach.bDroitAdministrateurBudgets && !strGestCollOnLoadFormForEach.bDroitManager)
             {
                 // Pour connexion avec ADODB:
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelForEach.strArg, (int)ConstantsTypes.EnumTypOuvrBase.OuvrBdbADO, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelForEach.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // REMARQUE :
                 // On ne peut PAS avoir d'équipes archivées (L'archive correspond à l'état projet ou Validé).

@@ -186,7 +186,7 @@ namespace BillingDAO.Budgets
                 CreeColonnesTableauGeneriqueForEquipePlannMultiColl(ref strPlannCollPriberelArg, ref strGestionPlannMultiCollArg, ref strPlannCollPriberelArg.strPlannMultiColl.grdDataGridEquCongesRtt);
             }
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int)ConstantsTypes.EnumTypOuvrBase.OuvrBdbADO, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Rows are read in the order the query returns them, and nothing here sorts them.
             szRequeteSQLForEach = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct26(strPlannCollPriberelArg.strArg, "CALC_ETATS_PRIBEREL");

@@ -733,7 +733,7 @@ namespace BillingDAO.Budgets
             CreeColonnesTableauGeneriqueForAffecterTempsPriberel01(ref strGridGenerFormArg);
 
             // Ouvrir bases ADO CAgestion
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, EnumTypeOpenBase.BddActif, EnumBaseOpened.BaseGI, 0, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, 0, 0);
 
             // Execute proc stockée TBA
             // Dans la proc stockée : on supprime et on recrée les budgets sur le mois et le quantième
@@ -1074,7 +1074,7 @@ namespace BillingDAO.Budgets
             // lIndiceLigne Svt le nb de lignes pour affecter des temps
 
             // Ouvrir Base MSSQL
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, EnumTypeOpenBase.BddActif, EnumBaseOpened.BaseGI, 0, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, 0, 0);
             bActivitesCloture = false;
 
             // Boucle pour remplir Tab
@@ -1128,7 +1128,7 @@ namespace BillingDAO.Budgets
             // lIndiceLigne Svt le nb de lignes pour affecter des temps
 
             // Ouvrir Base MSSQL
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, EnumTypeOpenBase.BddActif, EnumBaseOpened.BaseGI, 0, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, 0, 0);
             bActivitesDecloture = false;
 
             // Boucle pour remplir Tab
@@ -1196,7 +1196,7 @@ namespace BillingDAO.Budgets
                 // lIndiceLigne Svt le nb de lignes pour affecter des temps
 
                 // Ouvrir Base MSSQL
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, EnumTypeOpenBase.BddActif, EnumBaseOpened.BaseGI, 0, 0);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, 0, 0);
 
                 // Boucle pour remplir Tab
                 for (lRowIndex = 0; lRowIndex <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; lRowIndex++)
@@ -1273,7 +1273,7 @@ namespace BillingDAO.Budgets
                 {
 
                     // Ouvrir Base MSSQL
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, ConstantsTypes.EnumTypeOpenBase.BddActif, ConstantsTypes.EnumBaseOpened.BaseGI, 0, 0);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, 0, 0);
 
                     tabClsWddql.vszColCodeCollabo = strPlannCollPriberelArg.szCodeCollaboBua;
                     // The collaborator is looked up only to build the confirmation text. The

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using ADODB;
 using CalneLia.BillingCore;
+using Database = CalneLia.BillingCore.Database;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;

@@ -170,7 +170,7 @@ namespace BillingDAO.Budgets
             // flags set to true choose the separator handling and the parsing to a formatted
             // double string. The other numeric cells here are parsed by Library, not by
             // CopyLibrary.
-            strMissionBudgetArg.strOneLineLettMissPriberelGlob.vlfPrixVenteTotalNew = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strMissionBudgetArg.grdDataGridPriberelGlob.Rows[lRowIndexArg].Cells[51].Value), boolSendingValueIsForWithoutSeparateurMilleIfFalse_WithoutSeparateurDecimalIfTrue: true, boolSendingValueIsForFormattedToDoubleStringIfTrue: true);            // 51 VARIANT ###0P00
+            strMissionBudgetArg.strOneLineLettMissPriberelGlob.vlfPrixVenteTotalNew = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strMissionBudgetArg.grdDataGridPriberelGlob.Rows[lRowIndexArg].Cells[51].Value), true, true);            // 51 VARIANT ###0P00
             // Cell 105 holds the previous collaborator code, which pairs with the new code in cell
             // 101.
             strMissionBudgetArg.strOneLineLettMissPriberelGlob.szCodeCollaboOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strMissionBudgetArg.grdDataGridPriberelGlob.Rows[lRowIndexArg].Cells[105].Value, true);     // 105 VARIANT

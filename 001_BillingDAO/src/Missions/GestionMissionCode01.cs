@@ -117,7 +117,7 @@ namespace BillingDAO.Missions
 
             CreeColonnesTableauForGridMissionCode(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int) EnumTypeBase.SageGI,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
                  EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
                  CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
@@ -180,7 +180,7 @@ namespace BillingDAO.Missions
             // returns to its earlier text once the save finishes.
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int) EnumTypeBase.SageGI,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
                  EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
                  CalneLia.BillingCore.Database.EnumEndPrgException.No);
 

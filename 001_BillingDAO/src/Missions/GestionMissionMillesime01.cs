@@ -79,7 +79,7 @@ namespace BillingDAO.Missions
 
             CreeColonnesTableauForGridMissionMillesime(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumTypeBase.SageGI,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
                  EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
                  CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
@@ -130,7 +130,7 @@ namespace BillingDAO.Missions
 
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumTypeBase.SageGI,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
                  EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
                  CalneLia.BillingCore.Database.EnumEndPrgException.No);
 

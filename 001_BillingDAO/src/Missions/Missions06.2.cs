@@ -43,7 +43,7 @@ namespace BillingDAO.Missions
 
                 strRecondMissionArg.strModifyMission.bChoixCompteClientOK = true;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
                 EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
                 BillingCore.Database.EnumEndPrgException.No);
 
@@ -132,7 +132,7 @@ namespace BillingDAO.Missions
             {
                 strRecondMissionArg.strModifyMission.bChoixCompteVenteDefautOK = true;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
                 EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
                 BillingCore.Database.EnumEndPrgException.No);
 
@@ -184,7 +184,7 @@ namespace BillingDAO.Missions
             {
                 strRecondMissionArg.strModifyMission.bChoixCompteAuxiliaireFDOK = true;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
                 EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
                 BillingCore.Database.EnumEndPrgException.No);
 
@@ -248,7 +248,7 @@ namespace BillingDAO.Missions
                 strRecondMissionArg.strModifyMission.bChoixDossierProprietaireOK = true;
                 strRecondMissionArg.strModifyMission.szNewCodeDossierProprietaire = frmChoixDossier.gszCodeDossier;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
                 EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
                 BillingCore.Database.EnumEndPrgException.No);
 
@@ -279,7 +279,7 @@ namespace BillingDAO.Missions
             string szNewAdresseEmail;
             TableDossierMail strDmaTmp = new TableDossierMail();
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, BillingDAO.ConstantsTypes.EnumModeOuvertureBdd.SansModifBdd,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
             BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
             BillingCore.Database.EnumEndPrgException.No);
 

@@ -161,7 +161,7 @@ namespace BillingDAO.Missions
                     // uses the same flag, so the two always match.
                     if (bOpenCloseDatabaseArg)
                     {
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
                         EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
                         BillingCore.Database.EnumEndPrgException.No);
                     }
@@ -1255,7 +1255,7 @@ namespace BillingDAO.Missions
             // Variables locales
             string szRequeteSql;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
             EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
             BillingCore.Database.EnumEndPrgException.No);
 
@@ -1286,7 +1286,7 @@ namespace BillingDAO.Missions
             // Variables locales
             string szRequeteSql;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
             EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
             BillingCore.Database.EnumEndPrgException.No);
 
@@ -1323,7 +1323,7 @@ namespace BillingDAO.Missions
             // The database is touched only after validation. A cancel changes nothing.
             if (FrmChoixDevise.gbValiderResFrm)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, EnumModeOuvertureBdd.SansModifBdd,
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3,
                 EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No,
                 BillingCore.Database.EnumEndPrgException.No);
 

@@ -118,7 +118,7 @@ namespace BillingDAO.Missions
             // the else branch logs "file does not exist" and nothing is read.
             if (ClassesDAO.Library.bTesteExisteFichierTaille
                     (ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierWithFileFrm),
-                        afficherMsg, pasAjouterNomFicLog))
+                        EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 /* Fichier test */
                 iFilno = microsoftVisualBasicLegacyFileSystem.FreeFile();
@@ -262,7 +262,7 @@ namespace BillingDAO.Missions
             ArgumentsDAO.AffCompteurInFrmMain01("Changement de mission en cours");
 
             /* Ouvrir base de donnees */
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, pasAfficherMsg, pasSortirPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             /* Code application */
             strChgtMisArg.szCodeAppliChgtMiss = strChgtMisArg.strArg.strArgConst.vszCodeApplicationChgtMisFrm;
@@ -816,7 +816,7 @@ namespace BillingDAO.Missions
             ClassesDAO.SupprTablesTemp01.SupprTempMisModif(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
 
             if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithFileFrm),
-                        afficherMsg, pasAjouterNomFicLog))
+                        EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 /* Fichier test */
                 iFilno = microsoftVisualBasicLegacyFileSystem.FreeFile();
@@ -994,7 +994,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
             ArgumentsDAO.AffCompteurInFrmMain01("Changement de mission en cours");
 
             /* Ouvrir base de donnees */
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, pasAfficherMsg, pasSortirPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             /* Code application */
             strChgtMisArg.szCodeAppliChgtMiss = strChgtMisArg.strArg.strArgConst.vszCodeApplicationChgtMisFrm;
@@ -1235,7 +1235,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
                 // The error dialog and its log do not stop the run. bOkRegle1 then keeps the false
                 // value given by the caller, so rule 2 is tried.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChangerMissionsTransfereesFirstRegle",
-                    szRequetSql, Aucun, pasSortirPrg, pasAfficherMsg, pasAjouterNomFicLog);
+                    szRequetSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1329,7 +1329,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
             catch (Exception ex)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChangerMissionsTransfereesSecondRegle",
-                    szRequetSql, Aucun, pasSortirPrg, pasAfficherMsg, pasAjouterNomFicLog);
+                    szRequetSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1358,7 +1358,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
 
                 /* EXE 43 - CODE UTILISE POUR MODIFIER LES DONNEES */
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequetSql,
-                    strChgtMisArg.strArg.strTbaSql, pasAfficherMsg, pasSortirPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 szLogMessage = szRenvEnteteMessageWithTempMissionPrevi(ref strChgtMisArg);
                 szLogMessage += "Le dossier a ses missions non transférées dans un seul ";
@@ -1372,7 +1372,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
             catch (Exception ex)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
-                    "ChangerMissionsTransfereesSecondRegleMemeGroupe", szRequetSql, Aucun, pasSortirPrg, pasAfficherMsg, pasAjouterNomFicLog);
+                    "ChangerMissionsTransfereesSecondRegleMemeGroupe", szRequetSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1507,7 +1507,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
             catch (Exception ex)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChangerMissionsTransferees", szWhereSql,
-                    Aucun, pasSortirPrg, pasAfficherMsg, pasAjouterNomFicLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1519,7 +1519,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
         public void LancerChangerMissionsTransfereesWithStruChgtMis(ref StruChgtMis strChgtMisArg)
         {
             /* Ouvrir base de donnees */
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, pasAfficherMsg, pasSortirPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
 

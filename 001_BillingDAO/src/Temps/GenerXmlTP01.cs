@@ -564,7 +564,7 @@ namespace BillingDAO.Temps
                 {
                     case (int)EnumFileNameXmlTP.Pmd:
                         {
-                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strXmlReadCmiArg.rcdProXml01, szRequeteSql, strXmlReadCmiArg.strArg);
                             // The SQL is logged only in development mode.
                             if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm() == true)
@@ -592,7 +592,7 @@ namespace BillingDAO.Temps
                             // pass follows a ProdModif pass that left it open.
                             if (strXmlReadCmiArg.strArg.strTbaSql.bOpenBddOrigSqlSrv01 == false)
                             {
-                                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
                             }
 
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strXmlReadCmiArg.rcdProXml01, szRequeteSql, strXmlReadCmiArg.strArg);
@@ -841,7 +841,7 @@ namespace BillingDAO.Temps
                 strXmlReadCmiLocalArg.strXmlWriteTP.bRenvoyerLignesNonRecues = false;
                 strXmlReadCmiLocalArg.strXmlWriteTP.bTransfererAllPmd = false;
                 strXmlReadCmiLocalArg.bBddOpenGiTempsMdbADO = false;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, 3, EnumBaseOpened.BaseGI);
                 // ProdModif is cleaned up before the collaborators are read, so the export sees
                 // the result of that cleanup.
                 SupprEnregInProdModif(strXmlReadCmiLocalArg);
@@ -886,7 +886,7 @@ namespace BillingDAO.Temps
                 // In this mode, ProdModif rows already transferred are included again.
                 strXmlReadCmiLocalArg.strXmlWriteTP.bTransfererAllPmd = true;
                 strXmlReadCmiLocalArg.bBddOpenGiTempsMdbADO = false;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, 3, EnumBaseOpened.BaseGI);
                 strXmlReadCmiLocalArg.vszCodeCollaboSiteAmi = strXmlReadCmiLocalArg.strArg.strArgTrait.vszCodeCollaboSiteFrm;
                 // A ProdModif file is written first, then a Maj file from Production, both under
                 // the Multisite path for the same collaborator.
@@ -1929,7 +1929,7 @@ namespace BillingDAO.Temps
                 if (Strings.Len(szQryWhereArg) > 0)
                 {
                     string szRequeteSql = "Select Max(pmdNoEnreg) As noEnregMax001 From ProdModif " + szQryWhereArg;
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
                     ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdPmd, szRequeteSql, strXmlReadCmiArg.strArg);
                     // The three filters are probed one after another. The stored value only ever
                     // grows, so it ends as the maximum over all three. A filter that matches no

@@ -111,7 +111,7 @@ namespace BillingDAO.Temps
         {
             if (!strVerifBddArg.bPrepareFileVerifBddTxt)
             {
-                if (ClassesDAO.CopyLibrary.bTesteIsNull(vSource: strVerifBddArg.vszPathNameFileResultTxtVerifBddFrm) || Strings.Len(ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszPathNameFileResultTxtVerifBddFrm)) == 0)
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strVerifBddArg.vszPathNameFileResultTxtVerifBddFrm) || Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszPathNameFileResultTxtVerifBddFrm)) == 0)
                 {
                     strVerifBddArg.bCanWriteInFileVerifBddTxt = false;
                 }
@@ -155,7 +155,7 @@ namespace BillingDAO.Temps
                         {
                             szMess = "\r\nLes modifications listées ci-dessous ne seront pas appliquées sur la base de données";
                         }
-                        szMess = szMess + "\r\n" + ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
+                        szMess = szMess + "\r\n" + ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
                         FileSystem.PrintLine(strVerifBddArg.iNumFileVerifBddTxt, szMess);
                         FileSystem.PrintLine(strVerifBddArg.iNumFileVerifBddTxt, Strings.Space(1));
                     }
@@ -164,8 +164,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "EcrireDansFileResultTxtVerifBdd", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireDansFileResultTxtVerifBdd", szNomFonction);
             }
         }
 
@@ -182,9 +182,9 @@ namespace BillingDAO.Temps
             try
             {
                 szComplMessErr = "";
-                szComplMessErr = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseVideFrm);
+                szComplMessErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseVideFrm);
                 strVerifBddArg.BddVide = strVerifBddArg.DAOWorkSpace.OpenDatabase(Name: strVerifBddArg.vszNomBaseVideFrm, Options: false, ReadOnly: false, Connect: System.Type.Missing);
-                szComplMessErr = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
+                szComplMessErr = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
                 strVerifBddArg.BddClient = strVerifBddArg.DAOWorkSpace.OpenDatabase(Name: strVerifBddArg.vszNomBaseClientFrm, Options: false, ReadOnly: false, Connect: System.Type.Missing);
                 szComplMessErr = "";
                 strVerifBddArg.bBddOpen = true;
@@ -192,7 +192,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 szNomFonction = szComplMessErr;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "OpenBddVerifBdd", szComplArgErrorArg: szNomFonction);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenBddVerifBdd", szNomFonction);
             }
         }
 
@@ -216,8 +216,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "CloseBddVerifBdd", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBddVerifBdd", szNomFonction);
             }
         }
 
@@ -255,9 +255,9 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm) + "\t";
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\t";
                 szNomFonction += szComplMessErr;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "ModifierTailleChampTexte", szComplArgErrorArg: szNomFonction);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ModifierTailleChampTexte", szNomFonction);
             }
         }
 
@@ -343,9 +343,9 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm) + "\t";
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm) + "\t";
                 szNomFonction += szComplMessErr;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "ModifierTailleChampNumerique", szComplArgErrorArg: szNomFonction);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ModifierTailleChampNumerique", szNomFonction);
             }
         }
 
@@ -382,8 +382,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "ModifierAllowZeroLengthFieldText", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ModifierAllowZeroLengthFieldText", szNomFonction);
             }
         }
 
@@ -415,8 +415,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "ModifierRequiredField", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ModifierRequiredField", szNomFonction);
             }
         }
 
@@ -445,8 +445,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "ModifierDefaultValueField", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ModifierDefaultValueField", szNomFonction);
             }
         }
 
@@ -544,8 +544,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "MajFieldOnBaseClient", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "MajFieldOnBaseClient", szNomFonction);
             }
         }
 
@@ -576,8 +576,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "AddFieldOnTable", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFieldOnTable", szNomFonction);
             }
         }
 
@@ -598,7 +598,7 @@ namespace BillingDAO.Temps
                 for (iTable = 0; iTable < strVerifBddArg.BddClient.TableDefs.Count; iTable++)
                 {
                     strVerifBddArg.dsTableClient = strVerifBddArg.BddClient.TableDefs[iTable];
-                    if (Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.szTableVideName)) == Strings.UCase(strVerifBddArg.dsTableClient.Name))
+                    if (Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.szTableVideName)) == Strings.UCase(strVerifBddArg.dsTableClient.Name))
                     {
                         // The field names must be loaded before bRechFieldBddClient, which
                         // searches szTabFieldsClient.
@@ -632,8 +632,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "MajTableFieldOnBddClient", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "MajTableFieldOnBddClient", szNomFonction);
             }
         }
 
@@ -674,8 +674,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "CreeTableOnBddClient", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CreeTableOnBddClient", szNomFonction);
             }
         }
 
@@ -709,8 +709,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "LitTablesBddVide", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LitTablesBddVide", szNomFonction);
             }
         }
 
@@ -720,9 +720,9 @@ namespace BillingDAO.Temps
         /// </summary>
         public void LanceVerifBddWithReadXmlArg(BillingDAO.ConstantsTypes.StruArg strArgArg)
         {
-            CalneLia.BillingCore.Database.AppliFiltrePrcp01 objArg = new CalneLia.BillingCore.Database.AppliFiltrePrcp01(datasArg: ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
+            CalneLia.BillingCore.Database.AppliFiltrePrcp01 objArg = new CalneLia.BillingCore.Database.AppliFiltrePrcp01(ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
 
-            LanceVerifBdd(strArgArg: strArgArg, vszPathNameBddMdbSvrArg: objArg.GetStruFiltrePrcp01(bFreeMemory: ref ArgumentsDAO.strFiltrePrcp01).strGiTempsMdbXml.szPathNameBddMdbServerFrm);
+            LanceVerifBdd(strArgArg: strArgArg, vszPathNameBddMdbSvrArg: objArg.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01).strGiTempsMdbXml.szPathNameBddMdbServerFrm);
         }
 
         /// <summary>
@@ -735,23 +735,23 @@ namespace BillingDAO.Temps
             string szNomFonction;
             StruVerifBdd strVerifBddArg = default;
 
-            strVerifBddArg = new T(argumentsDAO: ArgumentsDAO, classesDAO: ClassesDAO);
+            strVerifBddArg = new T(ArgumentsDAO, ClassesDAO);
             try
             {
                 strVerifBddArg.Initialize();
                 strVerifBddArg.strArg = strArgArg;
                 string szNomBase;
 
-                CalneLia.BillingCore.Database.AppliFiltrePrcp01 objArg = new CalneLia.BillingCore.Database.AppliFiltrePrcp01(datasArg: ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
+                CalneLia.BillingCore.Database.AppliFiltrePrcp01 objArg = new CalneLia.BillingCore.Database.AppliFiltrePrcp01(ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
 
-                strVerifBddArg.strFiltrePrcp01 = objArg.GetStruFiltrePrcp01(bFreeMemory: ref ArgumentsDAO.strFiltrePrcp01);
+                strVerifBddArg.strFiltrePrcp01 = objArg.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01);
                 // An empty result file name leaves the report path empty, which later turns report
                 // writing off for the whole run. For example, a name of "verif.txt" gives the
                 // temporary files folder with a trailing backslash, followed by "verif.txt".
-                if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.strFiltrePrcp01.strGiTempsMdbXml.szFileNameResultVerifBddMdbFrm)) > 0)
+                if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.strFiltrePrcp01.strGiTempsMdbXml.szFileNameResultVerifBddMdbFrm)) > 0)
                 {
-                    szNomBase = ClassesDAO.CopyLibrary.szRajouteAntiBarre(vChaineOrigine: ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
-                    szNomBase += ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.strFiltrePrcp01.strGiTempsMdbXml.szFileNameResultVerifBddMdbFrm);
+                    szNomBase = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
+                    szNomBase += ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.strFiltrePrcp01.strGiTempsMdbXml.szFileNameResultVerifBddMdbFrm);
                 }
                 else
                 {
@@ -760,7 +760,7 @@ namespace BillingDAO.Temps
                 strVerifBddArg.vszPathNameFileResultTxtVerifBddFrm = szNomBase;
                 // The reference base is always GiTemps.mdb in the global bases folder. The client
                 // base is the path passed in.
-                strVerifBddArg.vszNomBaseVideFrm = ClassesDAO.CopyLibrary.szRajouteAntiBarre(vChaineOrigine: ClassesDAO.CoalaIni.szPathGlobalBases2000()) + "GiTemps.mdb";
+                strVerifBddArg.vszNomBaseVideFrm = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathGlobalBases2000()) + "GiTemps.mdb";
                 strVerifBddArg.vszNomBaseClientFrm = vszPathNameBddMdbSvrArg;
                 // When this flag is false, differences are still written to the report, but no
                 // change is made to the client base.
@@ -815,8 +815,8 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(vChaine: strVerifBddArg.vszNomBaseClientFrm);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ErrorWithException: ex, szNomFonctionArg: "LanceVerifBdd", szComplArgErrorArg: szNomFonction);
+                szNomFonction = ClassesDAO.CopyLibrary.szNullVide(strVerifBddArg.vszNomBaseClientFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LanceVerifBdd", szNomFonction);
             }
         }
     }
