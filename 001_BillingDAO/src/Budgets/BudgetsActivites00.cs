@@ -729,7 +729,7 @@ namespace BillingDAO.Budgets
         /// </summary>
         public bool bModifActiviteCollaboPeriodicitePossible(ref StruArg strArgArg, string szCodeAppliForErrArg,
             int? vlRowIndexInGridArg, int? vlNoEnregBuaArg,
-            EnumModifEnregInBua enumModifEnregInBuaArg, EnumSortieMess enumSortieMessArg, bool bOpenCloseDataBaseArg)
+            EnumModifEnregInBua enumModifEnregInBuaArg, EnumSortieMess enumSortieMessArg, bool bOpenCloseDataBaseArg = true)
         {
             bool Result;
             string szSqlTemp;

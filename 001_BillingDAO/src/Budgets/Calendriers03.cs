@@ -1246,7 +1246,7 @@ namespace BillingDAO.Budgets
         /// refuses when no old calendar is found or no month is set. bOpenCloseDataBaseArg lets a
         /// batch caller keep one connection open across many employees.
         /// </summary>
-        public void EffacerCalendrierPriberelOneCollabo(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogMessArg, bool bOpenCloseDataBaseArg)
+        public void EffacerCalendrierPriberelOneCollabo(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogMessArg = true, bool bOpenCloseDataBaseArg = true)
         {
             if (bOpenCloseDataBaseArg)
             {
@@ -1310,7 +1310,7 @@ namespace BillingDAO.Budgets
         /// calendar's code and the new year's dates. The three checks can all fire, each with its
         /// own message, before the final decision.
         /// </summary>
-        public void ReconduireCalendrierPriberelOneCollabo(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogMessArg, bool bOpenCloseDataBaseArg)
+        public void ReconduireCalendrierPriberelOneCollabo(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogMessArg = true, bool bOpenCloseDataBaseArg = true)
         {
             if (bOpenCloseDataBaseArg)
             {
@@ -1403,7 +1403,7 @@ namespace BillingDAO.Budgets
         /// Assigns the calendar held in vlNoEnregCalOld to the employee for vlOldYear. A zero
         /// record number means nothing was chosen, and that is reported rather than executed.
         /// </summary>
-        public void AffecterCalendrierPriberelOneCollabo(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogMessArg, bool bOpenCloseDataBaseArg)
+        public void AffecterCalendrierPriberelOneCollabo(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogMessArg = true, bool bOpenCloseDataBaseArg = true)
         {
             if (bOpenCloseDataBaseArg)
             {

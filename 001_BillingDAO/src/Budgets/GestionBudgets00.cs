@@ -324,7 +324,7 @@ namespace BillingDAO.Budgets
 							szSqlTable = "EXECUTE procGISupprimerBuaAndBag ";
 							szSqlTable += this.ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strOneLineModifLigPriberelDet.vlNoEnregBuaFrm, true);
 							szSqlTable += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-							this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTable, strPlannCollPriberelArg.strArg.strTbaSql, EnumQUOTED_IDENTIFIER.No);
+							this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTable, strPlannCollPriberelArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 							this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberelArg.strArg.strTbaSql);
 							//'=============SUPPRESSION LIGNE DATAGRID
 							dtgGridArg.Rows.RemoveAt(dtgGridArg.CurrentRow.Index);

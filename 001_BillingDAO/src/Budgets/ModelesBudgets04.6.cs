@@ -64,7 +64,7 @@ namespace BillingDAO.Budgets
 
           szReq += "(Select ";
 
-          szReq += ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdPriremexFrm(), true);  
+          szReq += ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), true);  
 
           // The new record number is one more than the highest under the same filter, so the first
           // row gets 1 because IsNull turns the Max of an empty set into 0. Two sessions saving at
@@ -256,7 +256,7 @@ namespace BillingDAO.Budgets
           {
               szReq  = "EXECUTE procGIRenseignerNoMoisTbeWithTba ";
 
-              szReq += ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdPriremexFrm(), true);
+              szReq += ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), true);
 
               szReq += ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, true);
 
@@ -523,7 +523,7 @@ namespace BillingDAO.Budgets
                     break;
             }
 
-            szReq += ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdPriremexFrm(), true);
+            szReq += ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), true);
 
             szReq += ClassesDAO.Library.szRenvChaineSQL(strGestionModeleArg.strMof.vszMofCodeModele, true);
 

@@ -517,7 +517,7 @@ namespace BillingDAO.Budgets
 
                 // The work line is saved before the procedure runs, so the procedure sees the new
                 // hours.
-                UpdateOneLineInTbePriberelRepartPriberelGlob(ref strGridGenerFormArg, ref strRecondPriberelArg);
+                UpdateOneLineInTbePriberelRepartPriberelGlob(ref strGridGenerFormArg, ref strRecondPriberelArg, false);
 
                 szQuery = "EXECUTE procGILancerAfterModifHeuresCumulBudgGlobalMissPriberel ";
                 szQuery = szQuery + ClassesDAO.Library.szRenvChaineSQL(strRecondPriberelArg.strArg.GetUserIdCoalaFrm(), true);
@@ -536,7 +536,7 @@ namespace BillingDAO.Budgets
 
                 // The percentages are rebuilt after the procedure and before the reload, so the
                 // row read back holds the new split.
-                RensTbePourcentage(ref strGridGenerFormArg, ref strRecondPriberelArg);
+                RensTbePourcentage(ref strGridGenerFormArg, ref strRecondPriberelArg, false);
 
                 szQuery = szRenvQryForTableauGeneriqueForRepartPriberelGlob(ref strGridGenerFormArg, ref strRecondPriberelArg, false);
 

@@ -229,7 +229,7 @@ namespace BillingDAO.Budgets
                     {
                         // The number of months from the current column's month to the chosen
                         // month.
-                        int? iNoColonneCalc = ClassesDAO.Library.DateDiff(Enums.EnumIntervalDate.Months, strPlannCollPriberelArg.strPlannReportHeures.vMoisCourantForReport, strPlannCollPriberelArg.strPlannReportHeures.vMoisForReport);
+                        int? iNoColonneCalc = ClassesDAO.Library.DateDiff(CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Months, strPlannCollPriberelArg.strPlannReportHeures.vMoisCourantForReport, strPlannCollPriberelArg.strPlannReportHeures.vMoisForReport);
                         // A target of 1 month or less is sent as null instead of a column number.
                         // If the difference is null, the comparison is false, so the else branch
                         // runs and the result stays null.

@@ -193,14 +193,14 @@ namespace BillingDAO.Budgets
 
             // An empty result leaves the grid with columns and no rows; the recordset is still
             // closed.
-            if (rcdReporter.RecordCount > (int)Numeric.Zero)
+            if (rcdReporter.RecordCount > 0)
             {
                 rcdReporter.MoveFirst();
                 ExitLoop = false;
 
                 // The row index starts at zero because the grid was cleared, so it matches
                 // Rows.Add one for one.
-                strGridGenerFormArg.lIndiceLigne = (int)Numeric.Zero;
+                strGridGenerFormArg.lIndiceLigne = 0;
 
                 while (!ExitLoop)  // on boucle pour ajouter chaque enrég de la requete
                 {
@@ -267,7 +267,7 @@ namespace BillingDAO.Budgets
                 ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
                 // on boucle jusqu'à la dernière ligne de la grille
-                for (int i = (int)Numeric.Zero; i <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; i++)
+                for (int i = 0; i <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; i++)
                 {
                     strGridGenerFormArg.vlNoEnregLigne = i;
                     // The staff name is written into a combo column whose value member is the
@@ -305,7 +305,7 @@ namespace BillingDAO.Budgets
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
             // on boucle jusqu'à la dernière ligne de la table 
-            for (int i = (int)Numeric.Zero; i <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; i++)
+            for (int i = 0; i <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; i++)
             {
                 strGridGenerFormArg.vlNoEnregLigne = i;
 

@@ -1219,11 +1219,11 @@ namespace BillingDAO.Missions
                 // On charge la récupération du paramétre pour mettre à jour la fiche COLLABORATEUR
                 strModeleFrmCreerMissionsRafale01.gbFactActPrevActivationFrm =
                     ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(
-                        Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
+                        ConstantsTypes.Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
                 //'Recherche de la récupération des valeurs d'activation des règles d'acomptes pour les appels tarifaires
                 strModeleFrmCreerMissionsRafale01.gbReglesACRABULIActivationFrm =
                     ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(
-                        Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
+                        ConstantsTypes.Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
                 strModeleFrmCreerMissionsRafale01.gbDroitApplicationBudget =
                     strGridGenerFormArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsBudgets2Frm;
                 strModeleFrmCreerMissionsRafale01.gszCodeModele = strGridGenerFormArg.strAddMissionGrid01.szCodeModeleFrm;

@@ -1017,7 +1017,7 @@ namespace BillingDAO.Temps
             strXmlReadCmiArg.strZentera.bNewVersionBaseSql = true;
             strXmlReadCmiArg.strZentera.szCodeAppliForPrt = "IMPORT_TEMPS";
             strXmlReadCmiArg.bSqlServer = true;
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)ConstColDAO.EnumTraceDateFichierLog.Timer, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             clsOpenExcelForZentera.gvszNameFeuilleExcelVpdFrm = strXmlReadCmiArg.strZentera.szNameFeuilleExcelFrm;
             clsOpenExcelForZentera.gvszPathFileNameExcelVpdFrm = strXmlReadCmiArg.strZentera.szPathFileNameExcelFrm;
