@@ -11,6 +11,7 @@ namespace BillingDAO.Forms
     {
         public bool gbValiderResFrm;
         public ProduitsCategorie.ClsChoixCategorie01 gClsChoixCategorie01Frm;
+        public ProduitsCategorie.ClsChoixCategorie03 gClsChoixCategorie03Frm = new ProduitsCategorie.ClsChoixCategorie03();
 
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }
@@ -29,6 +30,7 @@ namespace BillingDAO.Forms
             Controls.Add(cmdValider);
             AjouterLigne("Code de la catégorie", txtCodeCategorie);
             gClsChoixCategorie01Frm = new ProduitsCategorie.ClsChoixCategorie01(ArgumentsDAO, ClassesDAO);
+            Load += (s, e) => txtCodeCategorie.Text = gClsChoixCategorie03Frm.gszCodeCategorieVpdFrm;
             cmdValider.Click += (s, e) => Valider();
             cmdAnnuler.Click += (s, e) => { gbValiderResFrm = false; Close(); };
         }
@@ -41,6 +43,7 @@ namespace BillingDAO.Forms
 
         private void Valider()
         {
+            if (txtCodeCategorie.Text.Trim() == "" && gClsChoixCategorie03Frm.gbCategorieObligatoireVpdFrm) return;
             gClsChoixCategorie01Frm.RazElementsForResultat();
             gClsChoixCategorie01Frm.strCaf.vszCafCodeCategorie = txtCodeCategorie.Text;
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
