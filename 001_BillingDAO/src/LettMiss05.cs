@@ -1,7 +1,6 @@
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using LanvaFen.Xls;
 using System.Windows.Forms;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;

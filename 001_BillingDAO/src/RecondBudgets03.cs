@@ -1,7 +1,6 @@
 using System;
 
 using ADODB;
-using LanvaFen.Xls;
 using System.Windows.Forms;
 using System.Xml.XPath;
 

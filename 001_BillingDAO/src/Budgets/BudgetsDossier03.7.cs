@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using ADODB;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 
 using BillingDAO.Libraries;

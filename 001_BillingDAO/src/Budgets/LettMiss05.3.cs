@@ -2,7 +2,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.Billing;
 using CalneLia.Core;
 using BillingDAO.Libraries;
-using LanvaFen.Xls;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using LanvaFen.Xls;
 using LanvaFen.Tools;
 
 

@@ -5,7 +5,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
 using ADODB;
 using Microsoft.VisualBasic.CompilerServices;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 
 using BillingDAO.Libraries;
