@@ -1,22 +1,25 @@
-using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using BillingDAO.Libraries;
+using BillingDAO.LibrariesBdd;
 
 namespace BillingDAO.Forms
 {
     /// <summary>
-    /// Asks for a category code; the category record is loaded into gClsChoixCategorie01Frm.strCaf.
+    /// Picks one category among those gClsChoixCategorie03Frm selects; the category record is loaded into
+    /// gClsChoixCategorie01Frm.strCaf.
     /// </summary>
     public partial class FrmChoixCategorie01 : Form
     {
-        public bool gbValiderResFrm;
         public ProduitsCategorie.ClsChoixCategorie01 gClsChoixCategorie01Frm;
-        public ProduitsCategorie.ClsChoixCategorie03 gClsChoixCategorie03Frm = new ProduitsCategorie.ClsChoixCategorie03();
+        public ProduitsCategorie.clsChoixCategorie03 gClsChoixCategorie03Frm;
+
+        public bool gbValiderResFrm;
 
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }
-        private readonly TextBox txtCodeCategorie = new TextBox { Width = 200 };
-        private readonly FlowLayoutPanel pnlSaisie = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+        private readonly DataGridView dtgListe = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
         private readonly Button cmdValider = new Button { Text = "Valider", Dock = DockStyle.Bottom };
         private readonly Button cmdAnnuler = new Button { Text = "Annuler", Dock = DockStyle.Bottom };
 
@@ -24,28 +27,40 @@ namespace BillingDAO.Forms
         {
             ArgumentsDAO = myArgumentsDAO;
             ClassesDAO = myClassesDAO;
+            gClsChoixCategorie01Frm = new ProduitsCategorie.ClsChoixCategorie01(ArgumentsDAO, ClassesDAO);
+            gClsChoixCategorie03Frm = new ProduitsCategorie.clsChoixCategorie03(ArgumentsDAO, ClassesDAO);
             Text = "Choix d'une catégorie";
-            Controls.Add(pnlSaisie);
+            Controls.Add(dtgListe);
             Controls.Add(cmdAnnuler);
             Controls.Add(cmdValider);
-            AjouterLigne("Code de la catégorie", txtCodeCategorie);
-            gClsChoixCategorie01Frm = new ProduitsCategorie.ClsChoixCategorie01(ArgumentsDAO, ClassesDAO);
-            Load += (s, e) => txtCodeCategorie.Text = gClsChoixCategorie03Frm.gszCodeCategorieVpdFrm;
+            Load += (s, e) => LoadListe();
             cmdValider.Click += (s, e) => Valider();
+            dtgListe.CellDoubleClick += (s, e) => Valider();
             cmdAnnuler.Click += (s, e) => { gbValiderResFrm = false; Close(); };
         }
 
-        private void AjouterLigne(string szLibelleArg, Control ctlArg)
+        private void LoadListe()
         {
-            pnlSaisie.Controls.Add(new Label { Text = szLibelleArg, AutoSize = true });
-            pnlSaisie.Controls.Add(ctlArg);
+            SqlConnection objetConnection = null;
+            ClsForDataCombo clsForDataCombo = new ClsForDataCombo(ArgumentsDAO, ClassesDAO);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref objetConnection, 3);
+            clsForDataCombo.LoadDatas(objetConnection, gClsChoixCategorie03Frm.szQryCtrlCategorie(), "Liste");
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(objetConnection);
+            dtgListe.DataSource = clsForDataCombo.ObjetDataTableDbCombo;
+        }
+
+        private object ValueOfCurrentRow(string szFieldArg)
+        {
+            // The "<Aucun>" row some queries add holds nulls.
+            object objValue = dtgListe.CurrentRow == null ? null : ((DataRowView)dtgListe.CurrentRow.DataBoundItem)[szFieldArg];
+            return objValue is System.DBNull ? null : objValue;
         }
 
         private void Valider()
         {
-            if (txtCodeCategorie.Text.Trim() == "" && gClsChoixCategorie03Frm.gbCategorieObligatoireVpdFrm) return;
+            if (dtgListe.CurrentRow == null && gClsChoixCategorie03Frm.gbCategorieObligatoireVpdFrm) return;
             gClsChoixCategorie01Frm.RazElementsForResultat();
-            gClsChoixCategorie01Frm.strCaf.vszCafCodeCategorie = txtCodeCategorie.Text;
+            gClsChoixCategorie01Frm.strCaf.vszCafCodeCategorie = ValueOfCurrentRow("cafCodeCategorie") as string;
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             gClsChoixCategorie01Frm.LoadElementsResFrm();
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
