@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace BillingRALVENOR.Forms
+namespace BillingDAO.Forms
 {
     public partial class FrmSaisieTemps01 : Form
     {
@@ -12,30 +12,30 @@ namespace BillingRALVENOR.Forms
         private void cmdAddOneLineSaisieTemps_Click(object sender, EventArgs e)
         {
             // Variables
-            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsRALVENOR, ClassesRALVENOR);
+            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
             ConstantsTypes.StruGestionSaisieTemps strGestionSaisieTempsNodeSelected = strRenvStruGestionSaisieTempsNodeSelected();
             // Initialisations
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelFrm, ConstantsTypes.EnumGridSaisieTemps.Temps);
 
             // The struct and node are passed by ref and are local copies, so any updates made by
             // the callee are dropped once the handler returns.
-            ClassesRALVENOR.SaisieTemps02.bAddOneLineInDataGridPriberelWithStruOneLineSaisieTemps(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected, true);
+            ClassesDAO.SaisieTemps02.bAddOneLineInDataGridPriberelWithStruOneLineSaisieTemps(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected, true);
         }
         private void cmdDelOneLineSaisieTemps_Click(object sender, EventArgs e)
         {
             // Variables
-            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsRALVENOR, ClassesRALVENOR);
+            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
             ConstantsTypes.StruGestionSaisieTemps strGestionSaisieTempsNodeSelected = strRenvStruGestionSaisieTempsNodeSelected();
             // Initialisations
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelFrm, ConstantsTypes.EnumGridSaisieTemps.Temps);
 
             // PRIBEREL.
-            ClassesRALVENOR.SaisieTemps02.SuppressionLigModBudgDetailleWithStruOneLineSaisieTemps(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected);
+            ClassesDAO.SaisieTemps02.SuppressionLigModBudgDetailleWithStruOneLineSaisieTemps(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected);
         }
         private void cmdReafficherSaisieTemps_Click(object sender, EventArgs e)
         {
             // Variables
-            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsRALVENOR, ClassesRALVENOR);
+            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
             ConstantsTypes.StruGestionSaisieTemps strGestionSaisieTempsNodeSelected = strRenvStruGestionSaisieTempsNodeSelected();
             // Initialisations
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelFrm, ConstantsTypes.EnumGridSaisieTemps.Temps);
@@ -45,12 +45,12 @@ namespace BillingRALVENOR.Forms
         private void cmdVoirCompteClient_Click(object sender, EventArgs e)
         {
             // Variables
-            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsRALVENOR, ClassesRALVENOR);
+            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
             ConstantsTypes.StruGestionSaisieTemps strGestionSaisieTempsNodeSelected = strRenvStruGestionSaisieTempsNodeSelected();
             // Initialisations
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelFrm, ConstantsTypes.EnumGridSaisieTemps.Temps);
 
-            ClassesRALVENOR.SaisieTemps02.VoirCompteClientLigneTempsWithStruOneLineSaisieTemps(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected);
+            ClassesDAO.SaisieTemps02.VoirCompteClientLigneTempsWithStruOneLineSaisieTemps(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected);
         }
 
 
@@ -75,7 +75,7 @@ namespace BillingRALVENOR.Forms
         private void ImprimerExportVersExcelSaisieTempsFrm(string szCodeChoixSortieArg, ConstantsTypes.EnumGridSaisieTemps enumGridSaisieTempsArg, ConstantsTypes.EnumImprSaisieTemps enumImprSaisieTempsArg, bool bAppelFromMenuArg)
         {
             // Variables
-            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsRALVENOR, ClassesRALVENOR);
+            ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelFrm = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
             ConstantsTypes.StruGestionSaisieTemps strGestionSaisieTempsNodeSelected = strRenvStruGestionSaisieTempsNodeSelected();
             // Initialisations
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelFrm, enumGridSaisieTempsArg);
@@ -97,7 +97,7 @@ namespace BillingRALVENOR.Forms
 
             // The struct is passed by ref, so changes made during editing are visible here but are
             // dropped when this method returns.
-            ClassesRALVENOR.ElementsFacturation02.LancerEditerEltFacWithStruPlannCollPriberel(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected, szCodeChoixSortieArg, bAppelFromMenuArg);
+            ClassesDAO.ElementsFacturation02.LancerEditerEltFacWithStruPlannCollPriberel(ref strPlannCollPriberelFrm, ref strGestionSaisieTempsNodeSelected, szCodeChoixSortieArg, bAppelFromMenuArg);
         }
         private void cmdExportExcelSaisieTemps_Click(object sender, EventArgs e)
         {
@@ -118,7 +118,7 @@ namespace BillingRALVENOR.Forms
         private void cmdImprimerSaisieTemps_Click(object sender, EventArgs e)
         {
             // Variables
-            FrmSaisieTemps04 frmSaisieTemps04 = new FrmSaisieTemps04(ArgumentsRALVENOR, ClassesRALVENOR);
+            FrmSaisieTemps04 frmSaisieTemps04 = new FrmSaisieTemps04(ArgumentsDAO, ClassesDAO);
 
             // This call is modal. The result fields are read only after the dialog closes.
             frmSaisieTemps04.ShowDialog();
@@ -163,7 +163,7 @@ namespace BillingRALVENOR.Forms
 
         private void cmdVoirCompteClientSaisieTemps_MouseHover(object sender, EventArgs e)
         {
-            ClassesRALVENOR.SaisieTemps02.cmdVoirCompteClientSaisieTemps_MouseHover(sender, e);
+            ClassesDAO.SaisieTemps02.cmdVoirCompteClientSaisieTemps_MouseHover(sender, e);
         }
 
         #region Code généré par le Concepteur Windows Form
