@@ -4,7 +4,6 @@ using BillingDAO.LibrariesBdd;
 using System.Windows.Forms;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
-using DocumentFormat.OpenXml.ExtendedProperties;
 using ADODB;
 using LanvaFen.Tools;
 
@@ -18,7 +17,7 @@ namespace BillingDAO
         /// reads TempBudgAct08 back, and copies one row's monthly minutes into
         /// strOneLineLettMissPriberelGlob.
         /// </summary>
-        public class LettMiss05
+        public partial class LettMiss05
         {
             private ArgumentsDAO ArgumentsDAO { get; set; }
             private ClassesDAO ClassesDAO { get; set; }
@@ -220,7 +219,7 @@ namespace BillingDAO
 
                 // Errors are shown in a dialog and the program keeps running, so a failed
                 // procedure still lets the caller go on with tables that may be empty or stale.
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             /// <summary>
             /// Fills the table first, then sets which month columns are visible. The visibility
@@ -257,7 +256,7 @@ namespace BillingDAO
                 szRqtSQLtoExecute += this.ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.szCodeAppliForPriberelGlob, true);
                 szRqtSQLtoExecute += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false);
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             /// <summary>
             /// Returns the SELECT on TempBudgAct08 for this user, application, file and mission.

@@ -258,7 +258,7 @@ namespace BillingDAO.Budgets
 					szRequeteSql,
 					strChgtMisArg.strArg.strTbaSql,
 					EnumAffDialogException.No,
-					EnumEndPrgException.EndPrgFalse,
+					EnumEndPrgException.No,
 					EnumQUOTED_IDENTIFIER.No
 				);
 			}
@@ -342,10 +342,10 @@ namespace BillingDAO.Budgets
 			//-- Ouvrir la base de données
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
 				strChgtMisArg.strArg,
-				(int)EnumSqlCnn.BaseGC,
+				3,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
-				EnumEndPrgException.EndPrgFalse
+				EnumEndPrgException.No
 			);
 
 			//-- Changer les codes des variables key
@@ -584,7 +584,7 @@ namespace BillingDAO.Budgets
 					szRequeteSql,
 					strChgtMisArg.strArg.strTbaSql,
 					EnumAffDialogException.No,
-					EnumEndPrgException.EndPrgFalse,
+					EnumEndPrgException.No,
 					EnumQUOTED_IDENTIFIER.No
 				);
 			}
@@ -666,10 +666,10 @@ namespace BillingDAO.Budgets
 			//-- Ouvrir la base de données
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
 				strChgtMisArg.strArg,
-				(int)EnumSqlCnn.BaseGC,
+				3,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
-				EnumEndPrgException.EndPrgFalse
+				EnumEndPrgException.No
 			);
 
 			//-- Changer les codes des variables key
