@@ -722,21 +722,6 @@ namespace BillingDAO.Forms
         }
 
         // ###  Table Factures - Onglet Factures  ###   
-        private void cmdChargerDatasFacture_Click(Object sender, EventArgs e)
-        {
-            // Direction passed to ChargerDatasTblFacture; this button always passes 1.
-            int lSens;
-
-            lSens = 1;
-            ChargerDatasTblFacture(lSens);
-        }
-
-        /// <summary>
-        /// Handler with an empty body: clicking the help button on the invoice tab does nothing.
-        /// </summary>
-        private void cmdAideFacture_Click(Object sender, EventArgs e)
-        {
-        }
 
 
         // LOADCBOENTITEFAC()  _
