@@ -3,8 +3,7 @@ using BillingDAO.Libraries;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 
-using Constantes = BillingDAO.Constants;
-using Enumere = BillingDAO.ConstantsEnumeres;
+using Enumere = BillingDAO.ConstantsTypes;
 using TypeStruct = BillingDAO.ConstantsTypes;
 using TablesDAO = BillingDAO.Tables;
 

@@ -7,7 +7,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using ModConstantsCommon = CalneLia.BillingCore.ConstantesCommon;
+using ModConstantsCommon = BillingDAO;
 
 namespace BillingDAO.Forms
 {

@@ -1,5 +1,4 @@
 using BillingDAO.Libraries;
-using BillingDAO01 = BillingDAO.Libraries.BillingDAO01;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
