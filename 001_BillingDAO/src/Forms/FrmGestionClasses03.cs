@@ -50,7 +50,7 @@ namespace BillingDAO.Forms
 
             // Every lookup below needs this connection open, and it is closed again right after
             // the last one, so the form holds no connection while the user edits.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             rowTableParametreGI.vszJalterioCodeParametre = "Classes.CLA_PATH_RAD_REF";
             ClassesDAO.RechEnregTables.bRechEnregTableParametreGI(ArgumentsDAO.strArg, rowTableParametreGI);
@@ -163,9 +163,9 @@ namespace BillingDAO.Forms
             {
                 // The file is checked before the database is opened, so a missing file leaves
                 // every parameter unchanged and the form open.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(pszFileNameTablesVues, EnumAffDialogException.Affichage))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(pszFileNameTablesVues, EnumAffDialogException.Yes))
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
                     // Each key is written by its own call and must match the code read in Load, or
                     // the saved value will not appear the next time the form opens.

@@ -46,7 +46,7 @@ namespace BillingDAO.Forms
 
             TransfererDatasToStruGestProdLoadFrm(ref strGestProdLoadFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.True, CalneLia.BillingCore.Database.EnumEndPrgException.False);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The category is looked up by code alone. The caller passes the code of the selected
             // node.
@@ -352,7 +352,7 @@ namespace BillingDAO.Forms
                             // by the record number the add returned, so that its node can be found
                             // and selected. The connection is opened and closed only around that
                             // lookup.
-                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadForm.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.True, CalneLia.BillingCore.Database.EnumEndPrgException.False);
+                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadForm.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                             tbaProduits.vlPrdNoEnreg = strGestProdLoadForm.vlNoEnregPrdAdded;
                             // bCtrlSelectMenu is reused here to hold the lookup result. The new
                             // node is selected only if the record was found.
@@ -514,7 +514,7 @@ namespace BillingDAO.Forms
             string szRenvCodeDossierEntite;
             TableDossiers tbaDossiers = new TableDossiers();
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.True, CalneLia.BillingCore.Database.EnumEndPrgException.False);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The file record is read by that code. If it is not found, the fields below show
             // whatever the record holds.

@@ -85,7 +85,7 @@ namespace BillingDAO.Forms
                     this.chkPteTypeSaisieTVATP.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionProduitArg.strPte.viPteTypeSaisieTVA));
                     this.chkPteTypeLiasseFiscaleTP.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionProduitArg.strPte.viPteTypeLiasseFiscale));
                     this.chkPtePRIBERELIssuPrestationsARegrouperFromDimTravailDevis.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionProduitArg.strPte.viPtePRIBERELIssuPrestationsARegrouperFromDimTravailDevis));
-                    this.txtPrdCouleurProduit.BackColor = Library.colorConvertIntegerToColor(strGestionProduitArg.strPrd.vlPrdCouleurProduit);
+                    this.txtPrdCouleurProduit.BackColor = ClassesDAO.Library.colorConvertIntegerToColor(strGestionProduitArg.strPrd.vlPrdCouleurProduit);
                     this.txtCommentaireProduitTP.Text = strGestionProduitArg.strPte.vszPteCommentaire;
                     // The stored value is a number of hours, so it is multiplied by 60 to give
                     // whole minutes before being formatted as hours and minutes. For example, 1.5

@@ -56,7 +56,7 @@ namespace BillingDAO.Forms
             // The connection is opened and closed here only when the caller asks for it.
             if (bOpenCloseDatabaseArg)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.AfficheDialogException, EnumEndPrgException.PasFinAppliException);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
             }
             bool bEnableControlQualif = true;
             strPrd.vlPrdNoEnreg = strPteArg.vlPteNoEnregPrdModeValorisationLM;

@@ -77,7 +77,7 @@ namespace BillingDAO.Forms
             // 
             // cmdAddOneLineInDataGrid
             // 
-            this.cmdAddOneLineInDataGrid.Image = global::BillingDAO.Forms.EnumResources.Ajouter;
+            this.cmdAddOneLineInDataGrid.Image = global::BillingDAO.EnumResources.Ajouter;
             this.cmdAddOneLineInDataGrid.Location = new System.Drawing.Point(0, 36);
             this.cmdAddOneLineInDataGrid.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
             this.cmdAddOneLineInDataGrid.Name = "cmdAddOneLineInDataGrid";
@@ -88,7 +88,7 @@ namespace BillingDAO.Forms
             // 
             // cmdDelOneLineInDataGrid
             // 
-            this.cmdDelOneLineInDataGrid.Image = global::BillingDAO.Forms.EnumResources.Supprimer;
+            this.cmdDelOneLineInDataGrid.Image = global::BillingDAO.EnumResources.Supprimer;
             this.cmdDelOneLineInDataGrid.Location = new System.Drawing.Point(0, 58);
             this.cmdDelOneLineInDataGrid.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
             this.cmdDelOneLineInDataGrid.Name = "cmdDelOneLineInDataGrid";
@@ -99,7 +99,7 @@ namespace BillingDAO.Forms
             // 
             // cmdEnregDataGridView
             // 
-            this.cmdEnregDataGridView.Image = global::BillingDAO.Forms.EnumResources.save;
+            this.cmdEnregDataGridView.Image = global::BillingDAO.EnumResources.save;
             this.cmdEnregDataGridView.Location = new System.Drawing.Point(0, 81);
             this.cmdEnregDataGridView.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
             this.cmdEnregDataGridView.Name = "cmdEnregDataGridView";

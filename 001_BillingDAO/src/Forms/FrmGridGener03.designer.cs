@@ -33,7 +33,7 @@ namespace BillingDAO.Forms
             InitializeComponent();
 
             // Ajoutez une initialisation quelconque après l'appel InitializeComponent().
-            this.Icon = BillingDAO.Forms.EnumResources.copieTableSqlSvr;
+            this.Icon = BillingDAO.EnumResources.copieTableSqlSvr;
 
             // ajouter les chargements de form et de control necessaires
             this.Load += new System.EventHandler(this.FrmGridGener03_Load);

@@ -93,7 +93,7 @@ namespace BillingDAO.Forms
 
                 // The box is rewritten from the value being saved, so it shows what reaches the
                 // database.
-                this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide((object) ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1));
+                this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1));
                 pTablDossierMail.vlDmaNoEnregDos = pTablDossiers.vlDosNoEnreg;
                 // The mail record is tied to its folder by both its number and its guid.
                 pTablDossierMail.vszDmaRefGuidDos = pTablDossiers.vszDosGuid;
@@ -122,8 +122,8 @@ namespace BillingDAO.Forms
             pTablDossiers.vszDosCodeDossier = this.gszCodeEntiteVpdFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(ArgumentsDAO.strArg, pTablDossiers);
             // The title combines the folder name, company name and code, each null read as empty.
-            var szNom = ClassesDAO.Library.szRenvChaineWith3Chaines(ClassesDAO.CopyLibrary.szNullVide((object) pTablDossiers.vszDosNomDossier), ClassesDAO.CopyLibrary.szNullVide((object) pTablDossiers.vszDosRaisonSociale), ClassesDAO.CopyLibrary.szNullVide(this.gszCodeEntiteVpdFrm));
-            var szText = "Paramètres d'envoi des factures par mail - " + ClassesDAO.CopyLibrary.szNullVide((object) szNom);
+            var szNom = ClassesDAO.Library.szRenvChaineWith3Chaines(ClassesDAO.CopyLibrary.szNullVide(pTablDossiers.vszDosNomDossier), ClassesDAO.CopyLibrary.szNullVide(pTablDossiers.vszDosRaisonSociale), ClassesDAO.CopyLibrary.szNullVide(this.gszCodeEntiteVpdFrm));
+            var szText = "Paramètres d'envoi des factures par mail - " + ClassesDAO.CopyLibrary.szNullVide(szNom);
             this.Text = szText;
             pTablDossierMail.vlDmaNoEnregDos = pTablDossiers.vlDosNoEnreg;
             ClassesDAO.RechEnregTables.bRechEnregTableDossierMail(ArgumentsDAO.strArg, pTablDossierMail);
@@ -131,20 +131,20 @@ namespace BillingDAO.Forms
             chkDmaPrioriteHauteMailFacture.CheckState = ClassesDAO.Library.bChkNullFalse(new bool?(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(pTablDossierMail.viDmaPrioriteHauteMailFacture)));
             chkDmaAccuseLectureMailFacture.CheckState = ClassesDAO.Library.bChkNullFalse(new bool?(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(pTablDossierMail.viDmaAccuseLectureMailFacture)));
             chkDmaVisualiserMailFactureAvantEnvoiDepuisGroupe.CheckState = ClassesDAO.Library.bChkNullFalse(new bool?(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(pTablDossierMail.viDmaVisualiserMailFactureAvantEnvoiDepuisGroupe)));
-            txtObjetMail.Text = ClassesDAO.CopyLibrary.szNullVide((object) pTablDossierMail.vszDmaTexteObjetMailFacture);
-            txtCorpsMail.Text = ClassesDAO.CopyLibrary.szNullVide((object) pTablDossierMail.vszDmaTexteCorpsMailFacture);
-            txtPathBaseFileSignature.Text = ClassesDAO.CopyLibrary.szNullVide((object) pTablDossierMail.vszDmaPathFileNameSignatureMailFacture);
-            txtNomFacture.Text = ClassesDAO.CopyLibrary.szNullVide((object) pTablDossierMail.vszDmaNomFactureMailFacture);
-            txtNomAvoir.Text = ClassesDAO.CopyLibrary.szNullVide((object) pTablDossierMail.vszDmaNomAvoirMailFacture);
+            txtObjetMail.Text = ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaTexteObjetMailFacture);
+            txtCorpsMail.Text = ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaTexteCorpsMailFacture);
+            txtPathBaseFileSignature.Text = ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaPathFileNameSignatureMailFacture);
+            txtNomFacture.Text = ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaNomFactureMailFacture);
+            txtNomAvoir.Text = ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaNomAvoirMailFacture);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
             // The list is filled before the stored font is applied, because a DropDownList can
             // only select an item it already holds.
             foreach (FontFamily pFontFamily in FontFamily.Families)
                 this.dbcPoliceCaractères.Items.Add((object) pFontFamily.Name);
             // An empty stored font leaves the list with no selection.
-            if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide((object) pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture)) > 0)
+            if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture)) > 0)
                 this.dbcPoliceCaractères.Text = pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture;
-            this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide((object) ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1));
+            this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1));
             // These handlers are attached only after the fields are filled. Each time focus leaves
             // one of these controls the whole record is saved. Cancel is never set, so focus
             // always moves on.

@@ -423,7 +423,7 @@ namespace BillingDAO.Forms
                     {
                         // Supprimer les règles forfait avec montant de facturation NULL
                         // Supprimer Table TEMPJOURNAL
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMis.strArg, (int)SQLRecSetConn.SQLOpenADOConn, EnumBaseOpened.BaseGI, EnumAffDialogException.AffExceptSpecialGestionCabinetExperts, EnumEndPrgException.EndPrgWithException);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMis.strArg, (int)SQLRecSetConn.SQLOpenADOConn, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                         // The TEMPJOURNAL table is emptied first so the correction report shown
                         // afterwards lists only this run. The connection is opened just around the
                         // emptying and closed again, before the search and delete steps run.
@@ -709,7 +709,7 @@ namespace BillingDAO.Forms
                     tblDossiersWithCode.vszDosCodeDossier = frmChoixDossier01.gszCodeDossier;
                     // The connection is opened only for the lookup of the file's name and closed
                     // right after it.
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int)SQLRecSetConn.SQLOpenADOConn, EnumBaseOpened.BaseGI, EnumAffDialogException.AffExceptSpecialGestionCabinetExperts, EnumEndPrgException.EndPrgWithException);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int)SQLRecSetConn.SQLOpenADOConn, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(ArgumentsDAO.strArg, tblDossiersWithCode);
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
 

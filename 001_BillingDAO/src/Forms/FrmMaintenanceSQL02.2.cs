@@ -461,7 +461,7 @@ namespace BillingDAO.Forms
 
             this.ArgumentsDAO.CacherFenFrmMain01();
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.None, EnumEndPrgException.None);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             bool flag = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
 
@@ -489,7 +489,7 @@ namespace BillingDAO.Forms
 
             this.ArgumentsDAO.CacherFenFrmMain01();
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.None, EnumEndPrgException.None);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             bool flag = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
 
@@ -540,7 +540,7 @@ namespace BillingDAO.Forms
 
                 this.ArgumentsDAO.CacherFenFrmMain01();
 
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.None, EnumEndPrgException.None);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
                 bool blnEnreg = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempRptMisRegles(selAlias1.strArg);
 

@@ -183,7 +183,7 @@ namespace BillingDAO.Forms
             // Two connections are opened to the same base. ObjetConnection is used to fill the
             // combos, and the ADO connection is used by the recordsets.
             ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjetConnection, (int)EnumSens.frn_SensGi);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int)EnumSens.frn_SensGi, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.PasAffDial, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, (int)EnumSens.frn_SensGi, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
         }
 
         private void FrmMaintenanceSQL03_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)

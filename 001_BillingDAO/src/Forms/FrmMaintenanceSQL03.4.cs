@@ -237,7 +237,7 @@ namespace BillingDAO.Forms
                     strSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
                     strSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
                     strSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, ArgumentsDAO.strArg.strTbaSql, EnumAffDialogException.VbAffDialogExceptionFalse, EnumEndPrgException.VbEndPrgExceptionFalse, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, ArgumentsDAO.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     // Runs only after the delete was sent, so the screen is refreshed from the
                     // database rather than still showing the deleted line.
                     AfterUpdateEnregProOrSupprEnregPro();

@@ -39,7 +39,7 @@ namespace BillingDAO.Forms
 					
 					// Once the procedure has run, every panel of the form is cleared, because the
 					// invoice and its lines no longer exist to be shown.
-					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqt, ArgumentsDAO.strArg.strTbaSql, EnumAffDialogException.WithMsgBox, EnumEndPrgException.NoEndPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqt, ArgumentsDAO.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 					RazAffDatasEnteteFactureFrm();
 					RazAffDatasFactureImpr();
 					RazAffDatasLibellesFactureFrm();
@@ -417,7 +417,7 @@ namespace BillingDAO.Forms
 			clsUpdateLignesFactures01.strCaf.vszCafCodeCategorie = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtLfaCafCodeCategorie.Text, true);
 			
 			szRqt = clsUpdateLignesFactures01.szExecProcGIUpdateInsertLignesFactures(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(ArgumentsDAO.StruDecimalisation, strDmoArg));
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqt, ArgumentsDAO.strArg.strTbaSql, EnumAffDialogException.WithMsgBox, EnumEndPrgException.NoEndPrg, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqt, ArgumentsDAO.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			
 			// The comment is saved after the line, using the comment number and GUID read from the
 			// form.

@@ -50,7 +50,7 @@ namespace BillingDAO.Forms
             this.clsForDataComboEntiteProd = new ClsForDataCombo(this.ArgumentsDAO, this.ClassesDAO);
 
             this.InitializeComponent();
-            Icon = BillingDAO.ConstantsTypes.EnumResources.copieTableSqlSvr;
+            Icon = BillingDAO.EnumResources.copieTableSqlSvr;
             // The current server name is appended to the designer title so the target database is
             // visible before anything is changed.
             this.Text = this.Text + ClassesDAO.Library.szGetNomServeurWithTiret();

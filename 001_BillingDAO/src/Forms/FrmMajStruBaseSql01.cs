@@ -82,7 +82,7 @@ namespace BillingDAO.Forms
             // procedure text.
             szMess = szMessage + szRenvMessErrChgtVersionSQL01Frm();
             ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Contoso Gestion Cabinet Experts");
-            ClassesDAO.CopyLibraries.logErreur("MajStructureBase", szMess, null, null, EnumFileNameLog.FileNameMajStru, EnumLevelFileNameLog.fonctionnementMineur);
+            ClassesDAO.CopyLibraries.logErreur("MajStructureBase", szMess, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
             szMess = szMessage + "\r\n" + szMessageGen1;
             szMess = szMess + ClassesDAO.MajStruBase04.szMessErrChgtVersionSqlMajStruBase(ArgumentsDAO.strArg);
             szMess = szMess + "\r\n\r\n";

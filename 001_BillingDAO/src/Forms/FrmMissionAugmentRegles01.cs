@@ -192,7 +192,7 @@ namespace BillingDAO.Forms
             //--------------------------------------
             //- Ouverture bd en ADO.NET
             //--------------------------------------
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref bd, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref bd, (int)EnumBaseOpened.BaseGI);
 
             // Every setting on clsChoixCategorie3 is in place before szQryCtrlCategorie is called
             // on the next line.
@@ -219,7 +219,7 @@ namespace BillingDAO.Forms
             //-------------------------------------
             //- Ouverture bd GI_DEV en ADO.NET
             //-------------------------------------
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref bd, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref bd, (int)EnumBaseOpened.BaseGI);
 
             //- Charges dans les combos, les mis et dos des règles de facturation
             //--------------------------------------------
@@ -391,10 +391,10 @@ namespace BillingDAO.Forms
             budget5.SetCodePaysAndDecimalesForMonnaie();
 
             //- Récupérer le parmètre de la refact de l'activité non prévue
-            gbFactActPrevActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
+            gbFactActPrevActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
 
             //- Suite au parmamètre AC_LIEN_CPTD
-            gbReglesACRABULIActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
+            gbReglesACRABULIActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
 
             //- Combo des categories
             LoadDbComboCategorieFrm();

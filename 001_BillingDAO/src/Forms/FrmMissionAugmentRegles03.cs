@@ -27,7 +27,7 @@ namespace BillingDAO.Forms
 			InitializeComponent();
 
 			// Add any initialization after the InitializeComponent() call
-			Icon = BillingDAO.Forms.EnumResources.copieTableSqlSvr;
+			Icon = BillingDAO.EnumResources.copieTableSqlSvr;
 
 			// Ajoute Gestionnaire d'événements.
 			cmdAnnuler.Click += cmdAnnuler_Click;

@@ -503,7 +503,7 @@ namespace BillingDAO.Forms
 
 			//==========================
 			// Ouvrir la base
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strStruArgConnectionArg: strDatasModeRgltLoc.strArg, iModeOpenArg: 3, eBaseOpenedArg: EnumBaseOpened.BaseGI, eAffDialogExceptionArg: EnumAffDialogException.AffExcep_None, eEndPrgExceptionArg: EnumEndPrgException.EndPrg_None);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strStruArgConnectionArg: strDatasModeRgltLoc.strArg, iModeOpenArg: 3, eBaseOpenedArg: EnumBaseOpened.BaseGI, eAffDialogExceptionArg: EnumAffDialogException.No, eEndPrgExceptionArg: EnumEndPrgException.No);
 
 			// The stored product is read before the entered values are applied. Fields this screen
 			// does not show therefore keep their stored values.

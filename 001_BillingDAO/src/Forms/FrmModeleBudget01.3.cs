@@ -21,17 +21,17 @@ namespace BillingDAO.Forms
 			RechDatasDossierEntiteCouranteFrm(ref strModeleBudgetArg);
 			// The GI base is opened here and closed at the end of this method, so the exercise
 			// lookup below runs against it.
-			LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
-			DateTime? vDatePeriodeFin = Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strModeleBudgetArg.strArg.strArgConst);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+			DateTime? vDatePeriodeFin = ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strModeleBudgetArg.strArg.strArgConst);
 			// When no financial year contains the period end date, all three analytic flags fall
 			// back to false rather than keeping the values of a previous entity.
-			if (RechEnregTables.bRechEnregTableExercicesWithOneDate(strModeleBudgetArg.strArg, ref tabExercice, strModeleBudgetArg.strDosEntite, vDatePeriodeFin))
+			if (ClassesDAO.RechEnregTables.bRechEnregTableExercicesWithOneDate(strModeleBudgetArg.strArg, ref tabExercice, strModeleBudgetArg.strDosEntite, vDatePeriodeFin))
 			{
-				gClsDatasExeCpt01.gbComptaAnalytiqueFrm = CopyLibrary.bRenvBooleanWithInteger(tabExercice.viExeComptabilisationAnalytique);
+				gClsDatasExeCpt01.gbComptaAnalytiqueFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(tabExercice.viExeComptabilisationAnalytique);
 				// The stored field means "no control", so it is negated: a true value there makes
 				// the analytic section optional.
-				gClsDatasExeCpt01.gbSectionAnalytiqueObligatoireFrm = !CopyLibrary.bRenvBooleanWithInteger(tabExercice.viExeComptaAnaSansControle);
-				gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = CopyLibrary.bRenvBooleanWithInteger(strModeleBudgetArg.strDopEntite.viDopAffMessComptaAnalytiqueNon);
+				gClsDatasExeCpt01.gbSectionAnalytiqueObligatoireFrm = !ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(tabExercice.viExeComptaAnaSansControle);
+				gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strModeleBudgetArg.strDopEntite.viDopAffMessComptaAnalytiqueNon);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace BillingDAO.Forms
 				gClsDatasExeCpt01.gbSectionAnalytiqueObligatoireFrm = false;
 				gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = false;
 			}
-			LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strModeleBudgetArg.strArg.strTbaSql);
 			// Kept in form fields so later handlers can reach the entity data without the local
 			// structure.
 			gStrDosEntite = strModeleBudgetArg.strDosEntite;
@@ -145,7 +145,7 @@ namespace BillingDAO.Forms
 				AddDataGridPriberelGlobalFrm();
 				// The tree is filled last, once the combos, tabs and grids it may show already
 				// exist.
-				ModelesBudgets02.LancerChargerTreeViewForModeles(ref strModeleBudget, true);
+				ClassesDAO.ModelesBudgets02.LancerChargerTreeViewForModeles(ref strModeleBudget, true);
 			}
 			else
 			{
@@ -195,10 +195,10 @@ namespace BillingDAO.Forms
 			cmdReafficherBudgetGlobalPriberel.MouseHover += cmdReafficherBudgetGlobalPriberel_MouseHover;
 			cmdReafficherActivitesPriberel.MouseHover += cmdReafficherActivitesPriberel_MouseHover;
 			cmdRazPlanFacturation.MouseHover += cmdRazPlanFacturation_MouseHover;
-			cmdChoixCommentaireFactureModele.MouseHover += Factures01.cmdChoixCommentaire_MouseHover;
-			cmdChoixLibelleFactureModele.MouseHover += Factures01.cmdChoixCommentaire_MouseHover;
-			cmdChoixPiedFactureModele.MouseHover += Factures01.cmdChoixCommentaire_MouseHover;
-			cmdChoixTitreFactureModele.MouseHover += Factures01.cmdChoixCommentaire_MouseHover;
+			cmdChoixCommentaireFactureModele.MouseHover += ClassesDAO.Factures01.cmdChoixCommentaire_MouseHover;
+			cmdChoixLibelleFactureModele.MouseHover += ClassesDAO.Factures01.cmdChoixCommentaire_MouseHover;
+			cmdChoixPiedFactureModele.MouseHover += ClassesDAO.Factures01.cmdChoixCommentaire_MouseHover;
+			cmdChoixTitreFactureModele.MouseHover += ClassesDAO.Factures01.cmdChoixCommentaire_MouseHover;
 			chkRefActPrevMission.Text = "Activités prévues - facturation de la mission";
 			chkRefActPrevLettreMission.Text = "Activités prévues - lettre de mission";
 			chkRefActPrevBudget.Text = "Activités du budget détaillé";
@@ -222,17 +222,17 @@ namespace BillingDAO.Forms
 
 		private void cmdReafficherPlanFacturation_MouseHover(object sender, EventArgs e)
 		{
-			ModelesBudgets01.cmdReafficherPlanFacturation_MouseHover(sender, e);
+			ClassesDAO.ModelesBudgets01.cmdReafficherPlanFacturation_MouseHover(sender, e);
 		}
 
 		private void cmdReafficherActPrevLettMiss_MouseHover(object sender, EventArgs e)
 		{
-			ModelesBudgets01.cmdReafficherActPrevLettMiss_MouseHover(sender, e);
+			ClassesDAO.ModelesBudgets01.cmdReafficherActPrevLettMiss_MouseHover(sender, e);
 		}
 
 		private void cmdRazPlanFacturation_MouseHover(object sender, EventArgs e)
 		{
-			ModelesBudgets01.cmdRazPlanFacturation_MouseHover(sender, e);
+			ClassesDAO.ModelesBudgets01.cmdRazPlanFacturation_MouseHover(sender, e);
 		}
 
 		/// <summary>
@@ -252,10 +252,10 @@ namespace BillingDAO.Forms
 		private void LoadDataComboDbcModeValorisationSqlFrm()
 		{
 			SqlConnection cnnSource = null;
-			LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnnSource, 3);
+			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnnSource, 3);
 			clsForDataComboMofNoEnregPrdModeValorisation.LoadDatas(cnnSource, RenvQrySelectCtrl01.szQryCtrlProduitsModeValorisation(true, ConstantsTypes.EnumCodeProduitSaisie.Libelle, false), "Produits");
 			clsForDataComboMofNoEnregPrdModeValorisation.ConnectDbComboToDatas(dbcModeValorisation, "prdLibelleProduit", "prdNoEnreg");
-			LibraryBdd.CloseBaseSqlServerObjetSqlConnection(cnnSource);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(cnnSource);
 		}
 
 		private void LoadDataComboWithSqlFrm()
@@ -314,9 +314,9 @@ namespace BillingDAO.Forms
 		private void AffDbcModeValorisation(ref ConstantsTypes.StruModeleBudget strModeleBudgetArg, Tables.TableModPlanFact strMofArg)
 		{
 			LoadDataComboDbcModeValorisationSqlFrm();
-			if (CopyLibrary.lNullZero(strMofArg.vlMofNoEnregPrdModeValorisation) != 0)
+			if (ClassesDAO.CopyLibrary.lNullZero(strMofArg.vlMofNoEnregPrdModeValorisation) != 0)
 			{
-				dbcModeValorisation.SelectedValue = CopyLibrary.lNullZero(strMofArg.vlMofNoEnregPrdModeValorisation);
+				dbcModeValorisation.SelectedValue = ClassesDAO.CopyLibrary.lNullZero(strMofArg.vlMofNoEnregPrdModeValorisation);
 			}
 		}
 
@@ -354,18 +354,18 @@ namespace BillingDAO.Forms
 				txtTitreFactureModele.Text = strGestionModeleArg.strMof.vszMofTitreFacture;
 				txtLibelleFactureModele.Text = strGestionModeleArg.strMof.vszMofLibelleFacture;
 				txtPiedFactureModele.Text = strGestionModeleArg.strMof.vszMofPiedFacture;
-				chkRefActPrevMission.CheckState = ClassesDAO.Library.bChkNullFalse(CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofRefFacActPrevMission));
-				chkRefActPrevLettreMission.CheckState = ClassesDAO.Library.bChkNullFalse(CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofRefFacActPrevLettreMission));
-				chkRefActPrevBudget.CheckState = ClassesDAO.Library.bChkNullFalse(CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofRefFacActPrevBudget));
+				chkRefActPrevMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofRefFacActPrevMission));
+				chkRefActPrevLettreMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofRefFacActPrevLettreMission));
+				chkRefActPrevBudget.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofRefFacActPrevBudget));
 			}
 			AffDbcTypeGestionBudgetFrm(strGestionModeleArg.strMof.vszMofTypeGestionBudgetMission);
 			AffDbcModeValorisation(ref strModeleBudgetArg, strGestionModeleArg.strMof);
 			// A null duration is shown as 0.
-			txtDureeModeleInMonths.Text = Convert.ToString(CopyLibrary.lNullZero(strGestionModeleArg.strMof.vlMofDureeBudgetMois));
+			txtDureeModeleInMonths.Text = Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(strGestionModeleArg.strMof.vlMofDureeBudgetMois));
 			// The template stores the total as minutes; it is shown as an hours-and-minutes text.
-			txtHeuresTotalesBudget.Text = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(CopyLibrary.lNullZero(strGestionModeleArg.strMof.vlMofNombreMinutesTotalesBudgetRepartition), true, 4);
-			chkBudgetPriseEnCompteCongesPayesAllMonth.CheckState = ClassesDAO.Library.bChkNullFalse(CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofBudgetPriseEnCompteCongesPayesAllMonth));
-			chkBudgetRecondDecalerOneYear.CheckState = ClassesDAO.Library.bChkNullFalse(CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofBudgetRecondDecalerOneYear));
+			txtHeuresTotalesBudget.Text = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(strGestionModeleArg.strMof.vlMofNombreMinutesTotalesBudgetRepartition), true, 4);
+			chkBudgetPriseEnCompteCongesPayesAllMonth.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofBudgetPriseEnCompteCongesPayesAllMonth));
+			chkBudgetRecondDecalerOneYear.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionModeleArg.strMof.viMofBudgetRecondDecalerOneYear));
 			// Copying the template into the reconduction structure has to come before the label
 			// and zone steps, which read from that structure.
 			if (!gbModifModeleBudgetTempsFrm)

@@ -55,8 +55,8 @@ namespace BillingDAO.Forms
             // The base is opened before the existence check and closed after the record is
             // re-read. Every lookup and the update in between need it open.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatas.strArg, 3,
-                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.clAfficheDialog,
-                CalneLia.BillingCore.Database.EnumEndPrgException.clExitPrgSansFermerBase);
+                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // The lookup by code fills tblMof with the stored record. Any field not assigned below
             // keeps its stored value when the whole record is written back.

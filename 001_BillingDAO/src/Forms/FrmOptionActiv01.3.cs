@@ -28,74 +28,74 @@ namespace BillingDAO.Forms
             // that check.
             gStrFiltrePrcp01 = clsAppliFiltrePrcp01.RensStruFiltrePrcp01Library(ref ArgumentsDAO.strFiltrePrcp01);
 
-            chkGestionTempsCollToutesEntites.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "GERERTEMPSCOLLABOSTOUTESENTITES"));
+            chkGestionTempsCollToutesEntites.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "GERERTEMPSCOLLABOSTOUTESENTITES"));
 
             //UPGRADE_WARNING: La propriété chkSaisieLibelleLibreSaisieFD.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkSaisieLibelleLibreSaisieFD.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieLibelleLibreSaisieFD(ArgumentsDAO.strArg));
+            chkSaisieLibelleLibreSaisieFD.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieLibelleLibreSaisieFD(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkSaisieAssisteeTemps.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkSaisieAssisteeTemps.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieAssisteeTemps(ArgumentsDAO.strArg));
+            chkSaisieAssisteeTemps.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieAssisteeTemps(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkAffichageCompteAuxiliaireFD.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkAffichageCompteAuxiliaireFD.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieCompteAuxiliaireFD(ArgumentsDAO.strArg));
+            chkAffichageCompteAuxiliaireFD.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieCompteAuxiliaireFD(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkAffichageSectionAnalytiqueFD.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkAffichageSectionAnalytiqueFD.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieSectionAnalytiqueFD(ArgumentsDAO.strArg));
+            chkAffichageSectionAnalytiqueFD.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieSectionAnalytiqueFD(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkSaisieForfaitParActivite.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkSaisieForfaitParActivite.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieForfaitActivite(ArgumentsDAO.strArg));
+            chkSaisieForfaitParActivite.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieForfaitActivite(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkSaisieTempsModeDeconnecte.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkSaisieTempsModeDeconnecte.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieModeDeconnecte(ArgumentsDAO.strArg));
+            chkSaisieTempsModeDeconnecte.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieModeDeconnecte(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkSaisieColonneCodeActiviteSaisieTemps.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkSaisieColonneCodeActiviteSaisieTemps.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieColonneCodeActiviteSaisieTemps(ArgumentsDAO.strArg));
+            chkSaisieColonneCodeActiviteSaisieTemps.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieColonneCodeActiviteSaisieTemps(ArgumentsDAO.strArg));
             //UPGRADE_WARNING: La propriété chkSaisieColonneCodeActiviteSaisieFD.CheckState a une nouvelle conduite. Cliquez ici pour plus d'informations: 'http://www.vbtonet.com/ewis/ewi1011.aspx'
-            chkSaisieColonneCodeActiviteSaisieFD.CheckState = Library.bChkNullFalse(FichierXml01.bTesterEcrireSaisieColonneCodeActiviteSaisieFD(ArgumentsDAO.strArg));
+            chkSaisieColonneCodeActiviteSaisieFD.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.FichierXml01.bTesterEcrireSaisieColonneCodeActiviteSaisieFD(ArgumentsDAO.strArg));
 
             // These keys store the negative form (…NON, SAISIEDEPORTEE). The value is inverted so
             // that the box shows the enabled state. A missing key reads as false here, which means
             // the box is checked.
-            chkEnvoiTempsDepuisSaisDecentral.CheckState = Library.bChkNullFalse(!CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "ENVOITEMPSVERSFACNON"));
-            chkVerrouTemporelSaisieTemps.CheckState = Library.bChkNullFalse(!CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "VERROUTEMPORELNON"));
-            chkSaisieDirecteTempsSqlServer.CheckState = Library.bChkNullFalse(!CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SAISIEDEPORTEE"));
-            chkSaisieColonneCodeActiviteBudgetMission.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "COLONNECODEACTIVITEBUDGETMISSION"));
-            chkSaisieColonneCodeActiviteLettreMission.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "COLONNECODEACTIVITELETTREMISSION"));
-            chkSaisieColonneCodeActiviteModeleMission.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "COLONNECODEACTIVITEMODELEMISSION"));
-            chkSaisieTempsSiteModeDeconnecte.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SAISIETPDECONNECTE"));
-            chkMajDonneesChaqueOuverture.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "MAJAUTO"));
-            chkExportDonneesComptablesVersBaseSQL.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "EXPORTSQL"));
-            chkFusionSynchroSQLPortableServeur.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "FUSIONBASESQL"));
+            chkEnvoiTempsDepuisSaisDecentral.CheckState = ClassesDAO.Library.bChkNullFalse(!ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "ENVOITEMPSVERSFACNON"));
+            chkVerrouTemporelSaisieTemps.CheckState = ClassesDAO.Library.bChkNullFalse(!ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "VERROUTEMPORELNON"));
+            chkSaisieDirecteTempsSqlServer.CheckState = ClassesDAO.Library.bChkNullFalse(!ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SAISIEDEPORTEE"));
+            chkSaisieColonneCodeActiviteBudgetMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "COLONNECODEACTIVITEBUDGETMISSION"));
+            chkSaisieColonneCodeActiviteLettreMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "COLONNECODEACTIVITELETTREMISSION"));
+            chkSaisieColonneCodeActiviteModeleMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "COLONNECODEACTIVITEMODELEMISSION"));
+            chkSaisieTempsSiteModeDeconnecte.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SAISIETPDECONNECTE"));
+            chkMajDonneesChaqueOuverture.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "MAJAUTO"));
+            chkExportDonneesComptablesVersBaseSQL.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "EXPORTSQL"));
+            chkFusionSynchroSQLPortableServeur.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "FUSIONBASESQL"));
             // This is the same inversion for the shared parameter NO_SUPPR_…: the box is checked
             // when temporary local files are to be deleted.
-            chkSupprFichiersLocalBasesTemporaire.CheckState = Library.bChkNullFalse(!ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.NO_SUPPR_FILES_LOCALBASES_TEMPORAIRE, EnumCloseDatabase.Yes));
+            chkSupprFichiersLocalBasesTemporaire.CheckState = Library.bChkNullFalse(!ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.NO_SUPPR_FILES_LOCALBASES_TEMPORAIRE, EnumCloseDatabase.Yes));
             // The shared parameters are read with EnumCloseDatabase.Yes. Each read is its own call
             // to the parameter store, so load time grows with every option that is added here.
-            chkRegrpMissionDossier.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.Facturation2RegrpMissionsDossier, EnumCloseDatabase.Yes));
-            chkAfficherOptionsLettreMissionDevisPM.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.DevisPMAffichageOptionsInCoala, EnumCloseDatabase.Yes));
-            chkLettMissOldImprimerWithRTF.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.LettMissOldImprimerWithRTF, EnumCloseDatabase.Yes));
-            chkColumnMontantNonModifiableInGridEcheancePrlvtSepa.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.ColumnMontantNonModifiableInGridEcheancePrlvtSepa, EnumCloseDatabase.Yes));
-            ChkExpDossCoaAddInErreursLogUrlStackTraceReadRolesContacts.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.ExpDossCoaAddInErreursLogUrlStackTraceReadRolesContacts, EnumCloseDatabase.Yes));
-            chkRefacturationActivitesNonPrevues.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes));
-            chkGestionAcomptesOnDatasBULI.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes));
-            ChkFactureAfficherMontantTTCLettrePiedFacture.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureAfficherMontantTTCLettrePiedFacture, EnumCloseDatabase.Yes));
-            chkFactureAfficherMontantsChiffreDeviseEtrangere.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureAfficherMontantsChiffreDeviseEtrangere, EnumCloseDatabase.Yes));
+            chkRegrpMissionDossier.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.Facturation2RegrpMissionsDossier, EnumCloseDatabase.Yes));
+            chkAfficherOptionsLettreMissionDevisPM.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.DevisPMAffichageOptionsInCoala, EnumCloseDatabase.Yes));
+            chkLettMissOldImprimerWithRTF.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.LettMissOldImprimerWithRTF, EnumCloseDatabase.Yes));
+            chkColumnMontantNonModifiableInGridEcheancePrlvtSepa.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.ColumnMontantNonModifiableInGridEcheancePrlvtSepa, EnumCloseDatabase.Yes));
+            ChkExpDossCoaAddInErreursLogUrlStackTraceReadRolesContacts.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.ExpDossCoaAddInErreursLogUrlStackTraceReadRolesContacts, EnumCloseDatabase.Yes));
+            chkRefacturationActivitesNonPrevues.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes));
+            chkGestionAcomptesOnDatasBULI.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes));
+            ChkFactureAfficherMontantTTCLettrePiedFacture.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureAfficherMontantTTCLettrePiedFacture, EnumCloseDatabase.Yes));
+            chkFactureAfficherMontantsChiffreDeviseEtrangere.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureAfficherMontantsChiffreDeviseEtrangere, EnumCloseDatabase.Yes));
             // This repeats the read from the line above and sets the same checkbox to the same
             // value.
-            chkFactureAfficherMontantsChiffreDeviseEtrangere.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureAfficherMontantsChiffreDeviseEtrangere, EnumCloseDatabase.Yes));
-            chkFactureSaisieDeviseEtrangere.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSaisieDeviseEtrangere, EnumCloseDatabase.Yes));
-            ChkFactureSaisieCocherAvoir.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSaisieCocherAvoir, EnumCloseDatabase.Yes));
-            ChkSetParamPaysEntiteImprFact.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSetParamPaysEntiteImprFact, EnumCloseDatabase.Yes));
-            ChkSetParamNumerotationFacturesNC_PF.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSetParamNumerotationFacturesNC_PF, EnumCloseDatabase.Yes));
-            ChkSetParamEnvoiParMailVerifierAdresseMail.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSetParamEnvoiParMailVerifierAdresseMail, EnumCloseDatabase.Yes));
-            chkHorodatageFichierPdfFacture.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.HorodatageFichierPdfFactureActivation, EnumCloseDatabase.Yes));
-            chkStockageJustificatifFMInBddSql.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.StockageJustificatifFMInBddSqlActivation, EnumCloseDatabase.Yes));
-            chkFacturation2TraitementsMenusCourts.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.Facturation2TraitementsMenusCourts, EnumCloseDatabase.Yes));
-            chkDossierCivilitePersPhysAvantNomComplet.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes));
-            chkColonneActiviteNonPrevueSaisieTemps.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.ColonneActiviteNonPrevueSaisieTemps, EnumCloseDatabase.Yes));
-            chkSaisieColonneRangPlanFacturationModeleMission.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.ModPlanFactColumnRangVisible, EnumCloseDatabase.Yes));
-            chkSaisieColonneCodeSectAnaPlanFacturation.CheckState = Library.bChkNullFalse(ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.PlanFactColumnCodeSectAnaVisible, EnumCloseDatabase.Yes));
-            ChkVerrouillerModifCpteursMoisAnnee.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "MA_VERR_COMPTEURS"));
-            chkShowAllOptions.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SHOWALLOPTIONS"));
-            chkEnDevGI.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "ENDEVGI"));
-            chkCrystalReports.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "CRYSTALREPORTS"));
-            chkModelisateurModeFull.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "ADMMODELISATEURFACT"));
-            chkAutreDatabaseNameSvrSql.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "AUTRE_DATABASENAME_SVRSQL"));
-            chkNewTimeBudget.CheckState = Library.bChkNullFalse(CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "NEWTIMEBUDGET"));
+            chkFactureAfficherMontantsChiffreDeviseEtrangere.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureAfficherMontantsChiffreDeviseEtrangere, EnumCloseDatabase.Yes));
+            chkFactureSaisieDeviseEtrangere.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSaisieDeviseEtrangere, EnumCloseDatabase.Yes));
+            ChkFactureSaisieCocherAvoir.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSaisieCocherAvoir, EnumCloseDatabase.Yes));
+            ChkSetParamPaysEntiteImprFact.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSetParamPaysEntiteImprFact, EnumCloseDatabase.Yes));
+            ChkSetParamNumerotationFacturesNC_PF.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSetParamNumerotationFacturesNC_PF, EnumCloseDatabase.Yes));
+            ChkSetParamEnvoiParMailVerifierAdresseMail.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSetParamEnvoiParMailVerifierAdresseMail, EnumCloseDatabase.Yes));
+            chkHorodatageFichierPdfFacture.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.HorodatageFichierPdfFactureActivation, EnumCloseDatabase.Yes));
+            chkStockageJustificatifFMInBddSql.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.StockageJustificatifFMInBddSqlActivation, EnumCloseDatabase.Yes));
+            chkFacturation2TraitementsMenusCourts.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.Facturation2TraitementsMenusCourts, EnumCloseDatabase.Yes));
+            chkDossierCivilitePersPhysAvantNomComplet.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes));
+            chkColonneActiviteNonPrevueSaisieTemps.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.ColonneActiviteNonPrevueSaisieTemps, EnumCloseDatabase.Yes));
+            chkSaisieColonneRangPlanFacturationModeleMission.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.ModPlanFactColumnRangVisible, EnumCloseDatabase.Yes));
+            chkSaisieColonneCodeSectAnaPlanFacturation.CheckState = Library.bChkNullFalse(ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.PlanFactColumnCodeSectAnaVisible, EnumCloseDatabase.Yes));
+            ChkVerrouillerModifCpteursMoisAnnee.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "MA_VERR_COMPTEURS"));
+            chkShowAllOptions.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SHOWALLOPTIONS"));
+            chkEnDevGI.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "ENDEVGI"));
+            chkCrystalReports.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "CRYSTALREPORTS"));
+            chkModelisateurModeFull.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "ADMMODELISATEURFACT"));
+            chkAutreDatabaseNameSvrSql.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "AUTRE_DATABASENAME_SVRSQL"));
+            chkNewTimeBudget.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "NEWTIMEBUDGET"));
             //10.60 j'ai du ajouter cette ligne qd j'etais sur Sage 10 car
             //j'avais bizarement un texte différent mais identique BGI
             chkStockageJustificatifFMInBddSql.Text = "Stockage des justificatifs des frais de mission en base de données SQL";
@@ -162,7 +162,7 @@ namespace BillingDAO.Forms
             // Users without super-user rights lose these five options on this tab. The check runs
             // again at 171, so every call must use the same arguments, or the visible options and
             // the removed tabs can disagree.
-            if (!CoalaIni02.bDroitsSuperUtilisateur(ArgumentsDAO.strArg, false, true))
+            if (!ClassesDAO.CoalaIni02.bDroitsSuperUtilisateur(ArgumentsDAO.strArg, false, true))
             {
                 chkFusionSynchroSQLPortableServeur.Visible = false;
                 lblFusionSynchroSQLPortableServeur.Visible = false;
@@ -178,7 +178,7 @@ namespace BillingDAO.Forms
             // A second and independent check on the 'Génération Experts' rights. Horodatage is
             // hidden by either check, so it stays visible only when the user has both super-user
             // rights and these rights.
-            if (!Library.bNullBoolean(gStrFiltrePrcp01.strFlagsDroitsAppli.bDroitsGenerationExpertFrm))
+            if (!ClassesDAO.Library.bNullBoolean(gStrFiltrePrcp01.strFlagsDroitsAppli.bDroitsGenerationExpertFrm))
             {
                 chkColonneActiviteNonPrevueSaisieTemps.Visible = false;
                 lblColonneActiviteNonPrevueSaisieTemps.Visible = false;
@@ -195,7 +195,7 @@ namespace BillingDAO.Forms
             // Removing the hidden-options tabs after SelectedIndex is set to 0 leaves page 0
             // selected. Page 0 is never one of the removed tabs, as long as the hidden tabs are
             // not placed first.
-            if (!CoalaIni02.bDroitsSuperUtilisateur(ArgumentsDAO.strArg, false, true))
+            if (!ClassesDAO.CoalaIni02.bDroitsSuperUtilisateur(ArgumentsDAO.strArg, false, true))
             {
                 ctrlTabPage.TabPages.Remove(tabPageOptionsCacheesI);
                 ctrlTabPage.TabPages.Remove(tabPageOptionsCacheesII);
@@ -222,7 +222,7 @@ namespace BillingDAO.Forms
 
             // Only the opening sentence depends on the option. The scope sentence is appended in
             // both cases.
-            if (Library.vbRenvCheckBoxEnBool(ref chkFacturation2TraitementsMenusCourts, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkFacturation2TraitementsMenusCourts, false) == true)
             {
                 strDesc += "Les menus courts sont activés.";
             }
@@ -254,7 +254,7 @@ namespace BillingDAO.Forms
             // The checkbox is read twice. The second read adds the list of affected documents only
             // when the option is checked, so in the unchecked case the description ends after the
             // first sentence.
-            if (Library.vbRenvCheckBoxEnBool(ref chkDossierCivilitePersPhysAvantNomComplet, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkDossierCivilitePersPhysAvantNomComplet, false) == true)
             {
                 strDesc += "sera";
             }
@@ -266,7 +266,7 @@ namespace BillingDAO.Forms
             strDesc += " affichée avant le nom complet du client. ";
 
             
-            if (Library.vbRenvCheckBoxEnBool(ref chkDossierCivilitePersPhysAvantNomComplet, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkDossierCivilitePersPhysAvantNomComplet, false) == true)
             {
                 strDesc += "Cela concerne l'impression de la lettre de mission au format 'Docx', ";
                 strDesc += "les relevés et relances simples et élaborés, l'impression des factures, ";
@@ -287,7 +287,7 @@ namespace BillingDAO.Forms
 
             string strDesc = "Refacturation des activités non prévues est ";
 
-            if (Library.vbRenvCheckBoxEnBool(ref chkRefacturationActivitesNonPrevues, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkRefacturationActivitesNonPrevues, false) == true)
             {
                 strDesc += "activée. La définition des 'Activités prévues - facturation de la mission' ";
                 strDesc += "est accessible, de même que le référentiel, sur la mission et le ";
@@ -316,7 +316,7 @@ namespace BillingDAO.Forms
 
             string strDesc = "La gestion des acomptes sur les données BU/LI est ";
 
-            if (Library.vbRenvCheckBoxEnBool(ref chkGestionAcomptesOnDatasBULI, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkGestionAcomptesOnDatasBULI, false) == true)
             {
                strDesc += "activée. ";
             }
@@ -342,7 +342,7 @@ namespace BillingDAO.Forms
             StringBuilder sb = new StringBuilder();
             sb.Append("Impression de la facture en « Etat 'Sage Production Experts' standard ».");
             sb.Append(" Le montant TTC en lettre ");
-            if(Library.vbRenvCheckBoxEnBool(ref ChkFactureAfficherMontantTTCLettrePiedFacture, false) == true)
+            if(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref ChkFactureAfficherMontantTTCLettrePiedFacture, false) == true)
             {
                 sb.Append("sera");
             }
@@ -351,7 +351,7 @@ namespace BillingDAO.Forms
                 sb.Append("ne sera pas");
             }
             sb.Append(" affiché dans le pied de la facture." + Environment.NewLine);
-            if (Library.vbRenvCheckBoxEnBool(ref ChkFactureAfficherMontantTTCLettrePiedFacture, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref ChkFactureAfficherMontantTTCLettrePiedFacture, false) == true)
             {
                 sb.Append(" Si le cours de change est saisi sur la facture et si la case");
                 // This embeds the current caption of the foreign-currency checkbox, so renaming
@@ -376,7 +376,7 @@ namespace BillingDAO.Forms
             StringBuilder sb = new StringBuilder();
             sb.Append("Impression de la facture en « Etat 'Sage Production Experts' standard ».");
             sb.Append(" Les montants en chiffre en devise étrangère ");
-            if (Library.vbRenvCheckBoxEnBool(ref chkFactureAfficherMontantsChiffreDeviseEtrangere, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkFactureAfficherMontantsChiffreDeviseEtrangere, false) == true)
             {
                 sb.Append("seront");
             }
@@ -385,7 +385,7 @@ namespace BillingDAO.Forms
                 sb.Append("ne seront pas");
             }
             sb.Append(" affichés sur la facture." + Environment.NewLine);
-            if(Library.vbRenvCheckBoxEnBool(ref chkFactureAfficherMontantsChiffreDeviseEtrangere, false) == true)
+            if(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkFactureAfficherMontantsChiffreDeviseEtrangere, false) == true)
             {
                 sb.Append("Si le cours de change est saisi sur la facture, ces montants remplaceront les");
                 sb.Append(" montants en monnaie locale." + Environment.NewLine);
@@ -435,7 +435,7 @@ namespace BillingDAO.Forms
             StringBuilder sb = new StringBuilder();
             sb.Append("Modification des données de la facture.");
             sb.Append(" Dans l’éditeur de la facture, la colonne « Montant en devise » (ligne de facture) et l’onglet « Calcul en devise » ");
-            if (Library.vbRenvCheckBoxEnBool(ref chkFactureSaisieDeviseEtrangere, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkFactureSaisieDeviseEtrangere, false) == true)
             {
                 sb.Append("seront");
             }
@@ -458,7 +458,7 @@ namespace BillingDAO.Forms
             StringBuilder sb = new StringBuilder();
             sb.Append("Modification des données de la facture.");
             sb.Append(" Dans l’éditeur de la facture, la case « Avoir » ");
-            if (Library.vbRenvCheckBoxEnBool(ref ChkFactureSaisieCocherAvoir, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref ChkFactureSaisieCocherAvoir, false) == true)
             {
                 sb.Append("pourra");
             }
@@ -481,7 +481,7 @@ namespace BillingDAO.Forms
             StringBuilder sb = new StringBuilder();
             sb.Append("Dans la fenêtre 'Paramètres d'édition de la facture', groupe de choix ");
             sb.Append(" 'Spécifications pour l'impression des factures', il ");
-            if (Library.vbRenvCheckBoxEnBool(ref ChkSetParamPaysEntiteImprFact, false) == true)
+            if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref ChkSetParamPaysEntiteImprFact, false) == true)
             {
                 sb.Append("sera");
             }
