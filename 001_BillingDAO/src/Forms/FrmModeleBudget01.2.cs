@@ -310,7 +310,7 @@ namespace BillingDAO.Forms
             strGestCollOnLoadFormL.Initialize();
             // Loads the current user's rights for the time-budget area. The read-only flag taken
             // next depends on the screen mode.
-            ClassesDAO.PriremexIni02.LoadCollaboAndDroitUtilisateurForForm(ArgumentsDAO.strArg, ref strGestCollOnLoadFormL, EnumDroitsUser.BudgetsTemps, true, true);
+            ClassesDAO.CoalaIni02.LoadCollaboAndDroitUtilisateurForForm(ArgumentsDAO.strArg, ref strGestCollOnLoadFormL, EnumDroitsUser.BudgetsTemps, true, true);
             gbDroitsAucunFrm = strGestCollOnLoadFormL.bDroitsAucunAdmFact;
             gbDroitAdmPriberelFrm = strGestCollOnLoadFormL.bDroitAdministrateurBudgets;
             // In billing-template mode the read-only right of the billing administration applies.

@@ -57,7 +57,7 @@ namespace BillingDAO.Forms
             ClassesDAO = myClassesDAO;
             RenvQrySelectCtrl01 = new BillingDAO.LibrariesBdd.RenvQrySelectCtrl01(myArgumentsDAO, myClassesDAO);
             InitializeComponent();
-            Icon = BillingDAO.Primitives.EnumResources.copieTableSqlSvr;
+            Icon = BillingDAO.EnumResources.copieTableSqlSvr;
             // Handlers are wired after InitializeComponent because the controls do not exist
             // before it.
             Load += FrmModeleBudget02_Load;

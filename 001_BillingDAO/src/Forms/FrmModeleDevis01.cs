@@ -94,7 +94,7 @@ namespace BillingDAO.Forms
         private void contextMenuGridCocherFrm_Click(Object sender, EventArgs e)
         {
             StruGridGenerForm strGridGenerFormFct;
-            ClsCodeProduit11 classCodeGest;
+            DatasHistoCollEntiteProduits.GestionCodeProduit11 classCodeGest;
 
             strGridGenerFormFct = new StruGridGenerForm(ArgumentsDAO, ClassesDAO);
             strGridGenerFormFct.Initialize();
@@ -159,7 +159,7 @@ namespace BillingDAO.Forms
         private void contextMenuChkBoxMajModeleDevis_Click(Object sender, EventArgs e)
         {
             StruGridGenerForm strGridGenerFormFct;
-            ClsCodeProduit11 classCodeGest;
+            DatasHistoCollEntiteProduits.GestionCodeProduit11 classCodeGest;
 
             strGridGenerFormFct = new StruGridGenerForm(ArgumentsDAO, ClassesDAO);
             strGridGenerFormFct.Initialize();
@@ -407,7 +407,7 @@ namespace BillingDAO.Forms
         private void mnuDecocherToutesLesLignesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             StruGridGenerForm strGridGenerFormFct;
-            ClsCodeProduit11 classCodeGest;
+            DatasHistoCollEntiteProduits.GestionCodeProduit11 classCodeGest;
 
             strGridGenerFormFct = new StruGridGenerForm(ArgumentsDAO, ClassesDAO);
             strGridGenerFormFct.Initialize();
@@ -426,7 +426,7 @@ namespace BillingDAO.Forms
         private void mnuCocherToutesLesLignesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             StruGridGenerForm strGridGenerFormFct;
-            ClsCodeProduit11 classCodeGest;
+            DatasHistoCollEntiteProduits.GestionCodeProduit11 classCodeGest;
 
             strGridGenerFormFct = new StruGridGenerForm(ArgumentsDAO, ClassesDAO);
             strGridGenerFormFct.Initialize();
