@@ -543,9 +543,9 @@ namespace BillingDAO.Forms
             else
             {
                 szMessage = "Vous n'avez pas renseigné l'entité";
-                ClassesDAO.CopyLibrary.DialogMess(bDialogMessBox: true,
-                                   szMessageArg: szMessage,
-                                   szTitreMessage: "Suite Facturation Pro");
+                ClassesDAO.CopyLibrary.DialogMess(true,
+                                   szMessage,
+                                   "Suite Facturation Pro");
                 _bReturn = false;
             }
             // A missing entity stops here. The remaining checks and the next step are skipped, and

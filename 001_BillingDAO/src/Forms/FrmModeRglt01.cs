@@ -124,7 +124,7 @@ namespace BillingDAO.Forms
 
 			// Collaborateur + Droit de l'utilisateur
 
-			ClassesDAO.CoalaIni02.LoadCollaboAndDroitUtilisateurForForm(strCoalaArg: ArgumentsDAO.strArg, strGestCollOnLoadFormArg: ref strGestCollOnLoadFormLoc, eDroitsUserArg: EnumDroitsUser.Facturation, bGestDroitsFieldArg: true, bGestDroitsControlsAActsSurMenusArg: true);
+			ClassesDAO.CoalaIni02.LoadCollaboAndDroitUtilisateurForForm(ArgumentsDAO.strArg, ref strGestCollOnLoadFormLoc, EnumDroitsUser.Facturation, true, true);
 
 			// Droits de lecture seule ou Aucun droits
 			gbDroitsAucunFrm = strGestCollOnLoadFormLoc.bDroitsAucunAdmFact;
@@ -318,7 +318,7 @@ namespace BillingDAO.Forms
 
 			// The test flag is passed by ref, so this call can change gbTestZonesRgltFrm for the
 			// whole form.
-			ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+			ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 
 		}
 
@@ -429,13 +429,13 @@ namespace BillingDAO.Forms
 					// Supprimer le mode de règlement
 					StruChgtMis strChgtMisLoc = new StruChgtMis(myArgumentsDAO: ArgumentsDAO, myClassesDAO: ClassesDAO);
 					strChgtMisLoc.Initialize();
-					strChgtMisLoc.RensStruFiltrePrcp01(strCoalaArg: ArgumentsDAO.strArg);
+					strChgtMisLoc.RensStruFiltrePrcp01(ArgumentsDAO.strArg);
 					strChgtMisLoc.strMaintSql.strSupprOneData.bDialogBoxForSuppr = true;
 					// The selected node's record number is used. After the test above it matches
 					// the right-clicked node.
 					strChgtMisLoc.strMaintSql.strSupprOneData.vlPrdNoEnregSuppr = strGestionModeRgltSelectedLoc.strPrd.vlPrdNoEnreg;
 
-					ClassesDAO.Produits01.LancerSuppressionOneProduitWithStruChgtMis(strChgtModeleTravailArg: ref strChgtMisLoc, bDisposeNewRSArg: true, bDisposeOldRSArg: true);
+					ClassesDAO.Produits01.LancerSuppressionOneProduitWithStruChgtMis(ref strChgtMisLoc, true, true);
 
 					// The tree is reloaded only when the deletion actually happened.
 					if (strChgtMisLoc.strMaintSql.strSupprOneData.bOkSupprPrd)
@@ -503,11 +503,11 @@ namespace BillingDAO.Forms
 
 			//==========================
 			// Ouvrir la base
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strStruArgConnectionArg: strDatasModeRgltLoc.strArg, iModeOpenArg: 3, eBaseOpenedArg: EnumBaseOpened.BaseGI, eAffDialogExceptionArg: EnumAffDialogException.No, eEndPrgExceptionArg: EnumEndPrgException.No);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasModeRgltLoc.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			// The stored product is read before the entered values are applied. Fields this screen
 			// does not show therefore keep their stored values.
-			ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(strCoalaArg: strDatasModeRgltLoc.strArg, strPrdArg: strGestionModeRgltLoc.strPrd, strPteArg: strGestionModeRgltLoc.strPte, strPraArg: strGestionModeRgltLoc.strPra);
+			ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(strDatasModeRgltLoc.strArg, strGestionModeRgltLoc.strPrd, strGestionModeRgltLoc.strPte, strGestionModeRgltLoc.strPra);
 
 			//-Affectation des nouvelles valeurs saisies
 			strGestionModeRgltLoc.strPrd.vszPrdLibelleProduit = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtLibelleActivite.Text, true);
@@ -537,7 +537,7 @@ namespace BillingDAO.Forms
 				strGestionModeRgltLoc.strPte.vszPteRefGuidPrd = strGestionModeRgltLoc.strPrd.vszPrdGuid;
 
 				// Faire la mise à jour de la table
-				ReecritAjoutEnreg01.bUpdateEnregTableProduits(strStruArgArg: ref strDatasModeRgltLoc.strArg, strPrcpPrdArg: ref strGestionModeRgltLoc.strPrd, strPrcpPteArg: ref strGestionModeRgltLoc.strPte, strPrcpPraArg: ref strGestionModeRgltLoc.strPra);
+				ReecritAjoutEnreg01.bUpdateEnregTableProduits(ref strDatasModeRgltLoc.strArg, ref strGestionModeRgltLoc.strPrd, ref strGestionModeRgltLoc.strPte, ref strGestionModeRgltLoc.strPra);
 			}
 			else
 			{
@@ -547,7 +547,7 @@ namespace BillingDAO.Forms
 				ClassesDAO.CopyLibrary.DialogMess(true, szMessageLoc, "Sage Gestion Cabinet Experts");
 			}
 
-			ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(strCoalaArg: strDatasModeRgltLoc.strArg, strPrdArg: strGestionModeRgltLoc.strPrd, strPteArg: strGestionModeRgltLoc.strPte, strPraArg: strGestionModeRgltLoc.strPra);
+			ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(strDatasModeRgltLoc.strArg, strGestionModeRgltLoc.strPrd, strGestionModeRgltLoc.strPte, strGestionModeRgltLoc.strPra);
 
 			// Affectation des datas
 			this.LoadDatasForOneModeRglt(ref strDatasModeRgltLoc,ref strGestionModeRgltLoc);
@@ -557,7 +557,7 @@ namespace BillingDAO.Forms
 
 			//==========================
 			// Fermer la base
-			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strStruArgConnectionArg: strDatasModeRgltLoc.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasModeRgltLoc.strArg.strTbaSql);
 
 
 		}
@@ -585,7 +585,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDelaiReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -601,7 +601,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -615,7 +615,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -633,7 +633,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -650,7 +650,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -664,7 +664,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -682,7 +682,7 @@ namespace BillingDAO.Forms
 				SetTxtJourDateReglementFrm(10);
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -699,7 +699,7 @@ namespace BillingDAO.Forms
 				SetTxtJourDateReglementFrm(20);
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -716,7 +716,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifDateReglement(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -730,7 +730,7 @@ namespace BillingDAO.Forms
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
 				ClassesDAO.Missions06.ApresModifJourFacturation(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
@@ -747,7 +747,7 @@ namespace BillingDAO.Forms
 			if (gbTestZonesRgltFrm)
 			{
 				ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(strRecondMissionArg: ref strRecondMissionLoc);
-				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(strRecondMissionArg: ref strRecondMissionLoc, bTestZonesRgltFormArg: ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionLoc, ref gbTestZonesRgltFrm);
 			}
 
 		}
