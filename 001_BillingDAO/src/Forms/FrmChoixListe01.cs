@@ -81,7 +81,11 @@ namespace BillingDAO.Forms
 		/// <summary>The value (code or number) of the chosen line, or an empty string.</summary>
 		protected string szValeurChoisie()
 		{
-			return ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcChoix));
+			if (dbcChoix.SelectedIndex == -1 || dbcChoix.SelectedValue == null || dbcChoix.SelectedValue is DBNull || dbcChoix.SelectedValue is DataRowView)
+			{
+				return "";
+			}
+			return Convert.ToString(dbcChoix.SelectedValue);
 		}
 
 		private void OnValidateFrm()
