@@ -3,7 +3,6 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Properties;
 using BillingDAO.Tables;
-using LanvaFen.Xls;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
 using System;

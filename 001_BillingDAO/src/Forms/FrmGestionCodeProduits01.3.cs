@@ -8,7 +8,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.BillingCore.ConstantsTypes;
-using LanvaFen.Xls;
 using LanvaFen.Tools;
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;

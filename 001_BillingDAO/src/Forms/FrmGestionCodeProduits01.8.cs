@@ -1,7 +1,6 @@
 using ADODB;
 using BillingDAO.Libraries;
 using Microsoft.VisualBasic;
-using LanvaFen.Xls;
 using System;
 using System.Windows.Forms;
 

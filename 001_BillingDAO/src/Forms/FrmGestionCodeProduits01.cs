@@ -10,7 +10,6 @@ using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using ADODB;
-using LanvaFen.Xls;
 
 namespace BillingDAO.Forms
     {

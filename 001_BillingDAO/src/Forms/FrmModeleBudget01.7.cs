@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 
 namespace BillingDAO.Forms
 {

@@ -5,7 +5,6 @@ using CalneLia.BillingCore;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.Core;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
