@@ -201,7 +201,7 @@ namespace BillingDAO
                 case "UPDATE_HASVERSION":
                     {
                         // MODIFIER UN FICHIER BASE POUR SA BASE  Ax_BASE.BAS
-                        this.ClassesDAO.ImprFact04.UpdateHashVersion(this.ArgumentsDAO.strArg, CalneLia.BillingCore.Database.EnumEndPrgException.ApresMessage);
+                        this.ClassesDAO.ImprFact04.UpdateHashVersion(this.ArgumentsDAO.strArg, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
                     }
                     break;
                 #endregion

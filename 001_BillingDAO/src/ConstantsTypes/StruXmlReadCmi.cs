@@ -297,7 +297,7 @@ namespace BillingDAO.ConstantsTypes
             {
                 // Traitment fichier d'erreurs
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, System.Reflection.MethodBase.GetCurrentMethod().Name, string.Empty,
-                CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithoutArgLineCmde, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgException, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException, CalneLia.BillingCore.Database.EnumFileNameLog.WithoutFileLog);
+                CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }
@@ -628,7 +628,7 @@ namespace BillingDAO.ConstantsTypes
             {
                 // Traitment fichier d'erreurs
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, System.Reflection.MethodBase.GetCurrentMethod().Name, string.Empty,
-                CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithoutArgLineCmde, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgException, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException, CalneLia.BillingCore.Database.EnumFileNameLog.WithoutFileLog);
+                CalneLia.BillingCore.Database.EnumWithArgLineCmde.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

@@ -169,7 +169,7 @@ namespace BillingDAO.Libraries
                 }
                 catch (Exception errorException)
                 {
-                    ClassesDAO.CopyLibraries.logErreur(errorException, EnumFileNameLog._1ClassesDAO, EnumLevelFileNameLog._0mixte_stage_test_client_selon_fichier);
+                    ClassesDAO.CopyLibraries.logErreur(errorException, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.None);
                 }
             }
         }
@@ -271,10 +271,10 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(errorException,
                                                                                             null,
                                                                                             null,
-                                                                                            EnumWithArgLineCmde._1Yes,
-                                                                                            EnumEndPrgException._1Yes,
-                                                                                            EnumAffDialogException._1Yes,
-                                                                                            EnumFileNameLog._1ClassesDAO);
+                                                                                            EnumWithArgLineCmde.Yes,
+                                                                                            EnumEndPrgException.Yes,
+                                                                                            EnumAffDialogException.Yes,
+                                                                                            EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -370,7 +370,7 @@ namespace BillingDAO.Libraries
 
             try
             {
-                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szNameFileToReadCopieTableSqlSvr, EnumAffDialogException._1Yes, EnumFileNameLog._1ClassesDAO) == true)
+                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szNameFileToReadCopieTableSqlSvr, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true)
                 {
                     lNofile = FileSystem.FreeFile();
                     // LockRead keeps other readers out while the line is read.
@@ -386,10 +386,10 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(errorException,
                                                     "szLireLigneCommandeInFileTxt",
                                                     string.Empty,
-                                                                                EnumWithArgLineCmde._0No,
-                                                                                EnumEndPrgException._1Yes,
-                                                                                EnumAffDialogException._1Yes,
-                                                                                EnumFileNameLog._1ClassesDAO);
+                                                                                EnumWithArgLineCmde.No,
+                                                                                EnumEndPrgException.Yes,
+                                                                                EnumAffDialogException.Yes,
+                                                                                EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return szLigneDeCommande;
@@ -442,10 +442,10 @@ namespace BillingDAO.Libraries
 
                     ChargerStruMouliWithArguments();
 
-                    // EnumSupprFileXml._1Yes is passed, so the XML file is read on this one call.
+                    // EnumSupprFileXml.Yes is passed, so the XML file is read on this one call.
                     appliFiltrePrcp01Loc.ReadXmlElementFacturation(ref strFiltrePrcp01,
                                                                                                     ref struReadXmlLoc,
-                                                                                                    EnumSupprFileXml._1Yes,
+                                                                                                    EnumSupprFileXml.Yes,
                                                                                                     strArg.strArgTrait.vszPathFileNameArgXmlFrm);
 
                     bIfRetVal = struReadXmlLoc.bFileXmlLoad;
@@ -456,7 +456,7 @@ namespace BillingDAO.Libraries
                     }
                     else
                     {
-                        if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strArg.strArgTrait.vszPathFileNameArgXmlSerializedFrm, EnumAffDialogException._1Yes) == true)
+                        if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strArg.strArgTrait.vszPathFileNameArgXmlSerializedFrm, EnumAffDialogException.Yes) == true)
                         {
                             // Replaces strFiltrePrcp01 with a new object read from the serialized
                             // file.
@@ -480,10 +480,10 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(errorException,
                                                                                             "bChargerStruArguments",
                                                                                             string.Empty,
-                                                                                            EnumWithArgLineCmde._0No,
-                                                                                            EnumEndPrgException._0No,
-                                                                                            EnumAffDialogException._0No,
-                                                                                            EnumFileNameLog._1ClassesDAO);
+                                                                                            EnumWithArgLineCmde.No,
+                                                                                            EnumEndPrgException.No,
+                                                                                            EnumAffDialogException.No,
+                                                                                            EnumFileNameLog.LocalBaseErreursLog);
             }           
 
             return bIfRetVal;

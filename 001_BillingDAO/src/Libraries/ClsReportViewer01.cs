@@ -1941,10 +1941,10 @@ namespace BillingDAO.Libraries {
                 // setRDLCREport does not rethrow, so OpenReportViewer still opens the form or
                 // renders.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "setRDLCREport", "",
-                    CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgLineCmde,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogException,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.FileNameLogDefault);
+                    CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

@@ -104,7 +104,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = false;
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bDecrypteOneEnt", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bDecrypteOneEnt", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -188,7 +188,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = false;
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bDecrypteEntryEntites", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bDecrypteEntryEntites", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -249,7 +249,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = false;
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bDecrypteEntryDisques", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bDecrypteEntryDisques", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -297,7 +297,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = false;
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bLoadDecryptEntryDisquesCoalaIni", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bLoadDecryptEntryDisquesCoalaIni", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -328,7 +328,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = false;
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bRechListeEntitesInCoalaIni", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bRechListeEntitesInCoalaIni", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -415,7 +415,7 @@ namespace BillingDAO.Libraries
 					// when the configuration has no disks.
 					if (bOpenCloseDatabaseArg)
 					{
-						this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+						this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 					}
 					strTableDossiersLoc.vszDosCodeDossier = szCodeDossierArg;
 					if (this.ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strArgArg, strTableDossiersLoc))
@@ -469,7 +469,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = "";
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "szRechRepertoireBaseEntite", szCodeEntiteArg, EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "szRechRepertoireBaseEntite", szCodeEntiteArg, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -545,7 +545,7 @@ namespace BillingDAO.Libraries
 			catch (Exception e)
 			{
 				functionReturnValue = false;
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bRechListeGroupesDossiersInCoalaIni", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.Oui_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "bRechListeGroupesDossiersInCoalaIni", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 			return functionReturnValue;
 		}
@@ -613,7 +613,7 @@ namespace BillingDAO.Libraries
 
 			bool functionReturnValue = true;
 
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			bool z;
 			szTemp = "Select * From DossierAutre As Dod01";
 			szTemp += " Inner Join Dossiers As Dos01 On (Dod01.dodNoEnregDos = Dos01.dosNoEnreg)";
@@ -716,7 +716,7 @@ namespace BillingDAO.Libraries
 			adoRstLoc = new Recordset();
 			//Ouvre la bdd ou les bdd
 			functionReturnValue = false;
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			szTemp = "SELECT Count(*) As Nbre001 FROM viewExerciceAnalytique01";
 			this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRstLoc, szTemp, strArgArg);
 			if (adoRstLoc.RecordCount > 0)
@@ -912,7 +912,7 @@ namespace BillingDAO.Libraries
 
 				this.ClassesDAO.CopyLibraries.CreerRepertoire(this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles()));
 				//            'Ouvre la bdd ou les bdd
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 				// Previous errors for CTRL_TEMPS are deleted first so the report only lists rows
 				// found in this run.
 				this.ClassesDAO.SupprTablesTemp01.SupprTableErreur(strArgArg, szWhereTemp);
@@ -968,7 +968,7 @@ namespace BillingDAO.Libraries
 			}
 			catch (Exception e)
 			{
-				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "SaisieDirecteTempsTesterBaseGiTemps", "", EnumWithArgLineCmde.Sans, EnumEndPrgException.No_, EnumAffDialogException.No_, EnumFileNameLog.Standard);
+				this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "SaisieDirecteTempsTesterBaseGiTemps", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -1100,7 +1100,7 @@ namespace BillingDAO.Libraries
 			strTableCollaborateursLoc = new TableCollaborateurs();
 			if (bOpenCloseDataBaseArg)
 			{
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			}
 
 			strTableCollaborateursLoc.vszColCodeCollabo = strArgArg.GetUserIdCoalaFrm();
@@ -1130,7 +1130,7 @@ namespace BillingDAO.Libraries
 			strTableDroitUtilisateurLoc = new TableDroitUtilisateur();
 
 			if (bOpenCloseDataBaseArg)
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			strTableCollaborateursLoc.vszColCodeCollabo = strArgArg.GetUserIdCoalaFrm();
 			if (this.ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strArgArg, strTableCollaborateursLoc))
@@ -1159,7 +1159,7 @@ namespace BillingDAO.Libraries
 			strTableDroitUtilisateurLoc = new TableDroitUtilisateur();
 			bool functionReturnValue = false;
 			if (bOpenCloseDataBaseArg)
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			strTableCollaborateursLoc.vszColCodeCollabo = strArgArg.GetUserIdCoalaFrm();
 			if (this.ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strArgArg, strTableCollaborateursLoc))
@@ -1188,7 +1188,7 @@ namespace BillingDAO.Libraries
 			strTableCollaborateursLoc = new TableCollaborateurs();
 			strTableDroitUtilisateurLoc = new TableDroitUtilisateur();
 			if (bOpenCloseDataBaseArg)
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			strTableCollaborateursLoc.vszColCodeCollabo = strArgArg.GetUserIdCoalaFrm();
 			if (this.ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strArgArg, strTableCollaborateursLoc))
@@ -1217,7 +1217,7 @@ namespace BillingDAO.Libraries
 			strTableDroitUtilisateurLoc = new TableDroitUtilisateur();
 			bool functionReturnValue = false;
 			if (bOpenCloseDataBaseArg)
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			strTableCollaborateursLoc.vszColCodeCollabo = strArgArg.GetUserIdCoalaFrm();
 			if (this.ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strArgArg, strTableCollaborateursLoc))
@@ -1247,7 +1247,7 @@ namespace BillingDAO.Libraries
 			strTableDroitUtilisateurLoc = new TableDroitUtilisateur();
 
 			if (bOpenCloseDataBaseArg)
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			strTableCollaborateursLoc.vszColCodeCollabo = strArgArg.GetUserIdCoalaFrm();
 			if (this.ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strArgArg, strTableCollaborateursLoc))
@@ -1321,7 +1321,7 @@ namespace BillingDAO.Libraries
 			if (bOpenCloseDataBaseArg)
 			{
 				//            'Ouvre la bdd ou les bdd
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			}
 			szTemp = "SELECT Count(*) As Nbre1234 FROM EquipeCollabo As Eqc02";
 			szTemp += " LEFT JOIN Collaborateurs As Col02 ON (Col02.colNoEnreg = Eqc02.eqcNoEnregCol) ";
@@ -1365,7 +1365,7 @@ namespace BillingDAO.Libraries
 			strGestCollOnLoadFormArg.vPeriodeFinCoala = this.ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strArgArg.strArgConst);
 
 			if (bOpenAndCloseDatabaseArg)
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No_, EnumEndPrgException.No_);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
 			//Les droits sont ignorés dans coalaClient si utilisateur actif système
 			if (!this.bUtilisateurSysteme(strArgArg))

@@ -39,7 +39,7 @@ namespace BillingDAO.Libraries
 
             lChroGetTickCount = Environment.TickCount;
 
-            this.ClassesDAO.CopyLibraries.logErreur("Diff TickCount - " + szFunctionNameArg, Conversion.Str(lChroGetTickCount - this.ArgumentsDAO.lRetVal), null, null, EnumFileNameLog.OptionsDebugging, EnumLevelFileNameLog.SimpleWin32Log);
+            this.ClassesDAO.CopyLibraries.logErreur("Diff TickCount - " + szFunctionNameArg, Conversion.Str(lChroGetTickCount - this.ArgumentsDAO.lRetVal), null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             // TickCount is read again rather than reusing lChroGetTickCount, so the time spent
             // writing the log is not counted in the next interval.
             this.ArgumentsDAO.lRetVal = Environment.TickCount;
@@ -60,7 +60,7 @@ namespace BillingDAO.Libraries
             catch (Exception ex)
             {
                 szFileNameCompletPath = "";
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEcrireResultStringInFileNameResultTestWithArg", szFileNameCompletPath, EnumWithArgLineCmde.WithArgLineCmde);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEcrireResultStringInFileNameResultTestWithArg", szFileNameCompletPath, EnumWithArgLineCmde.Yes);
             }
         }
 
@@ -90,7 +90,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEcrireResultStringInFileNameResultTestWithArgAndPath", szFileNameCompletPath, EnumWithArgLineCmde.WithArgLineCmde);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEcrireResultStringInFileNameResultTestWithArgAndPath", szFileNameCompletPath, EnumWithArgLineCmde.Yes);
             }
         }
 
@@ -106,7 +106,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEcrireResultStringInFileNameResultTest", "", EnumWithArgLineCmde.WithArgLineCmde);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEcrireResultStringInFileNameResultTest", "", EnumWithArgLineCmde.Yes);
             }
 
         }
@@ -123,7 +123,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LanceEcrireResultTrueFalseInFileNameResultTest", "", EnumWithArgLineCmde.WithArgLineCmde);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LanceEcrireResultTrueFalseInFileNameResultTest", "", EnumWithArgLineCmde.Yes);
             }
         }
 
@@ -155,7 +155,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireNonTrie", szPathArg, EnumWithArgLineCmde.WithArgLineCmde);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireNonTrie", szPathArg, EnumWithArgLineCmde.Yes);
             }
 
         }
@@ -213,9 +213,9 @@ namespace BillingDAO.Libraries
                         szFileName = MyfileInfo.FullName;
                         strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].szFileName = szName;
                         strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].szPathFileName = szFileName;
-                        strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].vCreationTime = this.ClassesDAO.Library.vRenvDateFileCreationTime(szFileName, EnumAffDialogException.AffDialog);
-                        strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].vLastWriteTime = this.ClassesDAO.Library.vRenvDateFileLastWriteTime(szFileName, EnumAffDialogException.AffDialog);
-                        strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].vLastAccessTime = this.ClassesDAO.Library.vRenvDateFileLastAccessTime(szFileName, EnumAffDialogException.AffDialog);
+                        strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].vCreationTime = this.ClassesDAO.Library.vRenvDateFileCreationTime(szFileName, EnumAffDialogException.Yes);
+                        strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].vLastWriteTime = this.ClassesDAO.Library.vRenvDateFileLastWriteTime(szFileName, EnumAffDialogException.Yes);
+                        strListerFichierArg.strListeFichierOneDir[a].strListeFichierOneFile[i].vLastAccessTime = this.ClassesDAO.Library.vRenvDateFileLastAccessTime(szFileName, EnumAffDialogException.Yes);
                     }
                     if (bSubDirectoriesArg)
                     {
@@ -233,7 +233,7 @@ namespace BillingDAO.Libraries
             {
                 // Here the error is raised with the option to end the program, unlike the plain
                 // listing above.
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireNonTrieWithSubDir", szPathArg + "/" + szJokerArg, EnumWithArgLineCmde.WithArgLineCmde, EnumEndPrgException.EndPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireNonTrieWithSubDir", szPathArg + "/" + szJokerArg, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes);
             }
         }
 
@@ -300,7 +300,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireTrieDateModification", "", EnumWithArgLineCmde.WithArgLineCmde, EnumEndPrgException.EndPrgException);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireTrieDateModification", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes);
             }
         }
 
@@ -364,7 +364,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerDonnerNomFichier", "", default(EnumWithArgLineCmde), default(EnumEndPrgException), default(EnumAffDialogException), EnumFileNameLog.OptionsDebugging);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerDonnerNomFichier", "", default(EnumWithArgLineCmde), default(EnumEndPrgException), default(EnumAffDialogException), EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -391,7 +391,7 @@ namespace BillingDAO.Libraries
                 szPathFileName += this.ClassesDAO.CopyLibrary.szNullVide(strMouliArg.strArg.strArgTrait.vszFileNameResultTestFrm);
 
                 this.ClassesDAO.CopyLibraries.CreerRepertoire(szPathLocalBasesTemporaryFilesArg: this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
-                if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.AffDialog))
+                if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.Yes))
                 {
                     FileSystem.Kill(szPathFileName);
                 }

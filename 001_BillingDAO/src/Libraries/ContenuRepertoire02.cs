@@ -108,7 +108,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireWithJokerInTempFileListe", strLstWithTempFileListeArg.szPath, EnumWithArgLineCmde.WithArgLineCmde);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechContenuRepertoireWithJokerInTempFileListe", strLstWithTempFileListeArg.szPath, EnumWithArgLineCmde.Yes);
             }
             finally
             {

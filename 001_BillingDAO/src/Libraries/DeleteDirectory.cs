@@ -155,7 +155,7 @@ namespace BillingDAO.Libraries
                 // This returns false only when an error escapes to this level. Errors on single
                 // files or folders inside are swallowed and do not change the result.
                 bRet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bSupprimeRepertoireRecursif", szPathArg, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.GenereWithGuid);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bSupprimeRepertoireRecursif", szPathArg, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bRet;
@@ -218,13 +218,13 @@ namespace BillingDAO.Libraries
                             {
                                 szFichierSourceComplet = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathArg) + szSource;
                                 ClassesDAO.CopyLibraries.EnleverAttributFichierLectureSeule(szFichierSourceComplet, EnumAffDialogException.No);
-                                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szFichierSourceComplet, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.GenereWithGuid);
+                                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szFichierSourceComplet, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.LocalBaseErreursLog);
                             }
                             catch (System.Exception ex)
                             {
                                 // A failure on one aged file is reported and the loop continues
                                 // with the next file.
-                                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerFichiersRepertoireWithDate", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.GenereWithGuid);
+                                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerFichiersRepertoireWithDate", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.LocalBaseErreursLog);
                             }
                         }
                     }
@@ -267,7 +267,7 @@ namespace BillingDAO.Libraries
             {
                 // An error while listing a folder stops the pass for that folder only. Callers
                 // carry on with their remaining folders.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerFichiersRepertoireWithDate", szPathArg, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.GenereWithGuid);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerFichiersRepertoireWithDate", szPathArg, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -322,7 +322,7 @@ namespace BillingDAO.Libraries
             {
                 // Errors are reported through the application's error dialog and a log file with a
                 // generated name. The program is not ended.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "Delete", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.GenereWithGuid);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "Delete", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

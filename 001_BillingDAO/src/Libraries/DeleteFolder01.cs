@@ -115,7 +115,7 @@ namespace BillingDAO.Libraries
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "bSupprimeRepertoireRecursif", szPathArg, EnumWithArgLineCmde.Yes,
-                    EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRetour;
         }
@@ -146,7 +146,7 @@ namespace BillingDAO.Libraries
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "SupprimerFichiersRepertoireWithError", szPathArg, EnumWithArgLineCmde.No,
-                    EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -370,7 +370,7 @@ namespace BillingDAO.Libraries
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "LancerEpurerErreurTxt", strEpureErrTxt.szFileErr, EnumWithArgLineCmde.No,
-                    EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
         }
@@ -407,7 +407,7 @@ namespace BillingDAO.Libraries
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "bSupprFilesLocalBaseTemporaire", "", EnumWithArgLineCmde.Yes,
-                    EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.Yes);
+                    EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRetour;
         }
@@ -482,7 +482,7 @@ namespace BillingDAO.Libraries
                         string szNomFileErr = fileInfo.FullName;
                         ClassesDAO.CopyLibraries.EnleverAttributFichierLectureSeule(szNomFileErr, EnumAffDialogException.Yes);
                         ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szNomFileErr, EnumWithArgLineCmde.Yes,
-                            EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.Yes);
+                            EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                     }
                 }
             }
@@ -796,7 +796,7 @@ namespace BillingDAO.Libraries
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "LancerSupprimerFichiersTemporairesInutiles", szPathFilesName, EnumWithArgLineCmde.No,
-                    EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -867,7 +867,7 @@ namespace BillingDAO.Libraries
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "SupprOneDirOldFilesTempsSiteNonFacturation", "", EnumWithArgLineCmde.No,
-                    EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -893,7 +893,7 @@ namespace BillingDAO.Libraries
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     exp, "LancerSupprimerOldFilesTempsSiteNonFacturation", "", EnumWithArgLineCmde.No,
-                    EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

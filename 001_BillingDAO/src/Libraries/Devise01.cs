@@ -29,7 +29,7 @@ namespace BillingDAO.Libraries
             // lookup.
             if ((bOpenCloseDataBaseArg))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, EnumNumBase.eNumTbaGI, EnumBaseOpened.BaseGI, EnumAffDialogException.OUI, EnumEndPrgException.OUI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, EnumNumBase.eNumTbaGI, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             }
             // Préparer critères de recherche
             strDmo.vlDmoNoEnreg = vlNoEnregDmoArg;
@@ -106,7 +106,7 @@ namespace BillingDAO.Libraries
             frmChoixDevise01.gbWithDeviseLocaliseeFrm = false;
             frmChoixDevise01.ShowDialog();
             // Préparer arguments à enregistrer dans Numauto User
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, EnumNumBase.eNumTbaGI, EnumBaseOpened.BaseGI, EnumAffDialogException.OUI, EnumEndPrgException.OUI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, EnumNumBase.eNumTbaGI, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             var NumAutoUser01 = new NumAutoUser01(ArgumentsDAO, ClassesDAO);
             NumAutoUser01.PrepareNumAutoUser(ref strArgArg, appliFiltrePrcp.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01).strFiltreCollabos.szCodeApplicationForChoixCollaboFrm, false);
             // The NumAutoUser row is only updated when the dialog was validated; on cancel the row
@@ -114,7 +114,7 @@ namespace BillingDAO.Libraries
             if ((frmChoixDevise01.gbValiderResFrm == true))
             {
                 // Enregistrer argumentsà exporter 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, EnumNumBase.eNumTbaGI, EnumBaseOpened.BaseGI, EnumAffDialogException.OUI, EnumEndPrgException.OUI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, EnumNumBase.eNumTbaGI, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 strDmo.vszDmoCodeDeviseISO = frmChoixDevise01.gszCodeISODeviseResFrm;
                 // The record is looked up by the ISO code the dialog returned, so vlDmoNoEnreg and
                 // vszDmoGuid written below come from that lookup.
@@ -136,7 +136,7 @@ namespace BillingDAO.Libraries
                 vlRequete = vlRequete + " And nauCodeApplication = ";
                 vlRequete = vlRequete + ClassesDAO.Library.szRenvChaineSQL(appliFiltrePrcp.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01).strFiltreCollabos.szCodeApplicationForChoixCollaboFrm, false);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vlRequete, strArgArg.strTbaSql, EnumAffDialogException.OUI, EnumEndPrgException.OUI, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vlRequete, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
 

@@ -795,7 +795,7 @@ namespace BillingDAO.Libraries
 				                                                            EnumWithArgLineCmde.No,
 				                                                            EnumEndPrgException.No,
 				                                                            EnumAffDialogException.No,
-				                                                            EnumFileNameLog.No);
+				                                                            EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 		
@@ -994,7 +994,7 @@ namespace BillingDAO.Libraries
 
 				if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathGlobalPrintWordCompta()) + "GsWin32c.pif",
 				                                               szBatchFile, EnumEndPrgException.Yes,
-				                                               EnumAffDialogException.Yes, EnumFileNameLog.No, ""))
+				                                               EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, ""))
 				{
 					return false;
 				}
@@ -1059,7 +1059,7 @@ namespace BillingDAO.Libraries
 					EnumWithArgLineCmde.No,
 	                EnumEndPrgException.Yes,
 	                EnumAffDialogException.No, 
-	                EnumFileNameLog.No);
+	                EnumFileNameLog.LocalBaseErreursLog);
                 return false;
 			}
 		
@@ -1135,7 +1135,7 @@ namespace BillingDAO.Libraries
 					EnumWithArgLineCmde.No,
                     EnumEndPrgException.Yes,
                     EnumAffDialogException.No, 
-                    EnumFileNameLog.No); 
+                    EnumFileNameLog.LocalBaseErreursLog); 
                 return false;	
 			}
 
@@ -1147,7 +1147,7 @@ namespace BillingDAO.Libraries
 			string szLib;
 			bool bLib;
 			
-			if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNamePDFArg, EnumAffDialogException.Yes, EnumFileNameLog.Yes))
+			if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNamePDFArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
 			{
 				szLib = "Le fichier est archivé en pdf sous :\r\n";
 				szLib = szLib + szPathFileNamePDFArg + "\r\n";
@@ -1299,7 +1299,7 @@ namespace BillingDAO.Libraries
 					// The existing final file is deleted first so the copy does not fail or leave
 					// an old version in place. Any failure stops before the temporary file is
 					// removed.
-					if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFinal, EnumAffDialogException.Yes, EnumFileNameLog.No))
+					if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFinal, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
 					{
 						if(!ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFinal, 
 							EnumAffDialogException.Yes))
@@ -1312,7 +1312,7 @@ namespace BillingDAO.Libraries
 					if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(szPathTempo, szPathFinal, 
 						EnumEndPrgException.Yes, 
 						EnumAffDialogException.Yes, 
-						EnumFileNameLog.No, 
+						EnumFileNameLog.LocalBaseErreursLog, 
 						""))
 					{
 						return false;
@@ -1320,7 +1320,7 @@ namespace BillingDAO.Libraries
 					
 					// supprime le temporaire
 					// ver 9.6.4.0
-					if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathTempo, EnumAffDialogException.Yes, EnumFileNameLog.No))
+					if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathTempo, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
 					{
 						if(!ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathTempo, EnumAffDialogException.Yes))
 						{
@@ -1332,8 +1332,8 @@ namespace BillingDAO.Libraries
 					
 					if (strArgArg.GetCoalaEnDevFrm())
 					{
-						ClassesDAO.CopyLibraries.logErreur("PDF", szPathFinal, null, null, EnumFileNameLog.Yes,
-						                                   EnumLevelFileNameLog.Medium);
+						ClassesDAO.CopyLibraries.logErreur("PDF", szPathFinal, null, null, EnumFileNameLog.LocalBaseErreursLog,
+						                                   EnumLevelFileNameLog.Warning);
 					}
 					
 					if (bOuvertureFilePdfArg)
@@ -1352,7 +1352,7 @@ namespace BillingDAO.Libraries
 				                                                            EnumWithArgLineCmde.No,
 				                                                            EnumEndPrgException.Yes,
 				                                                            EnumAffDialogException.No, 
-				                                                            EnumFileNameLog.No); 
+				                                                            EnumFileNameLog.LocalBaseErreursLog); 
 				return false;	
 			}
 		}
@@ -1421,7 +1421,7 @@ namespace BillingDAO.Libraries
 				                                                            EnumWithArgLineCmde.Yes,
 				                                                            EnumEndPrgException.Yes,
 				                                                            EnumAffDialogException.Yes, 
-				                                                            EnumFileNameLog.Yes);
+				                                                            EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 	}

@@ -598,7 +598,7 @@ namespace BillingDAO.Libraries
                 , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , enumEndPrgExceptionArg
                 , CalneLia.BillingCore.Database.EnumAffDialogException.No
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bCompareFilesRetour = false;
                 // The ref flag lets the caller tell a comparison that failed on an exception apart
                 // from files that really differ, since both return false.
@@ -709,7 +709,7 @@ namespace BillingDAO.Libraries
                 , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bTesteExisteRepertoire;
         }
@@ -758,7 +758,7 @@ namespace BillingDAO.Libraries
                 , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , CalneLia.BillingCore.Database.EnumAffDialogException.No
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRetour;
         }
@@ -787,7 +787,7 @@ namespace BillingDAO.Libraries
                 , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bCopyDirectoryWithFSO;
         }
@@ -816,7 +816,7 @@ namespace BillingDAO.Libraries
                 , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , enumEndPrgExceptionArg
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bDeleteDirectoryWithFSO;
         }
@@ -845,7 +845,7 @@ namespace BillingDAO.Libraries
                 , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return vRenvDateFileCreationTimeRetour;
         }
@@ -875,7 +875,7 @@ namespace BillingDAO.Libraries
                 , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return vRenvDateFileLastAccessTimeRetour;
         }
@@ -945,7 +945,7 @@ namespace BillingDAO.Libraries
                 , szJJMMAA_Arg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , CalneLia.BillingCore.Database.EnumAffDialogException.No
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfCollab);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return null;
             }
         }
@@ -972,7 +972,7 @@ namespace BillingDAO.Libraries
                 , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfLogMain);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return vRenvDateFileLastWriteTimeRetour;
         }
@@ -1067,7 +1067,7 @@ namespace BillingDAO.Libraries
                 , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithMessage
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
-                , CalneLia.BillingCore.Database.EnumFileNameLog.OfCollab);
+                , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {

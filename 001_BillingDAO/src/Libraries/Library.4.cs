@@ -34,7 +34,7 @@ namespace BillingDAO.Libraries
             catch ( Exception ex )
             {
                 Result = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bSetFileModifiedDate", strFile, EnumWithArgLineCmde._0, EnumEndPrgException._1, EnumAffDialogException._1, EnumFileNameLog._0);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bSetFileModifiedDate", strFile, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return Result;

@@ -556,7 +556,7 @@ namespace BillingDAO.Libraries
             }
             szModMsg = szModMsg + " du service " + szSvcNameArg;
             szModMsg += " impossible. Le type de démarrage est désactivé.";
-            if (ArgumentsDAO.CanFrmExceptionBeDisplayed() == true && enumAffDialogExceptionArg == EnumAffDialogException.eAffDialogExceptionNo){
+            if (ArgumentsDAO.CanFrmExceptionBeDisplayed() == true && enumAffDialogExceptionArg == EnumAffDialogException.No){
                 ClassesDAO.CopyLibrary.DialogMess(true, szModMsg, "Gestion Cabinet Experts");
             }
         }
@@ -574,7 +574,7 @@ namespace BillingDAO.Libraries
             }
             szModMsg = szModMsg + " du service " + szSvcNameArg;
             szModMsg += " impossible. Ce service n'existe pas.";
-            if (ArgumentsDAO.CanFrmExceptionBeDisplayed() == true && enumAffDialogExceptionArg == EnumAffDialogException.eAffDialogExceptionNo){
+            if (ArgumentsDAO.CanFrmExceptionBeDisplayed() == true && enumAffDialogExceptionArg == EnumAffDialogException.No){
                 ClassesDAO.CopyLibrary.DialogMess(true, szModMsg, "Gestion Cabinet Experts");
             }
         }
@@ -616,7 +616,7 @@ namespace BillingDAO.Libraries
             catch (Exception ex)
             {
                 bRep = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, bRep);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.eWithArgumentLineCmdeNo,
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No,
                     enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
             }
             return bRep;
@@ -653,7 +653,7 @@ namespace BillingDAO.Libraries
             {
                 if (strArgArg.GetCoalaEnDevFrm())
                 {
-                    ClassesDAO.CopyLibraries.logErreur("VB-bStopServiceNet", szSvcNameArg, null, null, EnumFileNameLog.eUseFileNameLogAuto, EnumLevelFileNameLog.levelDebug);
+                    ClassesDAO.CopyLibraries.logErreur("VB-bStopServiceNet", szSvcNameArg, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 }
                 System.ServiceProcess.ServiceController svc = new System.ServiceProcess.ServiceController() ;
                 if (bRechServiceNet(ref strArgArg, ref svc, szSvcNameArg, bErrorIfServiceNoExistsArg, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg))
@@ -691,7 +691,7 @@ namespace BillingDAO.Libraries
             {
                 rbStopServiceNet = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbStopServiceNet);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, 
-                    EnumWithArgLineCmde.eWithArgumentLineCmdeNo, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
             }
             return rbStopServiceNet;
         }
@@ -712,7 +712,7 @@ namespace BillingDAO.Libraries
             catch (Exception ex)
             {
                 rbCheckServiceStartStatus = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbCheckServiceStartStatus);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.eWithArgumentLineCmdeNo, 
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No, 
                     enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
             }
             return rbCheckServiceStartStatus;
@@ -750,7 +750,7 @@ namespace BillingDAO.Libraries
             {
                 if (strArgArg.GetCoalaEnDevFrm())
                 {
-                    ClassesDAO.CopyLibraries.logErreur("VB-bStartServiceNet", szSvcNameArg, null, null, EnumFileNameLog.eUseFileNameLogAuto, EnumLevelFileNameLog.levelDebug);
+                    ClassesDAO.CopyLibraries.logErreur("VB-bStartServiceNet", szSvcNameArg, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 }
                 System.ServiceProcess.ServiceController svc = new System.ServiceProcess.ServiceController() ;
                 if (bRechServiceNet(ref strArgArg, ref svc, szSvcNameArg, bErrorIfServiceNoExistsArg, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg))
@@ -797,7 +797,7 @@ namespace BillingDAO.Libraries
             catch (Exception ex)
             {
                 rbStartServiceNet = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbStartServiceNet);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.eWithArgumentLineCmdeNo, 
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No, 
                     enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
             }
             return rbStartServiceNet;
@@ -817,7 +817,7 @@ namespace BillingDAO.Libraries
                 bRep = false;
                 string szWhere = szKeyNameArg + "/" + szEntrynameArg + "/" + szValueArg; ;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bWriteKeyStringOnRegistryDatabase", szWhere, 
-                    EnumWithArgLineCmde.eWithArgumentLineCmdeYes, enumEndPrgExceptionArg, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg);
             }
             return bRep;
         }

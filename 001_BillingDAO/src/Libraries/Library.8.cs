@@ -616,7 +616,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "lConvertChaineEnInt", szChArg, BillingCore.Database.EnumWithArgLineCmde.enumWithArgLineCmde, BillingCore.Database.EnumEndPrgException.enumDoNotEndPrgException, BillingCore.Database.EnumAffDialogException.enumDoNotDisplayMessage, BillingCore.Database.EnumFileNameLog.enumFNDate);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "lConvertChaineEnInt", szChArg, BillingCore.Database.EnumWithArgLineCmde.enumWithArgLineCmde, BillingCore.Database.EnumEndPrgException.No, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return null;
             }
         }
@@ -653,7 +653,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "vConvertJJ_MM_AAAA", szJJMMAAAA_Arg, BillingCore.Database.EnumWithArgLineCmde.enumWithArgLineCmde, BillingCore.Database.EnumEndPrgException.enumDoNotEndPrgException, BillingCore.Database.EnumAffDialogException.enumDoNotDisplayMessage, BillingCore.Database.EnumFileNameLog.enumFNDate);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "vConvertJJ_MM_AAAA", szJJMMAAAA_Arg, BillingCore.Database.EnumWithArgLineCmde.enumWithArgLineCmde, BillingCore.Database.EnumEndPrgException.No, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vJJMMAAAA_Arg;
             }
         }

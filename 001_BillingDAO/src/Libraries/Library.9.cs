@@ -407,7 +407,7 @@ namespace BillingDAO.Libraries
         {
             // Only the "Non" value selects SQLSage. Every other value, including any added later,
             // selects MongoDb.
-            if (ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.MajDatasFromMajStruBase == CalneLia.BillingCore.ConstantsTypes.EnumMajDatasFromMajStruBase.Non)
+            if (ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.MajDatasFromMajStruBase == CalneLia.BillingCore.ConstantsTypes.EnumMajDatasFromMajStruBase.No)
             {
                 return EnumTypeTraitMongoToSql.SQLSage;
             }

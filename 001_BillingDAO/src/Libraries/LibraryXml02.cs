@@ -130,7 +130,7 @@ namespace BillingDAO.Libraries
             {
                 // Any failure is shown in a dialog and ends the program.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "DeleteXMLFilesCmiAmi", "", EnumWithArgLineCmde.Yes,
-                                                                             EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                                                                             EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

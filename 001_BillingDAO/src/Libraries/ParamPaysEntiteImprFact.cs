@@ -219,7 +219,7 @@ namespace BillingDAO.Libraries
                 // bCloseDataBaseArg, whether it closes it afterwards. This lets the method run
                 // inside a connection the caller already holds.
                 if (bOpenDataBaseArg)
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
 
                 szCodePaysLocalGE = Strings.UCase(ClassesDAO.CoalaIni.szRenvCoalaIniCodePaysFacturation());

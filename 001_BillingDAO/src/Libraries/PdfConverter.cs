@@ -38,7 +38,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgLineCmde, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -61,7 +61,7 @@ namespace BillingDAO.Libraries
                 string szFileNameAbc = null;
                 szFileNameAbc = "";
 
-                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameArg, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile))
+                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameArg, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                 {
                     szFileNameAbc = ClassesDAO.CopyLibrary.szExtraitFileNameWithoutExtensionWithFileName(szPathFileNameArg) + ".pdf";
 
@@ -87,7 +87,7 @@ namespace BillingDAO.Libraries
                 functionReturnValue = "";
                 szErreurArg = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "PdfConverter.Convert");
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgLineCmde, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return functionReturnValue;
             }
         }
@@ -207,13 +207,13 @@ namespace BillingDAO.Libraries
                     string szDetailsCopy;
                     szDetailsCopy = outputFile + " / " + mainPDFFilePath;
 
-                    ClassesDAO.CopyLibraries.bCopyFileWithFSO(outputFile, mainPDFFilePath, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile, szDetailsCopy);
+                    ClassesDAO.CopyLibraries.bCopyFileWithFSO(outputFile, mainPDFFilePath, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, szDetailsCopy);
                     ClassesDAO.CopyLibraries.DetruireFichierWithTest(outputFile);
                 }
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ConcatenatePDFOneToOne", mainPDFFilePath, CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgLineCmde, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ConcatenatePDFOneToOne", mainPDFFilePath, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
         }
@@ -257,7 +257,7 @@ namespace BillingDAO.Libraries
                     string szDetailsCopy;
                     szDetailsCopy = outputFile + " / " + pdfFileName;
 
-                    ClassesDAO.CopyLibraries.bCopyFileWithFSO(outputFile, pdfFileName, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile, szDetailsCopy);
+                    ClassesDAO.CopyLibraries.bCopyFileWithFSO(outputFile, pdfFileName, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, szDetailsCopy);
                     ClassesDAO.CopyLibraries.DetruireFichierWithTest(outputFile);
 
                 }
@@ -265,7 +265,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, pdfFileName, null, CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithArgLineCmde, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrg, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialog, CalneLia.BillingCore.Database.EnumFileNameLog.PathLogFile);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, pdfFileName, null, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
 

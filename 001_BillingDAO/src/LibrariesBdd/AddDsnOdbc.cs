@@ -68,13 +68,13 @@ string lpszAttributes);
                 // diagnosis.
                 if (ArgumentsDAO.strArg.GetCoalaEnDevFrm() == true)
                 {
-                    ClassesDAO.CopyLibraries.logErreur("DSN/ODBC GIEVO", aszAttribs, null, null, EnumFileNameLog.No, EnumLevelFileNameLog.Warn);
+                    ClassesDAO.CopyLibraries.logErreur("DSN/ODBC GIEVO", aszAttribs, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
                 }
 
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddDsnServer", aszAttribs, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddDsnServer", aszAttribs, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
             }
             return bResult;
@@ -106,12 +106,12 @@ string lpszAttributes);
 
                 if (ArgumentsDAO.strArg.GetCoalaEnDevFrm() == true)
                 {
-                    ClassesDAO.CopyLibraries.logErreur("DSN/ODBC BI_GI", aszAttribs, null, null, EnumFileNameLog.No, EnumLevelFileNameLog.Warn);
+                    ClassesDAO.CopyLibraries.logErreur("DSN/ODBC BI_GI", aszAttribs, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
                 }
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenerationDsnBI_GI", aszAttribs, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "GenerationDsnBI_GI", aszAttribs, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bResult;
         }

@@ -278,7 +278,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 // Each query text is logged before assignment only when GetCoalaEnDevFrm returns
                 // true; otherwise nothing is written.
-                ClassesDAO.CopyLibraries.logErreur("clsADONET", sSQLArg, null, null, EnumFileNameLog.Sql, EnumLevelFileNameLog.Info);
+                ClassesDAO.CopyLibraries.logErreur("clsADONET", sSQLArg, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
 
             // Affectation de la requete sql

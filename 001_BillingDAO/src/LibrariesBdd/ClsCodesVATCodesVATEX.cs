@@ -151,8 +151,8 @@ namespace BillingDAO.LibrariesBdd
                 _ExisteErreursOneFacture = true;
 
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex
-                    , "ReadFileCodesPaysIso_UETxtTxt", "Erreur", EnumWithArgLineCmde.NoArg, _EnumEndPrgException
-                    , EnumAffDialogException.NoAff, EnumFileNameLog.NotFound);
+                    , "ReadFileCodesPaysIso_UETxtTxt", "Erreur", EnumWithArgLineCmde.No, _EnumEndPrgException
+                    , EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 
                 bifPaysAcheteurDansUE = false;
             }
@@ -365,8 +365,8 @@ namespace BillingDAO.LibrariesBdd
                 _ExisteErreursOneFacture = true;
 
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex
-                    , "ReadFileVATCategoryCode_PaysTxt", "Erreur", EnumWithArgLineCmde.NoArg, _EnumEndPrgException
-                    , EnumAffDialogException.NoAff, EnumFileNameLog.NotFound);
+                    , "ReadFileVATCategoryCode_PaysTxt", "Erreur", EnumWithArgLineCmde.No, _EnumEndPrgException
+                    , EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 
                 bExisteCodeEtLibelleVAT = false;
             }
@@ -514,8 +514,8 @@ namespace BillingDAO.LibrariesBdd
                 _ExisteErreursOneFacture = true;
 
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex
-                    , "ReadFileVATCategoryCode_VATEXCodeTxt", "Erreur", EnumWithArgLineCmde.NoArg, _EnumEndPrgException
-                    , EnumAffDialogException.NoAff, EnumFileNameLog.NotFound);
+                    , "ReadFileVATCategoryCode_VATEXCodeTxt", "Erreur", EnumWithArgLineCmde.No, _EnumEndPrgException
+                    , EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 
                 bExisteCodeVATEX = false;
             }

@@ -79,9 +79,9 @@ namespace BillingDAO.LibrariesBdd
                 objReadFieldADODB.szArgSuppl02 = szNameFieldArg;
                 // Read errors go to the library log only, with no dialog and no end of program.
                 // The export carries on with whatever the field produced.
-                objReadFieldADODB.EnumEndPrgException = ConstantsEnumerations.EnumEndPrgException.Nothing;
-                objReadFieldADODB._EnumAffDialogException = ConstantsEnumerations.EnumAffDialogException.Nothing;
-                objReadFieldADODB.enumFileNameLog = ConstantsEnumerations.EnumFileNameLog.Library;
+                objReadFieldADODB.EnumEndPrgException = ConstantsEnumerations.EnumEndPrgException.No;
+                objReadFieldADODB._EnumAffDialogException = ConstantsEnumerations.EnumAffDialogException.No;
+                objReadFieldADODB.enumFileNameLog = ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog;
                 objReadFieldADODB.bReadValueField(szNameFieldArg);
                 //
                 szValueField = "";
@@ -106,10 +106,10 @@ namespace BillingDAO.LibrariesBdd
             catch (System.Exception e)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "WriteOneField", szNameFieldArg,
-                    ConstantsEnumerations.EnumWithArgLineCmde.Nothing,
-                    ConstantsEnumerations.EnumEndPrgException.Nothing,
-                    ConstantsEnumerations.EnumAffDialogException.Nothing,
-                    ConstantsEnumerations.EnumFileNameLog.Library);
+                    ConstantsEnumerations.EnumWithArgLineCmde.No,
+                    ConstantsEnumerations.EnumEndPrgException.No,
+                    ConstantsEnumerations.EnumAffDialogException.No,
+                    ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -199,16 +199,16 @@ namespace BillingDAO.LibrariesBdd
                 //-------------------------------------------------------------------
                 //--
                 //-------------------------------------------------------------------
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameFileSQL, ConstantsEnumerations.EnumAffDialogException.Oui) == true)
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameFileSQL, ConstantsEnumerations.EnumAffDialogException.Yes) == true)
                 {
-                    ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFileNameFileSQL, ConstantsEnumerations.EnumAffDialogException.Oui);
+                    ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathFileNameFileSQL, ConstantsEnumerations.EnumAffDialogException.Yes);
                 }
                 //
                 iNumFileDest = FileSystem.FreeFile();
                 // Output mode starts the file empty. A record length of -1 keeps the default.
                 FileSystem.FileOpen(iNumFileDest, szPathFileNameFileSQL, Microsoft.VisualBasic.OpenMode.Output, Microsoft.VisualBasic.OpenAccess.Default, Microsoft.VisualBasic.OpenShare.Default, -1);
                 //
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, ConstantsEnumerations.EnumAffDialogException.Nothing, ConstantsEnumerations.EnumEndPrgException.Nothing);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, ConstantsEnumerations.EnumAffDialogException.No, ConstantsEnumerations.EnumEndPrgException.No);
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOSql, szQrySQL, strArg);
                 TransfertUneTable();
                 rcdADOSql.Close();
@@ -219,10 +219,10 @@ namespace BillingDAO.LibrariesBdd
             catch (System.Exception e)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ClsExportSQL01.LancerExportSQL", ClassesDAO.CopyLibrary.szNullVide(szQrySQL),
-                    ConstantsEnumerations.EnumWithArgLineCmde.Nothing,
-                    ConstantsEnumerations.EnumEndPrgException.Nothing,
-                    ConstantsEnumerations.EnumAffDialogException.Nothing,
-                    ConstantsEnumerations.EnumFileNameLog.Library);
+                    ConstantsEnumerations.EnumWithArgLineCmde.No,
+                    ConstantsEnumerations.EnumEndPrgException.No,
+                    ConstantsEnumerations.EnumAffDialogException.No,
+                    ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -234,17 +234,17 @@ namespace BillingDAO.LibrariesBdd
         {
             try
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, ConstantsEnumerations.EnumAffDialogException.Nothing, ConstantsEnumerations.EnumEndPrgException.Nothing);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSQL, strArg.strTbaSql, ConstantsEnumerations.EnumAffDialogException.Nothing, ConstantsEnumerations.EnumEndPrgException.Oui, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, ConstantsEnumerations.EnumAffDialogException.No, ConstantsEnumerations.EnumEndPrgException.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSQL, strArg.strTbaSql, ConstantsEnumerations.EnumAffDialogException.No, ConstantsEnumerations.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 return;
             }
             catch (System.Exception e)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ClsExportSQL01.LancerExecuterRequeteSQL", ClassesDAO.CopyLibrary.szNullVide(szRequeteSQL),
-                    ConstantsEnumerations.EnumWithArgLineCmde.Oui,
-                    ConstantsEnumerations.EnumEndPrgException.Oui,
-                    ConstantsEnumerations.EnumAffDialogException.Nothing,
-                    ConstantsEnumerations.EnumFileNameLog.Library);
+                    ConstantsEnumerations.EnumWithArgLineCmde.Yes,
+                    ConstantsEnumerations.EnumEndPrgException.Yes,
+                    ConstantsEnumerations.EnumAffDialogException.No,
+                    ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {

@@ -74,7 +74,7 @@ namespace BillingDAO.LibrariesBdd
                 ObjetDataSetDbCombo.Clear();
                 if (this.ArgumentsDAO.strArg.GetCoalaEnDevFrm() == true)
                 {
-                    this.ClassesDAO.CopyLibraries.logErreur("OleDbCommand", szQryArg, null, null, EnumFileNameLog.FileLogCourant, EnumLevelFileNameLog.Debug);
+                    this.ClassesDAO.CopyLibraries.logErreur("OleDbCommand", szQryArg, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 }
 
                 ObjetCommandDbCombo = new SqlCommand(szQryArg);

@@ -95,8 +95,8 @@ namespace BillingDAO.LibrariesBdd
                 if (ArgumentsDAO.strArg.GetCoalaEnDevFrm()==true)
                 {
                     ClassesDAO.CopyLibraries.logErreur("OleDbCommand", szQryArg, null, null,
-                    ConstantsEnumerations.EnumFileNameLog.Library,
-                    ConstantsEnumerations.EnumLevelFileNameLog.DonneesDebugage);
+                    ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog,
+                    ConstantsEnumerations.EnumLevelFileNameLog.Information);
                 }
 
                 ObjetCommandDbCombo = new OleDbCommand(szQryArg);
@@ -114,10 +114,10 @@ namespace BillingDAO.LibrariesBdd
             catch (System.Exception e)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LoadDatas", szQryArg,
-                    ConstantsEnumerations.EnumWithArgLineCmde.Nothing,
-                    ConstantsEnumerations.EnumEndPrgException.Nothing,
-                    ConstantsEnumerations.EnumAffDialogException.Nothing,
-                    ConstantsEnumerations.EnumFileNameLog.Library);
+                    ConstantsEnumerations.EnumWithArgLineCmde.No,
+                    ConstantsEnumerations.EnumEndPrgException.No,
+                    ConstantsEnumerations.EnumAffDialogException.No,
+                    ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

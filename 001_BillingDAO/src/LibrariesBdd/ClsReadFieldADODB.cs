@@ -66,10 +66,10 @@ namespace BillingDAO.LibrariesBdd
             strArg = strArgArg;
             szArgSuppl01 = "";
             szArgSuppl02 = "";
-            enumWithArgLineCmde = ConstantsEnumerations.EnumWithArgLineCmde.Oui;
-            EnumEndPrgException = ConstantsEnumerations.EnumEndPrgException.Oui;
-            _EnumAffDialogException = ConstantsEnumerations.EnumAffDialogException.Oui;
-            enumFileNameLog = ConstantsEnumerations.EnumFileNameLog.Application;
+            enumWithArgLineCmde = ConstantsEnumerations.EnumWithArgLineCmde.Yes;
+            EnumEndPrgException = ConstantsEnumerations.EnumEndPrgException.Yes;
+            _EnumAffDialogException = ConstantsEnumerations.EnumAffDialogException.Yes;
+            enumFileNameLog = ConstantsEnumerations.EnumFileNameLog.LocalBaseErreursLog;
         }
 
         //--------------------------------------------------
@@ -300,7 +300,7 @@ namespace BillingDAO.LibrariesBdd
                 bReadValueField = false;
                 // On an exception the method returns false. Whether the program ends or a dialog
                 // appears depends on the fields set by the caller.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, szArgSuppl01, szArgSuppl02, ConstantsEnumerations.EnumWithArgLineCmde.Oui, EnumEndPrgException, _EnumAffDialogException, enumFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, szArgSuppl01, szArgSuppl02, ConstantsEnumerations.EnumWithArgLineCmde.Yes, EnumEndPrgException, _EnumAffDialogException, enumFileNameLog);
             }
             return bReadValueField;
         }

@@ -75,7 +75,7 @@ namespace BillingDAO.LibrariesBdd {
 				}
 				return true;
 			} catch (Exception ex) {
-				ClassesDAO.CopyLibraries.logErreur(ex, ConnectionStringSansMotDePasse(ClassesDAO.LibraryBdd.ConnectionString()), EnumFileNameLog.FileNameLogSql, EnumLevelFileNameLog.Error);
+				ClassesDAO.CopyLibraries.logErreur(ex, ConnectionStringSansMotDePasse(ClassesDAO.LibraryBdd.ConnectionString()), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 				return false;
 			}
 		}
@@ -152,7 +152,7 @@ namespace BillingDAO.LibrariesBdd {
 		}
 
 		private void AfficherErreurTransaction(Exception ex) {
-			ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, ConnectionStringSansMotDePasse(ClassesDAO.LibraryBdd.ConnectionString()), string.Empty, EnumWithArgLineCmde.WithArgLineCmde, EnumEndPrgException.NoEndPrg, EnumAffButtonContinueQuit.AffButton, EnumAffDialogException.AffDialog, EnumFileNameLog.FileNameLogSql);
+			ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, ConnectionStringSansMotDePasse(ClassesDAO.LibraryBdd.ConnectionString()), string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 		}
 
 		/// <summary>
@@ -165,7 +165,7 @@ namespace BillingDAO.LibrariesBdd {
 				connection.Open();
 				return true;
 			} catch (Exception ex) {
-				ClassesDAO.CopyLibraries.logErreur(ex, connection != null ? ConnectionStringSansMotDePasse(connection.ConnectionString) : null, EnumFileNameLog.FileNameLogSql, EnumLevelFileNameLog.Error);
+				ClassesDAO.CopyLibraries.logErreur(ex, connection != null ? ConnectionStringSansMotDePasse(connection.ConnectionString) : null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 				return false;
 			} finally {
 				if (connection.State == ConnectionState.Open) {
@@ -188,7 +188,7 @@ namespace BillingDAO.LibrariesBdd {
 				}
 			} catch (Exception ex) {
 				// On failure the flags may stay set, so a later close will try again.
-				ClassesDAO.CopyLibraries.logErreur(ex, EnumFileNameLog.FileNameLogSql, EnumLevelFileNameLog.Error);
+				ClassesDAO.CopyLibraries.logErreur(ex, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 			}
 		}
 	}

@@ -74,7 +74,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -126,14 +126,14 @@ namespace BillingDAO.LibrariesBdd
 
                 if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
                 {
-                    ClassesDAO.CopyLibraries.logErreur("bOpenRecordsetSqlConnection : " + szSelectArg, (String)null, (MethodBase)null, (Exception)null, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnTraceMsg);
+                    ClassesDAO.CopyLibraries.logErreur("bOpenRecordsetSqlConnection : " + szSelectArg, (String)null, (MethodBase)null, (Exception)null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 }
 
                 return true;
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szSelectArg, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szSelectArg, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 return false;
             }
         }
@@ -399,7 +399,7 @@ namespace BillingDAO.LibrariesBdd
 
                 if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
                 {
-                    ClassesDAO.CopyLibraries.logErreur("C# - SQL : " + szQryArg, (String)null, (MethodBase)null, (Exception)null, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnTraceMsg);
+                    ClassesDAO.CopyLibraries.logErreur("C# - SQL : " + szQryArg, (String)null, (MethodBase)null, (Exception)null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 }
 
                 return true;
@@ -438,8 +438,8 @@ namespace BillingDAO.LibrariesBdd
         public bool bExecuterCmdSqlConnection(String szQryArg)
         {
             return bExecuterCmdSqlConnection(szQryArg,
-                EnumAffDialogException.AfficherMessageErreurForException,
-                EnumEndPrgException.QuitterForException,
+                EnumAffDialogException.Yes,
+                EnumEndPrgException.Yes,
                 EnumQUOTED_IDENTIFIER.No
                 );
         }
@@ -465,7 +465,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -484,7 +484,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -500,7 +500,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -539,7 +539,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -560,7 +560,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 // On failure this returns 0, not null, so callers treat the set as empty.
                 return 0;
             }
@@ -597,7 +597,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
             return bEndOfFileOrBeginnigOfFile();
         }
@@ -612,7 +612,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
             return bEndOfFileOrBeginnigOfFile();
         }
@@ -636,7 +636,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -668,7 +668,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
 
@@ -699,7 +699,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.appGithubErr, EnumLevelFileNameLog.fnSQLMsg);
+                ClassesDAO.CopyLibraries.logErreur(exp, szLocErr, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
         }
     }

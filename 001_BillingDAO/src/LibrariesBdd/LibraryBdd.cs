@@ -423,7 +423,7 @@ namespace BillingDAO.LibrariesBdd
 
         public bool OpenConnectionSQLWithSqlConnection(ref SqlConnection sqlConnection, int lTypeConnectionArg)
         {
-            return OpenConnectionSQLWithSqlConnection(ref sqlConnection, lTypeConnectionArg, EnumWithQuotedId.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+            return OpenConnectionSQLWithSqlConnection(ref sqlConnection, lTypeConnectionArg, EnumWithQuotedId.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
         }
 
         public bool OpenConnectionSQLWithSqlConnection(ref SqlConnection sqlConnection, int lTypeConnectionArg, EnumWithQuotedId withQuotedIdArg, EnumEndPrgException enumEndPrgExceptionArg, EnumAffDialogException enumAffDialogExceptionArg, EnumFileNameLog enumFileNameLogArg)
@@ -485,7 +485,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ExecuterOrdreSqlSqlServerADO", strArgArg.strArgTrait.vszOrdreSqlSqlServerFrm, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ExecuterOrdreSqlSqlServerADO", strArgArg.strArgTrait.vszOrdreSqlSqlServerFrm, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 // A failed statement closes every open database in this structure.
                 CloseDatabases(strArgArg);
             }
@@ -509,7 +509,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseDatabases", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseDatabases", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -520,7 +520,7 @@ namespace BillingDAO.LibrariesBdd
         /// <returns></returns>
         public bool CloseBaseSqlServerObjetSqlConnection(SqlConnection sqlConnection)
         {
-            return CloseBaseSqlServerObjetSqlConnection(sqlConnection, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+            return CloseBaseSqlServerObjetSqlConnection(sqlConnection, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
         }
 
         /// <summary>
@@ -593,7 +593,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -615,7 +615,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -635,7 +635,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, null, null, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -753,7 +753,7 @@ namespace BillingDAO.LibrariesBdd
                 strArgArg.strTbaSql.bOpenCnnSqlServer01 = false;
                 string szConnectionString = szRenvChaineConnectionForErreurLog(strArgArg, strArgArg.strTbaSql.strSqlSvr, szConnectString);
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szConnectionString, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szConnectionString, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -792,7 +792,7 @@ namespace BillingDAO.LibrariesBdd
                 strArgArg.strTbaSql.bOpenCnnSqlServerBis = false;
                 string szConnectionString = szRenvChaineConnectionForErreurLog(strArgArg, strArgArg.strTbaSql.strSqlSvrBis, szConnectString);
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szConnectionString, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szConnectionString, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -827,7 +827,7 @@ namespace BillingDAO.LibrariesBdd
                 strArgArg.strTbaSql.bOpenCnnSqlServerTer = false;
                 string szConnectionString = szRenvChaineConnectionForErreurLog(strArgArg, strArgArg.strTbaSql.strSqlSvrTer, szConnectString);
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szConnectionString, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szConnectionString, null, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -855,7 +855,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 string szConnectionString = ClassesDAO.LibraryBdd.szRenvChaineConnectionForErreurLog(ArgumentsDAO.strArg, strArgArg.strTbaSql.strSqlSvr, strArgArg.strTbaSql.cnnSqlServer.ConnectionString);
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -877,7 +877,7 @@ namespace BillingDAO.LibrariesBdd
                 string szConnectionString = ClassesDAO.LibraryBdd.szRenvChaineConnectionForErreurLog(ArgumentsDAO.strArg, strArgArg.strTbaSql.strSqlSvrBis, strArgArg.strTbaSql.cnnSqlServer.ConnectionString);
 
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -896,7 +896,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 string szConnectionString = ClassesDAO.LibraryBdd.szRenvChaineConnectionForErreurLog(ArgumentsDAO.strArg, strArgArg.strTbaSql.strSqlSvrTer, strArgArg.strTbaSql.cnnSqlServer.ConnectionString);
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -915,7 +915,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 string szConnectionString = ClassesDAO.LibraryBdd.szRenvChaineConnectionForErreurLog(ArgumentsDAO.strArg, strArgArg.strTbaSql.strSqlSvr, cnnArg.ConnectionString);
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szQryArg, szConnectionString, EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
 
             }
         }
@@ -970,7 +970,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ExecuteRequeteSqlSvrADOWithCnnArg", szReqSqlArg, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ExecuteRequeteSqlSvrADOWithCnnArg", szReqSqlArg, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -999,7 +999,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szReqSqlArg, "ExecuteRequeteSqlSvrADO", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szReqSqlArg, "ExecuteRequeteSqlSvrADO", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1028,7 +1028,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szReqSqlArg, "ExecuteRequeteSqlSvrADOBis", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szReqSqlArg, "ExecuteRequeteSqlSvrADOBis", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1057,7 +1057,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szReqSqlArg, "ExecuteRequeteSqlSvrADOTer", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szReqSqlArg, "ExecuteRequeteSqlSvrADOTer", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1405,7 +1405,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1427,7 +1427,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseOpenRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseOpenRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1451,7 +1451,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "UpdateAfterAddNewRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "UpdateAfterAddNewRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1468,7 +1468,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddNewRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddNewRecordSetRcdDest", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1521,7 +1521,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenBaseGiTempsMdbCmi", szChaine, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenBaseGiTempsMdbCmi", szChaine, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -2498,7 +2498,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LanceOrdreSql", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LanceOrdreSql", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 CloseDatabases(strArgArg);
             }
         }

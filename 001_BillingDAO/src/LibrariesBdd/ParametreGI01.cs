@@ -34,7 +34,7 @@ namespace BillingDAO.LibrariesBdd
             // The base is opened with no error dialog and without ending the program. Failures are
             // therefore not shown to the user from here.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // The write relies on the connection opened just above, so it has to stay between the
             // open and the close.
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
@@ -46,7 +46,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facturation2.RegrpMissionsDossier";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -54,7 +54,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "LettMissOld.ImprimerWithRTF";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -62,7 +62,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "ExpDossCoaAddInErreursLogUrlStackTraceReadRolesContacts";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -70,7 +70,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "ColumnMontantNonModifiableInGridEcheancePrlvtSepa";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -80,7 +80,7 @@ namespace BillingDAO.LibrariesBdd
             // so the name can change but the key cannot.
             string szParamKeyArg = "FactActPrev.Activation";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -88,7 +88,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "StockageJustificatifFMInBddSql.Activation";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -96,7 +96,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "HorodatageFichierPdfFacture.Activation";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -104,7 +104,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.AfficherMontantsChiffreDeviseEtrangere";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -112,7 +112,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.AfficherMontantTTCLettrePiedFacture";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -120,7 +120,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.SaisieCocherAvoir";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -128,7 +128,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.SetParamPaysEntiteImprFact";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -136,7 +136,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.SetParamNumerotationFacturesNC_PF";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -144,7 +144,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.SetParamEnvoiParMailVerifierAdresseMail";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -152,7 +152,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facture.SaisieDeviseEtrangere";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -162,7 +162,7 @@ namespace BillingDAO.LibrariesBdd
             // setting.
             string szParamKeyArg = "ReglesACRABULI.Activation";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -170,7 +170,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Dossier.CivilitePersPhysAvantNomComplet";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -178,7 +178,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "Facturation2.TraitementsMenusCourts";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -186,7 +186,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "ModPlanFact.ColumnRangVisible";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -194,7 +194,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "PlanFact.ColumnCodeSectAnaVisible";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -204,7 +204,7 @@ namespace BillingDAO.LibrariesBdd
             // stored data.
             string szParamKeyArg = "SaisieTemps.ColonneActNonPrev";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -212,7 +212,7 @@ namespace BillingDAO.LibrariesBdd
         {
             string szParamKeyArg = "DevisPM.AffichageOptionsInCoala";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueBoolean(strArgArg, szParamKeyArg, bValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
@@ -225,7 +225,7 @@ namespace BillingDAO.LibrariesBdd
             // The key is spelled "lenght" and must stay as written to match the stored parameter.
             string szParamKeyArg = "ImprFact.lenghtMaxiLigneFacture";
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffError, EnumEndPrgException.No);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             ReecritAjoutEnreg01.UpdateEnregParametreGIValueInteger(strArgArg, szParamKeyArg, vlValueArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }

@@ -68,7 +68,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableParametreGISqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableParametreGISqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -93,7 +93,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 // Any exception goes to the shared error dialog with the query text. In that case
                 // bExist keeps the value it had when the exception was thrown.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -121,7 +121,7 @@ namespace BillingDAO.LibrariesBdd
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
                         // The name logged here is the shared tag used for both Dossiers lookups,
                         // not this method's exact name.
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossiersSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossiersSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -140,7 +140,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -166,7 +166,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossierTerSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossierTerSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -185,7 +185,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -211,7 +211,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossiersSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossiersSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -230,7 +230,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -256,7 +256,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossierAutreSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableDossierAutreSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -275,7 +275,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -323,7 +323,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -361,7 +361,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -400,7 +400,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -439,7 +439,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -464,7 +464,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableCategorieFamilleSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableCategorieFamilleSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -483,7 +483,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -511,7 +511,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableJournauxSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableJournauxSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -530,7 +530,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -558,7 +558,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableExercicesSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableExercicesSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -577,7 +577,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -621,7 +621,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -651,7 +651,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODB.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "szRechLibellePaysForIBAN", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "szRechLibellePaysForIBAN", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -671,7 +671,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 // EnumAffDialogException.No is passed here, unlike the record lookups. On an
                 // exception the label stays null.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -716,7 +716,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -755,7 +755,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -799,7 +799,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bFieldIsFind;
         }
@@ -837,7 +837,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -895,13 +895,13 @@ namespace BillingDAO.LibrariesBdd
                 {
                     ClassesDAO.CopyLibraries.logErreur("Trace", Assembly.GetExecutingAssembly().Location, actionArg,
                         null, null, myArgumentsDAO.strArg.StruExpDatasExo.szCodeDossier,
-                        szMessage, EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Inf);
+                        szMessage, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
                 }
             }
             catch (Exception er)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, "bTesterBaseAJour", null,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bBaseAJour;
         }
@@ -927,7 +927,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableParams_NumerotationSqlConnection", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableParams_NumerotationSqlConnection", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -946,7 +946,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -971,7 +971,7 @@ namespace BillingDAO.LibrariesBdd
                     if (gererBaseDonneeSqlADODBArg.vlRecordCountOnRecordsetSqlConnection() > 1)
                     {
                         string strError = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableParams_NumerotationSqlConnectionWithGuid", EnumFileNameLog.ErrLog, EnumLevelFileNameLog.Err);
+                        ClassesDAO.CopyLibraries.logErreur(strError, null, null, null, SQLSelect, "bRechEnregTableParams_NumerotationSqlConnectionWithGuid", EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bExist = false;
                     }
 
@@ -990,7 +990,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.ErrLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }

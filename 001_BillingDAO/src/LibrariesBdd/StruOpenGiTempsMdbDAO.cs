@@ -91,7 +91,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (System.Exception eExcept)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eExcept, "CloseZoneTravStruTravBddDAO", "", EnumWithArgLineCmde.eAucunArgumentDansLaLigneDeCommande, EnumEndPrgException.eArretDuPrgNormale, EnumAffDialogException.eAffModaleInformation);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(eExcept, "CloseZoneTravStruTravBddDAO", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes);
             }
         }
 

@@ -91,7 +91,7 @@ namespace BillingDAO.LibrariesBdd {
 					bBddOpenGiTempsMdbADO = false;
 				}
 			} catch (Exception ex) {
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBddGiTempsMdbStruTravBddADO", "", EnumWithArgLineCmde.WithArgLineCmde, EnumEndPrgException.NoEndPrg, EnumAffDialogException.AffDialog, EnumFileNameLog.FileNameLogGi);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBddGiTempsMdbStruTravBddADO", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace BillingDAO.LibrariesBdd {
 					bBddOpenGiTempsMdbADO = true;
 				}
 			} catch (Exception ex) {
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenBddGiTempsMdbStruTravBddADO", strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb, EnumWithArgLineCmde.WithArgLineCmde, EnumEndPrgException.NoEndPrg, EnumAffDialogException.AffDialog, EnumFileNameLog.FileNameLogGi);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenBddGiTempsMdbStruTravBddADO", strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 	}

@@ -71,7 +71,7 @@ namespace BillingDAO.LibrariesBdd
             // it a second time; otherwise the false argument is passed on as it is.
             if (bOpenDatabaseArg)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)BillingDAO.ConstantsTypes.EnumAffMessage.DisplayException, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NO_DISPLAY, CalneLia.BillingCore.Database.EnumEndPrgException.NOT_END_PRG);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)BillingDAO.ConstantsTypes.EnumAffMessage.DisplayException, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                                
                 bOpenDatabaseTmp = false;
             }
@@ -125,7 +125,7 @@ namespace BillingDAO.LibrariesBdd
 
             if (bOpenDatabaseArg)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)BillingDAO.ConstantsTypes.EnumAffMessage.DisplayException, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NO_DISPLAY, CalneLia.BillingCore.Database.EnumEndPrgException.NOT_END_PRG);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)BillingDAO.ConstantsTypes.EnumAffMessage.DisplayException, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             }
 
             // Empties the journal first, so numbering restarts at 1 and earlier runs leave no

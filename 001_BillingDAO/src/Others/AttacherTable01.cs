@@ -415,7 +415,7 @@ namespace BillingDAO.Others
 
                         szPathFileNameXls = szFilePath;
                         if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(this.ClassesDAO.CopyLibrary.szNullVide(szPathFileNameXls),
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                         {
                             szMess01 = "Le fichier '" + this.ClassesDAO.CopyLibrary.szNullVide(szPathFileNameXls);
                             szMess01 += "' n'a pu être supprimé. Il est probablement ouvert par une autre ";
@@ -556,7 +556,7 @@ namespace BillingDAO.Others
             catch (System.Exception excep)
             {
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerExportVersExcelDAOWithStruFiltrePrcp01", szSql,
-                    CalneLia.BillingCore.Database.EnumWithArgLineCmde.Oui);
+                    CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes);
             }
         }
 
@@ -783,8 +783,8 @@ namespace BillingDAO.Others
             {
                 string szSql = "SELECT Max(VersionTgi) As Nbre001 FROM VersionTgi ";
                 this.ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strEtatsAccessArg.strArg, rstAdo01, szSql, cnnArg,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Oui,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui);
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
                 if (rstAdo01.State == (int)ADODB.ObjectStateEnum.adStateOpen && rstAdo01.RecordCount > 0)
                 {
                     rstAdo01.MoveFirst();
@@ -826,7 +826,7 @@ namespace BillingDAO.Others
                 }
 
                 if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathBaseNameMdbArg,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Non))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.No))
                 {
                     cnn.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + szPathBaseNameMdbArg + ";", "", "", -1);
                     bConnectionOpen = true;
@@ -870,26 +870,26 @@ namespace BillingDAO.Others
             this.ClassesDAO.CopyLibraries.DetruireFichierWithTest(strEtatsAccessArg.szPathFileNameTgiMdbLocal01Old);
             this.ClassesDAO.CopyLibraries.DetruireFichierWithTest(strEtatsAccessArg.szPathFileNameTgiMdbLocal02Old);
             if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strEtatsAccessArg.szPathFileNameTgiMdbLocalTgi,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 //1°) Copier de Tgi.mdb à TgiOldxx.mdb
                 this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(
                     strEtatsAccessArg.szPathFileNameTgiMdbLocalTgi, strEtatsAccessArg.szPathFileNameTgiMdbLocal02Old,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Oui,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog,
                     szMess02
                 );
 
                 //2°) Créer si besoin Tgi_x86.mdb/Tgi_x64
                 if (!this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                 {
                     this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(
                         strEtatsAccessArg.szPathFileNameTgiMdbLocalTgi, strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.Oui,
-                        CalneLia.BillingCore.Database.EnumAffDialogException.Oui,
-                        CalneLia.BillingCore.Database.EnumFileNameLog.Non,
+                        CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
+                        CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                        CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog,
                         szMess02
                     );
                 }
@@ -897,13 +897,13 @@ namespace BillingDAO.Others
             }
 
             if (!this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 //3°) Copier le Tgi.mdb global vers le Tgi_x86 ou x64.mdb local
                 this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strEtatsAccessArg.szPathFileNameTgiMdbGlobal, strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64,
-                                    CalneLia.BillingCore.Database.EnumEndPrgException.Oui,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui,
-                                    CalneLia.BillingCore.Database.EnumFileNameLog.Non,
+                                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog,
                                     szMess02
                 );
                 strEtatsAccessArg.bDetruireFichierTgiTxt = true;
@@ -927,17 +927,17 @@ namespace BillingDAO.Others
                 this.ClassesDAO.CopyLibrary.DialogMess(true, szMess01, "Sage Gestion Cabinet Experts");
 
                 this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64, strEtatsAccessArg.szPathFileNameTgiMdbLocal01Old,
-                                    CalneLia.BillingCore.Database.EnumEndPrgException.Oui,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui,
-                                    CalneLia.BillingCore.Database.EnumFileNameLog.Non,
+                                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog,
                                     szMess02
                         );
                 this.ClassesDAO.CopyLibraries.DetruireFichierWithTest(strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64);
 
                 this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strEtatsAccessArg.szPathFileNameTgiMdbGlobal, strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64,
-                                    CalneLia.BillingCore.Database.EnumEndPrgException.Oui,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui,
-                                    CalneLia.BillingCore.Database.EnumFileNameLog.Non,
+                                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog,
                                     szMess02
                         );
                 this.ClassesDAO.CopyLibraries.logErreur("GestionCabinet - Tgi.Mdb - Changement version - Access 2007 et plus",
@@ -961,7 +961,7 @@ namespace BillingDAO.Others
                 FileSystem.PrintLine(iFile01, strEtatsAccessArg.szPathFileNameTgiMdbLocal01Old + "\r\n");
                 FileSystem.FileClose(iFile01);
                 if (this.ClassesDAO.Library.bTesteExisteFichierTaille(strEtatsAccessArg.szPathFileNameMsAccessExe,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                 {
                     this.ClassesDAO.CopyLibraries.ShellProcessusWithFileBat(strEtatsAccessArg.szPathFileNameMsAccessExe, strEtatsAccessArg.szPathFileNameTgiMdbGlobal, true);
                     strEtatsAccessArg.bDetruireFichierTgiTxt = true;
@@ -972,7 +972,7 @@ namespace BillingDAO.Others
         private void OuvrirMsAccessForEtatsAccess(ref BillingDAO.ConstantsTypes.StruEtatsAccess strEtatsAccessArg)
         {
             if (!this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strEtatsAccessArg.szPathFileNameTgiMdbLocalx86x64,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 string szMess02 = "Il doit y avoir un fichier " + strEtatsAccessArg.szNameTgiMdbx86x64 +
                     " dans le répertoire " + this.ClassesDAO.CoalaIni.szPathLocalBases();
@@ -980,7 +980,7 @@ namespace BillingDAO.Others
                 return;
             }
             if (!this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strEtatsAccessArg.szPathFileNameMsAccessExe,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Oui))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 string szMess02 = "Microsoft Office Access n'est pas installé sur votre poste de travail.";
                 this.ClassesDAO.CopyLibrary.DialogMess(true, szMess02, "Sage Gestion Cabinet Experts");

@@ -226,7 +226,7 @@ namespace BillingDAO.Others
             // The existence test shows a dialog when the file is missing, so callers get both a
             // message and an empty string.
             if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO((szPathMdbTablesVuesLoc),
-             CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogException))
+             CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 vszJalterioValeurChaineTrans = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + szPathMdbTablesVuesLoc + ";";
             }
@@ -244,8 +244,8 @@ namespace BillingDAO.Others
 
             string szRequeteLoc = "Select * From ParametreGI Where jalterioCodeParametre = ";
             szRequeteLoc = szRequeteLoc + ClassesDAO.Library.szRenvChaineSQL(strJalterioArg.vszJalterioCodeParametre, false);
-            ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdLoc, szRequeteLoc, cnnMdbXmlArg, CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-            CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+            ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdLoc, szRequeteLoc, cnnMdbXmlArg, CalneLia.BillingCore.Database.EnumEndPrgException.No,
+            CalneLia.BillingCore.Database.EnumAffDialogException.No);
 
             // With duplicate codes, only the first matching row is updated.
             if (rcdLoc.RecordCount > 0)
@@ -286,8 +286,8 @@ namespace BillingDAO.Others
                 /// Open database SqlServeur Base GI
                 bCnnMdbLoc = false;
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 /// Open database Access File Mdb Path localisation in parametreGI Sql
                 szPathMdbTablesVuesLoc = szRenvChaineConnectionTablesVuesMdb(ref strArgArg);
@@ -305,8 +305,8 @@ namespace BillingDAO.Others
                     else
                     {
                         ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdMdbLoc, szRequeteLoc, cnnMdbLoc,
-                        CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                         CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+                        CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                         CalneLia.BillingCore.Database.EnumAffDialogException.No);
                     }
 
                     if (rcdMdbLoc.RecordCount > 0)
@@ -385,8 +385,8 @@ namespace BillingDAO.Others
 
                 /// Open database SqlServeur Base GI
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 /// Open database Access File Mdb Path localisation in parametreGI Sql
                 szPathMdbTablesVuesLoc = szRenvChaineConnectionTablesVuesMdb(ref strArgArg);
@@ -412,8 +412,8 @@ namespace BillingDAO.Others
 
                         /// Lecture table table in Mdb
                         ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdMdbLoc, szRequeteLoc, cnnMdbLoc,
-                         CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                          CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+                         CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                          CalneLia.BillingCore.Database.EnumAffDialogException.No);
 
                         if (rcdMdbLoc.RecordCount > 0)
                         {
@@ -482,8 +482,8 @@ namespace BillingDAO.Others
 
                 /// Open database SqlServeur Base GI
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 /// Lecture table table in Mdb
                 cnnMdbLoc.Open(szRenvChaineConnectionTablesVuesMdb(ref strArgArg), "", "", -1); bCnnMdbLoc = true;
@@ -497,8 +497,8 @@ namespace BillingDAO.Others
                 else
                 {
                     ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdMdbLoc, szRequeteLoc, cnnMdbLoc,
-                     CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                     CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+                     CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                     CalneLia.BillingCore.Database.EnumAffDialogException.No);
                 }
                 if (rcdMdbLoc.RecordCount > 0)
                 {
@@ -517,8 +517,8 @@ namespace BillingDAO.Others
                             if (bMdbWithSqlArg)
                             {
                                 ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdSqlLoc, szRequeteLoc, cnnMdbLoc,
-                                 CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                                 CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+                                 CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                                 CalneLia.BillingCore.Database.EnumAffDialogException.No);
                             }
                             else
                             {
@@ -583,8 +583,8 @@ namespace BillingDAO.Others
 
                 /// Open database SqlServeur Base GI
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 /// Lecture table table in Mdb
                 cnnMdbLoc.Open(szRenvChaineConnectionTablesVuesMdb(ref strArgArg), "", "", -1); bCnnMdbLoc = true;
@@ -595,8 +595,8 @@ namespace BillingDAO.Others
                 else
                 {
                     ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdMdbLoc, szRequeteLoc, cnnMdbLoc,
-                     CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                     CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+                     CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                     CalneLia.BillingCore.Database.EnumAffDialogException.No);
                 }
 
                 if (rcdMdbLoc.RecordCount > 0)
@@ -615,8 +615,8 @@ namespace BillingDAO.Others
                             if (!bDeleteMdbWithSqlArg)
                             {
                                 ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strArgArg, rcdSqlLoc, szRequeteLoc, cnnMdbLoc,
-                                 CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException,
-                                 CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException);
+                                 CalneLia.BillingCore.Database.EnumEndPrgException.No,
+                                 CalneLia.BillingCore.Database.EnumAffDialogException.No);
                             }
                             else
                             {
@@ -988,8 +988,8 @@ namespace BillingDAO.Others
             ClsTableClassesAppli clsClaBaseLoc = new ClsTableClassesAppli(ArgumentsDAO, ClassesDAO);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Starts from a reset record so that fields the user leaves untouched stay NULL and
             // are not applied.
@@ -1045,8 +1045,8 @@ namespace BillingDAO.Others
         public void SupprimerTableauGestionnaireClassesFichiersMultiLinesForForm(ref StruGridGenerForm strGridGenerFormArg)
         {
              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                 CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                 CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+                 CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                 CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
              if (strGridGenerFormArg.grdDataGrid.SelectedRows.Count > 0)
             {
@@ -1064,8 +1064,8 @@ namespace BillingDAO.Others
                     // The code is passed through szRenvChaineSQL before being concatenated into
                     // the statement.
                     szRequeteDeleteLoc = szRequeteDeleteLoc + ClassesDAO.Library.szRenvChaineSQL(cszCodeDossierLoc, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteDeleteLoc, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                     CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException, EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteDeleteLoc, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                     CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                  }
              }
              else
@@ -1075,8 +1075,8 @@ namespace BillingDAO.Others
                     String cszCodeDossierLoc = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid[0, strGridGenerFormArg.grdDataGrid.CurrentRow.Index].Value, true);
                     String szRequeteDeleteLoc = "Delete From ClassesAppli Where claCodeClassFile = ";
                     szRequeteDeleteLoc = szRequeteDeleteLoc + ClassesDAO.Library.szRenvChaineSQL(cszCodeDossierLoc, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteDeleteLoc, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                     CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException, EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteDeleteLoc, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                     CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                 }
              }
 
@@ -1094,8 +1094,8 @@ namespace BillingDAO.Others
 
             /// Open database SqlServeur Base GI
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-             CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-             CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+             CalneLia.BillingCore.Database.EnumAffDialogException.No,
+             CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             bAjouterRetour = false;
 
@@ -1124,8 +1124,8 @@ namespace BillingDAO.Others
                      // default or NULL until edited.
                      szRequeteInsertLoc = "Insert Into ClassesAppli (claCodeClassFile) Values(";
                      szRequeteInsertLoc = szRequeteInsertLoc + ClassesDAO.Library.szRenvChaineSQL(szKeyIdLoc, false) + ")";
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteInsertLoc, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-                     CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException, EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteInsertLoc, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                     CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                     // True only when an insert was issued, which lets the caller decide whether to
                     // reload the grid.
                     bAjouterRetour = true;
@@ -1144,8 +1144,8 @@ namespace BillingDAO.Others
             // The existence check shows a dialog on failure, so a missing file produces a message
             // for each row but does not stop the list.
             if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo((strGridGenerFormArg.strGestClass.szPathFileName),
-            CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogException,
-            CalneLia.BillingCore.Database.EnumFileNameLog.NoFileNameLog))
+            CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+            CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
             {
                 // Paths are separated by a single space and each is wrapped in quotes, so paths
                 // with spaces survive as one argument.
@@ -1220,8 +1220,8 @@ namespace BillingDAO.Others
 
             /// Open database SqlServeur Base GI
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-             CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException,
-             CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+             CalneLia.BillingCore.Database.EnumAffDialogException.No,
+             CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             ClassesDAO.ClassesAppli02.RechercherPathAllVersionsCoala(ref strGridGenerFormArg);
 

@@ -64,8 +64,8 @@ namespace BillingDAO.Others
                     strGridGenerFormArg.strGestClass.iResultDateHeure = 1;
                     //EXCEPTION POUR LES FICHIERS PATCHES "_ESTAMP_" -> VERSION COALA DU PATCH
                     if (Strings.LCase(strGridGenerFormArg.strGestClass.szFileNameDestToCopy) != "_estamp_") {
-                        strGridGenerFormArg.strGestClass.vDateOrig = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy, EnumAffDialogException.AffYes);
-                        strGridGenerFormArg.strGestClass.vDateDest = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szPathFileNameDestToCopy, EnumAffDialogException.AffYes);
+                        strGridGenerFormArg.strGestClass.vDateOrig = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy, EnumAffDialogException.Yes);
+                        strGridGenerFormArg.strGestClass.vDateDest = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szPathFileNameDestToCopy, EnumAffDialogException.Yes);
                         // Both dates must be present before they are compared. Otherwise the
                         // default result of 1 from above is kept.
                         if ((ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strGestClass.vDateDest) == false) && (ClassesDAO.CopyLibrary.bTesteIsNull(strGridGenerFormArg.strGestClass.vDateOrig) == false)) {
@@ -83,7 +83,7 @@ namespace BillingDAO.Others
         private void DetruireFichierWithMessInErr(ref StruGridGenerForm strGridGenerFormArg, string szPathFileNameArg)
         {
             if (strGridGenerFormArg.strGestClass.bTraitementSansCopieFichiers == false) {
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameArg, EnumAffDialogException.AffYes) == true) {
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameArg, EnumAffDialogException.Yes) == true) {
                     string szMessage;
                     szMessage = "Suppression fichier : " + szPathFileNameArg;
                     ClassesDAO.LibraryBdd.AjoutEnregErreurADOWithRecordSet(strGridGenerFormArg.strArg, strGridGenerFormArg.szCodeAppliForErreur, szMessage);
@@ -195,7 +195,7 @@ namespace BillingDAO.Others
                         // never from an overwritten one.
                         ClassesDAO.CopyLibraries.CreerRepertoire(strGridGenerFormArg.strGestClass.szPathRechDestToCopy);
                         ClassesDAO.CopyLibraries.DetruireFichierWithTest(strGridGenerFormArg.strGestClass.szPathFileNameDestToCopy);
-                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy, strGridGenerFormArg.strGestClass.szPathFileNameDestToCopy, EnumEndPrgException.EndMess, EnumAffDialogException.AffNo, EnumFileNameLog.LogYes, szPathFileNameErreurArg);
+                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy, strGridGenerFormArg.strGestClass.szPathFileNameDestToCopy, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog, szPathFileNameErreurArg);
                     } else {
                         bAjouterFichierListe = false;
                     }
@@ -274,7 +274,7 @@ namespace BillingDAO.Others
             RenvPathFileNameDestFromListerFichier(ref strGridGenerFormArg);
             DateTime? vDateFileDest;
             
-            vDateFileDest = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szRenvPathFileNameDestFromListerFichier,EnumAffDialogException.AffYes);
+            vDateFileDest = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szRenvPathFileNameDestFromListerFichier,EnumAffDialogException.Yes);
             if (ClassesDAO.Library.iCompDateHeureNull(vDateFileDest, strGridGenerFormArg.strGestClass.strListerFichier.strListeFichierOneDir[strGridGenerFormArg.strGestClass.lCpteurDir].strListeFichierOneFile[strGridGenerFormArg.strGestClass.lCpteurFile].vLastWriteTime) > 0) {
                 TesterClasseCopierOneFileInOneDirectory(ref strGridGenerFormArg);
             }
@@ -486,7 +486,7 @@ namespace BillingDAO.Others
             strGridGenerFormArg.strGestClass.szPathRechDestToCopy = strGridGenerFormArg.strGestClass.szPathDestCompletSrc;
             strGridGenerFormArg.strGestClass.szPathFileNameDestToCopy = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathDestCompletSrc) + strGridGenerFormArg.strGestClass.szFileNameDestToCopy;
             strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathOrigCompletSrc) + strGridGenerFormArg.strGestClass.szFileNameDestToCopy;
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy, EnumAffDialogException.AffNo) == true) {
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameOrigToCopy, EnumAffDialogException.No) == true) {
                 CopierOneFilePatchOneClassesAppli(ref strGridGenerFormArg);
             }
         }
@@ -558,8 +558,8 @@ namespace BillingDAO.Others
                     // When the origin is an existing file, it is copied on its own. With date
                     // testing on, it is copied only when it is dated at or after the patch start
                     // date (a result of 0 or more).
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strGridGenerFormArg.strGestClass.szPathRech, EnumAffDialogException.AffYes) == true) {
-                        DateTime? vDateTmp = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szPathRech, EnumAffDialogException.AffYes);
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strGridGenerFormArg.strGestClass.szPathRech, EnumAffDialogException.Yes) == true) {
+                        DateTime? vDateTmp = ClassesDAO.Library.vRenvDateFileLastWriteTime(strGridGenerFormArg.strGestClass.szPathRech, EnumAffDialogException.Yes);
                         if ((strGridGenerFormArg.strGestClass.bTesterDate == false) || (ClassesDAO.Library.iCompDateHeureNull(strGridGenerFormArg.strGestClass.vDateDebutFichierPatch,vDateTmp) >= 0)) {
                             string szFileNameTmp = ClassesDAO.CopyLibrary.szExtraitFileNameFromPathFileName(strGridGenerFormArg.strGestClass.szPathOrigComplet);
                             strGridGenerFormArg.strGestClass.szFileNameDestToCopy = szFileNameTmp;
@@ -568,7 +568,7 @@ namespace BillingDAO.Others
                             strGridGenerFormArg.strGestClass.szPathRechDestToCopy = strGridGenerFormArg.strGestClass.szPathDestComplet;
                             CopierOneFilePatchOneClassesAppli(ref strGridGenerFormArg);
                         }
-                    } else if (ClassesDAO.Library.bTesteExisteRepertoire(strGridGenerFormArg.strGestClass.szPathRech, EnumAffDialogException.AffYes) == true) {
+                    } else if (ClassesDAO.Library.bTesteExisteRepertoire(strGridGenerFormArg.strGestClass.szPathRech, EnumAffDialogException.Yes) == true) {
                         bRechercheFichierPath = true;
                     } else {
                         string szMessageTmp;
@@ -937,7 +937,7 @@ namespace BillingDAO.Others
                     }
                 }
             } catch (Exception e) {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "AjouteFileNameXmlTPInFileMaj", "", EnumWithArgLineCmde.WithLineCmdeNo, EnumEndPrgException.EndMess, EnumAffDialogException.AffYes, EnumFileNameLog.LogNot);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "AjouteFileNameXmlTPInFileMaj", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         
@@ -949,7 +949,7 @@ namespace BillingDAO.Others
                     strGridGenerFormArg.strGestClass.bOpenedFileMajGenere = false;
                 }
             } catch (Exception e) {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "CloseFileNameXmlTPInFileMaj", "", EnumWithArgLineCmde.WithLineCmdeNo, EnumEndPrgException.EndMess, EnumAffDialogException.AffYes, EnumFileNameLog.LogNot);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "CloseFileNameXmlTPInFileMaj", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         
@@ -959,12 +959,12 @@ namespace BillingDAO.Others
                 string szPathFileNameErreurArg = "";
                 // The copy happens only when the temp list exists and is not empty. The temp file
                 // is then deleted, so a second call copies nothing.
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(strGridGenerFormArg.strGestClass.szPathFileNameMajTmp, EnumAffDialogException.AffYes, EnumFileNameLog.LogNot) == true) {
-                    ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameMajTmp, strGridGenerFormArg.strGestClass.szPathFileNameMaj, EnumEndPrgException.EndMess, EnumAffDialogException.AffNo, EnumFileNameLog.LogYes, szPathFileNameErreurArg);
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(strGridGenerFormArg.strGestClass.szPathFileNameMajTmp, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true) {
+                    ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameMajTmp, strGridGenerFormArg.strGestClass.szPathFileNameMaj, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog, szPathFileNameErreurArg);
                     ClassesDAO.CopyLibraries.DetruireFichier(strGridGenerFormArg.strGestClass.szPathFileNameMajTmp);
                 }
             } catch (Exception e) {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "CopyFileNameXmlTPInFileMaj", "", EnumWithArgLineCmde.WithLineCmdeNo, EnumEndPrgException.EndMess, EnumAffDialogException.AffYes, EnumFileNameLog.LogNot);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "CopyFileNameXmlTPInFileMaj", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1371,8 +1371,8 @@ namespace BillingDAO.Others
         private void SupprimerRepertoireDestWithClassesAppli(ref StruGridGenerForm strGridGenerFormArg)
         {
             ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(ref strGridGenerFormArg, "Suppression de " + strGridGenerFormArg.strGestClass.szPathRacineDest);
-            if (ClassesDAO.Library.bTesteExisteRepertoire(strGridGenerFormArg.strGestClass.szPathRacineDest, EnumAffDialogException.AffNo) == true) {
-                ClassesDAO.Library.bDeleteDirectoryWithFSO(strGridGenerFormArg.strGestClass.szPathRacineDest, EnumEndPrgException.EndMess, EnumAffDialogException.AffNo);
+            if (ClassesDAO.Library.bTesteExisteRepertoire(strGridGenerFormArg.strGestClass.szPathRacineDest, EnumAffDialogException.No) == true) {
+                ClassesDAO.Library.bDeleteDirectoryWithFSO(strGridGenerFormArg.strGestClass.szPathRacineDest, EnumEndPrgException.Yes, EnumAffDialogException.No);
             }
         }
         
@@ -1477,7 +1477,7 @@ namespace BillingDAO.Others
                 strGridGenerFormArg.strGestClass.szJobToDo = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathDevBin) + "pkzip25.exe";
                 // When pkzip25.exe is missing, a message is shown and szArguments is left unset
                 // here.
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(strGridGenerFormArg.strGestClass.szJobToDo, EnumAffDialogException.AffNo, EnumFileNameLog.LogYes) == false) {
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(strGridGenerFormArg.strGestClass.szJobToDo, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog) == false) {
                     szMessageTmp = "Impossible de générer le fichier compressé. ";
                     szMessageTmp += "Le fichier ";
                     szMessageTmp += ClassesDAO.Library.szEntourerChaineWithApostrophes(strGridGenerFormArg.strGestClass.szJobToDo);
@@ -1497,9 +1497,9 @@ namespace BillingDAO.Others
 
             ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(ref strGridGenerFormArg, "Copier le fichier compressé");
             if (strGridGenerFormArg.strGestClass.bFormat7z == true) {
-                ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileName7zTmp, strGridGenerFormArg.strGestClass.szPathFileName7z, EnumEndPrgException.EndMess, EnumAffDialogException.AffNo, EnumFileNameLog.LogYes, szMessageTmp);
+                ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileName7zTmp, strGridGenerFormArg.strGestClass.szPathFileName7z, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog, szMessageTmp);
             } else {
-                ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameZipTmp, strGridGenerFormArg.strGestClass.szPathFileNameZip, EnumEndPrgException.EndMess, EnumAffDialogException.AffNo, EnumFileNameLog.LogYes, szMessageTmp);
+                ClassesDAO.CopyLibraries.bCopyFileWithFSO(strGridGenerFormArg.strGestClass.szPathFileNameZipTmp, strGridGenerFormArg.strGestClass.szPathFileNameZip, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog, szMessageTmp);
             }
             // Both temp archives are removed whatever the format, since only one of them was
             // created.
@@ -1565,7 +1565,7 @@ namespace BillingDAO.Others
 
             // The database is opened to read the parameters, closed before the modal dialog, then
             // opened again for the class walk.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, EnumAffDialogException.AffNo, EnumEndPrgException.EndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.Yes);
             // Earlier errors for this application are deleted only on request, so a run can add to
             // a previous log.
             if (bSupprTableErrArg == true) {
@@ -1694,7 +1694,7 @@ namespace BillingDAO.Others
                 strGridGenerFormArg.strGestClass.szNoPatch = "";
                 strGridGenerFormArg.strGestClass.vDateDebutFichierPatch = null;
             }
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, EnumAffDialogException.AffNo, EnumEndPrgException.EndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.Yes);
             if (bOk == true) {
                 switch (strGridGenerFormArg.strGestClass.iTypeTraitement) {
                     case (int)TypeTraitement.PatchDev:

@@ -46,7 +46,7 @@ namespace BillingDAO.Others
 			// The ORDER BY fixes the line order of the script, so two exports of the same data
 			// give files that can be compared line by line.
 			string text = "Select * From Reference Order By refNoEnreg, refTableReference, refTableReferencee";
-			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, text, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.NoEnd, CalneLia.BillingCore.Database.EnumAffDialogException.NoAff);
+			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, text, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No);
 			// With no records the file is still created, left empty, and closed.
 			if (recordset.RecordCount > 0)
 			{
@@ -104,7 +104,7 @@ namespace BillingDAO.Others
 			ClassesDAO.CopyLibraries.DetruireFichier(value);
 			FileSystem.FileOpen(fileNumber, value, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
 			string text = "Select * From Radical Order By radNoEnreg, radNomTable";
-			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, text, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.NoEnd, CalneLia.BillingCore.Database.EnumAffDialogException.NoAff);
+			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, text, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No);
 			if (recordset.RecordCount > 0)
 			{
 				recordset.MoveFirst();
@@ -164,7 +164,7 @@ namespace BillingDAO.Others
 		public void LancerExportTablesVuesMdb(ref StruGridGenerForm strGridGenerFormArg)
 		{
 			TableParametreGI tableParametreGI = new TableParametreGI();
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoAff, CalneLia.BillingCore.Database.EnumEndPrgException.NoEnd);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			strGridGenerFormArg.strGestClass.szStringConnectToMdb = ClassesDAO.ClassesAppli01.szRenvChaineConnectionTablesVuesMdb(ref strGridGenerFormArg.strArg);
 			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strGridGenerFormArg.strGestClass.szStringConnectToMdb)) > 0)
 			{

@@ -88,7 +88,7 @@ namespace BillingDAO.Others
                 ClassesDAO.CopyLibraries.CreerRepertoire(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
 
                 // Deleting first means each run leaves only this run's matches in the file.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strFusionBasesArg.szPathFileNameTest, EnumAffDialogException.errVbYesNo))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strFusionBasesArg.szPathFileNameTest, EnumAffDialogException.Yes))
                 {
                     FileSystem.Kill(strFusionBasesArg.szPathFileNameTest);
                 }

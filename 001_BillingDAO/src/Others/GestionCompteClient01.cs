@@ -413,7 +413,7 @@ namespace BillingDAO.Others
                     // may show an error dialog.
                     if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szNomFichierPdfToSend,
                                                                                  EnumAffDialogException.Yes,
-                                                                                 EnumFileNameLog.AppName) == true)
+                                                                                 EnumFileNameLog.LocalBaseErreursLog) == true)
                     {
                         // The path is quoted so that spaces in folders do not split the command.
                         ClassesDAO.CopyLibraries.ShellProcessusExecute(ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(szNomFichierPdfToSend));

@@ -106,7 +106,7 @@ namespace BillingDAO.Others
             CreeColonnesTableauGeneriqueForMajDatasModeleDevis(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.DialogOui, EnumEndPrgException.EndPrgOui);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             szQrySQLForChargerTableauMajDatasModeleDevisForForm = szRenvQryForTableauGeneriqueMajDatasModeleDevis(ref strGridGenerFormArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstForChargerTableauMajDatasModeleDevisForForm,
@@ -164,7 +164,7 @@ namespace BillingDAO.Others
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.DialogOui, EnumEndPrgException.EndPrgOui);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             // Rows.Count - 1 with <= walks over every row. An empty grid runs no iteration and
             // only opens and closes the connection.
             for (int lInd = 0; lInd <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; lInd++)
@@ -232,8 +232,8 @@ namespace BillingDAO.Others
                             // template can stop the rest of the loop.
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO
                                     (szExecuteSQLForEnregistrerCocherDecocherMajDatasModeleDevisForForm,
-                                        strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.DialogOui,
-                                            EnumEndPrgException.EndPrgOui, EnumQUOTED_IDENTIFIER.No);
+                                        strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Yes,
+                                            EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                             break;
                         // Same positional rule as case 1 for
                         // procGIMajModeleDevisWithProduitsAndProduitTerUpdate. Here the fourth
@@ -353,8 +353,8 @@ namespace BillingDAO.Others
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO
                                     (szExecuteSQLForEnregistrerCocherDecocherMajDatasModeleDevisForForm,
-                                        strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.DialogOui,
-                                            EnumEndPrgException.EndPrgOui, EnumQUOTED_IDENTIFIER.No);
+                                        strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Yes,
+                                            EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                             break;
                         // Value 3 is not handled. Case 4 removes the single product
                         // vlMajSupprPrestationNoEnregPrd from the selected template, with flags
@@ -391,8 +391,8 @@ namespace BillingDAO.Others
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO
                                     (szExecuteSQLForEnregistrerCocherDecocherMajDatasModeleDevisForForm,
-                                        strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.DialogOui,
-                                            EnumEndPrgException.EndPrgOui, EnumQUOTED_IDENTIFIER.No);
+                                        strGridGenerFormArg.strArg.strTbaSql, EnumAffDialogException.Yes,
+                                            EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                             break;
                     }
 
@@ -686,7 +686,7 @@ namespace BillingDAO.Others
             ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3,
-                                                        EnumBaseOpened.BaseGI, EnumAffDialogException.DialogOui, EnumEndPrgException.EndPrgOui);
+                                                        EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             //
             // Suppression des enregistrements précédents dans la table temporaire des rajouts de prestations par modèle de devis.

@@ -46,7 +46,7 @@ namespace BillingDAO.Others
                     strMdbTorsaniaArg.szPathFileNameTxt = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles())
                         + ClassesDAO.CopyLibraries.szRenvFileTempoTxt("ZoneLibre1");
                     // On lauce la procedure.
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(strMdbTorsaniaArg.szPathFileNameTxt, CalneLia.BillingCore.Database.EnumAffDialogException.Oui, CalneLia.BillingCore.Database.EnumFileNameLog.Non) == true)
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(strMdbTorsaniaArg.szPathFileNameTxt, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog) == true)
                     {
                         // An existing file of the same name is deleted first so the output holds
                         // only this run's list.
@@ -67,9 +67,9 @@ namespace BillingDAO.Others
                 // a later step of the same run will fail on closed resources and report its own
                 // error.
                 this.CloseDatabasesTorsaniaAndFileTxt(ref strMdbTorsaniaArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirFileTxtTorsania", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Non,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Non, CalneLia.BillingCore.Database.EnumAffDialogException.Non,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirFileTxtTorsania", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -183,9 +183,9 @@ namespace BillingDAO.Others
             catch (Exception ex)
             {
                 this.CloseDatabasesTorsaniaAndFileTxt(ref strMdbTorsaniaArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ListerDossiersZoneLibre1NonRenseignee", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Non,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Non, CalneLia.BillingCore.Database.EnumAffDialogException.Non,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ListerDossiersZoneLibre1NonRenseignee", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion
@@ -294,9 +294,9 @@ namespace BillingDAO.Others
             catch (Exception ex)
             {
                 this.CloseDatabasesTorsaniaAndFileTxt(ref strMdbTorsaniaArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererDatasDossier", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Non,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Non, CalneLia.BillingCore.Database.EnumAffDialogException.Non,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererDatasDossier", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -362,9 +362,9 @@ namespace BillingDAO.Others
             catch (Exception ex)
             {
                 this.CloseDatabasesTorsaniaAndFileTxt(ref strMdbTorsaniaArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererDatasCollaborateur", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Non,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Non, CalneLia.BillingCore.Database.EnumAffDialogException.Non,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererDatasCollaborateur", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -464,9 +464,9 @@ namespace BillingDAO.Others
             catch (Exception ex)
             {
                 this.CloseDatabasesTorsaniaAndFileTxt(ref strMdbTorsaniaArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererDatasProduction", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Non,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Non, CalneLia.BillingCore.Database.EnumAffDialogException.Non,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererDatasProduction", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion
@@ -495,7 +495,7 @@ namespace BillingDAO.Others
                 }
                 // The SQL Server connection is opened in both modes because both the listing and
                 // the transfer read from its views.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMdbTorsaniaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Non, CalneLia.BillingCore.Database.EnumEndPrgException.Non);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMdbTorsaniaArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 if (strMdbTorsaniaArg.bTesterZone1Libre == true)
                 {
                     this.ListerDossiersZoneLibre1NonRenseignee(ref strMdbTorsaniaArg);
@@ -529,9 +529,9 @@ namespace BillingDAO.Others
             catch (Exception ex)
             {
                 this.CloseDatabasesTorsaniaAndFileTxt(ref strMdbTorsaniaArg);
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerAlimenterBasesTorsania", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Non,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.Non, CalneLia.BillingCore.Database.EnumAffDialogException.Non,
-                    CalneLia.BillingCore.Database.EnumFileNameLog.Non);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerAlimenterBasesTorsania", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion

@@ -55,8 +55,8 @@ namespace BillingDAO.Others
             {
                 bGetFrameworkVersion = false;
                 this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex,
-                    "bGetFrameworkVersion", "", EnumWithArgLineCmde.WithArgLineCmdeOff, EnumEndPrgException.DoNotClosePrg,
-                    EnumAffDialogException.AffDialogException, EnumFileNameLog.frmErreursRawLog);
+                    "bGetFrameworkVersion", "", EnumWithArgLineCmde.No, EnumEndPrgException.No,
+                    EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bGetFrameworkVersion;
