@@ -9,15 +9,8 @@ namespace BillingDAO.DevisWord
     /// Fills the bookmarks of the quote presentation document that concern the accountancy firm.
     /// All writing and error logging is delegated to DevisWord02 through ClassesDAO.
     /// </summary>
-    public
-    class DevisWord01
+    public partial class DevisWord01
     {
-        /// <summary>
-        /// Every step in both methods, the catch blocks included, goes through this property. If it
-        /// is null, the catch throws again and the error cannot be logged.
-        /// </summary>
-        private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Writes the forty free zones of the dossier into the ZONE_LIBRE01_CABINET to
         /// ZONE_LIBRE40_CABINET bookmarks, in order from 01 to 40. The struct is passed by ref so

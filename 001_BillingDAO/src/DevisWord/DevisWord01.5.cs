@@ -8,14 +8,8 @@ namespace BillingDAO.DevisWord
 
     #endregion
 
-    public class DevisWord01
+    public partial class DevisWord01
     {
-        /// <summary>
-        /// This must be set before AddDatasOthersForClientToDocWordPresentationDevis is called.
-        /// Every lookup, bookmark write and the error logging in the catch block go through it.
-        /// </summary>
-        private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Fills the client-detail bookmarks of the quote or engagement-letter Word document from
         /// the mission's dossier records, plus the owning dossier and the billing account. The

@@ -12,8 +12,6 @@ namespace BillingDAO.EtatsGI2Priberel
 {
     public partial class EtatPriberel01
     {
-        private ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Return Filtre Selection For Rpt
         /// </summary>

@@ -11,7 +11,6 @@ namespace BillingDAO.EtatsGI2Priberel
 {
     public partial class EtatPriberel01
     {
-private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
         /// <summary>
         /// Fills the report viewer settings from the selection held in strTbaTbqArg; passed by ref
         /// so the flags written here stay on the caller's structure.

@@ -3,13 +3,6 @@ using Microsoft.VisualBasic;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using AdoDb = ADODB;
-using GlobalConstants = CalneLia.BillingCore.ConstantsDeveloperGI.Constants;
-using GlobalWindow = CalneLia.BillingCore.ConstantsDeveloperGI.Window;
-using GlobalGeneric = CalneLia.BillingCore.ConstantsDeveloperGI.Generic;
-using GIConstExcelAppli = CalneLia.BillingCore.ConstantsDeveloperGI.ConstExcelAppli;
-using GIConstSysState = CalneLia.BillingCore.ConstantsDeveloperGI.ConstSysState;
-using GiConstSession = CalneLia.BillingCore.ConstantsDeveloperGI.ConstSession;
-using GlobalsAssembly = CalneLia.BillingCore.ApplicationBilling.Class.GlobalsAssembly;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

@@ -5,8 +5,6 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
-using StdCst = BillingDAO.ConstantsTypes.StdConst;
-using StdSQL = BillingDAO.ConstantsTypes.StdSQLchaineConst;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

@@ -11,8 +11,6 @@ namespace BillingDAO.EtatsGI2Priberel
     {
         #region Properties
 
-        ArgumentsDAO ArgumentsDAO { get; set; }
-        ClassesDAO ClassesDAO { get; set; }
 
         #endregion
 

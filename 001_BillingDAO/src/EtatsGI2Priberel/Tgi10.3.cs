@@ -7,10 +7,8 @@ using Microsoft.VisualBasic;
 
 namespace BillingDAO.EtatsGI2Priberel
 {
-    public class Tgi10
+    public partial class Tgi10
     {
-        private ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Builds the WHERE text, without the keyword, for the postponed/closed entries. Every
         /// condition is joined by AjoutAndSqlWhereFrm, so each one is appended only after that call

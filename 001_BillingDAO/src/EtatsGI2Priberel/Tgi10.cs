@@ -7,7 +7,7 @@ using CalneLia.BillingCore.FileCopier;
 
 namespace BillingDAO.EtatsGI2Priberel
 {
-    public class Tgi10
+    public partial class Tgi10
     {
 
 

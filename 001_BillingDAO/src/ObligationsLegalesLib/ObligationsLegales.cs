@@ -8,9 +8,7 @@ using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 
-using CopyLibraryDAO01 = BillingDAO.Libraries.Copy.CopyLibraryDAO01;
 using RenvQrySelectCtrl01 = BillingDAO.LibrariesBdd.RenvQrySelectCtrl01;
-using _ = CalneLia.Language.Strings;
 
 using static Microsoft.VisualBasic.DateAndTime;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;

@@ -29,11 +29,9 @@ namespace BillingDAO.TgiEtats
 
     /// <para></para>
     /// </remarks>
-    public class Tgi02
+    public partial class Tgi02
     {
         // Properties
-
-        private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
 
         /// <summary>
         /// Méthode : AjouteCpteursPourTpiDataBrutes

@@ -10,13 +10,11 @@ namespace BillingDAO.TgiEtats
   /// Fills the temporary report tables TempSvTemps (tst) and TempCompCA (tcc) from the rows already
   /// in TempPortefClient (tpi), for the current workstation's filter.
   /// </summary>
-  public class Tgi02
+  public partial class Tgi02
   {
     public Tgi02()
     {
     }
-
-    private BillingDAO.Libraries.ClassesDAO ClassesDAO { get; set; }
 
     /// <summary>
     /// Copies each TempPortefClient row into a new TempSvTemps row. The billed amount goes into the

@@ -12,7 +12,7 @@ namespace BillingDAO.TgiEtats
     /// <remarks>
     ///      Classe de récupération de données pour les états sur les tgi.
     /// </remarks>
-    public class Tgi02
+    public partial class Tgi02
     {
         /// <summary>
         ///      variable cache contenant les arguments du DAO

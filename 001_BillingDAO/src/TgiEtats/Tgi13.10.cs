@@ -5,9 +5,6 @@ namespace BillingDAO.TgiEtats
     using CalneLia.BillingCore;
     using ConstantBilling = CalneLia.BillingCore;
     using CalneLia.BillingCore.ConstantsTypes;
-    using ConstanteTgiBilling = CalneLia.BillingCore.ConstanteTgiBilling;
-    using ConstBilling = CalneLia.BillingCore.ConstantsBilling;
-    using ConstantesGlobales = CalneLia.CloudSageCommun.ConstantesGlobales;
     using System.Diagnostics.Contracts;
 
     public partial class Tgi13

@@ -17,7 +17,7 @@ namespace BillingDAO.TgiEtats
   /// 
   /// </summary>
 
-  public class Tgi13
+  public partial class Tgi13
   {
 
     #region Proprietes

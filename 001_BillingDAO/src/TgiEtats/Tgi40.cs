@@ -1,8 +1,6 @@
 using ADODB;
 using System.Windows.Forms;
 
-using Params = BillingDAO.ConstantsTypes.Params;
-using ClientExc = CalneLia.Billing.Client.Exceptions;
 using BillingDAO.Forms;
 
 namespace BillingDAO.TgiEtats

@@ -1,0 +1,8 @@
+// Stand-in for Microsoft Word interop (Microsoft.Office.Interop.Word): only the members this project calls.
+namespace Microsoft.Office.Interop.Word
+{
+    public enum WdExportFormat
+    {
+        wdExportFormatPDF = 17
+    }
+}
