@@ -112,9 +112,9 @@ namespace BillingDAO.DatasDevisLM
             bContratAvecGenereArg = false; bContratNonGenereArg = false; szSubQryWhArg = "";
             // These three filters apply only when the corresponding filter field carries a value;
             // when it is empty, no clause is added.
-            szSubQryWhArg = ClassesDAO.Library.szAjoutFieldIntegerNullClauseWhere(szSubQryWhArg, "Ddl01.ddlNoEnregDosEntite", strAffDevisVpdArg.vlNoEnregDosEntite, "=");
-            szSubQryWhArg = ClassesDAO.Library.szAjoutFieldIntegerNullClauseWhere(szSubQryWhArg, "Ddl01.ddlNoEnregDosDossier", strAffDevisVpdArg.vlNoEnregDosDossier, "=");
-            szSubQryWhArg = ClassesDAO.Library.szAjoutFieldIntegerNullClauseWhere(szSubQryWhArg, "Ddl01.ddlNoEnregMim", strAffDevisVpdArg.vlNoEnregMim, "=");
+            szSubQryWhArg = ClassesDAO.Library.szAjoutFieldIntegerNullClauseWhere(szSubQryWhArg, "Ddl01.ddlNoEnregDosEntite", strAffDevisVpdArg.vlNoEnregDosEntite, "=", true);
+            szSubQryWhArg = ClassesDAO.Library.szAjoutFieldIntegerNullClauseWhere(szSubQryWhArg, "Ddl01.ddlNoEnregDosDossier", strAffDevisVpdArg.vlNoEnregDosDossier, "=", true);
+            szSubQryWhArg = ClassesDAO.Library.szAjoutFieldIntegerNullClauseWhere(szSubQryWhArg, "Ddl01.ddlNoEnregMim", strAffDevisVpdArg.vlNoEnregMim, "=", true);
             // Each status sets three flags that are turned into clauses after the switch, so the
             // same signature/validation conditions are shared between cases. A status not listed
             // here leaves every flag false and adds no status condition.
@@ -288,11 +288,11 @@ namespace BillingDAO.DatasDevisLM
             // The fixed conditions are appended after the filters, so the WHERE is never empty
             // here and the check below always adds it.
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSubQryWhArg);
-            szSubQryWhArg = szSubQryWhArg + "Ddl01.ddlNoEnregDosEntite = " + ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strGestionDevis.strTablesMission.strDosEntite.vlDosNoEnreg);
+            szSubQryWhArg = szSubQryWhArg + "Ddl01.ddlNoEnregDosEntite = " + ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strGestionDevis.strTablesMission.strDosEntite.vlDosNoEnreg, false);
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSubQryWhArg);
-            szSubQryWhArg = szSubQryWhArg + "Ddl01.ddlNoEnregDosDossier = " + ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strGestionDevis.strTablesMission.strDosDossier.vlDosNoEnreg);
+            szSubQryWhArg = szSubQryWhArg + "Ddl01.ddlNoEnregDosDossier = " + ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strGestionDevis.strTablesMission.strDosDossier.vlDosNoEnreg, false);
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSubQryWhArg);
-            szSubQryWhArg = szSubQryWhArg + "Dmm01.dmmNoEnregDdl = " + ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strGestionDevis.strDdl.vlDdlNoEnreg);
+            szSubQryWhArg = szSubQryWhArg + "Dmm01.dmmNoEnregDdl = " + ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strGestionDevis.strDdl.vlDdlNoEnreg, false);
             if (ClassesDAO.CopyLibrary.szNullVide(szSubQryWhArg) != "")
                 szQrySqlGenArg = szQrySqlGenArg + " Where " + szSubQryWhArg;
             szQrySqlGenArg = szQrySqlGenArg + " Order By Mic02.micLibelleMission, Dmm01.dmmNoEnreg";
@@ -418,7 +418,7 @@ namespace BillingDAO.DatasDevisLM
             //Renseigner la sub-while
             szSubQryWhArg = szRenvSubQryWhForDevisDateLM(ref strAffDevisVpdArg);
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSubQryWhArg);
-            szSubQryWhArg = szSubQryWhArg + "Ddl01.ddlNoEnregDosEntite = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strDosEntite.vlDosNoEnreg);
+            szSubQryWhArg = szSubQryWhArg + "Ddl01.ddlNoEnregDosEntite = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strDosEntite.vlDosNoEnreg, false);
             if (ClassesDAO.CopyLibrary.szNullVide(szSubQryWhArg) != "")
                 szQrySqlGenArg = szQrySqlGenArg + " Where " + szSubQryWhArg;
             szQrySqlGenArg = szQrySqlGenArg + " Order By Dos01.dosNomDossier, Mim01.mimCodeMillesime";
@@ -646,7 +646,7 @@ namespace BillingDAO.DatasDevisLM
         public void LancerChargerTreeViewForValidationDevis(ref ConstantsTypes.StruDatasValidDevis strDatasValidDevisArg, bool bSupprTreeViewArg)
         {
             //Ouvrir la base
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoErreurCatch, CalneLia.BillingCore.Database.EnumEndPrgException.NoEndProgram);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             //Si demandé, supprimer tous les noeuds
             if (bSupprTreeViewArg)
             {
@@ -677,7 +677,7 @@ namespace BillingDAO.DatasDevisLM
             bToutesEligiblesArg = true;
             szQrySqlArg = "Select Dmm01.* From DevisLMMission As Dmm01";
             szQrySqlArg = szQrySqlArg + " Inner Join DevisDateLM As Ddl01 On (Ddl01.ddlNoEnreg = Dmm01.dmmNoEnregDdl) ";
-            szQrySqlArg = szQrySqlArg + " Where Dmm01.dmmNoEnregDdl = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg);
+            szQrySqlArg = szQrySqlArg + " Where Dmm01.dmmNoEnregDdl = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg, false);
             szQrySqlArg = szQrySqlArg + " And Dmm01.dmmDateCreationMissionInFacturation Is NULL";
             // IsNull(...,0) treats an empty fixed-fee flag as "not fixed fee", which returns true.
             szQrySqlArg = szQrySqlArg + " And IsNull(Ddl01.ddlFacturationAuForfait, 0) = 1";

@@ -97,7 +97,7 @@ namespace BillingDAO.DatasDevisLM
             szQrySqlArg += "Ddl01.ddlDateInvalidation Is Not NULL Or ";
             szQrySqlArg += "Dmm01.dmmNoEnreg In (Select IsNull(Mia01.miaNoEnregDmm, 0) From MissionAutre As Mia01)) And ";
             szQrySqlArg += "Ddl01.ddlNoEnreg = ";
-            szQrySqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg);
+            szQrySqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg, false);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdDdmArg, szQrySqlArg, strDatasValidDevisArg.strArg);
 
             // An empty result leaves the answer true. Any blocking line found, meaning a count
@@ -253,13 +253,13 @@ namespace BillingDAO.DatasDevisLM
             // after CopySomeEltsStruGestionDevisFromStruRecondMission has run for this line.
             szQrySqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg, true);
             szQrySqlArg += "trgRegRefGuidMis = ";// 270223_02
-            szQrySqlArg += ClassesDAO.Library.szRenvChaineSQL(strGestionDevisArg.strTablesMission.strMis.vszMisGuid);
+            szQrySqlArg += ClassesDAO.Library.szRenvChaineSQL(strGestionDevisArg.strTablesMission.strMis.vszMisGuid, false);
             // Only the temporary rows of this user and this application code are stamped, so other
             // workstations' rows stay untouched.
             szQrySqlArg += " Where trgNoPoste = ";
-            szQrySqlArg += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.strArg.GetUserIdCoalaFrm());
+            szQrySqlArg += ClassesDAO.Library.szRenvChaineSQL(strRecondMissionArg.strArg.GetUserIdCoalaFrm(), false);
             szQrySqlArg += " And trgCodeApplication = ";
-            szQrySqlArg += ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.szCodeApplicationTrgForCreer);
+            szQrySqlArg += ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.szCodeApplicationTrgForCreer, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlArg, strRecondMissionArg.strArg.strTbaSql, Databases.EnumAffDialogException.No, Databases.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             ClassesDAO.GestionDatasDevis06.TransfererTrgToRegForPlanFacturation(ref strRecondMissionArg.strArg, ref strDatasValidDevisArg, ref strGestionDevisArg, strDatasValidDevisArg.szCodeApplicationTrgForCreer);
@@ -411,7 +411,7 @@ namespace BillingDAO.DatasDevisLM
             szSqlArg += " Inner Join MissionCode As Mic01 On (Mic01.micNoEnreg = Dmm01.dmmNoEnregMic) ";
             szSqlArg += " Inner Join MissionMillesime As Mim01 On (Mim01.mimNoEnreg = Ddl01.ddlNoEnregMim) ";
             szSqlArg += " Where Dmm01.dmmNoEnregDdl = ";
-            szSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg);
+            szSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg, false);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdDmmArg, szSqlArg, strRecondMissionArg.strArg);
 
             if (rcdDmmArg.RecordCount > 0)

@@ -508,7 +508,7 @@ namespace BillingDAO.DatasDevisLM
              + " Left Join Periodicite As Mbu01 On (Dlm01.dlmNoEnregMbu = Mbu01.mbuNoEnreg)"
              + " Left Join CategorieFamille As Caf01 On (Dlm01.dlmNoEnregCaf = Caf01.cafNoEnreg)"
              + " Left Join Collaborateurs As Col01 On (Dlm01.dlmNoEnregCol = Col01.colNoEnreg)"
-             + " Where dlmNoEnregDmm = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg);
+             + " Where dlmNoEnregDmm = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg, false);
         }
         //***
 
@@ -532,8 +532,8 @@ namespace BillingDAO.DatasDevisLM
              + " Left Join Periodicite As Mbu01 On (Dmt01.dmtNoEnregMbu = Mbu01.mbuNoEnreg)"
              + " Left Join CategorieFamille As Caf01 On (Dmt01.dmtNoEnregCaf = Caf01.cafNoEnreg)"
              + " Left Join Collaborateurs As Col01 On (Dmt01.dmtNoEnregCol = Col01.colNoEnreg)"
-             + " Where Dmt01.dmtNoEnregDdl = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg)
-             + " And Dlm04.dmmNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg);
+             + " Where Dmt01.dmtNoEnregDdl = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDdl.vlDdlNoEnreg, false)
+             + " And Dlm04.dmmNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg, false);
         }
         //***
 
@@ -574,11 +574,11 @@ namespace BillingDAO.DatasDevisLM
             // so it is excluded. It also drops any row that viewDevisLMNam04 already lists for the
             // same quote, so no row appears both here and in the grouped set.
             return szRenvDebutQryForPrestationDevisMissionWithDlm(ref strGestionDevisArg)
-                + " And Caf01.cafCodeCategorie = " + ClassesDAO.Library.szRenvChaineSQL("TP")
-                + " And Dlm01.dlmPrestationEffectueeParClientDevis = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false))
+                + " And Caf01.cafCodeCategorie = " + ClassesDAO.Library.szRenvChaineSQL("TP", false)
+                + " And Dlm01.dlmPrestationEffectueeParClientDevis = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false)
                 + " And IsNull(Dlm01.dlmNombre, 0) > 0"
                 + " And Dlm01.dlmNoEnreg Not In (Select Dlm04.dlmNoEnreg From viewDevisLMNam04 As Dlm04"
-                + " Where Dlm04.dmmNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg)
+                + " Where Dlm04.dmmNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg, false)
                 + ")"
                 + szRenvOrderByQryForPrestationDevisMissionWithDlm();
         }
@@ -594,8 +594,8 @@ namespace BillingDAO.DatasDevisLM
             // and positive hours with null counted as 0. Only the quote and Ddl keys from the base
             // query scope it.
             return szRenvDebutQryForPrestationDevisMissionWithDmt(ref strGestionDevisArg)
-                + " And Caf01.cafCodeCategorie = " + ClassesDAO.Library.szRenvChaineSQL("TP")
-                + " And Dmt01.dmtPrestationEffectueeParClientDevis = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false))
+                + " And Caf01.cafCodeCategorie = " + ClassesDAO.Library.szRenvChaineSQL("TP", false)
+                + " And Dmt01.dmtPrestationEffectueeParClientDevis = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false)
                 + " And IsNull(Dmt01.dmtNombre, 0) > 0"
                 + this.szRenvOrderByQryForPrestationDevisMissionWithDmt();
         }

@@ -377,7 +377,7 @@ namespace BillingDAO.DatasDevisLM
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strDatasValidDevisArg.strArg,
                             3,
-                            ConstantsTypes.EnumBaseOpened.BaseGI);
+                            ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //* Ouvrir le recordset                              */
             string szQryTmp = szRenvQryForTableauReglesMissionWithDmm(ref strDatasValidDevisArg, szCodeApplicationArg);
@@ -499,7 +499,7 @@ namespace BillingDAO.DatasDevisLM
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                                 strArgArg,
                                 3,
-                                ConstantsTypes.EnumBaseOpened.BaseGI);
+                                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             }
 
             // Parameters are concatenated in order. The true flag on szRenvChaineSQL appends a
@@ -507,9 +507,9 @@ namespace BillingDAO.DatasDevisLM
             string szQrySqlTmp = "EXECUTE procGICreerPlanFacturationWithDevisLMMission ";
             szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), true);
             szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.szCodeApplicationTrgForCreer, true);
-            szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg);
+            szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strDmm.vlDmmNoEnreg, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlTmp, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlTmp, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (bOpenCloseDatabaseArg)
             {
@@ -549,10 +549,10 @@ namespace BillingDAO.DatasDevisLM
                             " Inner Join CategorieFamille As Caf01 On (Caf01.cafNoEnreg = Reg01.regNoEnregCaf) " +
                             " Left Join SectionsAnalytiques As Sea01 On " +
                             "(Sea01.seaNoEnregDos = " +
-                            ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregDosEntiteArg) +
+                            ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregDosEntiteArg, false) +
                             " And Sea01.seaCodeSection = Reg01.regCodeSectionAnalytique) " +
                             " Where Reg01.regNoEnregMis  = " +
-                            ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregMisArg) +
+                            ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregMisArg, false) +
                             " Order By Reg01.regMois, Reg01.regNumeroOrdre, Reg01.regCodeStatistique, " +
                             " Reg01.regRang, Caf01.cafCodeCategorie";
 
@@ -575,7 +575,7 @@ namespace BillingDAO.DatasDevisLM
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strDatasValidDevisArg.strArg,
                             3,
-                            ConstantsTypes.EnumBaseOpened.BaseGI);
+                            ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //* Ouvrir le recordset                              */
             string szQryTmp = szRenvQryForTableauReglesMissionWithMis(
@@ -988,7 +988,7 @@ namespace BillingDAO.DatasDevisLM
             {
                 szMessTmp = "Le nombre de caractères du code statistique ne peut être supérieur à 20 (colonne " +
                                 ClassesDAO.Library.szEntourerChaineWithApostrophes("Code statistique") + ").";
-                ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp);
+                ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp, "");
                 functionReturnValue = false;
             }
 
@@ -1072,7 +1072,7 @@ namespace BillingDAO.DatasDevisLM
                         szMessTmp = "Si la case '%' est cochée, la ";
                         szMessTmp = szMessTmp + "catégorie de la règle doit être égale à " +
                                         ClassesDAO.ModelesBudgets01.szRenvListeCategReglesWithPourcentageForMess(false) + ".";
-                        ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp);
+                        ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp, "");
                         functionReturnValue = false;
                         strMtPcentRegleMisLfaArg.lNoZoneInError = strMtPcentRegleMisLfaArg.lNoZoneChkPourcentage;
                     }
@@ -1080,7 +1080,7 @@ namespace BillingDAO.DatasDevisLM
                     {
                         szMessTmp = "Si la case '%' est cochée, alors ";
                         szMessTmp = szMessTmp + "le pourcentage" + szMessOuEtreTmp;
-                        ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp);
+                        ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp, "");
                         functionReturnValue = false;
                         strMtPcentRegleMisLfaArg.lNoZoneInError = strMtPcentRegleMisLfaArg.lNoZoneChkPourcentage;
                     }
@@ -1127,7 +1127,7 @@ namespace BillingDAO.DatasDevisLM
                         if (bPeutEtreNul || bPeutPasEtreNul)
                         {
                             szMessTmp = "Le montant" + szMessOuEtreTmp;
-                            ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp);
+                            ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp, "");
                             functionReturnValue = false;
                             strMtPcentRegleMisLfaArg.lNoZoneInError = strMtPcentRegleMisLfaArg.lNoZoneMontantEuros;
                         }
@@ -1165,7 +1165,7 @@ namespace BillingDAO.DatasDevisLM
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                                 strMtPcentRegleMisLfaArg.strArg,
                                 3,
-                                ConstantsTypes.EnumBaseOpened.BaseGI);
+                                ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 ClassesDAO.RechEnregTables.bRechCountEnregInTable(
                                 strMtPcentRegleMisLfaArg.strArg,
                                 szQryTmp,
@@ -1178,7 +1178,7 @@ namespace BillingDAO.DatasDevisLM
                     szMessTmp = "Impossible d'avoir deux règles de type '";
                     szMessTmp = szMessTmp + strMtPcentRegleMisLfaArg.szCatRegleLine;
                     szMessTmp = szMessTmp + "' sur un même mois.";
-                    ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp);
+                    ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, szMessTmp, "");
                     functionReturnValue = false;
                     strMtPcentRegleMisLfaArg.lNoZoneInError = strMtPcentRegleMisLfaArg.lNoZoneCategorie;
                 }
@@ -1217,17 +1217,17 @@ namespace BillingDAO.DatasDevisLM
             //*** Where regNoEnregMis = X And regNoEnreg <> RangRegleActuel And regMois = A
             szRequeteTmp = " Where regNoEnregMis = ";
             szRequeteTmp = szRequeteTmp + ClassesDAO.Library.szRenvNbreSQLInteger(
-                            strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg);
+                            strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg, false);
             // A rule already saved excludes itself from the duplicate count. A new rule (record
             // number 0 or null) excludes nothing.
             if (ClassesDAO.CopyLibrary.lNullZero(strDatasValidDevisArg.strOneLineReglePlanFact.vlNoEnregReg) != 0)
             {
                 szRequeteTmp = szRequeteTmp + " And regNoEnreg <> ";
                 szRequeteTmp = szRequeteTmp + ClassesDAO.Library.szRenvNbreSQLInteger(
-                                strDatasValidDevisArg.strOneLineReglePlanFact.vlNoEnregReg);
+                                strDatasValidDevisArg.strOneLineReglePlanFact.vlNoEnregReg, false);
             }
             szRequeteTmp = szRequeteTmp + " And regMois = ";
-            szRequeteTmp = szRequeteTmp + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strDatasValidDevisArg.strOneLineReglePlanFact.vDateRegleNew);
+            szRequeteTmp = szRequeteTmp + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strDatasValidDevisArg.strOneLineReglePlanFact.vDateRegleNew, false);
 
             strMtPcentRegleMisLfaArg.szQryWhereRechReglesIdent = szRequeteTmp;
         }
@@ -1262,7 +1262,7 @@ namespace BillingDAO.DatasDevisLM
             {
                 if (ClassesDAO.CopyLibrary.szNullVide(strDatasValidDevisArg.strOneLineReglePlanFact.vszCodeCategorieNew) == "")
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Renseigner la catégorie ou le type.");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Renseigner la catégorie ou le type.", "");
                     functionReturnValue = false;
                     strDatasValidDevisArg.strModifLigPriberelDet.lNoZoneInError = 0;
                 }
@@ -1272,7 +1272,7 @@ namespace BillingDAO.DatasDevisLM
             {
                 if (ClassesDAO.CopyLibrary.szNullVide(strDatasValidDevisArg.strOneLineReglePlanFact.vszLibelleRegleNew) == "")
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Renseigner le libellé.");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Renseigner le libellé.", "");
                     functionReturnValue = false;
                     strDatasValidDevisArg.strModifLigPriberelDet.lNoZoneInError = 2;
                 }
@@ -1284,7 +1284,7 @@ namespace BillingDAO.DatasDevisLM
                 {
                     ClassesDAO.CopyLibrary.DialogMess(
                                     true,
-                                    "Renseigner la date de la règle de facturation.");
+                                    "Renseigner la date de la règle de facturation.", "");
                     functionReturnValue = false;
                     strDatasValidDevisArg.strModifLigPriberelDet.lNoZoneInError = 3;
                 }
@@ -2030,7 +2030,7 @@ namespace BillingDAO.DatasDevisLM
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(
                             szQueryString,
-                            strDatasValidDevisArg.strArg.strTbaSql);
+                            strDatasValidDevisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         public void TransfererDatasReglesFactuDataGridInTrg(
@@ -2182,7 +2182,7 @@ namespace BillingDAO.DatasDevisLM
             szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.strArg.GetUserIdCoalaFrm(), true);
             szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.szCodeApplicationTrgForSaisie, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlTmp, strDatasValidDevisArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlTmp, strDatasValidDevisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         public void RechEnregPcdtInTableTempRegles(
@@ -2309,12 +2309,12 @@ namespace BillingDAO.DatasDevisLM
                                 ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.strOneLineReglePlanFact.vszLibelleRegleNew, false);
             }
             szQrySqlTrgTmp = szQrySqlTrgTmp + " And trgRegMois >= " +
-                            ClassesDAO.Library.szRenvDateSQLSqlSrvr(strDatasValidDevisArg.strOneLineReglePlanFact.vDateRegleNew);
+                            ClassesDAO.Library.szRenvDateSQLSqlSrvr(strDatasValidDevisArg.strOneLineReglePlanFact.vDateRegleNew, false);
 
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(
                             szQrySqlTrgTmp,
-                            strDatasValidDevisArg.strArg.strTbaSql);
+                            strDatasValidDevisArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         private void AjoutEnregReglePropagerMis(
@@ -2368,13 +2368,13 @@ namespace BillingDAO.DatasDevisLM
                     szQrySqlTrgTmp = szQrySqlTrgTmp + " Inner Join CategorieFamille As Caf01 On (Caf01.cafNoEnreg = Trg01.trgRegNoEnregCaf) ";
                     szQrySqlTrgTmp = szQrySqlTrgTmp + szRqrPlusLieuClauseWhereTrgTmp;
                     szQrySqlTrgTmp = szQrySqlTrgTmp + " And Trg01.trgRegMois = " +
-                                    ClassesDAO.Library.szRenvDateSQLSqlSrvr(strDatasValidDevisArg.strPropagRegles.vMoisRegleForAdd);
+                                    ClassesDAO.Library.szRenvDateSQLSqlSrvr(strDatasValidDevisArg.strPropagRegles.vMoisRegleForAdd, false);
                     // A specific previous category record number takes priority over the code
                     // list.
                     if (ClassesDAO.CopyLibrary.lNullZero(strDatasValidDevisArg.strPropagRegles.vlRegNoEnregCafPcdt) != 0)
                     {
                         szQrySqlTrgTmp = szQrySqlTrgTmp + " And Trg01.trgRegNoEnregCaf = " +
-                                        ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strPropagRegles.vlRegNoEnregCafPcdt);
+                                        ClassesDAO.Library.szRenvNbreSQLInteger(strDatasValidDevisArg.strPropagRegles.vlRegNoEnregCafPcdt, false);
                     }
                     else
                     {
@@ -2451,7 +2451,7 @@ namespace BillingDAO.DatasDevisLM
                 szMessTmp = szMessTmp + ClassesDAO.Library.szRenvoieDatePourExportCoala(strPropagReglesArg.vDateFin);
                 szMessTmp = szMessTmp + ").\r\n";
                 szMessTmp = szMessTmp + "Propagation impossible.";
-                ClassesDAO.CopyLibrary.DialogMess(true, szMessTmp);
+                ClassesDAO.CopyLibrary.DialogMess(true, szMessTmp, "");
                 functionReturnValue = false;
             }
             else
@@ -2745,7 +2745,7 @@ namespace BillingDAO.DatasDevisLM
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                                     strDatasValidDevisArg.strArg,
                                     3,
-                                    ConstantsTypes.EnumBaseOpened.BaseGI);
+                                    ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                     //** Transfert des informations de LVW into Trg
                     TransfererDatasReglesFactuDataGridInTrg(ref strDatasValidDevisArg, ref strGestionDevisArg);
@@ -2763,7 +2763,7 @@ namespace BillingDAO.DatasDevisLM
                                     strDatasValidDevisArg.strPropagRegles.strTrgOrig))
                     {
                         szMessTmp = "Impossible de rechercher l'enregistrement courant dans TempRegles";
-                        ClassesDAO.CopyLibrary.DialogMess(true, szMessTmp);
+                        ClassesDAO.CopyLibrary.DialogMess(true, szMessTmp, "");
                         strDatasValidDevisArg.strPropagRegles.bPropagationOk = false;
                     }
                 }
@@ -2840,9 +2840,9 @@ namespace BillingDAO.DatasDevisLM
             szQrySqlTmp = "EXECUTE procGITransfererTrgVersRegSaisie ";
             szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvChaineSQL(strDatasValidDevisArg.strArg.GetUserIdCoalaFrm(), true);
             szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvChaineSQL(szCodeApplicationArg, true);
-            szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg);
+            szQrySqlTmp = szQrySqlTmp + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlTmp, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySqlTmp, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         public void EnregistrerDatasForReglesFactuDataGridForForm(
@@ -2852,7 +2852,7 @@ namespace BillingDAO.DatasDevisLM
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
                             strDatasValidDevisArg.strArg,
                             3,
-                            ConstantsTypes.EnumBaseOpened.BaseGI);
+                            ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             TransfererDatasReglesFactuDataGridInTrg(ref strDatasValidDevisArg, ref strGestionDevisArg);
             TransfererTrgToRegForPlanFacturation(
                             ref strDatasValidDevisArg.strArg,

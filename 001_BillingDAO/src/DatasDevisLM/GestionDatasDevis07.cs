@@ -402,7 +402,7 @@ namespace BillingDAO.DatasDevisLM
             CreeColonnesTableauMissionActPriberel(ref strDatasValidDevisArg, true);
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3,
-                                                        EnumBaseOpened.BaseGI);
+                                                        EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
             ChargerTableauHistoriqueMissionActPriberelWithDlmAndDmm(ref strDatasValidDevisArg, ref strGestionDevisArg);
@@ -431,8 +431,8 @@ namespace BillingDAO.DatasDevisLM
                     " Inner Join Periodicite As Mbu01 On (Bua01.buaNoEnregMbu = Mbu01.mbuNoEnreg) " +
                     " Left Join Collaborateurs As Col01 On (Bua01.buaNoEnregCol = Col01.colNoEnreg) " +
                     " Inner Join Produits As Prd01 On (Bua01.buaNoEnregPrd = Prd01.prdNoEnreg) " +
-                    " Where Bua01.buaNoEnregMis  = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg) +
-                    " And Bua01.buaTypeGestionBudgetMission = " + ClassesDAO.Library.szRenvChaineSQL("PRIBEREL_DETAILLE") +
+                    " Where Bua01.buaNoEnregMis  = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionDevisArg.strTablesMission.strMis.vlMisNoEnreg, false) +
+                    " And Bua01.buaTypeGestionBudgetMission = " + ClassesDAO.Library.szRenvChaineSQL("PRIBEREL_DETAILLE", false) +
                     " Order By Prd01.prdCodeProduit, Bua01.buaNoEnreg";
         }
 
@@ -449,7 +449,7 @@ namespace BillingDAO.DatasDevisLM
 
             //Ouvrir les bases en lecture pour charger le tableau (tbablcSql et tbaSql) 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3,
-                                EnumBaseOpened.BaseGI);
+                                EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //Requête SQL
             string strSQL = szRenvQryForTableauMissionActPriberelWithMis(ref strDatasValidDevisArg, ref strGestionDevisArg);
@@ -476,7 +476,7 @@ namespace BillingDAO.DatasDevisLM
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[2, iNumLigne].Value = ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdPriberel, "colNomCollabo");
                         // Stored minutes are turned into an hours:minutes string, with a null
                         // treated as 0 minutes.
-                        strDatasValidDevisArg.grdDataGridActPRIBERELMission[3, iNumLigne].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdPriberel, "buaNombreMinutes")));
+                        strDatasValidDevisArg.grdDataGridActPRIBERELMission[3, iNumLigne].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdPriberel, "buaNombreMinutes")), false, null);
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[4, iNumLigne].Value = ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdPriberel, "buaQuantieme");
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[5, iNumLigne].Value = ClassesDAO.Library.szRenvoieDatePourExportCoala(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdPriberel, "buaDateDebut"));
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[6, iNumLigne].Value = ClassesDAO.Library.szRenvoieDatePourExportCoala(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdPriberel, "buaDateFin"));
@@ -497,7 +497,7 @@ namespace BillingDAO.DatasDevisLM
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[18, iNumLigne].Value = ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdPriberel, "buaQuantieme");
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[19, iNumLigne].Value = ClassesDAO.Library.szRenvoieDatePourExportCoala(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdPriberel, "buaDateDebut"));
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[20, iNumLigne].Value = ClassesDAO.Library.szRenvoieDatePourExportCoala(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdPriberel, "buaDateFin"));
-                        strDatasValidDevisArg.grdDataGridActPRIBERELMission[21, iNumLigne].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdPriberel, "buaNombreMinutes")));
+                        strDatasValidDevisArg.grdDataGridActPRIBERELMission[21, iNumLigne].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdPriberel, "buaNombreMinutes")), false, null);
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[22, iNumLigne].Value = ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdPriberel, "prdLibelleProduit");
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[23, iNumLigne].Value = ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdPriberel, "mbuLibellePeriodicite");
                         strDatasValidDevisArg.grdDataGridActPRIBERELMission[24, iNumLigne].Value = ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdPriberel, "colNomCollabo");
@@ -674,10 +674,10 @@ namespace BillingDAO.DatasDevisLM
 
 
             //Nbre heures New Colonne 3 visible
-            strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[3].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesNewFrm));
+            strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[3].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesNewFrm), false, null);
 
             //Nbre heures Old Colonne 21 invisible
-            strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[21].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesOldFrm));
+            strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[21].Value = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesOldFrm), false, null);
 
 
             //Quantième New visible
@@ -773,14 +773,14 @@ namespace BillingDAO.DatasDevisLM
 
 
             //Nbre heures New Colonne 3 visible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesNewFrm = ClassesDAO.Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[3].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesNewFrm = ClassesDAO.Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[3].Value, false, false));
 
             //Nbre heures Old Colonne 21 invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesOldFrm = ClassesDAO.Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[21].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNombreMinutesOldFrm = ClassesDAO.Library.vlRenvMinutesWithStringFormateeHHMM(ClassesDAO.Library.szRenvoieHeureHHMMWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[21].Value, false, false));
 
 
             //Quantième New visible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlQuantiemeNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[4].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlQuantiemeNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[4].Value), false);
 
             //Debut de budget New visible
             strDatasValidDevisArg.strOneLineModifLigPriberelDet.vDateDebutBudgetNewFrm = ClassesDAO.Library.vRenvoieDateWithStringWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[5].Value);
@@ -789,10 +789,10 @@ namespace BillingDAO.DatasDevisLM
             strDatasValidDevisArg.strOneLineModifLigPriberelDet.vDateFinBudgetNewFrm = ClassesDAO.Library.vRenvoieDateWithStringWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[6].Value);
 
             //No ENreg Mis invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregMisFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[7].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregMisFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[7].Value), false);
 
             //No ENreg detail BUA invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregBuaFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[8].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregBuaFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[8].Value), false);
 
             //GUID BUA invisible
             strDatasValidDevisArg.strOneLineModifLigPriberelDet.szGuidBuaFrm = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[9].Value, true);
@@ -805,13 +805,13 @@ namespace BillingDAO.DatasDevisLM
             strDatasValidDevisArg.strOneLineModifLigPriberelDet.szCodeCollaboNewFrm = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[15].Value, true);
 
             //No Id periodicite New invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregMbuNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[11].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregMbuNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[11].Value), false);
 
             //No Id collaborateur New invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregColNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[10].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregColNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[10].Value), false);
 
             //No Id produit New invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregPrdNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[13].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregPrdNewFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[13].Value), false);
 
 
 
@@ -823,11 +823,11 @@ namespace BillingDAO.DatasDevisLM
             strDatasValidDevisArg.strOneLineModifLigPriberelDet.szCodeCollaboOldFrm = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[17].Value, true);
 
             //No Id periodicite Old invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregMbuOldFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[12].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlNoEnregMbuOldFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[12].Value), false);
 
 
             //Quantième Old invisible
-            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlQuantiemeOldFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[18].Value));
+            strDatasValidDevisArg.strOneLineModifLigPriberelDet.vlQuantiemeOldFrm = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[18].Value), false);
 
             //Debut de budget Old invisible
             strDatasValidDevisArg.strOneLineModifLigPriberelDet.vDateDebutBudgetOldFrm = ClassesDAO.Library.vRenvoieDateWithStringWithObject(strDatasValidDevisArg.grdDataGridActPRIBERELMission.Rows[lRowIndexArg].Cells[19].Value);
@@ -1005,7 +1005,7 @@ namespace BillingDAO.DatasDevisLM
 
             //Ouvrir les bases (tbablcSql et tbaSql) 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3,
-                                        EnumBaseOpened.BaseGI);
+                                        EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Saving needs the connection opened just above. Rows go one by one in grid order,
             // each through its own procedure call.

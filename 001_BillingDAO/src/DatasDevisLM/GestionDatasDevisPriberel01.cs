@@ -300,8 +300,8 @@ namespace BillingDAO.DatasDevisLM
                 strPlannCollPriberelArg.strArg,
                 3,
                 ConstantsTypes.EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.NonAffDialog,
-                CalneLia.BillingCore.Database.EnumEndPrgException.PasFinPrg
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No
                 );
 
             if (bSupprTreeViewArg)

@@ -188,7 +188,7 @@ namespace BillingDAO.DatasDevisLM
             ClassesDAO.GestionBudgets01.CreeColonnesTableauGeneriqueForModifPriberel01(ref strGridGenerFormArg, ref strPlannCollPriberelArg.strArg, true);
             // The connection is closed at the end of the method. An exception thrown in between
             // leaves it open, because there is no finally block.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.enumPasDeMessageError, CalneLia.BillingCore.Database.EnumEndPrgException.enumPrgEnd);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             szSelect = szRenvQryForDevisLMMission(ref strPlannCollPriberelArg, ref strGestionDevisArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADO, szSelect, strPlannCollPriberelArg.strArg);

@@ -592,7 +592,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 			
 			TreeView01.SupprimerAllNodesOnTreeView(ref strGestProdLoadFormArg.trvTreeView);
 			
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 			
             strGestProdLoadFormArg.trvTreeView.ImageList = this.DataGridView01.ChargerListeImagesForTreeView();
 			
@@ -797,7 +797,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 			TableFamille tblFam = new TableFamille();
 			string szCodeFamille;
 			
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 			
 			if (this.ClassesDAO.CopyLibrary.szNullVide(strGestionProduitArg.szNewLibelleFamille) != this.ClassesDAO.CopyLibrary.szNullVide(strGestionProduitArg.strFam.vszFamCodeFamille)) {
 				tblFam.vszFamCodeFamille = strGestionProduitArg.szNewLibelleFamille;
@@ -817,7 +817,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 					szCodeFamille += this.ClassesDAO.Library.szRenvChaineSQL(strGestionProduitArg.strFam.vszFamCodeFamille, false);
 					szCodeFamille += " And famNoEnregCaf = ";
 					szCodeFamille += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strFam.vlFamNoEnregCaf, false);
-					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCodeFamille, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCodeFamille, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 					
 					// After the update, the record is read again by its new code so that strFam
 					// holds the stored row. If that fails, an error message is shown, but strFam
@@ -842,18 +842,18 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		/// </summary>
 		public void ModifPrdFDAvecCompteAuxiliaireOneFamille(StruArg strArgArg, ref StruGestionProduit strGestionProduitArg)
 		{
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 			string szSql = "Update Produits Set prdFDAvecCompteAuxiliaire = ";
 			szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.iRenvIntegerWithBoolean(strGestionProduitArg.bNewFamFDAvecCompteAuxiliaire), false);
 			szSql += Strings.Space(1) + "Where" + Strings.Space(1) + "prdNoEnregFam = ";
 			szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strFam.vlFamNoEnreg, false);
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 			
 			szSql = "Update Famille Set famFDAvecCompteAuxiliaire = ";
 			szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.iRenvIntegerWithBoolean(strGestionProduitArg.bNewFamFDAvecCompteAuxiliaire), false);
 			szSql += Strings.Space(1) + "Where" + Strings.Space(1) + "famNoEnreg = ";
 			szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strFam.vlFamNoEnreg, false);
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 			
 			this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
 			strGestionProduitArg.strFam.viFamFDAvecCompteAuxiliaire = this.ClassesDAO.Library.iRenvIntegerWithBoolean(strGestionProduitArg.bNewFamFDAvecCompteAuxiliaire);
@@ -890,13 +890,13 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		/// </summary>
 		public void ModifCouleurOnOneProduit(ref TreeNode nodeArg, StruArg strArgArg, ref StruGestionProduit strGestionProduitArg)
 		{
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 			
 			string szSql = "UPDATE Produits SET prdCouleurProduit = ";
 			szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.lConvertColorToInteger(strGestionProduitArg.colorNewChoisie), false);
 			szSql += Strings.Space(1) + "Where" + Strings.Space(1) + "prdNoEnreg = ";
 			szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strPrd.vlPrdNoEnreg, false);
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 			
 			this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
 		}
@@ -912,7 +912,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 			string szMessMain;
 			bool bEcranFindColorWithClickLeftArg = false;
 			
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 			
 			if (strGestionProduitArg.bEstNoeudSuperieur) {
 				szMessMain = "Voulez-vous répercuter la couleur sur toutes\r\n";
@@ -925,13 +925,13 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 					szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.lConvertColorToInteger(strGestionProduitArg.colorNewChoisie), false);
 					szSql += Strings.Space(1) + "Where" + Strings.Space(1) + "famNoEnregCaf = ";
 					szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strCaf.vlCafNoEnreg, false);
-					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 					
 					szSql = "UPDATE Produits SET prdCouleurProduit = ";
 					szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.lConvertColorToInteger(strGestionProduitArg.colorNewChoisie), false);
 					szSql += Strings.Space(1) + "Where" + Strings.Space(1) + "prdNoEnregCaf = ";
 					szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strCaf.vlCafNoEnreg, false);
-					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 					
 					// The tree is recoloured only after both updates have been sent, so the tree
 					// shows what was written.
@@ -944,7 +944,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 				szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.Library.lConvertColorToInteger(strGestionProduitArg.colorNewChoisie), false);
 				szSql += Strings.Space(1) + "Where" + Strings.Space(1) + "famNoEnreg = ";
 				szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strFam.vlFamNoEnreg, false);
-				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				// The family colour is saved before the user is asked about the products.
 				// Answering No still keeps the family change.
 				strGestionProduitArg.strFam.vlFamCouleurProduit = this.ClassesDAO.Library.lConvertColorToInteger(strGestionProduitArg.colorNewChoisie);
@@ -959,7 +959,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 					szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strCaf.vlCafNoEnreg, false);
 					szSql += " And prdNoEnregFam = ";
 					szSql += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strFam.vlFamNoEnreg, false);
-					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface, EnumQUOTED_IDENTIFIER.No);
+					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 					this.ModifierCouleurOnNodeAndSubNodes(ref nodeArg, strGestionProduitArg.colorNewChoisie);
 				}
 			}
@@ -995,7 +995,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 			TableDossiers tblDos = new TableDossiers();
 
 			if (bOpenDatabaseArg) {
-				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffExceptInterface, CalneLia.BillingCore.Database.EnumEndPrgException.EndExceptInterface);
+				this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 			}
 			
 			tblDos.vszDosCodeDossier = this.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg);

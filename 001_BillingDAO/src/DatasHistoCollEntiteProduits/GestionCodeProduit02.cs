@@ -391,7 +391,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             //On ouvre la base mais plutôt via l'argument
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI);
+                EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             string szLibelleFamille = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
                 Interaction.InputBox("Libellé de la nouvelle famille", "Facturation Comptable"), true);
             // A cancelled or empty InputBox returns an empty string, treated as no label, and
@@ -566,7 +566,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             frmChoixProduit01Arg.gvlNoEnregPrdVpdFrm = null;
 
             //On ouvre la base ADO
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             frmChoixProduit01Arg.ShowDialog();
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
         }

@@ -399,7 +399,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg,
                 3,
                 EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException);
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // The columns must exist before Rows.Add is called, because the cells below are
             // addressed by column index.
@@ -531,7 +531,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg,
                3, EnumBaseOpened.BaseGI,
-               CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException);
+               CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             CreeColonnesTableauGeneriqueForProduits(ref strGridGenerFormArg);
 
@@ -667,7 +667,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg,
                     3,
                     EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
                 ClassesDAO.SupprTablesTemp01.SupprTempJournal(strChgtMisArg.strArg);
                 ClassesDAO.SupprTablesTemp01.SupprTableErreur(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliForErreur);
@@ -848,7 +848,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg,
                  3, EnumBaseOpened.BaseGI,
-                 CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException);
+                 CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             bool bCheckOrUncheck;
             string szValeurComparaison;
@@ -894,7 +894,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(szValeurComparaison, true, true), false);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException, EnumQUOTED_IDENTIFIER.No);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(
                     ref strGridGenerFormArg, "Traitement en cours " + szValeurComparaison);
@@ -915,7 +915,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg,
                  3, EnumBaseOpened.BaseGI,
-                 CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException);
+                 CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             string szValeurCodeProduit;
             string szValeurCodeCategorie;
@@ -944,7 +944,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szQry += ClassesDAO.Library.szRenvNbreSQLInteger(iValeurNoEnregMic, false);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException, EnumQUOTED_IDENTIFIER.No);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                 
                 // szValeurComparaison now holds the grouping-product value, and that value is what
                 // the progress counter shows for this row.
@@ -958,7 +958,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szQry += ClassesDAO.Library.szRenvNbreSQLInteger(iValeurNoEnregPrdRegrpt, false);
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGridGenerFormArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.ADialogBoxIfException, CalneLia.BillingCore.Database.EnumEndPrgException.EndPRGIfException, EnumQUOTED_IDENTIFIER.No);
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(
                     ref strGridGenerFormArg, "Traitement en cours " + szValeurComparaison);

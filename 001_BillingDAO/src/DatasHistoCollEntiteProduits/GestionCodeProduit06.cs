@@ -395,7 +395,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             //-------------------------------------------------
             // Lire les datas dans PackLMTempsDetail.
             //-------------------------------------------------
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             var szSQLLoc = szRenvQryForTableauPrestationsPack(ref strGestProdLoadFormArg, ref strGestionProduitArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strGestProdLoadFormArg.rcdRef, szSQLLoc, strGestProdLoadFormArg.strArg);
             // With no saved lines the grid is left empty, and the recordset and base are still
@@ -564,7 +564,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
         {
             // The base is opened once for the whole save and closed at the end, whichever branch
             // runs.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Temporary rows for this user and code are cleared before either branch. A refused or
             // cancelled save therefore leaves nothing stale behind for the next attempt.
             ClassesDAO.SupprTablesTemp01.SupprTempPeriodeFOAC(strGestProdLoadFormArg.strArg, "PLM_SAISIE");
@@ -605,7 +605,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szSQLLoc = szSQLLoc + ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.strArg.GetUserIdCoalaFrm(), true);
                 szSQLLoc = szSQLLoc + ClassesDAO.Library.szRenvChaineSQL("PLM_SAISIE",  true);
                 szSQLLoc = szSQLLoc + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strPrd.vlPrdNoEnreg, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLLoc, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.vbYes, CalneLia.BillingCore.Database.EnumEndPrgException.vbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLLoc, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 // Both flags change only after the procedure has been run. A refused check keeps
                 // the grid marked as modified.
                 strGestProdLoadFormArg.bTableauSauvegarde = true;
@@ -629,7 +629,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             //-----------------------------------------------
             // Ouvrir les bases de données.
             //-----------------------------------------------
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // The previous result is cleared first, so a caller reading it after a failure does
             // not see the figures from an earlier pack.
             strGestProdLoadFormArg.vlfPrixVentePackNam = default;
@@ -663,7 +663,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             szStoreProceduresLoc = szStoreProceduresLoc + ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strGestProdLoadFormArg.vDateValorisationPackNam, true);
             // The final argument is the integer form of true.
             szStoreProceduresLoc = szStoreProceduresLoc + ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szStoreProceduresLoc, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.vbYes, CalneLia.BillingCore.Database.EnumEndPrgException.vbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szStoreProceduresLoc, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //--------------------------------------------------
             // Puis le résultat pour retour à la page appelante.
@@ -853,7 +853,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     {
                         // The periodicity record is re-read to get its label and weekly flag. The
                         // base is opened and closed around this single lookup.
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                         tbePeriodiciteLoc.vlMbuNoEnreg = frmSelectPeriodiciteLoc.gvlMbuNoEnregResFrm;
                         ClassesDAO.RechEnregTables.bRechEnregTablePeriodiciteWithNoEnreg(ArgumentsDAO.strArg, tbePeriodiciteLoc);
                         ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);

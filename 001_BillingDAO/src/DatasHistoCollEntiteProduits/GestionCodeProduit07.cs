@@ -145,7 +145,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		/// </summary>
 		public void ChargerTableauDatasHistoOneDossier(ref ConstantsTypes.StruGestProdLoadForm strGestProdLoadFormArg)
 		{
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Show, CalneLia.BillingCore.Database.EnumEndPrgException.BackToCaller);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			// The columns must exist before the rows are added, because the rows are then filled
 			// by column index.
 			this.CreeColonnesDatasHistoOneDossier(ref strGestProdLoadFormArg);
@@ -265,7 +265,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		/// </summary>
 		public bool bEnregistrerDatasPeriodeHistoDossier(ref ConstantsTypes.StruGestProdLoadForm strGestProdLoadFormArg, ConstantsTypes.EnumSaveRazDataGrid enumSaveRazDataGridArg)
 		{
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Show, CalneLia.BillingCore.Database.EnumEndPrgException.BackToCaller);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			// Both temp tables are purged first, so rows left by an earlier attempt under the same
 			// codes cannot be mixed into this save.
 			this.ClassesDAO.SupprTablesTemp01.SupprTempPeriodeFOAC(strGestProdLoadFormArg.strArg, "TEC_FOAC");
@@ -307,7 +307,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 				str += this.ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.strArg.GetUserIdCoalaFrm(), true);
 				str += this.ClassesDAO.Library.szRenvChaineSQL("HDO_SAISIE", true);
 				str += this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg), false);
-				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(str, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Show, CalneLia.BillingCore.Database.EnumEndPrgException.BackToCaller, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(str, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 				// The modified flag is cleared and the old values are reset only after the
 				// procedure has run. A refused check or a declined clear leaves the pending edits
 				// marked.

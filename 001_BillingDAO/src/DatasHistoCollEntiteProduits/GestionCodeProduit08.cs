@@ -243,7 +243,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             // The base is opened once for both queries and closed after the sort. Any return
             // before the close would leave it open.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //******************************************************************************************************
             // Pour les categories comptables avec appartenance
@@ -327,7 +327,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
         /// </remarks>
         public void EnregistrerDatasTableauProduitCategComptable(ref StruGestProdLoadForm strGestProdLoadFormArg, ref StruGestionProduit strGestionProduitArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The saved flag becomes true only if every step below finishes. If an exception is
             // thrown partway, it stays false.
@@ -340,7 +340,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.strArg.GetUserIdCoalaFrm(), true);
             szQry = szQry + ClassesDAO.Library.szRenvChaineSQL("PCC_SAISIE", true);
             szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strGestionProduitArg.strPrd.vlPrdNoEnreg, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGestProdLoadFormArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 
             // After a successful save, the grid counts as unmodified again. The hidden Old columns

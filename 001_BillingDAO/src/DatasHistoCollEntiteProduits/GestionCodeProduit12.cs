@@ -259,7 +259,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             bool bFinLectureTableauDatasTarifForfaitaireDegrAndVolu;
 
             CreeColonnesTableauTarifForfaitaireDegrAndVolu(ref strGestProdLoadFormArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.AffDialogExceptionNon, Database.EnumEndPrgException.NoFinPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
             // Both sides go through lNullZero, so a null period and a zero period compare equal
             // and cause no reload.
             if (ClassesDAO.CopyLibrary.lNullZero(strGestProdLoadFormArg.vlVpeNoEnregCurrentSauver) != ClassesDAO.CopyLibrary.lNullZero(strGestProdLoadFormArg.strOneLinePeriodeFOAC.vlVpeNoEnregCurrentPeriode))
@@ -273,7 +273,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 if (ClassesDAO.CopyLibrary.lNullZero(strGestProdLoadFormArg.strOneLinePeriodeFOAC.vlVpeNoEnregCurrentPeriode) != 0)
                 {
 
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.AffDialogExceptionNon, Database.EnumEndPrgException.NoFinPrgException);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
                     szStrRequeteARexecutArg = "SELECT Vpl01.vplNoEnreg, Vpl01.vplNoEnregVpe, ";
                     szStrRequeteARexecutArg += " Vpl01.vplNombreMinimum, Vpl01.vplNombreMaximum, ";
                     szStrRequeteARexecutArg += " Vpl01.vplPrixUnitaireVente, Vpl01.vplPrixUnitaireRevient ";
@@ -562,7 +562,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             szRequeteSQL += ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strGestProdLoadFormArg.strOneLinePeriodeFOAC.vDateFinPeriodeTarifNew, true);
             szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.strOneLinePeriodeFOAC.szLibelleTypePeriodeFOACNew, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSQL, strGestProdLoadFormArg.strArg.strTbaSql, Database.EnumAffDialogException.AffDialogExceptionNon, Database.EnumEndPrgException.NoFinPrgException, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSQL, strGestProdLoadFormArg.strArg.strTbaSql, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -705,7 +705,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             int lIndiceLineCurrentPeriode;
             bool bProc = false;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.AffDialogExceptionNon, Database.EnumEndPrgException.NoFinPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strGestProdLoadFormArg.grdDataGridPeriode.CurrentRow))
             {
                 // The index is taken now because the period transfer below moves the line
@@ -763,7 +763,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             bRenvEffaceDonneesProduitTarifDegrAndVolu = ClassesDAO.Library.bDialogMess(true, szMess, "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo.No);
             if (bRenvEffaceDonneesProduitTarifDegrAndVolu)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg,3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.AffDialogExceptionNon, Database.EnumEndPrgException.NoFinPrgException);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg,3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
                 szRequeteSQL = "EXECUTE procGISupprDatasValeursProduitsForfait ";
                 szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg), true);
                 szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strGestProdLoadFormArg.strFiltrePrcp01.strFiltreDatasEntete.bVpfDatasForEntiteFrm), true);
@@ -773,7 +773,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.szCodeCategorie, true);
                 // The last procedure argument is always true.
                 szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSQL, strGestProdLoadFormArg.strArg.strTbaSql, Database.EnumAffDialogException.AffDialogExceptionNon, Database.EnumEndPrgException.NoFinPrgException, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSQL, strGestProdLoadFormArg.strArg.strTbaSql, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGestProdLoadFormArg.strArg.strTbaSql);
             }
             return bRenvEffaceDonneesProduitTarifDegrAndVolu;

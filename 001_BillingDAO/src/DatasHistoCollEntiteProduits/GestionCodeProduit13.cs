@@ -38,7 +38,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             // This opens its own connection and closes it at the end. It is reached from inside
             // CreeColonnesTableauHistoriquePeriodeTarif, before the loader opens its own
             // connection.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // DataGridViewComboBoxColumn
             dgvCombCol.Width = 150;
@@ -247,7 +247,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             // Builds the columns only once, guarded by bTableauPeriodeConstruit; later reloads
             // keep the existing columns and append rows to them.
             CreeColonnesTableauHistoriquePeriodeTarif(ref strGestProdLoadFormArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string strQuery = szRenvQryForVpfAndVpe(ref strGestProdLoadFormArg);
 
@@ -395,7 +395,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             bool boolSupOK = false;
             // The connection is opened before the selection check, so it is also closed on the
             // no-selection path and after a refusal.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             var strMyMessage = default(string);
             string strQuery;
 
@@ -422,7 +422,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     // separator follows it in the parameter list.
                     strQuery += ClassesDAO.Library.szRenvNbreSQLInteger(strGestProdLoadFormArg.strOneLinePeriodeFOAC.vlVpeNoEnregCurrentPeriode, false);
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO((strQuery), strGestProdLoadFormArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO((strQuery), strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 }
             }
             else

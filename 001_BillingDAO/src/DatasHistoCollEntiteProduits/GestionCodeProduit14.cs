@@ -763,7 +763,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             // The connection opened here is closed at the end of this method in every path,
             // because the recordset close and base close do not depend on whether any row was
             // read.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.ADO_ExceptionToConsole, CalneLia.BillingCore.Database.EnumEndPrgException.Que_ProcedureEnErreur);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             string szQuerySqlTemp = "Select Vap01.* From ValeursProduits As Vap01 ";
             szQuerySqlTemp = szQuerySqlTemp + " Inner Join Produits As Prd01 On (Vap01.vapNoEnregPrd = Prd01.prdNoEnreg)";
             szQuerySqlTemp = szQuerySqlTemp + " Inner Join CategorieFamille As Caf01 On (Prd01.prdNoEnregCaf = Caf01.cafNoEnreg)";
@@ -969,7 +969,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             // The base is opened before the switch and closed after it, so every branch, including
             // a refused dialog, goes through the same close.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.ADO_ExceptionToConsole, CalneLia.BillingCore.Database.EnumEndPrgException.Que_ProcedureEnErreur);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Supprimer les enregistrements temporaires pour ce poste dans la table temporaire tmp
             ClassesDAO.SupprTablesTemp01.SupprTempPeriodeFOAC(strGestProdLoadFormArg.strArg, "TEC_FOAC");
@@ -1016,7 +1016,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szCommandParametree += ClassesDAO.Library.szRenvChaineSQL("TEC_FOAC", true);
                 szCommandParametree += ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.szCodeProduit, true);
                 szCommandParametree += ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.szTypeProduit, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCommandParametree, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.ADO_ExceptionToConsole, CalneLia.BillingCore.Database.EnumEndPrgException.Que_ProcedureEnErreur, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCommandParametree, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // Remettre l'attribut false de modif dans le dataGrid
                 strGestProdLoadFormArg.bModifDataGridActiviteEntDos = false;

@@ -150,7 +150,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             // leaves duplicate lines.
             CreeColonnesTableauDistKmSiteDoss(ref strGestProdLoadFormArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             szQry = szRenvQryForTableauDistKmSiteDoss(ref strGestProdLoadFormArg, ref strGestionProduitArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strGestProdLoadFormArg.rcdRef, szQry, strGestProdLoadFormArg.strArg);
@@ -231,11 +231,11 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strOneLineDistKmSiteDossArg.vszCodeSite = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[3].Value);
             // Text in the grid is first normalised for the decimal separator, so a value typed as
             // 12,5 or 12.5 reads back as 12.5.
-            strOneLineDistKmSiteDossArg.vlfNbreKmNew = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[1].Value), true);
-            strOneLineDistKmSiteDossArg.vlfNbreKmOld = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[2].Value), true);
-            strOneLineDistKmSiteDossArg.vlNoEnregPrd = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[4].Value));
-            strOneLineDistKmSiteDossArg.vlNoEnregDos = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[5].Value));
-            strOneLineDistKmSiteDossArg.vlNoEnregSgc = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[6].Value));
+            strOneLineDistKmSiteDossArg.vlfNbreKmNew = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[1].Value), true, false);
+            strOneLineDistKmSiteDossArg.vlfNbreKmOld = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[2].Value), true, false);
+            strOneLineDistKmSiteDossArg.vlNoEnregPrd = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[4].Value), false);
+            strOneLineDistKmSiteDossArg.vlNoEnregDos = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[5].Value), false);
+            strOneLineDistKmSiteDossArg.vlNoEnregSgc = ClassesDAO.Library.vlRenvoieVariantIntegerWithString(ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strGestProdLoadFormArg.grdDataDistKmSiteDoss.Rows[lRowIndexArg].Cells[6].Value), false);
         } // TransfertOneLineOnStruOneLineDistKmSiteDossDataGrid
 
         //*************************************************************************************************************
@@ -398,7 +398,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 //Zones de controle 2
                 if (functionReturnValue)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                     EnregOneLineForDistKmSiteDoss(ref strGestProdLoadFormArg, lRowIndexArg);
 
@@ -482,7 +482,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             if (bReponse)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // The dossier record is looked up by code to get its number, and every
                 // SiteGeoDossier row under that number is deleted; the grid itself is not cleared
@@ -492,9 +492,9 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 //Delete des SiteGeoDossier
                 szQry = "DELETE FROM SiteGeoDossier ";
 
-                szQry += " Where sgcNoEnregDos = " + ClassesDAO.Library.szRenvNbreSQLInteger(tabDossiersRaz.vlDosNoEnreg);
+                szQry += " Where sgcNoEnregDos = " + ClassesDAO.Library.szRenvNbreSQLInteger(tabDossiersRaz.vlDosNoEnreg, false);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGestProdLoadFormArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGestProdLoadFormArg.strArg.strTbaSql);
 
@@ -531,15 +531,15 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
                 if (bReponse)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                     szQry = "DELETE FROM SiteGeoDossier ";
 
                     // The line's SiteGeoDossier number selects the record; a line never saved has
                     // number zero.
-                    szQry += " Where sgcNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestProdLoadFormArg.strOneLineDistKmSiteDoss.vlNoEnregSgc);
+                    szQry += " Where sgcNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strGestProdLoadFormArg.strOneLineDistKmSiteDoss.vlNoEnregSgc, false);
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGestProdLoadFormArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGestProdLoadFormArg.strArg.strTbaSql);
 
@@ -597,7 +597,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             {
                 bValidate = true;
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 tabDossiers01.vszDosCodeDossier = strGestProdLoadFormArg.szCodeDossierDosOrEnt;
                 ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strGestProdLoadFormArg.strArg, tabDossiers01);

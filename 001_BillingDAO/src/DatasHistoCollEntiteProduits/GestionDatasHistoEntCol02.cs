@@ -134,7 +134,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
         public void ChargerTableauDatasHistoOnePuissFiscaleVehic(ref StruDatasHistoEntCol strDatasHistoEntColArg)
         {
             CreeColonnesDatasHistoOnePuissFiscaleVehic(ref strDatasHistoEntColArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string qrySql = "Select Hpf01.* ";
             qrySql += "From HistoPuissFiscaleVehic As Hpf01 ";
@@ -200,7 +200,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             if (bOk == true)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // Every period for this horsepower code and client file is deleted at once. The
                 // grid is not cleared here and stays as it was.
@@ -212,7 +212,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 qrySql += "hpfNoEnregDos In (Select Dos01.dosNoEnreg From Dossiers As Dos01 ";
                 qrySql += "Where Dos01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strDatasHistoEntColArg.szCodeEntite, false);
                 qrySql += ")";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qrySql, strDatasHistoEntColArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qrySql, strDatasHistoEntColArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasHistoEntColArg.strArg.strTbaSql);
             }
@@ -293,7 +293,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             strGestProdLoadForm.Initialize();
             strGestProdLoadForm.strArg = strDatasHistoEntColArg.strArg;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             TransfererDataGridHistoPuissFiscaleVehicVersTempPeriodeFOAC(ref strDatasHistoEntColArg);
 
@@ -314,7 +314,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 // This passes vlNoEnregPrdPuissFiscaleVehic, the same product number written to
                 // tqaNoEnregPrd, so the procedure reads back the rows inserted just before it.
                 qrySql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasHistoEntColArg.vlNoEnregPrdPuissFiscaleVehic, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qrySql, strDatasHistoEntColArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(qrySql, strDatasHistoEntColArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 // Cleared before the old columns are realigned, so the grid reads as unmodified
                 // once the procedure has applied the rows.
                 strDatasHistoEntColArg.bModifDataGridHistoPuissFiscaleVehic = false;

@@ -131,12 +131,12 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
             bool bExit = false;
 
             CreeColonnesDatasEntiteOrdreRegle(ref strDatasHistoEntColArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // 2. Remplissage du grid.
             szRequeteSql = "EXECUTE procGIInsertEnregIntoDossierOrdreRegle ";
             szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strDatasHistoEntColArg.szCodeEntite, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strDatasHistoEntColArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strDatasHistoEntColArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // b. Requête de remplissage.
             szRequeteSql = "Select Doe01.*, Caf01.* ";
@@ -195,7 +195,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
             int lIndiceLigneDataGrid;
 
             // #FAT4.CAF3.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             for (lIndiceLigneDataGrid = 0; lIndiceLigneDataGrid <= strDatasHistoEntColArg.grdDataGridOrdreRegle.Rows.Count - 1; lIndiceLigneDataGrid++) {
                 // lNoEnregTmp holds the grid row index here, not a database record number.
                 strDatasHistoEntColArg.lNoEnregTmp = lIndiceLigneDataGrid; // Chargement du no d'enreg de la ligne du grid.
@@ -209,7 +209,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
                 // The row is matched on the hidden record number in column 4, so that column must
                 // keep the value read at load time.
                 szRequeteSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasHistoEntColArg.strOneLineOrdreRegleEnt.vlNoEnregDoe, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strDatasHistoEntColArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strDatasHistoEntColArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasHistoEntColArg.strArg.strTbaSql);
 
@@ -366,9 +366,9 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
 
             // The connection is opened only after the user confirms, so declining touches no data.
             if (this.ClassesDAO.Library.bDialogMess(true, szTxtAffDialog, "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo.Yes)) {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szQryUpdate = this.szRenvQryUpdateForNumeroOrdreRegMission(strDatasHistoEntColArg.szCodeEntite);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryUpdate, strDatasHistoEntColArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryUpdate, strDatasHistoEntColArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasHistoEntColArg.strArg.strTbaSql);
             }
         } // #Fin MajMissionsDatasEntiteOrdreRegle.
@@ -392,7 +392,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
 
             // The connection is opened before the dialog because the file and group lookups in the
             // branches run on it. It is closed at the end whether or not the user confirms.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             bAffTraitement = false;
             szQryClausePremiereCondition = "";
@@ -467,7 +467,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
                     // filters is set.
                     szQryUpdate = szRenvQryUpdateForNumeroOrdreRegModele(ref strFiltrePrcp01Arg);
                 }
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryUpdate, strArgArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryUpdate, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }

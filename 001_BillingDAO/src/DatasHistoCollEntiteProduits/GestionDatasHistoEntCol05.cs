@@ -128,7 +128,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             CreeColonnesDatasHistoOneQualification(ref strDatasHistoEntColArg);
             // The connection is opened here and closed at the end of this method, so every
             // database call in between depends on it.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.EnumMakeAppropriateCorrectionIfPossible, EnumEndPrgException.EnumEndPrgYes);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             //
             string szOrderRequest = "Select Hqa01.* ";
             szOrderRequest += "From HistoQualification As Hqa01 ";
@@ -202,7 +202,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             if (continueTreatment)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.EnumMakeAppropriateCorrectionIfPossible, EnumEndPrgException.EnumEndPrgYes);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 szOrderRequest = "Delete From HistoQualification ";
                 // Here the product is matched through viewProduits01 on prdTypeProduit, while the
                 // load joins Produits and CategorieFamille on cafCodeCategorie. A change to one of
@@ -213,7 +213,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szOrderRequest += Strings.Space(1) + "And" + Strings.Space(1);
                 szOrderRequest += "hqaNoEnregDos In (Select Dos01.dosNoEnreg From Dossiers As Dos01 ";
                 szOrderRequest += "Where Dos01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strDatasHistoEntColArg.szCodeEntite, false) + ")";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szOrderRequest, strDatasHistoEntColArg.strArg.strTbaSql, EnumAffDialogException.EnumMakeAppropriateCorrectionIfPossible, EnumEndPrgException.EnumEndPrgYes, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szOrderRequest, strDatasHistoEntColArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasHistoEntColArg.strArg.strTbaSql);
             }
         }
@@ -335,7 +335,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strGestProdLoadForm.Initialize();
             strGestProdLoadForm.strArg = strDatasHistoEntColArg.strArg;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.EnumMakeAppropriateCorrectionIfPossible, EnumEndPrgException.EnumEndPrgYes);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             // Must run before the check, which takes its input from the period temp table this
             // call fills.
             TransfererDataGridHistoQualVersTempPeriodeFOAC(ref strDatasHistoEntColArg);
@@ -352,7 +352,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 szOrderRequest += ClassesDAO.Library.szRenvChaineSQL(strDatasHistoEntColArg.szCodeEntite, true);
                 szOrderRequest += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasHistoEntColArg.vlNoEnregPrdQual, false);
                 //
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szOrderRequest, strDatasHistoEntColArg.strArg.strTbaSql, EnumAffDialogException.EnumMakeAppropriateCorrectionIfPossible, EnumEndPrgException.EnumEndPrgYes, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szOrderRequest, strDatasHistoEntColArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                 //------------------------
                 //---On met à jour les valeurs Old avec les valeurs New
                 //------------------------

@@ -85,7 +85,7 @@ namespace BillingDAO.DevisWord
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasDatesDevisToDocWordPresentationDevis");
                 // Errors are logged together with the structure's error state, and are not thrown
                 // back to the caller. Every loop in this class checks bOk on each pass.
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
 
@@ -107,7 +107,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasDateDuJourToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
         #endregion Dates
@@ -129,11 +129,11 @@ namespace BillingDAO.DevisWord
             // caller.
             if (bDossierClientArg)
             {
-                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosDossier.vlDosNoEnreg);
+                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosDossier.vlDosNoEnreg, false);
             }
             else
             {
-                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosEntite.vlDosNoEnreg);
+                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosEntite.vlDosNoEnreg, false);
             }
 
             //uniquement les enregs avec lib
@@ -195,7 +195,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasClientsPrincipauxWithVirguleToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
 
@@ -245,7 +245,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasClientsPrincipauxWithCrLfToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
 
@@ -299,7 +299,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasClientsPrincipauxToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
         #endregion Clients
@@ -317,11 +317,11 @@ namespace BillingDAO.DevisWord
             szSql += " Where doaNoEnregDos = ";
             if (bDossierClientArg)
             {
-                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosDossier.vlDosNoEnreg);
+                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosDossier.vlDosNoEnreg, false);
             }
             else
             {
-                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosEntite.vlDosNoEnreg);
+                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strTablesMission.strDosEntite.vlDosNoEnreg, false);
             }
 
             //uniquement les enregs avec lib
@@ -377,7 +377,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasAssociesWithVirguleToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
 
@@ -428,7 +428,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasAssociesWithCrLfToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
 
@@ -479,7 +479,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasAssociesToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
         #endregion Associes
@@ -515,7 +515,7 @@ namespace BillingDAO.DevisWord
                     szSql += " Inner Join Produits As Prd01 On (Prd01.prdNoEnreg = Dlm01.dlmNoEnregPrd) ";
                     szSql += " Inner Join CategorieFamille As Caf01 On (Caf01.cafNoEnreg = Prd01.prdNoEnregCaf) ";
                     szSql += " Where Dlm01.dlmNoEnregDmm = ";
-                    szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strDmm.vlDmmNoEnreg);
+                    szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strDmm.vlDmmNoEnreg, false);
                     // Lines whose quantity is zero or null are dropped, and so are lines marked
                     // non-billable. A mission with only such lines adds no rows, yet its bookmark
                     // has already been found.
@@ -577,7 +577,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasPrestationsMissionToDocXmlWordPresentationDevisBoucle");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
 
@@ -593,7 +593,7 @@ namespace BillingDAO.DevisWord
                 string szSql = "Select Dmm01.*, Mic01.* From DevisLMMission As Dmm01 ";
                 szSql += " Inner Join MissionCode As Mic01 On (Mic01.micNoEnreg = Dmm01.dmmNoEnregMic) ";
                 szSql += " Where dmmNoEnregDdl = ";
-                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strDdl.vlDdlNoEnreg);
+                szSql += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strDdl.vlDdlNoEnreg, false);
                 szSql += " Order By Mic01.micLibelleMission";
                 // The mission recordset lives in the structure (rcdDdlMic). It stays open while
                 // each mission's services are read with a separate recordset.
@@ -635,7 +635,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 string szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasPrestationsMissionToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
         #endregion Prestations Mission
@@ -684,7 +684,7 @@ namespace BillingDAO.DevisWord
             catch (Exception Err)
             {
                 szErreur = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(Err, "AddDatasRepartTrvxToDocWordPresentationDevisOneElement");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(Err, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErreur, false);
             }
         }
         #endregion ListeTrvx

@@ -44,7 +44,7 @@ namespace BillingDAO.DevisWord
                     szRequete += " Where dmmNoEnregDdl = ";
                     // The quote key is formatted as an SQL integer before being appended, so this
                     // is the only value taken from the quote into the query text.
-                    szRequete += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strDdl.vlDdlNoEnreg);
+                    szRequete += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strDdl.vlDdlNoEnreg, false);
                     szRequete += " Order By Mic01.micLibelleMission";
                 // The recordset is closed only on the success path; an exception skips the Close
                 // and goes straight to the log.
@@ -159,7 +159,7 @@ namespace BillingDAO.DevisWord
             // default.
             strLocal.viImprFactureSupprEnVotreAimable = null;
             //--- Renvoi du paragraphe avec un suivis détaillé ---
-            return ClassesDAO.ImprFact02.szRenvModeReglementWithStruDateDelaiRgltForImpr(ref strLocal);
+            return ClassesDAO.ImprFact02.szRenvModeReglementWithStruDateDelaiRgltForImpr(ref strLocal, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
         }
 
 

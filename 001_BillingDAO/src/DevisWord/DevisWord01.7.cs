@@ -31,55 +31,55 @@ namespace BillingDAO.DevisWord
                     // qualitative VAT criterion is met, CL1 otherwise.
                     if (bRechCritereQualitatTVASupDevisPM(ref strDatasDevisWordArg))
                     {
-                        AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC1", 1);
+                        AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC1", 1, false);
                     }
                     else
                     {
-                        AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL1", 2);
+                        AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL1", 2, false);
                     }
                 }
 
                 // Si le devis a une valeur : ventes
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalVenteCabinet) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC2", 1);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC2", 1, false);
                 // Each firm/client pair is tested on its own. Both, one or neither element may be
                 // added, and a null total counts as zero and skips its element.
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalVenteClient) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL2", 2);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL2", 2, false);
 
                 // Si le devis a une valeur : achats
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalAchatCabinet) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC3", 1);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC3", 1, false);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalAchatClient) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL3", 2);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL3", 2, false);
 
                 // Si le devis a une valeur : frais generaux
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalFraisGenerauxCabinet) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC4", 1);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC4", 1, false);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalFraisGenerauxClient) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL4", 2);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL4", 2, false);
 
                 // Si le devis a une valeur : banque
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalBanqueCabinet) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC5", 1);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC5", 1, false);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalBanqueClient) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL5", 2);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL5", 2, false);
 
                 // Si le devis a une valeur : caisse
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalCaisseCabinet) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC6", 1);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC6", 1, false);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && ClassesDAO.CopyLibrary.lfNullZero(strDatasDevisWordArg.strDatasForDevisPM.vlfNbreTotalCaisseClient) != 0d)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL6", 2);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_CL6", 2, false);
 
                 // The tax-return element depends on the product-type flag set by
                 // RechProduitTypeProduitForDevisPM while the header data is loaded, not on a
                 // total. It is added as a firm-side element only.
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk && strDatasDevisWordArg.strDatasForDevisPM.bTypeProduitForNamLiasseFiscale)
-                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC7", 1);
+                    AddDatasRepartTrvxToDocWordPresentationDevisOneElement(ref strDatasDevisWordArg, "COMPTABLE_AGC7", 1, false);
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "AddDatasRepartTrvxToDocWordPresentationDevis"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "AddDatasRepartTrvxToDocWordPresentationDevis"), false);
             }
         }
 
@@ -99,7 +99,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "CloseDocWordXmlPresentationDevisOneElement");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -128,11 +128,11 @@ namespace BillingDAO.DevisWord
                     szPathFileName = ClassesDAO.CopyLibrary.szExtraitPathWithoutFileName(strDatasDevisWordArg.szPathFileNameDocumentDocDevisPresentation);
                     // The target folder may not exist yet on a first run, and the copy needs it.
                     ClassesDAO.CopyLibraries.CreerRepertoire(szPathFileName);
-                    if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation, strDatasDevisWordArg.szPathFileNameDocumentDocDevisPresentation, EnumEndPrgException.NoEndPrgException, EnumAffDialogException.VbMsgBoxAffDialogException, EnumFileNameLog.NoFileNameLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))
+                    if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation, strDatasDevisWordArg.szPathFileNameDocumentDocDevisPresentation, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))
                     {
                         // A failed copy is logged with the message the copy routine left in
                         // szErrorInFunction.
-                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction);
+                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction, false);
                     }
                 }
 
@@ -149,7 +149,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "OpenDocumentXmlOnStruDatasDevisWord");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -173,12 +173,12 @@ namespace BillingDAO.DevisWord
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
                     AddDatasDateDuJourToDocWordPresentationDevis(ref strDatasDevisWordArg);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
-                    AddDatasAssociesToDocWordPresentationDevis(ref strDatasDevisWordArg);
+                    AddDatasAssociesToDocWordPresentationDevis(ref strDatasDevisWordArg, false);
                 // The same step runs a second time with false.
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
                     AddDatasAssociesToDocWordPresentationDevis(ref strDatasDevisWordArg, false);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
-                    AddDatasClientsPrincipauxToDocWordPresentationDevis(ref strDatasDevisWordArg);
+                    AddDatasClientsPrincipauxToDocWordPresentationDevis(ref strDatasDevisWordArg, false);
                 // The same step runs a second time with false.
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
                     AddDatasClientsPrincipauxToDocWordPresentationDevis(ref strDatasDevisWordArg, false);
@@ -212,7 +212,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "AddDatasToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -237,7 +237,7 @@ namespace BillingDAO.DevisWord
                     // lNullZero turns a null number into 0, so the message still reads for an
                     // empty filter value.
                     szMessErr = "Enregistrement dans DevisDateLM introuvable " + Conversions.ToString(ClassesDAO.CopyLibrary.lNullZero(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm));
-                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
                 }
 
                 // Produits filiere
@@ -247,7 +247,7 @@ namespace BillingDAO.DevisWord
                     if (!ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(strDatasDevisWordArg.strArg, strDatasDevisWordArg.strPrdFiliereNam, strDatasDevisWordArg.strPteFiliereNam, strDatasDevisWordArg.strPraFiliereNam))
                     {
                         szMessErr = "Enregistrement dans Produits (FILIERENAM) introuvable " + Conversions.ToString(ClassesDAO.CopyLibrary.lNullZero(strDatasDevisWordArg.strDdl.vlDdlNoEnregPrdFiliereNam));
-                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
                     }
                 }
 
@@ -258,7 +258,7 @@ namespace BillingDAO.DevisWord
                     if (!ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithNoEnreg(strDatasDevisWordArg.strArg, strDatasDevisWordArg.strTablesMission.strDosDossier))
                     {
                         szMessErr = "Enregistrement dans Dossiers (client) introuvable " + Conversions.ToString(ClassesDAO.CopyLibrary.lNullZero(strDatasDevisWordArg.strDdl.vlDdlNoEnregDosDossier));
-                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
                     }
                 }
 
@@ -269,7 +269,7 @@ namespace BillingDAO.DevisWord
                     if (!ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithNoEnreg(strDatasDevisWordArg.strArg, strDatasDevisWordArg.strTablesMission.strDosEntite))
                     {
                         szMessErr = "Enregistrement dans Dossiers (entité) introuvable " + Conversions.ToString(ClassesDAO.CopyLibrary.lNullZero(strDatasDevisWordArg.strDdl.vlDdlNoEnregDosEntite));
-                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
                     }
                 }
 
@@ -289,7 +289,7 @@ namespace BillingDAO.DevisWord
                     if (!ClassesDAO.RechEnregTables.bRechEnregTableMissionMillesimeWithNoEnreg(strDatasDevisWordArg.strArg, strDatasDevisWordArg.strTablesMission.strMim))
                     {
                         szMessErr = "Enregistrement dans MissionMillesime introuvable " + Conversions.ToString(ClassesDAO.CopyLibrary.lNullZero(strDatasDevisWordArg.strDdl.vlDdlNoEnregMim));
-                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
                     }
                 }
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
@@ -353,7 +353,7 @@ namespace BillingDAO.DevisWord
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechDatasEnteteForDocumentPresentationWord"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechDatasEnteteForDocumentPresentationWord"), false);
             }
         }
 
@@ -385,9 +385,9 @@ namespace BillingDAO.DevisWord
                     // when the converter wrote the PDF somewhere other than the expected path.
                     if (Strings.UCase(szFileNameDocumentPdfConvert) != Strings.UCase(strDatasDevisWordArg.szPathFileNameDocumentPdfDevisPresentation))
                     {
-                        if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(szFileNameDocumentPdfConvert, strDatasDevisWordArg.szPathFileNameDocumentPdfDevisPresentation, EnumEndPrgException.NoEndPrgException, EnumAffDialogException.VbMsgBoxAffDialogException, EnumFileNameLog.NoFileNameLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))
+                        if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(szFileNameDocumentPdfConvert, strDatasDevisWordArg.szPathFileNameDocumentPdfDevisPresentation, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))
                         {
-                            ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction);
+                            ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction, false);
                         }
                     }
                 }
@@ -397,13 +397,13 @@ namespace BillingDAO.DevisWord
                     // none was given, so the error row is never blank.
                     if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strErrConvertPdf.szErreurInConversionPdf)) == 0)
                         strDatasDevisWordArg.strErrConvertPdf.szErreurInConversionPdf = "Erreur ABCPdf : PdfConverter.Convert() renvoie une chaine vide";
-                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErreurInConversionPdf);
+                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErreurInConversionPdf, false);
                 }
             }
             catch (Exception ex)
             {
                 szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "ConvertDocWordToPdfPresentationDevisWithABCPdf");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -421,7 +421,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 string szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "ConvertDocWordToPdfPresentationDevisWithPDFCreator");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -436,7 +436,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 string szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "ConvertDocWordToPdfPresentationDevisWithMicrosoftWord");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -491,7 +491,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 string szMessErr = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "ConvertDocWordToPdfPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessErr, false);
             }
         }
 
@@ -520,7 +520,7 @@ namespace BillingDAO.DevisWord
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "FinTraitementEcrireErreurSystemeInTableErreurDevisMP"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "FinTraitementEcrireErreurSystemeInTableErreurDevisMP"), false);
             }
         }
     }

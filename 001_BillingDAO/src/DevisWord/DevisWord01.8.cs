@@ -28,7 +28,7 @@ namespace BillingDAO.DevisWord
         {
             // Opens its own connection on the GI base because the caller may already have closed
             // the shared one before this flag is written.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             string szQueryUpdate = "Update NumAutoUser Set nauDevisPresentationImpressionOK = ";
             // The flag value is the overall success state: bOk converted to an integer, so any
             // earlier logged error stores the failure value.
@@ -37,7 +37,7 @@ namespace BillingDAO.DevisWord
             szQueryUpdate = szQueryUpdate + this.ClassesDAO.Library.szRenvChaineSQL(strDatasDevisWordArg.strArg.GetUserIdCoalaFrm(), false);
             szQueryUpdate = szQueryUpdate + " And nauCodeApplication = ";
             szQueryUpdate = szQueryUpdate + this.ClassesDAO.Library.szRenvChaineSQL(strDatasDevisWordArg.strDatasForLettMissOld.szCodeApplicationForEditionDevisPresentation, false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQueryUpdate, strDatasDevisWordArg.strArg.strTbaSql);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQueryUpdate, strDatasDevisWordArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasDevisWordArg.strArg.strTbaSql);
         }
 
@@ -56,7 +56,7 @@ namespace BillingDAO.DevisWord
             // connection without closing it.
             if (bOpenCloseDatabaseArg)
             {
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             }
 
             string szMess;
@@ -110,7 +110,7 @@ namespace BillingDAO.DevisWord
                 string szPath = this.ClassesDAO.CopyLibrary.szExtraitPathWithoutFileName(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour);
                 this.ClassesDAO.CopyLibraries.CreerRepertoire(szPath);
 
-                if (this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.szPathFileNamePdf, strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.PdfToolsExeSilentModeSans, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction) == false)
+                if (this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.szPathFileNamePdf, strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction) == false)
                 {
                     this.ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction, true);
                 }
@@ -154,7 +154,7 @@ namespace BillingDAO.DevisWord
 
                 // The tool's exit status is not checked here; the existence and size of the output
                 // file is the only success test.
-                if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, EnumAffDialogException.Yes, EnumFileNameLog.FilePdfToolsOutput) == false)
+                if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == false)
                 {
                     szMess = "Problème lors de la concatenation des fichiers PDF. ";
                     szMess = szMess + "Le fichier " + this.ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour);
@@ -176,7 +176,7 @@ namespace BillingDAO.DevisWord
                     // trailing backslash added; the name computed just above is not used for the
                     // target, so the copy goes to the folder path itself, and DetruireFichier
                     // clears that same path first.
-                    if (this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, szPathFileNamePdfUpdateDocProperties, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.PdfToolsExeSilentModeSans, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction) == false)
+                    if (this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, szPathFileNamePdfUpdateDocProperties, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction) == false)
                     {
                         this.ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction, true);
                     }
@@ -446,7 +446,7 @@ namespace BillingDAO.DevisWord
             {
                 if (bOpenDataBaseArg)
                 {
-                    this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI);
+                    this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 }
 
                 // Resetting the counter and clearing the previous file list for this user and

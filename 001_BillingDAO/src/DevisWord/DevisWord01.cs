@@ -60,12 +60,12 @@ namespace BillingDAO.DevisWord
                 string szRequeteSQL = "Select Sum(dlmNombre) As NbreSalaires011 From viewDevisLMForImpr01 ";
                 szRequeteSQL += Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                 szRequeteSQL += "ddlNoEnreg = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm, false);
                 szRequeteSQL += " And cafCodeCategorie = ";
                 // "BU" is the category code that selects payslip lines;
                 // bRechPaieFaiteParCabinetDevisPM filters on the same code, so both must change
                 // together.
-                szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL("BU");
+                szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL("BU", false);
 
                 // Recherche des enregistrements
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordset, szRequeteSQL, strDatasDevisWordArg.strArg);
@@ -88,7 +88,7 @@ namespace BillingDAO.DevisWord
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNbreBulletinsSalairesDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNbreBulletinsSalairesDevisPM"), false);
             }
         }
         #endregion
@@ -120,9 +120,9 @@ namespace BillingDAO.DevisWord
                 string szRequeteSQL = "Select Sum(dlmNombreFacturesNam) As NbreTotMvts001 From viewDevisLMForImpr01 ";
                 szRequeteSQL += Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                 szRequeteSQL += "ddlNoEnreg = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm, false);
                 szRequeteSQL += " And cafCodeCategorie = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL("FACTURENAM");
+                szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL("FACTURENAM", false);
                 // Only types 1 to 5 add a flag column. For any other value no column name is
                 // appended, yet the "= 1" value below is still added, so the Where clause ends in
                 // a bare "= 1" and the query fails; the catch then makes the result 0.
@@ -155,12 +155,12 @@ namespace BillingDAO.DevisWord
                 // This value completes whichever flag column the switch chose, so a line counts
                 // only when that entry type is set on its product. Null flags are read as 0
                 // through IsNull.
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                 szRequeteSQL += " And IsNull(dlmPrestationEffectueeParClientDevis, 0) = ";
                 // When bPrestationFaiteParClientArg is true, only lines performed by the client
                 // are summed; when false, only lines performed by the firm. A line whose flag is
                 // null counts as done by the firm.
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(bPrestationFaiteParClientArg));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(bPrestationFaiteParClientArg), false);
 
                 // Recherche des enregistrements
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordset, szRequeteSQL, strDatasDevisWordArg.strArg);
@@ -184,7 +184,7 @@ namespace BillingDAO.DevisWord
                 // Errors give 0, so a failed query cannot be told apart from a category with no
                 // entries except through the error log.
                 lfRechSommeMouvementFacturesDevisPMRet = 0;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "lfRechSommeMouvementFacturesDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "lfRechSommeMouvementFacturesDevisPM"), false);
             }
 
             return lfRechSommeMouvementFacturesDevisPMRet;
@@ -260,7 +260,7 @@ namespace BillingDAO.DevisWord
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechSommeMouvementFacturesDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechSommeMouvementFacturesDevisPM"), false);
             }
         }
         #endregion
@@ -297,12 +297,12 @@ namespace BillingDAO.DevisWord
                 szRequeteSQL += "Qdm01.qdmNoEnregPrd = Pte02.pteNoEnregPrd) ";
                 szRequeteSQL += Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                 szRequeteSQL += "Ddl01.ddlNoEnreg = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm, false);
                 // The match needs a product flagged as VAT entry (a null flag is read as 0) whose
                 // linked qualitative criterion has a coefficient of at least 1.2. The limit is
                 // inclusive, so a coefficient of exactly 1.2 matches.
                 szRequeteSQL += " And IsNull(Pte01.pteTypeSaisieTVA, 0) = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                 szRequeteSQL += " And Pte02.pteValeurCoefficientCritereQualitat >= ";
                 // The threshold goes through szRenvNbreSQLDouble, so the decimal separator in the
                 // SQL text depends on that helper and not on how 1.2 is written in C#.
@@ -328,7 +328,7 @@ namespace BillingDAO.DevisWord
                 // On error the method answers false, so a failed query reads the same as "no
                 // criterion at or above 1.2".
                 bRechCritereQualitatTVASupDevisPMRet = false;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechCritereQualitatTVASupDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechCritereQualitatTVASupDevisPM"), false);
             }
 
             return bRechCritereQualitatTVASupDevisPMRet;
@@ -356,14 +356,14 @@ namespace BillingDAO.DevisWord
                 string szRequeteSQL = "Select * From viewDevisLMForImpr01 ";
                 szRequeteSQL += Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                 szRequeteSQL += "ddlNoEnreg = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm, false);
                 // A matching row is a line tied to the accounting software on a quote whose
                 // software data is marked as not recoverable. A null recoverable flag is read as 0
                 // and so also counts as not recoverable.
                 szRequeteSQL += " And IsNull(dlmPrestationLieeLogicielComptabilite, 0) = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                 szRequeteSQL += " And IsNull(ddlLogicielComptabiliteDonneesRecuperables, 0) = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
 
                 // Recherche des enregistrements
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordset, szRequeteSQL, strDatasDevisWordArg.strArg);
@@ -384,7 +384,7 @@ namespace BillingDAO.DevisWord
             {
                 // On error the answer is false, the same as when no such data is present.
                 bRechDonneesComptablesNonRecuperablesDevisPMRet = false;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechDonneesComptablesNonRecuperablesDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechDonneesComptablesNonRecuperablesDevisPM"), false);
             }
 
             return bRechDonneesComptablesNonRecuperablesDevisPMRet;
@@ -412,13 +412,13 @@ namespace BillingDAO.DevisWord
                 string szRequeteSQL = "Select * From viewDevisLMForImpr01 ";
                 szRequeteSQL += Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                 szRequeteSQL += "ddlNoEnreg = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm, false);
                 szRequeteSQL += " And cafCodeCategorie = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL("BU");
+                szRequeteSQL += ClassesDAO.Library.szRenvChaineSQL("BU", false);
                 // A payslip ("BU") line whose performed-by-client flag is false or null counts as
                 // payroll done by the firm, so one such line is enough for a true result.
                 szRequeteSQL += " And IsNull(dlmPrestationEffectueeParClientDevis, 0) = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
 
                 // Recherche des enregistrements
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordset, szRequeteSQL, strDatasDevisWordArg.strArg);
@@ -440,7 +440,7 @@ namespace BillingDAO.DevisWord
                 // On error the answer is false, so payroll done by the firm is not reported when
                 // the query fails.
                 bRechPaieFaiteParCabinetDevisPMRet = false;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechPaieFaiteParCabinetDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechPaieFaiteParCabinetDevisPM"), false);
             }
 
             return bRechPaieFaiteParCabinetDevisPMRet;
@@ -473,7 +473,7 @@ namespace BillingDAO.DevisWord
                 szRequeteSQL += "Inner Join ProduitTer As Pte01 On (Pte01.pteNoEnregPrd = Dlm01.dlmNoEnregPrd) ";
                 szRequeteSQL += Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                 szRequeteSQL += "Ddl01.ddlNoEnreg = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.vlNoEnregDdlFrm, false);
                 // The column name is inserted between "IsNull(Pte01." and ", 0)", so each case
                 // must give only the bare column name.
                 szRequeteSQL += " And IsNull(Pte01.";
@@ -492,7 +492,7 @@ namespace BillingDAO.DevisWord
                         break;
                 }
                 szRequeteSQL += ", 0) = ";
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
                 // Recherche des enregistrements
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordset, szRequeteSQL, strDatasDevisWordArg.strArg);
@@ -513,7 +513,7 @@ namespace BillingDAO.DevisWord
             {
                 // On error the answer is false, so the product type is reported as absent.
                 bRechTypeProduitForDevisPMRet = false;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechTypeProduitForDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechTypeProduitForDevisPM"), false);
             }
 
             return bRechTypeProduitForDevisPMRet;
@@ -550,7 +550,7 @@ namespace BillingDAO.DevisWord
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechProduitTypeProduitForDevisPM"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechProduitTypeProduitForDevisPM"), false);
             }
         }
         #endregion
@@ -616,7 +616,7 @@ namespace BillingDAO.DevisWord
                             // The error logged here records an unknown mode; szChoixConverterPdf
                             // still keeps that unknown value.
                             szMess = "'Mode de conversion des fichiers Word en Pdf' non défini.";
-                            ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                            ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
                             break;
                     }
                 }
@@ -624,7 +624,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 szMess = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechConverterToPdfForDevisPresentation");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
             }
         }
         #endregion
@@ -702,12 +702,12 @@ namespace BillingDAO.DevisWord
                 if (ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strJalterio.vszJalterioValeurChaine) == "")
                 {
                     szMess = "Répertoire de stockage des devis de présentation non précisé.";
-                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
                 }
                 if (ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strTablesMission.strDosDossier.vszDosCodeDossier) == "")
                 {
                     szMess = "Le code du dossier a une longueur nulle.";
-                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
                 }
 
                 // Si on peut continuer à traiter
@@ -753,7 +753,7 @@ namespace BillingDAO.DevisWord
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNomDocumentDocDestinationForDevisPresentation"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNomDocumentDocDestinationForDevisPresentation"), false);
             }
         }
         #endregion
@@ -780,14 +780,14 @@ namespace BillingDAO.DevisWord
                 if (ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strJalterio.vszJalterioValeurChaine) == "")
                 {
                     szMess = "Répertoire contenant les modèles de devis/lettre de mission non défini";
-                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
                 }
 
                 // Si la chaine est vide, on signale l'erreur
                 if (ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strDef.vszDefNameDocumentWordModele) == "")
                 {
                     szMess = "Document modèle de présentation du devis non précisé sur la filière";
-                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                    ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
                 }
 
                 // Si on peut continuer à traiter
@@ -797,17 +797,17 @@ namespace BillingDAO.DevisWord
                     strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strDatasDevisWordArg.strJalterio.vszJalterioValeurChaine) + strDatasDevisWordArg.strDef.vszDefNameDocumentWordModele;
 
                     // On contrôle que le document modèle Word 'modèle de présentation du devis' existe
-                    if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation))
+                    if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                     {
                         szMess = "Document 'modèle de présentation du devis' n'existe pas ";
                         szMess += strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;
-                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess);
+                        ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMess, false);
                     }
                 }
             }
             catch (Exception ex)
             {
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNomDocumentDotOrigineForDevisPresentation"));
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNomDocumentDotOrigineForDevisPresentation"), false);
             }
         }
         #endregion

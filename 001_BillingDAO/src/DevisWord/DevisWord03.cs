@@ -62,7 +62,7 @@ namespace BillingDAO.DevisWord
                 // Errors are logged into strErrConvertPdf rather than thrown; callers must test
                 // strErrConvertPdf.bOk afterwards instead of relying on an exception.
                 szErrorMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "OpenObjectApplicationWordOnStruDatasDevisWord");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage, false);
             }
         }
 
@@ -92,7 +92,7 @@ namespace BillingDAO.DevisWord
             {
                 //  Ecriture du message d'erreur et arrêt.
                 szErrorMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "CloseObjectWordOnStruDatasDevisWord");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage, false);
             }
         }
 
@@ -119,7 +119,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 szErrorMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "CloseObjectApplicationWordOnStruDatasDevisWord");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage, false);
             }
         }
 
@@ -202,7 +202,7 @@ namespace BillingDAO.DevisWord
                 // TestAndOpenFilePdfWithStruDatasDevisWord can show it to the user.
                 string szErrorMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "GenererPDFWithMicrosoftWord2010");
                 strDatasDevisWordArg.strErrConvertPdf.szErreurInConversionPdf = szErrorMessage;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage, false);
             }
             finally
             {
@@ -267,7 +267,7 @@ namespace BillingDAO.DevisWord
                 // error report covers both print and export.
                 string szErrorMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "ImprimerDocxWithMicrosoftWord2010");
                 strDatasDevisWordArg.strErrConvertPdf.szErreurInConversionPdf = szErrorMessage;
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage, false);
             }
             finally
             {
@@ -314,7 +314,7 @@ namespace BillingDAO.DevisWord
                 // Failures while opening the PDF are logged only and are not shown to the user
                 // here.
                 szMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "TestAndOpenFilePdfWithStruDatasDevisWord");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szMessage, false);
             }
         }
     }

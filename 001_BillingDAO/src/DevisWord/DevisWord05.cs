@@ -61,7 +61,7 @@ namespace BillingDAO.DevisWord
             strFiltrePrcp01Sql.strFiltreExportXls.vszExportXlsListeFieldsSql = szListeFields;
             // Restricted to this user's "SIGNETS_TEST" rows, the same filter used when the rows
             // were written.
-            strFiltrePrcp01Sql.strFiltreExportXls.vszExportXlsClauseWhereSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempDevisDocumentFiliere(strDatasDevisWordArg.strArg, null, "SIGNETS_TEST");
+            strFiltrePrcp01Sql.strFiltreExportXls.vszExportXlsClauseWhereSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempDevisDocumentFiliere(strDatasDevisWordArg.strArg, null, "SIGNETS_TEST", false);
             strFiltrePrcp01Sql.strFiltreExportXls.vszExportXlsClauseGroupBySql = "";
             strFiltrePrcp01Sql.strFiltreExportXls.vszExportXlsTableNameSql = "viewTempDevisDocumentFiliere01";
 
@@ -207,7 +207,7 @@ namespace BillingDAO.DevisWord
             {
                 // Ouverture de la base SqlServer la variable "strRcdArchivesDestinationArg.ConnectCoala",
                 // avec éventuellement une Transaction.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, 0);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, 0, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // Initialisation du compteur pour le "tddNoEnreg".
                 strDatasDevisWordArg.lNoEnregTdd = 0;
@@ -248,7 +248,7 @@ namespace BillingDAO.DevisWord
                 // Mise à jour du type de signet à partir de la table des produits de type "SIGNETNAM".
                 szSqlQuery = "Update TempDevisDocumentFiliere Set TempDevisDocumentFiliere.tddNoEnregPrd = viewProduits03.prdNoEnreg";
                 szSqlQuery += " From TempDevisDocumentFiliere, viewProduits03";
-                szSqlQuery += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempDevisDocumentFiliere(strDatasDevisWordArg.strArg, null, "SIGNETS_TEST");
+                szSqlQuery += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempDevisDocumentFiliere(strDatasDevisWordArg.strArg, null, "SIGNETS_TEST", false);
                 szSqlQuery += " And TempDevisDocumentFiliere.tddCodeProduit = viewProduits03.prdCodeProduit";
                 szSqlQuery += " And TempDevisDocumentFiliere.tddTypeProduit = viewProduits03.prdTypeProduit";
                 // Only products flagged for the chosen document kind can match.
@@ -258,7 +258,7 @@ namespace BillingDAO.DevisWord
                 // Mise à jour du type de signet lorsque on ne le reconnaît pas.
                 szSqlQuery = "Update TempDevisDocumentFiliere Set tddDefCommentaire = ";
                 szSqlQuery += ClassesDAO.Library.szRenvChaineSQL("Signet non reconnu par l'application", false);
-                szSqlQuery += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempDevisDocumentFiliere(strDatasDevisWordArg.strArg, null, "SIGNETS_TEST");
+                szSqlQuery += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempDevisDocumentFiliere(strDatasDevisWordArg.strArg, null, "SIGNETS_TEST", false);
                 // Rows whose product number is null or 0 count as not recognised.
                 szSqlQuery += " And IsNull(tddNoEnregPrd, 0) = 0";
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlQuery, strDatasDevisWordArg.strArg.strTbaSql, 0, 0, EnumQUOTED_IDENTIFIER.No);
@@ -271,7 +271,7 @@ namespace BillingDAO.DevisWord
                 // Errors are logged and not rethrown, so the report is still shown with whatever
                 // rows were written.
                 szErrorMessage = ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechAllBookMarksToDocWordPresentationDevis");
-                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage);
+                ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(ex, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", szErrorMessage, false);
             }
         }
 
@@ -309,7 +309,7 @@ namespace BillingDAO.DevisWord
 
             // Ouverture de la base SqlServer la variable "strDatasDevisWordArg.strArg.strTbaSql",
             // avec éventuellement une Transaction.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, 0);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, EnumBaseOpened.BaseGI, 0, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Suppression de la table de travail pour l'application associé à l'Id "SIGNETS_TEST", le procesus de recherche des signets "STRING" est en cours d'implémentation
             // dans l'application de Lancement de Mission...

@@ -100,7 +100,7 @@ namespace BillingDAO.DevisWord
                     , ref strDatasDevisWordArg.strErrConvertPdf
                     , "Erreur"
                     , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechNbreBulletinsSalairesLettMissOld")
-                    );
+                    , false);
             }
         }
 
@@ -149,7 +149,7 @@ namespace BillingDAO.DevisWord
                     , ref strDatasDevisWordArg.strErrConvertPdf
                     , "Erreur"
                     , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechPaieFaiteParCabinetLettMissOld")
-                    );
+                    , false);
             }
             return bOkReturn;
         }
@@ -206,7 +206,7 @@ namespace BillingDAO.DevisWord
                     , ref strDatasDevisWordArg.strErrConvertPdf
                     , "Erreur"
                     , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "bRechTypeProduitForLettMissOld")
-                    );
+                    , false);
             }
             return bOkReturn;
         }
@@ -239,7 +239,7 @@ namespace BillingDAO.DevisWord
                     , ref strDatasDevisWordArg.strErrConvertPdf
                     , "Erreur"
                     , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechProduitTypeProduitForLettMissOld")
-                    );
+                    , false);
             }
         }
 
@@ -325,7 +325,7 @@ namespace BillingDAO.DevisWord
                     , ref strDatasDevisWordArg.strErrConvertPdf
                     , "Erreur"
                     , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "lfRechSommeMouvementFacturesLettMissOld")
-                    );
+                    , false);
             }
             return fDtaReturn;
         }
@@ -375,7 +375,7 @@ namespace BillingDAO.DevisWord
                     , ref strDatasDevisWordArg.strErrConvertPdf
                     , "Erreur"
                     , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechSommeMouvementFacturesLettMissOld")
-                    );
+                    , false);
             }
         }
 
@@ -490,7 +490,7 @@ namespace BillingDAO.DevisWord
                                                     , ref strDatasDevisWordArg.strErrConvertPdf
                                                     , "Erreur"
                                                     , szStrTemporary
-                                                );
+                                                , false);
                     }
 
                 }
@@ -514,7 +514,7 @@ namespace BillingDAO.DevisWord
                                                     , ref strDatasDevisWordArg.strErrConvertPdf
                                                     , "Erreur"
                                                     , szStrTemporary
-                                                );
+                                                , false);
                     }
 
                 }
@@ -535,7 +535,7 @@ namespace BillingDAO.DevisWord
                                                     , ref strDatasDevisWordArg.strErrConvertPdf
                                                     , "Erreur"
                                                     , szStrTemporary
-                                                );
+                                                , false);
                     }
                 }
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
@@ -557,7 +557,7 @@ namespace BillingDAO.DevisWord
                                                     , ref strDatasDevisWordArg.strErrConvertPdf
                                                     , "Erreur"
                                                     , szStrTemporary
-                                                );
+                                                , false);
                     }
                 }
 
@@ -591,7 +591,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , ClassesDAO.CopyLibraries.szFormateMessErrForAppWord(ex, "RechDatasEnteteForDocumentLettMissOldWord")
-                        );
+                        , false);
             }
         }
 
@@ -657,7 +657,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTemporary
-                        );
+                        , false);
             }
         }
 
@@ -692,7 +692,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTemporary
-                        );
+                        , false);
             }
         }
         
@@ -777,7 +777,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTemporary
-                        );
+                        , false);
             }
         }
 
@@ -806,7 +806,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTemporary
-                        );
+                        , false);
                 }
             }
             catch (Exception ex)
@@ -818,7 +818,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTemporary
-                        );
+                        , false);
             }
         }
         
@@ -860,7 +860,7 @@ namespace BillingDAO.DevisWord
                                                     , ref strDatasDevisWordArg.strErrConvertPdf
                                                     , "Erreur"
                                                     , szStrTempo
-                                                );
+                                                , false);
                     }
                     else
                     {
@@ -877,7 +877,7 @@ namespace BillingDAO.DevisWord
                                                         , ref strDatasDevisWordArg.strErrConvertPdf
                                                         , "Erreur"
                                                         , szStrTempo
-                                                    );
+                                                    , false);
                         }
                     }
                 }
@@ -891,7 +891,7 @@ namespace BillingDAO.DevisWord
                                                 , ref strDatasDevisWordArg.strErrConvertPdf
                                                 , "Erreur"
                                                 , szStrTempo
-                                            );
+                                            , false);
                 }
 
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk)
@@ -923,7 +923,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 
@@ -969,7 +969,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTemporary
-                        );
+                        , false);
             }
         }
 
@@ -1018,7 +1018,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 
@@ -1126,7 +1126,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 
@@ -1264,7 +1264,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 
@@ -1340,7 +1340,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 
@@ -1390,7 +1390,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrPath
-                        );
+                        , false);
             }
         }
 
@@ -1477,7 +1477,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 
@@ -1531,7 +1531,7 @@ namespace BillingDAO.DevisWord
                             , ref strDatasDevisWordArg.strErrConvertPdf
                             , "Erreur"
                             , szStrTempo
-                        );
+                        , false);
             }
         }
 

@@ -99,8 +99,8 @@ namespace BillingDAO.DevisWord
                         // overwrites one.
                         if ( ! ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(
                                     szPathFileName,
-                                    MyLib01.EnumAffDialogException.ExceptionAffectDialogYES,
-                                    MyLib01.EnumFileNameLog.FileNameLogAppWinYES
+                                    MyLib01.EnumAffDialogException.Yes,
+                                    MyLib01.EnumFileNameLog.LocalBaseErreursLog
                                                                                        )
                              )
                         {
@@ -366,10 +366,10 @@ namespace BillingDAO.DevisWord
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                                                                              "RensDbcModeleLocauxModifModeleLettMissOld",
                                                                              "",
-                                                                             MyLib01.EnumWithArgLineCmde.WithArgLineCmdeYES,
-                                                                             MyLib01.EnumEndPrgException.EndPrgExceptionAPPWIN,
-                                                                             MyLib01.EnumAffDialogException.ExceptionAffectDialogYES,
-                                                                             MyLib01.EnumFileNameLog.FileNameLogAppWinYES
+                                                                             MyLib01.EnumWithArgLineCmde.Yes,
+                                                                             MyLib01.EnumEndPrgException.Yes,
+                                                                             MyLib01.EnumAffDialogException.Yes,
+                                                                             MyLib01.EnumFileNameLog.LocalBaseErreursLog
                                                                             );
             }
         }
@@ -454,7 +454,7 @@ namespace BillingDAO.DevisWord
 
             if ( ! ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
                                                     strDatasDevisWordArg.strDatasForLettMissOld.szPathFileNameModeleLocal,
-                                                    MyLib01.EnumAffDialogException.ExceptionAffectDialogYES
+                                                    MyLib01.EnumAffDialogException.Yes
                                                                       )
                 )
             {
@@ -496,7 +496,7 @@ namespace BillingDAO.DevisWord
                 {
                     if (! ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
                                                         strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation,
-                                                        MyLib01.EnumAffDialogException.ExceptionAffectDialogYES
+                                                        MyLib01.EnumAffDialogException.Yes
                                                                              )
                         )
                     {
@@ -516,9 +516,9 @@ namespace BillingDAO.DevisWord
                     else if (! ClassesDAO.CopyLibraries.bCopyFileWithFSO(
                                                     strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation,
                                                     strDatasDevisWordArg.strDatasForLettMissOld.szPathFileNameModeleLocal,
-                                                    MyLib01.EnumEndPrgException.EndPrgExceptionAPPWIN,
-                                                    MyLib01.EnumAffDialogException.ExceptionAffectDialogYES,
-                                                    MyLib01.EnumFileNameLog.FileNameLogAppWinYES,
+                                                    MyLib01.EnumEndPrgException.Yes,
+                                                    MyLib01.EnumAffDialogException.Yes,
+                                                    MyLib01.EnumFileNameLog.LocalBaseErreursLog,
                                                     strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction
                                                                 )
                             )
@@ -671,7 +671,7 @@ namespace BillingDAO.DevisWord
                     // instead.
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
                                                    szPathRechFileDocVersionDestOk,
-                                                   MyLib01.EnumAffDialogException.ExceptionAffectDialogYES
+                                                   MyLib01.EnumAffDialogException.Yes
                                                                               )
                         )
                     {
@@ -685,9 +685,9 @@ namespace BillingDAO.DevisWord
                     else if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(
                                                         strDatasDevisWordArg.strDatasForLettMissOld.szPathFileNameModeleLocal,
                                                         szPathRechFileDocVersionDestOk,
-                                                        MyLib01.EnumEndPrgException.EndPrgExceptionAPPWIN,
-                                                        MyLib01.EnumAffDialogException.ExceptionAffectDialogYES,
-                                                        MyLib01.EnumFileNameLog.FileNameLogAppWinYES,
+                                                        MyLib01.EnumEndPrgException.Yes,
+                                                        MyLib01.EnumAffDialogException.Yes,
+                                                        MyLib01.EnumFileNameLog.LocalBaseErreursLog,
                                                         strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction
                                                                        )
                             )
@@ -708,7 +708,7 @@ namespace BillingDAO.DevisWord
 
                         if (!ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(
                                                                                        strDatasDevisWordArg.strDatasForLettMissOld.szPathFileNameModeleLocal,
-                                                                                       MyLib01.EnumAffDialogException.ExceptionAffectDialogYES
+                                                                                       MyLib01.EnumAffDialogException.Yes
                                                                                       )
                             )
                         {

@@ -61,8 +61,8 @@ namespace BillingDAO.DevisWord
                     {
                         // A failed copy is reported by the copy helper itself and then also
                         // recorded in the quote error log.
-                        if (ClassesDAO.CopyLibraries.bCopyFileWithFSO(szPdfFilePath, strConvertHtmlToPdfArg.szPathFileNameDocumentPdf, EnumEndPrgException.MessWarnStopPrgEnd, EnumAffDialogException.AffDialog,
-                                                                      EnumFileNameLog.ErreursLog,
+                        if (ClassesDAO.CopyLibraries.bCopyFileWithFSO(szPdfFilePath, strConvertHtmlToPdfArg.szPathFileNameDocumentPdf, EnumEndPrgException.Yes, EnumAffDialogException.Yes,
+                                                                      EnumFileNameLog.LocalBaseErreursLog,
                                                                       strConvertHtmlToPdfArg.strErrConvertPdf.szErrorInFunction) == false)
                         {
                             ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strConvertHtmlToPdfArg.strArg, ref strConvertHtmlToPdfArg.strErrConvertPdf, "Erreur",

@@ -103,7 +103,7 @@ namespace BillingDAO.Dossiers
                     // Exécution de la requête       
                     ADODB.Recordset rstQryCtrlLocal = new ADODB.Recordset();
                     // Connexion base ADODB  
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.OuiAffichageMessageErreurSql, EnumEndPrgException.OuiFinPrgEnErreur);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     // Exécution requête  
                     ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstQryCtrlLocal, szQryLocal, ArgumentsDAO.strArg);
 
@@ -138,7 +138,7 @@ namespace BillingDAO.Dossiers
                         // Si un enreg est trouvé, c'est que l'on demande à charger un dossier existant  
                         this.clsChoixDossier01Frm.strDos.vszDosCodeDossier = szCodeDossierLocal;
                         // Connexion base ADODB    
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.OuiAffichageMessageErreurSql, EnumEndPrgException.OuiFinPrgEnErreur);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                         // Chargement des infos du dossier
                         this.clsChoixDossier01Frm.LoadElementsResFrm();
                         // Déconnexion de la base BCP  
@@ -178,7 +178,7 @@ namespace BillingDAO.Dossiers
                             this.clsChoixDossier01Frm.strDos.vszDosCodeDossier = localFrmChoixDossier02.gvszCodeDossierResFrm;
 
                             // Connexion base ADODB  
-                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.OuiAffichageMessageErreurSql, EnumEndPrgException.OuiFinPrgEnErreur);
+                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                             // Récupération des élements 
                             this.clsChoixDossier01Frm.LoadElementsResFrm();
                             // Déconnexion de la base BCP  

@@ -214,7 +214,7 @@ namespace BillingDAO.Dossiers
                        "From Dossiers As Dos01, Produits As Prd01 " +
                        "Inner Join CategorieFamille As Caf01 On (Prd01.prdNoEnregCaf = Caf01.cafNoEnreg) " +
                        " Where IsNull(Dos01.dosArchive, 0) = " +
-                       ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false)) +
+                       ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false) +
                        " And Caf01.cafCodeCategorie = " +
                        ClassesDAO.Library.szRenvChaineSQL("SITENAM", false) +
                        " Order By Dos01.dosNomDossier, Dos01.dosCodeDossier, " +
@@ -228,7 +228,7 @@ namespace BillingDAO.Dossiers
       // The columns are rebuilt first because the transfer routines address cells by fixed index
       // from 0 to 10.
       CreeColonnesTableauForGridDistKilomSiteGeo(ref strDistKilomSiteGeoArg);
-      ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDistKilomSiteGeoArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+      ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDistKilomSiteGeoArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
       string szQryLoc = szRenvQryForTableauGeneriqueForGridDistKilomSiteGeo(ref strDistKilomSiteGeoArg);
       ClassesDAO.LibraryBdd.OpenRecordSetADODB(strDistKilomSiteGeoArg.rcdPrd, szQryLoc, strDistKilomSiteGeoArg.strArg);
       // With an empty result set nothing is added, and the grid is left with its columns and no
@@ -326,7 +326,7 @@ namespace BillingDAO.Dossiers
         {
           // The connection is opened only for the save and closed right after it, so nothing stays
           // open between edits.
-          ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDistKilomSiteGeoArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+          ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDistKilomSiteGeoArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
           EnregOneLineForDistKilomSiteGeo(ref strDistKilomSiteGeoArg, lRowIndexArg);
           // After a successful save, the saved distance becomes the old value, and writing it back
           // into hidden column 9 stops the same edit from being saved twice.

@@ -41,7 +41,7 @@ namespace BillingDAO.Dossiers
             bool bEndBoucle;
 
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaArg.strArg, 3,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgException);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             strRequete = "Select * From Dossiers ";
             strRequete = strRequete + Strings.Space(1) + "Where" + Strings.Space(1);
@@ -86,7 +86,7 @@ namespace BillingDAO.Dossiers
                         strRequete = strRequete + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strRequete, strDossiersCoalaArg.strArg.strTbaSql
-                            , EnumAffDialogException.AffDialogExceptionYes, EnumEndPrgException.EndPrgException,
+                            , EnumAffDialogException.Yes, EnumEndPrgException.Yes,
                             EnumQUOTED_IDENTIFIER.No);
 
                         ((Recordset)strDossiersCoalaArg.rcdDossiers).MoveNext();

@@ -203,7 +203,7 @@ namespace BillingDAO.Dossiers
                         // files whose code equals a folder name are updated; a subfolder with no
                         // matching row changes nothing but is still counted.
                         szRqSql = szRqSql + " Where dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(dirInf.Name, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strDossiersCoalaArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strDossiersCoalaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         this.AjouterInfoDossierArchDesarchInErreursLog(ref strDossiersCoalaArg.strArg, dirInf.Name, strDossiersCoalaArg.strFiltrePrcp01.strFiltreDossiers.bArchiverDossiersGroupeDossierFrm);
                     }
                     szMessErreurs = System.Convert.ToString(strDossiersCoalaArg.lNbreDossiersArchDesarch) + " dossiers ont été ";
@@ -238,7 +238,7 @@ namespace BillingDAO.Dossiers
             strDossiersCoalaLoc.Initialize();
             strDossiersCoalaLoc.RensStruFiltrePrcp01(strArgArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaLoc.strArg, 3);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaLoc.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             if (!ClassesDAO.CoalaIni02.bRechListeGroupesDossiersInCoalaIni(ref strDossiersCoalaLoc.strArg, ref strDossiersCoalaLoc.strPathEntGrp))
             {
@@ -355,7 +355,7 @@ namespace BillingDAO.Dossiers
                         szRqSql = "Update Dossiers Set dosArchive = 1";
                         szRqSql = szRqSql + " Where dosCodeDossier = ";
                         szRqSql = szRqSql + ClassesDAO.Library.szRenvChaineSQL(szCodeDossierLoc, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strDossiersCoalaArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strDossiersCoalaArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         strDossiersCoalaArg.szFinMess = strDossiersCoalaArg.szFinMess + "\r\nDossier archivé dans la base SQL.";
                         AjouterInfoDossierArchDesarchInErreursLog(ref strDossiersCoalaArg.strArg, szCodeDossierLoc, true);
                     }
@@ -476,7 +476,7 @@ namespace BillingDAO.Dossiers
         {
             string szMessErreurs = "";
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaArg.strArg, 3);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             strDossiersCoalaArg.lNbreDossiersInexistantDP = 0;
             if (strDossiersCoalaArg.bRechDossiersWithMessErreur)

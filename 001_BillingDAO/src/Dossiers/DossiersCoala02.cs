@@ -36,9 +36,9 @@ namespace BillingDAO.Dossiers
             szPathLocalBasesMajGIDossiers = ClassesDAO.CoalaIni.szPathLocalBasesMajGIDossiers();
             string szPathAndNameFileForStampFileMaj = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathLocalBasesMajGIDossiers) + szFileNameStamp;
 
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Afficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Yes))
             {
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Afficher);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Yes);
             }
 
             if (ClassesDAO.Library.bTesterExistenceFichiersInDirectory(szPathLocalBasesMajGIDossiers, "*.*"))
@@ -79,9 +79,9 @@ namespace BillingDAO.Dossiers
 
             string szPathAndNameFileForStampFileMaj = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathLocalBasesMajGICollabos) + szFileNameStamp;
 
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Afficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Yes))
             {
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Afficher);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szPathAndNameFileForStampFileMaj, EnumAffDialogException.Yes);
             }
 
             if (ClassesDAO.Library.bTesterExistenceFichiersInDirectory(szPathLocalBasesMajGICollabos, "*.*"))
@@ -162,7 +162,7 @@ namespace BillingDAO.Dossiers
                     // what remains.
                     if (bDossiersSansMissionArg)
                     {
-                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaArg.strArg, 3, EnumBaseOpened.BaseGI);
+                        ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDossiersCoalaArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                         ClassesDAO.Tgi01.SupprInTdoEntitesWithOrWithoutMissions(ref strDossiersCoalaArg.strArg, ref strDossiersCoalaArg.strFiltrePrcp01, false);
                         ClassesDAO.Tgi01.SupprInTdoDossiersWithOrWithoutMissions(ref strDossiersCoalaArg.strArg, ref strDossiersCoalaArg.strFiltrePrcp01, false);
                         if (!(ClassesDAO.RechEnregTablesTemp01.bRechEnregTempDossiers(strDossiersCoalaArg.strArg, strDossiersCoalaArg.strFiltrePrcp01.strFiltreDossiers.szCodeApplicationForTdoFrm, ref lNbreDossier)))
@@ -392,7 +392,7 @@ namespace BillingDAO.Dossiers
             // Exceptions are neither shown nor fatal here. Whether the procedure succeeded is
             // judged afterwards only from the result flag read by
             // bGetFlagNauResultatOKSupprDossier.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.PaAfficher, EnumEndPrgException.PaSortir);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
             // The boolean result is ignored. A failure is still reported through the error table
             // or a dialog, and logged, inside the called method.
             bGetFlagNauResultatOKSupprDossier(ref strChgtMisArg, szQryExcActionStockee);
@@ -473,7 +473,7 @@ namespace BillingDAO.Dossiers
             szQryExcActionStockee = szQryExcActionStockee + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strChgtMisArg.strMaintSql.bEffacerMillesimesMissionNonUtilises), true);
             szQryExcActionStockee = szQryExcActionStockee + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strChgtMisArg.strMaintSql.bEffacerARChgtMission), true);
             szQryExcActionStockee = szQryExcActionStockee + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strChgtMisArg.strMaintSql.bRazSemCldTypeCldColl), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.PaAfficher, EnumEndPrgException.PaSortir);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
             // The check that the dossier row is gone runs only when the procedure's result flag
             // reports success. Otherwise one error message is produced, not two.
             if (bGetFlagNauResultatOKSupprDossier(ref strChgtMisArg, szQryExcActionStockee))
@@ -491,7 +491,7 @@ namespace BillingDAO.Dossiers
             szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeDossierSuppr, true);
             szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.PaAfficher, EnumEndPrgException.PaSortir);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
 
             TestApresEffacerDatasOneDossier(ref strChgtMisArg, szQry);
 
@@ -692,7 +692,7 @@ namespace BillingDAO.Dossiers
             // the database and keep it open across the whole loop.
             if (bOpenDataBaseArg)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             }
 
             if (verdict)
@@ -786,7 +786,7 @@ namespace BillingDAO.Dossiers
             if (bDerniereConfirmationSuppressionDossier(ref strChgtMisArg, "", true))
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // The journal and the error rows for this application code are cleared before the
                 // loop, so the final report shows only this run's errors.
@@ -816,7 +816,7 @@ namespace BillingDAO.Dossiers
         private void TransfererAllDossiersSupprimesInTdo(ref StruChgtMis strChgtMisArg)
         {
             //Ouvrette Base
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Existing temporary rows for this application code are removed first, so tdoNoEnreg
             // numbering restarts at 1 without mixing with an earlier list.
             ClassesDAO.SupprTablesTemp01.SupprTempDossiers(strChgtMisArg.strArg, strChgtMisArg.strFiltrePrcp01.strFiltreDossiers.szCodeApplicationForTdoFrm);
@@ -910,7 +910,7 @@ namespace BillingDAO.Dossiers
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerSupprimerDossiersWithFileExcel", "No ligne Excel " + System.Convert.ToString(strChgtMisArg.strMaintSql.lNoLigneExcelDossierSuppr01), EnumWithArgLineCmde.Ne_pas_ajouter, EnumEndPrgException.PaSortir, EnumAffDialogException.PaAfficher);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerSupprimerDossiersWithFileExcel", "No ligne Excel " + System.Convert.ToString(strChgtMisArg.strMaintSql.lNoLigneExcelDossierSuppr01), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
 
             }
         }
@@ -1030,7 +1030,7 @@ namespace BillingDAO.Dossiers
             if (bQuit)
             {
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strChgtMisArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // The entity is looked up by record number and its code is copied into
                 // vszCodeDossierSuppr, so the error-message helpers name this entity. If the
                 // lookup finds nothing, the code passed on is whatever strDos already held.

@@ -217,7 +217,7 @@ namespace BillingDAO.Dossiers
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
 
             if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierWithFileFrm),
-                    EnumAffDialogException.Yes, EnumFileNameLog.NomFichierLog))
+                    EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 // FreeFile gives the next unused VB file number; iFichier stays -1 until the file
                 // is opened, which the final close test relies on.

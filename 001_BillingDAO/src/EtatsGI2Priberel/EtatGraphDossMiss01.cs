@@ -62,7 +62,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 vszSqlServer = vszSqlServer + " Where tblNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.strArg.GetUserIdCoalaFrm(), false);
                 vszSqlServer = vszSqlServer + " And tblCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.strDossMissGraphique.vszCodeApplicationForTbl, false);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlServer,strMissionBudgetArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlServer,strMissionBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
 
@@ -206,7 +206,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             ClsReportViewer01 vstrRptv = new ClsReportViewer01(ArgumentsDAO, ClassesDAO);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.OuiDialog, CalneLia.BillingCore.Database.EnumEndPrgException.OuiEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // Rows left from an earlier run for this user and application are deleted first, so
             // the chart shows only the new data.
@@ -258,7 +258,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // Called before the database is opened and before the fill, whose subquery reads the
             // missions from TempMissions.
             ClassesDAO.BudgetsDossier01.RechMissionsForTreeViewMissionsBudget(ref strMissionBudgetArg, ref strRecondPriberelArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.OuiDialog, CalneLia.BillingCore.Database.EnumEndPrgException.OuiEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             ClassesDAO.SupprTablesTemp01.SupprTempBudgAct25(strMissionBudgetArg.strArg, strMissionBudgetArg.strDossMissGraphique.vszCodeApplicationForTbl);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strMissionBudgetArg.strDossMissGraphique.strRcdDestTbl, strMissionBudgetArg.strArg);
@@ -388,7 +388,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             ClsReportViewer01 vstrRptv = new ClsReportViewer01(ArgumentsDAO, ClassesDAO);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.OuiDialog, CalneLia.BillingCore.Database.EnumEndPrgException.OuiEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             ClassesDAO.SupprTablesTemp01.SupprTempBudgAct25(strMissionBudgetArg.strArg, strMissionBudgetArg.strDossMissGraphique.vszCodeApplicationForTbl);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strMissionBudgetArg.strDossMissGraphique.strRcdDestTbl, strMissionBudgetArg.strArg);
@@ -433,7 +433,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // Called before the fill, because the fill's subquery reads the missions from
             // TempMissions.
             ClassesDAO.BudgetsDossier01.RechMissionsForTreeViewMissionsBudget(ref strMissionBudgetArg, ref strRecondPriberelArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.OuiDialog, CalneLia.BillingCore.Database.EnumEndPrgException.OuiEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             ClassesDAO.SupprTablesTemp01.SupprTempBudgAct25(strMissionBudgetArg.strArg, strMissionBudgetArg.strDossMissGraphique.vszCodeApplicationForTbl);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strMissionBudgetArg.strDossMissGraphique.strRcdDestTbl, strMissionBudgetArg.strArg);

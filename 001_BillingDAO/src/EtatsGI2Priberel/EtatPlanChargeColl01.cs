@@ -76,7 +76,7 @@ private void ChargerTableauPlanChargeWithQry(ref StruGridGenerForm strGridGenerF
 {
     Recordset rcdplanChargeCollSql = new Recordset();
     CreeColonnesTableauGeneriqueForPlanCharge(ref strGridGenerFormArg);
-    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
     // Rows come sorted by name, then by code, so collaborators with the same name keep a stable
     // order.
     var szQrySelection = szQryArg + " Order By Col01.colNomCollabo, Col01.colCodeCollabo";
@@ -137,7 +137,7 @@ public void ChargerTableauPlanChargeForForm(ref StruGridGenerForm strGridGenerFo
     {
 
         //Si colalbo est responsable d'équipe et ne pas superUtilisateur, les droits sont limité à ces collaborateurs
-        if (ClassesDAO.CoalaIni02.bDroitsResponsableEquipe(strGridGenerFormArg.strArg, strGridGenerFormArg.strArg.GetUserIdCoalaFrm()) && (ClassesDAO.CoalaIni02.bDroitsSuperUtilisateur(strGridGenerFormArg.strArg) == false) && (ClassesDAO.CoalaIni02.bDroitAdministrateurBudgetsUtilisateur(strGridGenerFormArg.strArg) == false))
+        if (ClassesDAO.CoalaIni02.bDroitsResponsableEquipe(strGridGenerFormArg.strArg, strGridGenerFormArg.strArg.GetUserIdCoalaFrm(), false) && (ClassesDAO.CoalaIni02.bDroitsSuperUtilisateur(strGridGenerFormArg.strArg, false, false) == false) && (ClassesDAO.CoalaIni02.bDroitAdministrateurBudgetsUtilisateur(strGridGenerFormArg.strArg, false) == false))
         {
 
             //Les collaborateurs d'équipes du collabo de connexion responsable, sans les collabos bloqués
@@ -147,11 +147,11 @@ public void ChargerTableauPlanChargeForForm(ref StruGridGenerForm strGridGenerFo
             // and the Distinct in the query head keeps them to one row.
             szQry = szQry + " Inner Join EquipeCollabo As Eqc01 On (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) ";
             szQry = szQry + " WHERE IsNull(Col01.colEstBloque, 0) = ";
-            szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szQry = szQry + " AND Eqc01.eqcNoEnregEqu In (Select Eqc02.eqcNoEnregEqu FROM EquipeCollabo As Eqc02 ";
             szQry = szQry + " Inner Join Collaborateurs As Col02 On (Col02.colNoEnreg = Eqc02.eqcNoEnregCol) ";
-            szQry = szQry + " WHERE Col02.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strArg.GetUserIdCoalaFrm());
-            szQry = szQry + " AND Eqc02.eqcRole = " + ClassesDAO.Library.szRenvChaineSQL("Responsable");
+            szQry = szQry + " WHERE Col02.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strArg.GetUserIdCoalaFrm(), false);
+            szQry = szQry + " AND Eqc02.eqcRole = " + ClassesDAO.Library.szRenvChaineSQL("Responsable", false);
             szQry = szQry + ")";
             ChargerTableauPlanChargeWithQry(ref strGridGenerFormArg, szQry);
             // The list only counts as built when it returned rows. A manager whose teams are empty
@@ -168,11 +168,11 @@ public void ChargerTableauPlanChargeForForm(ref StruGridGenerForm strGridGenerFo
     {
         szQry = szRenvQryDebForTableauGeneriquePlanCharge(ref strGridGenerFormArg);
         szQry = szQry + " WHERE IsNull(Col01.colEstBloque, 0) = ";
-        szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+        szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
         szQry = szQry + " AND Col01.colNoEnreg In (Select Eqc02.eqcNoEnregCol From EquipeCollabo As Eqc02";
         szQry = szQry + " Inner Join Equipe As Equ01 On (Equ01.equNoEnreg = Eqc02.eqcNoEnregEqu) ";
         szQry = szQry + " WHERE Equ01.equNoEnreg = ";
-        szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strGridGenerFormArg.strFiltrePrcp01.strFiltreCollabos.vlNoEnreqEquipe);
+        szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(strGridGenerFormArg.strFiltrePrcp01.strFiltreCollabos.vlNoEnreqEquipe, false);
         szQry = szQry + ")";
         ChargerTableauPlanChargeWithQry(ref strGridGenerFormArg, szQry);
         // The list is marked as built even when the team has no members. The grid then stays empty
@@ -186,24 +186,24 @@ public void ChargerTableauPlanChargeForForm(ref StruGridGenerForm strGridGenerFo
         // The order of these tests sets priority. Rights give every unblocked collaborator, but an
         // explicit collaborator code replaces that clause. If neither applies, only the logged-in
         // user is shown.
-        if (ClassesDAO.CoalaIni02.bDroitsSuperUtilisateur(strGridGenerFormArg.strArg) || ClassesDAO.CoalaIni02.bDroitAdministrateurBudgetsUtilisateur(strGridGenerFormArg.strArg))
+        if (ClassesDAO.CoalaIni02.bDroitsSuperUtilisateur(strGridGenerFormArg.strArg, false, false) || ClassesDAO.CoalaIni02.bDroitAdministrateurBudgetsUtilisateur(strGridGenerFormArg.strArg, false))
         {
             szWhereCollabo = " WHERE IsNull(Col01.colEstBloque, 0) = ";
-            szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
         }
         if ((ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi) == 2) && (ClassesDAO.CopyLibrary.szNullVide(strGridGenerFormArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur) != ""))
         {
             // This clause has no blocked test, so an explicitly chosen collaborator is listed even
             // when blocked.
             szWhereCollabo = " WHERE Col01.colCodeCollabo = ";
-            szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+            szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
         }
         // Without any clause the query would return every collaborator, so the list is narrowed to
         // the logged-in user.
         if (Strings.Len(szWhereCollabo) == 0)
         {
             szWhereCollabo = " WHERE Col01.colCodeCollabo = ";
-            szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strArg.GetUserIdCoalaFrm());
+            szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strArg.GetUserIdCoalaFrm(), false);
         }
         szQry = szRenvQryDebForTableauGeneriquePlanCharge(ref strGridGenerFormArg) + szWhereCollabo;
         ChargerTableauPlanChargeWithQry(ref strGridGenerFormArg, szQry);
@@ -217,7 +217,7 @@ public void ChargerTableauPlanChargeForForm(ref StruGridGenerForm strGridGenerFo
     if (strGridGenerFormArg.strGrdPlanChargeColl.bListeCreee == false)
     {
         szWhereCollabo = " WHERE Col01.colCodeCollabo = ";
-        szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strArg.GetUserIdCoalaFrm());
+        szWhereCollabo = szWhereCollabo + ClassesDAO.Library.szRenvChaineSQL(strGridGenerFormArg.strArg.GetUserIdCoalaFrm(), false);
         szQry = szRenvQryDebForTableauGeneriquePlanCharge(ref strGridGenerFormArg) + szWhereCollabo;
         ChargerTableauPlanChargeWithQry(ref strGridGenerFormArg, szQry);
     }
@@ -229,7 +229,7 @@ private void RemplirTempCollaboForPlanChargeCollWithDataGrid(ref StruGridGenerFo
     // The counter restarts at 0. It numbers the temporary rows 1..n, and it tells the caller
     // whether anything was selected.
     strGridGenerFormArg.strGrdPlanChargeColl.lNoEnregTco = 0;
-    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI);
+    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
     // Rows left from an earlier run for this application are removed first, so a report only sees
     // the current selection.
     ClassesDAO.SupprTablesTemp01.SupprTempCollabo(strGridGenerFormArg.strArg, "PLAN_CHARGE_COLL");

@@ -1228,7 +1228,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
                         szSql = szSql + "TempBudgAct04.tbqTypeData = " + ClassesDAO.Library.szRenvChaineSQL("2TPS_PRESENCE_THEO", false);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionOui, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)JeuAbsenceConges01ADO).MoveNext();
                     }
@@ -1680,7 +1680,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
                         szSql = szSql + "tbqCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.JeuCmaOrigADO, "tbqCodeCollabo"), false);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionOui, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.JeuCmaOrigADO).MoveNext();
                     }
@@ -1736,7 +1736,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
                         szSql = szSql + "tbqCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.JeuCmaOrigADO, "tbqCodeMillesime"), false);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionOui, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.JeuCmaOrigADO).MoveNext();
                     }
@@ -1785,7 +1785,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
                         szSql = szSql + "tbqCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.JeuCmaOrigADO, "tbqCodeCollabo"), false);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionOui, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.JeuCmaOrigADO).MoveNext();
                     }
@@ -1817,7 +1817,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             // The base is opened here and closed at the end of this method, so every step between
             // runs on the same connection held in strArg.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionOui, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgExceptionOui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             ClassesDAO.EtatPriberelMois01.SetFalseRuptureTbaTbqWithStruOrderByTbaTbq(ref strTbaTbqArg.strOrderByTbaTbq);
 
             // Both dates must be present for any fill query to filter by date; if either is null,

@@ -597,7 +597,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 ClassesDAO.Library.szRenvChaineSQL("6POURC_ECART_ACTI", false);
 
             // This runs as a direct SQL statement, outside the recordset used for inserting.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlArg, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlArg, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         //=============================================================================

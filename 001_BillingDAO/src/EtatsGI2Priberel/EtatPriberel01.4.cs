@@ -22,7 +22,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // When the flag is set, this method opens the GI base itself and closes it at the
                 // end; otherwise the caller must already hold an open connection for the helper
                 // queries.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.SansMessage, EnumEndPrgException.SansArret);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             }
             // CODE ====
             string sRenvFiltreSelectionPourRpt, szSeparator = " ; ";

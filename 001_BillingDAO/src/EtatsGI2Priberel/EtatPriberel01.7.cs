@@ -161,7 +161,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// vszCodeApplicationTbaTbqFrm. Most later cases pass
 					// vszCodeApplicationEtatsFactu instead. A new sibling of these three should
 					// keep the TbaTbq code.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
 					break;
 
 					#endregion
@@ -176,7 +176,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bChkAffDatasSupplOnEtat01Frm ? "RptTempBudgAct24_21.rdlc" : "RptTempBudgAct24_22.rdlc";
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat de synthèse des temps et des valorisations par activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
 					break;
 
 					#endregion
@@ -191,7 +191,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bChkAffDatasSupplOnEtat01Frm ? "RptTempBudgAct24_12.rdlc" : "RptTempBudgAct24_02.rdlc";
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat de synthèse des valorisations : budgété/temps réalisé/facturé";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
 					break;
 
 					#endregion
@@ -620,7 +620,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// szRenvQryTempRptProdUser calls in this method, only
 					// EtatsCabinetPRDCAPxVtebudgeteSurDossiers and EtatsCabinetPRDCAParDossier
 					// pass WithValueTrue for the display flag.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -638,7 +638,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_05.rdlc";
 
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -658,7 +658,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Every szRenvQryTempPortefClient call in this method passes
 					// EnumValueFieldTpiAfficher.WithValueTrue. Detail (_01) and synthesis (_02) of
 					// work in progress per dossier differ only by layout file and title.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -671,7 +671,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat des en cours par dossier (synthèse)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -687,7 +687,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Detail and synthesis of work in progress use different query builders,
 					// TravEnCours and TrvEnCoursSimp, and not just different layouts. Each RDLC
 					// file must stay paired with its own builder.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempTravEnCours(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempTravEnCours(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -700,7 +700,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat Des Travaux En Cours (synthèse)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempTrvEnCoursSimp_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempTrvEnCoursSimp(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempTrvEnCoursSimp(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -715,7 +715,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfColl_01.rdlc";
 					// The three performance reports share szRenvQryTempPerfColl. Grouping by
 					// interlocutor or by dossier manager comes only from RDLC _02 or _03.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -728,7 +728,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances par interlocuteur dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfColl_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -741,7 +741,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances par responsable dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfColl_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -754,7 +754,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Synthèse d'activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSynthese_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSynthese(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSynthese(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -771,7 +771,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The bulletin and accounting-line lists all go through
 					// szRenvQryTempSvTempsColl with the EtatsFactu code. The RDLC file and the
 					// subtitle carry the grouping and whether totals appear.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -788,7 +788,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// (_02) and the same query. The window title, bulletins or accounting lines,
 					// is the only difference.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -804,7 +804,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Same layout and query as GESBUEntGrpDossAvecTotal above. Only
 					// gszTitreWindowsForm, and therefore gszTitreEtat, changes.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -818,7 +818,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier (sans total général)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -834,7 +834,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// GESBUDossAvecTotalGeneral and GESLIDossAvecTotalGeneral share RDLC _04 and
 					// the query. As with the _02 pair, only the title tells them apart.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -848,7 +848,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier (avec total général)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -862,7 +862,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Récapitulatif";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -875,7 +875,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances facturation - détail";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfFact_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfFact(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfFact(
 						strTbaTbqArg.strArg, EnumValueFieldTpfAfficher.WithValueTrue);
 					break;
 
@@ -889,7 +889,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances facturation - synthèse par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfFact_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfFact(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfFact(
 						strTbaTbqArg.strArg, EnumValueFieldTpfAfficher.WithValueTrue);
 					break;
 
@@ -907,7 +907,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The eight billing follow-up reports share szRenvQryTempSvFact. Each pairs
 					// one RDLC file, from _01 to _08, with the subtitle naming its grouping, so
 					// those two lines must change together.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -921,7 +921,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par expert comptable signataire / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -935,7 +935,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable dossier / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -949,7 +949,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable mission / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -963,7 +963,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -977,7 +977,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp mission/collabor/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_06.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -991,7 +991,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp dossier/rsp mission/collabor/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_07.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1005,7 +1005,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC sign/rsp dossier/rsp mission/collabor/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_08.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1022,7 +1022,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// lists and the monthly turnover reports. The RDLC file, from _10 to _16 in
 					// this block, decides the grouping and the level of detail.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1036,7 +1036,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par groupe/collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1050,7 +1050,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur/groupe/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_12.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1064,7 +1064,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_13.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1078,7 +1078,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur/activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_14.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1092,7 +1092,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_15.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1106,7 +1106,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_16.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1122,7 +1122,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Detail uses the BalAlerte builder. The three grouped control balances below
 					// use BalAlertGrpe with RDLC _01 to _03.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlerte_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlerte(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlerte(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1136,7 +1136,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier/mission/millésime";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlertGrpe_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1150,7 +1150,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par groupe/dossier/mission/millésime";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlertGrpe_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1164,7 +1164,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Récapitulatif par groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlertGrpe_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1180,7 +1180,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivre_01.rdlc";
 					// The portrait and landscape general ledgers differ only by RDLC file, _01 or
 					// _02. Both ask the builder for EnumRptTypeGrandLivre.General.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
 					break;
 
 					#endregion
@@ -1194,7 +1194,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par groupe/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivre_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
 					break;
 
 					#endregion
@@ -1211,7 +1211,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The totals per collaborator and per mission each pass their own
 					// EnumRptTypeGrandLivre value, so the grouping is decided in the query as well
 					// as in the layout.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Collaborateur);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Collaborateur);
 					break;
 
 					#endregion
@@ -1225,7 +1225,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivre_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Mission);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Mission);
 					break;
 
 					#endregion
@@ -1241,7 +1241,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The time ledger and the TP/FM/KM/FD ledger by dossier share RDLC file and
 					// query. Only the window title separates them.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1255,7 +1255,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1276,7 +1276,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The with-owner and without-owner versions pass the same
 					// EnumValueFieldTgcOrigTgl.WithValueFalse. The owner dossier shows up only
 					// through the RDLC file (_01 or _02) and the subtitle.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1291,7 +1291,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixRevient;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivCollMois_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1307,7 +1307,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixRevient;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1322,7 +1322,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivCollMois_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1337,7 +1337,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivCollMois_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1351,7 +1351,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1368,7 +1368,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1385,7 +1385,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/EC signataire";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1403,7 +1403,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// all use the same portfolio query. The RDLC number (_20 to _26 for the
 					// comparisons, _30 to _36 for the portfolio) and the subtitle give the
 					// grouping.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1417,7 +1417,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_23.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1431,7 +1431,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp mission / collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_24.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1445,7 +1445,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp dossier/rsp mission/collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_25.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1459,7 +1459,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC signataire";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_20.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1473,7 +1473,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC sign/rsp dossier/rsp mission/collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_26.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1487,7 +1487,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC signataire";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_30.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1501,7 +1501,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_31.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1515,7 +1515,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_32.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1529,7 +1529,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_33.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1543,7 +1543,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp mission/collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_34.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1557,7 +1557,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp dossier/rsp mission/coll mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_35.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1571,7 +1571,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC sign/rsp dossier/rsp mission/coll mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_36.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1585,7 +1585,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_21.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1603,7 +1603,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// and it uses the same code the query is built with. EtatAvancementMissions
 					// calls the same query builder without assigning this field.
 					strTbaTbqArg.clsReportViewer01.gvszCodeApplicationForTscTbc = strTbaTbqArg.vszCodeApplicationEtatsFactu;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct12(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct12(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu, "");
 					break;
 
@@ -1620,7 +1620,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBudgAct12_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct12(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct12(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu, "");
 					break;
 
@@ -1634,7 +1634,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Liste du détail des échéances du plan d'acompte";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptMisRegles_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptMisRegles(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptMisRegles(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1651,7 +1651,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat comparatif entre entité du Chiffre d'affaires (N et N-1)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempCompCA_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempCompCA(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempCompCA(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1678,7 +1678,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The euro and kilo-euro variants share layout _20 and the query.
 					// gEnumDiviseurEuros and the "(KE)" in the title are the only differences.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.Euros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1699,7 +1699,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Apart from the title, this enum is the only thing separating the kilo-euro
 					// report from the euro one above.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.KiloEuros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1719,7 +1719,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The cabinet/group pair shares layout _21. Euros and kilo-euros differ only
 					// by this enum and the title.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.Euros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1737,7 +1737,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Kilo-euro twin of the case above. It uses the same layout and the same
 					// query.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.KiloEuros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1753,7 +1753,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The dossier list reports built on szRenvQryViewTempDossiersRdlc01 differ
 					// only by RDLC file: address book _01, no client account _02, by town _03, by
 					// closing date _04, entry and exit _05, tax category _06, labels _10 to _13.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1768,7 +1768,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers sans compte client";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1781,7 +1781,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers sans mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1796,7 +1796,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The prospect and production mission-letter lists share RDLC file and query.
 					// Apart from the titles, the choice between them can only come from strArg.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempLettreMission01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1809,7 +1809,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Lettre de mission : liste des dossiers production";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempLettreMission01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1824,7 +1824,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The general dossier list uses the mission-letter query with layout 02. The
 					// prospect and production lists above use 01.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempLettreMission02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1839,7 +1839,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - triés par commune";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1852,7 +1852,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - triés par date de clôture";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1865,7 +1865,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - dates d'entrée / sortie des clients";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1878,7 +1878,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - tri par catégorie fiscale";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_06.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1897,7 +1897,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Only the four label layouts assign gbApercuAvantImpression in this method,
 					// and none of them sets it back to false.
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1914,7 +1914,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_11.rdlc";
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1929,7 +1929,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_12.rdlc";
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1944,7 +1944,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_13.rdlc";
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1971,7 +1971,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// EspaceExpert01 query with EnumValueFieldTeeAfficher.WithValueTrue. The RDLC
 					// files are _10 to _13 for cumulative hours, _20 to _23 for detail and _30 for
 					// the grouping report.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -1991,7 +1991,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2009,7 +2009,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_12.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2027,7 +2027,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_13.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2047,7 +2047,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par collaborateur/activité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_20.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2065,7 +2065,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_21.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2083,7 +2083,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_22.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2101,7 +2101,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_23.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2120,7 +2120,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par dossier/activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_30.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2140,7 +2140,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// detailed by dossier _02, synthetic by collaborator _06, detailed by
 					// collaborator _05, by label _04.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2155,7 +2155,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2170,7 +2170,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2185,7 +2185,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_06.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2200,7 +2200,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2217,7 +2217,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par libellé";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2234,7 +2234,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_01.rdlc";
 					// The contact lists share szRenvQryTempDossiers. Synthetic, detailed, by name,
 					// by category and phone directory map to RDLC _01 to _05.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2249,7 +2249,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2264,7 +2264,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par nom";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2279,7 +2279,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par catégorie";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2294,7 +2294,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Annuaire téléphonique";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2310,7 +2310,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Liste des missions";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempMissions10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempMissions(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissions(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2325,7 +2325,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité et groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempMissions11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempMissions(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissions(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2341,7 +2341,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The two mission sheets have identical titles and query. The RDLC file, _10
 					// or _11, is the only difference.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptMisRegles_10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2355,7 +2355,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Fiche mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptMisRegles_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2372,7 +2372,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The client accounting reports (aged balance, client accounts,
 					// billing-versus-accounting comparison) each have their own query builder,
 					// paired with one RDLC file.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalanceAgee(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalanceAgee(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2386,7 +2386,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Comptes clients";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivre_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivre(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivre(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2400,7 +2400,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Comparaison facturation - comptabilité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempFactuCompta_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempFactuCompta(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempFactuCompta(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2415,7 +2415,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Liste des prix des collaborateurs";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPrixColl_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPrixColl(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPrixColl(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2430,7 +2430,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempFacture01_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempFacture01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempFacture01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2449,7 +2449,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// same code as its query. The synthetic list above leaves the field as it
 					// found it.
 					strTbaTbqArg.clsReportViewer01.gvszCodeApplicationForTfl = strTbaTbqArg.vszCodeApplicationEtatsFactu;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempFacture01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempFacture01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2465,7 +2465,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_10.rdlc";
 
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2483,7 +2483,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_11.rdlc";
 
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2505,7 +2505,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// This is the only query in this method that asks for WithValueDiffZero on the
 					// budgeted selling price, together with display WithValueTrue. It is also the
 					// only RptProdUser case that calls the valorisation subtitle helper.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithValueTrue,
@@ -2525,7 +2525,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
 					// Display WithValueTrue, but without the budgeted selling-price filter used in
 					// the case above.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithValueTrue,
@@ -2545,7 +2545,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The two CAC activity declarations share title, subtitle and query. The RDLC
 					// file, _40 or _41, is the only difference.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_40.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(
 						strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
@@ -2560,7 +2560,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_41.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(
 						strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
@@ -2578,7 +2578,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The four billing-elements reports pass identical query flags. Billed (_20,
 					// _21) and unbilled (_22, _23), and dossier-first or mission-first grouping,
 					// are carried only by the RDLC file and the subtitle.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2596,7 +2596,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe/mission/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_21.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2614,7 +2614,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe/dossier/mission";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_22.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2632,7 +2632,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe/mission/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_23.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2653,7 +2653,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Same RDLC _30 and same query as the PxVente case below.
 					// gEnumPrixVenteRevient alone decides between cost price and selling price.
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixRevient;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2673,7 +2673,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_30.rdlc";
 					// Selling-price twin of the case above. Only this enum differs.
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2691,7 +2691,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempFraisMission02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempFraisMission(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempFraisMission(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2708,7 +2708,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEnCours_01.rdlc";
 					// Work in progress and opening-balance carry-over use their own query builder,
 					// szRenvQryTempEnCours, with layout _01.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEnCours(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEnCours(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2725,7 +2725,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Hours per collaborator use layout _31 with the same WithoutValue flags as
 					// the time-by-dossier reports.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_31.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2746,7 +2746,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Weekly totals use layout RptTempBudgAct26_02 with the BudgAct26 query. The
 					// week planning and week absence cases near the top only set the types 26_00
 					// and 26_01.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct26(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct26(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion

@@ -40,7 +40,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             // The database is closed after the viewer call returns; if that call throws, the close
             // is skipped.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             OpenReportViewerForTbqEtatsPriberel(ref strTbaTbqArg);
 

@@ -31,11 +31,11 @@ namespace BillingDAO.EtatsGI2Priberel
         public void RemplirTempBudgAct06WithActBudgNonReal(ref StruTbaTbq strTbaTbqArg)
         {
             // Ouverture de la base ADO
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             string strSQL = "";
             // Suppression des activités budgétées pour lesquelles des travaux de type "TP" existent dans l'analytique du chantier sur la période
             strSQL = "Delete From TempBudgAct01 ";
-            strSQL += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true);
+            strSQL += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true, false);
             strSQL += " And Exists (Select * From Production As Pro01 ";
             strSQL += "Inner Join CategorieFamille As Caf01 On (Caf01.cafNoEnreg = Pro01.proNoEnregCaf) ";
             // The subquery is correlated: unqualified tba columns refer to the TempBudgAct01 row
@@ -48,16 +48,16 @@ namespace BillingDAO.EtatsGI2Priberel
             strSQL += " And Pro01.proDate <= tbaDateFinBuaCalc";
             strSQL += " And Pro01.proNoEnregPrd = tbaNoEnregPrd";
             strSQL += ")";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSQL, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSQL, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Mise à jour des heures
             strSQL = "Update TempBudgAct01 Set tbcDureeMinutesBuaCh = ";
             // The readable duration is filled only after the delete so that removed rows are not
             // formatted.
             strSQL += "dbo.szGIRenvHHMMWithNbreMinutes(tbaNbreMinutesBua)";
-            strSQL += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true);
+            strSQL += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true, false);
             // Rows with null or zero minutes keep their duration text unchanged.
             strSQL += " And IsNull(tbaNbreMinutesBua, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSQL, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSQL, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Ouverture de l'état
             ClassesDAO.EtatPriberel01.OpenReportViewerForTbqEtatsPriberel(ref strTbaTbqArg);
             // Fermeture de la base ADO

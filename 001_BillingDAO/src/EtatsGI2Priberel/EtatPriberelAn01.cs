@@ -46,7 +46,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szRequete = "Select Distinct tbaNoPeriode, tbaDateDebFrm, tbaDateFinFrm ";
 
             szRequete += "From TempBudgAct01 ";
-            szRequete += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true);
+            szRequete += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true, false);
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(JeuCmaOrigADO, szRequete, strTbaTbqArg.strArg);
             // With no rows, the period names and dates keep whatever values they already had, and
@@ -212,12 +212,12 @@ namespace BillingDAO.EtatsGI2Priberel
             // The hour and minute text is built from the summed minutes, not from the decimal
             // hours. The minutes are first turned into a whole number, so any fraction of a minute
             // is not shown in the text.
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdAn01HourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strAnneeSomPxMinutes.vlfAn01))));
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdAn02HourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strAnneeSomPxMinutes.vlfAn02))));
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdAn03HourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strAnneeSomPxMinutes.vlfAn03))));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdAn01HourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strAnneeSomPxMinutes.vlfAn01)), false, null));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdAn02HourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strAnneeSomPxMinutes.vlfAn02)), false, null));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdAn03HourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strAnneeSomPxMinutes.vlfAn03)), false, null));
             // The grand total uses the group's overall minute sum, not the sum of the three yearly
             // slots.
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdTotalGenHourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.vlfSomPxMinutes))));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbd.rcdDest, ConstantsModuleDao.cszNomChampTempBudgAct19tbdTotalGenHourMinChaineTotal, ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.vlfSomPxMinutes)), false, null));
             ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTbaTbqArg.strRcdDestTbd, strTbaTbqArg.strArg);
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             bool Cancel;
             string requete = "Select * From TempBudgAct01 ";
-            requete += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true);
+            requete += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true, false);
             // The Order By is taken from strOrderByTbaTbq, and so it follows the grouping chosen
             // from the main filter.
             requete += " Order By " + ClassesDAO.EtatPriberelMois01.szRenvClauseOrderByWithStruOrderByTbaTbq(ref strTbaTbqArg.strOrderByTbaTbq);
@@ -329,12 +329,12 @@ namespace BillingDAO.EtatsGI2Priberel
 
             ClassesDAO.EtatPriberelMois01.szRenvClauseOrderByWithStruOrderByTbaTbq(ref strTbaTbqArg.strOrderByTbaTbq);
             string requete = "Select * From TempBudgAct01 ";
-            requete += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true);
+            requete += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true, false);
             // The flag is always true when this method is called from the launcher, so the BUA
             // filter always applies there.
             if (bGrandLivreBudgetaireArg)
             {
-                requete += " AND tbaOrigData = " + ClassesDAO.Library.szRenvChaineSQL("BUA");
+                requete += " AND tbaOrigData = " + ClassesDAO.Library.szRenvChaineSQL("BUA", false);
             }
             requete += " Order By tbaNoEnreg";
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTbaTbqArg.JeuCmaOrigADO, requete, strTbaTbqArg.strArg);
@@ -381,7 +381,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // deletions and every written row, so all of them address the same set of rows.
             strTbaTbqArg.vszCodeApplicationTbaTbqFrm = strTbaTbqArg.strArg.GetCodeApplicationTbtFrm();
             strTbaTbqArg.bCongesPayesRttSeuls = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bCongesPayesRttSeulsFrm;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.XlAfficheDialogException0, CalneLia.BillingCore.Database.EnumEndPrgException.XlFinPrgExceptionEnumF);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             // The period names must be known before any output row is written, because every row
             // copies them.
             RensStruAnneeTbaTbu(ref strTbaTbqArg);

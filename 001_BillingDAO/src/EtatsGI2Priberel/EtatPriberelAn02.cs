@@ -61,10 +61,10 @@ namespace BillingDAO.EtatsGI2Priberel
 			}
 			// Both conditions limit the rows to the current user's poste and application code. The
 			// temp tables are filtered on these two columns everywhere in this class.
-			szRenvWhereTbdNoPosteCodeApplicationRet = szRenvWhereTbdNoPosteCodeApplicationRet + szAliasTableName + "tbdNoPoste" + " = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+			szRenvWhereTbdNoPosteCodeApplicationRet = szRenvWhereTbdNoPosteCodeApplicationRet + szAliasTableName + "tbdNoPoste" + " = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
 			szRenvWhereTbdNoPosteCodeApplicationRet = szRenvWhereTbdNoPosteCodeApplicationRet + Strings.Space(1) + "And" + Strings.Space(1);
 			szRenvWhereTbdNoPosteCodeApplicationRet = szRenvWhereTbdNoPosteCodeApplicationRet + szAliasTableName + "tbdCodeApplication" + " = ";
-			szRenvWhereTbdNoPosteCodeApplicationRet = szRenvWhereTbdNoPosteCodeApplicationRet + (ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm));
+			szRenvWhereTbdNoPosteCodeApplicationRet = szRenvWhereTbdNoPosteCodeApplicationRet + (ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false));
 			return szRenvWhereTbdNoPosteCodeApplicationRet;
 		}
 
@@ -185,18 +185,18 @@ namespace BillingDAO.EtatsGI2Priberel
 					//Activité adhoc
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereForSumInTbdRet);
 					// Type 1 keeps only rows whose origin is "BUA".
-					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + "tbdOrigData" + " = " + ClassesDAO.Library.szRenvChaineSQL("BUA");
+					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + "tbdOrigData" + " = " + ClassesDAO.Library.szRenvChaineSQL("BUA", false);
 					break;
 				case 2:
 					//Activité prévues
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereForSumInTbdRet);
 					// Type 2 keeps only rows whose origin is "PRO".
-					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + "tbdOrigData" + " = " + ClassesDAO.Library.szRenvChaineSQL("PRO");
+					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + "tbdOrigData" + " = " + ClassesDAO.Library.szRenvChaineSQL("PRO", false);
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereForSumInTbdRet);
 					// A null tbdActiviteNonPrevue counts as 0. Such rows are therefore kept along
 					// with those explicitly set to false.
 					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + "IsNull(tbdActiviteNonPrevue, 0) = ";
-					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+					szRenvQryWhereForSumInTbdRet = szRenvQryWhereForSumInTbdRet + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
 					break;
 				// Type 3 adds no origin filter. Any value other than 1 or 2 also falls through
 				// with no filter.
@@ -422,19 +422,19 @@ namespace BillingDAO.EtatsGI2Priberel
 			szQryUpdateFieldsMonthHourMinOnTgfRet = ""
 				+ strTbaTbqArg.szRadicTgaTgbTgrTgd + "An01HourMinChaine" + szComplementFieldName
 				+ " = "
-				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomAn01DureeMinutesTotalPlanNb")))), true)
+				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomAn01DureeMinutesTotalPlanNb"))), false, null), true)
 				+ ""
 				+ strTbaTbqArg.szRadicTgaTgbTgrTgd + "An02HourMinChaine" + szComplementFieldName
 				+ " = "
-				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomAn02DureeMinutesTotalPlanNb")))), true)
+				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomAn02DureeMinutesTotalPlanNb"))), false, null), true)
 				+ ""
 				+ strTbaTbqArg.szRadicTgaTgbTgrTgd + "An03HourMinChaine" + szComplementFieldName
 				+ " = "
-				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomAn03DureeMinutesTotalPlanNb")))), true)
+				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomAn03DureeMinutesTotalPlanNb"))), false, null), true)
 				+ ""
 				+ strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenHourMinChaine" + szComplementFieldName
 				+ " = "
-				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(strTbaTbqArg.lTotAn), true)
+				+ ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(strTbaTbqArg.lTotAn, false, null), true)
 				+ ""
 				+ strTbaTbqArg.szRadicTgaTgbTgrTgd + "An01DureeMinutesTotal" + szComplementFieldName
 				+ " = "
@@ -471,11 +471,11 @@ namespace BillingDAO.EtatsGI2Priberel
 			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + Strings.Space(1) + "Where" + Strings.Space(1);
 			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + strTbaTbqArg.szTableNameTgaTgbTgrTgd + ".";
 			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + strTbaTbqArg.szRadicTgaTgbTgrTgd + "NoPoste" + " = ";
-			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
 			ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereForTgfRet);
 			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + strTbaTbqArg.szTableNameTgaTgbTgrTgd + ".";
 			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + strTbaTbqArg.szRadicTgaTgbTgrTgd + "CodeApplication" + " = ";
-			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
 			ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereForTgfRet);
 			szRenvQryWhereForTgfRet = szRenvQryWhereForTgfRet + strTbaTbqArg.szTableNameTgaTgbTgrTgd + ".";
 			// The sub-query filter text appended after this point must begin with its own Where,

@@ -55,9 +55,9 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult = szRenvQryResult + "Where TempBudgAct19.tgfNoPoste = ";
             // The user id and the application code go through szRenvChaineSQL to become SQL string
             // literals before they are concatenated.
-            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult = szRenvQryResult + " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -74,9 +74,9 @@ namespace BillingDAO.EtatsGI2Priberel
             // An01/An02 query. For example, An02 = 80 and An03 = 100 gives -20.
             szRenvQryResult = szRenvQryResult + "IsNull(tgfAn02" + szMiddleNameFieldArg + "Total" + szLevel + ", 0) - IsNull(tgfAn03" + szMiddleNameFieldArg + "Total" + szLevel + ", 0)";
             szRenvQryResult = szRenvQryResult + "Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult = szRenvQryResult + " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult = szRenvQryResult + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -113,12 +113,12 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult = szRenvQryResult + "tgfAn01" + szMiddleNameFieldArg + "Total" + szLevel + "," + Strings.Space(1);
             szRenvQryResult = szRenvQryResult + "tgfAn02" + szMiddleNameFieldArg + "Total" + szLevel + "," + Strings.Space(1);
             // The third argument is the integer form of false, written as a SQL number literal.
-            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szRenvQryResult += ")";
             szRenvQryResult += " Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -134,12 +134,12 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult += "dbo.lfGICalcPourcentageForEtatPriberel(";
             szRenvQryResult = szRenvQryResult + "tgfAn02" + szMiddleNameFieldArg + "Total" + szLevel + "," + Strings.Space(1);
             szRenvQryResult = szRenvQryResult + "tgfAn03" + szMiddleNameFieldArg + "Total" + szLevel + "," + Strings.Space(1);
-            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szRenvQryResult += ")";
             szRenvQryResult += " Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -169,9 +169,9 @@ namespace BillingDAO.EtatsGI2Priberel
             // hold this level's difference, and it is written by the DureeMinutes difference pass.
             szRenvQryResult = szRenvQryResult + "tgfEcartAn01An02HourMinChaine" + szLevel + " = dbo.szGIRenvHHMMWithNbreMinutes(tgfEcartAn01An02DureeMinutesTotal" + szLevel + ") ";
             szRenvQryResult += "Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -185,9 +185,9 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult = "Update TempBudgAct19 Set ";
             szRenvQryResult = szRenvQryResult + "tgfEcartAn02An03HourMinChaine" + szLevel + " = dbo.szGIRenvHHMMWithNbreMinutes(tgfEcartAn02An03DureeMinutesTotal" + szLevel + ") ";
             szRenvQryResult += "Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -222,9 +222,9 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult = szRenvQryResult + "tgfAn03DiffPrixVenteMontantFacture" + szLevel + " = ";
             szRenvQryResult = szRenvQryResult + "IsNull(tgfAn03MontantFactureTotal" + szLevel + ", 0) - IsNull(tgfAn03PrixVenteTotal" + szLevel + ", 0) ";
             szRenvQryResult += "Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -242,12 +242,12 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult += "dbo.lfGICalcPourcentageForEtatPriberel(";
             szRenvQryResult = szRenvQryResult + "tgfAn01DiffPrixVenteMontantFacture" + szLevel + "," + Strings.Space(1);
             szRenvQryResult = szRenvQryResult + "tgfAn02DiffPrixVenteMontantFacture" + szLevel + "," + Strings.Space(1);
-            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szRenvQryResult += ")";
             szRenvQryResult += " Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 
@@ -264,12 +264,12 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryResult += "dbo.lfGICalcPourcentageForEtatPriberel(";
             szRenvQryResult = szRenvQryResult + "tgfAn02DiffPrixVenteMontantFacture" + szLevel + "," + Strings.Space(1);
             szRenvQryResult = szRenvQryResult + "tgfAn03DiffPrixVenteMontantFacture" + szLevel + "," + Strings.Space(1);
-            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szRenvQryResult += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szRenvQryResult += ")";
             szRenvQryResult += " Where TempBudgAct19.tgfNoPoste = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryResult += " And TempBudgAct19.tgfCodeApplication = ";
-            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryResult += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryResult;
         }
 

@@ -101,7 +101,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // Minutes are stored as decimal hours, for example 150 minutes becomes
                         // 2.5. The same minutes are also stored as hour-minute text for display.
                         this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgete", vlMogNombreMinutes01 / 60d);
-                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01));
+                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01, false, null));
                         this.ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strModeleBudgetArg.strRcdDestTbl, strModeleBudgetArg.strArg);
 
                         strModeleBudgetArg.rcdMog.MoveNext();
@@ -130,7 +130,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // ### Ouvrir base SQL Server
             // ###
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficheExceptionFalse, EnumEndPrgException.PrgContinueFalse);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             // ### Supprimer les enregistrements dans la table temporaire
             // ###
@@ -274,7 +274,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblNomProduit", tblProduits.vszPrdLibelleProduit);
                         }
                         this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgete", vfdMogNombreHeures);
-                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01));
+                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01, false, null));
                         this.ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strModeleBudgetArg.strRcdDestTbl, strModeleBudgetArg.strArg);
 
                         strModeleBudgetArg.rcdMog.MoveNext();
@@ -308,7 +308,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), blnPositiveNegative: false) ?? "";
                 vszSQL += " And tblCodeApplication = ";
                 vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.vszCodeApplicationForTbl, blnPositiveNegative: false) ?? "";
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoAfficheExceptionFalse, EnumEndPrgException.PrgContinueFalse, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
 
         }
@@ -325,7 +325,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // ### Ouvrir base SQL Server
             // ###
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficheExceptionFalse, EnumEndPrgException.PrgContinueFalse);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             // ### Supprimer les enregistrements dans la table temporaire
             // ###

@@ -507,7 +507,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // belongs to the current group in TempBudgAct04.
                         szSql = szSql + szRenvQryWhereForTgaTgbTgrTgd(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //enreg suivant
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
@@ -570,7 +570,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + szQryUpdateFieldsMonthPrixRevientOnTga(ref strTbaTbqArg, lNoLevelArg);
                         szSql = szSql + szRenvQryWhereForTgaTgbTgrTgd(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //enreg suivant
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
@@ -631,7 +631,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + szQryUpdateFieldsMonthPrixVenteOnTga(ref strTbaTbqArg, lNoLevelArg);
                         szSql = szSql + szRenvQryWhereForTgaTgbTgrTgd(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //enreg suivant
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
@@ -694,7 +694,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + szQryUpdateFieldsMonthHeureDecimaleOnTga(ref strTbaTbqArg, lNoLevelArg);
                         szSql = szSql + szRenvQryWhereForTgaTgbTgrTgd(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //enreg suivant
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
@@ -766,7 +766,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szSql = szSql + strTbaTbqArg.szRadicTgaTgbTgrTgd + "CodeApplication) ";
             szSql = szSql + szQrySelect;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
         }//Fin RemplirEnregInTgaTgbTgrTgd
 
@@ -856,7 +856,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szQryTemp = szQryTemp + " And " + szRadic + "CodeApplication = ";
             szQryTemp += ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTemp, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTemp, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
         }//Fin UpdateTgaEcartPrixVentePrixRevient() 
 
@@ -927,7 +927,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szSql = szSql + ClassesDAO.EtatPriberelMois01.szRenvWhereTbqNoPosteCodeApplication(ref strTbaTbqArg, true, false); //Intégration de DebbutWhere et ListeRestrictions
             szSql = szSql + ")";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Same copy into TempBudgAct18, with the other pair of field lists.
             szSql = "Insert Into TempBudgAct18 (tgeNoPoste, tgeNoEnreg, tgeCodeApplication, ";
@@ -940,7 +940,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szSql = szSql + ClassesDAO.EtatPriberelMois01.szRenvWhereTbqNoPosteCodeApplication(ref strTbaTbqArg, true, false); //Intégration de DebbutWhere et ListeRestrictions
             szSql = szSql + ")";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //-----------------------------------------------------
 
             ///Tga

@@ -33,8 +33,8 @@ namespace BillingDAO.EtatsGI2Priberel
             string szRenvQryEndOfUpdateTgdRet;
             szRenvQryEndOfUpdateTgdRet = "";
             szRenvQryEndOfUpdateTgdRet = szRenvQryEndOfUpdateTgdRet + " From TempBudgAct17, TempBudgAct16, TempBudgAct15 " +
-               "Where TempBudgAct17.tgdNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm()) +
-               " And TempBudgAct17.tgdCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm) +
+               "Where TempBudgAct17.tgdNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false) +
+               " And TempBudgAct17.tgdCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false) +
                " And TempBudgAct17.tgdNoPoste  = TempBudgAct16.tgrNoPoste " +
                " And TempBudgAct17.tgdNoEnreg  = TempBudgAct16.tgrNoEnreg " +
                " And TempBudgAct17.tgdCodeApplication = TempBudgAct16.tgrCodeApplication " +
@@ -123,9 +123,9 @@ namespace BillingDAO.EtatsGI2Priberel
             // No join here, unlike the gap updates, so every row of the post and application is
             // rewritten from its own minute columns.
             szRenvQryUpdateTgdHourMinChaineRet = szRenvQryUpdateTgdHourMinChaineRet + "Where TempBudgAct17.tgdNoPoste = ";
-            szRenvQryUpdateTgdHourMinChaineRet = szRenvQryUpdateTgdHourMinChaineRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvQryUpdateTgdHourMinChaineRet = szRenvQryUpdateTgdHourMinChaineRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvQryUpdateTgdHourMinChaineRet = szRenvQryUpdateTgdHourMinChaineRet + " And TempBudgAct17.tgdCodeApplication = ";
-            szRenvQryUpdateTgdHourMinChaineRet = szRenvQryUpdateTgdHourMinChaineRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvQryUpdateTgdHourMinChaineRet = szRenvQryUpdateTgdHourMinChaineRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvQryUpdateTgdHourMinChaineRet;
         }
 
@@ -137,17 +137,17 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szQuery;
             szQuery = szRenvQryUpdateTgd(ref strTbaTbqArg, lNoLevelArg, "PrixVente");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             szQuery = szRenvQryUpdateTgd(ref strTbaTbqArg, lNoLevelArg, "PrixRevient");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             szQuery = szRenvQryUpdateTgd(ref strTbaTbqArg, lNoLevelArg, "EcartPrixVentePrixRevient");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             szQuery = szRenvQryUpdateTgd(ref strTbaTbqArg, lNoLevelArg, "DureeMinutes");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             szQuery = szRenvQryUpdateTgd(ref strTbaTbqArg, lNoLevelArg, "HeureDecimale");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             szQuery = szRenvQryUpdateTgdHourMinChaine(ref strTbaTbqArg, lNoLevelArg);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -170,16 +170,16 @@ namespace BillingDAO.EtatsGI2Priberel
                 szQuery = szQuery + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), true);
                 szQuery = szQuery + "tgtAffTotalBugdReal" + szNiv;
                 szQuery = szQuery + Microsoft.VisualBasic.Strings.Space(1) + "=" + Microsoft.VisualBasic.Strings.Space(1);
-                szQuery = szQuery + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
-                szQuery = szQuery + " Where tgtNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+                szQuery = szQuery + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
+                szQuery = szQuery + " Where tgtNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
                 szQuery = szQuery + " And tgtCodeApplication = ";
-                szQuery = szQuery + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+                szQuery = szQuery + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
                 szQuery = szQuery + " And tgtLibelleRupture" + szNiv;
                 szQuery = szQuery + Microsoft.VisualBasic.Strings.Space(1) + "=" + Microsoft.VisualBasic.Strings.Space(1);
                 // This literal must match the label written when the temp rows were filled,
                 // accents included, or no row is hidden.
-                szQuery = szQuery + ClassesDAO.Library.szRenvChaineSQL("Activités non prévues");
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                szQuery = szQuery + ClassesDAO.Library.szRenvChaineSQL("Activités non prévues", false);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQuery, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
 

@@ -41,10 +41,10 @@ namespace BillingDAO.EtatsGI2Priberel
             {
                 szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
             }
-            szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + szAliasTableName + "tbbNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + szAliasTableName + "tbbNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
             szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + szAliasTableName + "tbbCodeApplication = ";
-            szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szRenvWhereTbbNoPosteCodeApplicationRet = szRenvWhereTbbNoPosteCodeApplicationRet + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
             return szRenvWhereTbbNoPosteCodeApplicationRet;
         }
 
@@ -60,11 +60,11 @@ namespace BillingDAO.EtatsGI2Priberel
             strTbaTbqArg.strOrderByTbaTbq.szRadicalTempBudgAct = "tbb";
             strTbaTbqArg.vszCodeApplicationTbaTbqFrm = strTbaTbqArg.strArg.GetCodeApplicationTbtFrm();
             strTbaTbqArg.bCongesPayesRttSeuls = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bCongesPayesRttSeulsFrm;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "EXECUTE procGILancerRemplirTbbWithTba ";
             szSql = szSql + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), true);
-            szSql = szSql + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            szSql = szSql + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Share of the assignment given to a staff member, either by hours or by cost. For
             // example, 10 of 40 hours gives 0.25. Rows whose total is zero or NULL are skipped and
             // keep their previous ratio. Any other choice text leaves every ratio unchanged.
@@ -75,14 +75,14 @@ namespace BillingDAO.EtatsGI2Priberel
                     szSql = szSql + "tbbHeureDecimaleTotColDosMis / tbbHeureDecimaleTotDosMis ";
                     szSql = szSql + szRenvWhereTbbNoPosteCodeApplication(ref strTbaTbqArg, true, false);
                     szSql = szSql + " And IsNull(tbbHeureDecimaleTotDosMis, 0) <> 0";
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     break;
                 case "Au prorata du prix de revient":
                     szSql = "Update TempBudgAct07 Set tbbRatioForPourcentage = ";
                     szSql = szSql + "tbbPrixRevientTotalColDosMis / tbbPrixRevientTotalDosMis ";
                     szSql = szSql + szRenvWhereTbbNoPosteCodeApplication(ref strTbaTbqArg, true, false);
                     szSql = szSql + " And IsNull(tbbPrixRevientTotalDosMis, 0) <> 0";
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     break;
             }
             // Billed revenue for the staff member is the ratio times the assignment's billed
@@ -90,25 +90,25 @@ namespace BillingDAO.EtatsGI2Priberel
             szSql = "Update TempBudgAct07 Set tbbCAFacture = ";
             szSql = szSql + "tbbRatioForPourcentage * tbbMontantFactureDosMis ";
             szSql = szSql + szRenvWhereTbbNoPosteCodeApplication(ref strTbaTbqArg, true, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Margin is that revenue minus the staff member's cost. For example, 2000 - 1500 gives
             // 500.
             szSql = "Update TempBudgAct07 Set tbbMontantMarge = ";
             szSql = szSql + "tbbCAFacture - tbbPrixRevientTotalColDosMis ";
             szSql = szSql + szRenvWhereTbbNoPosteCodeApplication(ref strTbaTbqArg, true, false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Rate as a percentage of revenue. For example, 100 × 500 / 2000 gives 25. Rows with
             // zero revenue are excluded to avoid a division by zero and keep their previous rate.
             szSql = "Update TempBudgAct07 Set tbbTauxMarge = ";
             szSql = szSql + "dbo.lfGIRenv100Pourcent() * (tbbMontantMarge / tbbCAFacture) ";
             szSql = szSql + szRenvWhereTbbNoPosteCodeApplication(ref strTbaTbqArg, true, false);
             szSql = szSql + " And IsNull(tbbCAFacture, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Marks rows as shown. Choice 2 restricts this to a single collaborator, and choice 3
             // to a code range whose bounds each apply only when filled in. Any other choice marks
             // every row of the user's session.
             szSql = "Update TempBudgAct07 Set tbbAfficher = ";
-            szSql = szSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+            szSql = szSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
             szSql = szSql + szRenvWhereTbbNoPosteCodeApplication(ref strTbaTbqArg, true, false);
             switch (strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi)
             {
@@ -116,23 +116,23 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (ClassesDAO.CopyLibrary.szNullVide(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur) != "")
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSql);
-                        szSql = szSql + "tbbCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                        szSql = szSql + "tbbCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                     }
                     break;
                 case 3:
                     if (ClassesDAO.CopyLibrary.szNullVide(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb) != "")
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSql);
-                        szSql = szSql + "tbbCodeCollabo >=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                        szSql = szSql + "tbbCodeCollabo >=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                     }
                     if (ClassesDAO.CopyLibrary.szNullVide(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin) != "")
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSql);
-                        szSql = szSql + "tbbCodeCollabo <=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                        szSql = szSql + "tbbCodeCollabo <=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                     }
                     break;
             }
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.affdlgErr_No, CalneLia.BillingCore.Database.EnumEndPrgException.endprgErr_No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // The report is opened while the connection is still open, and the connection is
             // closed only afterwards.
             ClassesDAO.EtatPriberel01.OpenReportViewerForTbqEtatsPriberel(ref strTbaTbqArg);

@@ -125,7 +125,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strPlannCollPriberelArg.strPlannForAffecter.bAffColonneDateForAffecter = true;
 
             // appliquer une recherche dans la table A_collab_cvr pour renseigner la variable strPlannCollPriberelArg.strPlannForAffecter.bAfficheCollaboPlanningGlobalForAffecter
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             Table_tblA_Collaborateurs.vszColCodeCollabo = strPlannCollPriberelArg.strPlannForAffecter.szCodeCollaboForAffecter;
             // This lookup may add a row to the collaborator lock table when none is found. It
             // needs the GI database opened just above and closed just after. The month end date is

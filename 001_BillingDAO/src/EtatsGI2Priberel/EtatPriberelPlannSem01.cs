@@ -220,7 +220,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         ClassesDAO.Library.lNombreDoubleToInt((ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strForTbn.vlfSomNombreHeuresPro) * 60));
                     strTbaTbqArg.strForTbn.szMMHHTagOrTac =
                         ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                            ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlSomNombreMinutesTagOrTac), false);
+                            ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlSomNombreMinutesTagOrTac), false, null);
                 }
                 JeuEnrADONbreHeureOnSem.Close();
             }
@@ -258,7 +258,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         "NbreMin0014");
                     strTbaTbqArg.strForTbn.szMMHHTagOrTac =
                         ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                            ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlSomNombreMinutesTagOrTac), false);
+                            ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlSomNombreMinutesTagOrTac), false, null);
                 }
                 JeuEnrADONbreHeureOnSem.Close();
             }
@@ -324,7 +324,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         "NbreMin0014");
                     strTbaTbqArg.strForTbn.szMMHHTagOrTac =
                         ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                            ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlSomNombreMinutesTagOrTac), false);
+                            ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlSomNombreMinutesTagOrTac), false, null);
                 }
                 JeuEnrADONbreHeureOnSem.Close();
             }
@@ -461,7 +461,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                                                             + ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinSem05)
                                                                             + ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinSem06);
             strTbaTbqArg.strForTbn.szMMHHTotal = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                        ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinTotal), false);
+                        ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinTotal), false, null);
         }//RechMinutesFromTagOrTacOneCollOneSem
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                                                             + ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinSem06)
                                                                             ;
             strTbaTbqArg.strForTbn.szMMHHTotal = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                        ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinTotal), false);
+                        ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinTotal), false, null);
         }//RechMinutesFromPtcOneCollOneSem
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                                                             + ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinSem06)
                                                                             ;
             strTbaTbqArg.strForTbn.szMMHHTotal = ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                        ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinTotal), false);
+                        ClassesDAO.CopyLibrary.lNullZero(strTbaTbqArg.strForTbn.vlNbreMinTotal), false, null);
         }//RechMinutesFromProOneCollOneSem
 
         /// <summary>
@@ -844,7 +844,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(
                             ClassesDAO.LibraryBdd.vlfNullValueDbADODB(
                                 JeuEnrADOTotauxEqu, "SomSem01DureeMinutesTotalPlanNb")))
-                            , false)
+                            , false, null)
                             , true);
                         szQuery += "tbnSem02HourMinChaineEquipe = "
                             + ClassesDAO.Library.szRenvChaineSQL(
@@ -852,7 +852,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(
                             ClassesDAO.LibraryBdd.vlfNullValueDbADODB(
                                 JeuEnrADOTotauxEqu, "SomSem02DureeMinutesTotalPlanNb")))
-                            , false)
+                            , false, null)
                             , true);
                         szQuery += "tbnSem03HourMinChaineEquipe = "
                             + ClassesDAO.Library.szRenvChaineSQL(
@@ -860,7 +860,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(
                             ClassesDAO.LibraryBdd.vlfNullValueDbADODB(
                                 JeuEnrADOTotauxEqu, "SomSem03DureeMinutesTotalPlanNb")))
-                            , false)
+                            , false, null)
                             , true);
                         szQuery += "tbnSem04HourMinChaineEquipe = "
                             + ClassesDAO.Library.szRenvChaineSQL(
@@ -868,7 +868,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(
                             ClassesDAO.LibraryBdd.vlfNullValueDbADODB(
                                 JeuEnrADOTotauxEqu, "SomSem04DureeMinutesTotalPlanNb")))
-                            , false)
+                            , false, null)
                             , true);
                         szQuery += "tbnSem05HourMinChaineEquipe = "
                             + ClassesDAO.Library.szRenvChaineSQL(
@@ -876,7 +876,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(
                             ClassesDAO.LibraryBdd.vlfNullValueDbADODB(
                                 JeuEnrADOTotauxEqu, "SomSem05DureeMinutesTotalPlanNb")))
-                            , false)
+                            , false, null)
                             , true);
                         szQuery += "tbnSem06HourMinChaineEquipe = "
                             + ClassesDAO.Library.szRenvChaineSQL(
@@ -884,12 +884,12 @@ namespace BillingDAO.EtatsGI2Priberel
                             ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(
                             ClassesDAO.LibraryBdd.vlfNullValueDbADODB(
                                 JeuEnrADOTotauxEqu, "SomSem06DureeMinutesTotalPlanNb")))
-                            , false)
+                            , false, null)
                             , true);
                         szQuery += "tbnTotalGenHourMinChaineEquipe = "
                             + ClassesDAO.Library.szRenvChaineSQL(
                             ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                            iTempInt, false)
+                            iTempInt, false, null)
                             , false);
                         // The UPDATE is limited to this workstation and application code. This
                         // keeps other sessions' rows in the shared temporary table from being

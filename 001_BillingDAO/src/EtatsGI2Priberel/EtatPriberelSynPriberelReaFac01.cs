@@ -275,16 +275,16 @@ namespace BillingDAO.EtatsGI2Priberel
                 szRenvSql += "viewTempBudgAct01_26";
             }
 
-            szRenvSql += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true);
+            szRenvSql += ClassesDAO.EtatPriberel02.szRenvWhereTbaNoPosteCodeApplication(ref strTbaTbqArg, true, false);
 
             // Codes are quoted through szRenvChaineSQL before being inserted into the SQL text.
             szRenvSql += " And tbaCodeDossier = " +
-               ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strRuptTempsDuSite.vszCodeDossier);
+               ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strRuptTempsDuSite.vszCodeDossier, false);
 
             if (strTbaTbqArg.strSynBudgReaFac.bRuptOnEntite)
             {
                 szRenvSql += " And tbaCodeEntite = " +
-                   ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strRuptTempsDuSite.vszCodeEntite);
+                   ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strRuptTempsDuSite.vszCodeEntite, false);
 
             }
 
@@ -323,8 +323,8 @@ namespace BillingDAO.EtatsGI2Priberel
 
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkCodeMillesime", ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdViewTempBudgAct, "tbaCodeMillesime"));
 
-                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkBudgeteHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdViewTempBudgAct, "SumTbaDureeMinutesTotal_Bua")))));
-                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdViewTempBudgAct, "SumTbaDureeMinutesTotal_Pro")))));
+                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkBudgeteHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdViewTempBudgAct, "SumTbaDureeMinutesTotal_Bua"))), false, null));
+                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdViewTempBudgAct, "SumTbaDureeMinutesTotal_Pro"))), false, null));
 
                         // Minutes are differenced before being converted to text, so the gap can
                         // be negative. For example, budget 600 minus realised 450 gives 150
@@ -332,7 +332,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // zero in the difference.
                         double lfCalcul = ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdViewTempBudgAct, "SumTbaDureeMinutesTotal_Bua")) - ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdViewTempBudgAct, "SumTbaDureeMinutesTotal_Pro"));
 
-                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkEcartBudgeteRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(lfCalcul)));
+                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkEcartBudgeteRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(lfCalcul), false, null));
 
                         // The raw values are written here without lfNullZero, so a null sum stays
                         // null in the column while the gaps treat it as 0.
@@ -475,12 +475,12 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         void RensDatasCalcOnOneEnregTgk(ref StruTbaTbq strTbaTbqArg, ref StruRuptSynBudgReaFac strRuptSynBudgReaFacArg)
         {
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkBudgeteHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strRuptSynBudgReaFacArg.vlfSumTbaDureeMinutesTotal_Bua))));
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strRuptSynBudgReaFacArg.vlfSumTbaDureeMinutesTotal_Pro))));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkBudgeteHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strRuptSynBudgReaFacArg.vlfSumTbaDureeMinutesTotal_Bua)), false, null));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strRuptSynBudgReaFacArg.vlfSumTbaDureeMinutesTotal_Pro)), false, null));
 
             double lfCalcul = ClassesDAO.CopyLibrary.lfNullZero(strRuptSynBudgReaFacArg.vlfSumTbaDureeMinutesTotal_Bua) - ClassesDAO.CopyLibrary.lfNullZero(strRuptSynBudgReaFacArg.vlfSumTbaDureeMinutesTotal_Pro);
 
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkEcartBudgeteRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(lfCalcul)));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkEcartBudgeteRealiseHeuresHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(lfCalcul), false, null));
 
             // Written as held, so a sum that was never added stays null in the column.
             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTbaTbqArg.strRcdDestTgk.rcdDest, "tgkBudgetePrixVente", strRuptSynBudgReaFacArg.vlfSumTbaPrixVenteTotalProBua_Bua);
@@ -1148,7 +1148,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             szRenvQryUpdateTgk += " And (TempBudgAct24.tgkNoEnregMis = Missions.misNoEnreg)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szRenvQryUpdateTgk = "UPDATE TempBudgAct24 ";
 
@@ -1158,7 +1158,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             szRenvQryUpdateTgk += " And (TempBudgAct24.tgkCodeDossier = Dossiers.dosCodeDossier)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szRenvQryUpdateTgk = "UPDATE TempBudgAct24 ";
 
@@ -1168,7 +1168,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             szRenvQryUpdateTgk += " And (TempBudgAct24.tgkCodeDossier = Dossiers.dosCodeDossier)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szRenvQryUpdateTgk = "UPDATE TempBudgAct24 ";
 
@@ -1181,7 +1181,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryUpdateTgk += " And (TempBudgAct24.tgkNoEnregDosDossier = DossierSuppl.dopNoEnregDos)";
             szRenvQryUpdateTgk += " And (DossierSuppl.dopNoEnregColExpertComptableSignataire = Collaborateurs.colNoEnreg)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szRenvQryUpdateTgk = "UPDATE TempBudgAct24";
 
@@ -1191,7 +1191,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             szRenvQryUpdateTgk += " And (TempBudgAct24.tgkCodeResponsableDossier = Collaborateurs.colCodeCollabo)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szRenvQryUpdateTgk = "UPDATE TempBudgAct24";
 
@@ -1201,7 +1201,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             szRenvQryUpdateTgk += " And (TempBudgAct24.tgkCodeExpertComptableSign = Collaborateurs.colCodeCollabo)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Fallback: when no collaborator matched the code, the code itself is shown as the
             // name. Rows with an empty code stay empty.
@@ -1213,7 +1213,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryUpdateTgk += " And IsNull(tgkNomResponsableDossier, '') = ''";
             szRenvQryUpdateTgk += " And IsNull(tgkCodeResponsableDossier, '') <> ''";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szRenvQryUpdateTgk = "UPDATE TempBudgAct24";
             szRenvQryUpdateTgk += " Set TempBudgAct24.tgkNomExpertComptableSign = TempBudgAct24.tgkCodeExpertComptableSign ";
@@ -1223,7 +1223,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szRenvQryUpdateTgk += " And IsNull(tgkNomExpertComptableSign, '') = ''";
             szRenvQryUpdateTgk += " And IsNull(tgkCodeExpertComptableSign, '') <> ''";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgk, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         #endregion
 
@@ -1277,13 +1277,13 @@ namespace BillingDAO.EtatsGI2Priberel
                                 szRenvSql = "UPDATE TempBudgAct24 ";
 
                                 szRenvSql += "Set TempBudgAct24.tgkDescrDatasOneDossier = " +
-                                 ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strSynBudgReaFac.szDescr) +
+                                 ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strSynBudgReaFac.szDescr, false) +
                                  "From TempBudgAct24 " +
                                  ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempBudgAct24(strTbaTbqArg.strArg, "TempBudgAct24", strTbaTbqArg.vszCodeApplicationTbaTbqFrm) +
                                  " And TempBudgAct24.tgkCodeDossier = " +
-                                 ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strSynBudgReaFac.szCodeDossier);
+                                 ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strSynBudgReaFac.szCodeDossier, false);
 
-                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvSql, strTbaTbqArg.strArg.strTbaSql);
+                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvSql, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                             }
                         }
 
@@ -1337,7 +1337,7 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         void RemplirTemBudgAct24WithTempBudgAct01SynPriberelReaFac(ref StruTbaTbq strTbaTbqArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Clearing first prevents rows from an earlier run from mixing with the new ones under
             // the same workstation and application.

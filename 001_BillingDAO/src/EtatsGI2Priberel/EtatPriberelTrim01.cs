@@ -701,11 +701,11 @@ namespace BillingDAO.EtatsGI2Priberel
 
 
             // ---- Somme des minutes de chaque trimestre et du total en chaîne Heure:Minute
-            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim01HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim01))));
-            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim02HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim02))));
-            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim03HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim03))));
-            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim04HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim04))));
-            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTotalGenHourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.vlfSomPxMinutes))));
+            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim01HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim01)), false, null));
+            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim02HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim02)), false, null));
+            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim03HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim03)), false, null));
+            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTrim04HourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.strTrimSomPxMinutes.vlfTrim04)), false, null));
+            this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTbaTbqArg.strRcdDestTbu.rcdDest, "tbuTotalGenHourMinChaineTotal", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(strTbaTbqArg.strRuptTbu.vlfSomPxMinutes)), false, null));
 
             // Mettre à jour l'enregistrement dans la base de donnée            
             this.ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTbaTbqArg.strRcdDestTbu, strTbaTbqArg.strArg);
@@ -882,10 +882,10 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // Every query is limited to the current workstation and application code, so runs that
             // share TempBudgAct05 do not read or change each other's rows.
-            tRenvStringArgRet = tRenvStringArgRet + szNameTable + "tbuNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            tRenvStringArgRet = tRenvStringArgRet + szNameTable + "tbuNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             tRenvStringArgRet = tRenvStringArgRet + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
             tRenvStringArgRet = tRenvStringArgRet + szNameTable + "tbuCodeApplication = ";
-            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
 
             return tRenvStringArgRet;
         }
@@ -937,15 +937,15 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // Heure minute Chaine
             tRenvStringArgRet = "tbuTrim01HourMinChaine" + szSuffixeArg + " = ";
-            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01DureeMinutesTotalPlanNb")))), true);
+            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01DureeMinutesTotalPlanNb"))), false, null), true);
             tRenvStringArgRet = tRenvStringArgRet + "tbuTrim02HourMinChaine" + szSuffixeArg + " = ";
-            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02DureeMinutesTotalPlanNb")))), true);
+            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02DureeMinutesTotalPlanNb"))), false, null), true);
             tRenvStringArgRet = tRenvStringArgRet + "tbuTrim03HourMinChaine" + szSuffixeArg + " = ";
-            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03DureeMinutesTotalPlanNb")))), true);
+            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03DureeMinutesTotalPlanNb"))), false, null), true);
             tRenvStringArgRet = tRenvStringArgRet + "tbuTrim04HourMinChaine" + szSuffixeArg + " = ";
-            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04DureeMinutesTotalPlanNb")))), true);
+            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04DureeMinutesTotalPlanNb"))), false, null), true);
             tRenvStringArgRet = tRenvStringArgRet + "tbuTotalGenHourMinChaine" + szSuffixeArg + " = ";
-            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(strTbaTbqArg.lTotAn), false);
+            tRenvStringArgRet = tRenvStringArgRet + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(strTbaTbqArg.lTotAn, false, null), false);
 
             return tRenvStringArgRet;
         }
@@ -979,12 +979,12 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                         // The group key is compared with "=". A group whose code is null may not
                         // be found by this WHERE clause.
-                        szSql = szSql + "tbuCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeDossier"));
+                        szSql = szSql + "tbuCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeDossier"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeCollabo"));
+                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeCollabo"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
                     }
                     else
@@ -1023,11 +1023,11 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + this.szQryUpdateFieldsMonthHourMinChaineOnTbu(ref strTbaTbqArg, "MisAct01");
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeMission"));
+                        szSql = szSql + "tbuCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeMission"), false);
                         szSql = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSql, "tbuCodeProduit", this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeProduit"));
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
                     }
                     else
@@ -1058,7 +1058,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 szSql = "UPDATE TempBudgAct05 SET ";
                 szSql = szSql + this.szQryUpdateFieldsMonthHourMinChaineOnTbu(ref strTbaTbqArg, "TotGen");
                 szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, true, true);
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.Close();
         }
@@ -1089,10 +1089,10 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + this.szQryUpdateFieldsMonthHourMinChaineOnTbu(ref strTbaTbqArg, "Coll");
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeCollabo"));
+                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeCollabo"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi.MoveNext();
                     }
                     else
@@ -1137,16 +1137,16 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + "tbuTotalGenPrixVenteDosColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
                         szSql = szSql + "tbuTotalGenPrixRevientDosColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeDossier"));
+                        szSql = szSql + "tbuCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeDossier"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeCollabo"));
+                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeCollabo"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         JeuStrEnrADO.MoveNext();
                     }
                     else
@@ -1179,11 +1179,11 @@ namespace BillingDAO.EtatsGI2Priberel
                 JeuStrEnrADO.MoveFirst();
                 szSql = "UPDATE TempBudgAct05 SET ";
                 szSql = szSql + "tbuTotalGenPrixVenteTotGen = ";
-                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
                 szSql = szSql + "tbuTotalGenPrixRevientTotGen = ";
-                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                 szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, true, true);
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             this.ClassesDAO.LibraryBdd.CloseNothingRecordSetADO(JeuStrEnrADO);
         }
@@ -1217,15 +1217,15 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + "tbuTotalGenPrixVenteMisAct01 = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
                         szSql = szSql + "tbuTotalGenPrixRevientMisAct01 = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeMission"));
+                        szSql = szSql + "tbuCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeMission"), false);
                         szSql = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSql, "tbuCodeProduit", this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeProduit"));
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         JeuStrEnrADO.MoveNext();
                     }
                     else
@@ -1265,14 +1265,14 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + "tbuTotalGenPrixVenteColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
                         szSql = szSql + "tbuTotalGenPrixRevientColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
-                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeCollabo"));
+                        szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeCollabo"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.Aucun, EnumEndPrgException.Aucun, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         JeuStrEnrADO.MoveNext();
                     }
                     else
@@ -1298,7 +1298,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strTbaTbqArg.bCongesPayesRttSeuls = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bCongesPayesRttSeulsFrm;
 
             // Connexion 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTbaTbqArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Retourner les dates max et min des dossiers pour le debut et la fin de la plage d'exécution
             this.RechDateDebFinTbaTbu(ref strTbaTbqArg);

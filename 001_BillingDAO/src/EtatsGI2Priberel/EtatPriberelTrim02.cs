@@ -40,13 +40,13 @@ namespace BillingDAO.EtatsGI2Priberel
             // Assignments are joined with no separator of their own, so the separator comes from
             // szRenvNbreSQLDouble. Cost is rounded to 2 decimals, and a null sum is written as 0
             // through lfNullZero.
-            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01PrixRevientTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02PrixRevientTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03PrixRevientTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04PrixRevientTotalPlanNb")), 2);
+            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01PrixRevientTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02PrixRevientTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03PrixRevientTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04PrixRevientTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04PrixRevientTotalPlanNb")), 2, false, false);
             // This is the only call here that passes false as the third argument. Keep it as the
             // last assignment, or the SET list and its WHERE clause will not join correctly.
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenPrixRevient" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(strTbaTbqArg.vlfTotAn, 2, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenPrixRevient" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(strTbaTbqArg.vlfTotAn, 2, false, false);
             return szReturn;
         }
         /// <summary>
@@ -68,16 +68,16 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         string szRenvQryWhereForSumInTbu(ref StruTbaTbq strTbaTbqArg)
         {
-            string szReturn = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            string szReturn = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
             switch (strTbaTbqArg.lTypeRechInTbqActivites)
             {
                 case 1:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szReturn);
-                    szReturn = szReturn + "tbuOrigData = " + ClassesDAO.Library.szRenvChaineSQL("BUA");
+                    szReturn = szReturn + "tbuOrigData = " + ClassesDAO.Library.szRenvChaineSQL("BUA", false);
                     break;
                 case 2:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szReturn);
-                    szReturn = szReturn + "tbuOrigData = " + ClassesDAO.Library.szRenvChaineSQL("PRO");
+                    szReturn = szReturn + "tbuOrigData = " + ClassesDAO.Library.szRenvChaineSQL("PRO", false);
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szReturn);
                     // IsNull makes a null flag count as false, so PRO rows with no flag set are
                     // still kept.
@@ -131,12 +131,12 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szReturn = "";
             string szNiv = "Niv" + ClassesDAO.CopyLibrary.szCompleteJMASMH(Convert.ToString(lNoLevelArg), 2);
-            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie());
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie());
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie());
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie());
+            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04PrixVenteTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04PrixVenteTotalPlanNb")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
             // This last assignment passes false, like the cost version. Keep it last.
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenPrixVente" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(strTbaTbqArg.vlfTotAn, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenPrixVente" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(strTbaTbqArg.vlfTotAn, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
             return szReturn;
         }
         /// <summary>
@@ -171,11 +171,11 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szReturn = "";
             string szNiv = "Niv" + ClassesDAO.CopyLibrary.szCompleteJMASMH(Convert.ToString(lNoLevelArg), 2);
-            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01HeureDecimaleTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02HeureDecimaleTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03HeureDecimaleTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04HeureDecimaleTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenHeureDecimale" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(strTbaTbqArg.vlfTotAn, 2, false);
+            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01HeureDecimaleTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02HeureDecimaleTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03HeureDecimaleTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04HeureDecimaleTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04HeureDecimaleTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenHeureDecimale" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(strTbaTbqArg.vlfTotAn, 2, false, false);
             return szReturn;
         }
         void RechSommeTotAnHeureDecimaleTotalOnTbu(ref StruTbaTbq strTbaTbqArg)
@@ -210,19 +210,19 @@ namespace BillingDAO.EtatsGI2Priberel
             // The minute sum is converted to an integer before formatting, so any fractional
             // minutes are dropped from the string form. The raw minute columns below keep 2
             // decimals.
-            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01DureeMinutesTotalPlanNb"))), false), true);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02DureeMinutesTotalPlanNb"))), false), true);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03DureeMinutesTotalPlanNb"))), false), true);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04DureeMinutesTotalPlanNb"))), false), true);
+            szReturn = strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01DureeMinutesTotalPlanNb"))), false, null), true);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02DureeMinutesTotalPlanNb"))), false, null), true);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03DureeMinutesTotalPlanNb"))), false, null), true);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04HourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04DureeMinutesTotalPlanNb"))), false, null), true);
             // The string assignments pass true to szRenvChaineSQL. Only the final numeric
             // assignment passes false, so it must stay at the end of the list.
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenHourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(strTbaTbqArg.lTotAn, false), true);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenHourMinChaine" + szNiv + " = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(strTbaTbqArg.lTotAn, false, null), true);
 
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01DureeMinutesTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02DureeMinutesTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03DureeMinutesTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04DureeMinutesTotalPlanNb")), 2);
-            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenDureeMinutes" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreIntToDouble(strTbaTbqArg.lTotAn), 2, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim01DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim01DureeMinutesTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim02DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim02DureeMinutesTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim03DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim03DureeMinutesTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "Trim04DureeMinutesTotal" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "SomTrim04DureeMinutesTotalPlanNb")), 2, false, false);
+            szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "TotalGenDureeMinutes" + szNiv + " = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreIntToDouble(strTbaTbqArg.lTotAn), 2, false, false);
             return szReturn;
         }
         /// <summary>
@@ -235,12 +235,12 @@ namespace BillingDAO.EtatsGI2Priberel
             string szReturn = " Where ";
             szReturn = szReturn + strTbaTbqArg.szTableNameTgaTgbTgrTgd + ".";
             szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "NoPoste = ";
-            szReturn = szReturn + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szReturn = szReturn + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
 
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szReturn);
             szReturn = szReturn + strTbaTbqArg.szTableNameTgaTgbTgrTgd + ".";
             szReturn = szReturn + strTbaTbqArg.szRadicTgaTgbTgrTgd + "CodeApplication = ";
-            szReturn = szReturn + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szReturn = szReturn + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
 
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szReturn);
             szReturn = szReturn + strTbaTbqArg.szTableNameTgaTgbTgrTgd + ".";
@@ -304,7 +304,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szQry = "";
             bool bFin = false;
-            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
 
             // szQryWhereAll must be set before the loop, because level 0 relies on it in
             // RenvQryWhereForUpdateSumInTbu.
@@ -341,7 +341,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
                         // One UPDATE is sent per group row, so the number of round trips grows
                         // with the number of distinct groups at this level.
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi).MoveNext();
                     }
@@ -361,7 +361,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szQry = "";
             bool bFin = false;
-            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
 
             strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.szQryWhereAll = szQry;
 
@@ -389,7 +389,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szQry = szQry + szQryUpdateFieldsMonthPrixRevientOnTgg(ref strTbaTbqArg, lNoLevelArg);
                         szQry = szQry + szRenvQryWhereForTggTghTgiTgj(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi).MoveNext();
                     }
@@ -408,7 +408,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szQry = "";
             bool bFin = false;
-            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
 
             strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.szQryWhereAll = szQry;
 
@@ -437,7 +437,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szQry = szQry + szQryUpdateFieldsMonthPrixVenteOnTgg(ref strTbaTbqArg, lNoLevelArg);
                         szQry = szQry + szRenvQryWhereForTggTghTgiTgj(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi).MoveNext();
                     }
@@ -456,7 +456,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szQry = "";
             bool bFin = false;
-            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
 
             strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.szQryWhereAll = szQry;
 
@@ -483,7 +483,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szQry = szQry + szQryUpdateFieldsMonthHeureDecimaleOnTgg(ref strTbaTbqArg, lNoLevelArg);
                         szQry = szQry + szRenvQryWhereForTggTghTgiTgj(ref strTbaTbqArg);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         ((ADODB._Recordset)strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi).MoveNext();
                     }
@@ -528,7 +528,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string szQry = "(Select tbuNoPoste, tbuNoEnreg, tbuCodeApplication ";
             szQry = szQry + "From TempBudgAct05 ";
-            szQry = szQry + ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = szQry + ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
             szQry = szQry + ")";
 
             string szQryFinal = "Insert Into " + strTbaTbqArg.szTableNameTgaTgbTgrTgd;
@@ -537,7 +537,7 @@ namespace BillingDAO.EtatsGI2Priberel
             szQryFinal = szQryFinal + strTbaTbqArg.szRadicTgaTgbTgrTgd + "NoEnreg, ";
             szQryFinal = szQryFinal + strTbaTbqArg.szRadicTgaTgbTgrTgd + "CodeApplication) ";
             szQryFinal = szQryFinal + szQry;
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryFinal, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryFinal, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// Margin is sale value minus cost, per quarter and for the year, for every row of this
@@ -568,11 +568,11 @@ namespace BillingDAO.EtatsGI2Priberel
             szQry = szQry + szRadic + "TotalGenPrixVente" + szNiv + ", 0) - IsNull(";
             szQry = szQry + szRadic + "TotalGenPrixRevient" + szNiv + ", 0) ";
             szQry = szQry + " Where " + szRadic + "NoPoste = ";
-            szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm());
+            szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.strArg.GetUserIdCoalaFrm(), false);
             szQry = szQry + " And " + szRadic + "CodeApplication = ";
-            szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+            szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strTbaTbqArg.vszCodeApplicationTbaTbqFrm, false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// Inserts the rows, then walks levels 0 to lNbreTpiRupt inclusive. Level 0, the overall
@@ -628,9 +628,9 @@ namespace BillingDAO.EtatsGI2Priberel
             szQry = szQry + ")";
             szQry = szQry + "(Select tbuNoPoste, tbuNoEnreg, tbuCodeApplication, ";
             szQry = szQry + strTbaTbqArg.strOrderByTbaTbq.szFieldsInsertTbqForTgt;
-            szQry = szQry + " From TempBudgAct05 " + ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = szQry + " From TempBudgAct05 " + ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
             szQry = szQry + ")";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 
             // Same rule for TempBudgAct18: szFieldsInsertTge and szFieldsInsertTbqForTge must line
@@ -640,9 +640,9 @@ namespace BillingDAO.EtatsGI2Priberel
             szQry = szQry + ")";
             szQry = szQry + "(Select tbuNoPoste, tbuNoEnreg, tbuCodeApplication, ";
             szQry = szQry + strTbaTbqArg.strOrderByTbaTbq.szFieldsInsertTbqForTge;
-            szQry = szQry + " From TempBudgAct05 " + ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg);
+            szQry = szQry + " From TempBudgAct05 " + ClassesDAO.EtatPriberelTrim01.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, false);
             szQry = szQry + ")";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strTbaTbqArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 
             strTbaTbqArg.szRadicTgaTgbTgrTgd = "tgg";

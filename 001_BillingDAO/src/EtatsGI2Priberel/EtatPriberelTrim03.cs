@@ -160,24 +160,24 @@ namespace BillingDAO.EtatsGI2Priberel
 			var szRenvQryUpdateTgj = default(string);
 
 			szRenvQryUpdateTgj = this.szRenvQryUpdateTgj(ref strTbaTbqArg, lNoLevelArg, "PrixVente");
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			szRenvQryUpdateTgj = this.szRenvQryUpdateTgj(ref strTbaTbqArg, lNoLevelArg, "PrixRevient");
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			szRenvQryUpdateTgj = this.szRenvQryUpdateTgj(ref strTbaTbqArg, lNoLevelArg, "EcartPrixVentePrixRevient");
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			szRenvQryUpdateTgj = this.szRenvQryUpdateTgj(ref strTbaTbqArg, lNoLevelArg, "DureeMinutes");
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			szRenvQryUpdateTgj = this.szRenvQryUpdateTgj(ref strTbaTbqArg, lNoLevelArg, "HeureDecimale");
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			// This must stay after the DureeMinutes update above, because the hour-minute text is
 			// derived from the tgj...DureeMinutesTotal differences that update has just written.
 			szRenvQryUpdateTgj = this.szRenvQryUpdateTgjHourMinChaine(ref strTbaTbqArg, lNoLevelArg);
-			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 		}
 
@@ -226,7 +226,7 @@ namespace BillingDAO.EtatsGI2Priberel
 				szRenvQryUpdateTgj = szRenvQryUpdateTgj
 				+ this.ClassesDAO.Library.szRenvChaineSQL("Activités non prévues", false);
 
-				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.VbNo, BillingCore.EnumEndPrgException.VbNo, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRenvQryUpdateTgj, strTbaTbqArg.strArg.strTbaSql, BillingCore.EnumAffDialogException.No, BillingCore.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			}
 		}
 

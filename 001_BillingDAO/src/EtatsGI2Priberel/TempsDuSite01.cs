@@ -1623,7 +1623,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			}
 			// The database must be opened before the temporary table is cleared or any recordset
 			// is opened below.
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSite.strArg, 3, EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSite.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			if (strTempsDuSite.bEcrireInPS)
 			{
 				szNomFichierLog = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
@@ -1653,7 +1653,7 @@ namespace BillingDAO.EtatsGI2Priberel
 				// An empty or missing print file means no row was written, which is reported to
 				// the user as having no data to display.
 				if (!ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, 
-						EnumAffDialogException.MessageBox, EnumFileNameLog.Without))
+						EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
 				{
 					szLibErreur = "Aucune donnée à afficher.";
 					ClassesDAO.CopyLibrary.DialogMess(true, szLibErreur, "Impression temps du site");

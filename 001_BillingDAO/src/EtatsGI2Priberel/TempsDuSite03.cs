@@ -776,7 +776,7 @@ namespace BillingDAO.EtatsGI2Priberel
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(struTempsDuSite.strArg.strTbaSql);
             // The output is closed before its size is tested, so the check sees the final file.
             this.ClassesDAO.ImprFact01.FermerFichierPSTransforme(ref struTempsDuSite.strImprPS);
-            if (!this.ClassesDAO.Library.bTesteExisteFichierTaille(struTempsDuSite.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.AffDialog, default(EnumFileNameLog)))
+            if (!this.ClassesDAO.Library.bTesteExisteFichierTaille(struTempsDuSite.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, default(EnumFileNameLog)))
             {
                 string str1 = "Aucune donnée à afficher.";
                 this.ClassesDAO.CopyLibrary.DialogMess(true, str1, "Impression Eléments de facturation");

@@ -67,7 +67,7 @@ namespace BillingDAO.EtatsGI2Priberel
             }
             else
             {
-                szLibelleTauxKilometriqueRenv += ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.lfTauxKmCollabo, true, true, ClassesDAO.Library.lRenvNbreDecimalesForMonnaieTauxKM());
+                szLibelleTauxKilometriqueRenv += ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.lfTauxKmCollabo, true, true, ClassesDAO.Library.lRenvNbreDecimalesForMonnaieTauxKM(), null);
             }
             return szLibelleTauxKilometriqueRenv;
         }
@@ -82,24 +82,24 @@ namespace BillingDAO.EtatsGI2Priberel
             string szChampArg;
             string szSqlWhereRenv = "";
 
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldDateClauseWhere(szSqlWhereRenv, "Dos01.dosDateCloture", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vDateCloture002, "=", true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldDateClauseWhere(szSqlWhereRenv, "Dos01.dosDateCloture", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vDateCloture002, "=", true, true);
             // The expert filter tests Col02, the signing accountant of the dossier. The staff
             // filters further down test Col01, the staff member who booked the row.
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Col02.colCodeCollabo", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosResponsableDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Mis01.misResponsableMission", strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Mis01.misCollaborateurMission", strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Mis01.grpCodeEntite", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, "=", true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Col02.colCodeCollabo", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosResponsableDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Mis01.misResponsableMission", strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Mis01.misCollaborateurMission", strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Mis01.grpCodeEntite", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, "=", true, true);
 
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosGroupeDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosFormeJuridique", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszFormeJuridique, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosApe", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszApe, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosStatutFiscal", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszStatutFiscal, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosRegimeFiscal", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszRegimeFiscal, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosVille", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszVilleDossier, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosCodePostal", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodePostalDossier, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosInterlocuteurClientDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszInterlocuteurDossier01, "=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosResponsableEntrepriseDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszResponsableEntreprise, "=", true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosGroupeDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosFormeJuridique", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszFormeJuridique, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosApe", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszApe, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosStatutFiscal", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszStatutFiscal, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosRegimeFiscal", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszRegimeFiscal, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosVille", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszVilleDossier, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosCodePostal", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodePostalDossier, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosInterlocuteurClientDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszInterlocuteurDossier01, "=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSqlWhereRenv, "Dos01.dosResponsableEntrepriseDossier", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszResponsableEntreprise, "=", true, true);
 
             // In these radio groups, 2 selects a single code and 3 selects a range, with each
             // bound optional. Any other value adds no condition.
@@ -111,19 +111,19 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                            szSqlWhereRenv = szSqlWhereRenv + "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Col01.colCodeCollabo >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                            szSqlWhereRenv = szSqlWhereRenv + "Col01.colCodeCollabo >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                         }
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Col01.colCodeCollabo <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                            szSqlWhereRenv = szSqlWhereRenv + "Col01.colCodeCollabo <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                         }
                         break;
                 }
@@ -137,19 +137,19 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.grpCodeGroupe >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.grpCodeGroupe >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb, false);
                         }
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.grpCodeGroupe <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.grpCodeGroupe <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin, false);
                         }
                         break;
                 }
@@ -163,19 +163,19 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                         }
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                         }
                         break;
                 }
@@ -189,18 +189,18 @@ namespace BillingDAO.EtatsGI2Priberel
                 {
                     case 1:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.grpArchive, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.grpArchive, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                         break;
                     case 2:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.grpArchive, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.grpArchive, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                         break;
                 }
             }
 
             // The period is inclusive at both ends. Either bound may be missing.
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldDateClauseWhere(szSqlWhereRenv, "Pro01.proDate", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, ">=", true);
-            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldDateClauseWhere(szSqlWhereRenv, "Pro01.proDate", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, "<=", true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldDateClauseWhere(szSqlWhereRenv, "Pro01.proDate", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, ">=", true, true);
+            szSqlWhereRenv = ClassesDAO.Library.szAjoutFieldDateClauseWhere(szSqlWhereRenv, "Pro01.proDate", strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, "<=", true, true);
 
             szChampArg = "Pro01.proPrixVenteTotal";
             if (strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.viGrpMontantVenteLigProd != null)
@@ -226,12 +226,12 @@ namespace BillingDAO.EtatsGI2Priberel
                     case 1:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
                         szSqlWhereRenv = szSqlWhereRenv + "IsNull(" + szChampArg + ", 0) = ";
-                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                         break;
                     case 2:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
                         szSqlWhereRenv = szSqlWhereRenv + "IsNull(" + szChampArg + ", 0) = ";
-                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                         break;
                 }
             }
@@ -243,12 +243,12 @@ namespace BillingDAO.EtatsGI2Priberel
                     case 1:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
                         szSqlWhereRenv = szSqlWhereRenv + "IsNull(" + szChampArg + ", 0) = ";
-                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                         break;
                     case 2:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
                         szSqlWhereRenv = szSqlWhereRenv + "IsNull(" + szChampArg + ", 0) = ";
-                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                        szSqlWhereRenv = szSqlWhereRenv + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                         break;
                 }
             }
@@ -324,19 +324,19 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeMillesime >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeMillesime >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
                         }
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeMillesime <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misCodeMillesime <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
                         }
                         break;
                 }
@@ -348,11 +348,11 @@ namespace BillingDAO.EtatsGI2Priberel
                 {
                     case 1:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.misVerrouillee, 0)" + Strings.Space(1) + "=" + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.misVerrouillee, 0)" + Strings.Space(1) + "=" + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     case 2:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.misVerrouillee, 0)" + Strings.Space(1) + "=" + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                        szSqlWhereRenv = szSqlWhereRenv + "IsNull(Mis01.misVerrouillee, 0)" + Strings.Space(1) + "=" + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         break;
                 }
             }
@@ -395,14 +395,14 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateFinMissionSupEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateFin >=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateFinMissionSupEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateFin >=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateFinMissionSupEgale, true, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateFinMissionEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateFin =" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateFinMissionEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateFin =" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateFinMissionEgale, true, false);
                         }
                         break;
                 }
@@ -416,14 +416,14 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateDebutMissionInfEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateDebut <=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateDebutMissionInfEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateDebut <=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateDebutMissionInfEgale, true, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateDebutMissionEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateDebut =" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateDebutMissionEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.misDateDebut =" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateDebutMissionEgale, true, false);
                         }
                         break;
                 }
@@ -438,19 +438,19 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissInfEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.miaDateVerrouillageMission <=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.miaDateVerrouillageMission <=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissInfEgale, true, false);
                         }
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissSupEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.miaDateVerrouillageMission >=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.miaDateVerrouillageMission >=" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissSupEgale, true, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissEgale))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSqlWhereRenv);
-                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.miaDateVerrouillageMission =" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissEgale);
+                            szSqlWhereRenv = szSqlWhereRenv + "Mis01.miaDateVerrouillageMission =" + ClassesDAO.Library.szRenvDateSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vDateVerrouillageMissEgale, true, false);
                         }
                         break;
                 }
@@ -769,7 +769,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 switch (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "cafCodeCategorie")))
                 {
                     case "KM":
-                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proNombre")), true, true, 2);
+                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proNombre")), true, true, 2, null);
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proLibelle"));
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
@@ -777,11 +777,11 @@ namespace BillingDAO.EtatsGI2Priberel
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
-                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                         break;
                     case "FM":
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
-                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proLibelle"));
                         // Only the column matching the product code gets the amount and the other
                         // three are blank. The column order is other, toll, meals, transport, the
@@ -789,31 +789,31 @@ namespace BillingDAO.EtatsGI2Priberel
                         switch (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "prdCodeProduit")))
                         {
                             case "FRAIS DEP":
-                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 break;
                             case "PEAGE":
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
-                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 break;
                             case "REST":
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
-                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 break;
                             case "TRANSP":
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                                 strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
-                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                                strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proPrixRevientTotal")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                                 break;
                         }
-                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proMontantTVA_FM")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                        strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "proMontantTVA_FM")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                         strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "";
                         break;
                 }
@@ -950,16 +950,16 @@ namespace BillingDAO.EtatsGI2Priberel
                     strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "Total " + ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleDossier);
                     // Kilometres are always shown with two decimals. Money uses the currency
                     // precision taken from strDecimalisation.
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissKMNombre, true, true, 2);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCFraisFM(ref strTempsDuSiteArg.strTotalDossier), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCARegler(ref strTempsDuSiteArg.strTotalDossier), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissAutres, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissParkingPeage, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissRestaurant, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissTransport, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissTVA, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissKMNombre, true, true, 2, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCFraisFM(ref strTempsDuSiteArg.strTotalDossier), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCARegler(ref strTempsDuSiteArg.strTotalDossier), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissAutres, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissParkingPeage, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissRestaurant, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissTransport, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissTVA, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                     strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
                     strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "frai_mis.tdo";
 
@@ -978,16 +978,16 @@ namespace BillingDAO.EtatsGI2Priberel
                     strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
                     iCpteurLocalLigneFichierPS = 0;
                     strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "Total " + ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleCollabo);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissKMNombre, true, true, 2);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCFraisFM(ref strTempsDuSiteArg.strTotalCollabo), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCARegler(ref strTempsDuSiteArg.strTotalCollabo), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissAutres, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissParkingPeage, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissRestaurant, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissTransport, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissTVA, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissKMNombre, true, true, 2, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCFraisFM(ref strTempsDuSiteArg.strTotalCollabo), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCARegler(ref strTempsDuSiteArg.strTotalCollabo), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissAutres, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissParkingPeage, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissRestaurant, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissTransport, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissTVA, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalCollabo.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                     strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
                     strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "frai_mis.tco";
                     ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -1005,16 +1005,16 @@ namespace BillingDAO.EtatsGI2Priberel
                     strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
                     iCpteurLocalLigneFichierPS = 0;
                     strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = "Total général des frais de mission";
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissKMNombre, true, true, 2);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCFraisFM(ref strTempsDuSiteArg.strTotalGeneral), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCARegler(ref strTempsDuSiteArg.strTotalGeneral), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissAutres, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissParkingPeage, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissRestaurant, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissTransport, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissTVA, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissKMNombre, true, true, 2, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCFraisFM(ref strTempsDuSiteArg.strTotalGeneral), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(lfRenvMontantTTCARegler(ref strTempsDuSiteArg.strTotalGeneral), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissAutres, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissParkingPeage, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissRestaurant, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissTransport, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissTVA, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurLocalLigneFichierPS)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfFraisMissKMPrix, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                     strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
                     strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "frai_mis.fdo";
                     ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -1157,7 +1157,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // The join condition is appended with "And", so the WHERE clause returned above must
             // already hold at least one condition.
             szSqlUpdate += " And TempFraisMission.tfmProNoEnregTP = Production.proNoEnreg";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlUpdate, strTempsDuSiteArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException, CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlUpdate, strTempsDuSiteArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -1168,7 +1168,7 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         void ImpressionFraisMissionSite(ref BillingDAO.ConstantsTypes.StruTempsDuSite strTempsDuSiteArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             if (strTempsDuSiteArg.bEcrireInPSFraisMission)
             {
                 string szFullPathDataLocal = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles()) + strTempsDuSiteArg.strArg.strArgTrait.vszFileNamePSFrm;
@@ -1191,7 +1191,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // In print mode the finished file is checked. When the check fails, the "no data"
                 // message is shown.
                 if (!ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteArg.strImprPS.szPathFileNamePSDestination,
-                        CalneLia.BillingCore.Database.EnumAffDialogException.MsgDialogException, CalneLia.BillingCore.Database.EnumFileNameLog.FileNameLog01))
+                        CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                 {
                     string szMessagerieCourt = "Aucune donnée à afficher.";
                     ClassesDAO.CopyLibrary.DialogMess(true, szMessagerieCourt, "Gestion Cabinet Experts");

@@ -329,7 +329,7 @@ namespace BillingDAO.EtatsGI2Priberel
             ClassesDAO.ImprFact01.FermerFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
             // When nothing was written, for example because the record set was empty, this file
             // check fails and the "no data" message is shown.
-            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.No, EnumFileNameLog.Yes))
+            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog))
             {
                 string szMessage = "Aucune donnée à afficher.";
                 ClassesDAO.CopyLibrary.DialogMess(true, szMessage, "Sage Gestion Cabinet Experts");

@@ -141,7 +141,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						if( !ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation) )
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereListeFacturesRet);
-							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation);
+							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation, false);
 						}
 						break;
 					
@@ -151,12 +151,12 @@ namespace BillingDAO.EtatsGI2Priberel
 						if( !ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb) )
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereListeFacturesRet);
-							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.grpCodeGroupe >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb);
+							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.grpCodeGroupe >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb, false);
 						}
 						if( !ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin) )
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereListeFacturesRet);
-							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.grpCodeGroupe <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin);
+							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.grpCodeGroupe <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin, false);
 						}
 						break;
 				}
@@ -171,7 +171,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						if( !ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier) )
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereListeFacturesRet);
-							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
 						}
 						break;
 					
@@ -179,12 +179,12 @@ namespace BillingDAO.EtatsGI2Priberel
 						if( !ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb) )
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereListeFacturesRet);
-							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.dosCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.dosCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
 						}
 						if( !ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin) )
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereListeFacturesRet);
-							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.dosCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+							szRenvQryWhereListeFacturesRet = szRenvQryWhereListeFacturesRet + "Fac01.dosCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
 						}
 						break;
 				}
@@ -603,11 +603,11 @@ namespace BillingDAO.EtatsGI2Priberel
 							//Lib piece de code
 							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = szNoEcrLocal;
 							//Montant HT
-							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdLfaTempLocal, "lfaMontant")), true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdLfaTempLocal, "lfaMontant")), true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 							//Montant TVA
-							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(lngMontanTVALocal, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(lngMontanTVALocal, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 							//Montant TTC
-							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(lngMontanttotLocal, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+							strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(lngMontanttotLocal, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 							
 							strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
 							strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "lstFact_lig2";
@@ -633,11 +633,11 @@ namespace BillingDAO.EtatsGI2Priberel
 				strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
 				iCpteArg = 0;
 				//Montant HT
-				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantHTTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantHTTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 				//Montant TVA
-				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTVATot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTVATot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 				//Montant TTC
-				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTTCTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTTCTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 				strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
 				strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "lstFact_tot2";
 				ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -662,11 +662,11 @@ namespace BillingDAO.EtatsGI2Priberel
 			//Nombre de factures
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = Convert.ToString(strTempsDuSiteArg.strTotalGeneral.lNbreFactures);
 			//Montant HT
-			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfLfaMontantHTTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfLfaMontantHTTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 			//Montant TVA
-			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfLfaMontantTVATot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfLfaMontantTVATot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 			//Montant TTC
-			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfLfaMontantTTCTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfLfaMontantTTCTot, true, false, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 			strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
 			strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "lstFact_totFinal2";
 			ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -810,11 +810,11 @@ namespace BillingDAO.EtatsGI2Priberel
 				//Nombre de factures
 				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = Convert.ToString(strTempsDuSiteArg.strTotalGroupeEntite.lNbreFactures);
 				//Montant HT
-				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGroupeEntite.lfLfaMontantHTTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGroupeEntite.lfLfaMontantHTTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 				//Montant TVA
-				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGroupeEntite.lfLfaMontantTVATot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGroupeEntite.lfLfaMontantTVATot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 				//Montant TTC
-				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGroupeEntite.lfLfaMontantTTCTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+				strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGroupeEntite.lfLfaMontantTTCTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 				strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
 				strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "lstFact_lig2";
 				ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -869,9 +869,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = szDescriptifLocal + "-" + ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strFac.vszFacCompteClient);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = szLibLocal;
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = szNoEcrLocal;
-			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantHTTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTVATot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
-			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTTCTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantHTTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTVATot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteArg)] = ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFacture.lfLfaMontantTTCTot, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
 			strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
 			strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "lstFact_lig2";
 			ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -1017,7 +1017,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			
 			//Ouvrir la base Sql server
 			
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteLocal.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogError, CalneLia.BillingCore.Database.EnumEndPrgException.NonFinPrg);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteLocal.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 			//WWWPSG-0003 EXPORT VERS EXCEL A LA PLACE DE CERTAINES SORTIES PS   DEBUT
 			//Alimenter la Temp journal facturation
 			
@@ -1032,7 +1032,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			}
 			else
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteLocal.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogError, CalneLia.BillingCore.Database.EnumEndPrgException.NonFinPrg);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteLocal.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 				// Opened with true, so the invoices printed are exactly those written to the temp
 				// journal, in the same sort order.
 				OpenRecordSetListeFactures01(ref strTempsDuSiteLocal, true);
@@ -1049,7 +1049,7 @@ namespace BillingDAO.EtatsGI2Priberel
 				// report with no records leaves only what the templates wrote, and the check
 				// decides whether anything was produced.
 				ClassesDAO.ImprFact01.FermerFichierPSTransforme(ref strTempsDuSiteLocal.strImprPS);
-				bFileExistLocal = ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteLocal.strImprPS.szPathFileNamePSDestination, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogOk, CalneLia.BillingCore.Database.EnumFileNameLog.AddToCurLogFile);
+				bFileExistLocal = ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteLocal.strImprPS.szPathFileNamePSDestination, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				
 				// Outside definitive closing, an empty or missing file only shows "no data". At
 				// definitive closing nothing is shown, and the PDF is archived only when the file

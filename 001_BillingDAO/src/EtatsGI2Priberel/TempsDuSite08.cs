@@ -1453,8 +1453,8 @@ namespace BillingDAO.EtatsGI2Priberel
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteTmp.strArg,
                                                    3,
                                                    EnumBaseOpened.BaseGI,
-                                                   EnumAffDialogException.AffDialogExceptionOui,
-                                                   EnumEndPrgException.EndPrgException);
+                                                   EnumAffDialogException.Yes,
+                                                   EnumEndPrgException.Yes);
             //_____________________________________________________________________________________
 
             //_____________________________________________________________________________________
@@ -1471,8 +1471,8 @@ namespace BillingDAO.EtatsGI2Priberel
             // The existence and size of the output file are the only test for whether there was
             // anything to print. An empty result writes nothing at all.
             bExisteDonneeTmp = ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteTmp.strImprPS.szPathFileNamePSDestination,
-                                                                     EnumAffDialogException.NoAffDialogException,
-                                                                     EnumFileNameLog.NoLog);
+                                                                     EnumAffDialogException.No,
+                                                                     EnumFileNameLog.LocalBaseErreursLog);
             // In a normal run only a "no data" message is given. At final closing, nothing is
             // shown to the user; a PDF is archived when there is data, and nothing happens
             // otherwise.
@@ -1824,8 +1824,8 @@ namespace BillingDAO.EtatsGI2Priberel
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteTmp.strArg,
                                                    3,
                                                    EnumBaseOpened.BaseGI,
-                                                   EnumAffDialogException.AffDialogExceptionOui,
-                                                   EnumEndPrgException.EndPrgException);
+                                                   EnumAffDialogException.Yes,
+                                                   EnumEndPrgException.Yes);
             //_____________________________________________________________________________________
 
             //_____________________________________________________________________________________

@@ -313,67 +313,67 @@ namespace BillingDAO.EtatsGI2Priberel
 
 			// col 2
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsJanvier")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsJanvier")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 3
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsFevrier")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsFevrier")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 4
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsMars")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsMars")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 5
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsAvril")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsAvril")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 6
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsMai")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsMai")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 7
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsJuin")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsJuin")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 8
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsJuillet")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsJuillet")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 9
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsAout")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsAout")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 10
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsSeptembre")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsSeptembre")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 11
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsOctobre")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsOctobre")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 12
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsNovembre")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsNovembre")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 13
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsDecembre")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsDecembre")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 14
 			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(
-                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsTotal")), true, true, 0);
+                ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "tscTempsTotal")), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
@@ -597,55 +597,55 @@ namespace BillingDAO.EtatsGI2Priberel
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 2
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsJanvier), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsJanvier), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 3
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsFevrier), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsFevrier), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 4
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsMars), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsMars), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 5
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsAvril), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsAvril), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 6
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsMai), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsMai), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 7
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsJuin), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsJuin), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 8
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsJuillet), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsJuillet), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 9
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsAout), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsAout), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 10
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsSeptembre), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsSeptembre), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 11
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsOctobre), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsOctobre), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 12
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsNovembre), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsNovembre), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 13
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsDecembre), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsDecembre), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			// col 14
-			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsTotal), true, true, 0);
+			szValTemp = ClassesDAO.Library.szMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(strRuptTscArg.vlfTscTempsTotal), true, true, 0, null);
 			strTempsDuSiteArg.strImprPS.szTabArg[ClassesDAO.Library.lRenvCpteurPlusUn(ref iCpteurTemp)] = szValTemp;
 
 			strTempsDuSiteArg.strImprPS.szPathPSOrigine = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()) + "gestion2";
@@ -891,7 +891,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			strTempsDuSiteLoc.strFiltrePrcp01 = appliFiltrePrcp01.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01);
 
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteLoc.strArg,
-			   3, EnumBaseOpened.BaseGI);
+			   3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 			OpenRecordSetListeBULI(ref strTempsDuSiteLoc);
 			ImprimerListeBULI(ref strTempsDuSiteLoc);
@@ -905,7 +905,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			// An empty recordset writes nothing. The size check on the destination file is what
 			// turns that into the "no data" message.
 			if (!ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteLoc.strImprPS.szPathFileNamePSDestination,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffichageTrue))
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
 				string szMessErr = "Aucune donnée à afficher.";
 

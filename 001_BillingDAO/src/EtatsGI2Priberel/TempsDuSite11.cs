@@ -102,7 +102,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "grpCodeGroupe = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation);
+                        szStrWhere = szStrWhere + "grpCodeGroupe = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation, false);
                     }
 
                     break;
@@ -110,13 +110,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "grpCodeGroupe >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb);
+                        szStrWhere = szStrWhere + "grpCodeGroupe >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb, false);
                     }
 
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "grpCodeGroupe <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin);
+                        szStrWhere = szStrWhere + "grpCodeGroupe <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin, false);
                     }
 
                     break;
@@ -127,19 +127,19 @@ namespace BillingDAO.EtatsGI2Priberel
                 // Unlike the other grid modes, a single file code is added even when it is empty.
                 case 2:
                     this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                    szStrWhere = szStrWhere + "dosCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                    szStrWhere = szStrWhere + "dosCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                     break;
                 case 3:
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "dosCodeDossier >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                        szStrWhere = szStrWhere + "dosCodeDossier >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                     }
 
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "dosCodeDossier <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                        szStrWhere = szStrWhere + "dosCodeDossier <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                     }
 
                     break;
@@ -151,7 +151,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "micCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission);
+                        szStrWhere = szStrWhere + "micCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission, false);
                     }
 
                     break;
@@ -159,13 +159,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "micCodeMission >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb);
+                        szStrWhere = szStrWhere + "micCodeMission >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb, false);
                     }
 
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "micCodeMission <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin);
+                        szStrWhere = szStrWhere + "micCodeMission <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin, false);
                     }
 
                     break;
@@ -177,7 +177,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "misCodeMillesime = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+                        szStrWhere = szStrWhere + "misCodeMillesime = " + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
                     }
 
                     break;
@@ -185,13 +185,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "misCodeMillesime >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+                        szStrWhere = szStrWhere + "misCodeMillesime >=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
                     }
 
                     if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm))
                     {
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szStrWhere);
-                        szStrWhere = szStrWhere + "misCodeMillesime <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+                        szStrWhere = szStrWhere + "misCodeMillesime <=" + Strings.Space(1) + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
                     }
 
                     break;
@@ -556,7 +556,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
-            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotMontantCATot)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotMontantCATot)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szFixWithDouble(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotNbreHeuresTot)), 2, "", true);
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
@@ -669,9 +669,9 @@ namespace BillingDAO.EtatsGI2Priberel
             szQryHisto = szQryHisto + " FROM MissionBudgetGlobal As Mbg01 ";
             szQryHisto = szQryHisto + " Inner Join MissionsActivitesPrevues As Mpi01 On (Mbg01.mbgNoEnregMpi = Mpi01.mpiNoEnreg)";
             szQryHisto = szQryHisto + " WHERE Mpi01.mpiNoEnregMis = ";
-            szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.vlNoEnregMis);
+            szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.vlNoEnregMis, false);
             szQryHisto = szQryHisto + " And Mpi01.mpiTypeGestionBudgetMission = ";
-            szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strMis.vszMisTypeGestionBudgetMission);
+            szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strMis.vszMisTypeGestionBudgetMission, false);
 
             // lSommeMinutes starts at 0, so if the lookup finds nothing the mission adds no hours.
             this.ClassesDAO.RechEnregTables.bRechCountEnregInTable(strTempsDuSiteArg.strArg, szQryHisto, szNomSomme, ref lSommeMinutes);
@@ -693,7 +693,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     szQryHisto = "Select Sum(Mpi01.mpiPrixVenteTotal) As " + szNomSomme;
                     szQryHisto = szQryHisto + " From MissionsActivitesPrevues As Mpi01 ";
                     szQryHisto = szQryHisto + " Where Mpi01.mpiNoEnregMis = ";
-                    szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.vlNoEnregMis);
+                    szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.vlNoEnregMis, false);
                 }
                 else
                 {
@@ -701,7 +701,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     szQryHisto = szQryHisto + " FROM MissionBudgetGlobal As Mbg01 ";
                     szQryHisto = szQryHisto + " Inner Join MissionsActivitesPrevues As Mpi01 On (Mbg01.mbgNoEnregMpi = Mpi01.mpiNoEnreg)";
                     szQryHisto = szQryHisto + " WHERE Mpi01.mpiNoEnregMis = ";
-                    szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.vlNoEnregMis);
+                    szQryHisto = szQryHisto + this.ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.vlNoEnregMis, false);
                 }
 
                 this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdQry, szQryHisto, strTempsDuSiteArg.strArg);
@@ -780,7 +780,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
                 // The amount is rounded to the decimal count set for the currency in
                 // SetCodePaysAndDecimalesForMonnaie; hours are always shown with 2 decimals.
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisMontantCATot)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisMontantCATot)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                 strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szFixWithDouble(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisNbreHeuresTot)), 2, "", true);
 
                 strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strMia.vMiaDatePropositionLettreMission);
@@ -884,7 +884,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // The database must be open before the recordset is opened and closed only after
             // printing, since line printing runs further queries per mission.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSite.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.PasDeMessageException, EnumEndPrgException.EndPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSite.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.Yes);
 
 
             this.OpenRecordSetListeDossier02And01(ref strTempsDuSite, false);
@@ -898,7 +898,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // An empty or missing PS file means nothing was printed (no matching rows), and a
             // message is shown instead of output.
-            if (this.ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.AffMessageException, EnumFileNameLog.NoLog) == false)
+            if (this.ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSite.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == false)
             {
                 string mess = "Aucune donnée à afficher.";
                 this.ClassesDAO.CopyLibrary.DialogMess(true, mess, "Logiciel Facturation Pro");

@@ -242,7 +242,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // The GI base is opened without a message and without ending the program on error. A
             // failure here does not stop execution; it shows up later as an empty recordset.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.SansMess, EnumEndPrgException.SansFinPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             
             //On recupere les datas
             ClassesDAO.TempsDuSite11.OpenRecordSetListeDossier02And01(ref strTempsDuSiteArg,true);
@@ -260,7 +260,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // The check runs after FermerFichierPSTransforme, so it sees the final file. A missing
             // or empty file means no record was printed, and the user gets a message instead of a
             // report.
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.AvecMess, EnumFileNameLog.SansFileLog) == false)
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == false)
             {
                 //Controle que le fichier de coala imprime n'existe pas avant le message d'alerte
                 string szMessage = "Aucune donnée à afficher.";

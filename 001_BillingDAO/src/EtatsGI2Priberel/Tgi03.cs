@@ -64,7 +64,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + " And TempBudgAct12.tucTypeGestionBudgetMission = ";
             strSql = strSql + ClassesDAO.Library.szRenvChaineSQL(("PRIBEREL_GLOBAL"), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteurArg;
@@ -82,7 +82,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + " And TempBudgAct12.tucTypeGestionBudgetMission = ";
             strSql = strSql + ClassesDAO.Library.szRenvChaineSQL(("PRIBEREL_GLOBAL"), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteurArg;
@@ -98,7 +98,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + " And TempBudgAct12.tucTypeGestionBudgetMission = ";
             strSql = strSql + ClassesDAO.Library.szRenvChaineSQL(("PRIBEREL_GLOBAL"), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
         }
 
         public void RensLibelleTempBudgAct12(ref StruArg strArgArg)
@@ -121,7 +121,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct12.tucCodeEntite = Dossiers.dosCodeDossier And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -134,7 +134,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct12.tucLibelleMission Is Null And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -147,7 +147,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct12.tucLibelleGroupe Is Null And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -168,7 +168,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct12.tucNoEnregAdresses <> 0 And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -184,7 +184,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "(TempBudgAct12.tucNoEnregPrd = Produits.prdNoEnreg) And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -197,7 +197,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct12.tucLibelleProduit Is Null And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -227,7 +227,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "(TempBudgAct12.tucCodeDossier = Dossiers.dosCodeDossier) And ";
             strSql = strSql + szWhere;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // The PRIBEREL_GLOBAL updates share the same progress counter, so the numbering carries on
             // from the steps above.
@@ -577,7 +577,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         strSql = strSql + Space(1) + "And" + Space(1);
                         strSql = strSql + ClassesDAO.Tgi07.szRenvWhereTucNoPosteCodeApplication(ref strEtatBudgetArg.strArg, strEtatBudgetArg.vszCodeApplicationForTbt, false, true);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                         
                         // Compteur de chaine :
                         if (iCpteur > (lCpteur + 88))
@@ -635,7 +635,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         strSql = strSql + Space(1) + "And" + Space(1);
                         strSql = strSql + ClassesDAO.Tgi07.szRenvWhereTucNoPosteCodeApplication(ref strEtatBudgetArg.strArg, strEtatBudgetArg.vszCodeApplicationForTbt, false, true);
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         // Compteur de chaine :
                         if (iCpteur > (lCpteur + 88))
@@ -679,7 +679,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // No per-row filter is used, so one overall total is written to every row of this
                 // workstation and application.
                 strSql = strSql + ClassesDAO.Tgi07.szRenvWhereTucNoPosteCodeApplication(ref strEtatBudgetArg.strArg, strEtatBudgetArg.vszCodeApplicationForTbt, true, true);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
             // Fermer le recordset :
             rcdRecherche.Close();
@@ -1319,7 +1319,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         strSql = strSql + Space(1) + "And" + Space(1);
                         strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strArg.GetUserIdCoalaFrm()), false);
                         strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         // Compteur de chaine :
                         if (iCpteur > (lCpteurCmp + 88))
@@ -1400,7 +1400,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         strSql = strSql + Space(1) + "And" + Space(1);
                         strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strArg.GetUserIdCoalaFrm()), false);
                         strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
                         // Compteur de chaine :
                         if (iCpteur > (lCpteurCmp + 88))
@@ -1468,7 +1468,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 strSql = strSql + Space(1) + "Where" + Space(1);
                 strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strArg.GetUserIdCoalaFrm()), false);
                 strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
             // Fermer le recordset :
             rcdRecherche.Close();
@@ -1491,7 +1491,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct02.tbcCodeEntite = Dossiers.dosCodeDossier And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -1504,7 +1504,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct02.tbcLibelleMission Is Null And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -1517,7 +1517,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct02.tbcLibelleGroupe Is Null And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -1536,7 +1536,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct02.tbcNoEnregAdresses <> 0 And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -1550,7 +1550,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "(TempBudgAct02.tbcNoEnregPrd = Produits.prdNoEnreg) And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -1563,7 +1563,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "TempBudgAct02.tbcLibelleProduit Is Null And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 
             // Iniitialiser la valeur du compteur :
             ++iCpteur;
@@ -1585,7 +1585,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strSql = strSql + "(TempBudgAct02.tbcCodeDossier = Dossiers.dosCodeDossier) And ";
             strSql = strSql + "TempBudgAct02.tbcNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.CopyLibrary.szNullVide(strArgArg.GetUserIdCoalaFrm()), false);
             strSql = strSql + " And TempBudgAct02.tbcCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetCodeApplicationTbtFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strArgArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
         }
 
         private void AjoutUnEnregTbc01PlanNonPrev(ref StruEtatBudget strEtatBudgetArg)
@@ -1846,7 +1846,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 strSql = strSql + ClassesDAO.Tgi07.szRenvWhereTucNoPosteCodeApplication(ref strEtatBudgetArg.strArg, strEtatBudgetArg.vszCodeApplicationForTbt, true, true);
                                 strSql = strSql + Space(1) + "And" + Space(1);
                                 strSql = strSql + "TempBudgAct12.tucCodeCollabo1 = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdRecherche, "tucCodeCollabo1"), false);
-                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                             }
                             // Fermer le recordset :
                             rcdRecherche2.Close();
@@ -1877,7 +1877,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
 
             // Ouvrir la base SqlServer :
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, (int)EnumStockRequeteSvr.Cves_Etats, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, (int)EnumStockRequeteSvr.Cves_Etats, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             // Récupérer le compteur :
             strEtatBudgetArg.lNoEnregTba = 0;
@@ -1953,7 +1953,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         strWhere = strWhere + "IsNull(tbcDureeMinutesTotalPrevNb, 0) > " + strSql;
                         break;
                 }
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strWhere, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strWhere, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                 
                 // Calculer les taux d'écart total mission :
                 RensFieldTbcTauxEcartTotMission(ref strEtatBudgetArg);
@@ -2042,7 +2042,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
 
             // Ouvrir la base SqlServer :
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, (int)EnumStockRequeteSvr.Cves_Etats, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, (int)EnumStockRequeteSvr.Cves_Etats, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             // Dates formulaire :
             if (strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut != null && strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin != null)
@@ -2093,7 +2093,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                     // per run.
                                     strSql = strSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(bTestExecution), false);
                                     // Exécuter la requête (premier appel signalé par le dernier argument)
-                                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.EndPrg, EnumQUOTED_IDENTIFIER.No);
+                                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSql, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
                                     // After the first call the flag is cleared and never set back,
                                     // even when the outer loop moves on to the next employee.
                                     if (bTestExecution)

@@ -330,7 +330,7 @@ namespace BillingDAO.EtatsGI2Priberel
             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucDureeMinutesTotFreq", strEtatBudgetArg.strCalcMinTba.vlfNbreMinutes);
             // The total minutes go through lfNullZero and are rounded to an int before being
             // formatted, so a null total is shown as zero.
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucCalc3HourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strEtatBudgetArg.strCalcMinTba.vlfNbreMinutes))));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucCalc3HourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strEtatBudgetArg.strCalcMinTba.vlfNbreMinutes)), false, null));
             ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucDateDebFrm", strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
             ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucDateFinFrm", strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
 
@@ -352,8 +352,8 @@ namespace BillingDAO.EtatsGI2Priberel
             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucNombreHeuresTotalPro", strEtatBudgetArg.strRuptTba01.vlfNbreHeuresTotalPro);
             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucNombreMinutesTotalBua", strEtatBudgetArg.strRuptTba01.vlfNbreMinutesTotalBua);
             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucNombreMinutesTotalPro", strEtatBudgetArg.strRuptTba01.vlfNbreMinutesTotalPro);
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucTotProdHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strEtatBudgetArg.strRuptTba01.vlfNbreMinutesTotalPro))));
-            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucTotBuaHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strEtatBudgetArg.strRuptTba01.vlfNbreMinutesTotalBua))));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucTotProdHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strEtatBudgetArg.strRuptTba01.vlfNbreMinutesTotalPro)), false, null));
+            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucTotBuaHourMinChaine", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(this.ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(strEtatBudgetArg.strRuptTba01.vlfNbreMinutesTotalBua)), false, null));
             ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucDosLibelleRespDossier", strEtatBudgetArg.strRuptTba01.vszLibelleResponsableDossier);
             ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucLibelleExpComptSign", strEtatBudgetArg.strRuptTba01.vszLibelleExpertComptSign);
             ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strEtatBudgetArg.strRcdDestTuc.rcdDest, "tucNoEnregMis", strEtatBudgetArg.strRuptTba01.vlNoEnregMission);

@@ -24,14 +24,14 @@ namespace BillingDAO.EtatsGI2Priberel
             // pamEtat is always filtered. Its value also selects the date and staff columns in the
             // last switch, so the two must stay consistent.
             szWhere = szWhere + "pamEtat = "
-                      + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTbt01.szPamEtat); // e.g. "R"
+                      + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTbt01.szPamEtat, false); // e.g. "R"
 
             // grpCodeEntite
             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm)))
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                 szWhere = szWhere + "grpCodeEntite = "
-                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
             }
 
             // A grouping value matching neither case adds no file-code condition, which means all
@@ -44,7 +44,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeDossier = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                     }
                     break;
                 // Tous les dossiers compris entre
@@ -55,13 +55,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeDossier >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeDossier <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                     }
                     break;
             }
@@ -78,14 +78,14 @@ namespace BillingDAO.EtatsGI2Priberel
                         // IsNull maps a NULL dosArchive to 0, so files with no archive flag count
                         // as current rather than being dropped by the comparison.
                         szWhere = szWhere + "IsNull(dosArchive, 0)" + Strings.Space(1) + "="
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     // Dossiers archivés
                     case (int)Constants.CstGrGpDosArchive4GpDos.GpDosArchive_CHOISIR_DOSSIER_ARCHIVE:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         // Any non-zero value counts as archived, not just 1.
                         szWhere = szWhere + "IsNull(dosArchive, 0)" + Strings.Space(1) + "<>"
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     default:
                         break;
@@ -97,13 +97,13 @@ namespace BillingDAO.EtatsGI2Priberel
             if (ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier) != "")
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                szWhere += ("codeExpertComptableSignataire = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier);
+                szWhere += ("codeExpertComptableSignataire = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
             }
 
             if (ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01) != "")
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                szWhere += ("dosResponsableDossier = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01);
+                szWhere += ("dosResponsableDossier = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
             }
 
             switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.viGrpCodeMission)
@@ -114,7 +114,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micCodeMission = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission, false);
                     }
                     break;
                 // Tous missions comprises entre
@@ -123,13 +123,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micCodeMission >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micCodeMission <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin, false);
                     }
                     break;
             }
@@ -144,7 +144,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micLibelleMission = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission, false);
                     }
                     break;
                 // Tous les libellés missions
@@ -153,13 +153,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micLibelleMission >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micLibelleMission <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin, false);
                     }
                     break;
             }
@@ -172,7 +172,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeMillesime = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
                     }
                     break;
                 // Toutes les millésimes compris entre
@@ -181,13 +181,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeMillesime >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeMillesime <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
                     }
                     break;
             }
@@ -200,7 +200,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "prdCodeProduit = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit, false);
                     }
                     break;
                 // Tous les produits compris entre
@@ -209,13 +209,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "prdCodeProduit >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "prdCodeProduit <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin, false);
                     }
                     break;
             }
@@ -230,13 +230,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     case (int)Constants.CstGrArch23GpPrincipal.GpPrincipal_CHOISIR_COLLABO_EN_COURS:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "IsNull(colEstBloque, 0)" + Strings.Space(1) + "="
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     // Collabos archivés
                     case (int)Constants.CstGrArch23GpPrincipal.GpPrincipal_CHOISIR_COLLABO_DES_ARCHIVES:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "IsNull(colEstBloque, 0)" + Strings.Space(1) + "<>"
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     default:
                         break;
@@ -257,19 +257,19 @@ namespace BillingDAO.EtatsGI2Priberel
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDateReport >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                                szWhere = szWhere + "pamDateReport >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                             }
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDateReport <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                                szWhere = szWhere + "pamDateReport <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                             }
                             // The month condition is always added on this path, even without
                             // dates. For example, vlMois = 3 keeps only March entries inside the
                             // date range, whatever their year. vlMois is passed through unchanged,
                             // with no null handling shown.
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                            szWhere = szWhere + "Month(pamDateReport) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+                            szWhere = szWhere + "Month(pamDateReport) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
                             // For reports within the month, staff are matched on the person the
                             // time was reported to, pamCodeCollaboReport. The break test reads the
                             // same column.
@@ -281,7 +281,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboReport = "
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                                     }
                                     break;
                                 // Tous les collaborateurs compris entre
@@ -290,13 +290,13 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboReport >=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                                     }
                                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin)))
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboReport <=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                                     }
                                     break;
                             }
@@ -306,15 +306,15 @@ namespace BillingDAO.EtatsGI2Priberel
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                                szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                             }
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                                szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                             }
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                            szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+                            szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
                             // For reports from the month, staff are matched on the originating
                             // person, pamCodeCollaboOrigine.
                             switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi)
@@ -325,7 +325,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboOrigine = "
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                                     }
                                     break;
                                 // Tous les collaborateurs compris entre
@@ -334,13 +334,13 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboOrigine >=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                                     }
                                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin)))
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboOrigine <=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                                     }
                                     break;
                             }
@@ -352,17 +352,17 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                        szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                        szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                     }
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                     // Closed entries are also limited to the month of pamDate, in the same way as
                     // the "R" paths.
-                    szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+                    szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
                     switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi)
                     {
                         // Idem collaborateur
@@ -371,7 +371,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                 szWhere = szWhere + "pamCodeCollaboOrigine = "
-                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                             }
                             break;
                         case (int)Constants.CstGGPPGrCol21.GpPrincipal_PLUSIEURS:
@@ -379,13 +379,13 @@ namespace BillingDAO.EtatsGI2Priberel
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                 szWhere = szWhere + "pamCodeCollaboOrigine >=" + Strings.Space(1)
-                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                             }
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                 szWhere = szWhere + "pamCodeCollaboOrigine <=" + Strings.Space(1)
-                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                             }
                             break;
                     }

@@ -208,12 +208,12 @@ namespace BillingDAO.EtatsGI2Priberel
                         // clause. The same call comes before every later condition.
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
                         vszRslt += "IsNull(Col01.colEstBloque, 0)" + Strings.Space(1) +
-                            "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     case 2:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
                         vszRslt += "IsNull(Col01.colEstBloque, 0)" + Strings.Space(1) +
-                            "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                 }
             }
@@ -226,7 +226,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
                         vszRslt += "Col01.colCodeCollabo = " +
-                                    ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                    ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                     }
                     break;
                 case 3:
@@ -235,12 +235,12 @@ namespace BillingDAO.EtatsGI2Priberel
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
                         // The range bounds are inclusive and compared as strings on the staff
                         // code.
-                        vszRslt += "Col01.colCodeCollabo >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                        vszRslt += "Col01.colCodeCollabo >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                     }
                     if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin) == false)
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
-                        vszRslt += "Col01.colCodeCollabo <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                        vszRslt += "Col01.colCodeCollabo <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                     }
                     break;
             }
@@ -250,20 +250,20 @@ namespace BillingDAO.EtatsGI2Priberel
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
                 vszRslt += "Ptc01.ptcDateCalendrier >= " +
-                    ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                    ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
             }
 
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) == false)
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
                 vszRslt += "Ptc01.ptcDateCalendrier <= " +
-                    ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                    ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
             }
             // The month condition is always added, so this clause is never empty. It matches the
             // month number in any year inside the range. For example, with a range from January
             // 2023 to December 2024 and month 3, March of both years is kept.
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref vszRslt);
-            vszRslt += "Month(Ptc01.ptcDateCalendrier) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+            vszRslt += "Month(Ptc01.ptcDateCalendrier) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
            
             return vszRslt;
         }

@@ -165,8 +165,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And TempBudgAct03.tbtCodeEntite = Dossiers.dosCodeDossier";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql, 
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -179,8 +179,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And (TempBudgAct03.tbtNoEnregMic" + " = MissionCode.micNoEnreg) ";
             this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -192,8 +192,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And TempBudgAct03.tbtLibelleMission Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -206,8 +206,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And TempBudgAct03.tbtLibelleGroupe Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -221,8 +221,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And (TempBudgAct03.tbtNoEnregPrd = Produits.prdNoEnreg) ";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -233,8 +233,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And TempBudgAct03.tbtLibelleProduit Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -246,8 +246,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And (TempBudgAct03.tbtCodeDossier = Dossiers.dosCodeDossier) ";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -259,8 +259,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += " And TempBudgAct03.tbtLibelleDossier Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -275,8 +275,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += "(TempBudgAct03.tbtCodeCollabo = Collaborateurs.colCodeCollabo)";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             ++ iCpt;
@@ -289,8 +289,8 @@ namespace BillingDAO.EtatsGI2Priberel
             sSql += "TempBudgAct03.tbtLibelleCollabo Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                 strArgArg.strTbaSql,
-                                                EnumAffDialogException.Non,
-                                                EnumEndPrgException.Non,
+                                                EnumAffDialogException.No,
+                                                EnumEndPrgException.No,
                                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
@@ -389,8 +389,8 @@ namespace BillingDAO.EtatsGI2Priberel
                         sSql += "tbtCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdMax, "tbtCodeCollabo"), false);
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sSql,
                                                             strEtatBudgetArg.strArg.strTbaSql,
-                                                            EnumAffDialogException.Non,
-                                                            EnumEndPrgException.Non,
+                                                            EnumAffDialogException.No,
+                                                            EnumEndPrgException.No,
                                                             ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         // Progress is shown only every 56 staff members or so, so that the display
                         // does not slow down the loop.

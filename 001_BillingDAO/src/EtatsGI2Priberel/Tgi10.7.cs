@@ -160,7 +160,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois01DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois01DureeMinutesTotalPlanNb"))), false, null), true);
                         // Same pattern for each following month: its own sum, converted alone,
                         // with true because more assignments follow.
                         szSql = szSql +
@@ -170,7 +170,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois02DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois02DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois03DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -178,7 +178,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois03DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois03DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois04DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -186,7 +186,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois04DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois04DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois05DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -194,7 +194,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois05DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois05DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois06DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -202,7 +202,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois06DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois06DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois07DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -210,7 +210,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois07DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois07DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois08DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -218,7 +218,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois08DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois08DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois09DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -226,7 +226,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois09DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois09DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois10DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -234,7 +234,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois10DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois10DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois11DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -242,7 +242,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois11DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois11DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois12DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -250,7 +250,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois12DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois12DureeMinutesTotalPlanNb"))), false, null), true);
                         // The yearly total is converted once from the summed doubles, not built
                         // from the twelve converted month values. If month sums carry fractions,
                         // such as 10.4 and 10.4 minutes, each month is converted alone while the
@@ -260,7 +260,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 "tbtTotalDureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
                                 ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot)), false);
+                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot), false, null), false);
 
                         //- Select where Generale -
                         szSql += szRenvWhereTbtNoPosteCodeApplication(
@@ -289,7 +289,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
                         //- Execute request -
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, 
-                            strEtatBudgetArg.strArg.strTbaSql);
+                            strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //- Affche cpt -
                         if (lRecordNoDbEtap > (lRecordNoDbCpt + 55))
@@ -434,7 +434,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois01DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois01DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois02DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -442,7 +442,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois02DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois02DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois03DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -450,7 +450,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois03DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois03DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois04DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -458,7 +458,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois04DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois04DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois05DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -466,7 +466,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois05DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois05DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois06DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -474,7 +474,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois06DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois06DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois07DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -482,7 +482,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois07DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois07DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois08DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -490,7 +490,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois08DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois08DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois09DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -498,7 +498,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois09DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois09DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois10DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -506,7 +506,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois10DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois10DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois11DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -514,7 +514,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois11DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois11DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois12DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -522,14 +522,14 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois12DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois12DureeMinutesTotalPlanNb"))), false, null), true);
                         // As for the client-file totals, the year is converted from the raw double
                         // sum. The false flag marks it as the last assignment of the SET list.
                         szSql = szSql +
                                 "tbtTotalDureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
                                 ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot)), false);
+                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot), false, null), false);
 
                         //- Select where Generale -
                         szSql += szRenvWhereTbtNoPosteCodeApplication(
@@ -569,7 +569,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
                         //- Execute request -
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql,
-                            strEtatBudgetArg.strArg.strTbaSql);
+                            strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //- Affche cpt -
                         if (lRecordNoDbEtap > (lRecordNoDbCpt + 55))

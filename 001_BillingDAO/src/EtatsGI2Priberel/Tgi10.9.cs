@@ -261,21 +261,21 @@ namespace BillingDAO.EtatsGI2Priberel
                         // Every SET column passes true as the second argument to szRenvChaineSQL
                         // except the last one, which passes false and is followed directly by the
                         // WHERE clause. Keep that pattern when adding or removing columns.
-                        szSqlReq = szSqlReq + "tbtMois01DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois01DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois02DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois02DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois03DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois03DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois04DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois04DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois05DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois05DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois06DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois06DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois07DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois07DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois08DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois08DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois09DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois09DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois10DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois10DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois11DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois11DureeMinutesTotalABF)), true);
-                        szSqlReq = szSqlReq + "tbtMois12DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois12DureeMinutesTotalABF)), true);
+                        szSqlReq = szSqlReq + "tbtMois01DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois01DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois02DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois02DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois03DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois03DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois04DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois04DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois05DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois05DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois06DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois06DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois07DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois07DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois08DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois08DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois09DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois09DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois10DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois10DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois11DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois11DureeMinutesTotalABF), false, null), true);
+                        szSqlReq = szSqlReq + "tbtMois12DureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblMois12DureeMinutesTotalABF), false, null), true);
                         // The yearly string is built from the yearly total in the same way as the
                         // monthly strings.
-                        szSqlReq = szSqlReq + "tbtTotalDureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblTotDureeMinutesTotalABFTot)), false);
+                        szSqlReq = szSqlReq + "tbtTotalDureeTotABFChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(dblTotDureeMinutesTotalABFTot), false, null), false);
                         // The WHERE clause uses the same helper and flags as the query that listed
                         // the staff codes. This keeps the update on exactly the rows the loop
                         // iterates over, narrowed here to the current staff member.
@@ -285,7 +285,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // The update is run without an error dialog and without ending the
                         // program, so a failing update leaves that staff member's ABF columns
                         // unchanged and the loop goes on.
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlReq, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.WithoutAffDialog, EnumEndPrgException.WithoutEndPrg, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlReq, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                         // on envoi le compteur d'avancement pour la progress bar
                         lCompteurForCompteurDb = lCompteurForCompteurDb + 1;
                         // lVal01Lng starts at -100000, so the first row always passes this test
@@ -366,7 +366,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 szSqlReq = szSqlReq + "TempBudgAct03.tbaNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
                                 szSqlReq = szSqlReq + " " + "And" + " ";
                                 szSqlReq = szSqlReq + "TempBudgAct03.tbtCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstCollRst, "tbtCodeCollabo"), false);
-                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlReq, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.WithoutAffDialog, EnumEndPrgException.WithoutEndPrg, EnumQUOTED_IDENTIFIER.No);
+                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlReq, strEtatBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                             }
                             // The membership recordset is closed on every pass, whether or not a
                             // row was deleted, so it can be reopened for the next staff member.

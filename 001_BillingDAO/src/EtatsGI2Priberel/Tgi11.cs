@@ -60,9 +60,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = strSqlSrvr + "From TempPlannColl01, Dossiers ";
 			strSqlSrvr = strSqlSrvr + "Where" + " ";
 			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncCodeEntite = Dossiers.dosCodeDossier And ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			iCpt = iCpt + 1;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iCpt));
@@ -72,9 +72,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = strSqlSrvr + "Set TempPlannColl01.tncLibelleMission = TempPlannColl01.tncCodeMission ";
 			strSqlSrvr = strSqlSrvr + "Where" + " ";
 			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncLibelleMission Is Null And ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			iCpt = iCpt + 1;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iCpt));
@@ -82,9 +82,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = strSqlSrvr + "Set TempPlannColl01.tncLibelleGroupe = TempPlannColl01.tncCodeGroupe ";
 			strSqlSrvr = strSqlSrvr + "Where" + " ";
 			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncLibelleGroupe Is Null And ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			iCpt = iCpt + 1;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iCpt));
@@ -100,9 +100,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = strSqlSrvr + "Where" + " ";
 			strSqlSrvr = strSqlSrvr + "(TempPlannColl01.tncNoEnregAdresses = Adresses.adrNoEnreg) And ";
 			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoEnregAdresses <> 0 And ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			iCpt = iCpt + 1;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iCpt));
@@ -110,9 +110,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = strSqlSrvr + "Set TempPlannColl01.tncLibelleProduit = TempPlannColl01.tncCodeProduit ";
 			strSqlSrvr = strSqlSrvr + "Where" + " ";
 			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncLibelleProduit Is Null And ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			iCpt = iCpt + 1;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iCpt));
@@ -121,9 +121,9 @@ namespace BillingDAO.EtatsGI2Priberel
 			// different hours of the same date.
 			strSqlSrvr = "UPDATE TempPlannColl01 Set tncDateOnlyDate = ";
 			strSqlSrvr = strSqlSrvr + "dbo.vGIDateJJMMAAAAWithDateTime(tncDate)" + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeApplicationArg, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 
 		#endregion
@@ -150,7 +150,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-				strReturn = strReturn + "grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+				strReturn = strReturn + "grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 			}
 
 			// An empty value in mode 2 or 3 adds no condition rather than matching empty codes.
@@ -160,7 +160,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "misCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+						strReturn = strReturn + "misCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
 					}
 					break;
 				case 3:
@@ -169,12 +169,12 @@ namespace BillingDAO.EtatsGI2Priberel
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
 						// In a range only the filled bound is applied, so a start with no end
 						// means "from this file onwards".
-						strReturn = strReturn + "misCodeDossier >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+						strReturn = strReturn + "misCodeDossier >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "misCodeDossier <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+						strReturn = strReturn + "misCodeDossier <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
 					}
 					break;
 				default:
@@ -187,19 +187,19 @@ namespace BillingDAO.EtatsGI2Priberel
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "micCodeMission = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission);
+						strReturn = strReturn + "micCodeMission = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "micCodeMission >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb);
+						strReturn = strReturn + "micCodeMission >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "micCodeMission <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin);
+						strReturn = strReturn + "micCodeMission <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin, false);
 					}
 					break;
 				default:
@@ -212,19 +212,19 @@ namespace BillingDAO.EtatsGI2Priberel
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "micLibelleMission = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission);
+						strReturn = strReturn + "micLibelleMission = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "micLibelleMission >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb);
+						strReturn = strReturn + "micLibelleMission >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "micLibelleMission <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin);
+						strReturn = strReturn + "micLibelleMission <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin, false);
 					}
 					break;
 				default:
@@ -237,19 +237,19 @@ namespace BillingDAO.EtatsGI2Priberel
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "misCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+						strReturn = strReturn + "misCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "misCodeMillesime >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+						strReturn = strReturn + "misCodeMillesime >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "misCodeMillesime <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+						strReturn = strReturn + "misCodeMillesime <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
 					}
 					break;
 				default:
@@ -266,19 +266,19 @@ namespace BillingDAO.EtatsGI2Priberel
 						if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit))
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-							strReturn = strReturn + "prdCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit);
+							strReturn = strReturn + "prdCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit, false);
 						}
 						break;
 					case 3:
 						if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb))
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-							strReturn = strReturn + "prdCodeProduit >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb);
+							strReturn = strReturn + "prdCodeProduit >=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb, false);
 						}
 						if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin))
 						{
 							ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-							strReturn = strReturn + "prdCodeProduit <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin);
+							strReturn = strReturn + "prdCodeProduit <=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin, false);
 						}
 						break;
 					default:
@@ -295,19 +295,19 @@ namespace BillingDAO.EtatsGI2Priberel
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + strLocalGroupCollabo + " = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+						strReturn = strReturn + strLocalGroupCollabo + " = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + strLocalGroupCollabo + " " + ">=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+						strReturn = strReturn + strLocalGroupCollabo + " " + ">=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + strLocalGroupCollabo + " " + "<=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+						strReturn = strReturn + strLocalGroupCollabo + " " + "<=" + " " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
 					}
 					break;
 				default:
@@ -322,11 +322,11 @@ namespace BillingDAO.EtatsGI2Priberel
 				{
 					case 1:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "IsNull(colEstBloque, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+						strReturn = strReturn + "IsNull(colEstBloque, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					case 2:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "IsNull(colEstBloque, 0)" + " " + "<>" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+						strReturn = strReturn + "IsNull(colEstBloque, 0)" + " " + "<>" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					default:
 						break;
@@ -338,11 +338,11 @@ namespace BillingDAO.EtatsGI2Priberel
 				{
 					case 1:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "IsNull(dosArchive, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+						strReturn = strReturn + "IsNull(dosArchive, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					case 2:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-						strReturn = strReturn + "IsNull(dosArchive, 0)" + " " + "<>" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+						strReturn = strReturn + "IsNull(dosArchive, 0)" + " " + "<>" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					default:
 						break;
@@ -355,14 +355,14 @@ namespace BillingDAO.EtatsGI2Priberel
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
 				strReturn = strReturn + "codeExpertComptableSignataire = ";
-				strReturn = strReturn + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier);
+				strReturn = strReturn + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
 			}
 
 			if (ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01) != "")
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
 				strReturn = strReturn + "dosResponsableDossier = ";
-				strReturn = strReturn + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01);
+				strReturn = strReturn + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
 			}
 
 			// Any period group other than 101 limits rows to the chosen period record; with 101
@@ -370,14 +370,14 @@ namespace BillingDAO.EtatsGI2Priberel
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.viGrpPeriodiciteBuaTac) && ClassesDAO.CopyLibrary.lNullZero(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.viGrpPeriodiciteBuaTac) != 101)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-				strReturn = strReturn + "IsNull(buaNoEnregMbu, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.vlNoEnreqPeriodicite);
+				strReturn = strReturn + "IsNull(buaNoEnregMbu, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.vlNoEnreqPeriodicite, false);
 			}
 
 			// The day-of-period filter only applies in mode 2.
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.viGrpQuantieme) && ClassesDAO.CopyLibrary.lNullZero(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.viGrpQuantieme) == 2)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-				strReturn = strReturn + "IsNull(buaQuantieme, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.vlQuantieme);
+				strReturn = strReturn + "IsNull(buaQuantieme, 0)" + " " + "=" + " " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.strFiltrePrcp01.strRemplirTba.vlQuantieme, false);
 			}
 
 			// The time-entry source compares the start date-time with the time part handled by
@@ -387,12 +387,12 @@ namespace BillingDAO.EtatsGI2Priberel
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-				strReturn = strReturn + strLocalNomChampDate + " >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+				strReturn = strReturn + strLocalNomChampDate + " >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strReturn);
-				strReturn = strReturn + strLocalNomChampDate + " <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+				strReturn = strReturn + strLocalNomChampDate + " <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
 			}
 			return strReturn;
 		}
@@ -567,8 +567,8 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = strSqlSrvr + "Sum(tncDureeMinutes) as SomMin ";
 			strSqlSrvr = strSqlSrvr + "From TempPlannColl01";
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 			strSqlSrvr = strSqlSrvr + " Group By tncCodeDossier, tncCodeProduit, tncCodeCollabo, ";
 			strSqlSrvr = strSqlSrvr + "tncLibelleMission, tncLibelleProduit, tncDate";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdrset, strSqlSrvr, strEtatBudgetArg.strArg);
@@ -587,29 +587,29 @@ namespace BillingDAO.EtatsGI2Priberel
 						// minutes gives 9000 seconds. A null sum counts as 0.
 						DateTime? tmpTimeMin = ClassesDAO.Library.vHourAddWithHourZero(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin")) * 60), iNb_1);
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeHeureColDteDosMisAct = " + ClassesDAO.Library.szRenvHeureSqlADO(tmpTimeMin);
+						strSqlSrvr = strSqlSrvr + "tncDureeHeureColDteDosMisAct = " + ClassesDAO.Library.szRenvHeureSqlADO(tmpTimeMin, false);
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"));
+						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
 						// A null product code or label must be matched with "Is Null", because "=
 						// value" never matches a null in SQL; otherwise those rows would get no
 						// total.
 						if (!ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdrset, "tncCodeProduit"))
 						{
-							strSqlSrvr = strSqlSrvr + "tncCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeProduit"));
+							strSqlSrvr = strSqlSrvr + "tncCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeProduit"), false);
 						}
 						else
 						{
 							strSqlSrvr = strSqlSrvr + "tncCodeProduit Is Null ";
 						}
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-						strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeCollabo"));
+						strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeCollabo"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-						strSqlSrvr = strSqlSrvr + "tncLibelleMission = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncLibelleMission"));
+						strSqlSrvr = strSqlSrvr + "tncLibelleMission = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncLibelleMission"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
 						if (!ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdrset, "tncLibelleProduit"))
 						{
-							strSqlSrvr = strSqlSrvr + "tncLibelleProduit = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncLibelleProduit"));
+							strSqlSrvr = strSqlSrvr + "tncLibelleProduit = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncLibelleProduit"), false);
 						}
 						else
 						{
@@ -618,11 +618,11 @@ namespace BillingDAO.EtatsGI2Priberel
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
 						// Rows are matched on the day only, so entries at different hours of the
 						// same date share one total, as in the grouping.
-						strSqlSrvr = strSqlSrvr + "dbo.vGIDateJJMMAAAAWithDateTime(tncDate) = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdrset, "tncDate"));
+						strSqlSrvr = strSqlSrvr + "dbo.vGIDateJJMMAAAAWithDateTime(tncDate) = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdrset, "tncDate"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
-						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql);
+						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
+						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						if (iCpt > iNoUltimeCompteurCpt + 88)
 						{
 							ArgumentsDAO.AffCompteurInFrmMain01("Mise à jour données " + System.Convert.ToString(iCpt));
@@ -649,37 +649,37 @@ namespace BillingDAO.EtatsGI2Priberel
 			string strSqlSrvr = "UPDATE TempPlannColl01 SET ";
 
 			strSqlSrvr = strSqlSrvr + "tncHeureDebColDteDosMisAct = " + ClassesDAO.Library.szRenvHeureSqlADO(strEtatBudgetArg.strRuptTnc01.vHeureDeb, true);
-			strSqlSrvr = strSqlSrvr + "tncHeureFinColDteDosMisAct = " + ClassesDAO.Library.szRenvHeureSqlADO(strEtatBudgetArg.strRuptTnc01.vHeureFin);
+			strSqlSrvr = strSqlSrvr + "tncHeureFinColDteDosMisAct = " + ClassesDAO.Library.szRenvHeureSqlADO(strEtatBudgetArg.strRuptTnc01.vHeureFin, false);
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszCodeDossier);
+			strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszCodeDossier, false);
 			strSqlSrvr = strSqlSrvr + " " + "And" + " ";
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strRuptTnc01.vszCodeProduit))
 			{
-				strSqlSrvr = strSqlSrvr + "tncCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszCodeProduit);
+				strSqlSrvr = strSqlSrvr + "tncCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszCodeProduit, false);
 			}
 			else
 			{
 				strSqlSrvr = strSqlSrvr + "tncCodeProduit Is Null ";
 			}
 			strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-			strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszCodeCollabo);
+			strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszCodeCollabo, false);
 			strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-			strSqlSrvr = strSqlSrvr + "tncLibelleMission = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszLibelleMission);
+			strSqlSrvr = strSqlSrvr + "tncLibelleMission = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszLibelleMission, false);
 			strSqlSrvr = strSqlSrvr + " " + "And" + " ";
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strRuptTnc01.vszLibelleProduit))
 			{
-				strSqlSrvr = strSqlSrvr + "tncLibelleProduit = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszLibelleProduit);
+				strSqlSrvr = strSqlSrvr + "tncLibelleProduit = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTnc01.vszLibelleProduit, false);
 			}
 			else
 			{
 				strSqlSrvr = strSqlSrvr + "tncLibelleProduit Is Null ";
 			}
 			strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-			strSqlSrvr = strSqlSrvr + "dbo.vGIDateJJMMAAAAWithDateTime(tncDate) = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strRuptTnc01.vDate);
+			strSqlSrvr = strSqlSrvr + "dbo.vGIDateJJMMAAAAWithDateTime(tncDate) = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strRuptTnc01.vDate, false);
 			strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 
 		/// <summary>
@@ -748,8 +748,8 @@ namespace BillingDAO.EtatsGI2Priberel
 
 			strSqlSrvr = "Select * From TempPlannColl01";
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 			strSqlSrvr = strSqlSrvr + " Order By tncDate, tncHeureDebut, tncHeureFin, ";
 			strSqlSrvr = strSqlSrvr + "tncCodeDossier, tncCodeProduit, ";
 			strSqlSrvr = strSqlSrvr + "tncCodeCollabo, tncLibelleMission, tncLibelleProduit";
@@ -834,8 +834,8 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = "Select tncCodeCollabo, Sum(tncDureeMinutes) as SomMin ";
 			strSqlSrvr = strSqlSrvr + "From TempPlannColl01";
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 			strSqlSrvr = strSqlSrvr + " Group By tncCodeCollabo";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdrset, strSqlSrvr, strEtatBudgetArg.strArg);
 			iNoUltimeCompteurCpt = -100000;
@@ -850,13 +850,13 @@ namespace BillingDAO.EtatsGI2Priberel
 					{
 						iCpt = iCpt + 1;
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeTotCollaboChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin")))));
+						strSqlSrvr = strSqlSrvr + "tncDureeTotCollaboChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null));
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-						strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeCollabo"));
+						strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeCollabo"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
-						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql);
+						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
+						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						if (iCpt > iNoUltimeCompteurCpt + 88)
 						{
 							ArgumentsDAO.AffCompteurInFrmMain01("Mise à jour données " + System.Convert.ToString(iCpt));
@@ -886,8 +886,8 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = "Select tncCodeDossier, Sum(tncDureeMinutes) as SomMin ";
 			strSqlSrvr = strSqlSrvr + "From TempPlannColl01";
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 			strSqlSrvr = strSqlSrvr + " Group By tncCodeDossier";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdrset, strSqlSrvr, strEtatBudgetArg.strArg);
 			iNoUltimeCompteurCpt = -100000;
@@ -902,13 +902,13 @@ namespace BillingDAO.EtatsGI2Priberel
 					{
 						iCpt = iCpt + 1;
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin")))));
+						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null));
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"));
+						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
-						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql);
+						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
+						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						if (iCpt > iNoUltimeCompteurCpt + 88)
 						{
 							ArgumentsDAO.AffCompteurInFrmMain01("Mise à jour données " + System.Convert.ToString(iCpt));
@@ -939,8 +939,8 @@ namespace BillingDAO.EtatsGI2Priberel
 			strSqlSrvr = "Select tncCodeDossier, tncMois, Sum(tncDureeMinutes) as SomMin ";
 			strSqlSrvr = strSqlSrvr + "From TempPlannColl01";
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 			strSqlSrvr = strSqlSrvr + " Group By tncCodeDossier, tncMois";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdrset, strSqlSrvr, strEtatBudgetArg.strArg);
 			iNoUltimeCompteurCpt = -100000;
@@ -955,22 +955,22 @@ namespace BillingDAO.EtatsGI2Priberel
 					{
 						iCpt = iCpt + 1;
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierMoisChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin")))));
+						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierMoisChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null));
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"));
+						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
 						if (!ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdrset, "tncMois"))
 						{
-							strSqlSrvr = strSqlSrvr + "tncMois = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncMois"));
+							strSqlSrvr = strSqlSrvr + "tncMois = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncMois"), false);
 						}
 						else
 						{
 							strSqlSrvr = strSqlSrvr + "tncMois Is Null ";
 						}
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
-						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql);
+						strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+						strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
+						ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						if (iCpt > iNoUltimeCompteurCpt + 88)
 						{
 							ArgumentsDAO.AffCompteurInFrmMain01("Mise à jour données " + System.Convert.ToString(iCpt));
@@ -1021,8 +1021,8 @@ namespace BillingDAO.EtatsGI2Priberel
 					strSqlSrvr = "Select Distinct tncCodeCollabo ";
 					strSqlSrvr = strSqlSrvr + "From TempPlannColl01";
 					strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-					strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-					strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+					strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+					strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 					ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdSetLocaleTnc, strSqlSrvr, strEtatBudgetArg.strArg);
 					if (rcdSetLocaleTnc.RecordCount > 0)
 					{
@@ -1035,9 +1035,9 @@ namespace BillingDAO.EtatsGI2Priberel
 								strSqlSrvr = "Select * From EquipeCollabo As Eqc01 ";
 								strSqlSrvr = strSqlSrvr + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) ";
 								strSqlSrvr = strSqlSrvr + "Where Col01.colCodeCollabo = ";
-								strSqlSrvr = strSqlSrvr + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdSetLocaleTnc, "tncCodeCollabo")) + " ";
+								strSqlSrvr = strSqlSrvr + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdSetLocaleTnc, "tncCodeCollabo"), false) + " ";
 								strSqlSrvr = strSqlSrvr + "And Eqc01.eqcNoEnregEqu = ";
-								strSqlSrvr = strSqlSrvr + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vlNoEnreqEquipe);
+								strSqlSrvr = strSqlSrvr + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vlNoEnreqEquipe, false);
 								ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdSetLocaleEqc, strSqlSrvr, strEtatBudgetArg.strArg);
 								// No link row for this team means the staff member is not in it,
 								// so all of their rows are removed.
@@ -1045,11 +1045,11 @@ namespace BillingDAO.EtatsGI2Priberel
 								{
 									strSqlSrvr = "Delete From TempPlannColl01";
 									strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
-									strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm());
-									strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt);
+									strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
+									strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 									strSqlSrvr = strSqlSrvr + " " + "And" + " ";
-									strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdSetLocaleTnc, "tncCodeCollabo"));
-									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql);
+									strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdSetLocaleTnc, "tncCodeCollabo"), false);
+									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(strSqlSrvr, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 								}
 								rcdSetLocaleEqc.Close();
 								rcdSetLocaleTnc.MoveNext();
@@ -1075,7 +1075,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
 
 			ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 			RemplirTableTempPlannColl01WithTac(ref strEtatBudgetArg);
 

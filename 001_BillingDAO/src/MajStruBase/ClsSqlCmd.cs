@@ -53,7 +53,7 @@ namespace BillingDAO.MajStruBase
             _ExecuteAllFileSql = true;
             _EnumEndPrgException = EnumEndPrgException.No;
             _EnumAffDialogException = EnumAffDialogException.No;
-            _EnumFileNameLog = EnumFileNameLog.FileLog;
+            _EnumFileNameLog = EnumFileNameLog.LocalBaseErreursLog;
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace BillingDAO.MajStruBase
             {
                 if (_StrArg.strArgConst.bCoalaEnDevFrm)
                 {
-                    ClassesDAO.CopyLibraries.logErreur("VB-ClsSqlCmd.RunScriptSql", _SzPathFileNameTempSql, null, null, EnumFileNameLog.FileLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.WithoutErr);
+                    ClassesDAO.CopyLibraries.logErreur("VB-ClsSqlCmd.RunScriptSql", _SzPathFileNameTempSql, null, null, EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.None);
                 }
                 ParseFileSql();
                 if (_CommandTexts.Length != 0)

@@ -137,7 +137,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception x)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(x, "GetExecutableDll", null, EnumWithArgLineCmde.No,
-                EnumEndPrgException.No, EnumAffDialogException.EnumCoala, EnumFileNameLog.FileLog);
+                EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

@@ -176,7 +176,7 @@ namespace BillingDAO.MajStruBase
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "lRechNoDernVersionStruAppliInFile", vszPathGlobalBases2000 + " / " + szNomAppliArg, 
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             vlRechNoDernVersionStruAppliInFile = vlNoVersion;
@@ -239,7 +239,7 @@ namespace BillingDAO.MajStruBase
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "lRechNoInterneStruAppliInFile", vszPathGlobalBases2000 + " / " + szNomAppliArg + " / " + szNomVersionArg,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             vlRechNoInterneStruAppliInFile = vlNoInterneDernVersion;
@@ -640,7 +640,7 @@ namespace BillingDAO.MajStruBase
 
                 // The script must exist and have a non-zero size in the global bases folder.
                 // Otherwise nothing is run and the method returns false.
-                if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                 {
                     vbMajStructureBaseSqlServerOneFile = false;
                 }
@@ -677,7 +677,7 @@ namespace BillingDAO.MajStruBase
                     ClassesDAO.CopyLibraries.DetruireFichierWithTest(vszInfo);
 
                     if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(vszPathFileName,
-                            vszInfo, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.Yes, vszProcess))
+                            vszInfo, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, vszProcess))
                     {
                         vbMajStructureBaseSqlServerOneFile = false;
                     }
@@ -745,11 +745,11 @@ namespace BillingDAO.MajStruBase
                     vszProcess = vszProcess + vszPathFileName;
                     ClassesDAO.CopyLibraries.logErreur(
                         "bMajStructureBaseSqlServerOneFile", vszProcess, null, null,
-                        EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                        EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
                     //--> récupérer les messages d'erreurs éventuels et les mettre dans 
                     //--> le fichier TempSql_Error ...txt analysé par GI et amené à l'assistance
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                     {
                         strCreateDatabaseArg.strArg.strArgTrait.vszFileNameTempoFrm = vszFileNametxtTemp;
                         
@@ -758,14 +758,14 @@ namespace BillingDAO.MajStruBase
 
                     //--> On supprime ce fichier s'il est vide
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszPathFileNametxtTemp, EnumAffDialogException.Yes))
-                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                         {
                             ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(vszPathFileNametxtTemp, EnumAffDialogException.Yes);
                         }
 
                     //--> On supprime ce fichier s'il est vide
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszPathFileNamesql, EnumAffDialogException.Yes))
-                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNamesql, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNamesql, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                         {
                             ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(vszPathFileNamesql, EnumAffDialogException.Yes);
                         }
@@ -966,7 +966,7 @@ namespace BillingDAO.MajStruBase
                                 vszProcess = vszProcess + " / lMaxNoVersionInterneInFileLoc " + Convert.ToString(vlLeNoInterne);
                                 ClassesDAO.CopyLibraries.logErreur(
                                     "bMajStructureBaseOneAppli", vszProcess, null, null,
-                                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
                                 bMajStructureBaseOneAppli = false;
                             }
@@ -1039,7 +1039,7 @@ namespace BillingDAO.MajStruBase
 
                         ClassesDAO.CopyLibraries.logErreur(
                             "bMajStructureBaseOneAppli", vszProcess, null, null,
-                            EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                            EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
                     }
                 }
                 // Old patch files are cleaned up whatever the result above. The return value of
@@ -1263,7 +1263,7 @@ namespace BillingDAO.MajStruBase
                 vbArreterServiceSqlServer = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "bArreterServiceSqlServer", vszPathFileNameBat,
-                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbArreterServiceSqlServer;
@@ -1309,7 +1309,7 @@ namespace BillingDAO.MajStruBase
                 vbDemarrerServiceSqlServer = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "bDemarrerServiceSqlServer", vszPathFileNameBat,
-                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbDemarrerServiceSqlServer;
@@ -1391,7 +1391,7 @@ namespace BillingDAO.MajStruBase
                 //--> si on ne peut pas se connecter, on démarre les services
                 if (!ClassesDAO.MajStruBase04.bTesterOuvrirBaseMasterWithADO(ref strCreateDatabaseArg))
                 {
-                    vbDropDataBaseGestionCabinet = bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No);
+                    vbDropDataBaseGestionCabinet = bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);
                 }
                 
                 if (vbDropDataBaseGestionCabinet)
@@ -1642,7 +1642,7 @@ namespace BillingDAO.MajStruBase
             {
                 vbCopierFileBakVideDansData = false;
                 RechPathFileNameGiBakGlobalBases2000(ref strCreateDatabaseArg);
-                if (ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000) != "" && ClassesDAO.Library.bTesteExisteFichierTaille(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                if (ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000) != "" && ClassesDAO.Library.bTesteExisteFichierTaille(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                 {
                     var vszFileNameFileBak = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathDatabaseGIArg) + "GI.bak";
 
@@ -2393,7 +2393,7 @@ namespace BillingDAO.MajStruBase
 
                                 //--> On LOG l'opération
                                 ClassesDAO.CopyLibraries.logErreur(
-                                    "Changement du type de base", vszSQL, null, null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                                    "Changement du type de base", vszSQL, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
                             }
                         }
                     }
@@ -2711,18 +2711,18 @@ namespace BillingDAO.MajStruBase
             tasks.Add(Task.Factory.StartNew(() => rep2 = LockMongoToSqlMajStruBase(strCreateDatabaseArg, EnumLockAppli.MajStruBaseSql)));
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Début des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.MajStruBaseSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Début des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.GIExpertsFinLIBSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             Task.WaitAll(tasks.ToArray());
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Fin des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.MajStruBaseSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Fin des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.GIExpertsFinLIBSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             return rep1 && rep2;
         }
@@ -2756,12 +2756,12 @@ namespace BillingDAO.MajStruBase
             string szPathDataBaseGIArg,
             EnumLockMongoToSql enumLockMongoToSqlArg,
             EnumCreateBaseWithAttachDb enumCreateBaseWithAttachDbArg,
-            EnumCorrigerGuidProduction enumCorrigerGuidProductionArg,
-            EnumChgtVersionFinLIBGestCab enumChgtVersionFinLIBGestCabArg,
-            EnumTruncateGiLogLdf enumTruncateGiLogLdfArg,
-            EnumUpdateCompatibilityLevel enumUpdateCompatibilityLevelArg,
-            EnumUpdateAutoClose enumUpdateAutoCloseArg,
-            EnumInitializeHashVersion enumInitializeHashVersionArg)
+            EnumCorrigerGuidProduction enumCorrigerGuidProductionArg = EnumCorrigerGuidProduction.No,
+            EnumChgtVersionFinLIBGestCab enumChgtVersionFinLIBGestCabArg = EnumChgtVersionFinLIBGestCab.No,
+            EnumTruncateGiLogLdf enumTruncateGiLogLdfArg = EnumTruncateGiLogLdf.No,
+            EnumUpdateCompatibilityLevel enumUpdateCompatibilityLevelArg = EnumUpdateCompatibilityLevel.No,
+            EnumUpdateAutoClose enumUpdateAutoCloseArg = EnumUpdateAutoClose.No,
+            EnumInitializeHashVersion enumInitializeHashVersionArg = EnumInitializeHashVersion.No)
         {
             bool vbLancerMajStructureBaseSqlServer = true;
 
@@ -2986,7 +2986,7 @@ namespace BillingDAO.MajStruBase
             if (!ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm)
             {
                 string vszConnectMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-                ClassesDAO.CopyLibraries.logErreur("LancerDropDatabaseGestionCabinet", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Error);
+                ClassesDAO.CopyLibraries.logErreur("LancerDropDatabaseGestionCabinet", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 
                 vbLancerDropDatabaseGestionCabinet = false;
             }
@@ -3014,7 +3014,7 @@ namespace BillingDAO.MajStruBase
             if (vbLancerDropDatabaseGestionCabinet)
             {
                 //--> On démarre impérativement les services donc on ne vérifie pas le retour de fonction
-                bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseLoc, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No);
+                bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseLoc, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);
 
                 //--> On vérifie juste si on peut se connecter à la base GI car sinon on arrête ...
                 if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseLoc, "", true))
@@ -3093,7 +3093,7 @@ namespace BillingDAO.MajStruBase
             {
                 string vszConnectMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
 
-                ClassesDAO.CopyLibraries.logErreur("LancerMajStructureBaseSqlServerOrMajCreateDataBase", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Error);
+                ClassesDAO.CopyLibraries.logErreur("LancerMajStructureBaseSqlServerOrMajCreateDataBase", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 
                 return;
             }

@@ -136,7 +136,7 @@ namespace BillingDAO.MajStruBase
                 bool bRetour = false;
 
                 //Ouvrir la base Sql Server
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI );
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 szReq = "Select Max(vrsSynchroServeurVersPortableTruncate) As Nbre001 From Version";
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB( adoRcdTmp, szReq, strMouliArg.strArg );
@@ -168,41 +168,41 @@ namespace BillingDAO.MajStruBase
 
             szMsg = "";
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI );
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Both connections are opened: the procedure above runs on the first one and receives
             // the Ter connection's server and login. The journal procedure below runs on the Ter
             // connection and receives the first connection's details.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADOTer( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI );
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADOTer( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             szReq = "EXECUTE procEESynchroVersBaseDeconnectee ";
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.vszServeurSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.vszUserIdSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.vszBaseSvrFrm );
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.vszServeurSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.vszUserIdSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.vszBaseSvrFrm , false);
             // The decrypted password is spliced into the SQL text, so szReq holds a plaintext
             // credential until the method returns.
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.StruPwd.GetPassWordDecrypte() );
-            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ) );
-            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ) );
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvrTer.StruPwd.GetPassWordDecrypte() , false);
+            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ) , false);
+            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ) , false);
             // The last argument passes false to szRenvNbreSQLInteger, unlike the two before it,
             // which marks it as the final parameter of the call. The truncate flag read from
             // Version goes here.
             szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( bSynchroOk ), false );
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strMouliArg.strArg.strTbaSql );
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strMouliArg.strArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szReq = "EXECUTE procEELancerSynchroJournalSynchro ";
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte() );
-            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( false ) );
-            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( false ) );
-            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ) );
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte() , false);
+            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( false ) , false);
+            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( false ) , false);
+            szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ) , false);
             szReq += ClassesDAO.Library.szRenvNbreSQLInteger( ClassesDAO.Library.iRenvIntegerWithBoolean( true ), false );
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADOTer( szReq, strMouliArg.strArg.strTbaSql );
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADOTer( szReq, strMouliArg.strArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //Clôturer mdb de synchronisation / Cours
             ArgumentsDAO.CacherFenFrmMain01();
@@ -301,20 +301,20 @@ namespace BillingDAO.MajStruBase
             //return true/false
             bool bRetour = true;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADOTer( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI );
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADOTer( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string szReq = "EXECUTE procEESynchroTesterAccesbaseDistante ";
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( null );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( null );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( null );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( null );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm );
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( null , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( null , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( null , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( null , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm , false);
             szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte(), false );
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADOTer( szReq, strMouliArg.strArg.strTbaSql );
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADOTer( szReq, strMouliArg.strArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //Cours
             ArgumentsDAO.CacherFenFrmMain01();
@@ -339,18 +339,18 @@ namespace BillingDAO.MajStruBase
             bTruncateTablesSynchroServeurVersPortable( ref strMouliArg );
             szMsg = "";
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADOTer( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI );
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADOTer( strMouliArg.strArg, 3, EnumBaseOpened.BaseGI , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             //Mettre à jour la base distante // Portable
             szReq = "EXECUTE procEESynchroPartiellePortableVersServeur ";
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm );
-            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm );
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.GetUserIdCoalaFrm() , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm , false);
+            szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm , false);
             szReq += ClassesDAO.Library.szRenvChaineSQL( strMouliArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte(), false );
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADOTer( szReq, strMouliArg.strArg.strTbaSql );
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADOTer( szReq, strMouliArg.strArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //Clôturer mdb de synchronisation / Cours
             ArgumentsDAO.CacherFenFrmMain01();

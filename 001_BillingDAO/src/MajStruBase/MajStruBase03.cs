@@ -36,13 +36,13 @@ namespace BillingDAO.MajStruBase
                     //Version 10.0 de Sql Server = SqlServer2008 / Version 11.0 = SqlServer2012
                     strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer = ClassesDAO.Library.lNombreDoubleToInt( ClassesDAO.LibraryBdd.lfRechNoVersionMajorMinorMoteurBaseSqlServer( ref strCreateDatabaseArg.strArg ) );
 
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster );
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                     //Si c'est un version Sql Server antérieure à 2012 
                     if( strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer < 11 )
                     {
                         szReq = "EXECUTE sp_defaultdb ";
-                        szReq += ClassesDAO.Library.szRenvChaineSQL( strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm );
+                        szReq += ClassesDAO.Library.szRenvChaineSQL( strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszUserIdSvrFrm , false);
                         szReq += ClassesDAO.Library.szRenvChaineSQL( "master", false );
                     }
                     else
@@ -55,7 +55,7 @@ namespace BillingDAO.MajStruBase
                         szReq += ClassesDAO.CopyLibrary.szNullVide( "master" );
                     }
 
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strCreateDatabaseArg.strArg.strTbaSql );
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strCreateDatabaseArg.strArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO( strCreateDatabaseArg.strArg.strTbaSql );
                 }
@@ -84,13 +84,13 @@ namespace BillingDAO.MajStruBase
                 szPathSvr += szFileNameArg;
                 ClassesDAO.CopyLibraries.DetruireFichier( szPathSvr );
 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strArgArg, 2, EnumBaseOpened.BaseMaster );
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO( strArgArg, 2, EnumBaseOpened.BaseMaster , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 string szReq = "BACKUP Database ";
                 szReq += ClassesDAO.CopyLibrary.szNullVide( strArgArg.strTbaSql.strSqlSvr.vszBaseSvrFrm );
                 szReq += " TO DISK=" + ClassesDAO.Library.szRenvChaineSQL( szPathSvr, false );
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strArgArg.strTbaSql );
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strArgArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO( strArgArg.strTbaSql );
 

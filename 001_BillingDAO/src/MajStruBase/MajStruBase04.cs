@@ -121,7 +121,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 bOk = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, string.Empty, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, string.Empty, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
             bRensMSDE_GIEVOOnCoalaIniLocalBinRet = bOk;
             return bRensMSDE_GIEVOOnCoalaIniLocalBinRet;
@@ -233,7 +233,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 bDropDatabaseGIForCreateDatabaseRet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bDropDatabaseGIForCreateDatabase", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bDropDatabaseGIForCreateDatabase", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -262,7 +262,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 bTesterOuvrirBaseGIWithADORet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bTesterOuvrirBaseGIWithADO", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bTesterOuvrirBaseGIWithADO", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bTesterOuvrirBaseGIWithADORet;
         }
@@ -282,7 +282,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 bTesterOuvrirBaseMasterWithADORet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bTesterOuvrirBaseMasterWithADO", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bTesterOuvrirBaseMasterWithADO", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bTesterOuvrirBaseMasterWithADORet;
         }
@@ -300,7 +300,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 bUpdateVersionForPortableRet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bUpdateVersionForPortable", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bUpdateVersionForPortable", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bUpdateVersionForPortableRet;
         }
@@ -440,7 +440,7 @@ namespace BillingDAO.MajStruBase
                     bFichierGiMdfExist = false;
                     // The service is stopped so the data and log files can be copied while they
                     // are not in use.
-                    ClassesDAO.MajStruBase01.bArreterServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No);
+                    ClassesDAO.MajStruBase01.bArreterServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);
                     // Suffix is date, time and a random number under 10000, so repeated runs do
                     // not overwrite earlier backups, e.g. GI.sau.<date>.<time>.1234.
                     szHeure = "." + ClassesDAO.CopyLibrary.szRenvoieDateAAAAMMJJ(ClassesDAO.CopyLibrary.vDateJour()) + ".";
@@ -451,7 +451,7 @@ namespace BillingDAO.MajStruBase
                     {
                         bFichierGiMdfExist = true;
                         szFileNameCopieFichierBak = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strCreateDatabaseArg.szPathDatabaseGI) + "GI.sau" + szHeure;
-                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(szFileNameGiMdf, szFileNameCopieFichierBak, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No, szEnT);
+                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(szFileNameGiMdf, szFileNameCopieFichierBak, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, szEnT);
                     }
                     szFileNameGiLogLdf = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strCreateDatabaseArg.szPathDatabaseGI) + ClassesDAO.LibraryBdd.szRenvFileNameGiLogLdfWithStruSqlSvr(ref strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr);
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameGiLogLdf, EnumAffDialogException.Yes))
@@ -460,9 +460,9 @@ namespace BillingDAO.MajStruBase
                         // the .ldf exists.
                         bFichierGiMdfExist = true;
                         szFileNameCopieFichierBak = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strCreateDatabaseArg.szPathDatabaseGI) + "GI_log.sau" + szHeure;
-                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(szFileNameGiLogLdf, szFileNameCopieFichierBak, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No, szEnT);
+                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(szFileNameGiLogLdf, szFileNameCopieFichierBak, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, szEnT);
                     }
-                    ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No);
+                    ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);
                     // The result is ignored; creation goes on even if the drop failed.
                     bDropDatabaseGIForCreateDatabase(ref strCreateDatabaseArg);
                     // Old files are deleted only after they were copied to .sau and the database
@@ -520,7 +520,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 attachBaseGestionCabinet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bCreationBaseGestionCabinet", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bCreationBaseGestionCabinet", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
             createBaseGestionCabinet = attachBaseGestionCabinet;
             return createBaseGestionCabinet;
@@ -742,7 +742,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception appException)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "RechNoVersionAppliInterneSqlServer", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "RechNoVersionAppliInterneSqlServer", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         public void RechBasePortableSqlServer(ref ConstantsTypes.StruCreateDatabase strCreateDatabaseArg)
@@ -766,7 +766,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception appException)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "RechBasePortableSqlServer", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "RechBasePortableSqlServer", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -780,7 +780,7 @@ namespace BillingDAO.MajStruBase
             szFileName = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
             szFileName += szNomFichier;
             ClassesDAO.ContenuRepertoire01.LancerEcrireResultStringInFileNameResultTestWithArg(strCreateDatabaseArg.strArg, szNomFichier, szMessErrArg);
-            ClassesDAO.CopyLibraries.logErreur("Maj structure base SQL", szMessErrArg, null, null, EnumFileNameLog.No, (EnumLevelFileNameLog)2);
+            ClassesDAO.CopyLibraries.logErreur("Maj structure base SQL", szMessErrArg, null, null, EnumFileNameLog.LocalBaseErreursLog, (EnumLevelFileNameLog)2);
             ClassesDAO.CopyLibraries.ShellProcessusExecute(ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(szFileName));
         }
         private void ChgtVersionAddCompteurNoVersionCourante(ref ConstantsTypes.StruCreateDatabase strCreateDatabaseArg)
@@ -865,7 +865,7 @@ namespace BillingDAO.MajStruBase
             {
                 // Errors are only reported here; bTraitOK is left unchanged, and the version check
                 // that follows detects the missing upgrade.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "ChgtVersionBaseSqlExecute", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "ChgtVersionBaseSqlExecute", s_Requete, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         private bool bChgtVersionBaseSqlTesterFin(ref ConstantsTypes.StruCreateDatabase strCreateDatabaseArg)
@@ -1199,7 +1199,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 strCreateDatabaseArg.bTraitOK = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bChgtVersionBaseSqlServerGestCab", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bChgtVersionBaseSqlServerGestCab", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             bChgtVersionBaseSqlServerGestCabRet = strCreateDatabaseArg.bTraitOK;
             return bChgtVersionBaseSqlServerGestCabRet;
@@ -1372,7 +1372,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception appException)
             {
                 strCreateDatabaseArg.bTraitOK = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bChgtVersionBaseSqlServerFinLIB", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(appException, "bChgtVersionBaseSqlServerFinLIB", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             bChgtVersionBaseSqlServerFinLIBRet = strCreateDatabaseArg.bTraitOK;
             return bChgtVersionBaseSqlServerFinLIBRet;

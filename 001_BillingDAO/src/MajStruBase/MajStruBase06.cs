@@ -34,8 +34,8 @@ namespace BillingDAO.MajStruBase
           // It tests the 0x40 bit of status, so it reads the database the connection is currently
           // on; the caller must open the GI database first.
           szRenvQrySysFilesFichierLogBaseGIRet = "SELECT CASE WHEN status & CAST(0x40 AS INT) =  CAST(0x40 AS INT) ";
-          szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "THEN " + ClassesDAO.Library.szRenvChaineSQL("FileLogTransactions") + Strings.Space(1);
-          szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "ELSE " + ClassesDAO.Library.szRenvChaineSQL("FileDatas") + Strings.Space(1);
+          szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "THEN " + ClassesDAO.Library.szRenvChaineSQL("FileLogTransactions", false) + Strings.Space(1);
+          szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "ELSE " + ClassesDAO.Library.szRenvChaineSQL("FileDatas", false) + Strings.Space(1);
           szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "END As TypeFileDataBaseGI," + Strings.Space(1);
           szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "name As nomLogique," + Strings.Space(1);
           szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "filename As pathFileName," + Strings.Space(1);
@@ -48,7 +48,7 @@ namespace BillingDAO.MajStruBase
           if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.szLogicNameLog)) != 0)
           {
             szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + Strings.Space(1) + "Where" + Strings.Space(1);
-            szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "name = " + ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.szLogicNameLog);
+            szRenvQrySysFilesFichierLogBaseGIRet = szRenvQrySysFilesFichierLogBaseGIRet + "name = " + ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.szLogicNameLog, false);
           }
           return szRenvQrySysFilesFichierLogBaseGIRet;
         }
@@ -83,7 +83,7 @@ namespace BillingDAO.MajStruBase
             szAliasFunction = "lGIRenvTailleInitialeLogTransactionSQL";
             if (ClassesDAO.LibraryBdd.bRechStoredFunctionInSqlServerDatabaseGI(ref strCreateDatabaseArg.strArg, szAliasFunction))
             {
-              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
               szSql = "SELECT dbo." + szAliasFunction + "() As " + szAliasColumn;
               ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRecordset, szSql, strCreateDatabaseArg.strArg);
               if (adoRecordset.RecordCount > 0)
@@ -133,7 +133,7 @@ namespace BillingDAO.MajStruBase
             szAliasFunction = "lGIRenvTailleMaxLogTransactionSQL";
             if (ClassesDAO.LibraryBdd.bRechStoredFunctionInSqlServerDatabaseGI(ref strCreateDatabaseArg.strArg, szAliasFunction))
             {
-              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
               szSql = "SELECT dbo." + szAliasFunction + "() As " + szAliasColumn;
               ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRecordset, szSql, strCreateDatabaseArg.strArg);
               if (adoRecordset.RecordCount > 0)
@@ -248,13 +248,13 @@ namespace BillingDAO.MajStruBase
             // last step.
             szSqlTemp = "DBCC SHRINKFILE(" + szRenvNomObjetSQL(strCreateDatabaseArg.szLogicNameLog);
             szSqlTemp = szSqlTemp + "," + Strings.Space(1);
-            szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strCreateDatabaseArg.vlTailleMaxLogTransactionSQL);
+            szSqlTemp += ClassesDAO.Library.szRenvNbreSQLInteger(strCreateDatabaseArg.vlTailleMaxLogTransactionSQL, false);
             szSqlTemp += ")";
             // First attempt: a plain shrink of the file.
             bReturn = bTesterIfTailleFichierLogBaseGISup256Mo(ref strCreateDatabaseArg, ref iResult);
             if ((bReturn) && (iResult > 0)) 
             {
-              ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+              ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
               strCreateDatabaseArg.bLogTruncated = true;
             }
 
@@ -271,7 +271,7 @@ namespace BillingDAO.MajStruBase
                 {
                   //29032016
                   szSql = @"BACKUP LOG " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " WITH TRUNCATE_ONLY";
-                  ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+                  ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                   strCreateDatabaseArg.bLogTruncated = true;
                 }
                 else
@@ -280,12 +280,12 @@ namespace BillingDAO.MajStruBase
                   // inactive log; switching back restores the recovery model, but the log backup
                   // chain restarts from this point.
                   szSql = @"ALTER DATABASE " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " SET RECOVERY SIMPLE";
-                  ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+                  ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                   strCreateDatabaseArg.bLogTruncated = true;
 
                   //29032016
                   szSql = @"ALTER DATABASE " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " SET RECOVERY FULL";
-                  ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+                  ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                   strCreateDatabaseArg.bLogTruncated = true;
                 }
               }
@@ -299,7 +299,7 @@ namespace BillingDAO.MajStruBase
 
               if ((bReturn) && (iResult > 0))
               {
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlTemp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                 strCreateDatabaseArg.bLogTruncated = true;
               }
             }
@@ -327,7 +327,7 @@ namespace BillingDAO.MajStruBase
           try
           {
             strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.LibraryBdd.lfRechNoVersionMajorMinorMoteurBaseSqlServer(ref strCreateDatabaseArg.strArg));
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             bReturn = true;
             // szLogicNameLog is cleared so the SysFiles query returns every file instead of only
@@ -390,7 +390,7 @@ namespace BillingDAO.MajStruBase
             bReturn = true;
             // The flag is reset before the query, so a failed query leaves it false.
             strCreateDatabaseArg.bSqlServerIsExpressEdition = false;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "SELECT @@Version As version001";
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRstQry, szSql, strCreateDatabaseArg.strArg);
             if (adoRstQry.RecordCount > 0)
@@ -437,7 +437,7 @@ namespace BillingDAO.MajStruBase
           try
           {
             bReturn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             lTailleMax = ClassesDAO.CopyLibrary.lNullZero(strCreateDatabaseArg.vlTailleMaxLogTransactionSQL);
             strCreateDatabaseArg.vlTailleMaxLogTransactionSQL = strCreateDatabaseArg.lTailleFileLogTransactionInitial;
             bReturn = bTesterIfTailleFichierLogBaseGISup256Mo(ref strCreateDatabaseArg, ref iResult);
@@ -451,7 +451,7 @@ namespace BillingDAO.MajStruBase
               // The size value is followed directly by "MB", so an initial size of 256 produces
               // SIZE = 256MB.
               szSql += "MB, FILEGROWTH = 10%, MAXSIZE = UNLIMITED)";
-              ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+              ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             // The saved maximum is restored only on the success path; if an exception is thrown,
             // the struct keeps the initial size as its maximum.
@@ -475,9 +475,9 @@ namespace BillingDAO.MajStruBase
           try
           {
             bReturn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "EXECUTE procGIActiverOpenRowSetOpenDataSource";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strCreateDatabaseArg.strArg.strTbaSql);
           }
           catch (System.Exception excep)
@@ -501,9 +501,9 @@ namespace BillingDAO.MajStruBase
           try
           {
             bReturn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseMaster);    //29032016
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);    //29032016
             szSql = "ALTER DATABASE " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " SET auto_close OFF";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
           }
           catch (System.Exception excep)
           {
@@ -534,7 +534,7 @@ namespace BillingDAO.MajStruBase
           {
             bReturn = true;
             strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.LibraryBdd.lfRechNoVersionMajorMinorMoteurBaseSqlServer(ref strCreateDatabaseArg.strArg));
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             if (strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer < 11)
             {
               szOption = ClassesDAO.Library.szRenvUpperTrueFalseWithBoolean(bOptionArg);
@@ -547,7 +547,7 @@ namespace BillingDAO.MajStruBase
               szOption = ClassesDAO.Library.szRenvOnOffWithBoolean(bOptionArg);
               szSql = "ALTER DATABASE " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " SET AUTO_SHRINK " + szOption;
             }
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
           }
           catch (System.Exception excep)
           {
@@ -575,7 +575,7 @@ namespace BillingDAO.MajStruBase
           {
             bReturn = true;
             strCreateDatabaseArg.bBaseInAutoShrink = false;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // DATABASEPROPERTYEX returns 1 when the option is on. Any other value, or no row at
             // all, leaves the flag false because it is reset just above.
             szSql = "SELECT DATABASEPROPERTYEX('" + szRenvTexteSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + "', 'IsAutoShrink') As AutoShrink001";
@@ -611,7 +611,7 @@ namespace BillingDAO.MajStruBase
           {
             bReturn = true;
             strCreateDatabaseArg.bBaseIsAutoClose = false;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "SELECT DATABASEPROPERTYEX('" + szRenvTexteSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + "', 'IsAutoClose') As AutoClose001";
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRstQry, szSql, strCreateDatabaseArg.strArg);
             if (adoRstQry.RecordCount > 0)
@@ -845,8 +845,8 @@ namespace BillingDAO.MajStruBase
           {
             // When no form can be shown, the error dialog mode is switched so that failures are
             // not displayed interactively.
-            EnumAffDialogException DisplayOrNotErrorDialogBox = bCanBeDisplayed ? EnumAffDialogException.Without : EnumAffDialogException.No;
-            if (!ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, DisplayOrNotErrorDialogBox))     //02042016
+            EnumAffDialogException DisplayOrNotErrorDialogBox = bCanBeDisplayed ? EnumAffDialogException.No : EnumAffDialogException.No;
+            if (!ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, DisplayOrNotErrorDialogBox))     //02042016
             {
               szMsg = "Serveur " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm);
               szMsg += "\r\nErreur. Impossible de démarrer les services SQL Server";
@@ -976,7 +976,7 @@ namespace BillingDAO.MajStruBase
           // follows serves as the gate.
           if (Interaction.MsgBox("Etes-vous sûr de vouloir désactiver l'accès exclusif à la base " + strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm + "\r\n" + "sur l'instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm) + " (SET MULTI_USER) ?", MsgBoxStyle.YesNo, szMsg) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               bOperationOK = false;
@@ -985,8 +985,8 @@ namespace BillingDAO.MajStruBase
             {
               // Multi-user is set from a master connection, since a connection to the GI database
               // itself would stay open against the target.
-              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseMaster);    //29032016
-              if (!ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.Without))     //02042016
+              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseMaster, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);    //29032016
+              if (!ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.No))     //02042016
               {
                 Interaction.MsgBox("Erreur : impossible de désactiver l'accès exclusif à la base de données " + strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm + ". Instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm), MsgBoxStyle.Exclamation, szMsg);
               }
@@ -1018,7 +1018,7 @@ namespace BillingDAO.MajStruBase
           ArgumentsDAO.SetApplicationTitle(szMsg);
           if (Interaction.MsgBox("Etes-vous sûr de vouloir désactiver la fermeture automatique de la base " + strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm + "\r\n" + "sur l'instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm) + " ?", MsgBoxStyle.YesNo, szMsg) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               bOperationOK = false;
@@ -1073,7 +1073,7 @@ namespace BillingDAO.MajStruBase
           ArgumentsDAO.SetApplicationTitle(szMsg);
           if (Interaction.MsgBox("Etes-vous sûr de vouloir activer la réduction automatique de la base " + strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm + "\r\n" + "sur l'instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm) + " ?", MsgBoxStyle.YesNo, szMsg) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               bOperationOK = false;
@@ -1138,8 +1138,8 @@ namespace BillingDAO.MajStruBase
 
           try
           {
-            szSql = GetQrySelectSET_QUOTED_IDENTIFIER() + ClassesDAO.Library.szRenvChaineSQL(szGIRenvNameValuePropertySET_QUOTED_IDENTIFIER(strArgArg));
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            szSql = GetQrySelectSET_QUOTED_IDENTIFIER() + ClassesDAO.Library.szRenvChaineSQL(szGIRenvNameValuePropertySET_QUOTED_IDENTIFIER(strArgArg), false);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRstQry, szSql, strArgArg);
             if (adoRstQry.RecordCount > 0)
             {
@@ -1154,7 +1154,7 @@ namespace BillingDAO.MajStruBase
             // An exception yields null, not an empty string, so callers can tell a failure apart
             // from a missing property.
             szValue = null;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGIValueOfValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.Without, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGIValueOfValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
           return szValue;
         }
@@ -1168,8 +1168,8 @@ namespace BillingDAO.MajStruBase
 
           try
           {
-            szSql = GetQrySelectSET_QUOTED_IDENTIFIER() + ClassesDAO.Library.szRenvChaineSQL(szGIRenvNameValuePropertySET_QUOTED_IDENTIFIER(strArgArg));
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            szSql = GetQrySelectSET_QUOTED_IDENTIFIER() + ClassesDAO.Library.szRenvChaineSQL(szGIRenvNameValuePropertySET_QUOTED_IDENTIFIER(strArgArg), false);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(adoRstQry, szSql, strArgArg);
             if (adoRstQry.RecordCount > 0)
             {
@@ -1185,7 +1185,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bExists = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bGIExistsValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.Without, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bGIExistsValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
           return bExists;
         }
@@ -1204,7 +1204,7 @@ namespace BillingDAO.MajStruBase
             if (ClassesDAO.LibraryBdd.bRechStoredFunctionInSqlServerDatabaseGI(ref strArgArg, szAliasFunction))
             {
               szSql = "SELECT dbo." + szAliasFunction + "() As Nbre001";
-              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
               ClassesDAO.LibraryBdd.OpenRecordSetADODB(ADOrstFunction, szSql, strArgArg);
               if (ADOrstFunction.RecordCount > 0)
               {
@@ -1218,7 +1218,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             szReturn = null;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGIRenvNameValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.Without, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGIRenvNameValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
           return szReturn;
         }
@@ -1235,7 +1235,7 @@ namespace BillingDAO.MajStruBase
             if (ClassesDAO.LibraryBdd.bRechStoredFunctionInSqlServerDatabaseGI(ref strArgArg, szAliasFunction))
             {
               szSql = "SELECT dbo." + szAliasFunction + "() As Nbre001";
-              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
               ClassesDAO.LibraryBdd.OpenRecordSetADODB(ADOrstFunction, szSql, strArgArg);
               if (ADOrstFunction.RecordCount > 0)
               {
@@ -1249,7 +1249,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             szReturn = null;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGIRenvValueONValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.Without, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGIRenvValueONValuePropertySET_QUOTED_IDENTIFIER", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
           return szReturn;
         }
@@ -1262,9 +1262,9 @@ namespace BillingDAO.MajStruBase
           try
           {
             bReturn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "EXECUTE procGIAddValuePropertySET_QUOTED_IDENTIFIER";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
           }
           catch (System.Exception excep)
           {
@@ -1289,9 +1289,9 @@ namespace BillingDAO.MajStruBase
           try
           {
             bReturn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "EXECUTE procGIDropValuePropertySET_QUOTED_IDENTIFIER";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
           }
           catch (System.Exception excep)
           {
@@ -1316,9 +1316,9 @@ namespace BillingDAO.MajStruBase
           try
           {
             bReturn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             szSql = "EXECUTE procGIGererTransactionFileForMajStruBase";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
           }
           catch (System.Exception excep)
           {
@@ -1350,7 +1350,7 @@ namespace BillingDAO.MajStruBase
           ArgumentsDAO.SetApplicationTitle(szMsg);
           if (Interaction.MsgBox("Etes-vous sûr de vouloir optimiser la taille du journal des transactions de la base " + strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm + "\r\n" + "sur l'instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm) + " ?", MsgBoxStyle.YesNo, szMsg) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               bOperationOK = false;
@@ -1408,7 +1408,7 @@ namespace BillingDAO.MajStruBase
           ArgumentsDAO.SetApplicationTitle(szMsg);
           if (Interaction.MsgBox("Etes-vous sûr de vouloir désactiver la réduction automatique de la base " + strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm + "\r\n" + "sur l'instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm) + " ?", MsgBoxStyle.YesNo, szMsg) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               bOperationOK = false;
@@ -1462,7 +1462,7 @@ namespace BillingDAO.MajStruBase
           ArgumentsDAO.SetApplicationTitle(szMsg);
           if (Interaction.MsgBox("Etes-vous sûr de vouloir activer la prise en charge des fonctions\r\nOPENROWSET et OPENDATASOURCE " + "sur l'instance " + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm) + " ?", MsgBoxStyle.YesNo, szMsg) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               bOperationOK = false;
@@ -1499,7 +1499,7 @@ namespace BillingDAO.MajStruBase
           bool bEOF;
           Recordset ADOrstQryFileSysFiles = new RecordsetClass();
 
-          ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+          ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
           strCreateDatabaseArg.lNbreLogs = 0;
           strCreateDatabaseArg.lTailleLogsInMo = 0;
           strCreateDatabaseArg.szLstLog = "";
@@ -1604,7 +1604,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             szPathInstallation = "";
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGetPathInstallationInstanceSqlServer", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "szGetPathInstallationInstanceSqlServer", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
           return szPathInstallation;
         }
@@ -1623,7 +1623,7 @@ namespace BillingDAO.MajStruBase
           }
           catch (System.Exception excep)
           {
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "GetExecutableCopieTableSqlSvrExeBillingDAODll", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "GetExecutableCopieTableSqlSvrExeBillingDAODll", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
         }
 
@@ -1688,7 +1688,7 @@ namespace BillingDAO.MajStruBase
           }
           catch (System.Exception excep)
           {
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "GetNoVersionTypeDatabase", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "GetNoVersionTypeDatabase", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
         }
 
@@ -1812,7 +1812,7 @@ namespace BillingDAO.MajStruBase
           }
           catch (System.Exception excep)
           {
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "GetInformationsOnDatabaseSQL", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "GetInformationsOnDatabaseSQL", null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
         }
 
@@ -1939,7 +1939,7 @@ namespace BillingDAO.MajStruBase
           }
           catch (System.Exception excep)
           {
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, null, null, EnumWithArgLineCmde.No, EnumEndPrgException.Without, EnumAffDialogException.Without, EnumFileNameLog.Without);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, null, null, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
           }
         }
 
@@ -1959,11 +1959,11 @@ namespace BillingDAO.MajStruBase
             if ((strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer != 0) && (!strCreateDatabaseArg.bLevelCompatibilityOK))
             {
               strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.LibraryBdd.lfRechNoVersionMajorMinorMoteurBaseSqlServer(ref strCreateDatabaseArg.strArg));
-              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI);
+              ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, (int)EnumBaseOpened.BaseGI, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
               // The level is changed only after the database is set to single user, and multi-user
               // is set again right after. If the single-user switch fails, nothing is changed and
               // the method still returns true.
-              if (ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnSingleUser(ref strCreateDatabaseArg, EnumAffDialogException.Without))
+              if (ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnSingleUser(ref strCreateDatabaseArg, EnumAffDialogException.No))
               {
                 // sp_dbcmptlevel is used below major version 11; newer engines use ALTER DATABASE
                 // SET COMPATIBILITY_LEVEL.
@@ -1979,10 +1979,10 @@ namespace BillingDAO.MajStruBase
                   szSql += " SET COMPATIBILITY_LEVEL = ";
                   szSql += Convert.ToString(strCreateDatabaseArg.lLevelComptabilityGIOptimal);
                 }
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Without, EnumEndPrgException.Without, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                 // If the ALTER throws, this multi-user step is skipped and the database stays in
                 // single-user mode.
-                ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.Without);
+                ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.No);
                 strCreateDatabaseArg.bLevelCompatibilityUpdated = true;
                 ClassesDAO.CopyLibraries.logErreur("VB-bUpdateLevelComptabilityDataBaseGI", strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm);
               }
@@ -2035,7 +2035,7 @@ namespace BillingDAO.MajStruBase
 
           if (Interaction.MsgBox(szMsg, MsgBoxStyle.YesNo, TitleApplication) == MsgBoxResult.Yes)
           {
-            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.Without, EnumAffDialogException.Without);     //02042016
+            ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.No, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);     //02042016
             if (ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseArg, "", true))     //02042016
             {
               // cafNoEnreg is looked up here although the level update does not read it; a failed

@@ -807,7 +807,7 @@ namespace BillingDAO.MajStruBase
 				//--
 				strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.LibraryBdd.lfRechNoVersionMajorMinorMoteurBaseSqlServer(ref strCreateDatabaseArg.strArg));
 				//--
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 				//--
 				if (strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer < 11)
 				{
@@ -828,14 +828,14 @@ namespace BillingDAO.MajStruBase
 					szSqlExecSp += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte(), false);
 				}
 				//--
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlExecSp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.NoEnd);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlExecSp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No);
 				//--
 			}
 			catch (Exception ex)
 			{
 				bRenv = false;
 				//--
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bModifyOnSqlServerPassWordSa", string.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.End, EnumAffDialogException.AffDialog);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bModifyOnSqlServerPassWordSa", string.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 			}
 			finally
 			{
@@ -967,7 +967,7 @@ namespace BillingDAO.MajStruBase
 			szMessDialog = "Recherche de l'instance Sql Server du " + szTextServeurMess + "...";
 			ArgumentsDAO.AffCompteurInFrmMain01(szMessDialog);
 			//--
-			bRenv = ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg);
+			bRenv = ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffButtonContinueQuit.AffContinueAffQuit, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
 			//--
 			if (bRenv)
 			{

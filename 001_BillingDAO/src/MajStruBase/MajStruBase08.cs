@@ -110,7 +110,7 @@ namespace BillingDAO.MajStruBase
                                 ClassesDAO.CopyLibrary.szExtraitPathWithoutFileName(strCreateDatabaseArg.szPathFileNameFileMdf))
                                 + ClassesDAO.LibraryBdd.szRenvFileNameGiLogLdfWithStruSqlSvr(ref strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr);
                 ClassesDAO.LibraryBdd.RenvNoVersionBaseSqlServerADODB(ref strCreateDatabaseArg);
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // The engine version is compared as a release year. Engines before 2005 attach
                 // through sp_attach_db. From 2005 on, CREATE DATABASE ... FOR ATTACH is used. Both
                 // forms name exactly one data file and one log file.
@@ -128,12 +128,12 @@ namespace BillingDAO.MajStruBase
                     szTrace = szTrace + "(FILENAME=N" + ClassesDAO.Library.szRenvChaineSQL(szFirstPartFileLdf, false) + ") ";
                     szTrace += "FOR ATTACH";
                 }
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 szTrace = "";
                 // Attaching leaves the database in whatever user mode it was detached in, and
                 // detaching sets it to single-user. Switching back to multi-user here lets other
                 // sessions connect again.
-                bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.enumAffDialogException1);
+                bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.No);
             }
             catch (Exception obErr)
             {
@@ -315,11 +315,11 @@ namespace BillingDAO.MajStruBase
                 // not left pointing at a database that is about to disappear from the instance.
                 ClassesDAO.MajStruBase03.SetDefaultDbUserSaToMaster(ref strCreateDatabaseArg);
                 szTrace = "";
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // SINGLE_USER WITH ROLLBACK IMMEDIATE cuts every other session and rolls back its
                 // open work. sp_detach_db fails while other connections are open, so the detach is
                 // only attempted once this succeeds.
-                if (bRetour && !bSetDataBaseGestionCabinetOnSingleUser(ref strCreateDatabaseArg, EnumAffDialogException.enumAffDialogException0))
+                if (bRetour && !bSetDataBaseGestionCabinetOnSingleUser(ref strCreateDatabaseArg, EnumAffDialogException.Yes))
                 {
                     bRetour = false;
                 }
@@ -330,7 +330,7 @@ namespace BillingDAO.MajStruBase
                     // sp_detach_db, which is its skip-checks flag. With that value, statistics are
                     // updated before the files are released.
                     szTrace += Strings.LCase("False");
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     szTrace = "";
                 }
             }
@@ -380,7 +380,7 @@ namespace BillingDAO.MajStruBase
             // drops every existing client connection. If either step fails, the whole operation
             // stops with a message.
             if (bRetour && !ClassesDAO.MajStruBase01.bArreterServiceSqlServerWithStruCreateDatabase(
-                ref obStruCreateDatabase, EnumEndPrgException.enumEndPrgException1))
+                ref obStruCreateDatabase, EnumEndPrgException.No))
             {
                 szMess = "Erreur. Impossible d'arrêter les services";
                 szMess += " de l'instance ";
@@ -390,7 +390,7 @@ namespace BillingDAO.MajStruBase
                 bRetour = false;
             }
             if (bRetour && !ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(
-                ref obStruCreateDatabase, EnumEndPrgException.enumEndPrgException1))
+                ref obStruCreateDatabase, EnumEndPrgException.No))
             {
                 szMess = "Erreur. Impossible de redémarrer les services";
                 szMess += " de l'instance ";
@@ -532,19 +532,19 @@ namespace BillingDAO.MajStruBase
                     // Any existing file at the target is deleted first. WITH INIT also overwrites
                     // the existing backup sets, so the file only ever holds this backup.
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
-                        strCreateDatabaseArg.szPathFileNameFileBakBackup, EnumAffDialogException.enumAffDialogException1))
+                        strCreateDatabaseArg.szPathFileNameFileBakBackup, EnumAffDialogException.No))
                     {
                         ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(
-                            strCreateDatabaseArg.szPathFileNameFileBakBackup, EnumAffDialogException.enumAffDialogException1);
+                            strCreateDatabaseArg.szPathFileNameFileBakBackup, EnumAffDialogException.No);
                     }
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 
-                        2, EnumBaseOpened.BaseMaster);
+                        2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     szTrace = "BACKUP Database " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm);
                     szTrace += " TO DISK=";
                     szTrace += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.szPathFileNameFileBakBackup, false);
                     szTrace += " WITH INIT";
                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql,
-                        EnumAffDialogException.enumAffDialogException1, EnumEndPrgException.enumEndPrgException1);
+                        EnumAffDialogException.No, EnumEndPrgException.No);
                     szTrace = "";
                 }
                 else
@@ -558,7 +558,7 @@ namespace BillingDAO.MajStruBase
             {
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bBackupDataBaseSqlServerForBackup", szTrace,
-                    EnumWithArgLineCmde.enumWithArgLineCmde0, EnumEndPrgException.enumEndPrgException1, EnumAffDialogException.enumAffDialogException1);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No);
             }
             finally
             {
@@ -580,7 +580,7 @@ namespace BillingDAO.MajStruBase
             {
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bBackupDataBaseSqlServerForBackupAndRechPathFileNameBak", "",
-                    EnumWithArgLineCmde.enumWithArgLineCmde0, EnumEndPrgException.enumEndPrgException1, EnumAffDialogException.enumAffDialogException1);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No);
             }
             return bRetour;
         }
@@ -649,7 +649,7 @@ namespace BillingDAO.MajStruBase
                     // missing file turns a successful BACKUP statement into a reported failure.
                     if (obStruCreateDatabase.bTesterFileExistsAfterBackup 
                         && !ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(
-                        obStruCreateDatabase.szPathFileNameFileBakBackup, EnumAffDialogException.enumAffDialogException1))
+                        obStruCreateDatabase.szPathFileNameFileBakBackup, EnumAffDialogException.No))
                     {
                         szMess = "Erreur. Impossible de sauvegarder la base de données.\r\n";
                         szMess = szMess + "Le fichier de sauvegarde " + obStruCreateDatabase.szPathFileNameFileBakBackup;
@@ -695,8 +695,8 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "RechPathFileNameFichierForRestoreSqlServer", string.Empty,
-                    EnumWithArgLineCmde.enumWithArgLineCmde1, EnumEndPrgException.enumEndPrgException1, EnumAffDialogException.enumAffDialogException1,
-                    EnumFileNameLog.enumFileNameLog1);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No,
+                    EnumFileNameLog.LocalBaseTemporaireErreursLog);
             }
         }
 
@@ -710,13 +710,13 @@ namespace BillingDAO.MajStruBase
                 // ROLLBACK IMMEDIATE disconnects every other session at once and rolls back its
                 // uncommitted work. Nothing waits for that work to finish.
                 szTrace = "ALTER DATABASE " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " SET SINGLE_USER WITH ROLLBACK IMMEDIATE ";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception obErr)
             {
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSetDataBaseGestionCabinetOnSingleUser", szTrace,
-                    EnumWithArgLineCmde.enumWithArgLineCmde0, EnumEndPrgException.enumEndPrgException1, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg);
             }
             return bRetour;
         }
@@ -731,13 +731,13 @@ namespace BillingDAO.MajStruBase
                 // The same immediate rollback applies when switching back to multi-user. Only the
                 // current connection stays open.
                 szTrace = "ALTER DATABASE " + szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm) + " SET MULTI_USER WITH ROLLBACK IMMEDIATE ";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception obErr)
             {
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSetDataBaseGestionCabinetOnMultiUser", szTrace,
-                    EnumWithArgLineCmde.enumWithArgLineCmde0, EnumEndPrgException.enumEndPrgException1, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg);
             }
             return bRetour;
         }
@@ -763,7 +763,7 @@ namespace BillingDAO.MajStruBase
                 szFileNameMdf = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strCreateDatabaseArg.szPathDatabaseGI) + ClassesDAO.LibraryBdd.szRenvFileNameGiMdfWithStruSqlSvr(ref strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr);
                 szFileNameLdf = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strCreateDatabaseArg.szPathDatabaseGI) + ClassesDAO.LibraryBdd.szRenvFileNameGiLogLdfWithStruSqlSvr(ref strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr);
                 strCreateDatabaseArg.szPathFileNameFileMdf = szFileNameMdf;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 if (bRetour)
                 {
                     if (bSetSingleUserArg)
@@ -794,8 +794,8 @@ namespace BillingDAO.MajStruBase
                     // Failure of the RESTORE statement is returned as false rather than thrown.
                     // The multi-user step below still runs in that case.
                     bRetour = ClassesDAO.LibraryBdd.bExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql,
-                        EnumWithArgLineCmde.enumWithArgLineCmde0, enumAffDialogExceptionArg, EnumEndPrgException.enumEndPrgException1,
-                        EnumAffButtonContinueQuit.enumAffButtonContinueQuit2);
+                        EnumWithArgLineCmde.Yes, enumAffDialogExceptionArg, EnumEndPrgException.No,
+                        EnumAffButtonContinueQuit.AffContinueNoAffQuit);
                     szTrace = "";
                 }
                 // Multi-user mode is restored whether the restore succeeded or not, so the
@@ -809,7 +809,7 @@ namespace BillingDAO.MajStruBase
             {
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRestoreDataBaseSqlServerForRestore", szTrace,
-                    EnumWithArgLineCmde.enumWithArgLineCmde0, EnumEndPrgException.enumEndPrgException1, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg);
             }
             finally
             {
@@ -923,7 +923,7 @@ namespace BillingDAO.MajStruBase
                     AffFrmMainRestoreDatabaseSql(ref obStruCreateDatabase);
                     // Single-user mode is requested so that the REPLACE restore does not fail
                     // because of open connections.
-                    bRetour = bRestoreDataBaseSqlServerForRestore(ref obStruCreateDatabase, EnumAffDialogException.enumAffDialogException0, true);
+                    bRetour = bRestoreDataBaseSqlServerForRestore(ref obStruCreateDatabase, EnumAffDialogException.Yes, true);
                     if (!bRetour)
                     {
                         ClassesDAO.CopyLibrary.DialogMess(true, szMessErrRestoreDatabaseGI, "Sage Gestion Cabinet Experts");
@@ -979,7 +979,7 @@ namespace BillingDAO.MajStruBase
             {
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "LancerRestaurerDatabaseSqlServer", "", 
-                    EnumWithArgLineCmde.enumWithArgLineCmde1, EnumEndPrgException.enumEndPrgException1);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No);
             }
             finally
             {
@@ -997,7 +997,7 @@ namespace BillingDAO.MajStruBase
                 bRetour = true;
                 // The procedure runs against the managed database itself, not master, with the
                 // same argument layout as the procedure that truncates the temporary tables.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szTrace = "EXECUTE procEESynchroCreateAllIndexes ";
                 szTrace += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.strArg.GetUserIdCoalaFrm(), true);
                 // Three NULL arguments follow the user id. The last argument is the integer form
@@ -1006,7 +1006,7 @@ namespace BillingDAO.MajStruBase
                 szTrace += ClassesDAO.Library.szRenvChaineSQL(null, true);
                 szTrace += ClassesDAO.Library.szRenvChaineSQL(null, true);
                 szTrace += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception obErr)
             {
@@ -1039,12 +1039,12 @@ namespace BillingDAO.MajStruBase
             szMess += " ?";
             if (ClassesDAO.Library.bDialogMess(swDisplayMsgBoxError, szMess, szTitle, EnumDefaultButtonMsgBoxYesNo.Yes))
             {
-                var enumAffDialogException = swDisplayMsgBoxError ? EnumAffDialogException.enumAffDialogException0 : EnumAffDialogException.enumAffDialogException1;
+                var enumAffDialogException = swDisplayMsgBoxError ? EnumAffDialogException.Yes : EnumAffDialogException.No;
                 // The SQL Server service is started before the check, in case it was stopped. The
                 // service result is not what decides whether the operation goes ahead; the
                 // existence test is.
                 ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(
-                    ref obStruCreateDatabase, EnumEndPrgException.enumEndPrgException1, EnumAffButtonContinueQuit.enumAffButtonContinueQuit0,
+                    ref obStruCreateDatabase, EnumEndPrgException.No, EnumAffButtonContinueQuit.AffContinueAffQuit,
                     enumAffDialogException);
                 if (bRechTesteBaseGIExisteOnSqlServerADODB(ref obStruCreateDatabase, "", swDisplayMsgBoxError))
                 {
@@ -1084,9 +1084,9 @@ namespace BillingDAO.MajStruBase
             try
             {
                 bRetour = true;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szTrace = "EXECUTE sp_updatestats ";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception obErr)
             {
@@ -1119,9 +1119,9 @@ namespace BillingDAO.MajStruBase
             szMess += " ?";
             if (ClassesDAO.Library.bDialogMess(swDisplayMsgBoxError, szMess, szTitle, EnumDefaultButtonMsgBoxYesNo.Yes))
             {
-                var enumAffDialogException = swDisplayMsgBoxError ? EnumAffDialogException.enumAffDialogException0 : EnumAffDialogException.enumAffDialogException1;
+                var enumAffDialogException = swDisplayMsgBoxError ? EnumAffDialogException.Yes : EnumAffDialogException.No;
                 ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(
-                    ref obStruCreateDatabase, EnumEndPrgException.enumEndPrgException1, EnumAffButtonContinueQuit.enumAffButtonContinueQuit0,
+                    ref obStruCreateDatabase, EnumEndPrgException.No, EnumAffButtonContinueQuit.AffContinueAffQuit,
                     enumAffDialogException);
                 if (bRechTesteBaseGIExisteOnSqlServerADODB(ref obStruCreateDatabase, "", swDisplayMsgBoxError))
                 {
@@ -1152,7 +1152,7 @@ namespace BillingDAO.MajStruBase
             try
             {
                 bRetour = true;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szTrace = "EXECUTE procGITruncateTablesTemporaires ";
                 szTrace += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.strArg.GetUserIdCoalaFrm(), true);
                 szTrace += ClassesDAO.Library.szRenvChaineSQL(null, true);
@@ -1162,7 +1162,7 @@ namespace BillingDAO.MajStruBase
                 // Only the final one has no separator.
                 szTrace += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), true);
                 szTrace += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception obErr)
             {
@@ -1195,9 +1195,9 @@ namespace BillingDAO.MajStruBase
             szMess += " ?";
             if (ClassesDAO.Library.bDialogMess(swDisplayMsgBoxError, szMess, szTitle, EnumDefaultButtonMsgBoxYesNo.Yes))
             {
-                var enumAffDialogException = swDisplayMsgBoxError ? EnumAffDialogException.enumAffDialogException0 : EnumAffDialogException.enumAffDialogException1;
+                var enumAffDialogException = swDisplayMsgBoxError ? EnumAffDialogException.Yes : EnumAffDialogException.No;
                 ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(
-                    ref obStruCreateDatabase, EnumEndPrgException.enumEndPrgException1, EnumAffButtonContinueQuit.enumAffButtonContinueQuit0,
+                    ref obStruCreateDatabase, EnumEndPrgException.No, EnumAffButtonContinueQuit.AffContinueAffQuit,
                     enumAffDialogException);
                 if (bRechTesteBaseGIExisteOnSqlServerADODB(ref obStruCreateDatabase, "", swDisplayMsgBoxError))
                 {
@@ -1246,7 +1246,7 @@ namespace BillingDAO.MajStruBase
             {
                 ClassesDAO.LibraryBdd.RenvNoVersionBaseSqlServerADODB(ref strCreateDatabaseArg);
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2,
-                    EnumBaseOpened.BaseGI);
+                    EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // Engines after 2005 read role membership from sys.database_role_members. 2005
                 // itself and older engines read it from sysmembers.
                 if (strCreateDatabaseArg.lNoVersionMoteurBaseSqlServer > 2005)
@@ -1303,7 +1303,7 @@ namespace BillingDAO.MajStruBase
             {
                 ClassesDAO.LibraryBdd.RenvNoVersionBaseSqlServerADODB(ref strCreateDatabaseArg);
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2,
-                    EnumBaseOpened.BaseGI);
+                    EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szTrace = "SELECT * FROM ";
                 // Engines before 2012 look the user up in sysusers, later ones in
                 // sys.database_principals. The database user is matched by the bare user name,
@@ -1348,7 +1348,7 @@ namespace BillingDAO.MajStruBase
             try
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2,
-                    EnumBaseOpened.BaseMaster);
+                    EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 szTrace = "SELECT * FROM syslogins WHERE loginname = ";
                 szTrace += ClassesDAO.Library.szRenvChaineSQL(szLoginArg, false);
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(obRecordset, szTrace, strCreateDatabaseArg.strArg);
@@ -1388,7 +1388,7 @@ namespace BillingDAO.MajStruBase
                 bool bLoginExistsInBaseMaster = bRechDomainAndUserCreateLoginInBaseMaster(ref strCreateDatabaseArg, szLoginComplet);
                 bUserExistsInBaseGI = bRechUserCreateUserInBaseGI(ref strCreateDatabaseArg, szUserNameArg);
                 bUserHasRoleMember = bRechRoleMemberCreateRoleMemberInBaseGI(ref strCreateDatabaseArg, szUserNameArg, szSqlRoleMember);
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // Removal order: the db_owner membership first, then the database user, then the
                 // server login. Each step runs only if the lookup found that item.
                 if (strCreateDatabaseArg.lNoVersionMoteurBaseSqlServer < 2012)
@@ -1398,14 +1398,14 @@ namespace BillingDAO.MajStruBase
                         szTrace = "EXECUTE sp_droprolemember ";
                         szTrace += ClassesDAO.Library.szRenvChaineSQL(szSqlRoleMember, true);
                         szTrace += ClassesDAO.Library.szRenvChaineSQL(szUserNameArg, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                     if (bUserExistsInBaseGI)
                     {
                         szTrace = "EXECUTE sp_revokedbaccess ";
                         szTrace = szTrace + szRenvNomObjetSQL(szUserNameArg);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                 }
@@ -1415,20 +1415,20 @@ namespace BillingDAO.MajStruBase
                     {
                         szTrace = "ALTER ROLE [" + szSqlRoleMember + "] DROP MEMBER ";
                         szTrace = szTrace + szRenvNomObjetSQL(szUserNameArg);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                     if (bUserExistsInBaseGI)
                     {
                         szTrace = "DROP USER " + szRenvNomObjetSQL(szUserNameArg);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                 }
                 // The connection is switched from the database to master because logins are
                 // server-level objects.
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strCreateDatabaseArg.strArg.strTbaSql);
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 if (bLoginExistsInBaseMaster)
                 {
                     // Engines before 2005 drop the login through sp_revokelogin, later ones
@@ -1436,13 +1436,13 @@ namespace BillingDAO.MajStruBase
                     if (strCreateDatabaseArg.lNoVersionMoteurBaseSqlServer < 2005)
                     {
                         szTrace = "EXECUTE sp_revokelogin " + szRenvNomObjetSQL(szLoginComplet);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                     else
                     {
                         szTrace = "DROP LOGIN " + szRenvNomObjetSQL(szLoginComplet);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                 }
@@ -1480,7 +1480,7 @@ namespace BillingDAO.MajStruBase
                 bUserExistsInBaseGI = bRechUserCreateUserInBaseGI(ref strCreateDatabaseArg, szUserNameArg);
                 bUserHasRoleMember = bRechRoleMemberCreateRoleMemberInBaseGI(ref strCreateDatabaseArg, szUserNameArg, szSqlRoleMember);
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 
-                    2, EnumBaseOpened.BaseMaster);
+                    2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 // Creation goes in the reverse order of removal: the server login first, because
                 // the database user is mapped to it.
                 if (!bLoginExistsInBaseMaster)
@@ -1488,7 +1488,7 @@ namespace BillingDAO.MajStruBase
                     if (strCreateDatabaseArg.lNoVersionMoteurBaseSqlServer < 2012)
                     {
                         szTrace = "EXECUTE sp_grantlogin " + szRenvNomObjetSQL(szLoginComplet);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                     else
@@ -1498,13 +1498,13 @@ namespace BillingDAO.MajStruBase
                         // database.
                         szTrace += " FROM WINDOWS With DEFAULT_DATABASE = ";
                         szTrace += szRenvNomObjetSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                 }
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strCreateDatabaseArg.strArg.strTbaSql);
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 
-                    2, EnumBaseOpened.BaseGI);
+                    2, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 if (strCreateDatabaseArg.lNoVersionMoteurBaseSqlServer < 2012)
                 {
                     if (!bUserExistsInBaseGI)
@@ -1514,12 +1514,12 @@ namespace BillingDAO.MajStruBase
                         // sp_defaultdb, because sp_grantlogin gives no default database.
                         szTrace = "EXECUTE sp_grantdbaccess " + szRenvNomObjetSQL(szLoginComplet) + ", ";
                         szTrace = szTrace + szRenvNomObjetSQL(szUserNameArg);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                         szTrace = "EXECUTE sp_defaultdb ";
                         szTrace += ClassesDAO.Library.szRenvChaineSQL(szLoginComplet, true);
                         szTrace += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                     if (!bUserHasRoleMember)
@@ -1527,7 +1527,7 @@ namespace BillingDAO.MajStruBase
                         szTrace = "EXECUTE sp_addrolemember ";
                         szTrace += ClassesDAO.Library.szRenvChaineSQL(szSqlRoleMember, true);
                         szTrace += ClassesDAO.Library.szRenvChaineSQL(szUserNameArg, false);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                 }
@@ -1537,7 +1537,7 @@ namespace BillingDAO.MajStruBase
                     {
                         szTrace = "CREATE USER " + szRenvNomObjetSQL(szUserNameArg);
                         szTrace = szTrace + " FOR LOGIN " + szRenvNomObjetSQL(szLoginComplet);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                     if (!bUserHasRoleMember)
@@ -1546,7 +1546,7 @@ namespace BillingDAO.MajStruBase
                         // method twice does not fail on a duplicate member.
                         szTrace = "ALTER ROLE [" + szSqlRoleMember + "] ADD MEMBER ";
                         szTrace = szTrace + szRenvNomObjetSQL(szUserNameArg);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         szTrace = "";
                     }
                 }
@@ -1584,7 +1584,7 @@ namespace BillingDAO.MajStruBase
             {
                 const string szTitreErr = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
                 ClassesDAO.CopyLibraries.logErreur("LancerCorrigerGUIDLignesProductionParPaquet", szTitreErr,
-                    null, null, EnumFileNameLog.enumFileNameLog1);
+                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog);
                 bRetour = false;
             }
             // The rights check only applies when the launch flag is set. In that case the user
@@ -1647,7 +1647,7 @@ namespace BillingDAO.MajStruBase
             {
                 const string szTitreErr = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
                 ClassesDAO.CopyLibraries.logErreur("LancerEnregOneUserWindowsOnSqlServerForBO", szTitreErr, 
-                    null, null, EnumFileNameLog.enumFileNameLog1);
+                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog);
                 bRetour = false;
             }
             if (bRetour && !ClassesDAO.MajStruBase04.bTesterOuvrirBaseMasterWithADO(ref obStruCreateDatabase))
@@ -1703,7 +1703,7 @@ namespace BillingDAO.MajStruBase
             {
                 const string szTitreErr = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
                 ClassesDAO.CopyLibraries.logErreur("LancerSupprOneUserWindowsOnSqlServerForBO", szTitreErr, 
-                    null, null, EnumFileNameLog.enumFileNameLog1);
+                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog);
                 bRetour = false;
             }
             if (bRetour && !ClassesDAO.MajStruBase04.bTesterOuvrirBaseMasterWithADO(ref obStruCreateDatabase))

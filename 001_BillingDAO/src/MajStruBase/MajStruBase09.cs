@@ -59,7 +59,7 @@ namespace BillingDAO.MajStruBase
                 szRequeteSql += " And Prt01.prtCodeApplication = ";
                 szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strXmlReadCmiArg.szCodeAppliImportTemps, false);
                 szRequeteSql += ")";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strXmlReadCmiArg.strArg.strTbaSql, EnumAffDialogException.SansAffichageDialog, EnumEndPrgException.AutoriserEndPrg, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, strXmlReadCmiArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
         }
         private void AddEnregInPrtAndTpr(ref StruXmlReadCmi strXmlReadCmiArg)
@@ -108,7 +108,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception objException)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadLinesXmlEECalendarVersCoc", "", EnumWithArgLineCmde.SansArgLineCmde, EnumEndPrgException.EmpecherEndPrg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadLinesXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
             }
         }
         private void ReadDatasXmlEECalendarVersCoc(ref StruXmlReadCmi strXmlReadCmiArg)
@@ -131,7 +131,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception objException)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlEECalendarVersCoc", "", EnumWithArgLineCmde.SansArgLineCmde, EnumEndPrgException.EmpecherEndPrg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
             }
         }
         public void LancerTransfertXmlEECalendarVersCoc(ref StruArg strArgArg)
@@ -152,7 +152,7 @@ namespace BillingDAO.MajStruBase
                 // the cleanup, for the rows written, and for the filter in the final insert.
                 strXmlReadCmiPara.szCodeAppliImportTemps = "EECalendarXml";
                 // Ouverture de la base SQL-SERVER
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiPara.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.SansAffichageDialog, EnumEndPrgException.AutoriserEndPrg);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiPara.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.Yes);
                 // The order matters: the TempProd recordset is opened, old temporary rows for this
                 // import code are deleted, and then the TempProduction recordset is reopened, so
                 // earlier runs cannot add pairs to this one.
@@ -164,10 +164,10 @@ namespace BillingDAO.MajStruBase
                 // A missing settings file stops only the reading step. The recordsets are still
                 // closed and the final insert still runs, working from whatever the temporary
                 // tables hold after the cleanup.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameXml, EnumAffDialogException.AffichageDialog))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileNameXml, EnumAffDialogException.Yes))
                 {
                     strXmlReadCmiPara.strReadXml.szPathFileNameXmlRead = szPathFileNameXml;
-                    if (ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmiPara.strReadXml, EnumEndPrgException.EmpecherEndPrg, EnumAffDialogException.AffichageDialog))
+                    if (ClassesDAO.LibraryXml.bLoadXMLFilesCmiAmi(ref strXmlReadCmiPara.strReadXml, EnumEndPrgException.No, EnumAffDialogException.Yes))
                     {
                         ReadDatasXmlEECalendarVersCoc(ref strXmlReadCmiPara);
                     }
@@ -183,7 +183,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception objException)
             {
                 strXmlReadCmiPara.strReadXml.SetObjXMLDOMCmiToNull();
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "LancerTransfertXmlEECalendarVersCoc", "", EnumWithArgLineCmde.SansArgLineCmde, EnumEndPrgException.EmpecherEndPrg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "LancerTransfertXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
             }
         }
     }

@@ -552,7 +552,7 @@ namespace BillingDAO.MajStruBase
                     // When the archive is not found, nothing is extracted, but the setup path is
                     // still filled in below, so a folder extracted by an earlier run can still be
                     // used.
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathSetupSqlExpress7z))
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathSetupSqlExpress7z, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                     {
                         string szMessage = "Préparation du Setup de " + strCreateDatabaseArg.szNameProductSqlExpress;
                         szMessage += "...";

@@ -79,7 +79,7 @@ namespace BillingDAO.ObligationsLegalesLib
                     this.ClassesDAO.Library.iRenvIntegerWithBoolean(bForcerMiseAJourArg), false);
 
                 this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySelect01,
-                    strArgArg.strTbaSql);
+                    strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
         }
 

@@ -62,7 +62,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			string wszErrorExecute = "";
 			try
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSynchroOlgArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSynchroOlgArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 				if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.szPathFileNameObligationsLegalesMdb)) > 0)
 				{
 					// Set before opening the Access file so an error dialog names the file that
@@ -78,7 +78,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseOrigDestObligations", wszErrorExecute + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseOrigDestObligations", wszErrorExecute + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -112,7 +112,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseOrigDestObligations", "", EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation, EnumFileNameLog.FileNameLogDAOErrors);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseOrigDestObligations", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			Recordset rcdADOMdb = new Recordset();
 			try
 			{
-				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.cnnMdb, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				strSynchroOlgArg.szFieldAutoIncr = "";
 				checked
 				{
@@ -163,7 +163,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechFieldAutoIncrObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechFieldAutoIncrObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -208,7 +208,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargeTabFieldNameObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargeTabFieldNameObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -264,7 +264,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -295,13 +295,13 @@ namespace BillingDAO.ObligationsLegalesLib
 					object value = szRequeteSqlArg;
 					int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
 					szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, returnNullIsTrueArg: false)));
-					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				}
 			}
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerFluxEdiObligLegale", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerFluxEdiObligLegale", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -325,7 +325,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensNameFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensNameFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -365,7 +365,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechValuesFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechValuesFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -424,7 +424,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensFieldsForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensFieldsForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -451,7 +451,7 @@ namespace BillingDAO.ObligationsLegalesLib
 						ClassesDAO.Library.AjoutEgalOrIsNullFieldIntegerClauseWhere(ref szMemoClauseWhereArg, value, "pooNoEnreg");
 						string szRequeteSqlArg = "Select * From ProduitsObligations";
 						szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + szMemoClauseWhereArg;
-						ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation);
+						ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 						string vszValueNullArg;
 						if (rcdADOMdb.RecordCount > 0)
 						{
@@ -487,7 +487,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensOlgCodeProduit", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensOlgCodeProduit", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -509,7 +509,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				string text = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.vszFieldNameNoEnregPrd);
 				szRequeteSqlArg = text + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, returnNullIsTrueArg: false);
-				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
 					result = false;
@@ -541,7 +541,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechNoEnregPrdInProduitsForOlg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechNoEnregPrdInProduitsForOlg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
 			}
@@ -609,7 +609,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsAddEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsAddEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -674,7 +674,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsUpdateEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsUpdateEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -741,7 +741,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -759,7 +759,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.vszNameTableObligations;
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + text + " = ";
 				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(lNoEnregAccessArg, returnNullIsTrueArg: false);
-				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
 					flag = false;
@@ -774,7 +774,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return flag;
 			}
@@ -806,7 +806,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInSqlServerOlgInOlr", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInSqlServerOlgInOlr", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
 			}
@@ -847,7 +847,7 @@ namespace BillingDAO.ObligationsLegalesLib
 									szRequeteSqlArg = "Delete From LigneConditionObligItem Where ";
 									szRequeteSqlArg += "lcoNoEnregDci = ";
 									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "dciNoEnreg"), returnNullIsTrueArg: false);
-									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 								}
 								// Items are deleted before their condition description for the
 								// same reason.
@@ -856,7 +856,7 @@ namespace BillingDAO.ObligationsLegalesLib
 									szRequeteSqlArg = "Delete From DescrConditionObligItem Where ";
 									szRequeteSqlArg += "dciNoEnregDco = ";
 									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "dcoNoEnreg"), returnNullIsTrueArg: false);
-									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 								}
 								if (Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations)) == Strings.UCase("LigneObligation"))
 								{
@@ -867,7 +867,7 @@ namespace BillingDAO.ObligationsLegalesLib
 									szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + "olrNoEnregLio = ";
 									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnreg"), returnNullIsTrueArg: false);
 									szRequeteSqlArg += " And IsNull(olrObligationRealisee, 0) = 1";
-									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 									// When the obligation still has completed or manually entered
 									// instances, those are detached from the line as well.
 									if (bRechEnregInSqlServerOlgInOlr(ref strSynchroOlgArg, ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnregOlg")))
@@ -877,7 +877,7 @@ namespace BillingDAO.ObligationsLegalesLib
 										szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnreg"), returnNullIsTrueArg: false);
 										szRequeteSqlArg += " And (olrObligationRealisee = 1 Or ";
 										szRequeteSqlArg += " olrObligationCalculee = 0 Or olrObligationCalculee Is Null)";
-										ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+										ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 									}
 								}
 								// An ObligationLegale with completed or manual instances is kept
@@ -905,7 +905,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerEnregUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerEnregUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -932,7 +932,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				{
 					RechFieldAutoIncrObligations(ref strSynchroOlgArg);
 					ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.strArg);
-					ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.cnnMdb, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation);
+					ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 					ChargeTabFieldNameObligations(ref strSynchroOlgArg);
 					// No common column means nothing can be copied; the user is told and the table
 					// is left unchanged.
@@ -955,7 +955,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CopieUneTableObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CopieUneTableObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -992,7 +992,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 			return num;
@@ -1008,7 +1008,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			string szRequeteSqlArg = "Select * From ProduitsObligations";
 			Recordset rcdADOMdb = new Recordset();
 			Recordset recordset = new Recordset();
-			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, recordset, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation);
+			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, recordset, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 			checked
 			{
 				try
@@ -1051,7 +1051,7 @@ namespace BillingDAO.ObligationsLegalesLib
 								szRequeteSqlArg += " From CategorieFamille Where cafCodeCategorie = ";
 								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL("TP", false);
 								szRequeteSqlArg += ")";
-								ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+								ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 							}
 							AffCpteurForSynchroObligations(strSynchroOlgArg, "Poo");
 							recordset.MoveNext();
@@ -1062,7 +1062,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				catch (Exception exception)
 				{
 					Exception ex = exception;
-					ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererProduitsObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgInDialogBox, EnumAffButtonContinueQuit.VbOKCancel, EnumAffDialogException.VbOKOnlyExclamation);
+					ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererProduitsObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
 					AfterCatchOlg(ref strSynchroOlgArg);
 				}
 			}
@@ -1076,18 +1076,18 @@ namespace BillingDAO.ObligationsLegalesLib
 		{
 			try
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSynchroOlgArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSynchroOlgArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 				string szRequeteSqlArg = "EXECUTE procEEOlgSetDateFixeeParAdminOlgCld ";
 				szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.strArg.GetUserIdCoalaFrm(), true);
 				szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL("SET_DTE_OLG_ADMIN", true);
 				szRequeteSqlArg += ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(ClassesDAO.CopyLibrary.vDateJour(), bWithSqlSeparatorArg: false);
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDatesFixessParAdministration", "", EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation, EnumFileNameLog.FileNameLogDAOErrors);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDatesFixessParAdministration", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -1098,17 +1098,17 @@ namespace BillingDAO.ObligationsLegalesLib
 		{
 			try
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSynchroOlgArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strSynchroOlgArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 				string szRequeteSqlArg = "EXECUTE procEEOlgSetDateDebutObsolescenceParCoala ";
 				szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.strArg.GetUserIdCoalaFrm(), true);
 				szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL("SET_DTE_OLG_ADMIN", false);
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.VbOKOnlyExclamation, EnumEndPrgException.EndPrgWithoutWarning, EnumQUOTED_IDENTIFIER.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDateDebutObsolescenceParCoala", "", EnumWithArgLineCmde.WithoutArgument, EnumEndPrgException.EndPrgWithoutWarning, EnumAffDialogException.VbOKOnlyExclamation, EnumFileNameLog.FileNameLogDAOErrors);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDateDebutObsolescenceParCoala", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -1125,7 +1125,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			strSynchroOlgArg.szPathFileNameObligationsLegalesMdb = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathGlobalBases2000()) + "ObligationsLegales.Mdb";
 			string szFileNameInCurPathArg = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathGlobalBases2000()) + "ObligationsLegales.Sav";
 			// Without the reference file the whole synchronisation is skipped.
-			if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlgArg.szPathFileNameObligationsLegalesMdb, EnumAffDialogException.NO_DISP_NO_CATCH, EnumFileNameLog.FileNameLogDAOErrors))
+			if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlgArg.szPathFileNameObligationsLegalesMdb, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog))
 			{
 				return;
 			}
@@ -1226,9 +1226,9 @@ namespace BillingDAO.ObligationsLegalesLib
 			SetDatesFixeesParAdministration(ref strSynchroOlgArg);
 			SetDateDebutObsolescenceParCoala(ref strSynchroOlgArg);
 			// The .Sav copy next to the reference file is removed once the run finishes.
-			if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameInCurPathArg, EnumAffDialogException.NO_DISP_NO_CATCH))
+			if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameInCurPathArg, EnumAffDialogException.No))
 			{
-				ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szFileNameInCurPathArg, EnumAffDialogException.NO_DISP_NO_CATCH);
+				ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(szFileNameInCurPathArg, EnumAffDialogException.No);
 			}
 		}
 	}

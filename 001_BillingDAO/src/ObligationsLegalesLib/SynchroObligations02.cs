@@ -97,7 +97,7 @@ namespace BillingDAO.ObligationsLegalesLib
                 // dialog.
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererParametreGI", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -220,7 +220,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererDevisDocumentFiliere", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -326,7 +326,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererLibelleNAF", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -504,7 +504,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererDetailCategComptable", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -596,7 +596,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererCategorieComptable", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -697,7 +697,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererPaPcfFieldMdb", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -798,7 +798,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererPaProduit", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -889,7 +889,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererPaCategorieFamille", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -1014,7 +1014,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererC_PE_Contact", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -1125,7 +1125,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererC_PE_ContactRolesPredefinis", szSqlQry, EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -1446,7 +1446,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep,
                     "TransfererProduitsLMObligations", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes,
-                    EnumAffButtonContinueQuit.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
         }
@@ -1591,7 +1591,7 @@ namespace BillingDAO.ObligationsLegalesLib
             // If the database file is not found, nothing is opened or copied. The call is asked to
             // show a dialog in that case.
             if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strSynchroOlgBase.szPathFileNameObligationsLegalesMdb,
-                EnumAffDialogException.Yes, EnumFileNameLog.No))
+                EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 ClassesDAO.SynchroObligations01.OuvrirBaseOrigDestObligations(ref strSynchroOlgBase);
 

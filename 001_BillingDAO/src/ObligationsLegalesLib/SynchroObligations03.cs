@@ -361,7 +361,7 @@ namespace BillingDAO.ObligationsLegalesLib
             // shared structure.
             StrSynchroOlg.vlNoEnregChgtVersion = null;
 
-            if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(StrSynchroOlg.szPathFileNameObligationsLegalesMdb, EnumAffDialogException.Yes, EnumFileNameLog.No) == true)
+            if (this.ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(StrSynchroOlg.szPathFileNameObligationsLegalesMdb, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true)
             {
                 this.ClassesDAO.SynchroObligations01.OuvrirBaseOrigDestObligations(ref StrSynchroOlg);
 

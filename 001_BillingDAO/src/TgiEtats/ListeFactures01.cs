@@ -43,17 +43,17 @@ namespace BillingDAO.TgiEtats
 				// The entity filter tests the client file of the invoice's billing group (Dos02),
 				// while the client-file filter below tests the invoice's own file (Dos01).
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "Dos02.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeEntiteFrm);
+				szWhere += "Dos02.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeEntiteFrm, false);
 			}
 			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strEtatListeFactureArg.vszCodeDossier)) > 0)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "Dos01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeDossier);
+				szWhere += "Dos01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeDossier, false);
 			}
 			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strEtatListeFactureArg.vszCodeGroupeFacturation)) > 0)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "Grp01.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeGroupeFacturation);
+				szWhere += "Grp01.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeGroupeFacturation, false);
 			}
 
 			// Dates are bounded on both ends inclusively; a null bound leaves that end of the
@@ -61,18 +61,18 @@ namespace BillingDAO.TgiEtats
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatListeFactureArg.vDateDebut))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "Fac01.facDate >= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateDebut, true);
+				szWhere += "Fac01.facDate >= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateDebut, true, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatListeFactureArg.vDateFin))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "Fac01.facDate <= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateFin, true);
+				szWhere += "Fac01.facDate <= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateFin, true, false);
 			}
 			// A record number of zero or null means no filter on a single invoice.
 			if (ClassesDAO.CopyLibrary.lNullZero(strEtatListeFactureArg.vlNoEnregFac) != 0)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatListeFactureArg.vlNoEnregFac);
+				szWhere += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatListeFactureArg.vlNoEnregFac, false);
 			}
 
 			//pas une facture de reprise
@@ -109,33 +109,33 @@ namespace BillingDAO.TgiEtats
 				// flat column names of boViewFacturesImpr02, so a filter added to one method must
 				// be added to the other.
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeEntiteFrm);
+				szWhere += "facCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeEntiteFrm, false);
 			}
 			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strEtatListeFactureArg.vszCodeDossier)) > 0)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeDossier);
+				szWhere += "facCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeDossier, false);
 			}
 			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strEtatListeFactureArg.vszCodeGroupeFacturation)) > 0)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeGroupeFacturation);
+				szWhere += "facCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strEtatListeFactureArg.vszCodeGroupeFacturation, false);
 			}
 
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull( strEtatListeFactureArg.vDateDebut))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facDate >= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateDebut, true);
+				szWhere += "facDate >= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateDebut, true, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull( strEtatListeFactureArg.vDateFin))
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facDate <= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateFin, true);
+				szWhere += "facDate <= " + ClassesDAO.Library.szRenvDateSQL(strEtatListeFactureArg.vDateFin, true, false);
 			}
 			if (ClassesDAO.CopyLibrary.lNullZero(strEtatListeFactureArg.vlNoEnregFac) != 0)
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-				szWhere += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatListeFactureArg.vlNoEnregFac);
+				szWhere += "facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatListeFactureArg.vlNoEnregFac, false);
 			}
 
 			//pas une facture de reprise
@@ -272,7 +272,7 @@ namespace BillingDAO.TgiEtats
 		public void LancerEtatListeFacturesWithStruEtatListeFacture(ref StruEtatListeFacture strEtatListeFactureArg)
 		{
 			//Ouverture de la BDD SQL avec ADO
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatListeFactureArg.strArg, 3, EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatListeFactureArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 			//calcul des données calculées
 			EtatListeFacturesDataCalculees(ref strEtatListeFactureArg);
@@ -286,7 +286,7 @@ namespace BillingDAO.TgiEtats
 				}
 				else
 				{
-					ClassesDAO.CopyLibrary.DialogMess(true, "Aucune facture à éditer.");
+					ClassesDAO.CopyLibrary.DialogMess(true, "Aucune facture à éditer.", "");
 				}
 			}
 

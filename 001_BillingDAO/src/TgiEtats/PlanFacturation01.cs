@@ -43,7 +43,7 @@ namespace BillingDAO.TgiEtats
 			{
 				//mission sélectionnée
 				szQry += Strings.Space(1) + "=" + Strings.Space(1);
-				szQry += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg);
+				szQry += ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false);
 			}
 			else
 			{

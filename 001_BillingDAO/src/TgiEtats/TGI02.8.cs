@@ -25,7 +25,7 @@ namespace BillingDAO.TgiEtats
 
             // The database is opened without any error dialog and without ending the program, so a
             // failure here does not stop the run by itself.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffDialog, EnumEndPrgException.NoEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             // Every fill below starts by clearing the break flags in the shared structure, so a
             // flag set for one table never carries into the next. This first clear starts the run

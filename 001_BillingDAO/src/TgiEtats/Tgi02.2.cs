@@ -34,41 +34,41 @@ namespace BillingDAO.TgiEtats
 				case 8: // TAC
 					// Elapsed minutes between start and end of the time entry; how a null start or
 					// end is handled depends on lRenvMinutesEntreDeuxDateTime.
-					lNbAgr = lRenvMinutesEntreDeuxDateTime(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureDebut"), vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureFin"));
+					lNbAgr = ClassesDAO.Library.lRenvMinutesEntreDeuxDateTime(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureDebut"), ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureFin"));
 					strPortefClientArg.strRuptData.vlfTempsCollaborateurTac = lNbAgr;
 
 					break; 
 				case 7: // BUD
 					// ANOO du 14/12/2004  Jira TRA-1831 
-					lNbAgr = lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
+					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
 					strPortefClientArg.strRuptData.vlfTempsTheorique = lNbAgr;
 
 					break; 
 				case 40: // BAG
-					strPortefClientArg.strRuptData.vlfTempsTheorique = FileCopier.CopyLibrary.lfNullZero(vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "bagNombreMinutes"));
+					strPortefClientArg.strRuptData.vlfTempsTheorique = FileCopier.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "bagNombreMinutes"));
 
 					break; 
 				case 11: // AGR
-					lNbAgr = lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
+					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
 					strPortefClientArg.strRuptData.vlfTempsCollaborateurBud = lNbAgr;
 					break; 
 				case 12: // TP
-					strPortefClientArg.strRuptData.vlfNombreHeures = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proNombre");
-					strPortefClientArg.strRuptData.vlfMontantVenteTP = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
-					strPortefClientArg.strRuptData.vlfMontantRevientTP = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfNombreHeures = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proNombre");
+					strPortefClientArg.strRuptData.vlfMontantVenteTP = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientTP = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 
 					break; 
 				case 41: // LiF
-					strPortefClientArg.strRuptData.vlfMontantFacture001 = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFacture001 = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 				case 9: // REG
 					// Fees are kept only for the listed category codes; a null category is
 					// compared as the value szNullVide returns and falls to the null branch. The
 					// billable fee below is set from regMontant whatever the category.
-					if (szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "AC" || szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "ACBU" || szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "ACLI" || szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "FO" || szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "ACFO")
+					if (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "AC" || ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "ACBU" || ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "ACLI" || ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "FO" || ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "cafCodeCategorie")) == "ACFO")
 					{
-						strPortefClientArg.strRuptData.vlfHonoraires = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
+						strPortefClientArg.strRuptData.vlfHonoraires = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
 					}
 					else
 					{
@@ -76,110 +76,110 @@ namespace BillingDAO.TgiEtats
 						// category is not carried into this one.
 						strPortefClientArg.strRuptData.vlfHonoraires = (double?)null;
 					}
-					strPortefClientArg.strRuptData.vlfHonoraireFacturable = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
+					strPortefClientArg.strRuptData.vlfHonoraireFacturable = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
 					break; 
 				case 10: // JUR
-					strPortefClientArg.strRuptData.vlfJuridiqueInterne = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
-					strPortefClientArg.strRuptData.vlfHonoraireFacturable = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfJuridiqueInterne = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfHonoraireFacturable = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 
 					break; 
 				case 21: // F310
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 				case 22: // F320
-					strPortefClientArg.strRuptData.vlfNombreHeures = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proNombre");
-					strPortefClientArg.strRuptData.vlfMontantVenteTP = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
-					strPortefClientArg.strRuptData.vlfMontantRevientTP = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfNombreHeures = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proNombre");
+					strPortefClientArg.strRuptData.vlfMontantVenteTP = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientTP = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 
 					break; 
 				case 23: // F330
-					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 					// Both the sale and the cost amount read proPrixVenteTotal here, as in ASM,
 					// F430 and ASN; proPrixRevientTotal is not read for these tables.
-					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 
 					break; 
 				case 36: // ASM
-					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
-					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 
 					break; 
 				case 24: // F340 / On prend la valeur transmise dans le champ , sinon celle calculée selon le non respect des droits concernant le mode de saisie
 					// A null proForfaitFD counts as 0, so the sale amount then comes from
 					// proPrixVenteTotal; any non-zero value takes proPrixRevientTotal instead. The
 					// cost amount reads proPrixRevientTotal either way.
-					if (lNullZero(vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proForfaitFD")) == 0)
+					if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proForfaitFD")) == 0)
 					{
-						strPortefClientArg.strRuptData.vlfMontantVenteFD = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+						strPortefClientArg.strRuptData.vlfMontantVenteFD = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 					}
 					else
 					{
-						strPortefClientArg.strRuptData.vlfMontantVenteFD = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+						strPortefClientArg.strRuptData.vlfMontantVenteFD = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 					}
-					strPortefClientArg.strRuptData.vlfMontantRevientFD = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientFD = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 
 					break; 
 				case 25: // F350
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 				case 26: // F360
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 				case 27: // F370
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 				case 28: // F380
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 			// ANO : #3248
 				case 29: // F390
 				case 42: // FA10
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 					break; 
 				case 30: // F400
 				case 43: // FA20
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 					break; 
 				case 31: // F410
-					strPortefClientArg.strRuptData.vlfMontantFactureTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
+					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
 				case 32: // F420
-					strPortefClientArg.strRuptData.vlfNombreHeures = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proNombre");
-					strPortefClientArg.strRuptData.vlfMontantVenteTP = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
-					strPortefClientArg.strRuptData.vlfMontantRevientTP = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfNombreHeures = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proNombre");
+					strPortefClientArg.strRuptData.vlfMontantVenteTP = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientTP = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 
 					break; 
 				case 33: // F430
-					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
-					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 
 					break; 
 				case 37: // ASN
-					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
-					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantVenteFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientFMKM = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 
 					break; 
 				case 34: // F440
-					if (lNullZero(vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proForfaitFD")) == 0)
+					if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proForfaitFD")) == 0)
 					{
-						strPortefClientArg.strRuptData.vlfMontantVenteFD = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
+						strPortefClientArg.strRuptData.vlfMontantVenteFD = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixVenteTotal");
 					}
 					else
 					{
-						strPortefClientArg.strRuptData.vlfMontantVenteFD = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+						strPortefClientArg.strRuptData.vlfMontantVenteFD = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 					}
-					strPortefClientArg.strRuptData.vlfMontantRevientFD = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
+					strPortefClientArg.strRuptData.vlfMontantRevientFD = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proPrixRevientTotal");
 
 					break; 
 				case 35: // AGE  AGD investissement
 								 // ANOO du 14/12/2004  Jira TRA-1831 
-					lNbAgr = lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
+					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
 					strPortefClientArg.strRuptData.vlfTempsTheorique = lNbAgr;
 
 					// Must run before the two amounts below, since it supplies the hourly sale and
@@ -200,94 +200,94 @@ namespace BillingDAO.TgiEtats
 				case 39: // REG MOIS
 
 					// ano #0836
-					strPortefClientArg.strRuptData.vlfMontantVenteBudgetsTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
-					strPortefClientArg.strRuptData.vlfMontantRevientBudgetsTpi = vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
+					strPortefClientArg.strRuptData.vlfMontantVenteBudgetsTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
+					strPortefClientArg.strRuptData.vlfMontantRevientBudgetsTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
 
 					break; 
 			}
 
-			strPortefClientArg.strRuptData.vlNoEnregGrp = vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpNoEnreg");
-			strPortefClientArg.strRuptData.vlNoEnregMic = vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "micNoEnreg");
-			strPortefClientArg.strRuptData.vlNoEnregMis = vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misNoEnreg");
-			strPortefClientArg.strRuptData.vlNoEnregDos = vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misNoEnregDos");
+			strPortefClientArg.strRuptData.vlNoEnregGrp = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpNoEnreg");
+			strPortefClientArg.strRuptData.vlNoEnregMic = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "micNoEnreg");
+			strPortefClientArg.strRuptData.vlNoEnregMis = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misNoEnreg");
+			strPortefClientArg.strRuptData.vlNoEnregDos = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misNoEnregDos");
 
 			// cahier des charges V7 temps budgétés selon le dossier propriétaire
-			if (strPortefClientArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossierProprietaire == 1 && szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier")) != "")
+			if (strPortefClientArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossierProprietaire == 1 && ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier")) != "")
 			{
 				blDossierProprio = false;
-				strPortefClientArg.strRuptData.vszCodeDossier = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier");
-				strPortefClientArg.strRuptData.vszCodeResponsableDossier = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosResponsableDossierPptaire");
+				strPortefClientArg.strRuptData.vszCodeDossier = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier");
+				strPortefClientArg.strRuptData.vszCodeResponsableDossier = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosResponsableDossierPptaire");
 				// A blank or whitespace-only owner name falls back to the owner file code, so the
 				// label is never taken from an empty name.
-				if ((Strings.Len(Strings.Trim(szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossierPptaire"))))) > 0)
+				if ((Strings.Len(Strings.Trim(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossierPptaire"))))) > 0)
 				{
-					strPortefClientArg.strRuptData.vszLibelleDossierTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossierPptaire");
+					strPortefClientArg.strRuptData.vszLibelleDossierTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossierPptaire");
 				}
 				else
 				{
-					strPortefClientArg.strRuptData.vszLibelleDossierTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier");
+					strPortefClientArg.strRuptData.vszLibelleDossierTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier");
 				}
 			}
 
 			if (blDossierProprio)
 			{
-				strPortefClientArg.strRuptData.vszCodeDossier = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeDossier");
-				strPortefClientArg.strRuptData.vszCodeResponsableDossier = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosResponsableDossier");
+				strPortefClientArg.strRuptData.vszCodeDossier = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeDossier");
+				strPortefClientArg.strRuptData.vszCodeResponsableDossier = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosResponsableDossier");
 				// Label order: file name, then company name, then the file code, each skipped when
 				// blank after trimming.
-				if ((Strings.Len(Strings.Trim(szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossier001"))))) > 0)
+				if ((Strings.Len(Strings.Trim(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossier001"))))) > 0)
 				{
-					strPortefClientArg.strRuptData.vszLibelleDossierTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossier001");
+					strPortefClientArg.strRuptData.vszLibelleDossierTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "nomDossier001");
 				}
-				else if ((Strings.Len(Strings.Trim(szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "raisonSocialeDossier001"))))) > 0)
+				else if ((Strings.Len(Strings.Trim(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "raisonSocialeDossier001"))))) > 0)
 				{
 					// raison sociale dossier
-					strPortefClientArg.strRuptData.vszLibelleDossierTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "raisonSocialeDossier001");
+					strPortefClientArg.strRuptData.vszLibelleDossierTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "raisonSocialeDossier001");
 				}
 				else
 				{
-					strPortefClientArg.strRuptData.vszLibelleDossierTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeDossier");
+					strPortefClientArg.strRuptData.vszLibelleDossierTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeDossier");
 				}
 			}
 
-			strPortefClientArg.strRuptData.vszCodeCollaboMission = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCollaborateurMission");
-			strPortefClientArg.strRuptData.vszCodeExpertSignataire = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "codeExpertComptableSignataire");
-			strPortefClientArg.strRuptData.vszCodeResponsableMission = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misResponsableMission");
-			strPortefClientArg.strRuptData.vszCodeGroupeFacturation = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpCodeGroupe");
-			strPortefClientArg.strRuptData.vszCodeCollaborateurProduction = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "colCodeCollabo");
+			strPortefClientArg.strRuptData.vszCodeCollaboMission = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCollaborateurMission");
+			strPortefClientArg.strRuptData.vszCodeExpertSignataire = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "codeExpertComptableSignataire");
+			strPortefClientArg.strRuptData.vszCodeResponsableMission = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misResponsableMission");
+			strPortefClientArg.strRuptData.vszCodeGroupeFacturation = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpCodeGroupe");
+			strPortefClientArg.strRuptData.vszCodeCollaborateurProduction = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "colCodeCollabo");
 			// ANO : #3191
-			strPortefClientArg.strRuptData.vszCodeProduit_TP_FD = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "codeProduit_TP_FD");
-			strPortefClientArg.strRuptData.vlNoEnregPrd = vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "prdNoEnreg");
+			strPortefClientArg.strRuptData.vszCodeProduit_TP_FD = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "codeProduit_TP_FD");
+			strPortefClientArg.strRuptData.vlNoEnregPrd = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "prdNoEnreg");
 
-			strPortefClientArg.strRuptData.vszCodeEntite = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpCodeEntite");
+			strPortefClientArg.strRuptData.vszCodeEntite = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpCodeEntite");
 
-			strPortefClientArg.strRuptData.vszNoFactureTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facNumeroPiece");
+			strPortefClientArg.strRuptData.vszNoFactureTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facNumeroPiece");
 
-			strPortefClientArg.strRuptData.vlNoMoisTpi = vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "numeroMois");
+			strPortefClientArg.strRuptData.vlNoMoisTpi = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "numeroMois");
 
-			strPortefClientArg.strRuptData.vszCodeMillesime = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeMillesime");
+			strPortefClientArg.strRuptData.vszCodeMillesime = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeMillesime");
 
-			strPortefClientArg.strRuptData.vszCodeMission = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "micCodeMission");
+			strPortefClientArg.strRuptData.vszCodeMission = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "micCodeMission");
 
 			// #2417  ----- DEBUT ---- (20080428)
 			// modif juin 2008
-			strPortefClientArg.strRuptData.vszNomJuridiqueExterne = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomJuridiqueExterne");
-			strPortefClientArg.strRuptData.vszModeReglementTpi = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopModeReglement");
+			strPortefClientArg.strRuptData.vszNomJuridiqueExterne = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomJuridiqueExterne");
+			strPortefClientArg.strRuptData.vszModeReglementTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopModeReglement");
 			// The AGA name wins when it is not blank; otherwise the CGA name is used even if it is
 			// empty too.
-			if ((Strings.Len(Strings.Trim(szNullVide(vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomAGA"))))) > 0)
+			if ((Strings.Len(Strings.Trim(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomAGA"))))) > 0)
 			{
-				strPortefClientArg.strRuptData.vszNomOGA = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomAGA");
+				strPortefClientArg.strRuptData.vszNomOGA = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomAGA");
 			}
 			else
 			{
-				strPortefClientArg.strRuptData.vszNomOGA = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomCGA");
+				strPortefClientArg.strRuptData.vszNomOGA = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomCGA");
 			}
-			strPortefClientArg.strRuptData.vszPeriodiciteTVA = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopPeriodiciteTVA");
-			strPortefClientArg.strRuptData.vszStatutFiscal = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopStatutFiscalImpotsDirects");
-			strPortefClientArg.strRuptData.vszRegimeFiscal = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosRegimeFiscal");
-			strPortefClientArg.strRuptData.vDateCloture = vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dateFinMaxCloture001");
-			strPortefClientArg.strRuptData.vszFormeJuridique = vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosFormeJuridique");
+			strPortefClientArg.strRuptData.vszPeriodiciteTVA = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopPeriodiciteTVA");
+			strPortefClientArg.strRuptData.vszStatutFiscal = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopStatutFiscalImpotsDirects");
+			strPortefClientArg.strRuptData.vszRegimeFiscal = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosRegimeFiscal");
+			strPortefClientArg.strRuptData.vDateCloture = ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dateFinMaxCloture001");
+			strPortefClientArg.strRuptData.vszFormeJuridique = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosFormeJuridique");
 			// #2417  ----- FIN ---- (20080428)
 
 			int iNoTab = strPortefClientArg.iNoTable;
@@ -298,9 +298,9 @@ namespace BillingDAO.TgiEtats
 					// Tested for null first so a missing date gives a null year instead of passing
 					// a null date to lAnneeDate. BUD and AGE do the same with buaDateFin; the
 					// other tables call lAnneeDate without this test.
-					if (!bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureDebut"))
+					if (!ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureDebut"))
 					{
-						strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureDebut"));
+						strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tacDateHeureDebut"));
 					}
 					else
 					{
@@ -310,9 +310,9 @@ namespace BillingDAO.TgiEtats
 
 					break; 
 				case 7: // BUD
-					if (!bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"))
+					if (!ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"))
 					{
-						strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"));
+						strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"));
 					}
 					else
 					{
@@ -321,92 +321,92 @@ namespace BillingDAO.TgiEtats
 
 					break; 
 				case 40: // BAG
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "bagDateActivite"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "bagDateActivite"));
 
 					break; 
 				case 11: // AGR
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"));
 					break; 
 				case 12: // TP
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 
 					break; 
 				case 41: // LiF
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 				case 9: // REG
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
 
 					break; 
 				case 10: // JUR
 					// JUR takes its year from regMois, the payment month column, not from a
 					// production date.
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
 					break; 
 				case 21: // F310
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 				case 22: // F320
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 
 					break; 
 				case 23: // F330
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 					break; 
 				case 36: // ASM
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 					break; 
 				case 24: // F340
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 					break; 
 				case 25: // F350
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 				case 26: // F360
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 				case 27: // F370
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 				case 28: // F380
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 			// ANO : #3248
 				case 29: // F390
 				case 42: // FA10
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 					break; 
 				case 30: // F400
 				case 43: // FA20
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 					break; 
 				case 31: // F410
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
 				case 32: // F420
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 
 					break; 
 				case 33: // F430
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 					break; 
 				case 37: // ASN
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 					break; 
 				case 34: // F440
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "proDate"));
 					break; 
 				case 35: // AGE  AGD investissement
-					if (!bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"))
+					if (!ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"))
 					{
-						strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"));
+						strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "buaDateFin"));
 					}
 					else
 					{
@@ -419,7 +419,7 @@ namespace BillingDAO.TgiEtats
 					strPortefClientArg.strRuptData.vlAnneeTpi = (int?) null;
 					break; 
 				case 39: // RGM
-					strPortefClientArg.strRuptData.vlAnneeTpi = lAnneeDate(vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
+					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
 					break;
 			}
 		}

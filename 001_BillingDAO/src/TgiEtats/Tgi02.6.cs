@@ -232,7 +232,7 @@ namespace BillingDAO.TgiEtats
             // Same null handling for the grouping zone, which is stored in tccCodeGroupe by
             // CreerEnregInTcc.
             string vszSql7 = ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(strPortefClientArg.JeuCmaOrig, "tpiIdentificationZoneRegroupement") ? vszSql6 + "tccCodeGroupe Is Null" : vszSql6 + "tccCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiIdentificationZoneRegroupement"), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql7, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoShowDlg, EnumEndPrgException.NoSendMsg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql7, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             ClassesDAO.Tgi04.AffCpteurRemplirTpi(ref strPortefClientArg);
             strPortefClientArg.JeuCmaOrig.MoveNext();
           }
@@ -255,7 +255,7 @@ namespace BillingDAO.TgiEtats
         vszSql8 = vszSqlPrec + "tccLibelleEntite2 = " + ClassesDAO.Library.szRenvChaineSQL(vszValueField4, false);
       }
       string vszSql9 = vszSql8 + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempCompCA(strPortefClientArg.strArg, "TempCompCA");
-      ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql9, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoShowDlg, EnumEndPrgException.NoSendMsg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+      ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql9, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
     }
 
     /// <summary>
@@ -296,12 +296,12 @@ namespace BillingDAO.TgiEtats
       // IsNull makes a missing entity count as 0. For example, Ent1 = 500 and Ent2 = null gives a
       // total of 500 instead of null.
       string vszSqlCumul = vszSql3 + "IsNull(tccMontantFactureEnt1, 0) + IsNull(tccMontantFactureEnt2, 0)" + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempCompCA(strPortefClientArg.strArg, "TempCompCA");
-      ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlCumul, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoShowDlg, EnumEndPrgException.NoSendMsg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+      ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlCumul, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
       string vszSql4 = "Update TempCompCA Set tccMontantFactureCumulPerPcdte = ";
       // The previous-period total follows the same rule, so a manager billed by only one entity
       // still gets a base for the percentage.
       string vszSqlCumulPerPcdte = vszSql4 + "IsNull(tccMontantFactureEnt1PerPcdte, 0) + IsNull(tccMontantFactureEnt2PerPcdte, 0)" + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempCompCA(strPortefClientArg.strArg, "TempCompCA");
-      ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlCumulPerPcdte, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoShowDlg, EnumEndPrgException.NoSendMsg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+      ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSqlCumulPerPcdte, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
     }
 
     /// <summary>
@@ -358,7 +358,7 @@ namespace BillingDAO.TgiEtats
               // The Where clause restricts the update to the rows of this subtotal, using the
               // grouping values of the current row.
               string vszSql9 = vszSql8 + ClassesDAO.Tgi04.szRenvWhereRuptSousTotalTpi(ref strPortefClientArg, lNbreRuptArg, false);
-              ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql9, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoShowDlg, EnumEndPrgException.NoSendMsg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+              ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSql9, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             // The progress counter advances for each subtotal, even when the update was skipped.
             strPortefClientArg.lNoEnregTpi = strPortefClientArg.lNoEnregTpi + 1;

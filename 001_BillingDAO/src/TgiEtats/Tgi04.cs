@@ -2462,7 +2462,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiArg;
             szQryCommuneLoc += "(TempPortefClient.tpiCodeCollaboMission = Collaborateurs.colCodeCollabo)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2475,7 +2475,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiArg;
             szQryCommuneLoc += "TempPortefClient.tpiLibelleCollaboMission Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2490,7 +2490,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiCodeCollaboMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiCodeCollaboMission = '')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2503,7 +2503,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiLibelleCollaboMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiLibelleCollaboMission = '')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         private void RensLibelleExpertComptSign(ref StruPortefClient strPortefClientArg, string szQryWhereForTpiArg)
@@ -2537,7 +2537,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiArg;
             szQryCommuneLoc += "(TempPortefClient.tpiCodeExpertSignataire = Collaborateurs.colCodeCollabo)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2548,7 +2548,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiArg;
             szQryCommuneLoc += "TempPortefClient.tpiLibelleExpertSignataire Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2561,7 +2561,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiCodeExpertSignataire Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiCodeExpertSignataire = '')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2574,7 +2574,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiLibelleExpertSignataire Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiLibelleExpertSignataire = '')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
 
@@ -2608,7 +2608,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += Strings.Space(1) + "And" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiTypeProduit_TP_FD In ('TP', 'FM', 'KM')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'pour enlever des rupt sur le respo si pas dans l'état
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2622,7 +2622,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "(TempPortefClient.tpiCodeResponsableMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiCodeResponsableMission = '')";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'pour enlever des rupt sur le respo si pas dans l'état
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2635,7 +2635,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiCodeResponsableDossier Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiCodeResponsableDossier = '')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2646,7 +2646,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "(TempPortefClient.tpiNoEnregPrd = Produits.prdNoEnreg)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'On met le code quand l'enreg est supprimé (c'est très rare)
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2657,7 +2657,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiLibelleProduit_TP_FD Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2669,7 +2669,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "(TempPortefClient.tpiCodeResponsableMission = Collaborateurs.colCodeCollabo)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'On met le code quand l'enreg est supprimé (c'est très rare)
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2680,7 +2680,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiLibelleResponsableMission Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2691,7 +2691,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "(TempPortefClient.tpiCodeResponsableDossier = Collaborateurs.colCodeCollabo)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'On met le code quand l'enreg est supprimé (c'est très rare)
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2702,7 +2702,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiLibelleResponsableDossier Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2714,7 +2714,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiCodeGroupe Is Not Null And " + "TempPortefClient.tpiLibelleGroupe Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'Rens Libellé Zone regroupement sur tables grp dossier
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2729,7 +2729,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiNoEnregGrp = GroupeAutre.graNoEnregGrp)";
             szQryCommuneLoc += " And TempPortefClient.tpiIdentificationZoneRegroupement Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'Rens Identification Zone Regroupement pour les autre groupes dans la base Coala On rajoute le code
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2744,7 +2744,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += " AND (TempPortefClient.tpiCodeEntite = viewGroupes01.grpCodeEntite) ";
             szQryCommuneLoc += " AND TempPortefClient.tpiIdentificationZoneRegroupement Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'Rens Libellé Entité sur base table dossier
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2758,7 +2758,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiCodeEntite = Dossiers.dosCodeDossier";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'Rens Libellé Entité : Si libellé vide ou si l'enreg a été supprimé dans le dossier
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2769,7 +2769,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiLibelleEntite Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'On met le libellé Prod si le libellé n'a pas été renseigné dans la base
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2782,7 +2782,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += "(TempPortefClient.tpiCodeCollaboProduction = Collaborateurs.colCodeCollabo)";
             szQryCommuneLoc += " And TempPortefClient.tpiTypeProduit_TP_FD In ('TP', 'FM', 'KM') ";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             //'A priori if ne pourrait pas y avoir de collaborateur avec un code blanc mais bon
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
@@ -2795,7 +2795,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += Strings.Space(1) + "And" + Strings.Space(1);
             szQryCommuneLoc += "TempPortefClient.tpiTypeProduit_TP_FD In ('TP', 'FM', 'KM') ";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2808,7 +2808,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiTypeProduit_TP_FD = 'Factures'";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             iApplicationProgressionLoc = iApplicationProgressionLoc + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iApplicationProgressionLoc));
@@ -2820,7 +2820,7 @@ namespace BillingDAO.TgiEtats
             szQryCommuneLoc += szQryWhereForTpiLoc;
             szQryCommuneLoc += "TempPortefClient.tpiTypeProduit_TP_FD In ('TP', 'FD', 'FM', 'KM')";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryCommuneLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
 
@@ -3012,7 +3012,7 @@ namespace BillingDAO.TgiEtats
                             // therefore carries the same sub-total.
                             szQryLoc += szRenvWhereRuptSousTotalTpi(ref strPortefClientArg, lNbreRuptArg, true);
 
-                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                         }
 
                         // The invoice-versus-sale variance always means invoiced minus sold. When
@@ -3034,7 +3034,7 @@ namespace BillingDAO.TgiEtats
 
                             szQryLoc += szRenvWhereRuptSousTotalTpi(ref strPortefClientArg, lNbreRuptArg, true);
 
-                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                         }
 
                         // This test is the exact complement of the one above, so every group fills
@@ -3054,7 +3054,7 @@ namespace BillingDAO.TgiEtats
 
                             szQryLoc += szRenvWhereRuptSousTotalTpi(ref strPortefClientArg, lNbreRuptArg, true);
 
-                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                         }
 
                         // This counter only drives the status-bar refresh in AffCpteurRemplirTpi.
@@ -3088,40 +3088,40 @@ namespace BillingDAO.TgiEtats
             szQryLoc += "Set TempPortefClient.tpiTempsTheoriqueHeure = 0 ";
             szQryLoc += szQryCommuneLoc;
             szQryLoc += "IsNull(TempPortefClient.tpiTempsTheoriqueHeure, 0) = 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiTempsCollaboTacHeure = 0 ";
             szQryLoc += szQryCommuneLoc;
             szQryLoc += "IsNull(TempPortefClient.tpiTempsCollaboTacHeure, 0) = 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiTempsCollaboBudHeure = 0 ";
             szQryLoc += szQryCommuneLoc;
             szQryLoc += "IsNull(TempPortefClient.tpiTempsCollaboBudHeure, 0) = 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiTempsTheoriqueHeure = ";
             szQryLoc += "tpiTempsTheoriqueMin / 60 ";
             szQryLoc += szQryCommuneLoc;
             szQryLoc += "IsNull(TempPortefClient.tpiTempsTheoriqueMin, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiTempsCollaboTacHeure = ";
             szQryLoc += "tpiTempsCollaboTacMin / 60 ";
             szQryLoc += szQryCommuneLoc;
             szQryLoc += "IsNull(TempPortefClient.tpiTempsCollaboTacMin, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiTempsCollaboBudHeure = ";
             szQryLoc += "tpiTempsCollaboBudMin / 60 ";
             szQryLoc += szQryCommuneLoc;
             szQryLoc += "IsNull(TempPortefClient.tpiTempsCollaboBudMin, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiTauxMoyenHeureTheoriqueLigne = ";
@@ -3131,7 +3131,7 @@ namespace BillingDAO.TgiEtats
             // conversion above having already set hours from non-zero minutes, which keeps the
             // divisor non-zero.
             szQryLoc += "IsNull(TempPortefClient.tpiTempsTheoriqueMin, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
 
@@ -3152,7 +3152,7 @@ namespace BillingDAO.TgiEtats
             // The common Where returned for TempPortefClient is appended directly here, with no
             // "And". It must therefore begin with its own Where keyword.
             szQryLoc += szQryCommuneLoc;
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiMontantRevientFMKMTPFD = ";
@@ -3161,7 +3161,7 @@ namespace BillingDAO.TgiEtats
             szQryLoc += "IsNull(tpiMontantRevientFD, 0)";
             szQryLoc += szQryCommuneLoc;
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
 
             szQryLoc = "UPDATE TempPortefClient ";
@@ -3173,7 +3173,7 @@ namespace BillingDAO.TgiEtats
             szQryLoc += "IsNull(TempPortefClient.tpiMontantVenteFMKMTPFD, 0) < ";
             szQryLoc += "IsNull(TempPortefClient.tpiMontantFacture, 0)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             szQryLoc = "UPDATE TempPortefClient ";
             szQryLoc += "Set TempPortefClient.tpiEcartMontantVenteFactureInf = ";
@@ -3184,7 +3184,7 @@ namespace BillingDAO.TgiEtats
             szQryLoc += "IsNull(TempPortefClient.tpiMontantVenteFMKMTPFD, 0) >= ";
             szQryLoc += "IsNull(TempPortefClient.tpiMontantFacture, 0)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
 
@@ -3298,7 +3298,7 @@ namespace BillingDAO.TgiEtats
                         szQryLoc += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
 
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
                         strPortefClientArg.lNoEnregTpi = strPortefClientArg.lNoEnregTpi + 1;
 
@@ -3320,7 +3320,7 @@ namespace BillingDAO.TgiEtats
             szQryLoc = szQryLoc + Strings.Space(1) + "And" + Strings.Space(1);
             szQryLoc += "IsNull(tpiNbrHeuresPrevues, 0) = 0";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryLoc, strPortefClientArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
 
@@ -3583,7 +3583,7 @@ namespace BillingDAO.TgiEtats
                 strPortefClientLoc.strFiltrePrcp01 = copyfileOdbcFromGI2Local.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01);
 
                     //'Ouvrir la base principale table d'origine
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientLoc.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientLoc.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
                     // The base opened just above is closed afterwards, whether or not the generic
                     // fill ran.
@@ -3620,7 +3620,7 @@ namespace BillingDAO.TgiEtats
                 strPortefClientLoc.strFiltrePrcp01 = strTbaTbqArg.strFiltrePrcp01;
 
                     //'Ouvrir la base principale table d'origine
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientLoc.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoDisplayError, EnumEndPrgException.ThrowExceptionOnError);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientLoc.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
                     if (bRemplirStruPortefClientWithNoEtat(ref strPortefClientLoc) == true)
                     {

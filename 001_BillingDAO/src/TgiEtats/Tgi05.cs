@@ -565,7 +565,7 @@ namespace BillingDAO.TgiEtats
                             // key values. It reads them from the row just fetched, so it has to be
                             // built before MoveNext.
                             szRqSql += szRenvWhereRuptSousTotalTsc(ref strTraitTstArg, ref lNbreRuptArg);
-                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         }
                         strTraitTstArg.rcdTscOrig.MoveNext();
                     }
@@ -594,7 +594,7 @@ namespace BillingDAO.TgiEtats
             // Their percentage stays as it was.
             szRqSql += "IsNull(TempSvTempsColl.tscTempsTotal, 0) <> 0";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             bool bFinBcle;
             int i = 0;
@@ -909,7 +909,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "TempSvTempsEntGrp.tstLibelleGroupe Is Null And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Client
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -928,7 +928,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "(TempSvTempsEntGrp.tstCodeDossier = Dossiers.dosCodeDossier) And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Dossier Propriétaire
             szRqSql = "UPDATE TempSvTempsEntGrp ";
             szRqSql += "Set TempSvTempsEntGrp.tstLibelleDossierProprietaire = Dossiers.dosNomDossier ";
@@ -936,7 +936,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "(TempSvTempsEntGrp.tstCodeDossierProprietaire = Dossiers.dosCodeDossier) And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Collabo
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -946,7 +946,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "(TempSvTempsEntGrp.tstCodeCollabo = Collaborateurs.colCodeCollabo) And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Code Collabo
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -957,7 +957,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "TempSvTempsEntGrp.tstLibelleCollabo Is Null And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Libelle Temps non Affcté
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -969,7 +969,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "TempSvTempsEntGrp.tstLibelleCollabo Is Null And ";
             szRqSql += "TempSvTempsEntGrp.tstCodeCollabo Is Null And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Missions
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -984,7 +984,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "TempSvTempsEntGrp.tstLibelleMission Is Null And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // TempSvTempsEntGrp.tstTempsTotal
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -1000,7 +1000,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "IsNull(tstTempsNovembre, 0) + IsNull(tstTempsDecembre, 0) ";
             szRqSql += "Where" + Strings.Space(1);
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // libellé Produit
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -1013,7 +1013,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "(TempSvTempsEntGrp.tstNoEnregPrd = Produits.prdNoEnreg) And ";
             szRqSql += "TempSvTempsEntGrp.tstCodeProduit Is Not Null And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Code Produit
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -1023,7 +1023,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "TempSvTempsEntGrp.tstCodeProduit Is Not Null And ";
             szRqSql += "TempSvTempsEntGrp.tstLibelleProduit Is Null And ";
             szRqSql += "TempSvTempsEntGrp.tstNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strArgArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
         /// Chooses the production measure to sum: 1 is the quantity, 2 the sale price total, 3 the
@@ -2085,7 +2085,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Set TempSvTempsColl.tscLibelleGroupe = TempSvTempsColl.tscCodeGroupe";
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "TempSvTempsColl.tscLibelleGroupe Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Client
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2103,7 +2103,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "From TempSvTempsColl, Dossiers ";
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "(TempSvTempsColl.tscCodeDossier = Dossiers.dosCodeDossier)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Entité
             szRqSql = "UPDATE TempSvTempsColl ";
             szRqSql += "Set TempSvTempsColl.tscLibelleEntite = Dossiers.dosNomDossier ";
@@ -2112,14 +2112,14 @@ namespace BillingDAO.TgiEtats
             // The entity label is read from the files table, so an entity code is matched against
             // file codes.
             szRqSql += "(TempSvTempsColl.tscCodeEntite = Dossiers.dosCodeDossier)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Dossier Propriétaire
             szRqSql = "UPDATE TempSvTempsColl ";
             szRqSql += "Set TempSvTempsColl.tscLibelleDossierProprietaire = Dossiers.dosNomDossier ";
             szRqSql += "From TempSvTempsColl, Dossiers ";
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "(TempSvTempsColl.tscCodeDossierProprietaire = Dossiers.dosCodeDossier)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Collabo
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2128,7 +2128,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "From TempSvTempsColl, Collaborateurs ";
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "(TempSvTempsColl.tscCodeCollabo = Collaborateurs.colCodeCollabo)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Categories
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2138,7 +2138,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "TempSvTempsColl.tscLibelleCategorie Is Null And ";
             szRqSql += "(TempSvTempsColl.tscCodeCategorie = CategorieFamille.cafCodeCategorie)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Code Collabo
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2146,7 +2146,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Set TempSvTempsColl.tscLibelleCollabo = TempSvTempsColl.tscCodeCollabo ";
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "TempSvTempsColl.tscLibelleCollabo Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Libelle Temps non Affcté
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2155,7 +2155,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "TempSvTempsColl.tscLibelleCollabo Is Null And ";
             szRqSql += "TempSvTempsColl.tscCodeCollabo Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // Missions
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2166,7 +2166,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "Set TempSvTempsColl.tscLibelleMission = TempSvTempsColl.tscCodeMission ";
             szRqSql += szWhereTempSvTempsColl;
             szRqSql += "TempSvTempsColl.tscLibelleMission Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // TempSvTempsColl.tscTempsTotal
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
@@ -2181,7 +2181,7 @@ namespace BillingDAO.TgiEtats
             szRqSql += "IsNull(tscTempsSeptembre, 0) + IsNull(tscTempsOctobre, 0) + ";
             szRqSql += "IsNull(tscTempsNovembre, 0) + IsNull(tscTempsDecembre, 0)";
             szRqSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempSvTempsColl(strTraitTstArg.strArg, strTraitTstArg.vszCodeApplicationForTbt, "TempSvTempsColl");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqSql, strTraitTstArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -2193,7 +2193,7 @@ namespace BillingDAO.TgiEtats
             // Order matters: the filter Where clause must exist before the temporary tables are
             // emptied, then months, production, labels, grouping, optional BU/LI completion, and
             // final labels. If the filter cannot be built, nothing is deleted or filled.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTstArg.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTstArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Créer la clause where dataEtats
             if (ClassesDAO.Tgi13.bCreeQryWhereFrmSof(ref strTraitTstArg.strFiltrePrcp01))
             {

@@ -59,7 +59,7 @@ public class Tgi12
 		szQrySql = szQrySql + "Where" + Strings.Space(1);
 		szQrySql += "TempSvFactDetaille.tsdLibelleMission Is Null And ";
 		szQrySql = szQrySql + "TempSvFactDetaille.tsdNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTsdArg.strArg.GetUserIdCoalaFrm(), bParentheseAutour: false);
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 	}
 
 	/// <summary>
@@ -1016,7 +1016,7 @@ public class Tgi12
 		// Null and empty string are both treated as missing.
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeExpertSignataire Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeExpertSignataire = '')";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1025,7 +1025,7 @@ public class Tgi12
 		szQrySql += text;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeCollaboMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeCollaboMission = '')";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1038,7 +1038,7 @@ public class Tgi12
 		// no collaborator keeps its empty value.
 		szQrySql = szQrySql + Strings.Space(1) + "And" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaTypeInformation In ('Heures', 'Couts') ";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1047,7 +1047,7 @@ public class Tgi12
 		szQrySql += text;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeResponsableMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeResponsableMission = '')";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1056,7 +1056,7 @@ public class Tgi12
 		szQrySql += text;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeResponsableDossier Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeResponsableDossier = '')";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1066,7 +1066,7 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Dossiers ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaCodeEntite = Dossiers.dosCodeDossier";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1074,7 +1074,7 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Dossiers ";
 		szQrySql += text;
 		szQrySql += "(TempSvFact.tsaCodeDossier = Dossiers.dosCodeDossier)";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		// This fallback must run after the Dossiers join, or it would fill labels the join should
@@ -1083,7 +1083,7 @@ public class Tgi12
 		szQrySql += "Set TempSvFact.tsaLibelleDossier = TempSvFact.tsaCodeDossier ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleDossier Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		// The group label has no lookup here. It is only filled from the code when it is null.
@@ -1091,7 +1091,7 @@ public class Tgi12
 		szQrySql += "Set TempSvFact.tsaLibelleGroupe = TempSvFact.tsaCodeGroupe ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleGroupe Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		// Collaborator labels follow the same pattern: a join first, then the code as fallback.
@@ -1101,14 +1101,14 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Collaborateurs ";
 		szQrySql += text;
 		szQrySql += "(TempSvFact.tsaCodeExpertSignataire = Collaborateurs.colCodeCollabo)";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleExpertSignataire = TempSvFact.tsaCodeExpertSignataire ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleExpertSignataire Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1116,14 +1116,14 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Collaborateurs ";
 		szQrySql += text;
 		szQrySql += "(TempSvFact.tsaCodeCollaboMission = Collaborateurs.colCodeCollabo)";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleCollaboMission = TempSvFact.tsaCodeCollaboMission ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleCollaboMission Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1131,14 +1131,14 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Collaborateurs ";
 		szQrySql += text;
 		szQrySql += "(TempSvFact.tsaCodeResponsableMission = Collaborateurs.colCodeCollabo)";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleResponsableMission = TempSvFact.tsaCodeResponsableMission ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleResponsableMission Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1146,14 +1146,14 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Collaborateurs ";
 		szQrySql += text;
 		szQrySql += "(TempSvFact.tsaCodeResponsableDossier = Collaborateurs.colCodeCollabo)";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleResponsableDossier = TempSvFact.tsaCodeResponsableDossier ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleResponsableDossier Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
@@ -1161,14 +1161,14 @@ public class Tgi12
 		szQrySql += "From TempSvFact, Collaborateurs ";
 		szQrySql += text;
 		szQrySql += "(TempSvFact.tsaCodeCollaboProduction = Collaborateurs.colCodeCollabo)";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleCollaboProduction = TempSvFact.tsaCodeCollaboProduction ";
 		szQrySql += text;
 		szQrySql += "TempSvFact.tsaLibelleCollaboProduction Is Null";
-		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01, EnumQUOTED_IDENTIFIER.No);
+		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 	}
 
 	/// <summary>
@@ -1180,7 +1180,7 @@ public class Tgi12
 	/// </summary>
 	private void RemplirTempSvFactDetaille(ref StruTraitTsd strTraitTsdArg)
 	{
-		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsdArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.EnumAffDialogException02, EnumEndPrgException.EnumEndPrgException01);
+		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsdArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 		// Clears all break flags first, so only the fields of the chosen breakdown take part in
 		// bTestAjoutTsd and bTestAjoutTsa.
 		ClassesDAO.Tgi04.MettreFauxRuptureStruRuptData(ref strTraitTsdArg.strRuptData);
@@ -1197,9 +1197,9 @@ public class Tgi12
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeMissionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeMillesimeFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "grpCodeEntite", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "grpCodeGroupe", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "grpCodeEntite", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "grpCodeGroupe", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				// Mission and vintage are added with both flags set to false, unlike the other
 				// fields. Their break flags above are still set, so the group loop still splits on
 				// them.
@@ -1209,44 +1209,44 @@ public class Tgi12
 			case 2:
 				strTraitTsdArg.strRuptData.bRuptCodeExpertSignataireFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "codeExpertComptableSignataire", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "codeExpertComptableSignataire", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			case 3:
 				strTraitTsdArg.strRuptData.bRuptCodeResponsableDossierFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "dosResponsableDossier", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "dosResponsableDossier", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			case 4:
 				strTraitTsdArg.strRuptData.bRuptCodeResponsableMissionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			case 5:
 				strTraitTsdArg.strRuptData.bRuptCollaborateurProductionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			case 6:
 				strTraitTsdArg.strRuptData.bRuptCodeResponsableMissionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCollaborateurProductionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			case 7:
 				strTraitTsdArg.strRuptData.bRuptCodeResponsableDossierFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeResponsableMissionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCollaborateurProductionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "dosResponsableDossier", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "dosResponsableDossier", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			case 8:
 				strTraitTsdArg.strRuptData.bRuptCodeExpertSignataireFrm = true;
@@ -1254,11 +1254,11 @@ public class Tgi12
 				strTraitTsdArg.strRuptData.bRuptCodeResponsableMissionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCollaborateurProductionFrm = true;
 				strTraitTsdArg.strRuptData.bRuptCodeDossierFrm = true;
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "codeExpertComptableSignataire", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "dosResponsableDossier", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "codeExpertComptableSignataire", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "dosResponsableDossier", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "colCodeCollabo", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeDossier", 2, false, false);
 				break;
 			}
 		}
@@ -1286,45 +1286,45 @@ public class Tgi12
 			switch (strTraitTsdArg.strFiltrePrcp01.strFiltreDatasEntete.viGrpEtatSortieFrm.GetValueOrDefault())
 			{
 			case 1:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeEntite", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeGroupe", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeEntite", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeGroupe", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeMission", 2, bModeAff: false, bRuptQry: false);
 				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeMillesime", 2, bModeAff: false, bRuptQry: false);
 				break;
 			case 2:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeExpertSignataire", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeExpertSignataire", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			case 3:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableDossier", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableDossier", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			case 4:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			case 5:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			case 6:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			case 7:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableDossier", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableDossier", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			case 8:
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeExpertSignataire", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableDossier", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeExpertSignataire", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableDossier", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeResponsableMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeCollaboProduction", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
 				break;
 			}
 		}

@@ -38,33 +38,33 @@ namespace BillingDAO.TgiEtats
                                 // szChampQryFrmSofBalLiv rather than a fixed table prefix. For
                                 // example, with value 0 the clause ends in that reference followed
                                 // by the rendered integer 0.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                                 // The Production column name comes from the filter's field-name
                                 // settings, not from a literal, so the clause follows whatever
                                 // name is configured there.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                                 // The TempBalAlerte clause uses the tebMission column and the <>
                                 // operator, unlike the = used for the other sources.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                             }
                             break;
                         // Statut mission 2 = verrouillee
@@ -73,28 +73,28 @@ namespace BillingDAO.TgiEtats
                                 // Value 2 builds the same set of clauses as value 1, but compares
                                 // against 1 instead of 0.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                             }
                             break;
                     }
@@ -123,31 +123,31 @@ namespace BillingDAO.TgiEtats
                                 // Every clause is joined through AjoutAndSqlWhereFrm before its
                                 // condition is appended, as in the other filters.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                                 // The Production clause builds its column name from
                                 // szFieldNameMissionVerrouillee.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                                 // The TempBalAlerte clause compares with <>.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                             }
                             break;
                         // Statut mission 2 = transferee
@@ -155,28 +155,28 @@ namespace BillingDAO.TgiEtats
                             {
                                 // Option 2 mirrors option 1, with the flag compared against 1.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                             }
                             break;
                     }
@@ -205,31 +205,31 @@ namespace BillingDAO.TgiEtats
                                 // Every clause is joined through AjoutAndSqlWhereFrm before its
                                 // condition is appended.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                                 // The Production clause builds its column name from
                                 // szFieldNameMissionVerrouillee.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                                 // The TempBalAlerte clause compares with <>.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                             }
                             break;
                         // Statut mission 2 = facturee
@@ -237,28 +237,28 @@ namespace BillingDAO.TgiEtats
                             {
                                 // Option 2 mirrors option 1, with the flag compared against 1.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                             }
                             break;
                     }

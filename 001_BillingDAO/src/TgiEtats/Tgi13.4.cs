@@ -32,69 +32,69 @@ namespace BillingDAO.TgiEtats
                         // table name. The operator is passed in, so the helper returns everything
                         // up to the operator, and only the value is appended after it.
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +=
-                            szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misCloture", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misCloture", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +=
-                            "[reqSofGrdLivreMiss01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[reqSofGrdLivreMiss01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +=
-                            "[reqSofGrdLivreColl01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[reqSofGrdLivreColl01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                         // Production filters on the column named by szFieldNameMissionVerrouillee
                         // instead of misCloture. The name is taken from strFieldsNamePrcp01 at run
                         // time.
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +=
-                            "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         // 13/10/2015 - bBal06
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 +=
-                            "[Missions].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[Missions].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         // 06/11/2020 - Modification de la table TempBal03 en viewEtatsTeb01
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +=
-                            "[viewEtatsTeb01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[viewEtatsTeb01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         // #20181217 - Ajout de la table TempBalAlerte ; colonne tebMissionCloture
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 +=
-                            "[LignesFactures].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[LignesFactures].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 +=
-                            "[TempBalAlerte].[tebMissionCloture] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            "[TempBalAlerte].[tebMissionCloture] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     // This branch mirrors case 1 string for string, with the value 1. A table
                     // added to one branch needs the same line in the other.
                     case 2: // Missions fermées
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +=
-                            szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misCloture", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misCloture", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +=
-                            "[reqSofGrdLivreMiss01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[reqSofGrdLivreMiss01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +=
-                            "[reqSofGrdLivreColl01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[reqSofGrdLivreColl01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +=
-                            "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         // 13/10/2015 - bBal06
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 +=
-                            "[Missions].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[Missions].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                         // 06/11/2020 - Modification de la table TempBal03 en viewEtatsTeb01
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +=
-                            "[viewEtatsTeb01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[viewEtatsTeb01].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                         // #20181217 - Ajout de la table TempBalAlerte ; colonne tebMissionCloture
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 +=
-                            "[LignesFactures].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[LignesFactures].[misCloture] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 +=
-                            "[TempBalAlerte].[tebMissionCloture] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                            "[TempBalAlerte].[tebMissionCloture] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                         break;
                 }
             }
@@ -123,29 +123,29 @@ namespace BillingDAO.TgiEtats
                             // The code is appended as a SQL string literal built by
                             // szRenvChaineSQL, so the comparison is textual.
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +=
-                                szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "micCodeMission", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "micCodeMission", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +=
-                                "[reqSofGrdLivreMiss01].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                "[reqSofGrdLivreMiss01].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +=
-                                "[reqSofGrdLivreColl01].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                "[reqSofGrdLivreColl01].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +=
-                                "[Production].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                "[Production].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
                             // 13/10/2015 - bBal06
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 +=
-                                "[Missions].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                "[Missions].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
 
                             // 06/11/2020 - Modification de la table TempBal03 en viewEtatsTeb01
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +=
-                                "[viewEtatsTeb01].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                "[viewEtatsTeb01].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 +=
-                                "[LignesFactures].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission);
+                                "[LignesFactures].[micCodeMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission, false);
                         }
                         break;
                     // Both bounds are compared as text, so order follows the database collation,
@@ -164,29 +164,29 @@ namespace BillingDAO.TgiEtats
                             // The lower bound goes through the BalLiv helper with ">=", and the
                             // value is appended after it.
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +=
-                                szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "micCodeMission", ">=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "micCodeMission", ">=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +=
-                                "[reqSofGrdLivreMiss01].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                "[reqSofGrdLivreMiss01].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +=
-                                "[reqSofGrdLivreColl01].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                "[reqSofGrdLivreColl01].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +=
-                                "[Production].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                "[Production].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
                             // 13/10/2015 - bBal06
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 +=
-                                "[Missions].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                "[Missions].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
 
                             // 06/11/2020 - Modification de la table TempBal03 en viewEtatsTeb01
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +=
-                                "[viewEtatsTeb01].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                "[viewEtatsTeb01].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 +=
-                                "[LignesFactures].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb);
+                                "[LignesFactures].[micCodeMission] >= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionDeb, false);
                         }
                         // The upper bound check does not depend on the lower one. A start greater
                         // than the end is not rejected here, and the conditions then match no row.
@@ -196,31 +196,31 @@ namespace BillingDAO.TgiEtats
                             // The upper bound goes through the BalLiv helper with "<=", and the
                             // value is appended after it.
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +=
-                                szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "micCodeMission", "<=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "micCodeMission", "<=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +=
-                                "[reqSofGrdLivreMiss01].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                "[reqSofGrdLivreMiss01].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +=
-                                "[reqSofGrdLivreColl01].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                "[reqSofGrdLivreColl01].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +=
-                                "[Production].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                "[Production].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
                             // 13/10/2015 - bBal06
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 +=
-                                "[Missions].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                "[Missions].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
 
                             // 06/11/2020 - Modification de la table TempBal03 en viewEtatsTeb01
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +=
-                                "[viewEtatsTeb01].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                "[viewEtatsTeb01].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
 
                             // In both code filters, the last condition goes to the Bal10 string.
                             // It uses the LignesFactures column, like the status filter above.
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 +=
-                                "[LignesFactures].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin);
+                                "[LignesFactures].[micCodeMission] <= " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMissionFin, false);
                         }
                         break;
                 }

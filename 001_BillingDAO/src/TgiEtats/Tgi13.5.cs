@@ -35,31 +35,31 @@ namespace BillingDAO.TgiEtats
                             // szChampQryFrmSofBalLiv, while the other sources hard-code their
                             // table or view prefix. A column renamed in one source must be renamed
                             // in the matching literal here.
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "micLibelleMission", "=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "micLibelleMission", "=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 );
                             // The same label condition is written into seven clause strings, one
                             // per report source. A source left out here would return rows for
                             // every assignment while the others are filtered.
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
                             // viewEtatsTeb01 is filtered on the same label column name as the
                             // other sources. The view must keep exposing micLibelleMission for
                             // this condition to bind.
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 + "[LignesFactures].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 + "[LignesFactures].[micLibelleMission] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMission , false);
                         }
                         break;
 
@@ -75,48 +75,48 @@ namespace BillingDAO.TgiEtats
                         if ( !ClassesDAO.CopyLibrary.bTesteIsNull( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb ) )
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "micLibelleMission", ">=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "micLibelleMission", ">=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 + "[LignesFactures].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 + "[LignesFactures].[micLibelleMission] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionDeb , false);
                         }
                         if ( !ClassesDAO.CopyLibrary.bTesteIsNull( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin ) )
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "micLibelleMission", "<=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "micLibelleMission", "<=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 + "[LignesFactures].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 + "[LignesFactures].[micLibelleMission] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreMissions.vszLibelleMissionFin , false);
                         }
                         break;
                 }
@@ -140,19 +140,19 @@ namespace BillingDAO.TgiEtats
                             // The staff filter writes into five clause strings only. The Bal12 and
                             // Bal10 sources are never narrowed by staff member code.
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "colCodeCollabo", "=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "colCodeCollabo", "=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[colCodeCollabo] = " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaborateur , false);
                         }
                         break;
 
@@ -160,36 +160,36 @@ namespace BillingDAO.TgiEtats
                         if ( !ClassesDAO.CopyLibrary.bTesteIsNull( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb ) )
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "colCodeCollabo", ">=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "colCodeCollabo", ">=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[colCodeCollabo] >= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboDeb , false);
                         }
                         if ( !ClassesDAO.CopyLibrary.bTesteIsNull( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin ) )
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "colCodeCollabo", "<=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + szChampQryFrmSofBalLiv( ref strFiltrePrcp01Arg, "colCodeCollabo", "<=" ) + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Production].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[colCodeCollabo] <= " + ClassesDAO.Library.szRenvChaineSQL( strFiltrePrcp01Arg.strFiltreCollabos.vszCodeCollaboFin , false);
                         }
                         break;
                 }
@@ -208,12 +208,12 @@ namespace BillingDAO.TgiEtats
                         // Mode 1 keeps staff whose blocked flag equals 0 and mode 2 keeps those
                         // equal to 1. Any other mode adds no condition, so both statuses are
                         // returned.
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + szChampQryFrmSofBalLivWithNz( ref strFiltrePrcp01Arg, "colEstBloque", "=" ) + ClassesDAO.Library.szRenvNbreSQLInteger( 0 );
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + szChampQryFrmSofBalLivWithNz( ref strFiltrePrcp01Arg, "colEstBloque", "=" ) + ClassesDAO.Library.szRenvNbreSQLInteger( 0 , false);
                         break;
 
                     case 2: //Archivé
                         ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + szChampQryFrmSofBalLivWithNz( ref strFiltrePrcp01Arg, "colEstBloque", "=" ) + ClassesDAO.Library.szRenvNbreSQLInteger( 1 );
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + szChampQryFrmSofBalLivWithNz( ref strFiltrePrcp01Arg, "colEstBloque", "=" ) + ClassesDAO.Library.szRenvNbreSQLInteger( 1 , false);
                         break;
                 }
             }
@@ -240,22 +240,22 @@ namespace BillingDAO.TgiEtats
                             // For the ledger-balance and production clauses, the end date is read
                             // from the Missions table, not from the source that supplies their
                             // label and staff columns.
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + "[Missions].[misDateFin] >=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + "[Missions].[misDateFin] >=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Missions].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Missions].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[misDateFin] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 );
                             // The Bal11 clause on TempBalAlerte takes the opposite comparison from
@@ -263,7 +263,7 @@ namespace BillingDAO.TgiEtats
                             // given day, this source keeps rows whose end date falls strictly
                             // before it. Changing the operator here would alter which rows that
                             // source returns.
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 + "[TempBalAlerte].[tebDateFinMission] < " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 + "[TempBalAlerte].[tebDateFinMission] < " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionSupEgale , false);
                         }
                         break;
 
@@ -274,28 +274,28 @@ namespace BillingDAO.TgiEtats
                         {
                             strFiltrePrcp01Arg.strWhSof.bDateFinMission = true;
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + "[Missions].[misDateFin] =" + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv = strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv + "[Missions].[misDateFin] =" + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss = strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss + "[reqSofGrdLivreMiss01].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl = strFiltrePrcp01Arg.strWhSof.szWhereSqlColl + "[reqSofGrdLivreColl01].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Missions].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd = strFiltrePrcp01Arg.strWhSof.szWhereSqlProd + "[Missions].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 + "[Missions].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 );
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 + "[viewEtatsTeb01].[misDateFin] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm( ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 );
                             // For the equality mode, Bal11 likewise receives the complement. It
                             // keeps rows whose end date differs from the chosen day, while every
                             // other source keeps only that day.
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 + "[TempBalAlerte].[tebDateFinMission] <> " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale );
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 = strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 + "[TempBalAlerte].[tebDateFinMission] <> " + ClassesDAO.Library.szRenvDateSQLSqlSrvr( strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale , false);
                         }
                         break;
                 }

@@ -34,33 +34,33 @@ namespace BillingDAO.TgiEtats
                 // For the BalLiv string the column reference comes from szChampQryFrmSofBalLiv,
                 // given only the field name and operator. Every other string names its table
                 // literally.
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misResponsableMission", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misResponsableMission", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
 
                 // Each target string is tied to one source (a query, view or table), and the
                 // column must be qualified with that source's name. Copying a line without
                 // changing the prefix would point the condition at a table absent from that query.
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
 
                 // Bal12 and Bal10 get this filter here, along with the entity and staff filters.
                 // The date filters never touch Bal12, and the later-billing and sale-amount
                 // filters touch neither Bal12 nor Bal10.
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                 // The code value is quoted through szRenvChaineSQL, which every string filter in
                 // this file uses, so all the clauses render the same code the same way.
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misResponsableMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeResponsableMission01, false);
             }
         }
         #endregion // End FP[_SYNTH_GRILLE_LIVRE_g5]()     : Filtres Responsable Mission SOF
@@ -86,25 +86,25 @@ namespace BillingDAO.TgiEtats
             {
                 // The separator must come before the append, as in the other filters.
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misCollaborateurMission", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misCollaborateurMission", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misCollaborateurMission] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreMissions.vszCodeCollaboMission01, false);
             }
         }
         #endregion // End FP[_SYNTH_GRILLE_LIVRE_g7]()     : Filtres Collaborateur Mission SOF
@@ -124,25 +124,25 @@ namespace BillingDAO.TgiEtats
             if (strFiltrePrcp01Arg.strWhSof.bOk == true && !ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm))
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "grpCodeEntite", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "grpCodeEntite", "=") + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[grpCodeEntite] = " + ClassesDAO.Library.szRenvChaineSQL(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeEntite1Frm, false);
             }
         }
         #endregion // End FP[_SYNTH_GRILLE_LIVRE_h2]()     : Filtres Entite SOF
@@ -163,24 +163,24 @@ namespace BillingDAO.TgiEtats
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
                 // Dates go through szRenvDateSQLSqlSrvr rather than the string quoter, so the
                 // literal comes out in the form the date helper produces for SQL Server.
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "proDate", ">=") + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "proDate", ">=") + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[proDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                 // Bal10 compares facDate rather than proDate. For that string the period is taken
                 // from its own date column, not the production date used everywhere else.
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[facDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[facDate] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateDebut, false);
             }
         }
         #endregion // End FP[_SYNTH_GRILLE_LIVRE_i2]()     : Filtres DateDeb SOF
@@ -201,24 +201,24 @@ namespace BillingDAO.TgiEtats
             if (strFiltrePrcp01Arg.strWhSof.bOk == true && !ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin))
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "proDate", "<=") + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "proDate", "<=") + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[proDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin, false);
 
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
                 // facDate again for Bal10, matching its lower bound. Changing one bound without
                 // the other would filter the two ends on different columns.
-                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[facDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin);
+                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[facDate] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreDatasEntete.vDateFin, false);
             }
         }
         #endregion // End FP[_SYNTH_GRILLE_LIVRE_j2]()     : Filtres DateFin SOF
@@ -313,21 +313,21 @@ namespace BillingDAO.TgiEtats
                         // The amount column goes through the Nz helpers on every string, in both
                         // options. Zero is rendered with szRenvNbreSQLInteger(0), not typed in as
                         // literal text.
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLivWithNz(ref strFiltrePrcp01Arg, "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLivWithNz(ref strFiltrePrcp01Arg, "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                         // WithNzAndTable adds the explicit source name, as WithTableName does for
                         // the date-of-later-billing filter.
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "Production", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "Production", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proPrixVenteTotal", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         // break keeps the "= 0" clauses apart from the "<> 0" clauses below.
                         // Running both would leave no row matching.
                         break;
@@ -336,19 +336,19 @@ namespace BillingDAO.TgiEtats
                     // rows into two disjoint sets.
                     case 2: // sauf uniquement
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLivWithNz(ref strFiltrePrcp01Arg, "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLivWithNz(ref strFiltrePrcp01Arg, "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "Production", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "Production", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += szChampQryFrmSofBalLivWithNzAndTable(ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proPrixVenteTotal", "<>") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                 }
 

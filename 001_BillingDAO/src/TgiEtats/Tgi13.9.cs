@@ -52,7 +52,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +
                             this.szChampQryFrmSofBalLivWithNz(
                                 ref strFiltrePrcp01Arg, "proNoEnregLfa", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         // Each of the five WHERE strings gets its own condition because each query
                         // reads a different source: reqSofGrdLivreMiss01, reqSofGrdLivreColl01,
@@ -63,7 +63,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proNoEnregLfa", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
@@ -71,7 +71,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proNoEnregLfa", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
@@ -79,7 +79,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "Production", "proNoEnregLfa", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
@@ -87,7 +87,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proNoEnregLfa", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         #endregion
                         break;
 
@@ -102,7 +102,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +
                             this.szChampQryFrmSofBalLivWithNz(
                                 ref strFiltrePrcp01Arg, "proNoEnregLfa", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
@@ -110,7 +110,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proNoEnregLfa", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
@@ -118,7 +118,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proNoEnregLfa", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
@@ -126,7 +126,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "Production", "proNoEnregLfa", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
@@ -134,7 +134,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proNoEnregLfa", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         #endregion
                         break;
                 }
@@ -175,7 +175,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +
                             this.szChampQryFrmSofBalLivWithNz(
                                 ref strFiltrePrcp01Arg, "proLigneNonFacturable", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
@@ -184,7 +184,7 @@ namespace BillingDAO.TgiEtats
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01",
                                 "proLigneNonFacturable", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
@@ -193,7 +193,7 @@ namespace BillingDAO.TgiEtats
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01",
                                 "proLigneNonFacturable", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
@@ -201,7 +201,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "Production", "proLigneNonFacturable", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
@@ -209,7 +209,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proLigneNonFacturable", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         #endregion
                         break;
 
@@ -222,7 +222,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +
                             this.szChampQryFrmSofBalLivWithNz(
                                 ref strFiltrePrcp01Arg, "proLigneNonFacturable", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
@@ -231,7 +231,7 @@ namespace BillingDAO.TgiEtats
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01",
                                 "proLigneNonFacturable", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
@@ -240,7 +240,7 @@ namespace BillingDAO.TgiEtats
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01",
                                 "proLigneNonFacturable", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
@@ -248,7 +248,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "Production", "proLigneNonFacturable", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
@@ -256,7 +256,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proLigneNonFacturable", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         #endregion
                         break;
                 }
@@ -295,7 +295,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +
                             this.szChampQryFrmSofBalLivWithNz(
                                 ref strFiltrePrcp01Arg, "proLigneFacturee", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
@@ -303,7 +303,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proLigneFacturee", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
@@ -311,7 +311,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proLigneFacturee", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
@@ -319,7 +319,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "Production", "proLigneFacturee", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
@@ -327,7 +327,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proLigneFacturee", "=") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         #endregion
                         break;
 
@@ -340,7 +340,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv +
                             this.szChampQryFrmSofBalLivWithNz(
                                 ref strFiltrePrcp01Arg, "proLigneFacturee", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
@@ -348,7 +348,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proLigneFacturee", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
@@ -356,7 +356,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlColl +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "reqSofGrdLivreColl01", "proLigneFacturee", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
@@ -364,7 +364,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlProd +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "Production", "proLigneFacturee", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                         this.ClassesDAO.Library.AjoutAndSqlWhereFrm(
                             ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
@@ -372,7 +372,7 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 +
                             this.szChampQryFrmSofBalLivWithNzAndTable(
                                 ref strFiltrePrcp01Arg, "viewEtatsTeb01", "proLigneFacturee", "<>") +
-                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                            this.ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         #endregion
                         break;
                 }

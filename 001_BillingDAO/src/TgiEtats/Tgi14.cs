@@ -106,7 +106,7 @@ namespace BillingDAO.TgiEtats
 							szSql = szSql + " And TempBalAlerte.tebNoEnreg = ";
 							szSql = szSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdCmaTebOrig, "tebNoEnreg"), false);
 
-							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 							lNbMaj++;
 						}
@@ -145,7 +145,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + " And (TempBalAlerte.tebNoEnregLigneFacture = LignesFactures.lfaNoEnreg)";
 			szSql = szSql + " And TempBalAlerte.tebNoEnregLigneFacture Is Not Null";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// Adds one empty row for every mission matched by the mission filter. Missions with no
@@ -280,7 +280,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + " And TempBalAlerte.tebNoEnregLigneFacture Is Null";
 			szSql = szSql + " And (viewTempBalAlerte01.tebNoEnregProduction Is Not Null Or ";
 			szSql = szSql + " viewTempBalAlerte01.tebNoEnregLigneFacture Is Not Null)";
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// Same pruning as for missions, but the match is on dossier alone, so any real row in the
@@ -299,7 +299,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + " And TempBalAlerte.tebNoEnregLigneFacture Is Null";
 			szSql = szSql + " And (viewTempBalAlerte01.tebNoEnregProduction Is Not Null Or ";
 			szSql = szSql + " viewTempBalAlerte01.tebNoEnregLigneFacture Is Not Null)";
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// Applies the grouped gap filter to TempBalAlertGrpe. With no gap filter, the table is
@@ -316,7 +316,7 @@ namespace BillingDAO.TgiEtats
 				szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
 				szSql = szSql + strTraitTebArg.strFiltrePrcp01.strWhSof.szWhereEcart02;
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			}
 		}
 		/// <summary>
@@ -342,7 +342,7 @@ namespace BillingDAO.TgiEtats
 			// Rows whose dossier code has no match in Dossiers keep a null dossier label.
 			szSql = szSql + " And (TempBalAlertGrpe.tbgCodeDossier = Dossiers.dosCodeDossier)";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			lNoCompteur++;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + System.Convert.ToString(lNoCompteur));
@@ -374,7 +374,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempBalAlertGrpe(strTraitTebArg.strArg, "TempBalAlertGrpe");
 			szSql = szSql + " And TempBalAlertGrpe.tbgLibelleGroupe Is Null";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// Builds TempBalAlertGrpe with one row per mission key, summing the detail amounts. SQL
@@ -491,7 +491,7 @@ namespace BillingDAO.TgiEtats
 				szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
 				szSql = szSql + strTraitTebArg.strFiltrePrcp01.strWhSof.szWhereEcart01;
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			}
 		}
 		/// <summary>
@@ -603,7 +603,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + szWhereSup;
 			szSql = szSql + "(TempBalAlerte.tebCodeDossier = Dossiers.dosCodeDossier)";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			lNoCompteur++;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + System.Convert.ToString(lNoCompteur));
@@ -637,7 +637,7 @@ namespace BillingDAO.TgiEtats
 			// from the invoice view are kept.
 			szSql = szSql + " And TempBalAlerte.tebNoEnregFacture Is Null";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 			lNoCompteur++;
 			ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + System.Convert.ToString(lNoCompteur));
@@ -648,7 +648,7 @@ namespace BillingDAO.TgiEtats
 			// Falls back to the group code, so the detail report never shows an empty group label.
 			szSql = szSql + "TempBalAlerte.tebLibelleGroupe Is Null";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// Removes rows with no production whose mission dates fall outside the date filter.
@@ -669,7 +669,7 @@ namespace BillingDAO.TgiEtats
 				szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
 				szSql = szSql + strTraitTebArg.strFiltrePrcp01.strWhSof.szWhereBal11;
 
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			}
 		}
 		/// <summary>
@@ -839,7 +839,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + "IsNull(TempBalAlerte.tebMontantFacture, 0) - IsNull(TempBalAlerte.tebPrixVenteTotal, 0)";
 			szSql = szSql + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempBalAlerte(strTraitTebArg.strArg, "TempBalAlerte");
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// For each invoice line referenced in TempBalAlerte whose category is selected, writes the
@@ -1258,7 +1258,7 @@ namespace BillingDAO.TgiEtats
 			szSql = szSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 			szSql = szSql + ")";
 
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTebArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 		}
 		/// <summary>
 		/// Runs the whole alert fill. The steps are ordered because later steps read what earlier
@@ -1271,7 +1271,7 @@ namespace BillingDAO.TgiEtats
 		{
 			// The connection opened here is used by every step below and is closed at the end of
 			// this method, on both paths.
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTebArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTebArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 			// When the main filter clauses cannot be built, the temporary tables keep whatever an
 			// earlier run left in them.

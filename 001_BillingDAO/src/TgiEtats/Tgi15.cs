@@ -46,7 +46,7 @@ namespace BillingDAO.TgiEtats
             strTraitTglArg.strRuptBclePro.szAliasNameForBornes = "TempGrdLivre";
             strTraitTglArg.strRuptBclePro.szFieldName = "tglNoEnreg";
             // Limits the work to this post's rows in the table, which other posts share.
-            strTraitTglArg.strRuptBclePro.szQryWhereAll = "tglNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strArg.GetUserIdCoalaFrm());
+            strTraitTglArg.strRuptBclePro.szQryWhereAll = "tglNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strArg.GetUserIdCoalaFrm(), false);
 
             // Same batching pattern, keyed on tglNoEnreg of this post's rows.
             if (ClassesDAO.LibraryBdd.bCpterEnregBeforeLireBcleWithStruRuptBclePro(ref strTraitTglArg.strRuptBclePro, ref strTraitTglArg.strArg))
@@ -107,14 +107,14 @@ namespace BillingDAO.TgiEtats
                         if (vlDiff != 0)
                         {
                             szSql = "UPDATE TempGrdLivre ";
-                            szSql += "Set TempGrdLivre.tglMontantDiffEcFac = " + ClassesDAO.Library.szRenvNbreSQLDouble(vlDiff, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                            szSql += "Set TempGrdLivre.tglMontantDiffEcFac = " + ClassesDAO.Library.szRenvNbreSQLDouble(vlDiff, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                             szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg);
                             // Targets a single row through its record number, under the post
                             // filter added on the previous line.
                             szSql += " And TempGrdLivre.tglNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdGrdLivre, "tglNoEnreg"), false);
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                             lNbreMaj++;
                         }
@@ -155,8 +155,8 @@ namespace BillingDAO.TgiEtats
             // This includes rows that were already set at insert time.
             szSql += " And TempGrdLivre.tglNoEnregLigneFacture Is Not Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
@@ -186,8 +186,8 @@ namespace BillingDAO.TgiEtats
             szSql += "(TempGrdLivre.tglNoEnregPrd = Produits.prdNoEnreg)";
             szSql += " And TempGrdLivre.tglCodeProduit Is Not Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpt++;
@@ -199,8 +199,8 @@ namespace BillingDAO.TgiEtats
             szSql += "TempGrdLivre.tglCodeProduit Is Not Null And ";
             szSql += "TempGrdLivre.tglLibelleProduit Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //
@@ -214,8 +214,8 @@ namespace BillingDAO.TgiEtats
             szSql += szSqlDeb;
             szSql += "(TempGrdLivre.tglCodeDossier = Dossiers.dosCodeDossier)";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //
@@ -245,10 +245,10 @@ namespace BillingDAO.TgiEtats
             szSql += "TempGrdLivre.tglCodeCollabo Is Not Null And ";
             // Rows on the sentinel collaborator are left out. They keep labels like "(facture) "
             // that the invoice-number step builds on.
-            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture);
+            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpt++;
@@ -257,12 +257,12 @@ namespace BillingDAO.TgiEtats
             szSql += "Set TempGrdLivre.tglLibelleCollabo01 = TempGrdLivre.tglCodeCollabo ";
             szSql += szSqlDeb;
             szSql += "TempGrdLivre.tglCodeCollabo Is Not Null And ";
-            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture);
+            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture, false);
             szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
             szSql += "TempGrdLivre.tglLibelleCollabo01 Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             // nom editeur
@@ -276,10 +276,10 @@ namespace BillingDAO.TgiEtats
             szSql += szSqlDeb;
             szSql += "(TempGrdLivre.tglCodeCollabo = Collaborateurs.colCodeCollabo) And ";
             szSql += "TempGrdLivre.tglCodeCollabo Is Not Null And ";
-            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture);
+            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpt++;
@@ -288,12 +288,12 @@ namespace BillingDAO.TgiEtats
             szSql += "Set TempGrdLivre.tglLibelleCollabo02 = TempGrdLivre.tglCodeCollabo ";
             szSql += szSqlDeb;
             szSql += "TempGrdLivre.tglCodeCollabo Is Not Null And ";
-            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture);
+            szSql += "TempGrdLivre.tglCodeCollabo <> " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture, false);
             szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
             szSql += "TempGrdLivre.tglLibelleCollabo02 Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             //
@@ -310,10 +310,10 @@ namespace BillingDAO.TgiEtats
             szSql += "From TempGrdLivre, Factures ";
             szSql += szSqlDeb;
             szSql += "(TempGrdLivre.tglNoEnregFacture = Factures.facNoEnreg) And ";
-            szSql += "TempGrdLivre.tglCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture);
+            szSql += "TempGrdLivre.tglCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.szCodeCollFacture, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             // libéllés sur missions
@@ -331,8 +331,8 @@ namespace BillingDAO.TgiEtats
             szSql += szSqlDeb;
             szSql += "TempGrdLivre.tglLibelleMission Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             //
             // complémenter le n° enreg facture depuis la ligne facture
@@ -349,8 +349,8 @@ namespace BillingDAO.TgiEtats
             szSql += "TempGrdLivre.tglNoEnregLigneFacture Is Not Null And ";
             szSql += "TempGrdLivre.tglNoEnregFacture Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                 ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
@@ -375,7 +375,7 @@ namespace BillingDAO.TgiEtats
             string szCriteres = strTraitTglArg.strFiltrePrcp01.strWhSof.szWhereBal010;
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szCriteres);
             szCriteres += "LignesFactures.cafCodeCategorie In ";
-            szCriteres += ClassesDAO.ElementsFacturation01.szQryWhereInLstSelLignesFacturesCat(ref strTraitTglArg.strFiltrePrcp01.strSelProdCat);
+            szCriteres += ClassesDAO.ElementsFacturation01.szQryWhereInLstSelLignesFacturesCat(ref strTraitTglArg.strFiltrePrcp01.strSelProdCat, false);
             strTraitTglArg.strRuptBclePro.szDebQry = "";
             strTraitTglArg.strRuptBclePro.szTableName = "viewEtatsTgl02";
             strTraitTglArg.strRuptBclePro.szAliasName = "LignesFactures";
@@ -981,20 +981,20 @@ namespace BillingDAO.TgiEtats
                 // SET items. The last item uses false, so no comma is left before the WHERE.
                 szSql = szSql + "Set TempGrdLivre.tglSomColPrixVenteTotal = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                         ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre01")),
-                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
 
                 szSql = szSql + "TempGrdLivre.tglSomColMontantfacture = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre02")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
 
                 szSql = szSql + "TempGrdLivre.tglSomColMontantEcart = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre03")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                 szSql += Strings.Space(1);
                 szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivreForRpt(strTraitTglArg.strArg, "TempGrdLivre", ConstantsTypes.EnumRptTypeGrandLivre.Collaborateur);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                     ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             // The shared record set is closed before being reused for the mission totals.
@@ -1015,20 +1015,20 @@ namespace BillingDAO.TgiEtats
                 szSql = "UPDATE TempGrdLivre ";
                 szSql = szSql + "Set TempGrdLivre.tglSomMisPrixVenteTotal = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                         ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre01")),
-                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
 
                 szSql = szSql + "TempGrdLivre.tglSomMisMontantfacture = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre02")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
 
                 szSql = szSql + "TempGrdLivre.tglSomMisMontantEcart = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre03")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
                 szSql += Strings.Space(1);
                 szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivreForRpt(strTraitTglArg.strArg, "TempGrdLivre", ConstantsTypes.EnumRptTypeGrandLivre.Mission);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                     ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             strTraitTglArg.rcdTglOrig.Close();
@@ -1053,8 +1053,8 @@ namespace BillingDAO.TgiEtats
             szSql += " And Tgl02.tglOrigViewEtatsTgl02 = ";
             szSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false) + ")";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte,
+                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                     ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         /// <summary>
@@ -1065,8 +1065,8 @@ namespace BillingDAO.TgiEtats
         {
             // ouvrir la base
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTglArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogBaseOuverte,
-                CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgBaseOuverte);
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             // When no filter can be built, no step runs and the table is left as it was. The base
             // is still closed below.

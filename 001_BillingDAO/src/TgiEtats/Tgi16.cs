@@ -568,7 +568,7 @@ namespace BillingDAO.TgiEtats
             // Strict rule for this SQL call: it must run before the fallback below it. If the
             // fallback ran first, it would fill the empty labels with codes, and this lookup would
             // then find no null labels left to update.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -580,7 +580,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += "TempGrandLivCollMois.tgcCodeProduit Is Not Null And ";
             sqlRequete += "TempGrandLivCollMois.tgcLibelleProduit Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -613,7 +613,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += "(TempGrandLivCollMois.tgcCodeProprietaireDossier Is Null Or ";
             sqlRequete += "TempGrandLivCollMois.tgcDateClotureDossier Is Null)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -624,7 +624,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += sqlWhereALanceur;
             sqlRequete += "TempGrandLivCollMois.tgcLibelleDossier Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -637,7 +637,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += sqlWhereALanceur;
             sqlRequete += "(TempGrandLivCollMois.tgcCodeProprietaireDossier = Dossiers.dosCodeDossier)";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -648,7 +648,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += sqlWhereALanceur;
             sqlRequete += "TempGrandLivCollMois.tgcLibelleProprietaireDossier Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -663,7 +663,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += "(TempGrandLivCollMois.tgcCodeCollabo = Collaborateurs.colCodeCollabo) And ";
             sqlRequete += "TempGrandLivCollMois.tgcCodeCollabo Is Not Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // *****************************************
 
@@ -675,7 +675,7 @@ namespace BillingDAO.TgiEtats
             sqlRequete += "TempGrandLivCollMois.tgcCodeCollabo Is Not Null And ";
             sqlRequete += "TempGrandLivCollMois.tgcLibelleCollaboFDBULIFMKM Is Null";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
         }       // Fin de sub RensLibelleTempGrandLivCollMois
 
@@ -1487,8 +1487,8 @@ namespace BillingDAO.TgiEtats
             // Opens the database connection used by every step below. It is closed at the end even
             // when the filter cannot be built.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTglArg.strArg, 3,
-                                                         ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.False,
-                                                         EnumEndPrgException.False);
+                                                         ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No,
+                                                         EnumEndPrgException.No);
 
             // Nothing is built when the filter cannot be created. The base opened above is still
             // closed below in both cases.
@@ -1557,7 +1557,7 @@ namespace BillingDAO.TgiEtats
                                                                                                  "TempGrandLivCollMois",
                                                                                                  BillingDAO.ConstantsTypes.EnumValueFieldTgcOrigTgl.WithValueTrue);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequete, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strTraitTglArg.strArg.strTbaSql);
         }

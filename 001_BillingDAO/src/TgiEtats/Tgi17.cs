@@ -51,7 +51,7 @@ namespace BillingDAO.TgiEtats
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcCodeEntite = Dossiers.dosCodeDossier";
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -64,7 +64,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "From TempTravEnCours, Dossiers ";
             szRequete += szQryTempTmp;
             szRequete += "(TempTravEnCours.ttcCodeDossier = Dossiers.dosCodeDossier)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -77,7 +77,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "From TempTravEnCours, Collaborateurs ";
             szRequete += szQryTempTmp;
             szRequete += "(TempTravEnCours.ttcCodeCollabo = Collaborateurs.colCodeCollabo)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -90,7 +90,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "From TempTravEnCours, Produits ";
             szRequete += szQryTempTmp;
             szRequete += "(TempTravEnCours.ttcNoEnregPrdQualif = Produits.prdNoEnreg)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
 
             lpbUneFois += 1;
@@ -102,7 +102,7 @@ namespace BillingDAO.TgiEtats
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcCodeQualifCollabo Is Not Null And ";
             szRequete += "TempTravEnCours.ttcQualifCollabo Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -113,7 +113,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcLibelleCollabo = TempTravEnCours.ttcCodeCollabo ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcLibelleCollabo Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -129,7 +129,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcLibelleMission = TempTravEnCours.ttcCodeMission ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcLibelleMission Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -141,7 +141,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "TempTravEnCours.ttcQualifCollabo + ')' ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcOrigLigne = 'PROD_REAL'";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -151,7 +151,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcDateAffichee = TempTravEnCours.ttcDateFacture ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcOrigLigne = 'FAC'";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -159,7 +159,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcDateAffichee = TempTravEnCours.ttcDateProduction ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcOrigLigne In ('PROD_FD', 'PROD_REAL', 'PROD_TEC')";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -167,7 +167,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcMoisAffiche = TempTravEnCours.ttcMoisProduction ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcOrigLigne In ('PROD_FD', 'PROD_REAL', 'PROD_TEC')";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -177,7 +177,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcMoisAffiche = TempTravEnCours.ttcMoisLigneFacture ";
             szRequete += szQryTempTmp;
             szRequete += "TempTravEnCours.ttcOrigLigne = 'FAC'";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -187,7 +187,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "Set TempTravEnCours.ttcTecDebut = TempTravEnCours.ttcTecDebProduction ";
             // Ligne modifiee pour empecher le calcul du TEC si row = PROD_TEC
             szRequete += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempTravEnCours(strTraitTtcArg.strArg, "TempTravEnCours");
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -200,7 +200,7 @@ namespace BillingDAO.TgiEtats
             szRequete += szQryTempTmp;
             szRequete += "(IsNull(TempTravEnCours.ttcFraisDebours, 0) + ";
             szRequete += "IsNull(TempTravEnCours.ttcProdRealisee, 0)) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
             lpbUneFois += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lpbUneFois));
@@ -216,7 +216,7 @@ namespace BillingDAO.TgiEtats
             szRequete += "(IsNull(TempTravEnCours.ttcTecDebut, 0) + ";
             szRequete += "IsNull(TempTravEnCours.ttcFacturation, 0) - ";
             szRequete += "IsNull(TempTravEnCours.ttcTotalAFacturer, 0)) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequete, strTraitTtcArg.strArg.strTbaSql, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -1133,7 +1133,7 @@ namespace BillingDAO.TgiEtats
         private void RemplirLaTableTempTravEnCours(ref StruTraitTtc strTraitTtcArg)
         {
             // Ouvrir la base SqlServer
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTtcArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoAffErr, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgNo);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTtcArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Suppression des enregistrements dans TempTravEnCours
             ClassesDAO.SupprTablesTemp01.SupprTempTravEnCours(strTraitTtcArg.strArg);

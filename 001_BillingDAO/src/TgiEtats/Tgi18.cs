@@ -71,7 +71,7 @@ namespace BillingDAO.TgiEtats
             // "ParResponsableDossier" report, so all unknown managers fall into one group.
             szQryTba = "UPDATE TempPerfColl ";
             szQryTba += "Set TempPerfColl.tpcCodeDosResponsableDossier = ";
-            szQryTba += ClassesDAO.Library.szRenvChaineSQL(LIBNONREN);
+            szQryTba += ClassesDAO.Library.szRenvChaineSQL(LIBNONREN, false);
             szQryTba += szQryWhereForTpcArg;
             szQryTba += "(TempPerfColl.tpcCodeDosResponsableDossier Is Null";
             szQryTba += " " + "Or" + " ";
@@ -85,7 +85,7 @@ namespace BillingDAO.TgiEtats
             // last so it does not override names or codes.
             szQryTba = "UPDATE TempPerfColl ";
             szQryTba += "Set TempPerfColl.tpcLibelleDosResponsableDossier = ";
-            szQryTba += ClassesDAO.Library.szRenvChaineSQL(LIBNONREN);
+            szQryTba += ClassesDAO.Library.szRenvChaineSQL(LIBNONREN, false);
             szQryTba += szQryWhereForTpcArg;
             szQryTba += "(TempPerfColl.tpcLibelleDosResponsableDossier Is Null";
             szQryTba += " " + "Or" + " ";
@@ -304,7 +304,7 @@ namespace BillingDAO.TgiEtats
             // Only rows of the current user's post are walked, since the temp table is shared by
             // post.
             strTraitTpcArg.strRuptBclePro.szQryWhereAll = "tpcNoPoste = " +
-                ClassesDAO.Library.szRenvChaineSQL(strTraitTpcArg.strArg.GetUserIdCoalaFrm());
+                ClassesDAO.Library.szRenvChaineSQL(strTraitTpcArg.strArg.GetUserIdCoalaFrm(), false);
 
             //***** Boucle pour balayage d'un base de donnee
             if (ClassesDAO.LibraryBdd.bCpterEnregBeforeLireBcleWithStruRuptBclePro(ref strTraitTpcArg.strRuptBclePro, ref strTraitTpcArg.strArg))
@@ -705,14 +705,14 @@ namespace BillingDAO.TgiEtats
                         // count, so every row of the group gets the same rounded value.
                         szQryTba += "tpcEcartCumuleRupture01 = " +
                             ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture01,
-                                ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                         // The update targets every temp row of this user that shares the group
                         // keys. This spreads the group total onto each detail line, which the
                         // report then shows at the group break.
                         szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                         szQryTba += " And tpcCodeEntite = " +
-                            ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                            ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
 
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                             EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -763,13 +763,13 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture02 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture02,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -821,15 +821,15 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture03 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture03,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcCodeDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -881,17 +881,17 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture04 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture04,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcCodeDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"), false);
                             szQryTba += " And tpcCodeMisMil = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeMisMil"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeMisMil"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -944,15 +944,15 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture03 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture03,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcLibelleDosRspDos = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcLibelleDosRspDos"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcLibelleDosRspDos"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1004,17 +1004,17 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture04 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture04,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcLibelleDosRspDos = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcLibelleDosRspDos"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcLibelleDosRspDos"), false);
                             szQryTba += " And tpcCodeDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1069,21 +1069,21 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture05 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture05,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcLibelleDosRspDos = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcLibelleDosRspDos"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcLibelleDosRspDos"), false);
                             szQryTba += " And tpcCodeDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"), false);
                             szQryTba += " And tpcCodeCollabo = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeCollabo"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeCollabo"), false);
                             szQryTba += " And tpcCodeMisMil = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeMisMil"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeMisMil"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1137,15 +1137,15 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture03 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture03,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcCodeDosResponsableDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDosResponsableDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDosResponsableDossier"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1197,17 +1197,17 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture04 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture04,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcCodeDosResponsableDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDosResponsableDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDosResponsableDossier"), false);
                             szQryTba += " And tpcCodeDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1261,21 +1261,21 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture05 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture05,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeEntite"), false);
                             szQryTba += " And tpcCodeGroupe = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeGroupe"), false);
                             szQryTba += " And tpcCodeDosResponsableDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDosResponsableDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDosResponsableDossier"), false);
                             szQryTba += " And tpcCodeDossier = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeDossier"), false);
                             szQryTba += " And tpcCodeCollabo = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeCollabo"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeCollabo"), false);
                             szQryTba += " And tpcCodeMisMil = " +
-                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeMisMil"));
+                                ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rstTbaX, "tpcCodeMisMil"), false);
 
                             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryTba, strTraitTpcArg.strArg.strTbaSql,
                                 EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);

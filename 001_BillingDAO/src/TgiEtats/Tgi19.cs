@@ -50,7 +50,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeMission Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydLibelleMission Is Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille ";
@@ -61,7 +61,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "(TempSyntheseDetaille.tydNoEnregPrd = Produits.prdNoEnreg) And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeProduit Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille  ";
@@ -70,7 +70,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeProduit Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydLibelleProduit Is Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille ";
@@ -80,7 +80,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "(TempSyntheseDetaille.tydCodeCollabo = Collaborateurs.colCodeCollabo) And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeCollabo Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille  ";
@@ -89,7 +89,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeCollabo Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydLibelleCollabo Is Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
         #endregion
@@ -986,7 +986,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "From TempSynthese, Dossiers ";
             szReqSql = szReqSql + this.ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempSynthese(strTraitTsyArg.strArg, "TempSynthese");
             szReqSql = szReqSql + " And TempSynthese.tsyCodeEntite = Dossiers.dosCodeDossier";
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -997,7 +997,7 @@ namespace BillingDAO.TgiEtats
         /// </summary>
         private void RemplirTempSyntheseDetaille(ref StruTraitTsy strTraitTsyArg)
         {
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsyArg.strArg, FnDatas.APP_ODBC_ACCESSOR.APP_AUXILIAIRES_ODBC, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsyArg.strArg, FnDatas.APP_ODBC_ACCESSOR.APP_AUXILIAIRES_ODBC, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Both temporary tables are emptied before filling, so a rerun never adds to an
             // earlier result.
             this.ClassesDAO.SupprTablesTemp01.SupprTempSynthese(strTraitTsyArg.strArg);

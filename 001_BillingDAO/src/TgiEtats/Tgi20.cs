@@ -43,15 +43,15 @@ namespace BillingDAO.TgiEtats
             // with " And ".
             if (szTableNameUCase == Strings.UCase("Production"))
             {
-                szRenvQryWhereLfaProPourTsnRet = txtPrefEtat + "proDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateDeb01);
+                szRenvQryWhereLfaProPourTsnRet = txtPrefEtat + "proDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateDeb01, false);
                 szRenvQryWhereLfaProPourTsnRet += " And ";
-                szRenvQryWhereLfaProPourTsnRet += txtPrefEtat + "proDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateFin01);
+                szRenvQryWhereLfaProPourTsnRet += txtPrefEtat + "proDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateFin01, false);
             }
             else if (szTableNameUCase == Strings.UCase("LignesFactures"))
             {
-                szRenvQryWhereLfaProPourTsnRet = "Factures.facDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateDeb01);
+                szRenvQryWhereLfaProPourTsnRet = "Factures.facDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateDeb01, false);
                 szRenvQryWhereLfaProPourTsnRet += " And ";
-                szRenvQryWhereLfaProPourTsnRet += "Factures.facDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateFin01);
+                szRenvQryWhereLfaProPourTsnRet += "Factures.facDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateFin01, false);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace BillingDAO.TgiEtats
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm))
             {
                 szRenvQryWhereLfaProPourTsnRet += " And ";
-                szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+                szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
             }
 
             // Value 2 filters on one code and value 3 on a range whose ends are each optional. Any
@@ -78,20 +78,20 @@ namespace BillingDAO.TgiEtats
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeDossier >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeDossier >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                         }
 
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeDossier <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeDossier <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                         }
                         break;
                     default:
@@ -107,20 +107,20 @@ namespace BillingDAO.TgiEtats
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFacturation, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeGroupe >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeGroupe >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactDeb, false);
                         }
 
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeGroupe <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.grpCodeGroupe <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeGroupeFactFin, false);
                         }
                         break;
                     default:
@@ -136,20 +136,20 @@ namespace BillingDAO.TgiEtats
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.micCodeMission = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.micCodeMission = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.micCodeMission >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.micCodeMission >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb, false);
                         }
 
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.micCodeMission <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.micCodeMission <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin, false);
                         }
                         break;
                     default:
@@ -165,20 +165,20 @@ namespace BillingDAO.TgiEtats
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm))
                         {
                             szRenvQryWhereLfaProPourTsnRet += " And ";
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
                         }
                         break;
                     case 3:
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeMillesime >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeMillesime >=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
                         }
 
                         if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm))
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhereLfaProPourTsnRet);
-                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeMillesime <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+                            szRenvQryWhereLfaProPourTsnRet += "Missions.misCodeMillesime <=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
                         }
                         break;
                     default:
@@ -194,11 +194,11 @@ namespace BillingDAO.TgiEtats
                 {
                     case 1:
                         szRenvQryWhereLfaProPourTsnRet += " And ";
-                        szRenvQryWhereLfaProPourTsnRet += "IsNull(Dossiers.dosArchive, 0)=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        szRenvQryWhereLfaProPourTsnRet += "IsNull(Dossiers.dosArchive, 0)=" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     case 2:
                         szRenvQryWhereLfaProPourTsnRet += " And ";
-                        szRenvQryWhereLfaProPourTsnRet += "IsNull(Dossiers.dosArchive, 0)<>" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                        szRenvQryWhereLfaProPourTsnRet += "IsNull(Dossiers.dosArchive, 0)<>" + System.Convert.ToString(Strings.Space(1)) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     default:
                         break;
@@ -381,9 +381,9 @@ namespace BillingDAO.TgiEtats
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
                 // Only the row chosen by the last AjoutEnregTempGrdLivColSyn call is touched,
                 // through vlNoEnregTsnMaj. That method must run first for the same file.
-                szChaineSql_001 += "tsnNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strTraitTglArg.vlNoEnregTsnMaj);
+                szChaineSql_001 += "tsnNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strTraitTglArg.vlNoEnregTsnMaj, false);
 
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception excep)
             {
@@ -405,7 +405,7 @@ namespace BillingDAO.TgiEtats
                 szChaineSql_001 = "Update TempGrdLivColSyn Set tsnEcartTotalVente = ";
                 szChaineSql_001 += "IsNull(tsnTotFactureECAN, 0) - IsNull(tsnChargesTotalesVente, 0)";
                 szChaineSql_001 += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivColSyn(strTraitTglArg.strArg, "TempGrdLivColSyn");
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // The percentage is written only where the invoiced total is non-zero, which
                 // avoids dividing by zero. Rows with no invoicing keep whatever value the column
@@ -417,14 +417,14 @@ namespace BillingDAO.TgiEtats
                 szChaineSql_001 += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivColSyn(strTraitTglArg.strArg, "TempGrdLivColSyn");
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
                 szChaineSql_001 += "IsNull(tsnTotFactureECAN, 0) <> 0";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // Same margin as above, but charges are taken at cost value
                 // (tsnChargesTotalesRevient) instead of sale value.
                 szChaineSql_001 = "Update TempGrdLivColSyn Set tsnEcartTotalRevient = ";
                 szChaineSql_001 += "IsNull(tsnTotFactureECAN, 0) - IsNull(tsnChargesTotalesRevient, 0)";
                 szChaineSql_001 += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivColSyn(strTraitTglArg.strArg, "TempGrdLivColSyn");
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 szChaineSql_001 = "Update TempGrdLivColSyn Set tsnEcartPourcentageRevient = (dbo.lfGIRenv100Pourcent() * ";
                 szChaineSql_001 += "(IsNull(tsnTotFactureECAN, 0) - IsNull(tsnChargesTotalesRevient, 0)) / ";
@@ -432,7 +432,7 @@ namespace BillingDAO.TgiEtats
                 szChaineSql_001 += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivColSyn(strTraitTglArg.strArg, "TempGrdLivColSyn");
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
                 szChaineSql_001 += "IsNull(tsnTotFactureECAN, 0) <> 0";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szChaineSql_001, strTraitTglArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             catch (Exception excep)
             {
@@ -452,11 +452,11 @@ namespace BillingDAO.TgiEtats
                 szChaineSql_001 = "Select * From TempGrdLivColSyn";
                 szChaineSql_001 += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivColSyn(strTraitTglArg.strArg, "TempGrdLivColSyn");
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
-                szChaineSql_001 += "tsnDateDebut = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateDeb01);
+                szChaineSql_001 += "tsnDateDebut = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateDeb01, false);
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
-                szChaineSql_001 += "tsnDateFin = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateFin01);
+                szChaineSql_001 += "tsnDateFin = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.vDateFin01, false);
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
-                szChaineSql_001 += "tsnCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeDossierArg);
+                szChaineSql_001 += "tsnCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(vszCodeDossierArg, false);
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdArgumentADO, szChaineSql_001, strTraitTglArg.strArg);
 
                 // A row is created only when none exists for this station, this period and this
@@ -574,11 +574,11 @@ namespace BillingDAO.TgiEtats
                 string szChaineSql_001 = "Select * From TempGrdLivColSyn";
                 szChaineSql_001 += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivColSyn(strTraitTglArg.strArg, "TempGrdLivColSyn");
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
-                szChaineSql_001 += "tsnCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strRuptTgl.vszCodeDossier);
+                szChaineSql_001 += "tsnCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strRuptTgl.vszCodeDossier, false);
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
-                szChaineSql_001 += "tsnDateProdFact = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.strRuptTgl.vDate);
+                szChaineSql_001 += "tsnDateProdFact = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTglArg.strRuptTgl.vDate, false);
                 szChaineSql_001 += Strings.Space(1) + "And" + Strings.Space(1);
-                szChaineSql_001 += "tsnCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strRuptTgl.vszCodeMillesime);
+                szChaineSql_001 += "tsnCodeMillesime = " + ClassesDAO.Library.szRenvChaineSQL(strTraitTglArg.strRuptTgl.vszCodeMillesime, false);
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdArgumentADO, szChaineSql_001, strTraitTglArg.strArg);
 
                 if (rcdArgumentADO.RecordCount > 0)
@@ -921,7 +921,7 @@ namespace BillingDAO.TgiEtats
             {
                 // Vérifie que les tables temporaires sont au bon format dans la base de données
                 // Modifie si nécessaire 
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTglArg.strArg, 3, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTglArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // Nothing is deleted or filled when the filter WHERE clauses cannot be built. The
                 // database is still closed afterwards.

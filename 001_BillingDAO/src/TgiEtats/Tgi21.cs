@@ -88,8 +88,8 @@ namespace BillingDAO.TgiEtats
             szQry += "TempPerfFact.tpfLibelleEntite Is Null And ";
             szQry += "TempPerfFact.tpfCodeEntite Is Not Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No);
 
             // mettre a jour les raisons sociales
@@ -102,8 +102,8 @@ namespace BillingDAO.TgiEtats
             szQry += "(TempPerfFact.tpfCodeDossier = Dossiers.dosCodeDossier) And ";
             szQry += "TempPerfFact.tpfRaisonSocialeDossier Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No );
 
             // mise a jour des libellés des dossiers
@@ -116,8 +116,8 @@ namespace BillingDAO.TgiEtats
             szQry += "(TempPerfFact.tpfCodeDossier = Dossiers.dosCodeDossier) And ";
             szQry += "TempPerfFact.tpfLibelleDossier Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No );
 
             // mise a jour pour les codes des dossiers
@@ -130,8 +130,8 @@ namespace BillingDAO.TgiEtats
             szQry += szQryWhereAdd;
             szQry += "TempPerfFact.tpfLibelleDossier Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No);
 
             // mise a jour pour les raison sociales
@@ -142,8 +142,8 @@ namespace BillingDAO.TgiEtats
             szQry += szQryWhereAdd;
             szQry += "TempPerfFact.tpfRaisonSocialeDossier Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No );
 
             // mise a jour pour les libellés des missions
@@ -154,8 +154,8 @@ namespace BillingDAO.TgiEtats
             szQry += szQryWhereAdd;
             szQry += "TempPerfFact.tpfLibelleMission Is Null";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No );
 
 
@@ -171,8 +171,8 @@ namespace BillingDAO.TgiEtats
             szQry += "IsNull(TempPerfFact.tpfLigneEnCours, 0)";
             szQry += szQryWhere01;
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No );
 
 
@@ -185,8 +185,8 @@ namespace BillingDAO.TgiEtats
             szQry += "IsNull(TempPerfFact.tpfLignePrixRevient, 0)";
             szQry += szQryWhere01;
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No );
 
             // Bonus/malus = production − billable; it uses the production value just computed.
@@ -199,8 +199,8 @@ namespace BillingDAO.TgiEtats
             szQry += "IsNull(TempPerfFact.tpfLigneMtFacturable, 0)";
             szQry += szQryWhere01;
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No );
 
             // Net result = margin + bonus/malus. Example: 300 + 100 = 400, which equals production
@@ -213,8 +213,8 @@ namespace BillingDAO.TgiEtats
             szQry += "IsNull(TempPerfFact.tpfLigneBonusMalus, 0)";
             szQry += szQryWhere01;
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPerfFactArg.strArg.strTbaSql,
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls,
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No,
                  EnumQUOTED_IDENTIFIER.No );
         }
 
@@ -1242,8 +1242,8 @@ namespace BillingDAO.TgiEtats
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPerfFactArg.strArg, 
                 3, 
                 EnumBaseOpened.BaseGI, 
-                CalneLia.BillingCore.Database.EnumAffDialogException.WithoutAffDialogException,
-                CalneLia.BillingCore.Database.EnumEndPrgException.WithoutEndPgmXls);
+                CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // Starting far below zero makes the first progress check in AffCpteurRemplirTpf fire
             // on the first written row, since any lNoEnregTpf exceeds -100000 + 55.
             strPerfFactArg.lCpteurBis = -100000;

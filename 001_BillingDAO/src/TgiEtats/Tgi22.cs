@@ -292,7 +292,7 @@ namespace BillingDAO.TgiEtats
                                                                                             ePrixDeVenteBudgeteSurLeDossier);
             // Errors are neither shown nor fatal here, so a failed update does not stop the
             // report.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrRenvQryMaj, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.False, CalneLia.BillingCore.Database.EnumEndPrgException.False, EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrRenvQryMaj, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             // The percentage update is skipped when the total is 0, which avoids dividing by zero;
             // truPoucentageFacture then stays as it was. Otherwise each row gets the factor from
             // dbo.lfGIRenv100Pourcent times line / total. For example, 30 / 100 and 70 / 100 with
@@ -307,7 +307,7 @@ namespace BillingDAO.TgiEtats
                                                                                                 strEleFactArg.szCodeAppliEleFact,
                                                                                                 EnumValueFieldTruAfficher.WithValueTrue,
                                                                                                 ePrixDeVenteBudgeteSurLeDossier);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrRenvQryMaj, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.False, CalneLia.BillingCore.Database.EnumEndPrgException.False, EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrRenvQryMaj, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
         }
         #endregion RempTrufactureCA
@@ -323,7 +323,7 @@ namespace BillingDAO.TgiEtats
             // The detail lines must be written to TempRptProdUser before the connection used for
             // grouping is opened and the rows are read.
             ClassesDAO.ElementsFacturation02.LancerRemplirTableTruEleFact(ref strEleFactArg, true);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEleFactArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.False, EnumEndPrgException.False);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEleFactArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // The display counter restarts for this run so the first refresh happens after about
             // 25 records.
             strEleFactArg.lCpteurBis = 0;
@@ -379,7 +379,7 @@ namespace BillingDAO.TgiEtats
             // The detail lines are prepared by a different routine than in RensCAParDossier; the
             // grouping and total steps that follow are the same.
             ClassesDAO.ElementsFacturation02.LancerElementFacturationPreparerWithStruArg(strEleFact.strArg);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEleFact.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.False, EnumEndPrgException.False);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEleFact.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             strEleFact.lCpteurBis = 0;
             RegrouperLignesInTru(ref strEleFact);
             UpdateChampTotalFacture(ref strEleFact);

@@ -139,7 +139,7 @@ namespace BillingDAO.TgiEtats {
         private void TransfertTpiVersTruJalveNia(ref StruPortefClient strPortefClientArg) {
             #region Initialisation
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.DoNotAffDialog, EnumEndPrgException.DoNotEndPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPortefClientArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Clears the report rows left by an earlier run for this application code before new
             // ones are written.
             ClassesDAO.SupprTablesTemp01.SupprTempRptProdUser(strPortefClientArg.strArg, strPortefClientArg.szCodeAppliEleFact, EnumValueFieldTruAfficher.WithoutValue, EnumValueFieldTruPrixDeVenteBudgeteSurLeDossier.WithoutValue);

@@ -112,7 +112,7 @@ namespace BillingDAO.TgiEtats
 							text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
 							string text2 = text;
 							text = text2 + Strings.Space(1) + "And" + Strings.Space(1) + "TempObligationLegale.tolLibelleCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), false);
-							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.ZERO_Non_Affiche, EnumEndPrgException.ZERO_No_EndPrg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						}
 						recordsetClass.MoveNext();
 					}
@@ -446,7 +446,7 @@ namespace BillingDAO.TgiEtats
 
 		private void RemplirTol(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
 		{
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strObligLegalesArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.ZERO_Non_Affiche, EnumEndPrgException.ZERO_No_EndPrg);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strObligLegalesArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
 			// The temp table is emptied and the running record number reset before filling, so
 			// tolNoEnreg numbers from 1 for each report run.
@@ -484,7 +484,7 @@ namespace BillingDAO.TgiEtats
 			text += "From TempObligationLegale, ObligationLegale";
 			text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
 			text += " And TempObligationLegale.tolNoEnregOlg = ObligationLegale.olgNoEnreg";
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.ZERO_Non_Affiche, EnumEndPrgException.ZERO_No_EndPrg, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strObligLegalesArg.strArg.strTbaSql);
 		}
 

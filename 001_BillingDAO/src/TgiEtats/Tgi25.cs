@@ -749,7 +749,7 @@ namespace BillingDAO.TgiEtats
                 strEditContactArg.strFiltrePrcp01.strFiltreDossiers.szCodeApplicationForTdoFrm);
             szQry += " And " + szFieldNameArg + " Is Not NULL And IsNull(" + szFieldNameArg + ", '') = ''";
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strEditContactArg.strArg.strTbaSql,
-                EnumAffDialogException.DialogAff000, EnumEndPrgException.NoEnd000,
+                EnumAffDialogException.Yes, EnumEndPrgException.No,
                 EnumQUOTED_IDENTIFIER.No);
         }
 
@@ -824,7 +824,7 @@ namespace BillingDAO.TgiEtats
             var clsTableCollaborateurs = new TableCollaborateurs();
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEditContactArg.strArg, (int) EnumVersion.Version11,
                 EnumBaseOpened.BaseGI,
-                EnumAffDialogException.DialogAff000, EnumEndPrgException.NoEnd000);
+                EnumAffDialogException.Yes, EnumEndPrgException.No);
             // preparation colcodecollabo pour code owner ou assistant (banque, ec.externe)
             strEditContactArg.strFiltrePrcp01.strWhEE.vszColCodeCollaboOnwerConcerne = strEditContactArg.strFiltrePrcp01
                 .strFiltreCollabos.vszCodeCollaborateur;

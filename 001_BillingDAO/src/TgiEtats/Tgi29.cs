@@ -302,7 +302,7 @@ namespace BillingDAO.TgiEtats
                         if (!strEspaceExpertArg.bPeriodePcdte)
                         {
                             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotal_PRIBEREL", strEspaceExpertArg.rcdTeeOrig, "SomMin");
-                            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_PRIBEREL", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "SomMin")))));
+                            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_PRIBEREL", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "SomMin"))), false, null));
                         }
                         else
                             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotalPcdte_PRIBEREL", strEspaceExpertArg.rcdTeeOrig, "SomMin");
@@ -568,7 +568,7 @@ namespace BillingDAO.TgiEtats
                             // proNombre is in hours and is stored as minutes, so 1.5 becomes 90.
                             // The text form rounds to whole minutes before formatting.
                             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotal_Prod", ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "proNombre") * 60);
-                            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Prod", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "proNombre") * 60))));
+                            ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Prod", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "proNombre") * 60)), false, null));
                         }
                         else
                             ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotalPcdte_Prod", ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "proNombre") * 60);
@@ -823,11 +823,11 @@ namespace BillingDAO.TgiEtats
                 {
                     case ConstantsTypes.EnumOrigDataRptEE.Evenment:
                         ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotalPcdte_Evt", strEspaceExpertArg.rcdTeeOrig, strEspaceExpertArg.strFieldNameForRptEE.szFieldNameCpaNombreMinutes);
-                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Evt", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, strEspaceExpertArg.strFieldNameForRptEE.szFieldNameCpaNombreMinutes))));
+                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Evt", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, strEspaceExpertArg.strFieldNameForRptEE.szFieldNameCpaNombreMinutes)), false, null));
                         break;
                     case ConstantsTypes.EnumOrigDataRptEE.Activity:
                         ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotalPcdte_Activity", strEspaceExpertArg.rcdTeeOrig, strEspaceExpertArg.strFieldNameForRptEE.szFieldNameCpaNombreMinutes);
-                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Activity", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, strEspaceExpertArg.strFieldNameForRptEE.szFieldNameCpaNombreMinutes))));
+                        ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Activity", ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, strEspaceExpertArg.strFieldNameForRptEE.szFieldNameCpaNombreMinutes)), false, null));
                         break;
                 }
         }
@@ -1327,13 +1327,13 @@ namespace BillingDAO.TgiEtats
                         ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeDureeMinutesTotalPcdte_Prod", strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotalPcdte_Prod");
 
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_PRIBEREL"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_PRIBEREL")))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_PRIBEREL"))), false, null));
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Activity"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Activity")))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Activity"))), false, null));
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Evt"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Evt")))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Evt"))), false, null));
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_Prod"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Prod")))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Prod"))), false, null));
 
                         // These are the same totals as in the sub-total pass, computed here for
                         // each grouped line. Prod stays out of both sides, so the gap compares
@@ -1351,13 +1351,13 @@ namespace BillingDAO.TgiEtats
                         double lNbreMinutesTotEcart = lNbreMinutesTotPro - lNbreMinutesTotTacPcdte;
 
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigneEcart_ActEvtPRIBEREL"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotEcart))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotEcart)), false, null));
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_ActEvtPRIBEREL"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotPro))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotPro)), false, null));
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLignePcdte_ActEvtPRIBEREL"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTacPcdte))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTacPcdte)), false, null));
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEspaceExpertArg.strRcdDestTee.rcdDest, "teeHeureMinuteLigne_ActPRIBEREL"
-                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTac))));
+                            , ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTac)), false, null));
 
                         // Grouped rows are marked as not raw and as displayed. Every later sum
                         // filters on teeDonneeBrute = 1, so these rows are never counted twice.
@@ -1548,28 +1548,28 @@ namespace BillingDAO.TgiEtats
                         // second argument is what puts one after each value, and only the last
                         // assignment passes false so that nothing sits in front of the Where
                         // clause.
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotPro))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotPro)), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteRupt" + Convert.ToString(lNbreRuptArg) + "Pcdte_ActEvtPRIBEREL = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTacPcdte))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTacPcdte)), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteRupt" + Convert.ToString(lNbreRuptArg) + "_ActPRIBEREL = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTac))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotTac)), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteRupt" + Convert.ToString(lNbreRuptArg) + "_PRIBEREL = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_PRIBEREL")))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_PRIBEREL"))), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteRupt" + Convert.ToString(lNbreRuptArg) + "_Activity = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Activity")))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Activity"))), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteRupt" + Convert.ToString(lNbreRuptArg) + "_Evt = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Evt")))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Evt"))), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteRupt" + Convert.ToString(lNbreRuptArg) + "_Prod = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Prod")))), true);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEspaceExpertArg.rcdTeeOrig, "somDureeMinutesTotal_Prod"))), false, null), true);
 
                         szSQLTemp = szSQLTemp + "teeHeureMinuteEcartRupt" + Convert.ToString(lNbreRuptArg) + "_ActEvtPRIBEREL = ";
-                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotEcart))), false);
+                        szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotEcart)), false, null), false);
 
                         szSQLTemp = szSQLTemp + szRenvWhereRuptSousTotal(ref strEspaceExpertArg, ref lNbreRuptArg);
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);

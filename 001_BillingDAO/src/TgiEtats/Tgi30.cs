@@ -54,8 +54,8 @@ namespace BillingDAO.TgiEtats
             szReqArg = szReqArg + " From TempEntGrpDos, Dossiers ";
             szReqArg = szReqArg + "Where" + Strings.Space(1);
             szReqArg = szReqArg + "TempEntGrpDos.tedCodeEntite = Dossiers.dosCodeDossier And ";
-            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Fallback for entities that got no label from Dossiers: the entity code itself is
             // shown, so the report never prints an empty label.
@@ -65,8 +65,8 @@ namespace BillingDAO.TgiEtats
             szReqArg = szReqArg + "Set TempEntGrpDos.tedLibelleEntite = TempEntGrpDos.tedCodeEntite ";
             szReqArg = szReqArg + "Where" + Strings.Space(1);
             szReqArg = szReqArg + "TempEntGrpDos.tedLibelleEntite Is Null And ";
-            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             nNbregroupe = nNbregroupe + 1;
             // Same join as the entity label, but keyed on the file code; the file name goes to
@@ -77,8 +77,8 @@ namespace BillingDAO.TgiEtats
             szReqArg = szReqArg + " From TempEntGrpDos, Dossiers ";
             szReqArg = szReqArg + "Where" + Strings.Space(1);
             szReqArg = szReqArg + "(TempEntGrpDos.tedCodeDossier = Dossiers.dosCodeDossier) And ";
-            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // The archive flag rides on the same file join. Rows whose file code has no Dossiers
             // match keep tedDosArchive unset.
@@ -89,8 +89,8 @@ namespace BillingDAO.TgiEtats
             szReqArg = szReqArg + " From TempEntGrpDos, Dossiers ";
             szReqArg = szReqArg + "Where" + Strings.Space(1);
             szReqArg = szReqArg + "(TempEntGrpDos.tedCodeDossier = Dossiers.dosCodeDossier) And ";
-            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Files with no label after the join above display their code instead.
             nNbregroupe = nNbregroupe + 1;
@@ -99,8 +99,8 @@ namespace BillingDAO.TgiEtats
             szReqArg = szReqArg + "Set TempEntGrpDos.tedLibelleDossier = TempEntGrpDos.tedCodeDossier ";
             szReqArg = szReqArg + "Where" + Strings.Space(1);
             szReqArg = szReqArg + "TempEntGrpDos.tedLibelleDossier Is Null And ";
-            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Group labels are never looked up here; only the code-to-label fallback fills them.
             nNbregroupe = nNbregroupe + 1;
@@ -109,8 +109,8 @@ namespace BillingDAO.TgiEtats
             szReqArg = szReqArg + "Set TempEntGrpDos.tedLibelleGroupe = TempEntGrpDos.tedCodeGroupe ";
             szReqArg = szReqArg + "Where" + Strings.Space(1);
             szReqArg = szReqArg + "TempEntGrpDos.tedLibelleGroupe Is Null And ";
-            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            szReqArg = szReqArg + "TempEntGrpDos.tedNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqArg, strArgArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
         #endregion
 
@@ -337,10 +337,10 @@ namespace BillingDAO.TgiEtats
             szQryDossierArg = szQryDossierArg + " From DossierCompteClient As Dcc01 ";
             szQryDossierArg = szQryDossierArg + " Inner Join Dossiers As Dos01 ON (Dos01.dosNoEnreg = Dcc01.dccNoEnregDosDossier)";
             szQryDossierArg = szQryDossierArg + " Where Dcc01.dccNoEnregDosEntite = ";
-            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg);
+            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg, false);
             szQryDossierArg = szQryDossierArg + " And Dcc01.dccCompte In (Select dccCompte From viewComptesDossiers01 ";
             szQryDossierArg = szQryDossierArg + " Where Dcc01.dccNoEnregDosEntite = ";
-            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg) + ") Order By Dcc01.dccCompte, Dos01.dosNomDossier";
+            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg, false) + ") Order By Dcc01.dccCompte, Dos01.dosNomDossier";
             return szQryDossierArg;
         }
 
@@ -387,12 +387,12 @@ namespace BillingDAO.TgiEtats
             szQryDossierArg = szQryDossierArg + " Inner Join Dossiers As Dos01 ON (Dos01.dosNoEnreg = Dcc01.dccNoEnregDosDossier)";
             szQryDossierArg = szQryDossierArg + " Inner Join Dossiers As Dos02 ON (Dos02.dosNoEnreg = Dcc01.dccNoEnregDosEntite)";
             szQryDossierArg = szQryDossierArg + " Where Dos02.dosNoEnreg = ";
-            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg);
+            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg, false);
             // Comptes is filtered on the entity's own record number, so an account existing only
             // under another entity still counts as missing here.
             szQryDossierArg = szQryDossierArg + " And Dcc01.dccCompte Not In (Select cptCompte From Comptes Where ";
             szQryDossierArg = szQryDossierArg + " cptNoEnregDos = ";
-            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg) + ")";
+            szQryDossierArg = szQryDossierArg + ClassesDAO.Library.szRenvNbreSQLInteger(strDossierArg.vlDosNoEnreg, false) + ")";
             return szQryDossierArg;
         }
 

@@ -450,7 +450,7 @@ namespace BillingDAO.TgiEtats
 
             ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strProdFac01Arg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Affiche, CalneLia.BillingCore.Database.EnumEndPrgException.AucuneMsgSupr);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strProdFac01Arg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             CorrigerLigProdAvecIdentDiffLigFac(ref strProdFac01Arg);
 

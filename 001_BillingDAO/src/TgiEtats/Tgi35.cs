@@ -374,29 +374,29 @@ namespace BillingDAO.TgiEtats
             // entity code.
             szQry = szQry + "(TempBudgAct12.tucCodeEntite = Dossiers.dosCodeDossier) And ";
             szQry = szQry + szTemp;
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "UPDATE TempBudgAct12 ";
             // This only sets the flag where a matching MissionAutre row has the letter flag set.
             // Other rows keep whatever value they had in TempBudgAct12.
             szQry = szQry + "Set TempBudgAct12.tucLettreMission = " +
-                ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
             szQry = szQry + " From TempBudgAct12, MissionAutre ";
             szQry = szQry + Strings.Space(1) + "Where" + Strings.Space(1);
             szQry = szQry + "(TempBudgAct12.tucNoEnregMis = MissionAutre.miaNoEnregMis) And ";
             szQry = szQry + szTemp;
             szQry = szQry + " And MissionAutre.miaLettreDeMission = 1";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "UPDATE TempBudgAct12 ";
             szQry = szQry + "Set TempBudgAct12.tucLettreMissionSignee = " +
-                ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
             szQry = szQry + " From TempBudgAct12, MissionAutre ";
             szQry = szQry + Strings.Space(1) + "Where" + Strings.Space(1);
             szQry = szQry + "(TempBudgAct12.tucNoEnregMis = MissionAutre.miaNoEnregMis) And ";
             szQry = szQry + szTemp;
             szQry = szQry + " And MissionAutre.miaLettreMissionSigneeParClient = 1";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szQry = "UPDATE TempBudgAct12 ";
             szQry = szQry + "Set TempBudgAct12.tucPCentAvancement = ";
@@ -408,7 +408,7 @@ namespace BillingDAO.TgiEtats
             szQry = szQry + Strings.Space(1) + "Where" + Strings.Space(1);
             szQry = szQry + szTemp;
             szQry = szQry + " And IsNull(TempBudgAct12.tucNombreMinutesTotalBua, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
         }
 
@@ -517,7 +517,7 @@ namespace BillingDAO.TgiEtats
                 // and not as numbers.
                 szQry = szQry + " And TempBudgAct01.tbaCodeMillesime < " +
                         ClassesDAO.Library.szRenvChaineSQL(szMillesime, false);
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strPortefClientArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
             return;
         }

@@ -38,7 +38,7 @@ namespace BillingDAO.TgiEtats
             string szTruLibellePro;
             string szSelect;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEleFactArg.strArg, 3, BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEleFactArg.strArg, 3, BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Row numbers restart at 1 for each run and are written to truNoEnreg.
             strEleFactArg.lNoEnregTru = 0;
@@ -50,12 +50,12 @@ namespace BillingDAO.TgiEtats
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strEleFactArg.strRcdDestTru, strEleFactArg.strArg);
 
             szSelect = "Select * From viewProduits02 Where prdTypeProduit = ";
-            szSelect += ClassesDAO.Library.szRenvChaineSQL("TP");
+            szSelect += ClassesDAO.Library.szRenvChaineSQL("TP", false);
             szSelect = szSelect + Strings.Space(1) + "And" + Strings.Space(1);
             // A null lock flag is treated as 0, so products with no lock value still count as
             // unlocked.
             szSelect += "IsNull(prdVerrou, 0) = ";
-            szSelect += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+            szSelect += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strEleFactArg.JeuCmaOrig, szSelect, strEleFactArg.strArg);
 
             // Starting far below any row number makes the first row go past iCompteur + 5 at once,

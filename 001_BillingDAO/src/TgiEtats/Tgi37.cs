@@ -60,7 +60,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "InitCpteursFromTsn02", String.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "InitCpteursFromTsn02", String.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -127,7 +127,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "bTestAjoutFromTsn02", String.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "bTestAjoutFromTsn02", String.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bReturn;
         }
@@ -161,7 +161,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "CumulFromTsn02", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "CumulFromTsn02", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -210,7 +210,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "ModifEnregDansTsn02Dossier", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "ModifEnregDansTsn02Dossier", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -234,7 +234,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "ModifEnregDansTsn02Millesime", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "ModifEnregDansTsn02Millesime", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -261,7 +261,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "ModifEnregDansTsn02AnneeMois", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "ModifEnregDansTsn02AnneeMois", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -348,7 +348,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "RenseignerTsnCumulFactProdOneDos", String.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "RenseignerTsnCumulFactProdOneDos", String.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
@@ -463,7 +463,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception exp)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "RensLibelleTempGrdLivColSyn", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.trlFileNamePrgEncoursTrtTouSteps);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(exp, "RensLibelleTempGrdLivColSyn", szSql, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

@@ -72,8 +72,8 @@ namespace BillingDAO.TgiEtats
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdateRequest
                                                         , strTempsDuSiteArg.strArg.strTbaSql
-                                                        , EnumAffDialogException.None
-                                                        , EnumEndPrgException.None
+                                                        , EnumAffDialogException.No
+                                                        , EnumEndPrgException.No
                                                         , EnumQUOTED_IDENTIFIER.No);
 
 
@@ -85,8 +85,8 @@ namespace BillingDAO.TgiEtats
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdateRequest
                                                         , strTempsDuSiteArg.strArg.strTbaSql
-                                                        , EnumAffDialogException.None
-                                                        , EnumEndPrgException.None
+                                                        , EnumAffDialogException.No
+                                                        , EnumEndPrgException.No
                                                         , EnumQUOTED_IDENTIFIER.No);
 
 
@@ -98,8 +98,8 @@ namespace BillingDAO.TgiEtats
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdateRequest
                                                         , strTempsDuSiteArg.strArg.strTbaSql
-                                                        , EnumAffDialogException.None
-                                                        , EnumEndPrgException.None
+                                                        , EnumAffDialogException.No
+                                                        , EnumEndPrgException.No
                                                         , EnumQUOTED_IDENTIFIER.No);
 
 
@@ -111,8 +111,8 @@ namespace BillingDAO.TgiEtats
 
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdateRequest
                                                         , strTempsDuSiteArg.strArg.strTbaSql
-                                                        , EnumAffDialogException.None
-                                                        , EnumEndPrgException.None
+                                                        , EnumAffDialogException.No
+                                                        , EnumEndPrgException.No
                                                         , EnumQUOTED_IDENTIFIER.No);
         }
 
@@ -309,7 +309,7 @@ namespace BillingDAO.TgiEtats
 
 
             // Ouvrir la base si besoin
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteTmp.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.None, CalneLia.BillingCore.Database.EnumEndPrgException.None);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteTmp.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
 
             // Renseigner les variables du filtrage

@@ -180,9 +180,9 @@ namespace BillingDAO.TgiEtats
                 + "Jou01.jouNoEnregExe = ";
 
             // Lines are restricted to journals of the financial year found for the current entity.
-            c = c + ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.strExeEntite.vlExeNoEnreg);
+            c = c + ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.strExeEntite.vlExeNoEnreg, false);
 
-            c = c + " And Lig01.ligCompte = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strCpx.vszCpxCompte);
+            c = c + " And Lig01.ligCompte = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strCpx.vszCpxCompte, false);
 
             // Both egtNonLettre and egtLettreEtNonLettre keep only lines whose lettering is empty
             // or '0'. The other two values add no lettering filter.
@@ -220,7 +220,7 @@ namespace BillingDAO.TgiEtats
 
             // Lines dated after the search date are excluded, so later payments do not reduce the
             // balance.
-            c = c + " And Lig01.ligDate <= " + ClassesDAO.Library.szRenvDateHeureSQL(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe, true);
+            c = c + " And Lig01.ligDate <= " + ClassesDAO.Library.szRenvDateHeureSQL(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe, true, false);
             // The date ordering does not affect the totals, because each line is bucketed
             // independently.
             c = c + " Order By Lig01.ligDate";
@@ -490,8 +490,8 @@ namespace BillingDAO.TgiEtats
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 
                 3, 
                 BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, 
-                BillingCore.Database.EnumAffDialogException.ade_AffMessage, 
-                BillingCore.Database.EnumEndPrgException.epe_ArretTraitement);
+                BillingCore.Database.EnumAffDialogException.Yes, 
+                BillingCore.Database.EnumEndPrgException.Yes);
             // Suppression des enregistrements dans la table des erreurs
             if (strTempsDuSiteArg.strBalanceAgee.bEcrireDansTjo)
             {
@@ -526,7 +526,7 @@ namespace BillingDAO.TgiEtats
                 BillingDAO.LibrariesBdd.TempJournal01 TempJournal01 = new BillingDAO.LibrariesBdd.TempJournal01(ArgumentsDAO, ClassesDAO);
                 // Logged errors are transferred and shown only when logging was requested for this
                 // run.
-                TempJournal01.TransfertErrVersTjoAndAfficheReport(strTempsDuSiteArg.strArg, strTempsDuSiteArg.vszCodeApplicationForErr);
+                TempJournal01.TransfertErrVersTjoAndAfficheReport(strTempsDuSiteArg.strArg, strTempsDuSiteArg.vszCodeApplicationForErr, false, false);
             }
             // Fermeture de la base bataSql
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strTempsDuSiteArg.strArg.strTbaSql);
@@ -554,8 +554,8 @@ namespace BillingDAO.TgiEtats
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 
                 3, 
                 BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, 
-                BillingCore.Database.EnumAffDialogException.ade_AffMessage, 
-                BillingCore.Database.EnumEndPrgException.epe_ArretTraitement);
+                BillingCore.Database.EnumAffDialogException.Yes, 
+                BillingCore.Database.EnumEndPrgException.Yes);
             //
             // Renseigner la chaine des éléments de sélection puis l'afficher
             //

@@ -199,7 +199,7 @@ namespace BillingDAO.TgiEtats
             // the error transfer below to this run.
             strTempsDuSiteArg.vszCodeApplicationForErr = strTempsDuSiteArg.vszCodeApplicationForTve;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.aucfalse, CalneLia.BillingCore.Database.EnumEndPrgException.aucPrgNonTerminer);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The error table is cleared only in batch mode. Interactive runs leave it as it is
             // and never transfer it.
@@ -274,7 +274,7 @@ namespace BillingDAO.TgiEtats
                 ClassesDAO.Tgi39.SetEnumInStruFiltrePrcp01FromStruBalanceAgee(ref strTempsDuSiteArg.strFiltrePrcp01, ref strTempsDuSiteArg.strBalanceAgee);
 
                 ArgumentsDAO.CacherFenFrmMain01();
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.aucfalse, CalneLia.BillingCore.Database.EnumEndPrgException.aucPrgNonTerminer);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // The file and the engagement are always included in the selection text printed on
                 // the report.

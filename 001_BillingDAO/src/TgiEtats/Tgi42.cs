@@ -213,7 +213,7 @@ namespace BillingDAO.TgiEtats
       txsql = ClassesDAO.ElementsFacturation01.szRenvQryWhereRptCriteresProduction(ref strTempsDuSiteArg.strFiltrePrcp01, "Missions", "Prd01", "Col01", true, true, true, true, true, true, true);
       // ---
       szQrySqlWhere = ClassesDAO.ElementsFacturation01.szRenvQryWhereRptExpertComptableSignataire(ref strTempsDuSiteArg.strFiltrePrcp01, "Col02", "colCodeCollabo");
-      msql = ClassesDAO.ElementsFacturation01.szRenvQryWhereRptMissions(ref strTempsDuSiteArg.strFiltrePrcp01, "Missions");
+      msql = ClassesDAO.ElementsFacturation01.szRenvQryWhereRptMissions(ref strTempsDuSiteArg.strFiltrePrcp01, "Missions", false, false, false, false, false, false, false, false);
       sqlProd = szRenvQryForTableProductionForRptEnCours(ref strTempsDuSiteArg);
       if (Strings.Len(sqlProd) > 0)
       {

@@ -87,7 +87,7 @@ namespace BillingDAO.TgiEtats
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm))
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                szWhere = szWhere + "Dos01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+                szWhere = szWhere + "Dos01.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
             }
 
             // A value of 2 filters on one staff code and 3 on a code range; any other value adds
@@ -98,7 +98,7 @@ namespace BillingDAO.TgiEtats
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                        szWhere = szWhere + "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                     }
                     break;
 
@@ -108,13 +108,13 @@ namespace BillingDAO.TgiEtats
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "Col01.colCodeCollabo >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                        szWhere = szWhere + "Col01.colCodeCollabo >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                     }
 
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "Col01.colCodeCollabo <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                        szWhere = szWhere + "Col01.colCodeCollabo <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                     }
 
                     break;
@@ -153,7 +153,7 @@ namespace BillingDAO.TgiEtats
             // The history is matched on the staff record number taken from strCol, so strCol must
             // be filled before this call.
             szQuery = szQuery + " Where Hco01.hcoNoEnregCol = ";
-            szQuery = szQuery + ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.strCol.vlColNoEnreg);
+            szQuery = szQuery + ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.strCol.vlColNoEnreg, false);
             szQuery = szQuery + " Order By Hco01.hcoDateDebut, Hco01.hcoDateFin";
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTempsDuSiteArg.strLstPrixColl.rcdHco, szQuery, strTempsDuSiteArg.strArg);
@@ -271,7 +271,7 @@ namespace BillingDAO.TgiEtats
             strTempsDuSite.strFiltrePrcp01 = strTbaTbqArg.strFiltrePrcp01;
             strTempsDuSite.SetCodePaysAndDecimalesForMonnaie();
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSite.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSite.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The application code comes from the client file filter and tags every row, and it
             // also scopes which rows are cleared first.

@@ -47,7 +47,7 @@ namespace BillingDAO.TgiEtats
             szReq += " From TempFacture, Dossiers ";
             szReq += szRenvQryWhere + Strings.Space(1);
             szReq += " And (TempFacture.tfaCodeEntite = Dossiers.dosCodeDossier)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strXmlReadCmiArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strXmlReadCmiArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Libellé dossier.
             szReq = "UPDATE TempFacture ";
@@ -55,7 +55,7 @@ namespace BillingDAO.TgiEtats
             szReq += " From TempFacture, Dossiers ";
             szReq += szRenvQryWhere + Strings.Space(1);
             szReq += " And (TempFacture.tfaCodeDossier = Dossiers.dosCodeDossier)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strXmlReadCmiArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strXmlReadCmiArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             // Libellé groupe.
             szReq = "UPDATE TempFacture ";
@@ -64,7 +64,7 @@ namespace BillingDAO.TgiEtats
             szReq += szRenvQryWhere + Strings.Space(1);
             szReq += " And (TempFacture.tfaCodeEntite = viewGroupes01.grpCodeEntite)";
             szReq += " And (TempFacture.tfaCodeGroupe = viewGroupes01.grpCodeGroupe)";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strXmlReadCmiArg.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strXmlReadCmiArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
         // Renvoyer le order by pour un affichage du contenu d'une facture.
@@ -119,7 +119,7 @@ namespace BillingDAO.TgiEtats
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                         szRenvQryWhere += "Dossiers.dosCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(
-                            strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                            strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                     }
                     break;
                 // Liste.
@@ -131,7 +131,7 @@ namespace BillingDAO.TgiEtats
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                         szRenvQryWhere += "Dossiers.dosCodeDossier >=" + Strings.Space(1) +
                                           ClassesDAO.Library.szRenvChaineSQL(
-                                              strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                                              strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                     }
                     // Dossier au.
                     if (!ClassesDAO.CopyLibrary.bTesteIsNull(strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.
@@ -140,7 +140,7 @@ namespace BillingDAO.TgiEtats
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                         szRenvQryWhere += "Dossiers.dosCodeDossier <=" + Strings.Space(1) +
                                           ClassesDAO.Library.szRenvChaineSQL(
-                                              strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                                              strXmlReadCmiArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                     }
                     break;
             }
@@ -157,7 +157,7 @@ namespace BillingDAO.TgiEtats
                     // IsNull maps a null state to '' so invoices with no state are kept. Without
                     // it, a plain <> test on a null state would drop them.
                     szRenvQryWhere += "IsNull(Fac01.facEtat, '') <> ";
-                    szRenvQryWhere += ClassesDAO.Library.szRenvChaineSQL("H");
+                    szRenvQryWhere += ClassesDAO.Library.szRenvChaineSQL("H", false);
                     break;
             }
 
@@ -171,7 +171,7 @@ namespace BillingDAO.TgiEtats
                 case 2:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                     szRenvQryWhere += "IsNull(Fac01.facEtat, '') <> ";
-                    szRenvQryWhere += ClassesDAO.Library.szRenvChaineSQL("P");
+                    szRenvQryWhere += ClassesDAO.Library.szRenvChaineSQL("P", false);
                     break;
             }
 
@@ -198,13 +198,13 @@ namespace BillingDAO.TgiEtats
                 case 1:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                     szRenvQryWhere += szAux + ClassesDAO.Library.szRenvNbreSQLInteger(
-                        ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                     break;
                 // Avec factures déjà confirmées.
                 case 2:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                     szRenvQryWhere += szAux + ClassesDAO.Library.szRenvNbreSQLInteger(
-                        ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                        ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                     break;
                 // Avec les deux = on n'ajoute rien.
                 case 3:
@@ -219,13 +219,13 @@ namespace BillingDAO.TgiEtats
                 case 1:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                     szRenvQryWhere += szAux + ClassesDAO.Library.szRenvNbreSQLInteger(
-                        ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
                     break;
                 // Facture non verrouillée.
                 case 2:
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szRenvQryWhere);
                     szRenvQryWhere += szAux + ClassesDAO.Library.szRenvNbreSQLInteger(
-                        ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+                        ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
                     break;
                 // Les deux = on n'ajoute pas.
                 case 3:
@@ -633,7 +633,7 @@ namespace BillingDAO.TgiEtats
             // This runs once per invoice while rcdFacOrig is still on that invoice's row.
             // rcdLfaOrig is opened and closed here for each invoice, so both recordsets are open
             // at the same time.
-            szReq += ClassesDAO.Library.szRenvNbreSQLInteger(strXmlReadCmiArg.strImpFactXls.strFac.vlFacNoEnreg);
+            szReq += ClassesDAO.Library.szRenvNbreSQLInteger(strXmlReadCmiArg.strImpFactXls.strFac.vlFacNoEnreg, false);
 
             // Ouvrir une requête SQL Server.
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strXmlReadCmiArg.strImpFactXls.rcdLfaOrig, szReq,
@@ -819,7 +819,7 @@ namespace BillingDAO.TgiEtats
 
             // Ouvrir bases de données.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmi.strArg, 3,
-                                                         EnumBaseOpened.BaseGI);
+                                                         EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Initialisation zone de statut.
             ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
