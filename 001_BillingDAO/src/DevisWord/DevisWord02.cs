@@ -278,7 +278,7 @@ namespace BillingDAO.DevisWord
             catch (Exception ex)
             {
                 strDatasDevisWordArg.bNewRowExists = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechTableRowOneLinePrestationToDocWordPresentationDevis");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechTableRowOneLinePrestationToDocWordPresentationDevis", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

@@ -161,7 +161,7 @@ namespace BillingDAO.Dossiers
             // made by this class leaves a trace.
             string szMessErreurs = "Nouvelle valeur de dosArchive : " + ClassesDAO.Library.szRenvUpperTrueFalseWithBoolean(bDossierArchiveArg);
 
-            ClassesDAO.CopyLibraries.logErreur("Code dossier archive / desarchive : " + szCodeDossierArg, szMessErreurs);
+            ClassesDAO.CopyLibraries.logErreur("Code dossier archive / desarchive : " + szCodeDossierArg, szMessErreurs, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace BillingDAO.Dossiers
             }
             catch (Exception lExcept)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(lExcept, "ArchDesarchParcourirDossiersOfOneGroupe");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(lExcept, "ArchDesarchParcourirDossiersOfOneGroupe", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 

@@ -351,7 +351,7 @@ namespace BillingDAO.Dossiers
                 }
                 szMessage = szDebMessErrOneDossierSuppr(ref strChgtMisArg, false) + szRenvMessErrorTestApresSupprDossier(false);
 
-                ClassesDAO.CopyLibraries.logErreur("DossiersCoala02.bGetFlagNauResultatOKSupprDossier()", szMessage);
+                ClassesDAO.CopyLibraries.logErreur("DossiersCoala02.bGetFlagNauResultatOKSupprDossier()", szMessage, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 
             }
             return verdict;
@@ -392,7 +392,7 @@ namespace BillingDAO.Dossiers
             // Exceptions are neither shown nor fatal here. Whether the procedure succeeded is
             // judged afterwards only from the result flag read by
             // bGetFlagNauResultatOKSupprDossier.
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // The boolean result is ignored. A failure is still reported through the error table
             // or a dialog, and logged, inside the called method.
             bGetFlagNauResultatOKSupprDossier(ref strChgtMisArg, szQryExcActionStockee);
@@ -444,7 +444,7 @@ namespace BillingDAO.Dossiers
             {
                 //Message Log
                 szMessage = szDebMessErrOneDossierSuppr(ref strChgtMisArg, false) + szRenvMessErrorTestApresEffacerDatasOneDossier(false);
-                ClassesDAO.CopyLibraries.logErreur("DossiersCoala02.TestApresEffacerDatasOneDossier()", szMessage);
+                ClassesDAO.CopyLibraries.logErreur("DossiersCoala02.TestApresEffacerDatasOneDossier()", szMessage, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 
             }
         }
@@ -473,7 +473,7 @@ namespace BillingDAO.Dossiers
             szQryExcActionStockee = szQryExcActionStockee + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strChgtMisArg.strMaintSql.bEffacerMillesimesMissionNonUtilises), true);
             szQryExcActionStockee = szQryExcActionStockee + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strChgtMisArg.strMaintSql.bEffacerARChgtMission), true);
             szQryExcActionStockee = szQryExcActionStockee + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(strChgtMisArg.strMaintSql.bRazSemCldTypeCldColl), false);
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQryExcActionStockee, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             // The check that the dossier row is gone runs only when the procedure's result flag
             // reports success. Otherwise one error message is produced, not two.
             if (bGetFlagNauResultatOKSupprDossier(ref strChgtMisArg, szQryExcActionStockee))
@@ -491,7 +491,7 @@ namespace BillingDAO.Dossiers
             szQry = szQry + ClassesDAO.Library.szRenvChaineSQL(strChgtMisArg.strMaintSql.vszCodeDossierSuppr, true);
             szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strChgtMisArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             TestApresEffacerDatasOneDossier(ref strChgtMisArg, szQry);
 
@@ -910,7 +910,7 @@ namespace BillingDAO.Dossiers
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerSupprimerDossiersWithFileExcel", "No ligne Excel " + System.Convert.ToString(strChgtMisArg.strMaintSql.lNoLigneExcelDossierSuppr01), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerSupprimerDossiersWithFileExcel", "No ligne Excel " + System.Convert.ToString(strChgtMisArg.strMaintSql.lNoLigneExcelDossierSuppr01), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
             }
         }

@@ -850,7 +850,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					{
 						iCpt = iCpt + 1;
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeTotCollaboChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null));
+						strSqlSrvr = strSqlSrvr + "tncDureeTotCollaboChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null), false);
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
 						strSqlSrvr = strSqlSrvr + "tncCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeCollabo"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
@@ -902,7 +902,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					{
 						iCpt = iCpt + 1;
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null));
+						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null), false);
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
 						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";
@@ -955,7 +955,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					{
 						iCpt = iCpt + 1;
 						strSqlSrvr = "UPDATE TempPlannColl01 SET ";
-						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierMoisChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null));
+						strSqlSrvr = strSqlSrvr + "tncDureeTotDossierMoisChaine = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdrset, "SomMin"))), false, null), false);
 						strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
 						strSqlSrvr = strSqlSrvr + "tncCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdrset, "tncCodeDossier"), false);
 						strSqlSrvr = strSqlSrvr + " " + "And" + " ";

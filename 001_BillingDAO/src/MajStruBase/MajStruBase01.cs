@@ -298,9 +298,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vlNoVersion = 0;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "lRechNoDernVersionStruAppliInBase", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "lRechNoDernVersionStruAppliInBase", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -362,9 +360,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbRechIfMajStruBaseOneFileGererTransactionFile = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "RechIfMajStruBaseOneFileGererTransactionFile", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "RechIfMajStruBaseOneFileGererTransactionFile", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbRechIfMajStruBaseOneFileGererTransactionFile;
@@ -461,9 +457,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbGererOneFileTransactionFileBeforeMajStruBase = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bGererOneFileTransactionFileBeforeMajStruBase", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bGererOneFileTransactionFileBeforeMajStruBase", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbGererOneFileTransactionFileBeforeMajStruBase;
@@ -538,9 +532,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbGererOneFileTransactionFileAfterMajStruBase = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bGererOneFileTransactionFileAfterMajStruBase", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bGererOneFileTransactionFileAfterMajStruBase", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbGererOneFileTransactionFileAfterMajStruBase;
@@ -774,9 +766,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbMajStructureBaseSqlServerOneFile = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bMajStructureBaseSqlServerOneFile", vszPathFileName,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bMajStructureBaseSqlServerOneFile", vszPathFileName, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbMajStructureBaseSqlServerOneFile;
@@ -851,9 +841,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbSupprimerFichiersMajBaseInutiles = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bSupprimerFichiersMajBaseInutiles", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bSupprimerFichiersMajBaseInutiles", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbSupprimerFichiersMajBaseInutiles;
@@ -1049,9 +1037,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 bMajStructureBaseOneAppli = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bMajStructureBaseOneAppli", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bMajStructureBaseOneAppli", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bMajStructureBaseOneAppli;
@@ -1123,9 +1109,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbTesterEffacerContenuBaseAvantMajStructure = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bTesterEffacerContenuBaseAvantMajStructure", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bTesterEffacerContenuBaseAvantMajStructure", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1427,9 +1411,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bDropDataBaseGestionCabinet", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bDropDataBaseGestionCabinet", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
             finally
@@ -1497,9 +1479,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "CopierNewBaseVideBakOnGlobalBases2000", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "CopierNewBaseVideBakOnGlobalBases2000", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1530,9 +1510,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vszRenvVrsGuidBasePortable = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "szRenvVrsGuidBasePortable", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "szRenvVrsGuidBasePortable", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1618,9 +1596,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbTesterRazStruBaseAvantMajStructure = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bTesterRazStruBaseAvantMajStructure", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bTesterRazStruBaseAvantMajStructure", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbTesterRazStruBaseAvantMajStructure;
             }
             finally
@@ -1663,9 +1639,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbCopierFileBakVideDansData = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCopierFileBakVideDansData", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCopierFileBakVideDansData", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbCopierFileBakVideDansData;
             }
         }
@@ -1717,9 +1691,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbUpdateFieldVrsBasePortable = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bUpdateFieldVrsBasePortable", szSQLLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bUpdateFieldVrsBasePortable", szSQLLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbUpdateFieldVrsBasePortable;
             }
             finally
@@ -1756,9 +1728,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 bool vbUpdateFieldVrsGuid = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bUpdateFieldVrsGuid", szSQLLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bUpdateFieldVrsGuid", szSQLLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbUpdateFieldVrsGuid;
             }
         }
@@ -1798,9 +1768,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbUpdateFieldVrsNoVersionAppliInterne = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bUpdateFieldVrsNoVersionAppliInterne", szSQLLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bUpdateFieldVrsNoVersionAppliInterne", szSQLLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbUpdateFieldVrsNoVersionAppliInterne;
             }
         }
@@ -1929,9 +1897,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbChangementVersionOnBasePortable = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bChangementVersionOnBasePortable", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bChangementVersionOnBasePortable", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbChangementVersionOnBasePortable;
             }
         }
@@ -1977,9 +1943,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbCreateDatabaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCreateDatabaseSqlServer", szSqlLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCreateDatabaseSqlServer", szSqlLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbCreateDatabaseSqlServer;
             }
             finally
@@ -2016,9 +1980,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbCreateAndRestoreDatabaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCreateAndRestoreDatabaseSqlServer", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCreateAndRestoreDatabaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbCreateAndRestoreDatabaseSqlServer;
             }
         }
@@ -2245,9 +2207,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbCreateAttachBaseGestionCabinet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCreateAttachBaseGestionCabinet", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCreateAttachBaseGestionCabinet", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbCreateAttachBaseGestionCabinet;
@@ -2332,9 +2292,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbRealiserMajStructureBaseSqlServerViewes = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bRealiserMajStructureBaseSqlServerViewes", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bRealiserMajStructureBaseSqlServerViewes", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbRealiserMajStructureBaseSqlServerViewes;
@@ -2404,9 +2362,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbMajVrsBasePortableForServeur = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bMajVrsBasePortableForServeur", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bMajVrsBasePortableForServeur", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbMajVrsBasePortableForServeur;
             }
             finally
@@ -2619,9 +2575,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbRealiserMajStructureBaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bRealiserMajStructureBaseSqlServer", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bRealiserMajStructureBaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbRealiserMajStructureBaseSqlServer;
             }
         }
@@ -2651,9 +2605,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception ex)
             {
                 rep = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    ex, "UnLockMongoToSqlMajStruBase", enumLockAppli.ToString(),
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "UnLockMongoToSqlMajStruBase", enumLockAppli.ToString(), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return rep;
         }
@@ -2686,9 +2638,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 rep = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "LockMongoToSqlMajStruBase", enumLockAppli.ToString(),
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "LockMongoToSqlMajStruBase", enumLockAppli.ToString(), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return rep;
         }
@@ -2949,9 +2899,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbLancerMajStructureBaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bLancerMajStructureBaseSqlServer", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bLancerMajStructureBaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbLancerMajStructureBaseSqlServer;
             }
         }

@@ -86,7 +86,7 @@ namespace BillingDAO.MajStruBase
             catch( Exception Err )
             {
                 szLibErreur = ""; 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException( Err, "szRenvErreurAfterSynchroOnPortableOrServeur", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes );
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err, "szRenvErreurAfterSynchroOnPortableOrServeur", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return szLibErreur;
@@ -115,7 +115,7 @@ namespace BillingDAO.MajStruBase
             }
             catch( Exception Err )
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException( Err, "bTesterSynchroReussieOnPortableOrServeur", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes );
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err, "bTesterSynchroReussieOnPortableOrServeur", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -153,7 +153,7 @@ namespace BillingDAO.MajStruBase
             }
             catch( Exception Err )
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException( Err, "bTruncateTablesSynchroServeurVersPortable" );
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err, "bTruncateTablesSynchroServeurVersPortable", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }

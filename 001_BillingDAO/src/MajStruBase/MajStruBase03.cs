@@ -62,7 +62,7 @@ namespace BillingDAO.MajStruBase
             }
             catch( Exception Err )
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException( Err, "bSetDefaultDbUserSaToMaster", szReq );
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err, "bSetDefaultDbUserSaToMaster", szReq, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -98,7 +98,7 @@ namespace BillingDAO.MajStruBase
             }
             catch( Exception Err )
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException( Err, "bSauvegarderSqlServerDatabaseBaseGI" );
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err, "bSauvegarderSqlServerDatabaseBaseGI", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -123,7 +123,7 @@ namespace BillingDAO.MajStruBase
             catch( Exception Err )
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException( Err, "bLancerMajStructureBaseSql" );
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Err, "bLancerMajStructureBaseSql", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return bRetour;
             }
             finally

@@ -103,7 +103,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechTailleInitialeLogTransactionSQL", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechTailleInitialeLogTransactionSQL", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -153,7 +153,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechTailleMaxLogTransactionSQL", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechTailleMaxLogTransactionSQL", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -226,7 +226,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterIfTailleFichierLogBaseGISup256Mo", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterIfTailleFichierLogBaseGISup256Mo", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           return bReturn;
         }
@@ -307,7 +307,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTruncateOneFileGiLogOfSqlServer", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTruncateOneFileGiLogOfSqlServer", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bTruncateOneFileGiLogOfSqlServerRet = bReturn;
           return bTruncateOneFileGiLogOfSqlServerRet;
@@ -366,7 +366,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bCompacterAllFilesLogBaseGIInf200Mo", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bCompacterAllFilesLogBaseGIInf200Mo", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -411,7 +411,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterSqlServerIsExpressEdition", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterSqlServerIsExpressEdition", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -461,7 +461,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bModifierTailleInitialeFileLogSqlServer", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bModifierTailleInitialeFileLogSqlServer", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bModifierTailleInitialeFileLogSqlServerRet = bReturn;
           return bModifierTailleInitialeFileLogSqlServerRet;
@@ -483,7 +483,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bActiverOpenRowSetOpenDataSourceSqlServer", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bActiverOpenRowSetOpenDataSourceSqlServer", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bActiverOpenRowSetOpenDataSourceSqlServerRet = bReturn;
           return bActiverOpenRowSetOpenDataSourceSqlServerRet;
@@ -508,7 +508,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bModifierOptionAutoCloseOnBaseSql", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bModifierOptionAutoCloseOnBaseSql", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -552,7 +552,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bModifierOptionAutoShrinkOnBaseSql", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bModifierOptionAutoShrinkOnBaseSql", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -589,7 +589,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterSqlServerIsAutoShrink", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterSqlServerIsAutoShrink", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -623,7 +623,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterSqlServerIsAutoClose", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bTesterSqlServerIsAutoClose", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -643,7 +643,7 @@ namespace BillingDAO.MajStruBase
         {
           if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
           {
-            ClassesDAO.CopyLibraries.logErreur($"Wait 3 seconds", "");
+            ClassesDAO.CopyLibraries.logErreur($"Wait 3 seconds", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
           }
           System.Threading.Thread.Sleep(3000);
         }
@@ -652,7 +652,7 @@ namespace BillingDAO.MajStruBase
         {
           if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
           {
-            ClassesDAO.CopyLibraries.logErreur($"Wait 5 seconds", "");
+            ClassesDAO.CopyLibraries.logErreur($"Wait 5 seconds", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
           }
           System.Threading.Thread.Sleep(5000);
         }
@@ -661,7 +661,7 @@ namespace BillingDAO.MajStruBase
         {
           if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
           {
-            ClassesDAO.CopyLibraries.logErreur($"Wait 6 seconds", "");
+            ClassesDAO.CopyLibraries.logErreur($"Wait 6 seconds", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
           }
           System.Threading.Thread.Sleep(6000);
         }
@@ -670,7 +670,7 @@ namespace BillingDAO.MajStruBase
         {
           if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
           {
-            ClassesDAO.CopyLibraries.logErreur($"Wait 7 seconds", "");
+            ClassesDAO.CopyLibraries.logErreur($"Wait 7 seconds", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
           }
           System.Threading.Thread.Sleep(7000);
         }
@@ -679,7 +679,7 @@ namespace BillingDAO.MajStruBase
         {
           if (ArgumentsDAO.strArg.GetCoalaEnDevFrm())
           {
-            ClassesDAO.CopyLibraries.logErreur($"Wait 12 seconds", "");
+            ClassesDAO.CopyLibraries.logErreur($"Wait 12 seconds", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
           }
           System.Threading.Thread.Sleep(12000);
         }
@@ -726,7 +726,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bLancerTruncateFileGiLogOfSqlServerWithoutDialogBox", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bLancerTruncateFileGiLogOfSqlServerWithoutDialogBox", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bLancerTruncateFileGiLogOfSqlServerWithoutDialogBoxRet = bReturn;
           return bLancerTruncateFileGiLogOfSqlServerWithoutDialogBoxRet;
@@ -744,7 +744,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechercherExisteFieldVrsNoVersionAppliInterne");
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechercherExisteFieldVrsNoVersionAppliInterne", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bRechercherExisteFieldVrsNoVersionAppliInterneRet = bReturn;
           return bRechercherExisteFieldVrsNoVersionAppliInterneRet;
@@ -762,7 +762,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechercherExisteFieldVrsBasePortable");
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechercherExisteFieldVrsBasePortable", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bRechercherExisteFieldVrsBasePortableRet = bReturn;
           return bRechercherExisteFieldVrsBasePortableRet;
@@ -780,7 +780,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechercherExisteFieldCafNoEnreg");
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bRechercherExisteFieldCafNoEnreg", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bRechercherExisteFieldCafNoEnregRet = bReturn;
           return bRechercherExisteFieldCafNoEnregRet;
@@ -811,7 +811,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bLancerTruncateFileGiLogOfSqlServerBeforeMajStruBase");
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bLancerTruncateFileGiLogOfSqlServerBeforeMajStruBase", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bLancerTruncateFileGiLogOfSqlServerBeforeMajStruBaseRet = bReturn;
           return bLancerTruncateFileGiLogOfSqlServerBeforeMajStruBaseRet;
@@ -954,7 +954,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bActiverAutoShrinkOfSqlServerWithoutDialogBox");
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bActiverAutoShrinkOfSqlServerWithoutDialogBox", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bActiverAutoShrinkOfSqlServerWithoutDialogBoxRet = bReturn;
           return bActiverAutoShrinkOfSqlServerWithoutDialogBoxRet;
@@ -1269,7 +1269,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bAddValuePropertySET_QUOTED_IDENTIFIER", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bAddValuePropertySET_QUOTED_IDENTIFIER", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -1296,7 +1296,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bDropValuePropertySET_QUOTED_IDENTIFIER", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bDropValuePropertySET_QUOTED_IDENTIFIER", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -1323,7 +1323,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bOptimiserTailleFileLogOfSqlServer", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bOptimiserTailleFileLogOfSqlServer", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           finally
           {
@@ -1984,7 +1984,7 @@ namespace BillingDAO.MajStruBase
                 // single-user mode.
                 ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnMultiUser(ref strCreateDatabaseArg, EnumAffDialogException.No);
                 strCreateDatabaseArg.bLevelCompatibilityUpdated = true;
-                ClassesDAO.CopyLibraries.logErreur("VB-bUpdateLevelComptabilityDataBaseGI", strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm);
+                ClassesDAO.CopyLibraries.logErreur("VB-bUpdateLevelComptabilityDataBaseGI", strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
               }
               ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strCreateDatabaseArg.strArg.strTbaSql);
             }
@@ -1992,7 +1992,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bUpdateLevelComptabilityDataBaseGI", szSql);
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bUpdateLevelComptabilityDataBaseGI", szSql, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           return bReturn;
         }
@@ -2008,7 +2008,7 @@ namespace BillingDAO.MajStruBase
           catch (System.Exception excep)
           {
             bReturn = false;
-            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bLancerUpdateLevelComptabilityGIWithoutDialogBox");
+            ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "bLancerUpdateLevelComptabilityGIWithoutDialogBox", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
           }
           bLancerUpdateLevelComptabilityGIWithoutDialogBoxRet = bReturn;
           return bLancerUpdateLevelComptabilityGIWithoutDialogBoxRet;

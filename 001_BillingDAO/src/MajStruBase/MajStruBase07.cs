@@ -609,7 +609,7 @@ namespace BillingDAO.MajStruBase
 			if (ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm == false)
 			{
 				string szMess = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-				ClassesDAO.CopyLibraries.logErreur("LancerInstallInstanceSqlOnServeur", szMess);
+				ClassesDAO.CopyLibraries.logErreur("LancerInstallInstanceSqlOnServeur", szMess, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				return;
 			}
 			//--
@@ -626,7 +626,7 @@ namespace BillingDAO.MajStruBase
 			if (ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm == false)
 			{
 				string szMess = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess);
+				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				return;
 			}
 			//--
@@ -645,7 +645,7 @@ namespace BillingDAO.MajStruBase
 				string szMess = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
 				// This logs under the name "LancerModifyIdentifiantsSqlOnServeur", so this entry
 				// cannot be told apart from the one written by that method.
-				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess);
+				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				return;
 			}
 			//--
@@ -828,19 +828,19 @@ namespace BillingDAO.MajStruBase
 					szSqlExecSp += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte(), false);
 				}
 				//--
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlExecSp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlExecSp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 				//--
 			}
 			catch (Exception ex)
 			{
 				bRenv = false;
 				//--
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bModifyOnSqlServerPassWordSa", string.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bModifyOnSqlServerPassWordSa", string.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 			finally
 			{
 				//--
-				ClassesDAO.CopyLibraries.logErreur("Mot de passe de l'utilisateur 'sa' modifié dans SQL Server", "");
+				ClassesDAO.CopyLibraries.logErreur("Mot de passe de l'utilisateur 'sa' modifié dans SQL Server", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				//--
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strCreateDatabaseArg.strArg.strTbaSql);
 				//--

@@ -138,7 +138,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bAttachDataBaseSqlServerForAttach", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bAttachDataBaseSqlServerForAttach", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -337,7 +337,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bDetachDataBaseSqlServerForDetach", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bDetachDataBaseSqlServerForDetach", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -380,7 +380,7 @@ namespace BillingDAO.MajStruBase
             // drops every existing client connection. If either step fails, the whole operation
             // stops with a message.
             if (bRetour && !ClassesDAO.MajStruBase01.bArreterServiceSqlServerWithStruCreateDatabase(
-                ref obStruCreateDatabase, EnumEndPrgException.No))
+                ref obStruCreateDatabase, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffButtonContinueQuit.AffContinueAffQuit, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 szMess = "Erreur. Impossible d'arrêter les services";
                 szMess += " de l'instance ";
@@ -390,7 +390,7 @@ namespace BillingDAO.MajStruBase
                 bRetour = false;
             }
             if (bRetour && !ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(
-                ref obStruCreateDatabase, EnumEndPrgException.No))
+                ref obStruCreateDatabase, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffButtonContinueQuit.AffContinueAffQuit, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
             {
                 szMess = "Erreur. Impossible de redémarrer les services";
                 szMess += " de l'instance ";
@@ -544,7 +544,7 @@ namespace BillingDAO.MajStruBase
                     szTrace += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.szPathFileNameFileBakBackup, false);
                     szTrace += " WITH INIT";
                     ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szTrace, strCreateDatabaseArg.strArg.strTbaSql,
-                        EnumAffDialogException.No, EnumEndPrgException.No);
+                        EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                     szTrace = "";
                 }
                 else
@@ -557,8 +557,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bBackupDataBaseSqlServerForBackup", szTrace,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bBackupDataBaseSqlServerForBackup", szTrace, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -579,8 +578,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bBackupDataBaseSqlServerForBackupAndRechPathFileNameBak", "",
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bBackupDataBaseSqlServerForBackupAndRechPathFileNameBak", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRetour;
         }
@@ -715,8 +713,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSetDataBaseGestionCabinetOnSingleUser", szTrace,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSetDataBaseGestionCabinetOnSingleUser", szTrace, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRetour;
         }
@@ -736,8 +733,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSetDataBaseGestionCabinetOnMultiUser", szTrace,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSetDataBaseGestionCabinetOnMultiUser", szTrace, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRetour;
         }
@@ -808,8 +804,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRestoreDataBaseSqlServerForRestore", szTrace,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRestoreDataBaseSqlServerForRestore", szTrace, EnumWithArgLineCmde.Yes, EnumEndPrgException.No, enumAffDialogExceptionArg, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -978,8 +973,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "LancerRestaurerDatabaseSqlServer", "", 
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "LancerRestaurerDatabaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1011,7 +1005,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bReconstruireIndexesOnSqlServer", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bReconstruireIndexesOnSqlServer", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1091,7 +1085,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bUpdateStatisticsOnSqlServer", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bUpdateStatisticsOnSqlServer", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1167,7 +1161,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bTruncateTemporariesTablesOnSqlServer", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bTruncateTemporariesTablesOnSqlServer", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1282,7 +1276,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRechRoleMemberCreateRoleMemberInBaseGI", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRechRoleMemberCreateRoleMemberInBaseGI", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1328,7 +1322,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRechUserCreateUserInBaseGI", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRechUserCreateUserInBaseGI", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1361,7 +1355,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRechDomainAndUserCreateLoginInBaseMaster", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bRechDomainAndUserCreateLoginInBaseMaster", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1450,7 +1444,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSupprUserWindowsOnSqlServerForBO", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bSupprUserWindowsOnSqlServerForBO", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1554,7 +1548,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception obErr)
             {
                 bRetour = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bEnregUserWindowsOnSqlServerForBO", szTrace);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(obErr, "bEnregUserWindowsOnSqlServerForBO", szTrace, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {

@@ -108,7 +108,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception objException)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadLinesXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadLinesXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         private void ReadDatasXmlEECalendarVersCoc(ref StruXmlReadCmi strXmlReadCmiArg)
@@ -131,7 +131,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception objException)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "ReadDatasXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         public void LancerTransfertXmlEECalendarVersCoc(ref StruArg strArgArg)
@@ -183,7 +183,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception objException)
             {
                 strXmlReadCmiPara.strReadXml.SetObjXMLDOMCmiToNull();
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "LancerTransfertXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(objException, "LancerTransfertXmlEECalendarVersCoc", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

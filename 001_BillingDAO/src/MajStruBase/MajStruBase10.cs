@@ -503,7 +503,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception existException)
             {
                 bResult = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(existException, "bWriteSetupIniForSqlExpress", strCreateDatabaseArg.szPathFileNameSetupIni);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(existException, "bWriteSetupIniForSqlExpress", strCreateDatabaseArg.szPathFileNameSetupIni, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bResult;
@@ -590,7 +590,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception existException)
             {
                 bResult = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(existException, "bExtractWith7zSqlExpress2014Or2016");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(existException, "bExtractWith7zSqlExpress2014Or2016", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bResult;
@@ -899,7 +899,7 @@ namespace BillingDAO.MajStruBase
                 // Any exception, including while writing or running the batch file, is shown to
                 // the user and turns the result into false.
                 bResult = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(existException, "bInstallInstanceSqlExpress2005AutreOrServer");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(existException, "bInstallInstanceSqlExpress2005AutreOrServer", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bResult;

@@ -27,7 +27,7 @@ namespace BillingDAO.MajStruBase {
             // logs an error and returns without opening any form.
             if (!this.ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm) {
                 string sMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-                this.ClassesDAO.CopyLibraries.logErreur("MajStruBase11.InstanceSqlPortable", sMessage);
+                this.ClassesDAO.CopyLibraries.logErreur("MajStruBase11.InstanceSqlPortable", sMessage, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
                 return;
             }
 

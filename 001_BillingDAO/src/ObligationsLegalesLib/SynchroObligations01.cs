@@ -78,7 +78,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseOrigDestObligations", wszErrorExecute + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseOrigDestObligations", wszErrorExecute + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -163,7 +163,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechFieldAutoIncrObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechFieldAutoIncrObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -208,7 +208,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargeTabFieldNameObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargeTabFieldNameObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -264,7 +264,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -301,7 +301,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerFluxEdiObligLegale", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerFluxEdiObligLegale", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -325,7 +325,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensNameFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensNameFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -365,7 +365,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechValuesFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechValuesFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -424,7 +424,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensFieldsForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensFieldsForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -487,7 +487,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensOlgCodeProduit", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensOlgCodeProduit", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -541,7 +541,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechNoEnregPrdInProduitsForOlg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechNoEnregPrdInProduitsForOlg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
 			}
@@ -609,7 +609,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsAddEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsAddEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -674,7 +674,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsUpdateEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsUpdateEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -741,7 +741,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -774,7 +774,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return flag;
 			}
@@ -806,7 +806,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInSqlServerOlgInOlr", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInSqlServerOlgInOlr", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
 			}
@@ -905,7 +905,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerEnregUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerEnregUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -955,7 +955,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CopieUneTableObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CopieUneTableObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 		}
@@ -992,7 +992,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			catch (Exception exception)
 			{
 				Exception ex = exception;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
 			return num;
@@ -1062,7 +1062,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				catch (Exception exception)
 				{
 					Exception ex = exception;
-					ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererProduitsObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes);
+					ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererProduitsObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 					AfterCatchOlg(ref strSynchroOlgArg);
 				}
 			}

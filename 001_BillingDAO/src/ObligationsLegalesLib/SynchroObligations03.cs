@@ -101,7 +101,7 @@ namespace BillingDAO.ObligationsLegalesLib
             {
                 // szRequeteMdb is passed so the dialog shows the last statement built, either the
                 // SELECT or the EXECUTE that failed.
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererDptRegion", szRequeteMdb);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererDptRegion", szRequeteMdb, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
                 this.ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
@@ -162,7 +162,7 @@ namespace BillingDAO.ObligationsLegalesLib
 
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererDeviseMonnaiePays", szRequeteMdb);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererDeviseMonnaiePays", szRequeteMdb, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
                 this.ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
@@ -255,7 +255,7 @@ namespace BillingDAO.ObligationsLegalesLib
 
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererDeviseMonnaie", szRequeteMdb);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererDeviseMonnaie", szRequeteMdb, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
                 this.ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }
@@ -333,7 +333,7 @@ namespace BillingDAO.ObligationsLegalesLib
 
             catch (Exception ex)
             {
-                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererPays", szRequeteMdb);
+                this.ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererTransfererPays", szRequeteMdb, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
                 this.ClassesDAO.SynchroObligations01.AfterCatchOlg(ref strSynchroOlgArg);
             }

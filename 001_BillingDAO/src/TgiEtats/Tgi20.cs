@@ -387,7 +387,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "MajChampNumTsn", szChaineSql_001);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "MajChampNumTsn", szChaineSql_001, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -436,7 +436,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "CalculeChampCalculesTsn", szChaineSql_001);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "CalculeChampCalculesTsn", szChaineSql_001, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -490,7 +490,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "AjoutEnregTempGrdLivColSyn", szChaineSql_001);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "AjoutEnregTempGrdLivColSyn", szChaineSql_001, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -903,7 +903,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RemplirTempGrdLivColSynDossierWithProOrFacBoucle");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RemplirTempGrdLivColSynDossierWithProOrFacBoucle", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1011,7 +1011,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RemplirTempGrandLivCollMoisSynthese");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RemplirTempGrandLivCollMoisSynthese", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1044,7 +1044,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRemplirTempGrandLivCollMoisSyntheseWithStruArg");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRemplirTempGrandLivCollMoisSyntheseWithStruArg", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1073,7 +1073,7 @@ namespace BillingDAO.TgiEtats
             }
             catch (Exception excep)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRemplirTempGrandLivCollMoisSyntheseWithStruTbaTbq");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "LancerRemplirTempGrandLivCollMoisSyntheseWithStruTbaTbq", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         #endregion
