@@ -795,8 +795,8 @@ namespace BillingDAO.DevisWord
                 if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo
                         (
                         strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation
-                        , Database.EnumAffDialogException.Yes
-                        , Database.EnumFileNameLog.No
+                        , CalneLia.BillingCore.Database.EnumAffDialogException.Yes
+                        , CalneLia.BillingCore.Database.EnumFileNameLog.No
                         ) == false)
                 {
                     szStrTemporary = "Document 'modèle de lettre de mission' n'existe pas " + strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;
@@ -1406,7 +1406,7 @@ namespace BillingDAO.DevisWord
             {
                 if (bOpenDataBaseArg)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 }
                 /* Récupération du répertoire de base temporaire : pour créer le fichier des erreurs en particulier
                     */
@@ -1500,7 +1500,7 @@ namespace BillingDAO.DevisWord
             {
                 if (bOpenDataBaseArg)
                 {
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                 }
                 /* Récupération du répertoire de base temporaire : pour créer le fichier des erreurs en particulier
                     */

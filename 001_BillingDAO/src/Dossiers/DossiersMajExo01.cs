@@ -250,7 +250,7 @@ namespace BillingDAO.Dossiers
             // The columns must exist before rows are added, because cells are then addressed by
             // column index.
             this.CreeColonnesTableauDossiersMajExo(ref strGridGenerFormArg);
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             szSQLQuery = this.szRenvQryForDossiersMajExo(ref strGridGenerFormArg);
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(objRecordset, szSQLQuery, strGridGenerFormArg.strArg);
@@ -325,7 +325,7 @@ namespace BillingDAO.Dossiers
             // Saves the counter label state so it can be restored by the last call of this method.
             this.ClassesDAO.GestionCodeProduit11.SauverAffCompteurLblCompteurTxt(ref strGridGenerFormArg);
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             for (int f_iLigne = 0; f_iLigne <= (strGridGenerFormArg.grdDataGrid.Rows.Count - 1); f_iLigne++)
             {
@@ -350,7 +350,7 @@ namespace BillingDAO.Dossiers
                 // Création enreg DossierTer.
                 szSqlInsert = "EXECUTE procGITestAddEnregInDossierTer ";
                 szSqlInsert += this.ClassesDAO.Library.szRenvChaineSQL(f_szDossier, false);
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlInsert, strGridGenerFormArg.strArg.strTbaSql, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlInsert, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
                 // Sauve le cocher/décocher.
                 szSqlInsert = "Update DossierTer Set dotExporterDatasExeCpxJouLigInBddSql = ";
@@ -359,7 +359,7 @@ namespace BillingDAO.Dossiers
                 // file code. Both cells must describe the same file.
                 szSqlInsert += " Where dotNoEnregDos = ";
                 szSqlInsert += this.ClassesDAO.Library.szRenvNbreSQLInteger(f_lDotNoEnregDos, false);
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlInsert, strGridGenerFormArg.strArg.strTbaSql, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlInsert, strGridGenerFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
                 // Updates the progress label after each file with its code.
                 this.ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(ref strGridGenerFormArg, "Traitement en cours " + f_szDossier);

@@ -917,7 +917,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeCodeEntite = Dossiers.dosCodeDossier And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleEntite Is Null And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeCodeEntite Is Not Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpteur = lCpteur + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteur));
@@ -928,7 +928,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + "(TempEspaceExpert01.teeNoEnregPrd = Produits.prdNoEnreg) And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleProduit Is Null And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeCodeProduit Is Not Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpteur = lCpteur + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteur));
@@ -939,7 +939,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + szClauseWhereTemp;
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleProduit Is Null And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeCodeProduit Is Not Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (strEspaceExpertArg.bRensActiviteInconnue)
             {
@@ -951,7 +951,7 @@ namespace BillingDAO.TgiEtats
                 szSQLTemp = szSQLTemp + "Set TempEspaceExpert01.teeLibelleProduit = 'Activité inconnue' ";
                 szSQLTemp = szSQLTemp + szClauseWhereTemp;
                 szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleProduit Is Null";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
 
             lCpteur = lCpteur + 1;
@@ -962,7 +962,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + szClauseWhereTemp;
             szSQLTemp = szSQLTemp + "(TempEspaceExpert01.teeCodeDossier = Dossiers.dosCodeDossier) And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleDossier Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 
             lCpteur = lCpteur + 1;
@@ -973,7 +973,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + "Set TempEspaceExpert01.teeLibelleDossier = TempEspaceExpert01.teeCodeDossier ";
             szSQLTemp = szSQLTemp + szClauseWhereTemp;
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleDossier Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             if (strEspaceExpertArg.bRensDossierInconnu)
             {
@@ -983,7 +983,7 @@ namespace BillingDAO.TgiEtats
                 szSQLTemp = szSQLTemp + "Set TempEspaceExpert01.teeLibelleDossier = 'Dossier inconnu' ";
                 szSQLTemp = szSQLTemp + szClauseWhereTemp;
                 szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleDossier Is Null";
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
 
 
@@ -995,7 +995,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + szClauseWhereTemp;
             szSQLTemp = szSQLTemp + "(TempEspaceExpert01.teeCodeCollabo = Collaborateurs.colCodeCollabo) And ";
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleCollabo Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpteur = lCpteur + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteur));
@@ -1003,7 +1003,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + "Set TempEspaceExpert01.teeLibelleCollabo = TempEspaceExpert01.teeCodeCollabo ";
             szSQLTemp = szSQLTemp + szClauseWhereTemp;
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleCollabo Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             lCpteur = lCpteur + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteur));
@@ -1013,7 +1013,7 @@ namespace BillingDAO.TgiEtats
             szSQLTemp = szSQLTemp + "Set TempEspaceExpert01.teeLibelleLigne = TempEspaceExpert01.teeLibelleProduit ";
             szSQLTemp = szSQLTemp + szClauseWhereTemp;
             szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeLibelleLigne Is Null";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
         }
 
 
@@ -1539,7 +1539,7 @@ namespace BillingDAO.TgiEtats
                             szSQLTemp = szSQLTemp + ClassesDAO.Library.szRenvNbreSQLDouble(lNbreMinutesTotTacPcdte, 2, false, true) + ")/";
                             szSQLTemp = szSQLTemp + ClassesDAO.Library.szRenvNbreSQLDouble(lNbreMinutesTotTacPcdte, 2, false, true) + ") ";
                             szSQLTemp = szSQLTemp + szRenvWhereRuptSousTotal(ref strEspaceExpertArg, ref lNbreRuptArg);
-                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         }
 
                         szSQLTemp = "Update TempEspaceExpert01 Set ";
@@ -1572,7 +1572,7 @@ namespace BillingDAO.TgiEtats
                         szSQLTemp += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lfNullZero(lNbreMinutesTotEcart)), false, null), false);
 
                         szSQLTemp = szSQLTemp + szRenvWhereRuptSousTotal(ref strEspaceExpertArg, ref lNbreRuptArg);
-                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                        ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                         AffCpteurRemplirTee(ref strEspaceExpertArg, 10);
 
                         strEspaceExpertArg.rcdTeeOrig.MoveNext();
@@ -1601,13 +1601,13 @@ namespace BillingDAO.TgiEtats
             string szSQLTemp = "Update TempEspaceExpert01 Set teeDureeMinutesTotLigne_ActEvtPRIBEREL = ";
             szSQLTemp += "IsNull(teeDureeMinutesTotal_Evt, 0) + IsNull(teeDureeMinutesTotal_PRIBEREL, 0)+";
             szSQLTemp += "IsNull(teeDureeMinutesTotal_Activity, 0) " + szClauseWhereTemp;
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 
             szSQLTemp = "Update TempEspaceExpert01 Set teeDureeMinutesTotLignePcdte_ActEvtPRIBEREL = ";
             szSQLTemp += "IsNull(teeDureeMinutesTotalPcdte_Evt, 0) + IsNull(teeDureeMinutesTotalPcdte_PRIBEREL, 0)+";
             szSQLTemp += "IsNull(teeDureeMinutesTotalPcdte_Activity, 0) " + szClauseWhereTemp;
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
             szSQLTemp = "Update TempEspaceExpert01 Set teeEcartPourcentageLigne_ActEvtPRIBEREL = dbo.lfGIRenv100Pourcent() * (";
             szSQLTemp += "(IsNull(teeDureeMinutesTotLigne_ActEvtPRIBEREL, 0)-";
@@ -1616,7 +1616,7 @@ namespace BillingDAO.TgiEtats
             // The same zero guard applies here: rows with no previous-period minutes keep a null
             // percentage.
             szSQLTemp += " And IsNull(teeDureeMinutesTotLignePcdte_ActEvtPRIBEREL, 0) <> 0";
-            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+            ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
 
             bool bFinBcle;
@@ -1678,7 +1678,7 @@ namespace BillingDAO.TgiEtats
                                 // The delete matches on the collaborator code read from the
                                 // distinct list, within this application code only.
                                 szSQLTemp = szSQLTemp + "TempEspaceExpert01.teeCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdTemp, "teeCodeCollabo"), false);
-                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSQLTemp, strEspaceExpertArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                             }
                             rcdTemp.MoveNext();
                         }
@@ -1998,7 +1998,7 @@ namespace BillingDAO.TgiEtats
 
             // The database is opened before filling and closed after. Everything in
             // RemplirEtatsEspaceExpert runs on the connection held in strArg.strTbaSql.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEspaceExpertArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumEndPrgException.No);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEspaceExpertArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             RemplirEtatsEspaceExpert(ref strEspaceExpertArg);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strEspaceExpertArg.strArg.strTbaSql);
         }
