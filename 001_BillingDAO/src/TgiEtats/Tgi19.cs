@@ -414,15 +414,15 @@ namespace BillingDAO.TgiEtats
             // loop depends on rows with equal keys arriving next to each other.
             if (strTraitTsyArg.bColl001)
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "colCodeCollabo", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "colCodeCollabo", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             else
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "micCodeMission", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "misCodeMillesime", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "prdCodeProduit", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "micCodeMission", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "misCodeMillesime", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "prdCodeProduit", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             // When a split is needed, the helper drives an outer loop and each pass runs the inner
             // group loop on its own slice of rows. Otherwise the whole query runs once, and only
@@ -872,15 +872,15 @@ namespace BillingDAO.TgiEtats
             strTraitTsyArg.strTpiRupt.szTableName = "TempSyntheseDetaille";
             if (strTraitTsyArg.bColl001)
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeCollabo", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeCollabo", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             else
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMission", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMillesime", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeProduit", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMission", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMillesime", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeProduit", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             if (this.ClassesDAO.LibraryBdd.bTesterIfNeedRuptureWithStruTpiRupt(ref strTraitTsyArg.strTpiRupt, ref strTraitTsyArg.strArg))
             {

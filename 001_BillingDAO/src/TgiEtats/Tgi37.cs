@@ -489,15 +489,15 @@ namespace BillingDAO.TgiEtats
 
 
             // Only tsnCodeDossier is given true flags; the other fields follow it in order.
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCodeDossier", EnumTypeVariable.StrTypString, true, true);
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCodeMillesime", EnumTypeVariable.StrTypString, false, false);
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnAnneeMois", EnumTypeVariable.StrTypString, false, false);
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnDateProdFact", EnumTypeVariable.StrTypDate, false, false);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCodeDossier", (int)EnumTypeVariable.StrTypString, true, true);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCodeMillesime", (int)EnumTypeVariable.StrTypString, false, false);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnAnneeMois", (int)EnumTypeVariable.StrTypString, false, false);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnDateProdFact", (int)EnumTypeVariable.StrTypDate, false, false);
 
 
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCategorie", EnumTypeVariable.StrTypString, false, false);
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCodeProduit", EnumTypeVariable.StrTypString, false, false);
-            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnNoEnreg", EnumTypeVariable.StrTypLong, false, false);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCategorie", (int)EnumTypeVariable.StrTypString, false, false);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnCodeProduit", (int)EnumTypeVariable.StrTypString, false, false);
+            ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTglArg.strTpiRupt, "tsnNoEnreg", (int)EnumTypeVariable.StrTypLong, false, false);
 
 
 

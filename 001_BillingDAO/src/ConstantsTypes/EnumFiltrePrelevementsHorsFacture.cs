@@ -1,0 +1,11 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Choice read from the report filter (the numbers the filter window stores, first choice 1).
+    /// </summary>
+    public enum EnumFiltrePrelevementsHorsFacture
+    {
+        FiltrePrelevementsHorsFacture_Tous = 1,
+        FiltrePrelevementsHorsFacture_PxHfNonFacture = 2
+    }
+}
