@@ -140,7 +140,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 //Couleurs datagridview.
                 BillingDAO.ConstantsTypes.StruColorGrid strCouleurGrd = new();
                 strCouleurGrd.Initialize();
-                DataGridView01.RensStruColorGridWithTableCollaborateurs(strGestProdLoadFormArg.strArg, ref strCouleurGrd, AvecCouleurREM: true);
+                DataGridView01.RensStruColorGridWithTableCollaborateurs(strGestProdLoadFormArg.strArg, ref strCouleurGrd, true);
 
                 // Rows are cleared before columns, and the user cannot add or delete rows
                 // directly; adding rows goes only through the add-line method.
@@ -163,14 +163,14 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 column = (System.Windows.Forms.DataGridViewColumn)strGestProdLoadFormArg.grdDataGridEntDos.Columns[1];
                 column.Visible = true;
                 column.ReadOnly = false;
-                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, DecalageGauche: false);
+                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, false);
                 column.DefaultCellStyle.Format = "d";
 
                 strGestProdLoadFormArg.grdDataGridEntDos.Columns.Add("coloVapDateFin", "Date fin");
                 column = (System.Windows.Forms.DataGridViewColumn)strGestProdLoadFormArg.grdDataGridEntDos.Columns[2];
                 column.Visible = true;
                 column.ReadOnly = false;
-                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, DecalageGauche: false);
+                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, false);
                 column.DefaultCellStyle.Format = "d";
 
                 strGestProdLoadFormArg.grdDataGridEntDos.Columns.Add("coloPrixRevientUnitaireFD", "Px Rev. forf");
@@ -180,28 +180,28 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 // the same for every category.
                 column.Visible = bColonneForfaitVisibleEntDos(ref strGestProdLoadFormArg);
                 column.ReadOnly = false;
-                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, DecalageGauche: false);
+                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, false);
                 column.DefaultCellStyle.Format = ClassesDAO.Library.szRenvFormatDtgMonnaiePrixUnitaire();
 
                 strGestProdLoadFormArg.grdDataGridEntDos.Columns.Add("coloPrixVenteUnitaireFD", "Px Vte forf");
                 column = (System.Windows.Forms.DataGridViewColumn)strGestProdLoadFormArg.grdDataGridEntDos.Columns[4];
                 column.Visible = bColonneForfaitVisibleEntDos(ref strGestProdLoadFormArg);
                 column.ReadOnly = false;
-                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, DecalageGauche: false);
+                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, false);
                 column.DefaultCellStyle.Format = ClassesDAO.Library.szRenvFormatDtgMonnaiePrixUnitaire();
 
                 strGestProdLoadFormArg.grdDataGridEntDos.Columns.Add("coloMontantRemise", "Montant remise");
                 column = (System.Windows.Forms.DataGridViewColumn)strGestProdLoadFormArg.grdDataGridEntDos.Columns[5];
                 column.Visible = bColonnesRemiseVisibleEntDos(ref strGestProdLoadFormArg);
                 column.ReadOnly = false;
-                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, DecalageGauche: false);
+                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, false);
                 column.DefaultCellStyle.Format = "c";
 
                 strGestProdLoadFormArg.grdDataGridEntDos.Columns.Add("coloPourcentageRemise", "Pourcentage remise");
                 column = (System.Windows.Forms.DataGridViewColumn)strGestProdLoadFormArg.grdDataGridEntDos.Columns[6];
                 column.Visible = bColonnesRemiseVisibleEntDos(ref strGestProdLoadFormArg);
                 column.ReadOnly = false;
-                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, DecalageGauche: false);
+                DataGridView01.SetBackColorToColumnGrid(ref column, strCouleurGrd.colorZoneEditableSeule, false);
                 column.DefaultCellStyle.Format = "0.00";
 
                 //Pour invisible.
@@ -658,7 +658,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             // A row is added only if the shared helper allows it with no required minimum of
             // lines.
-            if (DataGridView01.bAjouterLigneOnTableauDataGridView(ref strGestProdLoadFormArg.grdDataGridEntDos, vlNbreLigneMinLocaleArg: 0) == true)
+            if (DataGridView01.bAjouterLigneOnTableauDataGridView(ref strGestProdLoadFormArg.grdDataGridEntDos, 0) == true)
             {
                 //RAZ et ajout ligne vide.
                 strGestProdLoadFormArg.grdDataGridEntDos.Rows.Add();

@@ -796,7 +796,7 @@ namespace BillingDAO.DevisWord
                         (
                         strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation
                         , CalneLia.BillingCore.Database.EnumAffDialogException.Yes
-                        , CalneLia.BillingCore.Database.EnumFileNameLog.No
+                        , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog
                         ) == false)
                 {
                     szStrTemporary = "Document 'modèle de lettre de mission' n'existe pas " + strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;

@@ -63,7 +63,7 @@ namespace BillingDAO.EtatsGI2Priberel
             vszSQL += " Where Cmb01.cmbNoEnregMof = ";
             // Only budget lines whose activity belongs to the chosen model are summed. The model
             // number is written into the SQL as a plain integer literal.
-            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, shtVirgulePoint: false) ?? "";
+            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, false) ?? "";
             vszSQL += " Group By Mog01.mogNumeroMois";
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strModeleBudgetArg.rcdMog, vszSQL, strModeleBudgetArg.strArg);
 
@@ -217,7 +217,7 @@ namespace BillingDAO.EtatsGI2Priberel
             vszSQL += " From ModelesBudgetGlobal As Mog01 ";
             vszSQL += " Inner Join ModelesBudgetActivite As Cmb01 On (Mog01.mogNoEnregCmb = Cmb01.cmbNoEnreg) ";
             vszSQL += " Where Cmb01.cmbNoEnregMof = ";
-            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, shtVirgulePoint: false) ?? "";
+            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, false) ?? "";
             vszSQL += " Group By Cmb01.cmbNoEnregPrd";
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strModeleBudgetArg.rcdMog, vszSQL, strModeleBudgetArg.strArg);
 
@@ -300,14 +300,14 @@ namespace BillingDAO.EtatsGI2Priberel
                 // this pass, so the shares sum to 1 rather than 100. For example, activities of 30
                 // h and 10 h give a total of 40 and shares 0.75 and 0.25.
                 vszSQL = "Update TempBudgAct25 Set tblTempsBudgetePourcentage = tblTempsBudgete / ";
-                vszSQL += this.ClassesDAO.Library.szRenvNbreSQLDouble(fldTaux, 5, shtVirgulePoint: false, blnPositiveNegative: false) ?? "";
+                vszSQL += this.ClassesDAO.Library.szRenvNbreSQLDouble(fldTaux, 5, false, blnPositiveNegative: false) ?? "";
                 // The update is limited to this workstation and code application. These are the
                 // same two keys the delete and the inserts use, so rows belonging to other
                 // workstations or applications are left untouched.
                 vszSQL += " Where tblNoPoste = ";
-                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), blnPositiveNegative: false) ?? "";
+                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), false) ?? "";
                 vszSQL += " And tblCodeApplication = ";
-                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.vszCodeApplicationForTbl, blnPositiveNegative: false) ?? "";
+                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.vszCodeApplicationForTbl, false) ?? "";
                 this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
 

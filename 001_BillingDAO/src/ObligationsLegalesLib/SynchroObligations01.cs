@@ -231,7 +231,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szFieldNameNoEnregAccess + " = ";
 				object value = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
-				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, returnNullIsTrueArg: false)));
+				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, szRequeteSqlArg, strSynchroOlgArg.strArg);
 				if (strSynchroOlgArg.rcdADOSqlSrvrEdit.RecordCount == 0)
 				{
@@ -287,14 +287,14 @@ namespace BillingDAO.ObligationsLegalesLib
 					string szRequeteSqlArg = "Delete From FluxEdiObligLegale";
 					szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 					szRequeteSqlArg += "feoNoEnregOlg = ";
-					szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strSynchroOlgArg.strFieldsFKSync.vlValueNoEnregFieldSql, returnNullIsTrueArg: false);
+					szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strSynchroOlgArg.strFieldsFKSync.vlValueNoEnregFieldSql, false);
 					szRequeteSqlArg += " And feoNoEnregPrd = ";
-					szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strSynchroOlgArg.vlNoEnregPrdForOlg, returnNullIsTrueArg: false);
+					szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strSynchroOlgArg.vlNoEnregPrdForOlg, false);
 					szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "And" + Strings.Space(1);
 					szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szFieldNameNoEnregAccess + " <> ";
 					object value = szRequeteSqlArg;
 					int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
-					szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, returnNullIsTrueArg: false)));
+					szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
 					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				}
 			}
@@ -345,7 +345,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregAccessSql + " = ";
 				object value = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregDest);
-				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, returnNullIsTrueArg: false)));
+				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.strArg);
 				checked
 				{
@@ -508,7 +508,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				szRequeteSqlArg += "prdNoEnreg = ";
 				string text = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.vszFieldNameNoEnregPrd);
-				szRequeteSqlArg = text + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, returnNullIsTrueArg: false);
+				szRequeteSqlArg = text + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
@@ -758,7 +758,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				string text = strSynchroOlgArg.vszRadicalTableObligations + "NoEnreg";
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.vszNameTableObligations;
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + text + " = ";
-				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(lNoEnregAccessArg, returnNullIsTrueArg: false);
+				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(lNoEnregAccessArg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
@@ -791,7 +791,7 @@ namespace BillingDAO.ObligationsLegalesLib
 			{
 				string szRequeteSqlArg = "Select Count(*) As Nbre001 From ObligationRealisee";
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + "olrNoEnregOlg = ";
-				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregOlgArg, returnNullIsTrueArg: false);
+				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregOlgArg, false);
 				szRequeteSqlArg = szRequeteSqlArg + " And (olrObligationRealisee = 1 Or " + " olrObligationCalculee = 0 Or olrObligationCalculee Is Null)";
 				Recordset rcdADOMdb = new Recordset();
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.strArg);
@@ -846,7 +846,7 @@ namespace BillingDAO.ObligationsLegalesLib
 								{
 									szRequeteSqlArg = "Delete From LigneConditionObligItem Where ";
 									szRequeteSqlArg += "lcoNoEnregDci = ";
-									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "dciNoEnreg"), returnNullIsTrueArg: false);
+									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "dciNoEnreg"), false);
 									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 								}
 								// Items are deleted before their condition description for the
@@ -855,7 +855,7 @@ namespace BillingDAO.ObligationsLegalesLib
 								{
 									szRequeteSqlArg = "Delete From DescrConditionObligItem Where ";
 									szRequeteSqlArg += "dciNoEnregDco = ";
-									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "dcoNoEnreg"), returnNullIsTrueArg: false);
+									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "dcoNoEnreg"), false);
 									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 								}
 								if (Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations)) == Strings.UCase("LigneObligation"))
@@ -865,7 +865,7 @@ namespace BillingDAO.ObligationsLegalesLib
 									// line's removal.
 									szRequeteSqlArg = "Update ObligationRealisee Set olrNoEnregLio = Null ";
 									szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + "olrNoEnregLio = ";
-									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnreg"), returnNullIsTrueArg: false);
+									szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnreg"), false);
 									szRequeteSqlArg += " And IsNull(olrObligationRealisee, 0) = 1";
 									ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 									// When the obligation still has completed or manually entered
@@ -874,7 +874,7 @@ namespace BillingDAO.ObligationsLegalesLib
 									{
 										szRequeteSqlArg = "Update ObligationRealisee Set olrNoEnregLio = Null ";
 										szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + "olrNoEnregLio = ";
-										szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnreg"), returnNullIsTrueArg: false);
+										szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdADOMdb, "lioNoEnreg"), false);
 										szRequeteSqlArg += " And (olrObligationRealisee = 1 Or ";
 										szRequeteSqlArg += " olrObligationCalculee = 0 Or olrObligationCalculee Is Null)";
 										ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
@@ -920,11 +920,11 @@ namespace BillingDAO.ObligationsLegalesLib
 			{
 				ArgumentsDAO.AffCompteurInFrmMain01("Ouverture table " + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations));
 				bool flag = true;
-				if (!ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, bStopIfElseArg: true, strSynchroOlgArg.szPathFileNameObligationsLegalesMdb))
+				if (!ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, strSynchroOlgArg.szPathFileNameObligationsLegalesMdb))
 				{
 					flag = false;
 				}
-				if (flag && !ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, bStopIfElseArg: true, null))
+				if (flag && !ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, null))
 				{
 					flag = false;
 				}
@@ -940,7 +940,7 @@ namespace BillingDAO.ObligationsLegalesLib
 					{
 						string sZMessageArg = "Table " + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations) + "\r\n";
 						sZMessageArg = sZMessageArg + "Pas de champs communs entre la base origine et destination.\r\n";
-						ClassesDAO.CopyLibrary.DialogMess(bYesNoOptionArg: true, sZMessageArg, "Gestion Cabinet Experts");
+						ClassesDAO.CopyLibrary.DialogMess(true, sZMessageArg, "Gestion Cabinet Experts");
 					}
 					else
 					{
@@ -1080,7 +1080,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "EXECUTE procEEOlgSetDateFixeeParAdminOlgCld ";
 				szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(strSynchroOlgArg.strArg.GetUserIdCoalaFrm(), true);
 				szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL("SET_DTE_OLG_ADMIN", true);
-				szRequeteSqlArg += ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(ClassesDAO.CopyLibrary.vDateJour(), bWithSqlSeparatorArg: false);
+				szRequeteSqlArg += ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(ClassesDAO.CopyLibrary.vDateJour(), false);
 				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}

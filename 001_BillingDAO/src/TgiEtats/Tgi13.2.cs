@@ -11,7 +11,7 @@ namespace BillingDAO.TgiEtats
         /// the archive-state filter. Nothing is appended unless bOk is set, and a null group choice
         /// skips that whole part.
         /// </summary>
-        private void CreeQryWhereFrmSofDossierClient(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofDossierClient(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
 
             // bOk is checked again before the archive block and in the variance method. Clearing
@@ -173,7 +173,7 @@ namespace BillingDAO.TgiEtats
         /// choice and a non-null threshold; if any is missing, nothing is appended and bEcartWhSof
         /// and vszEcartOperateur keep their previous values.
         /// </summary>
-        private void CreeQryWhereFrmSofEcart(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofEcart(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
 
             if (strFiltrePrcp01Arg.strWhSof.bOk && !ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strWhSof.viGrpEcartWhSof) && !ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strWhSof.vlfEcartWhSof))

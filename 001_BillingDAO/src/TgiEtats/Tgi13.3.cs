@@ -13,7 +13,7 @@ namespace BillingDAO.TgiEtats
         /// receives a condition in the same call, so reports built from different sources select
         /// the same set of engagements.
         /// </summary>
-        private void CreeQryWhereFrmSofStatutMissionVerrouillee(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofStatutMissionVerrouillee(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
             // Nothing is added while bOk is false, so a filter already marked as failed keeps its
             // WHERE clauses exactly as they are.
@@ -106,7 +106,7 @@ namespace BillingDAO.TgiEtats
         /// Adds the mission transfer condition to each report-source WHERE clause, following the
         /// same pattern as the lock filter. The flag is 0 for option 1 and 1 for option 2.
         /// </summary>
-        private void CreeQryWhereFrmSofStatutMissionTransferee(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofStatutMissionTransferee(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
             // Nothing is added while bOk is false.
             if (strFiltrePrcp01Arg.strWhSof.bOk == true)
@@ -188,7 +188,7 @@ namespace BillingDAO.TgiEtats
         /// Adds the billing condition, on misProductionFacturation, to each report-source WHERE
         /// clause. Option 1 compares the flag with 0 and option 2 compares it with 1.
         /// </summary>
-        private void CreeQryWhereFrmSofStatutMissionProductionFacturation(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofStatutMissionProductionFacturation(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
             // Nothing is added while bOk is false.
             if (strFiltrePrcp01Arg.strWhSof.bOk == true)
