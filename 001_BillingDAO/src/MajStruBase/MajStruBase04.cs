@@ -316,7 +316,7 @@ namespace BillingDAO.MajStruBase
             strMouliMajStruBaseGestComptFin.strArg.strArgTrait.bMajStructureBaseForcerFrm = strCreateDatabaseArg.bMajTout;
             // Runs on copies of the argument structures tagged "MAJ_STRU_SQL", so the settings
             // changed here never reach the caller's arguments.
-            bMajStructureBaseAllAppliRet = ClassesDAO.MajStruBase01.bLancerMajStructureBaseSqlServer(ref strMouliMajStruBaseGestComptFin.strArg, ref strMouliMajStruBaseGestComptFin.strArgs, "", ConstantsTypes.EnumLockMongoToSql.No, ConstantsTypes.EnumCreateBaseWithAttachDb.Yes, ConstantsTypes.EnumCorrigerGuidProduction.No, ConstantsTypes.EnumChgtVersionFinLIBGestCab.No, ConstantsTypes.EnumTruncateGiLogLdf.No, ConstantsTypes.EnumUpdateCompatibilityLevel.No, ConstantsTypes.EnumUpdateAutoClose.No, ConstantsTypes.EnumInitializeHashVersion.No);
+            bMajStructureBaseAllAppliRet = ClassesDAO.MajStruBase01.bLancerMajStructureBaseSqlServer(ref strMouliMajStruBaseGestComptFin.strArg, ref strMouliMajStruBaseGestComptFin.strArgs, "", MajStruBase.EnumLockMongoToSql.No, MajStruBase.EnumCreateBaseWithAttachDb.Yes, MajStruBase.EnumCorrigerGuidProduction.No, MajStruBase.EnumChgtVersionFinLIBGestCab.No, MajStruBase.EnumTruncateGiLogLdf.No, MajStruBase.EnumUpdateCompatibilityLevel.No, MajStruBase.EnumUpdateAutoClose.No, MajStruBase.EnumInitializeHashVersion.No);
             return bMajStructureBaseAllAppliRet;
         }
         /// <summary>

@@ -1,0 +1,10 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Choice read from the report filter (the numbers the filter window stores, first choice 1).
+    /// </summary>
+    public enum EnumGrpNomCodeCategorieContact
+    {
+        GrpCodeCategorieContact = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Values named by the report/upkeep code, numbered from 1 in the order the code first names them.
+    /// </summary>
+    public enum EnumTreeViewImagesIndex
+    {
+        DossierDevis = 1,
+        Entite = 2,
+        PasImage = 3
+    }
+}

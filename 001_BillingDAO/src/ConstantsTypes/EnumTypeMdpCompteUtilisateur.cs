@@ -1,0 +1,10 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Values named by the report/upkeep code, numbered from 1 in the order the code first names them.
+    /// </summary>
+    public enum EnumTypeMdpCompteUtilisateur
+    {
+        TronquesFichiersLogBase = 1
+    }
+}

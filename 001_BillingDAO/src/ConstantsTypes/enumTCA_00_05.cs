@@ -1,0 +1,11 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Values named by the report/upkeep code, numbered from 1 in the order the code first names them.
+    /// </summary>
+    public enum enumTCA_00_05
+    {
+        CatCodeMillesimeMission = 1,
+        CatLibelleMillesimeMission = 2
+    }
+}
