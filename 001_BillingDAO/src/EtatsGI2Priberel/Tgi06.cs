@@ -1,6 +1,7 @@
 using System;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
+using BillingDAO.ConstantsTypes;
 using ADODB;
 
 namespace BillingDAO.EtatsGI2Priberel
