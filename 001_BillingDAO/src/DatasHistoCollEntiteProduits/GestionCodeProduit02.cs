@@ -284,7 +284,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                                         // be exactly one day after the previous end, e.g. previous
                                         // end 31/03 requires start 01/04. A gap or an overlap both
                                         // fail.
-                                        if (ClassesDAO.Library.DateDiff(EnumIntervalDate.DAY,
+                                        if (ClassesDAO.Library.DateDiff(EnumIntervalDate.Days,
                                                 vOldDateFin,
                                                 vDateDebut) == 1)
                                             bOkNextPeriodeWithVapRevient = true;

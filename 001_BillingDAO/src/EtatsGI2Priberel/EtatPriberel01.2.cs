@@ -509,17 +509,17 @@ namespace BillingDAO.EtatsGI2Priberel
 			}
 
 			//PRO/LFA
-			if (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm == CalneLia.BillingCore.ConstantsTypes.EnumFiltreProLfa.USE_DELIGPROF)
+			if (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm == CalneLia.BillingCore.ConstantsTypes.EnumFiltreProLfa.LigneFacture)
 			{ 
 				// Only these three enum values print a line. Any other value of
 				// enumFiltreProLfaFrm adds nothing.
 				szRenvFiltreSelectionDatasProduction = szRenvFiltreSelectionDatasProduction + "Détail des lignes de production : ligne de facture" + szSepArg;
 			}
-			else if (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm == CalneLia.BillingCore.ConstantsTypes.EnumFiltreProLfa.USE_DETAIL)
+			else if (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm == CalneLia.BillingCore.ConstantsTypes.EnumFiltreProLfa.Facture)
 			{ 
 				szRenvFiltreSelectionDatasProduction = szRenvFiltreSelectionDatasProduction + "Détail des lignes de production : facture" + szSepArg;
 			}
-			else if (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm == CalneLia.BillingCore.ConstantsTypes.EnumFiltreProLfa.USE_PRODUCTION)
+			else if (strFiltrePrcp01Arg.strFiltreDatasEntete.enumFiltreProLfaFrm == CalneLia.BillingCore.ConstantsTypes.EnumFiltreProLfa.ProductionLignes)
 			{ 
 				szRenvFiltreSelectionDatasProduction = szRenvFiltreSelectionDatasProduction + "Lignes de production seules" + szSepArg;
 			}

@@ -713,35 +713,35 @@ namespace BillingDAO.EtatsGI2Priberel
 
             switch (strFiltrePrcp01Arg.strFiltreDatasEntete.enumGrdLivreTypeJournalResFrm)
             {
-                case EnumGrdLivreTypeJournal.enuGdLvJnlAvecLesJnlANouveaux:
+                case EnumGrdLivreTypeJournal.AvecAnouveaux:
                     szRenvFiltreSelectionStruSelEleFactRet = szRenvFiltreSelectionStruSelEleFactRet +
                     "Avec les journaux d'à nouveaux" + szSepArg;
                     break;
-                case EnumGrdLivreTypeJournal.enuGdLvJnlSansLesJnlANouveaux:
+                case EnumGrdLivreTypeJournal.SansAnouveaux:
                     szRenvFiltreSelectionStruSelEleFactRet = szRenvFiltreSelectionStruSelEleFactRet +
                     "Sans les journaux d'à nouveaux" + szSepArg;
                     break;
-                case EnumGrdLivreTypeJournal.enuGdLvJnlMaxRecup:
+                case EnumGrdLivreTypeJournal.TousJournaux:
                     break;
-                case EnumGrdLivreTypeJournal.enuGdLvJnlFin:
+                case EnumGrdLivreTypeJournal.None:
                     break;
             }
 
             switch (strFiltrePrcp01Arg.strFiltreDatasEntete.enumGrdLivreTypeLettrageResFrm)
             {
-                case EnumGrdLivreTypeLettrage.enuGdLvLettrageAvecLetrages:
+                case EnumGrdLivreTypeLettrage.AvecEcrituresLettrees:
                     szRenvFiltreSelectionStruSelEleFactRet = szRenvFiltreSelectionStruSelEleFactRet +
                     "Avec les écritures lettrées" + szSepArg;
                     break;
-                case EnumGrdLivreTypeLettrage.enuGdLettrageUniquementNonLettrees:
+                case EnumGrdLivreTypeLettrage.EcrituresNonLettrees:
                     szRenvFiltreSelectionStruSelEleFactRet = szRenvFiltreSelectionStruSelEleFactRet +
                     "Uniquement les écritures non lettrées" + szSepArg;
                     break;
-                case EnumGrdLivreTypeLettrage.enuGdLvLettrageSansLesLettrages:
+                case EnumGrdLivreTypeLettrage.SansEcrituresLettrees:
                     szRenvFiltreSelectionStruSelEleFactRet = szRenvFiltreSelectionStruSelEleFactRet +
                     "Sans les écritures lettrées" + szSepArg;
                     break;
-                case EnumGrdLivreTypeLettrage.enuGdLvLettrageMaxRecup:
+                case EnumGrdLivreTypeLettrage.None:
                     break;
             }
 

@@ -300,7 +300,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // this pass, so the shares sum to 1 rather than 100. For example, activities of 30
                 // h and 10 h give a total of 40 and shares 0.75 and 0.25.
                 vszSQL = "Update TempBudgAct25 Set tblTempsBudgetePourcentage = tblTempsBudgete / ";
-                vszSQL += this.ClassesDAO.Library.szRenvNbreSQLDouble(fldTaux, 5, false, blnPositiveNegative: false) ?? "";
+                vszSQL += this.ClassesDAO.Library.szRenvNbreSQLDouble(fldTaux, 5, false, false) ?? "";
                 // The update is limited to this workstation and code application. These are the
                 // same two keys the delete and the inserts use, so rows belonging to other
                 // workstations or applications are left untouched.

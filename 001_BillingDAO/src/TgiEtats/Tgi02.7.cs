@@ -54,13 +54,13 @@ namespace BillingDAO.TgiEtats
                 // stored value is dbo.lfGIRenv100Pourcent() times 200/1000.
                 dblVarEnt1 = dblSomFact1 - dblSomFactPerPcdte1;
                 szReq = "Update TempCompCA Set tccPourcVarEntite1 = dbo.lfGIRenv100Pourcent() * (";
-                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblVarEnt1, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, perTypeFrance: true) + "/";
-                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblSomFactPerPcdte1, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, perTypeFrance: true) + ")";
+                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblVarEnt1, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + "/";
+                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblSomFactPerPcdte1, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + ")";
                 // Uses the same filter as the summing query, so every summed row receives the same
                 // aggregate percentage rather than a per-row one.
                 szReq += this.ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempCompCA(strPortefClientArg.strArg, "TempCompCA");
                 this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPortefClientArg.strArg.strTbaSql,
-                    EnumAffDialogException.Yes, perEndExceptErrSql: EnumEndPrgException.Yes, pereQUOTED_IDENTIFIER: EnumQUOTED_IDENTIFIER.No);
+                    EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
 
             // Entity 2 follows the same rule on its own: one entity can be updated while the other
@@ -69,11 +69,11 @@ namespace BillingDAO.TgiEtats
             {
                 dblVarEnt2 = dblSomFact2 - dblSomFactPerPcdte2;
                 szReq = "Update TempCompCA Set tccPourcVarEntite2 = dbo.lfGIRenv100Pourcent() * (";
-                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblVarEnt2, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, perTypeFrance: true) + "/";
-                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblSomFactPerPcdte2, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, perTypeFrance: true) + ")";
+                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblVarEnt2, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + "/";
+                szReq += this.ClassesDAO.Library.szRenvNbreSQLDouble(dblSomFactPerPcdte2, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + ")";
                 szReq += this.ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempCompCA(strPortefClientArg.strArg, "TempCompCA");
                 this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReq, strPortefClientArg.strArg.strTbaSql,
-                    EnumAffDialogException.Yes, perEndExceptErrSql: EnumEndPrgException.Yes, pereQUOTED_IDENTIFIER: EnumQUOTED_IDENTIFIER.No);
+                    EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
             }
         }
         #endregion

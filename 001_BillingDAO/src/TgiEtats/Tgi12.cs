@@ -48,7 +48,7 @@ public class Tgi12
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		// First sets the labels from the mission data through the shared helper.
-		ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTsdArg.strArg, "TempSvFactDetaille", "tsd", false, bQryCollaFact: false, bQryCollaExp: false, null);
+		ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTsdArg.strArg, "TempSvFactDetaille", "tsd", false, false, false, null);
 		num++;
 		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
 		// Fallback pass: rows whose label is still null get their code, so the report never shows
@@ -1203,8 +1203,8 @@ public class Tgi12
 				// Mission and vintage are added with both flags set to false, unlike the other
 				// fields. Their break flags above are still set, so the group loop still splits on
 				// them.
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "micCodeMission", 2, false, bRuptQry: false);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeMillesime", 2, false, bRuptQry: false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "micCodeMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "misCodeMillesime", 2, false, false);
 				break;
 			case 2:
 				strTraitTsdArg.strRuptData.bRuptCodeExpertSignataireFrm = true;
@@ -1289,8 +1289,8 @@ public class Tgi12
 				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeEntite", 2, false, false);
 				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeGroupe", 2, false, false);
 				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeDossier", 2, false, false);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeMission", 2, false, bRuptQry: false);
-				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeMillesime", 2, false, bRuptQry: false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeMission", 2, false, false);
+				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeMillesime", 2, false, false);
 				break;
 			case 2:
 				ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsdArg.strTpiRupt, "tsdCodeExpertSignataire", 2, false, false);

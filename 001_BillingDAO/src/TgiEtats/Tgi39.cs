@@ -188,15 +188,15 @@ namespace BillingDAO.TgiEtats
             // or '0'. The other two values add no lettering filter.
             switch (strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeLettrageResFrm)
             {
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtNonLettre:
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettreEtNonLettre:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.EcrituresNonLettrees:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.AvecEcrituresLettrees:
                     c = c + " And (IsNull(Lig01.ligLettrage, '') = '' Or Lig01.ligLettrage = '0')";
                     break;
 
                 case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettre:
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtAucun:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.None:
                     break;
             }
 
@@ -204,17 +204,17 @@ namespace BillingDAO.TgiEtats
             // null product counts as empty and is kept.
             switch (strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeJournalResFrm)
             {
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaToutAcnTou:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.TousJournaux:
                     c = c + " And Upper(IsNull(Prd01.prdCodeProduit, '')) <> 'N'";
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaSansAcn:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.SansAnouveaux:
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaAcnEtTou:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.AvecAnouveaux:
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaToutAucune:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.None:
                     break;
             }
 
@@ -502,8 +502,8 @@ namespace BillingDAO.TgiEtats
             //
             // Préparation des arguments pour la Balance Agee
             //
-            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeLettrageResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettreEtNonLettre;
-            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeJournalResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaToutAucune;
+            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeLettrageResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.AvecEcrituresLettrees;
+            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeJournalResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.None;
             // Errors are logged under the same application code as the temporary rows, and cleared
             // and transferred under it too.
             strTempsDuSiteArg.vszCodeApplicationForErr = strTempsDuSiteArg.vszCodeApplicationForTpa;
