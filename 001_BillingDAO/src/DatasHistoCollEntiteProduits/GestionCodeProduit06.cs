@@ -953,8 +953,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strGestProdLoadFormArg.grdDataGridPrestationsPack[3, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibelleMissionNew;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[4, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibelleCollaborateurNew;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[5, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibellePeriodiciteNew;
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[6, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreHeuresFDNew, 2));
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[7, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreForfaitTPNew, 2));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[6, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreHeuresFDNew, 2, true));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[7, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreForfaitTPNew, 2, true));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[8, lRowIndexArg].Value = strOneLinePrestationsPackArg.bChkForfaitTPNew;
             // Prices are rounded to the currency's number of decimals. Hours and quantities are
             // rounded to 2.
@@ -984,8 +984,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strGestProdLoadFormArg.grdDataGridPrestationsPack[29, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibelleMissionOld;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[30, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibelleCollaborateurOld;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[31, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibellePeriodiciteOld;
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[32, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreHeuresFDOld, 2));
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[33, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreForfaitTPOld, 2));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[32, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreHeuresFDOld, 2, true));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[33, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreForfaitTPOld, 2, true));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[34, lRowIndexArg].Value = strOneLinePrestationsPackArg.bChkForfaitTPOld;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[35, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixVenteTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[36, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixRevientTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));

@@ -12,6 +12,8 @@ using System.Windows.Forms;
 
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
+using CalneLia.BillingPresentation;
+using BillingPresentation = CalneLia.BillingPresentation;
 
 using VB = Microsoft.VisualBasic;
 

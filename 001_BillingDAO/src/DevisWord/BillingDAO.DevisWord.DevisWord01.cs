@@ -101,7 +101,7 @@ namespace BillingDAO.DevisWord
             {
                 // Today's date is passed through the same formatter as the stored dates, so
                 // DATE_JOUR matches their format.
-                string szDateProp = ClassesDAO.CopyLibrary.vDateJour();
+                var szDateProp = ClassesDAO.CopyLibrary.vDateJour();
                 ClassesDAO.DevisWord02.RensOneBookMarkToDocWordPresentationDevis(ref strDatasDevisWordArg, "DATE_JOUR", ClassesDAO.Library.szRenvoieDatePourExportXML(szDateProp));
             }
             catch (Exception Err)

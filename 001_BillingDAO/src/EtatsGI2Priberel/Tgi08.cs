@@ -102,7 +102,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // tpoAnnee is the calendar year of the start date given by DatePart. tpoNoSemaine
             // comes from RenvoieDateNoSemAnnee.
-            ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strEtatBudgetArg.strRcdDestTpo.rcdDest, "tpoAnnee", DateAndTime.DatePart("yyyy", ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strEtatBudgetArg.rcdTncOrig, "tacDateHeureDebut"), Constants.vbSunday, Constants.vbFirstJan1));
+            ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strEtatBudgetArg.strRcdDestTpo.rcdDest, "tpoAnnee", DateAndTime.DatePart("yyyy", ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strEtatBudgetArg.rcdTncOrig, "tacDateHeureDebut"), Microsoft.VisualBasic.Constants.vbSunday, Microsoft.VisualBasic.Constants.vbFirstJan1));
 
             ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strEtatBudgetArg.strRcdDestTpo.rcdDest, "tpoDateDebSem", ClassesDAO.Library.vRechDateDebSemaine(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strEtatBudgetArg.rcdTncOrig, "tacDateHeureDebut")));
 
