@@ -54,7 +54,7 @@ namespace BillingDAO.Dossiers
       // Shows one decimal; this matches the one decimal used when values are written back at line
       // 178.
       coloNbreKmNew.DefaultCellStyle.Format = "0.0";
-      DataGridView01.SetBackColorToColumnGrid(ref coloNbreKmNew, strColorGridLoc.colorZoneEditableSeule);
+      DataGridView01.SetBackColorToColumnGrid(ref coloNbreKmNew, strColorGridLoc.colorZoneEditableSeule, false);
 
       strDistKilomSiteGeoArg.grdDataGrid03.Columns.Add("coloNomDossier", "Nom dossier");
       DataGridViewColumn coloNomDossier = strDistKilomSiteGeoArg.grdDataGrid03.Columns[2];

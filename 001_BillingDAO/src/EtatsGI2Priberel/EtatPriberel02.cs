@@ -183,7 +183,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // This is worked out before the first pass because it clears the team and collaborator
             // criteria on the working copy. The team test just above has already been read, so its
             // result is kept.
-            var bSetEquipeCollaboSelectionneToNull = bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg);
+            var bSetEquipeCollaboSelectionneToNull = this.bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg);
             strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bRemplirTcoFrm = true;
             // The collaborator pass runs when a collaborator is chosen, when nothing at all is
             // chosen, or when the Performances report without tag has cleared the selection.

@@ -905,7 +905,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			// An empty recordset writes nothing. The size check on the destination file is what
 			// turns that into the "no data" message.
 			if (!ClassesDAO.Library.bTesteExisteFichierTaille(strTempsDuSiteLoc.strImprPS.szPathFileNamePSDestination,
-                CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
             {
 				string szMessErr = "Aucune donnée à afficher.";
 
