@@ -205,7 +205,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bSupprTcoFrm = bSupprTcoFrm;
             // The result is ignored here. The call is needed for its effect: for Performances
             // without tag, the team selection is cleared, so the team pass below is skipped.
-            bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg); // important : mets à null équipe et collabo
+            this.bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg); // important : mets à null équipe et collabo
             if (strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.bExisteUneEquipeSelectionnee() == true)
             {
                 //Attention ne pas supprimer setparametreCollabo, car ça génère une boucle sans fin pour tempbudg01withfiltre01
