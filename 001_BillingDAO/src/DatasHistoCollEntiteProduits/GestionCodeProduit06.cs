@@ -958,8 +958,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strGestProdLoadFormArg.grdDataGridPrestationsPack[8, lRowIndexArg].Value = strOneLinePrestationsPackArg.bChkForfaitTPNew;
             // Prices are rounded to the currency's number of decimals. Hours and quantities are
             // rounded to 2.
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[9, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixVenteTotalNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[10, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixRevientTotalNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[9, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixVenteTotalNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[10, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixRevientTotalNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[11, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithInteger(strOneLinePrestationsPackArg.vlQuantiemeNew));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[12, lRowIndexArg].Value = strOneLinePrestationsPackArg.bChkNonValorisableNew;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[13, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibelleQualificationNew;
@@ -987,8 +987,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strGestProdLoadFormArg.grdDataGridPrestationsPack[32, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreHeuresFDOld, 2, true));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[33, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfNombreForfaitTPOld, 2, true));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[34, lRowIndexArg].Value = strOneLinePrestationsPackArg.bChkForfaitTPOld;
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[35, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixVenteTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
-            strGestProdLoadFormArg.grdDataGridPrestationsPack[36, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixRevientTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[35, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixVenteTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
+            strGestProdLoadFormArg.grdDataGridPrestationsPack[36, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLinePrestationsPackArg.vlfPrixRevientTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[37, lRowIndexArg].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithInteger(strOneLinePrestationsPackArg.vlQuantiemeOld));
             strGestProdLoadFormArg.grdDataGridPrestationsPack[38, lRowIndexArg].Value = strOneLinePrestationsPackArg.bChkNonValorisableOld;
             strGestProdLoadFormArg.grdDataGridPrestationsPack[39, lRowIndexArg].Value = strOneLinePrestationsPackArg.vszLibelleQualificationOld;

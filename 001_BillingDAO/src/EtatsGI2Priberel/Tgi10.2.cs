@@ -85,7 +85,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             szSql = "Select * From " + "TempBudgAct01 ";
             szSql = szSql + Strings.Space(1) + "Where" + Strings.Space(1);
-            szSql = szSql + "tbaNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdPriremexFrm(), false);
+            szSql = szSql + "tbaNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
             szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1);
             szSql = szSql + "tbaCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTba, false);
 

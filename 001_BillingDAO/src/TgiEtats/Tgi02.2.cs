@@ -40,16 +40,16 @@ namespace BillingDAO.TgiEtats
 					break; 
 				case 7: // BUD
 					// ANOO du 14/12/2004  Jira TRA-1831 
-					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
+					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.Tgi03.lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
 					strPortefClientArg.strRuptData.vlfTempsTheorique = lNbAgr;
 
 					break; 
 				case 40: // BAG
-					strPortefClientArg.strRuptData.vlfTempsTheorique = FileCopier.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "bagNombreMinutes"));
+					strPortefClientArg.strRuptData.vlfTempsTheorique = ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "bagNombreMinutes"));
 
 					break; 
 				case 11: // AGR
-					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
+					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.Tgi03.lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
 					strPortefClientArg.strRuptData.vlfTempsCollaborateurBud = lNbAgr;
 					break; 
 				case 12: // TP
@@ -179,7 +179,7 @@ namespace BillingDAO.TgiEtats
 					break; 
 				case 35: // AGE  AGD investissement
 								 // ANOO du 14/12/2004  Jira TRA-1831 
-					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
+					lNbAgr = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.Tgi03.lfCalcNombreMinutesBudgetsTpi(ref strPortefClientArg, ref szAgrDDP));
 					strPortefClientArg.strRuptData.vlfTempsTheorique = lNbAgr;
 
 					// Must run before the two amounts below, since it supplies the hourly sale and

@@ -191,7 +191,7 @@ namespace BillingDAO.TgiEtats
                     strPortefClientArg.strRuptData.vlfTempsTheorique = ClassesDAO.CopyLibrary.lfNullZero(strPortefClientArg.strRuptData.vlfTempsTheorique) + (double)ClassesDAO.CopyLibrary.lNullZero(vlTmp);
                     // Must run before the two lines below, because it fills the hourly sale and
                     // cost rates they multiply by.
-                    ClassesDAO.Tgi03.ValorisationBudgetsWithColl(ref strPortefClientArg);
+                    ValorisationBudgetsWithColl(ref strPortefClientArg);
                     // Value is rate times minutes over 60, for example 90 per hour and 150 minutes
                     // give 225. A null rate makes the product null, which lfNullZero turns into 0,
                     // so nothing is added.

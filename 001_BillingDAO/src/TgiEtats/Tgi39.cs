@@ -38,7 +38,7 @@ namespace BillingDAO.TgiEtats
                 
                 ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strTempsDuSiteArg.strRcdDestTpa, strTempsDuSiteArg.strArg);
                 
-                ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaNoPoste", strTempsDuSiteArg.strArg.GetUserIdPriremexFrm());
+                ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaNoPoste", strTempsDuSiteArg.strArg.GetUserIdCoalaFrm());
                 ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaCodeApplication", strTempsDuSiteArg.vszCodeApplicationForTpa);
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaNoEnreg", strTempsDuSiteArg.lNoEnregTpa);
                 ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaCodeEntite", strTempsDuSiteArg.strDosEntite.vszDosCodeDossier);
@@ -332,7 +332,7 @@ namespace BillingDAO.TgiEtats
                         string szMessage = "L'entité " + strTempsDuSiteArg.strDosEntite.vszDosNomDossier + Microsoft.VisualBasic.Strings.Space(1);
                         szMessage = szMessage + ClassesDAO.Library.szEntourerChaineWithParentheses(strTempsDuSiteArg.strDosEntite.vszDosCodeDossier);
                         szMessage = szMessage + " n'a pas d'exercice comptable à la date du "
-                                                    + ClassesDAO.Library.szRenvoieDatePourExportPriremex(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe);
+                                                    + ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe);
                         ClassesDAO.LibraryBdd.AjoutEnregErreurADOWithRecordSet(strTempsDuSiteArg.strArg,
                                                                               strTempsDuSiteArg.vszCodeApplicationForErr,
                                                                               szMessage);
@@ -512,7 +512,7 @@ namespace BillingDAO.TgiEtats
             // Rend une valeur à : strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe
             RechDatesForBalanceAgeeOrGrandLivre(ref strTempsDuSiteArg);
             //
-            ArgumentsDAO.PreparerAffMsgLigneStatusPriremex();
+            ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
             ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
             //
             // Remplissage de la table temporaire pour la balance âgée
@@ -570,16 +570,16 @@ namespace BillingDAO.TgiEtats
             ClsReportViewer01.gszTitreEtat = ClsReportViewer01.gszTitreWindowsForm;
             ClsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalanceAgee_01.rdlc";
             ClsReportViewer01.gszDescrSelectionFiltreEtat = strTempsDuSiteArg.strFiltrePrcp01.strDescrSelectionForRpt.szFiltreSelectionPourRpt;
-            ClsReportViewer01.gszSousTitreEtat = "Date de recherche : " + ClassesDAO.Library.szRenvoieDatePourExportPriremex(
+            ClsReportViewer01.gszSousTitreEtat = "Date de recherche : " + ClassesDAO.Library.szRenvoieDatePourExportCoala(
                                                                                 strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe);
             // The period shown is taken from whatever financial year the structure holds after the
             // loop, that is, the last one looked up. It is left blank when that has no record
             // number.
             if (ClassesDAO.CopyLibrary.lNullZero(strTempsDuSiteArg.strExeEntite.vlExeNoEnreg) != 0)
             {
-                ClsReportViewer01.gszPeriodeDateDebutFin = "Période du " + ClassesDAO.Library.szRenvoieDatePourExportPriremex(
+                ClsReportViewer01.gszPeriodeDateDebutFin = "Période du " + ClassesDAO.Library.szRenvoieDatePourExportCoala(
                                                                                 strTempsDuSiteArg.strExeEntite.vExeDateDebut)
-                             + " au " + ClassesDAO.Library.szRenvoieDatePourExportPriremex(strTempsDuSiteArg.strExeEntite.vExeDateFin);
+                             + " au " + ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strExeEntite.vExeDateFin);
             }
             else { ClsReportViewer01.gszPeriodeDateDebutFin = ""; }
 
