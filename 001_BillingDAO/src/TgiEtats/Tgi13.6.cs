@@ -1,4 +1,3 @@
-#if TGITGI_DOSSIERS
 using Xls = LanvaFen.Xls;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.ConstantsTypes;
@@ -29,19 +28,19 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.bDateDebutMission = true;
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[misDateDebut] <=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[misDateDebut] <=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misDateDebut] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateDebutMission] > " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateDebutMission] > " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionInfEgale, false);
                         }
                         break;
                     case 3:
@@ -50,19 +49,19 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.bDateDebutMission = true;
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[misDateDebut] =" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[misDateDebut] =" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misDateDebut] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateDebutMission] <> " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateDebutMission] <> " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale, false);
                         }
                         break;
 
@@ -87,38 +86,38 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.bDateDebutMission = true;
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[miaDateVerrouillageMission] <=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[miaDateVerrouillageMission] <=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[miaDateVerrouillageMission] <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateVerrouillageMission] > " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateVerrouillageMission] > " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissInfEgale, false);
                         }
                         if (ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale) == false)
                         {
                             strFiltrePrcp01Arg.strWhSof.bDateDebutMission = true;
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[miaDateVerrouillageMission] >=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[miaDateVerrouillageMission] >=" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[miaDateVerrouillageMission] >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateVerrouillageMission] < " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateVerrouillageMission] < " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissSupEgale, false);
                         }
                         break;
                     case 3:
@@ -127,19 +126,19 @@ namespace BillingDAO.TgiEtats
                             strFiltrePrcp01Arg.strWhSof.bDateDebutMission = true;
 
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[miaDateVerrouillageMission] =" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += "[Missions].[miaDateVerrouillageMission] =" + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Missions].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[miaDateVerrouillageMission] = " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateVerrouillageMission] <> " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale);
+                            strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebDateVerrouillageMission] <> " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strFiltrePrcp01Arg.strFiltreMissions.vDateVerrouillageMissEgale, false);
                         }
                         break;
 
@@ -151,4 +150,3 @@ namespace BillingDAO.TgiEtats
         #endregion
     }
 }
-#endif
