@@ -997,7 +997,7 @@ namespace BillingDAO.TgiEtats
         /// </summary>
         private void RemplirTempSyntheseDetaille(ref StruTraitTsy strTraitTsyArg)
         {
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsyArg.strArg, FnDatas.APP_ODBC_ACCESSOR.APP_AUXILIAIRES_ODBC, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsyArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Both temporary tables are emptied before filling, so a rerun never adds to an
             // earlier result.
             this.ClassesDAO.SupprTablesTemp01.SupprTempSynthese(strTraitTsyArg.strArg);

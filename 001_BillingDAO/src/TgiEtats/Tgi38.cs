@@ -317,7 +317,7 @@ namespace BillingDAO.TgiEtats
 
 
             // Renseigner les paramètres concernant la civilité du dossier
-            strTempsDuSiteTmp.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet   = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
+            strTempsDuSiteTmp.strCiviliteDossier.bDossierCivilitePersPhysAvantNomComplet   = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(BillingDAO.ConstantsTypes.Enums.EnumJalterioCodeParametre.DossierCivilitePersPhysAvantNomComplet, EnumCloseDatabase.Yes);
 
 
             // Renseigner les variables contenant les dates pour rechercher les datas

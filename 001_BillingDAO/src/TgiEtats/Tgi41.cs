@@ -504,17 +504,17 @@ namespace BillingDAO.TgiEtats
             // Grp01.grpNoEnregDos, ", which leaves a trailing comma.
             switch (strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.enumTriEtatCompFactuComptaResFrm)
             {
-                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.TriNumeroDatePremierePieceComptablePourFactu:
+                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.NoDateFacture:
                     szQuery += "Fac01.facNumeroPiece, Fac01.facDate";
                     break;
-                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.TriDatePremierePieceComptablePourFactu:
+                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.DateNoFacture:
                     szQuery += "Fac01.facDate, Fac01.facNumeroPiece";
                     break;
-                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.TriNomDossier:
+                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.NomDossier:
                     szQuery += "Dossiers.dosNomDossier, Dossiers.dosCodeDossier, ";
                     szQuery += "Fac01.facDate, Fac01.facNumeroPiece";
                     break;
-                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.TriRaisonSocialeDossier:
+                case CalneLia.BillingCore.ConstantsTypes.EnumTriEtatCompFactuCompta.RaisonSocialeDossier:
                     szQuery += "Dossiers.dosRaisonSociale, Dossiers.dosCodeDossier, ";
                     szQuery += "Fac01.facDate, Fac01.facNumeroPiece";
                     break;
