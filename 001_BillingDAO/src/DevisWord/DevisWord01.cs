@@ -306,7 +306,7 @@ namespace BillingDAO.DevisWord
                 szRequeteSQL += " And Pte02.pteValeurCoefficientCritereQualitat >= ";
                 // The threshold goes through szRenvNbreSQLDouble, so the decimal separator in the
                 // SQL text depends on that helper and not on how 1.2 is written in C#.
-                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLDouble(1.2);
+                szRequeteSQL += ClassesDAO.Library.szRenvNbreSQLDouble(1.2, 2, false, true);
 
                 // Recherche des enregistrements
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordset, szRequeteSQL, strDatasDevisWordArg.strArg);

@@ -1024,7 +1024,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         szSql = szSql + this.szQryUpdateFieldsMonthHourMinChaineOnTbu(ref strTbaTbqArg, "MisAct01");
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + "tbuCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeMission"), false);
-                        szSql = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSql, "tbuCodeProduit", this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeProduit"));
+                        szSql = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSql, "tbuCodeProduit", this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.rcdTpi, "tbuCodeProduit"), "=", true, true);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
                         this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1137,9 +1137,9 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + "tbuTotalGenPrixVenteDosColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                         szSql = szSql + "tbuTotalGenPrixRevientDosColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + "tbuCodeDossier = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeDossier"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
@@ -1179,9 +1179,9 @@ namespace BillingDAO.EtatsGI2Priberel
                 JeuStrEnrADO.MoveFirst();
                 szSql = "UPDATE TempBudgAct05 SET ";
                 szSql = szSql + "tbuTotalGenPrixVenteTotGen = ";
-                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                 szSql = szSql + "tbuTotalGenPrixRevientTotGen = ";
-                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
                 szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, true, true);
                 this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
@@ -1217,12 +1217,12 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + "tbuTotalGenPrixVenteMisAct01 = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                         szSql = szSql + "tbuTotalGenPrixRevientMisAct01 = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + "tbuCodeMission = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeMission"), false);
-                        szSql = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSql, "tbuCodeProduit", this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeProduit"));
+                        szSql = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szSql, "tbuCodeProduit", this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeProduit"), "=", true, true);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + this.szRenvWhereTbuNoPosteCodeApplication(ref strTbaTbqArg, false, true);
                         this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTbaTbqArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
@@ -1265,9 +1265,9 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         szSql = "UPDATE TempBudgAct05 SET ";
                         szSql = szSql + "tbuTotalGenPrixVenteColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixVenteTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
                         szSql = szSql + "tbuTotalGenPrixRevientColl = ";
-                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                        szSql = szSql + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(JeuStrEnrADO, "SomTotalGenPrixRevientTotal"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "Where" + Microsoft.VisualBasic.Strings.Space(1);
                         szSql = szSql + "tbuCodeCollabo = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(JeuStrEnrADO, "tbuCodeCollabo"), false);
                         szSql = szSql + Microsoft.VisualBasic.Strings.Space(1) + "And" + Microsoft.VisualBasic.Strings.Space(1);

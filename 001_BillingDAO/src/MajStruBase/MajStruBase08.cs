@@ -1578,7 +1578,7 @@ namespace BillingDAO.MajStruBase
             {
                 const string szTitreErr = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
                 ClassesDAO.CopyLibraries.logErreur("LancerCorrigerGUIDLignesProductionParPaquet", szTitreErr,
-                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog);
+                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog, EnumLevelFileNameLog.Error);
                 bRetour = false;
             }
             // The rights check only applies when the launch flag is set. In that case the user
@@ -1641,7 +1641,7 @@ namespace BillingDAO.MajStruBase
             {
                 const string szTitreErr = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
                 ClassesDAO.CopyLibraries.logErreur("LancerEnregOneUserWindowsOnSqlServerForBO", szTitreErr, 
-                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog);
+                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog, EnumLevelFileNameLog.Error);
                 bRetour = false;
             }
             if (bRetour && !ClassesDAO.MajStruBase04.bTesterOuvrirBaseMasterWithADO(ref obStruCreateDatabase))
@@ -1697,7 +1697,7 @@ namespace BillingDAO.MajStruBase
             {
                 const string szTitreErr = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
                 ClassesDAO.CopyLibraries.logErreur("LancerSupprOneUserWindowsOnSqlServerForBO", szTitreErr, 
-                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog);
+                    null, null, EnumFileNameLog.LocalBaseTemporaireErreursLog, EnumLevelFileNameLog.Error);
                 bRetour = false;
             }
             if (bRetour && !ClassesDAO.MajStruBase04.bTesterOuvrirBaseMasterWithADO(ref obStruCreateDatabase))

@@ -973,7 +973,7 @@ namespace BillingDAO.TgiEtats
             // Missions
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));
-            ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strArgArg, "TempSvTempsEntGrp", "tst");
+            ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strArgArg, "TempSvTempsEntGrp", "tst", false, false, false, null);
             // Code Mission
             i += 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(i));

@@ -107,8 +107,8 @@ namespace BillingDAO.TgiEtats
                         if (vlDiff != 0)
                         {
                             szSql = "UPDATE TempGrdLivre ";
-                            szSql += "Set TempGrdLivre.tglMontantDiffEcFac = " + ClassesDAO.Library.szRenvNbreSQLDouble(vlDiff, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
-                            szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg);
+                            szSql += "Set TempGrdLivre.tglMontantDiffEcFac = " + ClassesDAO.Library.szRenvNbreSQLDouble(vlDiff, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
+                            szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg, "TempGrdLivre");
                             // Targets a single row through its record number, under the post
                             // filter added on the previous line.
                             szSql += " And TempGrdLivre.tglNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdGrdLivre, "tglNoEnreg"), false);
@@ -149,7 +149,7 @@ namespace BillingDAO.TgiEtats
             string szSql = "UPDATE TempGrdLivre ";
             szSql += "Set TempGrdLivre.tglNoEnregFacture = LignesFactures.lfaNoEnregFac ";
             szSql += "From TempGrdLivre, LignesFactures";
-            szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg);
+            szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg, "TempGrdLivre");
             szSql += " And (TempGrdLivre.tglNoEnregLigneFacture = LignesFactures.lfaNoEnreg)";
             // tglNoEnregFacture is overwritten from the invoice line wherever a line is linked.
             // This includes rows that were already set at insert time.
@@ -173,7 +173,7 @@ namespace BillingDAO.TgiEtats
             strCpt.Initialize();
 
             lCpt = 0;
-            szSqlDeb = ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg); 
+            szSqlDeb = ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg, "TempGrdLivre"); 
             // Common prefix for the label updates: the post filter followed by "And", so each
             // query can go on with its own conditions.
             szSqlDeb = szSqlDeb + Strings.Space(1) + "And" + Strings.Space(1);
@@ -322,7 +322,7 @@ namespace BillingDAO.TgiEtats
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpt));
             // Fills the mission labels. Codes left without a label are then copied into the label
             // by the next update.
-            ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTglArg.strArg, "TempGrdLivre", "tgl", true, false, false);
+            ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTglArg.strArg, "TempGrdLivre", "tgl", true, false, false, null);
 
             lCpt++;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpt));
@@ -361,7 +361,7 @@ namespace BillingDAO.TgiEtats
         {
             // Calls the same mission-label routine as RensLibelleTempGrdLivre, with the same
             // arguments.
-            ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTglArg.strArg, "TempGrdLivre", "tgl", true, false, false);
+            ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTglArg.strArg, "TempGrdLivre", "tgl", true, false, false, null);
         }
         /// <summary>
         /// Remplir la table temporaire TempGrdLivre avec les lignesFacture
@@ -981,15 +981,15 @@ namespace BillingDAO.TgiEtats
                 // SET items. The last item uses false, so no comma is left before the WHERE.
                 szSql = szSql + "Set TempGrdLivre.tglSomColPrixVenteTotal = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                         ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre01")),
-                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
 
                 szSql = szSql + "TempGrdLivre.tglSomColMontantfacture = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre02")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
 
                 szSql = szSql + "TempGrdLivre.tglSomColMontantEcart = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre03")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
                 szSql += Strings.Space(1);
                 szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivreForRpt(strTraitTglArg.strArg, "TempGrdLivre", ConstantsTypes.EnumRptTypeGrandLivre.Collaborateur);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
@@ -1015,15 +1015,15 @@ namespace BillingDAO.TgiEtats
                 szSql = "UPDATE TempGrdLivre ";
                 szSql = szSql + "Set TempGrdLivre.tglSomMisPrixVenteTotal = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                         ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre01")),
-                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                        ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
 
                 szSql = szSql + "TempGrdLivre.tglSomMisMontantfacture = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre02")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, false);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true, true);
 
                 szSql = szSql + "TempGrdLivre.tglSomMisMontantEcart = " + ClassesDAO.Library.szRenvNbreSQLDouble(
                     ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTglArg.rcdTglOrig, "Nbre03")),
-                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
                 szSql += Strings.Space(1);
                 szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivreForRpt(strTraitTglArg.strArg, "TempGrdLivre", ConstantsTypes.EnumRptTypeGrandLivre.Mission);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strTraitTglArg.strArg.strTbaSql,
@@ -1044,7 +1044,7 @@ namespace BillingDAO.TgiEtats
 
             // Removes production rows whose invoice line also shows up on an invoice-origin row of
             // this post. Only the invoice-origin copy of each line is kept.
-            szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg);
+            szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempGrdLivre(strTraitTglArg.strArg, "TempGrdLivre");
             szSql += " And tglOrigViewEtatsTgl02 = ";
             szSql += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szSql += " And tglNoEnregLigneFacture In ";

@@ -158,7 +158,7 @@ namespace BillingDAO.TgiEtats
             // Mission labels are filled by the shared routine for this table and prefix. The
             // fallback below then covers missions it left null.
             ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTpcArg.strArg,
-                "TempPerfColl", "tpc", false, false, false);
+                "TempPerfColl", "tpc", false, false, false, null);
 
             vlCpteurIdSwitch = vlCpteurIdSwitch + 1;
             ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(vlCpteurIdSwitch));
@@ -705,7 +705,7 @@ namespace BillingDAO.TgiEtats
                         // count, so every row of the group gets the same rounded value.
                         szQryTba += "tpcEcartCumuleRupture01 = " +
                             ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture01,
-                                ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                         // The update targets every temp row of this user that shares the group
                         // keys. This spreads the group total onto each detail line, which the
@@ -763,7 +763,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture02 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture02,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -821,7 +821,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture03 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture03,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -881,7 +881,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture04 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture04,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -944,7 +944,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture03 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture03,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -1004,7 +1004,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture04 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture04,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -1069,7 +1069,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture05 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture05,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -1137,7 +1137,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture03 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture03,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -1197,7 +1197,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture04 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture04,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
@@ -1261,7 +1261,7 @@ namespace BillingDAO.TgiEtats
                             szQryTba = "UPDATE TempPerfColl SET ";
                             szQryTba += "tpcEcartCumuleRupture05 = " +
                                 ClassesDAO.Library.szRenvNbreSQLDouble(vlTraitTpcEcartCumuleRupture05,
-                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, false);
+                                    ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
 
                             szQryTba += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPerfColl(strTraitTpcArg.strArg, "TempPerfColl");
                             szQryTba += " And tpcCodeEntite = " +
