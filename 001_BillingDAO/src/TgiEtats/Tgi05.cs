@@ -558,9 +558,9 @@ namespace BillingDAO.TgiEtats
                             // RensPourcentageVariationPeriodesTsc uses the current total as its
                             // divisor instead.
                             szRqSql += "dbo.lfGIRenv100Pourcent() * ((";
-                            szRqSql += ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreTo((double?)somTempsTotal), 2, false, true) + "-" + Strings.Space(1);
-                            szRqSql += ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreTo((double?)somTempsTotalPerPcdte), 2, false, true) + ") / ";
-                            szRqSql += ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreTo((double?)somTempsTotalPerPcdte), 2, false, true) + ")";
+                            szRqSql += ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreTo((double)somTempsTotal), 2, false, true) + "-" + Strings.Space(1);
+                            szRqSql += ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreTo((double)somTempsTotalPerPcdte), 2, false, true) + ") / ";
+                            szRqSql += ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.Library.vlfNombreTo((double)somTempsTotalPerPcdte), 2, false, true) + ")";
                             // The Where clause restricts the update to rows sharing this group's
                             // key values. It reads them from the row just fetched, so it has to be
                             // built before MoveNext.
