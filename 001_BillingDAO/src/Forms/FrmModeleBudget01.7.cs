@@ -1,12 +1,10 @@
 using BillingDAO.Libraries;
-using BillingDAO01 = BillingDAO.Libraries.BillingDAO01;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 
 namespace BillingDAO.Forms
 {

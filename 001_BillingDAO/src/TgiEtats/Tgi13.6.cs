@@ -1,4 +1,3 @@
-using Xls = LanvaFen.Xls;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.ConstantsTypes;
 
