@@ -284,7 +284,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                                         // be exactly one day after the previous end, e.g. previous
                                         // end 31/03 requires start 01/04. A gap or an overlap both
                                         // fail.
-                                        if (ClassesDAO.Library.DateDiff(EnumIntervalDate.DAY,
+                                        if (ClassesDAO.Library.DateDiff(EnumIntervalDate.Days,
                                                 vOldDateFin,
                                                 vDateDebut) == 1)
                                             bOkNextPeriodeWithVapRevient = true;
@@ -391,7 +391,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             //On ouvre la base mais plutôt via l'argument
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3,
-                EnumBaseOpened.BaseGI);
+                EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             string szLibelleFamille = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
                 Interaction.InputBox("Libellé de la nouvelle famille", "Facturation Comptable"), true);
             // A cancelled or empty InputBox returns an empty string, treated as no label, and
@@ -566,7 +566,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             frmChoixProduit01Arg.gvlNoEnregPrdVpdFrm = null;
 
             //On ouvre la base ADO
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             frmChoixProduit01Arg.ShowDialog();
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
         }

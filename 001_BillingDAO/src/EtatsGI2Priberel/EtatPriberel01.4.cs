@@ -11,8 +11,6 @@ namespace BillingDAO.EtatsGI2Priberel
 {
     public partial class EtatPriberel01
     {
-        private ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Return Filtre Selection For Rpt
         /// </summary>
@@ -23,7 +21,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // When the flag is set, this method opens the GI base itself and closes it at the
                 // end; otherwise the caller must already hold an open connection for the helper
                 // queries.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.SansMessage, EnumEndPrgException.SansArret);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             }
             // CODE ====
             string sRenvFiltreSelectionPourRpt, szSeparator = " ; ";

@@ -160,7 +160,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// vszCodeApplicationTbaTbqFrm. Most later cases pass
 					// vszCodeApplicationEtatsFactu instead. A new sibling of these three should
 					// keep the TbaTbq code.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
 					break;
 
 					#endregion
@@ -175,7 +175,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bChkAffDatasSupplOnEtat01Frm ? "RptTempBudgAct24_21.rdlc" : "RptTempBudgAct24_22.rdlc";
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat de synthèse des temps et des valorisations par activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
 					break;
 
 					#endregion
@@ -190,7 +190,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bChkAffDatasSupplOnEtat01Frm ? "RptTempBudgAct24_12.rdlc" : "RptTempBudgAct24_02.rdlc";
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat de synthèse des valorisations : budgété/temps réalisé/facturé";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct24(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationTbaTbqFrm);
 					break;
 
 					#endregion
@@ -619,7 +619,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// szRenvQryTempRptProdUser calls in this method, only
 					// EtatsCabinetPRDCAPxVtebudgeteSurDossiers and EtatsCabinetPRDCAParDossier
 					// pass WithValueTrue for the display flag.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -637,7 +637,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_05.rdlc";
 
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -657,7 +657,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Every szRenvQryTempPortefClient call in this method passes
 					// EnumValueFieldTpiAfficher.WithValueTrue. Detail (_01) and synthesis (_02) of
 					// work in progress per dossier differ only by layout file and title.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -670,7 +670,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat des en cours par dossier (synthèse)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -686,7 +686,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Detail and synthesis of work in progress use different query builders,
 					// TravEnCours and TrvEnCoursSimp, and not just different layouts. Each RDLC
 					// file must stay paired with its own builder.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempTravEnCours(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempTravEnCours(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -699,7 +699,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat Des Travaux En Cours (synthèse)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempTrvEnCoursSimp_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempTrvEnCoursSimp(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempTrvEnCoursSimp(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -714,7 +714,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfColl_01.rdlc";
 					// The three performance reports share szRenvQryTempPerfColl. Grouping by
 					// interlocutor or by dossier manager comes only from RDLC _02 or _03.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -727,7 +727,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances par interlocuteur dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfColl_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -740,7 +740,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances par responsable dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfColl_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfColl(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -753,7 +753,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Synthèse d'activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSynthese_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSynthese(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSynthese(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -770,7 +770,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The bulletin and accounting-line lists all go through
 					// szRenvQryTempSvTempsColl with the EtatsFactu code. The RDLC file and the
 					// subtitle carry the grouping and whether totals appear.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -787,7 +787,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// (_02) and the same query. The window title, bulletins or accounting lines,
 					// is the only difference.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -803,7 +803,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Same layout and query as GESBUEntGrpDossAvecTotal above. Only
 					// gszTitreWindowsForm, and therefore gszTitreEtat, changes.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -817,7 +817,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier (sans total général)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -833,7 +833,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// GESBUDossAvecTotalGeneral and GESLIDossAvecTotalGeneral share RDLC _04 and
 					// the query. As with the _02 pair, only the title tells them apart.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -847,7 +847,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier (avec total général)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -861,7 +861,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Récapitulatif";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -874,7 +874,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances facturation - détail";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfFact_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfFact(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfFact(
 						strTbaTbqArg.strArg, EnumValueFieldTpfAfficher.WithValueTrue);
 					break;
 
@@ -888,7 +888,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Performances facturation - synthèse par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPerfFact_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPerfFact(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPerfFact(
 						strTbaTbqArg.strArg, EnumValueFieldTpfAfficher.WithValueTrue);
 					break;
 
@@ -906,7 +906,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The eight billing follow-up reports share szRenvQryTempSvFact. Each pairs
 					// one RDLC file, from _01 to _08, with the subtitle naming its grouping, so
 					// those two lines must change together.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -920,7 +920,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par expert comptable signataire / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -934,7 +934,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable dossier / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -948,7 +948,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable mission / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -962,7 +962,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur / dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -976,7 +976,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp mission/collabor/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_06.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -990,7 +990,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp dossier/rsp mission/collabor/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_07.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1004,7 +1004,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC sign/rsp dossier/rsp mission/collabor/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvFact_08.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvFact(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1021,7 +1021,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// lists and the monthly turnover reports. The RDLC file, from _10 to _16 in
 					// this block, decides the grouping and the level of detail.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1035,7 +1035,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par groupe/collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1049,7 +1049,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur/groupe/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_12.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1063,7 +1063,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_13.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1077,7 +1077,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur/activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_14.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1091,7 +1091,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_15.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1105,7 +1105,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempSvTempsColl_16.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1121,7 +1121,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Detail uses the BalAlerte builder. The three grouped control balances below
 					// use BalAlertGrpe with RDLC _01 to _03.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlerte_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlerte(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlerte(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1135,7 +1135,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier/mission/millésime";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlertGrpe_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1149,7 +1149,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par groupe/dossier/mission/millésime";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlertGrpe_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1163,7 +1163,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Récapitulatif par groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalAlertGrpe_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalAlertGrpe(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1179,7 +1179,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivre_01.rdlc";
 					// The portrait and landscape general ledgers differ only by RDLC file, _01 or
 					// _02. Both ask the builder for EnumRptTypeGrandLivre.General.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
 					break;
 
 					#endregion
@@ -1193,7 +1193,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par groupe/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivre_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.General);
 					break;
 
 					#endregion
@@ -1210,7 +1210,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The totals per collaborator and per mission each pass their own
 					// EnumRptTypeGrandLivre value, so the grouping is decided in the query as well
 					// as in the layout.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Collaborateur);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Collaborateur);
 					break;
 
 					#endregion
@@ -1224,7 +1224,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivre_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Mission);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivreForRpt(strTbaTbqArg.strArg, EnumRptTypeGrandLivre.Mission);
 					break;
 
 					#endregion
@@ -1240,7 +1240,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The time ledger and the TP/FM/KM/FD ledger by dossier share RDLC file and
 					// query. Only the window title separates them.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1254,7 +1254,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1275,7 +1275,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The with-owner and without-owner versions pass the same
 					// EnumValueFieldTgcOrigTgl.WithValueFalse. The owner dossier shows up only
 					// through the RDLC file (_01 or _02) and the subtitle.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1290,7 +1290,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixRevient;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivCollMois_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1306,7 +1306,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixRevient;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1321,7 +1321,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivCollMois_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1336,7 +1336,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivCollMois_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivCollMois(strTbaTbqArg.strArg, EnumValueFieldTgcOrigTgl.WithValueFalse);
 					break;
 
 					#endregion
@@ -1350,7 +1350,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrdLivColSyn_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrdLivColSyn(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1367,7 +1367,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1384,7 +1384,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/EC signataire";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1402,7 +1402,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// all use the same portfolio query. The RDLC number (_20 to _26 for the
 					// comparisons, _30 to _36 for the portfolio) and the subtitle give the
 					// grouping.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1416,7 +1416,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_23.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1430,7 +1430,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp mission / collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_24.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1444,7 +1444,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp dossier/rsp mission/collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_25.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1458,7 +1458,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC signataire";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_20.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1472,7 +1472,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC sign/rsp dossier/rsp mission/collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_26.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1486,7 +1486,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC signataire";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_30.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1500,7 +1500,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_31.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1514,7 +1514,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_32.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1528,7 +1528,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_33.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1542,7 +1542,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp mission/collabor mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_34.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1556,7 +1556,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par rsp dossier/rsp mission/coll mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_35.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1570,7 +1570,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par EC sign/rsp dossier/rsp mission/coll mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_36.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1584,7 +1584,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par responsable dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_21.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
 					#endregion
@@ -1602,7 +1602,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// and it uses the same code the query is built with. EtatAvancementMissions
 					// calls the same query builder without assigning this field.
 					strTbaTbqArg.clsReportViewer01.gvszCodeApplicationForTscTbc = strTbaTbqArg.vszCodeApplicationEtatsFactu;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct12(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct12(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu, "");
 					break;
 
@@ -1619,7 +1619,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBudgAct12_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct12(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct12(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu, "");
 					break;
 
@@ -1633,7 +1633,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Liste du détail des échéances du plan d'acompte";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptMisRegles_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptMisRegles(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptMisRegles(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1650,7 +1650,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Etat comparatif entre entité du Chiffre d'affaires (N et N-1)";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempCompCA_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempCompCA(strTbaTbqArg.strArg);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempCompCA(strTbaTbqArg.strArg);
 					break;
 
 					#endregion
@@ -1677,7 +1677,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The euro and kilo-euro variants share layout _20 and the query.
 					// gEnumDiviseurEuros and the "(KE)" in the title are the only differences.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.Euros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1698,7 +1698,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Apart from the title, this enum is the only thing separating the kilo-euro
 					// report from the euro one above.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.KiloEuros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1718,7 +1718,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The cabinet/group pair shares layout _21. Euros and kilo-euros differ only
 					// by this enum and the title.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.Euros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1736,7 +1736,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Kilo-euro twin of the case above. It uses the same layout and the same
 					// query.
 					strTbaTbqArg.clsReportViewer01.gEnumDiviseurEuros = EnumDiviseurEuros.KiloEuros;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempSvTempsColl(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1752,7 +1752,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The dossier list reports built on szRenvQryViewTempDossiersRdlc01 differ
 					// only by RDLC file: address book _01, no client account _02, by town _03, by
 					// closing date _04, entry and exit _05, tax category _06, labels _10 to _13.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1767,7 +1767,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers sans compte client";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1780,7 +1780,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers sans mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1795,7 +1795,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The prospect and production mission-letter lists share RDLC file and query.
 					// Apart from the titles, the choice between them can only come from strArg.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempLettreMission01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1808,7 +1808,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Lettre de mission : liste des dossiers production";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempLettreMission01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1823,7 +1823,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The general dossier list uses the mission-letter query with layout 02. The
 					// prospect and production lists above use 01.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempLettreMission02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempLettreMission(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1838,7 +1838,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - triés par commune";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1851,7 +1851,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - triés par date de clôture";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1864,7 +1864,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - dates d'entrée / sortie des clients";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1877,7 +1877,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Dossiers - tri par catégorie fiscale";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_06.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion
@@ -1896,7 +1896,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Only the four label layouts assign gbApercuAvantImpression in this method,
 					// and none of them sets it back to false.
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1913,7 +1913,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_11.rdlc";
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1928,7 +1928,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_12.rdlc";
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1943,7 +1943,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempDossiersRdlc01_13.rdlc";
 					strTbaTbqArg.clsReportViewer01.gbApercuAvantImpression = true;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempDossiersRdlc01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -1970,7 +1970,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// EspaceExpert01 query with EnumValueFieldTeeAfficher.WithValueTrue. The RDLC
 					// files are _10 to _13 for cumulative hours, _20 to _23 for detail and _30 for
 					// the grouping report.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -1990,7 +1990,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2008,7 +2008,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_12.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2026,7 +2026,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_13.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2046,7 +2046,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par collaborateur/activité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_20.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2064,7 +2064,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_21.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2082,7 +2082,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_22.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2100,7 +2100,7 @@ namespace BillingDAO.EtatsGI2Priberel
 						= strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par activité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_23.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2119,7 +2119,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = strTbaTbqArg.clsReportViewer01.gszSousTitreEtat + " - Par dossier/activité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEspaceExpert01_30.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEspaceExpert01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTeeAfficher.WithValueTrue);
 					break;
@@ -2139,7 +2139,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// detailed by dossier _02, synthetic by collaborator _06, detailed by
 					// collaborator _05, by label _04.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2154,7 +2154,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2169,7 +2169,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2184,7 +2184,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_06.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2199,7 +2199,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2216,7 +2216,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par libellé";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempObligationLegale_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempObligationLegale(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempObligationLegale(
 						strTbaTbqArg.strArg);
 					break;
 
@@ -2233,7 +2233,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_01.rdlc";
 					// The contact lists share szRenvQryTempDossiers. Synthetic, detailed, by name,
 					// by category and phone directory map to RDLC _01 to _05.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2248,7 +2248,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2263,7 +2263,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par nom";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_03.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2278,7 +2278,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par catégorie";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_04.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2293,7 +2293,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Annuaire téléphonique";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempDossiers_05.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempDossiers(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempDossiers(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2309,7 +2309,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Liste des missions";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempMissions10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempMissions(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissions(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2324,7 +2324,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité et groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempMissions11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempMissions(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissions(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2340,7 +2340,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The two mission sheets have identical titles and query. The RDLC file, _10
 					// or _11, is the only difference.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptMisRegles_10.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2354,7 +2354,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Fiche mission";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptMisRegles_11.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptMisRegles(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2371,7 +2371,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The client accounting reports (aged balance, client accounts,
 					// billing-versus-accounting comparison) each have their own query builder,
 					// paired with one RDLC file.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBalanceAgee(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBalanceAgee(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2385,7 +2385,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Comptes clients";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempGrandLivre_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempGrandLivre(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempGrandLivre(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2399,7 +2399,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Comparaison facturation - comptabilité";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempFactuCompta_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempFactuCompta(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempFactuCompta(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2414,7 +2414,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm = "Liste des prix des collaborateurs";
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPrixColl_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPrixColl(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPrixColl(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2429,7 +2429,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe de facturation";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptViewTempFacture01_01.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempFacture01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempFacture01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2448,7 +2448,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// same code as its query. The synthetic list above leaves the field as it
 					// found it.
 					strTbaTbqArg.clsReportViewer01.gvszCodeApplicationForTfl = strTbaTbqArg.vszCodeApplicationEtatsFactu;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryViewTempFacture01(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryViewTempFacture01(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2464,7 +2464,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_10.rdlc";
 
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2482,7 +2482,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_11.rdlc";
 
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2504,7 +2504,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// This is the only query in this method that asks for WithValueDiffZero on the
 					// budgeted selling price, together with display WithValueTrue. It is also the
 					// only RptProdUser case that calls the valorisation subtitle helper.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithValueTrue,
@@ -2524,7 +2524,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
 					// Display WithValueTrue, but without the budgeted selling-price filter used in
 					// the case above.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithValueTrue,
@@ -2544,7 +2544,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The two CAC activity declarations share title, subtitle and query. The RDLC
 					// file, _40 or _41, is the only difference.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_40.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(
 						strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
@@ -2559,7 +2559,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempPortefClient_41.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempPortefClient(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempPortefClient(
 						strTbaTbqArg.strArg, EnumValueFieldTpiAfficher.WithValueTrue);
 					break;
 
@@ -2577,7 +2577,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// The four billing-elements reports pass identical query flags. Billed (_20,
 					// _21) and unbilled (_22, _23), and dossier-first or mission-first grouping,
 					// are carried only by the RDLC file and the subtitle.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2595,7 +2595,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe/mission/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_21.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2613,7 +2613,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe/dossier/mission";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_22.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2631,7 +2631,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par entité/groupe/mission/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_23.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2652,7 +2652,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Same RDLC _30 and same query as the PxVente case below.
 					// gEnumPrixVenteRevient alone decides between cost price and selling price.
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixRevient;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2672,7 +2672,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_30.rdlc";
 					// Selling-price twin of the case above. Only this enum differs.
 					strTbaTbqArg.clsReportViewer01.gEnumPrixVenteRevient = EnumPrixVenteRevient.PrixVente;
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2690,7 +2690,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszTitreEtat = strTbaTbqArg.clsReportViewer01.gszTitreWindowsForm;
 					strTbaTbqArg.clsReportViewer01.gszSousTitreEtat = "Par collaborateur/dossier";
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempFraisMission02.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempFraisMission(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempFraisMission(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2707,7 +2707,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempEnCours_01.rdlc";
 					// Work in progress and opening-balance carry-over use their own query builder,
 					// szRenvQryTempEnCours, with layout _01.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempEnCours(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempEnCours(
 						strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
@@ -2724,7 +2724,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Hours per collaborator use layout _31 with the same WithoutValue flags as
 					// the time-by-dossier reports.
 					strTbaTbqArg.clsReportViewer01.gszNameFileRdlcWithExtension = "RptTempRptProdUser_31.rdlc";
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempRptProdUser(
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempRptProdUser(
 						strTbaTbqArg.strArg,
 						strTbaTbqArg.vszCodeApplicationEtatsFactu,
 						EnumValueFieldTruAfficher.WithoutValue,
@@ -2745,7 +2745,7 @@ namespace BillingDAO.EtatsGI2Priberel
 					// Weekly totals use layout RptTempBudgAct26_02 with the BudgAct26 query. The
 					// week planning and week absence cases near the top only set the types 26_00
 					// and 26_01.
-					strTbaTbqArg.clsReportViewer01.gszQry = RenvQryTablesTempo01.szRenvQryTempBudgAct26(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
+					strTbaTbqArg.clsReportViewer01.gszQry = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempBudgAct26(strTbaTbqArg.strArg, strTbaTbqArg.vszCodeApplicationEtatsFactu);
 					break;
 
 					#endregion

@@ -183,7 +183,7 @@ namespace BillingDAO.EtatsGI2Priberel
             // This is worked out before the first pass because it clears the team and collaborator
             // criteria on the working copy. The team test just above has already been read, so its
             // result is kept.
-            var bSetEquipeCollaboSelectionneToNull = bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg);
+            var bSetEquipeCollaboSelectionneToNull = this.bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg);
             strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bRemplirTcoFrm = true;
             // The collaborator pass runs when a collaborator is chosen, when nothing at all is
             // chosen, or when the Performances report without tag has cleared the selection.
@@ -205,7 +205,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bSupprTcoFrm = bSupprTcoFrm;
             // The result is ignored here. The call is needed for its effect: for Performances
             // without tag, the team selection is cleared, so the team pass below is skipped.
-            bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg); // important : mets à null équipe et collabo
+            this.bSetEquipeCollaboSelectionneToNull(ref strTbaTbqArg); // important : mets à null équipe et collabo
             if (strTbaTbqArg.strFiltrePrcp01.strFiltreCollabos.bExisteUneEquipeSelectionnee() == true)
             {
                 //Attention ne pas supprimer setparametreCollabo, car ça génère une boucle sans fin pour tempbudg01withfiltre01

@@ -63,7 +63,7 @@ namespace BillingDAO.EtatsGI2Priberel
             vszSQL += " Where Cmb01.cmbNoEnregMof = ";
             // Only budget lines whose activity belongs to the chosen model are summed. The model
             // number is written into the SQL as a plain integer literal.
-            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, shtVirgulePoint: false) ?? "";
+            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, false) ?? "";
             vszSQL += " Group By Mog01.mogNumeroMois";
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strModeleBudgetArg.rcdMog, vszSQL, strModeleBudgetArg.strArg);
 
@@ -101,7 +101,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // Minutes are stored as decimal hours, for example 150 minutes becomes
                         // 2.5. The same minutes are also stored as hour-minute text for display.
                         this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgete", vlMogNombreMinutes01 / 60d);
-                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01));
+                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01, false, null));
                         this.ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strModeleBudgetArg.strRcdDestTbl, strModeleBudgetArg.strArg);
 
                         strModeleBudgetArg.rcdMog.MoveNext();
@@ -130,7 +130,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // ### Ouvrir base SQL Server
             // ###
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficheExceptionFalse, EnumEndPrgException.PrgContinueFalse);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             // ### Supprimer les enregistrements dans la table temporaire
             // ###
@@ -217,7 +217,7 @@ namespace BillingDAO.EtatsGI2Priberel
             vszSQL += " From ModelesBudgetGlobal As Mog01 ";
             vszSQL += " Inner Join ModelesBudgetActivite As Cmb01 On (Mog01.mogNoEnregCmb = Cmb01.cmbNoEnreg) ";
             vszSQL += " Where Cmb01.cmbNoEnregMof = ";
-            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, shtVirgulePoint: false) ?? "";
+            vszSQL += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionModeleArg.strMof.vlMofNoEnreg, false) ?? "";
             vszSQL += " Group By Cmb01.cmbNoEnregPrd";
             this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strModeleBudgetArg.rcdMog, vszSQL, strModeleBudgetArg.strArg);
 
@@ -274,7 +274,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblNomProduit", tblProduits.vszPrdLibelleProduit);
                         }
                         this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgete", vfdMogNombreHeures);
-                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01));
+                        this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strModeleBudgetArg.strRcdDestTbl.rcdDest, "tblTempsBudgeteHourMinChaine", this.ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(vlMogNombreMinutes01, false, null));
                         this.ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strModeleBudgetArg.strRcdDestTbl, strModeleBudgetArg.strArg);
 
                         strModeleBudgetArg.rcdMog.MoveNext();
@@ -300,15 +300,15 @@ namespace BillingDAO.EtatsGI2Priberel
                 // this pass, so the shares sum to 1 rather than 100. For example, activities of 30
                 // h and 10 h give a total of 40 and shares 0.75 and 0.25.
                 vszSQL = "Update TempBudgAct25 Set tblTempsBudgetePourcentage = tblTempsBudgete / ";
-                vszSQL += this.ClassesDAO.Library.szRenvNbreSQLDouble(fldTaux, 5, shtVirgulePoint: false, blnPositiveNegative: false) ?? "";
+                vszSQL += this.ClassesDAO.Library.szRenvNbreSQLDouble(fldTaux, 5, false, false) ?? "";
                 // The update is limited to this workstation and code application. These are the
                 // same two keys the delete and the inserts use, so rows belonging to other
                 // workstations or applications are left untouched.
                 vszSQL += " Where tblNoPoste = ";
-                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), blnPositiveNegative: false) ?? "";
+                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.strArg.GetUserIdCoalaFrm(), false) ?? "";
                 vszSQL += " And tblCodeApplication = ";
-                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.vszCodeApplicationForTbl, blnPositiveNegative: false) ?? "";
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.NoAfficheExceptionFalse, EnumEndPrgException.PrgContinueFalse, EnumQUOTED_IDENTIFIER.No);
+                vszSQL += this.ClassesDAO.Library.szRenvChaineSQL(strModeleBudgetArg.vszCodeApplicationForTbl, false) ?? "";
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strModeleBudgetArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
 
         }
@@ -325,7 +325,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             // ### Ouvrir base SQL Server
             // ###
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NoAfficheExceptionFalse, EnumEndPrgException.PrgContinueFalse);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
             // ### Supprimer les enregistrements dans la table temporaire
             // ###

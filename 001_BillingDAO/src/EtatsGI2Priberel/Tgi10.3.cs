@@ -6,10 +6,8 @@ using Microsoft.VisualBasic;
 
 namespace BillingDAO.EtatsGI2Priberel
 {
-    public class Tgi10
+    public partial class Tgi10
     {
-        private ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Builds the WHERE text, without the keyword, for the postponed/closed entries. Every
         /// condition is joined by AjoutAndSqlWhereFrm, so each one is appended only after that call
@@ -25,14 +23,14 @@ namespace BillingDAO.EtatsGI2Priberel
             // pamEtat is always filtered. Its value also selects the date and staff columns in the
             // last switch, so the two must stay consistent.
             szWhere = szWhere + "pamEtat = "
-                      + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTbt01.szPamEtat); // e.g. "R"
+                      + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strRuptTbt01.szPamEtat, false); // e.g. "R"
 
             // grpCodeEntite
             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm)))
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                 szWhere = szWhere + "grpCodeEntite = "
-                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
             }
 
             // A grouping value matching neither case adds no file-code condition, which means all
@@ -45,7 +43,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeDossier = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
                     }
                     break;
                 // Tous les dossiers compris entre
@@ -56,13 +54,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeDossier >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeDossier <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
                     }
                     break;
             }
@@ -79,14 +77,14 @@ namespace BillingDAO.EtatsGI2Priberel
                         // IsNull maps a NULL dosArchive to 0, so files with no archive flag count
                         // as current rather than being dropped by the comparison.
                         szWhere = szWhere + "IsNull(dosArchive, 0)" + Strings.Space(1) + "="
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     // Dossiers archivés
                     case (int)Constants.CstGrGpDosArchive4GpDos.GpDosArchive_CHOISIR_DOSSIER_ARCHIVE:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         // Any non-zero value counts as archived, not just 1.
                         szWhere = szWhere + "IsNull(dosArchive, 0)" + Strings.Space(1) + "<>"
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     default:
                         break;
@@ -98,13 +96,13 @@ namespace BillingDAO.EtatsGI2Priberel
             if (ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier) != "")
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                szWhere += ("codeExpertComptableSignataire = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier);
+                szWhere += ("codeExpertComptableSignataire = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
             }
 
             if (ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01) != "")
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                szWhere += ("dosResponsableDossier = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01);
+                szWhere += ("dosResponsableDossier = ") + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
             }
 
             switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.viGrpCodeMission)
@@ -115,7 +113,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micCodeMission = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMission, false);
                     }
                     break;
                 // Tous missions comprises entre
@@ -124,13 +122,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micCodeMission >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micCodeMission <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszCodeMissionFin, false);
                     }
                     break;
             }
@@ -145,7 +143,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micLibelleMission = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMission, false);
                     }
                     break;
                 // Tous les libellés missions
@@ -154,13 +152,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micLibelleMission >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "micLibelleMission <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszLibelleMissionFin, false);
                     }
                     break;
             }
@@ -173,7 +171,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeMillesime = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesime001Frm, false);
                     }
                     break;
                 // Toutes les millésimes compris entre
@@ -182,13 +180,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeMillesime >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeDebFrm, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "misCodeMillesime <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreMissions.vszMillesimeFinFrm, false);
                     }
                     break;
             }
@@ -201,7 +199,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "prdCodeProduit = "
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit, false);
                     }
                     break;
                 // Tous les produits compris entre
@@ -210,13 +208,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "prdCodeProduit >=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "prdCodeProduit <=" + Strings.Space(1)
-                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin);
+                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin, false);
                     }
                     break;
             }
@@ -231,13 +229,13 @@ namespace BillingDAO.EtatsGI2Priberel
                     case (int)Constants.CstGrArch23GpPrincipal.GpPrincipal_CHOISIR_COLLABO_EN_COURS:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "IsNull(colEstBloque, 0)" + Strings.Space(1) + "="
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     // Collabos archivés
                     case (int)Constants.CstGrArch23GpPrincipal.GpPrincipal_CHOISIR_COLLABO_DES_ARCHIVES:
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                         szWhere = szWhere + "IsNull(colEstBloque, 0)" + Strings.Space(1) + "<>"
-                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                  + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                         break;
                     default:
                         break;
@@ -258,19 +256,19 @@ namespace BillingDAO.EtatsGI2Priberel
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDateReport >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                                szWhere = szWhere + "pamDateReport >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                             }
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDateReport <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                                szWhere = szWhere + "pamDateReport <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                             }
                             // The month condition is always added on this path, even without
                             // dates. For example, vlMois = 3 keeps only March entries inside the
                             // date range, whatever their year. vlMois is passed through unchanged,
                             // with no null handling shown.
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                            szWhere = szWhere + "Month(pamDateReport) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+                            szWhere = szWhere + "Month(pamDateReport) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
                             // For reports within the month, staff are matched on the person the
                             // time was reported to, pamCodeCollaboReport. The break test reads the
                             // same column.
@@ -282,7 +280,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboReport = "
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                                     }
                                     break;
                                 // Tous les collaborateurs compris entre
@@ -291,13 +289,13 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboReport >=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                                     }
                                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin)))
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboReport <=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                                     }
                                     break;
                             }
@@ -307,15 +305,15 @@ namespace BillingDAO.EtatsGI2Priberel
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                                szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                             }
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                                szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                                szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                             }
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                            szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+                            szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
                             // For reports from the month, staff are matched on the originating
                             // person, pamCodeCollaboOrigine.
                             switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi)
@@ -326,7 +324,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboOrigine = "
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                                     }
                                     break;
                                 // Tous les collaborateurs compris entre
@@ -335,13 +333,13 @@ namespace BillingDAO.EtatsGI2Priberel
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboOrigine >=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                                     }
                                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin)))
                                     {
                                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                         szWhere = szWhere + "pamCodeCollaboOrigine <=" + Strings.Space(1)
-                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                                                  + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                                     }
                                     break;
                             }
@@ -353,17 +351,17 @@ namespace BillingDAO.EtatsGI2Priberel
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+                        szWhere = szWhere + "pamDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                     }
                     if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin)))
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
-                        szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+                        szWhere = szWhere + "pamDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
                     }
                     ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                     // Closed entries are also limited to the month of pamDate, in the same way as
                     // the "R" paths.
-                    szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois);
+                    szWhere = szWhere + "Month(pamDate) = " + ClassesDAO.Library.szRenvNbreSQLInteger(strEtatBudgetArg.vlMois, false);
                     switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi)
                     {
                         // Idem collaborateur
@@ -372,7 +370,7 @@ namespace BillingDAO.EtatsGI2Priberel
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                 szWhere = szWhere + "pamCodeCollaboOrigine = "
-                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur);
+                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
                             }
                             break;
                         case (int)Constants.CstGGPPGrCol21.GpPrincipal_PLUSIEURS:
@@ -380,13 +378,13 @@ namespace BillingDAO.EtatsGI2Priberel
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                 szWhere = szWhere + "pamCodeCollaboOrigine >=" + Strings.Space(1)
-                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb);
+                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
                             }
                             if (!(ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin)))
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
                                 szWhere = szWhere + "pamCodeCollaboOrigine <=" + Strings.Space(1)
-                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin);
+                                          + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
                             }
                             break;
                     }

@@ -159,7 +159,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois01DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois01DureeMinutesTotalPlanNb"))), false, null), true);
                         // Same pattern for each following month: its own sum, converted alone,
                         // with true because more assignments follow.
                         szSql = szSql +
@@ -169,7 +169,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois02DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois02DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois03DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -177,7 +177,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois03DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois03DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois04DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -185,7 +185,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois04DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois04DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois05DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -193,7 +193,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois05DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois05DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois06DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -201,7 +201,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois06DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois06DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois07DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -209,7 +209,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois07DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois07DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois08DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -217,7 +217,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois08DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois08DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois09DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -225,7 +225,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois09DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois09DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois10DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -233,7 +233,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois10DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois10DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois11DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -241,7 +241,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois11DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois11DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois12DureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -249,7 +249,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois12DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois12DureeMinutesTotalPlanNb"))), false, null), true);
                         // The yearly total is converted once from the summed doubles, not built
                         // from the twelve converted month values. If month sums carry fractions,
                         // such as 10.4 and 10.4 minutes, each month is converted alone while the
@@ -259,7 +259,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 "tbtTotalDureeTotDossierChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
                                 ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot)), false);
+                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot), false, null), false);
 
                         //- Select where Generale -
                         szSql += szRenvWhereTbtNoPosteCodeApplication(
@@ -288,7 +288,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
                         //- Execute request -
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, 
-                            strEtatBudgetArg.strArg.strTbaSql);
+                            strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //- Affche cpt -
                         if (lRecordNoDbEtap > (lRecordNoDbCpt + 55))
@@ -433,7 +433,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois01DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois01DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois02DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -441,7 +441,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois02DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois02DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois03DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -449,7 +449,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois03DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois03DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois04DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -457,7 +457,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois04DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois04DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois05DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -465,7 +465,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois05DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois05DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois06DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -473,7 +473,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois06DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois06DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois07DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -481,7 +481,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois07DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois07DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois08DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -489,7 +489,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois08DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois08DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois09DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -497,7 +497,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois09DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois09DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois10DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -505,7 +505,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois10DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois10DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois11DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -513,7 +513,7 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois11DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois11DureeMinutesTotalPlanNb"))), false, null), true);
                         szSql = szSql +
                                 "tbtMois12DureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
@@ -521,14 +521,14 @@ namespace BillingDAO.EtatsGI2Priberel
                                 ClassesDAO.Library.lNombreDoubleToInt(
                                     ClassesDAO.CopyLibrary.lfNullZero(
                                     ClassesDAO.LibraryBdd.vlfNullValueDbADODB(aoDbRecordset,
-                                    "SomMois12DureeMinutesTotalPlanNb")))), true);
+                                    "SomMois12DureeMinutesTotalPlanNb"))), false, null), true);
                         // As for the client-file totals, the year is converted from the raw double
                         // sum. The false flag marks it as the last assignment of the SET list.
                         szSql = szSql +
                                 "tbtTotalDureeTotMisActChaine = " +
                                 ClassesDAO.Library.szRenvChaineSQL(
                                 ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(
-                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot)), false);
+                                ClassesDAO.Library.lNombreDoubleToInt(lSommeTot), false, null), false);
 
                         //- Select where Generale -
                         szSql += szRenvWhereTbtNoPosteCodeApplication(
@@ -568,7 +568,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
                         //- Execute request -
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql,
-                            strEtatBudgetArg.strArg.strTbaSql);
+                            strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                         //- Affche cpt -
                         if (lRecordNoDbEtap > (lRecordNoDbCpt + 55))

@@ -176,7 +176,7 @@ namespace BillingDAO.MajStruBase
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "lRechNoDernVersionStruAppliInFile", vszPathGlobalBases2000 + " / " + szNomAppliArg, 
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             vlRechNoDernVersionStruAppliInFile = vlNoVersion;
@@ -239,7 +239,7 @@ namespace BillingDAO.MajStruBase
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "lRechNoInterneStruAppliInFile", vszPathGlobalBases2000 + " / " + szNomAppliArg + " / " + szNomVersionArg,
-                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             vlRechNoInterneStruAppliInFile = vlNoInterneDernVersion;
@@ -298,9 +298,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vlNoVersion = 0;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "lRechNoDernVersionStruAppliInBase", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "lRechNoDernVersionStruAppliInBase", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -362,9 +360,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbRechIfMajStruBaseOneFileGererTransactionFile = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "RechIfMajStruBaseOneFileGererTransactionFile", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "RechIfMajStruBaseOneFileGererTransactionFile", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbRechIfMajStruBaseOneFileGererTransactionFile;
@@ -461,9 +457,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbGererOneFileTransactionFileBeforeMajStruBase = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bGererOneFileTransactionFileBeforeMajStruBase", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bGererOneFileTransactionFileBeforeMajStruBase", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbGererOneFileTransactionFileBeforeMajStruBase;
@@ -538,9 +532,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbGererOneFileTransactionFileAfterMajStruBase = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bGererOneFileTransactionFileAfterMajStruBase", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bGererOneFileTransactionFileAfterMajStruBase", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbGererOneFileTransactionFileAfterMajStruBase;
@@ -640,7 +632,7 @@ namespace BillingDAO.MajStruBase
 
                 // The script must exist and have a non-zero size in the global bases folder.
                 // Otherwise nothing is run and the method returns false.
-                if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                 {
                     vbMajStructureBaseSqlServerOneFile = false;
                 }
@@ -677,7 +669,7 @@ namespace BillingDAO.MajStruBase
                     ClassesDAO.CopyLibraries.DetruireFichierWithTest(vszInfo);
 
                     if (!ClassesDAO.CopyLibraries.bCopyFileWithFSO(vszPathFileName,
-                            vszInfo, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.Yes, vszProcess))
+                            vszInfo, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, vszProcess))
                     {
                         vbMajStructureBaseSqlServerOneFile = false;
                     }
@@ -745,11 +737,11 @@ namespace BillingDAO.MajStruBase
                     vszProcess = vszProcess + vszPathFileName;
                     ClassesDAO.CopyLibraries.logErreur(
                         "bMajStructureBaseSqlServerOneFile", vszProcess, null, null,
-                        EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                        EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
                     //--> récupérer les messages d'erreurs éventuels et les mettre dans 
                     //--> le fichier TempSql_Error ...txt analysé par GI et amené à l'assistance
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                     {
                         strCreateDatabaseArg.strArg.strArgTrait.vszFileNameTempoFrm = vszFileNametxtTemp;
                         
@@ -758,14 +750,14 @@ namespace BillingDAO.MajStruBase
 
                     //--> On supprime ce fichier s'il est vide
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszPathFileNametxtTemp, EnumAffDialogException.Yes))
-                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNametxtTemp, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                         {
                             ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(vszPathFileNametxtTemp, EnumAffDialogException.Yes);
                         }
 
                     //--> On supprime ce fichier s'il est vide
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(vszPathFileNamesql, EnumAffDialogException.Yes))
-                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNamesql, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                        if (!ClassesDAO.Library.bTesteExisteFichierTaille(vszPathFileNamesql, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                         {
                             ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(vszPathFileNamesql, EnumAffDialogException.Yes);
                         }
@@ -774,9 +766,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbMajStructureBaseSqlServerOneFile = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bMajStructureBaseSqlServerOneFile", vszPathFileName,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bMajStructureBaseSqlServerOneFile", vszPathFileName, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbMajStructureBaseSqlServerOneFile;
@@ -851,9 +841,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbSupprimerFichiersMajBaseInutiles = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bSupprimerFichiersMajBaseInutiles", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bSupprimerFichiersMajBaseInutiles", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbSupprimerFichiersMajBaseInutiles;
@@ -966,7 +954,7 @@ namespace BillingDAO.MajStruBase
                                 vszProcess = vszProcess + " / lMaxNoVersionInterneInFileLoc " + Convert.ToString(vlLeNoInterne);
                                 ClassesDAO.CopyLibraries.logErreur(
                                     "bMajStructureBaseOneAppli", vszProcess, null, null,
-                                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
                                 bMajStructureBaseOneAppli = false;
                             }
@@ -1039,7 +1027,7 @@ namespace BillingDAO.MajStruBase
 
                         ClassesDAO.CopyLibraries.logErreur(
                             "bMajStructureBaseOneAppli", vszProcess, null, null,
-                            EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                            EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
                     }
                 }
                 // Old patch files are cleaned up whatever the result above. The return value of
@@ -1049,9 +1037,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 bMajStructureBaseOneAppli = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bMajStructureBaseOneAppli", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bMajStructureBaseOneAppli", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bMajStructureBaseOneAppli;
@@ -1123,9 +1109,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbTesterEffacerContenuBaseAvantMajStructure = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bTesterEffacerContenuBaseAvantMajStructure", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bTesterEffacerContenuBaseAvantMajStructure", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1263,7 +1247,7 @@ namespace BillingDAO.MajStruBase
                 vbArreterServiceSqlServer = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "bArreterServiceSqlServer", vszPathFileNameBat,
-                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbArreterServiceSqlServer;
@@ -1309,7 +1293,7 @@ namespace BillingDAO.MajStruBase
                 vbDemarrerServiceSqlServer = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
                     Ex, "bDemarrerServiceSqlServer", vszPathFileNameBat,
-                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.No);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbDemarrerServiceSqlServer;
@@ -1391,7 +1375,7 @@ namespace BillingDAO.MajStruBase
                 //--> si on ne peut pas se connecter, on démarre les services
                 if (!ClassesDAO.MajStruBase04.bTesterOuvrirBaseMasterWithADO(ref strCreateDatabaseArg))
                 {
-                    vbDropDataBaseGestionCabinet = bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No);
+                    vbDropDataBaseGestionCabinet = bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);
                 }
                 
                 if (vbDropDataBaseGestionCabinet)
@@ -1427,9 +1411,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bDropDataBaseGestionCabinet", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bDropDataBaseGestionCabinet", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
             finally
@@ -1497,9 +1479,7 @@ namespace BillingDAO.MajStruBase
             }
             catch (Exception Ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "CopierNewBaseVideBakOnGlobalBases2000", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "CopierNewBaseVideBakOnGlobalBases2000", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -1530,9 +1510,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vszRenvVrsGuidBasePortable = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "szRenvVrsGuidBasePortable", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "szRenvVrsGuidBasePortable", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -1618,9 +1596,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbTesterRazStruBaseAvantMajStructure = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bTesterRazStruBaseAvantMajStructure", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bTesterRazStruBaseAvantMajStructure", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbTesterRazStruBaseAvantMajStructure;
             }
             finally
@@ -1642,7 +1618,7 @@ namespace BillingDAO.MajStruBase
             {
                 vbCopierFileBakVideDansData = false;
                 RechPathFileNameGiBakGlobalBases2000(ref strCreateDatabaseArg);
-                if (ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000) != "" && ClassesDAO.Library.bTesteExisteFichierTaille(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000, EnumAffDialogException.Yes, EnumFileNameLog.No))
+                if (ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000) != "" && ClassesDAO.Library.bTesteExisteFichierTaille(strCreateDatabaseArg.szPathFileNameFileBakGlobalBases2000, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                 {
                     var vszFileNameFileBak = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathDatabaseGIArg) + "GI.bak";
 
@@ -1663,9 +1639,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbCopierFileBakVideDansData = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCopierFileBakVideDansData", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCopierFileBakVideDansData", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbCopierFileBakVideDansData;
             }
         }
@@ -1717,9 +1691,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbUpdateFieldVrsBasePortable = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bUpdateFieldVrsBasePortable", szSQLLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bUpdateFieldVrsBasePortable", szSQLLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbUpdateFieldVrsBasePortable;
             }
             finally
@@ -1756,9 +1728,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 bool vbUpdateFieldVrsGuid = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bUpdateFieldVrsGuid", szSQLLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bUpdateFieldVrsGuid", szSQLLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbUpdateFieldVrsGuid;
             }
         }
@@ -1798,9 +1768,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbUpdateFieldVrsNoVersionAppliInterne = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bUpdateFieldVrsNoVersionAppliInterne", szSQLLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bUpdateFieldVrsNoVersionAppliInterne", szSQLLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbUpdateFieldVrsNoVersionAppliInterne;
             }
         }
@@ -1929,9 +1897,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbChangementVersionOnBasePortable = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bChangementVersionOnBasePortable", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bChangementVersionOnBasePortable", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbChangementVersionOnBasePortable;
             }
         }
@@ -1977,9 +1943,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbCreateDatabaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCreateDatabaseSqlServer", szSqlLoc,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCreateDatabaseSqlServer", szSqlLoc, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbCreateDatabaseSqlServer;
             }
             finally
@@ -2016,9 +1980,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbCreateAndRestoreDatabaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCreateAndRestoreDatabaseSqlServer", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCreateAndRestoreDatabaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbCreateAndRestoreDatabaseSqlServer;
             }
         }
@@ -2245,9 +2207,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbCreateAttachBaseGestionCabinet = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bCreateAttachBaseGestionCabinet", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bCreateAttachBaseGestionCabinet", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbCreateAttachBaseGestionCabinet;
@@ -2332,9 +2292,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbRealiserMajStructureBaseSqlServerViewes = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bRealiserMajStructureBaseSqlServerViewes", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bRealiserMajStructureBaseSqlServerViewes", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return vbRealiserMajStructureBaseSqlServerViewes;
@@ -2393,7 +2351,7 @@ namespace BillingDAO.MajStruBase
 
                                 //--> On LOG l'opération
                                 ClassesDAO.CopyLibraries.logErreur(
-                                    "Changement du type de base", vszSQL, null, null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                                    "Changement du type de base", vszSQL, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
                             }
                         }
                     }
@@ -2404,9 +2362,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbMajVrsBasePortableForServeur = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bMajVrsBasePortableForServeur", vszSQL,
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bMajVrsBasePortableForServeur", vszSQL, EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbMajVrsBasePortableForServeur;
             }
             finally
@@ -2619,9 +2575,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 var vbRealiserMajStructureBaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bRealiserMajStructureBaseSqlServer", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bRealiserMajStructureBaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbRealiserMajStructureBaseSqlServer;
             }
         }
@@ -2651,9 +2605,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception ex)
             {
                 rep = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    ex, "UnLockMongoToSqlMajStruBase", enumLockAppli.ToString(),
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "UnLockMongoToSqlMajStruBase", enumLockAppli.ToString(), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return rep;
         }
@@ -2686,9 +2638,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 rep = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "LockMongoToSqlMajStruBase", enumLockAppli.ToString(),
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "LockMongoToSqlMajStruBase", enumLockAppli.ToString(), EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return rep;
         }
@@ -2711,18 +2661,18 @@ namespace BillingDAO.MajStruBase
             tasks.Add(Task.Factory.StartNew(() => rep2 = LockMongoToSqlMajStruBase(strCreateDatabaseArg, EnumLockAppli.MajStruBaseSql)));
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Début des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.MajStruBaseSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Début des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.GIExpertsFinLIBSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             Task.WaitAll(tasks.ToArray());
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Fin des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.MajStruBaseSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             ClassesDAO.CopyLibraries.logErreur(string.Format("Fin des tests sur existence ou pas du traitement '{0}'", EnumLockAppli.GIExpertsFinLIBSql), "AddAndExcuteTasksLockMongoToSql", null, null,
-                    EnumFileNameLog.Yes, EnumLevelFileNameLog.Warning);
+                    EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Warning);
 
             return rep1 && rep2;
         }
@@ -2756,12 +2706,12 @@ namespace BillingDAO.MajStruBase
             string szPathDataBaseGIArg,
             EnumLockMongoToSql enumLockMongoToSqlArg,
             EnumCreateBaseWithAttachDb enumCreateBaseWithAttachDbArg,
-            EnumCorrigerGuidProduction enumCorrigerGuidProductionArg,
-            EnumChgtVersionFinLIBGestCab enumChgtVersionFinLIBGestCabArg,
-            EnumTruncateGiLogLdf enumTruncateGiLogLdfArg,
-            EnumUpdateCompatibilityLevel enumUpdateCompatibilityLevelArg,
-            EnumUpdateAutoClose enumUpdateAutoCloseArg,
-            EnumInitializeHashVersion enumInitializeHashVersionArg)
+            EnumCorrigerGuidProduction enumCorrigerGuidProductionArg = EnumCorrigerGuidProduction.No,
+            EnumChgtVersionFinLIBGestCab enumChgtVersionFinLIBGestCabArg = EnumChgtVersionFinLIBGestCab.No,
+            EnumTruncateGiLogLdf enumTruncateGiLogLdfArg = EnumTruncateGiLogLdf.No,
+            EnumUpdateCompatibilityLevel enumUpdateCompatibilityLevelArg = EnumUpdateCompatibilityLevel.No,
+            EnumUpdateAutoClose enumUpdateAutoCloseArg = EnumUpdateAutoClose.No,
+            EnumInitializeHashVersion enumInitializeHashVersionArg = EnumInitializeHashVersion.No)
         {
             bool vbLancerMajStructureBaseSqlServer = true;
 
@@ -2949,9 +2899,7 @@ namespace BillingDAO.MajStruBase
             catch (Exception Ex)
             {
                 vbLancerMajStructureBaseSqlServer = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(
-                    Ex, "bLancerMajStructureBaseSqlServer", "",
-                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(Ex, "bLancerMajStructureBaseSqlServer", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vbLancerMajStructureBaseSqlServer;
             }
         }
@@ -2986,7 +2934,7 @@ namespace BillingDAO.MajStruBase
             if (!ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm)
             {
                 string vszConnectMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-                ClassesDAO.CopyLibraries.logErreur("LancerDropDatabaseGestionCabinet", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Error);
+                ClassesDAO.CopyLibraries.logErreur("LancerDropDatabaseGestionCabinet", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 
                 vbLancerDropDatabaseGestionCabinet = false;
             }
@@ -3014,7 +2962,7 @@ namespace BillingDAO.MajStruBase
             if (vbLancerDropDatabaseGestionCabinet)
             {
                 //--> On démarre impérativement les services donc on ne vérifie pas le retour de fonction
-                bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseLoc, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No);
+                bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseLoc, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No);
 
                 //--> On vérifie juste si on peut se connecter à la base GI car sinon on arrête ...
                 if (!ClassesDAO.MajStruBase08.bRechTesteBaseGIExisteOnSqlServerADODB(ref strCreateDatabaseLoc, "", true))
@@ -3093,7 +3041,7 @@ namespace BillingDAO.MajStruBase
             {
                 string vszConnectMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
 
-                ClassesDAO.CopyLibraries.logErreur("LancerMajStructureBaseSqlServerOrMajCreateDataBase", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.Yes, EnumLevelFileNameLog.Error);
+                ClassesDAO.CopyLibraries.logErreur("LancerMajStructureBaseSqlServerOrMajCreateDataBase", vszConnectMessage, (System.Reflection.MethodBase)null, (Exception)null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
 
                 return;
             }

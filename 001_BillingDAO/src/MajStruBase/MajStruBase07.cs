@@ -609,7 +609,7 @@ namespace BillingDAO.MajStruBase
 			if (ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm == false)
 			{
 				string szMess = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-				ClassesDAO.CopyLibraries.logErreur("LancerInstallInstanceSqlOnServeur", szMess);
+				ClassesDAO.CopyLibraries.logErreur("LancerInstallInstanceSqlOnServeur", szMess, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				return;
 			}
 			//--
@@ -626,7 +626,7 @@ namespace BillingDAO.MajStruBase
 			if (ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm == false)
 			{
 				string szMess = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
-				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess);
+				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				return;
 			}
 			//--
@@ -645,7 +645,7 @@ namespace BillingDAO.MajStruBase
 				string szMess = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
 				// This logs under the name "LancerModifyIdentifiantsSqlOnServeur", so this entry
 				// cannot be told apart from the one written by that method.
-				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess);
+				ClassesDAO.CopyLibraries.logErreur("LancerModifyIdentifiantsSqlOnServeur", szMess, null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				return;
 			}
 			//--
@@ -807,7 +807,7 @@ namespace BillingDAO.MajStruBase
 				//--
 				strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.LibraryBdd.lfRechNoVersionMajorMinorMoteurBaseSqlServer(ref strCreateDatabaseArg.strArg));
 				//--
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 				//--
 				if (strCreateDatabaseArg.lNoVersionMajorMinorMoteurBaseSqlServer < 11)
 				{
@@ -828,19 +828,19 @@ namespace BillingDAO.MajStruBase
 					szSqlExecSp += ClassesDAO.Library.szRenvChaineSQL(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.StruPwd.GetPassWordDecrypte(), false);
 				}
 				//--
-				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlExecSp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.AffDialog, EnumEndPrgException.NoEnd);
+				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSqlExecSp, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 				//--
 			}
 			catch (Exception ex)
 			{
 				bRenv = false;
 				//--
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bModifyOnSqlServerPassWordSa", string.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.End, EnumAffDialogException.AffDialog);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bModifyOnSqlServerPassWordSa", string.Empty, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 			finally
 			{
 				//--
-				ClassesDAO.CopyLibraries.logErreur("Mot de passe de l'utilisateur 'sa' modifié dans SQL Server", "");
+				ClassesDAO.CopyLibraries.logErreur("Mot de passe de l'utilisateur 'sa' modifié dans SQL Server", "", null, null, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, CalneLia.BillingCore.Database.EnumLevelFileNameLog.Error);
 				//--
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strCreateDatabaseArg.strArg.strTbaSql);
 				//--
@@ -967,7 +967,7 @@ namespace BillingDAO.MajStruBase
 			szMessDialog = "Recherche de l'instance Sql Server du " + szTextServeurMess + "...";
 			ArgumentsDAO.AffCompteurInFrmMain01(szMessDialog);
 			//--
-			bRenv = ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg);
+			bRenv = ClassesDAO.MajStruBase01.bDemarrerServiceSqlServerWithStruCreateDatabase(ref strCreateDatabaseArg, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffButtonContinueQuit.AffContinueAffQuit, CalneLia.BillingCore.Database.EnumAffDialogException.Yes);
 			//--
 			if (bRenv)
 			{

@@ -13,7 +13,7 @@ namespace BillingDAO.TgiEtats
         /// receives a condition in the same call, so reports built from different sources select
         /// the same set of engagements.
         /// </summary>
-        private void CreeQryWhereFrmSofStatutMissionVerrouillee(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofStatutMissionVerrouillee(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
             // Nothing is added while bOk is false, so a filter already marked as failed keeps its
             // WHERE clauses exactly as they are.
@@ -38,33 +38,33 @@ namespace BillingDAO.TgiEtats
                                 // szChampQryFrmSofBalLiv rather than a fixed table prefix. For
                                 // example, with value 0 the clause ends in that reference followed
                                 // by the rendered integer 0.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                                 // The Production column name comes from the filter's field-name
                                 // settings, not from a literal, so the clause follows whatever
                                 // name is configured there.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                                 // The TempBalAlerte clause uses the tebMission column and the <>
                                 // operator, unlike the = used for the other sources.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                             }
                             break;
                         // Statut mission 2 = verrouillee
@@ -73,28 +73,28 @@ namespace BillingDAO.TgiEtats
                                 // Value 2 builds the same set of clauses as value 1, but compares
                                 // against 1 instead of 0.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misVerrouillee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misVerrouillee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionVerrouillee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                             }
                             break;
                     }
@@ -106,7 +106,7 @@ namespace BillingDAO.TgiEtats
         /// Adds the mission transfer condition to each report-source WHERE clause, following the
         /// same pattern as the lock filter. The flag is 0 for option 1 and 1 for option 2.
         /// </summary>
-        private void CreeQryWhereFrmSofStatutMissionTransferee(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofStatutMissionTransferee(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
             // Nothing is added while bOk is false.
             if (strFiltrePrcp01Arg.strWhSof.bOk == true)
@@ -123,31 +123,31 @@ namespace BillingDAO.TgiEtats
                                 // Every clause is joined through AjoutAndSqlWhereFrm before its
                                 // condition is appended, as in the other filters.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                                 // The Production clause builds its column name from
                                 // szFieldNameMissionVerrouillee.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                                 // The TempBalAlerte clause compares with <>.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                             }
                             break;
                         // Statut mission 2 = transferee
@@ -155,28 +155,28 @@ namespace BillingDAO.TgiEtats
                             {
                                 // Option 2 mirrors option 1, with the flag compared against 1.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misTransferee", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misTransferee] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionTransferee] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                             }
                             break;
                     }
@@ -188,7 +188,7 @@ namespace BillingDAO.TgiEtats
         /// Adds the billing condition, on misProductionFacturation, to each report-source WHERE
         /// clause. Option 1 compares the flag with 0 and option 2 compares it with 1.
         /// </summary>
-        private void CreeQryWhereFrmSofStatutMissionProductionFacturation(ref ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
+        private void CreeQryWhereFrmSofStatutMissionProductionFacturation(ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg)
         {
             // Nothing is added while bOk is false.
             if (strFiltrePrcp01Arg.strWhSof.bOk == true)
@@ -205,31 +205,31 @@ namespace BillingDAO.TgiEtats
                                 // Every clause is joined through AjoutAndSqlWhereFrm before its
                                 // condition is appended.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
                                 // The Production clause builds its column name from
                                 // szFieldNameMissionVerrouillee.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
                                 // The TempBalAlerte clause compares with <>.
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
                             }
                             break;
                         // Statut mission 2 = facturee
@@ -237,28 +237,28 @@ namespace BillingDAO.TgiEtats
                             {
                                 // Option 2 mirrors option 1, with the flag compared against 1.
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "misProductionFacturation", "=") + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += "[reqSofGrdLivreMiss01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlColl);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlColl += "[reqSofGrdLivreColl01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlProd);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlProd += "[Production].[" + strFiltrePrcp01Arg.strFieldsNamePrcp01.szFieldNameMissionVerrouillee + "] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal12 += "[Missions].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal03 += "[viewEtatsTeb01].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal10 += "[LignesFactures].[misProductionFacturation] = " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11);
-                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1);
+                                strFiltrePrcp01Arg.strWhSof.szWhereSqlBal11 += "[TempBalAlerte].[tebMissionProductionFacturation] <> " + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
                             }
                             break;
                     }

@@ -50,7 +50,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeMission Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydLibelleMission Is Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille ";
@@ -61,7 +61,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "(TempSyntheseDetaille.tydNoEnregPrd = Produits.prdNoEnreg) And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeProduit Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille  ";
@@ -70,7 +70,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeProduit Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydLibelleProduit Is Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille ";
@@ -80,7 +80,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "(TempSyntheseDetaille.tydCodeCollabo = Collaborateurs.colCodeCollabo) And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeCollabo Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             iEtapeMaj = iEtapeMaj + 1;
             this.ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(iEtapeMaj));
             szReqSql = "UPDATE TempSyntheseDetaille  ";
@@ -89,7 +89,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "TempSyntheseDetaille.tydCodeCollabo Is Not Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydLibelleCollabo Is Null And ";
             szReqSql = szReqSql + "TempSyntheseDetaille.tydNoPoste = " + this.ClassesDAO.Library.szRenvChaineSQL(strTraitTsyArg.strArg.GetUserIdCoalaFrm(), false);
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
         }
         #endregion
@@ -414,15 +414,15 @@ namespace BillingDAO.TgiEtats
             // loop depends on rows with equal keys arriving next to each other.
             if (strTraitTsyArg.bColl001)
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "colCodeCollabo", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "colCodeCollabo", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             else
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "micCodeMission", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "misCodeMillesime", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "prdCodeProduit", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "grpCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "micCodeMission", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "misCodeMillesime", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "prdCodeProduit", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             // When a split is needed, the helper drives an outer loop and each pass runs the inner
             // group loop on its own slice of rows. Otherwise the whole query runs once, and only
@@ -872,15 +872,15 @@ namespace BillingDAO.TgiEtats
             strTraitTsyArg.strTpiRupt.szTableName = "TempSyntheseDetaille";
             if (strTraitTsyArg.bColl001)
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeCollabo", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeCollabo", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             else
             {
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMission", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMillesime", EnumRuptTpi.RuptTpiASC, true, true);
-                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeProduit", EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeEntite", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMission", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeMillesime", (int)EnumRuptTpi.RuptTpiASC, true, true);
+                this.ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strTraitTsyArg.strTpiRupt, "tydCodeProduit", (int)EnumRuptTpi.RuptTpiASC, true, true);
             }
             if (this.ClassesDAO.LibraryBdd.bTesterIfNeedRuptureWithStruTpiRupt(ref strTraitTsyArg.strTpiRupt, ref strTraitTsyArg.strArg))
             {
@@ -986,7 +986,7 @@ namespace BillingDAO.TgiEtats
             szReqSql = szReqSql + "From TempSynthese, Dossiers ";
             szReqSql = szReqSql + this.ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempSynthese(strTraitTsyArg.strArg, "TempSynthese");
             szReqSql = szReqSql + " And TempSynthese.tsyCodeEntite = Dossiers.dosCodeDossier";
-            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo, EnumQUOTED_IDENTIFIER.No);
+            this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strTraitTsyArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
         }
 
         /// <summary>
@@ -997,7 +997,7 @@ namespace BillingDAO.TgiEtats
         /// </summary>
         private void RemplirTempSyntheseDetaille(ref StruTraitTsy strTraitTsyArg)
         {
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsyArg.strArg, FnDatas.APP_ODBC_ACCESSOR.APP_AUXILIAIRES_ODBC, EnumBaseOpened.BaseGI, EnumAffDialogException.AffDialogExceptionNo, EnumEndPrgException.EndPrgExceptionNo);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTraitTsyArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             // Both temporary tables are emptied before filling, so a rerun never adds to an
             // earlier result.
             this.ClassesDAO.SupprTablesTemp01.SupprTempSynthese(strTraitTsyArg.strArg);

@@ -38,7 +38,7 @@ namespace BillingDAO.TgiEtats
                 
                 ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strTempsDuSiteArg.strRcdDestTpa, strTempsDuSiteArg.strArg);
                 
-                ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaNoPoste", strTempsDuSiteArg.strArg.GetUserIdPriremexFrm());
+                ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaNoPoste", strTempsDuSiteArg.strArg.GetUserIdCoalaFrm());
                 ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaCodeApplication", strTempsDuSiteArg.vszCodeApplicationForTpa);
                 ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaNoEnreg", strTempsDuSiteArg.lNoEnregTpa);
                 ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTempsDuSiteArg.strRcdDestTpa.rcdDest, "tpaCodeEntite", strTempsDuSiteArg.strDosEntite.vszDosCodeDossier);
@@ -180,23 +180,23 @@ namespace BillingDAO.TgiEtats
                 + "Jou01.jouNoEnregExe = ";
 
             // Lines are restricted to journals of the financial year found for the current entity.
-            c = c + ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.strExeEntite.vlExeNoEnreg);
+            c = c + ClassesDAO.Library.szRenvNbreSQLInteger(strTempsDuSiteArg.strExeEntite.vlExeNoEnreg, false);
 
-            c = c + " And Lig01.ligCompte = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strCpx.vszCpxCompte);
+            c = c + " And Lig01.ligCompte = " + ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strCpx.vszCpxCompte, false);
 
             // Both egtNonLettre and egtLettreEtNonLettre keep only lines whose lettering is empty
             // or '0'. The other two values add no lettering filter.
             switch (strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeLettrageResFrm)
             {
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtNonLettre:
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettreEtNonLettre:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.EcrituresNonLettrees:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.AvecEcrituresLettrees:
                     c = c + " And (IsNull(Lig01.ligLettrage, '') = '' Or Lig01.ligLettrage = '0')";
                     break;
 
                 case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettre:
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtAucun:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.None:
                     break;
             }
 
@@ -204,23 +204,23 @@ namespace BillingDAO.TgiEtats
             // null product counts as empty and is kept.
             switch (strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeJournalResFrm)
             {
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaToutAcnTou:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.TousJournaux:
                     c = c + " And Upper(IsNull(Prd01.prdCodeProduit, '')) <> 'N'";
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaSansAcn:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.SansAnouveaux:
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaAcnEtTou:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.AvecAnouveaux:
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaToutAucune:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.None:
                     break;
             }
 
             // Lines dated after the search date are excluded, so later payments do not reduce the
             // balance.
-            c = c + " And Lig01.ligDate <= " + ClassesDAO.Library.szRenvDateHeureSQL(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe, true);
+            c = c + " And Lig01.ligDate <= " + ClassesDAO.Library.szRenvDateHeureSQL(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe, true, false);
             // The date ordering does not affect the totals, because each line is bucketed
             // independently.
             c = c + " Order By Lig01.ligDate";
@@ -332,7 +332,7 @@ namespace BillingDAO.TgiEtats
                         string szMessage = "L'entité " + strTempsDuSiteArg.strDosEntite.vszDosNomDossier + Microsoft.VisualBasic.Strings.Space(1);
                         szMessage = szMessage + ClassesDAO.Library.szEntourerChaineWithParentheses(strTempsDuSiteArg.strDosEntite.vszDosCodeDossier);
                         szMessage = szMessage + " n'a pas d'exercice comptable à la date du "
-                                                    + ClassesDAO.Library.szRenvoieDatePourExportPriremex(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe);
+                                                    + ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe);
                         ClassesDAO.LibraryBdd.AjoutEnregErreurADOWithRecordSet(strTempsDuSiteArg.strArg,
                                                                               strTempsDuSiteArg.vszCodeApplicationForErr,
                                                                               szMessage);
@@ -490,8 +490,8 @@ namespace BillingDAO.TgiEtats
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 
                 3, 
                 BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, 
-                BillingCore.Database.EnumAffDialogException.ade_AffMessage, 
-                BillingCore.Database.EnumEndPrgException.epe_ArretTraitement);
+                BillingCore.Database.EnumAffDialogException.Yes, 
+                BillingCore.Database.EnumEndPrgException.Yes);
             // Suppression des enregistrements dans la table des erreurs
             if (strTempsDuSiteArg.strBalanceAgee.bEcrireDansTjo)
             {
@@ -502,8 +502,8 @@ namespace BillingDAO.TgiEtats
             //
             // Préparation des arguments pour la Balance Agee
             //
-            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeLettrageResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettreEtNonLettre;
-            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeJournalResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.egaToutAucune;
+            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeLettrageResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.AvecEcrituresLettrees;
+            strTempsDuSiteArg.strBalanceAgee.enumGrdLivreTypeJournalResFrm = BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.None;
             // Errors are logged under the same application code as the temporary rows, and cleared
             // and transferred under it too.
             strTempsDuSiteArg.vszCodeApplicationForErr = strTempsDuSiteArg.vszCodeApplicationForTpa;
@@ -512,7 +512,7 @@ namespace BillingDAO.TgiEtats
             // Rend une valeur à : strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe
             RechDatesForBalanceAgeeOrGrandLivre(ref strTempsDuSiteArg);
             //
-            ArgumentsDAO.PreparerAffMsgLigneStatusPriremex();
+            ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
             ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
             //
             // Remplissage de la table temporaire pour la balance âgée
@@ -526,7 +526,7 @@ namespace BillingDAO.TgiEtats
                 BillingDAO.LibrariesBdd.TempJournal01 TempJournal01 = new BillingDAO.LibrariesBdd.TempJournal01(ArgumentsDAO, ClassesDAO);
                 // Logged errors are transferred and shown only when logging was requested for this
                 // run.
-                TempJournal01.TransfertErrVersTjoAndAfficheReport(strTempsDuSiteArg.strArg, strTempsDuSiteArg.vszCodeApplicationForErr);
+                TempJournal01.TransfertErrVersTjoAndAfficheReport(strTempsDuSiteArg.strArg, strTempsDuSiteArg.vszCodeApplicationForErr, false, false);
             }
             // Fermeture de la base bataSql
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strTempsDuSiteArg.strArg.strTbaSql);
@@ -554,8 +554,8 @@ namespace BillingDAO.TgiEtats
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTempsDuSiteArg.strArg, 
                 3, 
                 BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, 
-                BillingCore.Database.EnumAffDialogException.ade_AffMessage, 
-                BillingCore.Database.EnumEndPrgException.epe_ArretTraitement);
+                BillingCore.Database.EnumAffDialogException.Yes, 
+                BillingCore.Database.EnumEndPrgException.Yes);
             //
             // Renseigner la chaine des éléments de sélection puis l'afficher
             //
@@ -570,16 +570,16 @@ namespace BillingDAO.TgiEtats
             ClsReportViewer01.gszTitreEtat = ClsReportViewer01.gszTitreWindowsForm;
             ClsReportViewer01.gszNameFileRdlcWithExtension = "RptTempBalanceAgee_01.rdlc";
             ClsReportViewer01.gszDescrSelectionFiltreEtat = strTempsDuSiteArg.strFiltrePrcp01.strDescrSelectionForRpt.szFiltreSelectionPourRpt;
-            ClsReportViewer01.gszSousTitreEtat = "Date de recherche : " + ClassesDAO.Library.szRenvoieDatePourExportPriremex(
+            ClsReportViewer01.gszSousTitreEtat = "Date de recherche : " + ClassesDAO.Library.szRenvoieDatePourExportCoala(
                                                                                 strTempsDuSiteArg.strBalanceAgee.vDateForRechDataExe);
             // The period shown is taken from whatever financial year the structure holds after the
             // loop, that is, the last one looked up. It is left blank when that has no record
             // number.
             if (ClassesDAO.CopyLibrary.lNullZero(strTempsDuSiteArg.strExeEntite.vlExeNoEnreg) != 0)
             {
-                ClsReportViewer01.gszPeriodeDateDebutFin = "Période du " + ClassesDAO.Library.szRenvoieDatePourExportPriremex(
+                ClsReportViewer01.gszPeriodeDateDebutFin = "Période du " + ClassesDAO.Library.szRenvoieDatePourExportCoala(
                                                                                 strTempsDuSiteArg.strExeEntite.vExeDateDebut)
-                             + " au " + ClassesDAO.Library.szRenvoieDatePourExportPriremex(strTempsDuSiteArg.strExeEntite.vExeDateFin);
+                             + " au " + ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strExeEntite.vExeDateFin);
             }
             else { ClsReportViewer01.gszPeriodeDateDebutFin = ""; }
 
