@@ -92,7 +92,7 @@ namespace CalneLia.MireVan.Controls
             {
                 CoreWebView2EnvironmentOptions coreWebView2EnvironmentOption = new CoreWebView2EnvironmentOptions("--allow-file-access-from-files" + " " + "--disable-web-security" + " " + "--disable-gpu", null, null, false, customReg);
                 string userDataFolder = Path.Combine(EnvironementHelper.NomRepertoireTemp(), Guid.NewGuid().ToString());
-                webView2Environment = await CoreWebView2Environment.CreateAsync(browserExecutableFolder: "", userDataFolder: userDataFolder, environmentOptions: coreWebView2EnvironmentOption);
+                webView2Environment = await CoreWebView2Environment.CreateAsync(browserExecutableFolder: "", userDataFolder: userDataFolder, options: coreWebView2EnvironmentOption);
             }
             catch (Exception last)
             {

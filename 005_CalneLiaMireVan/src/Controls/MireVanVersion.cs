@@ -1,10 +1,12 @@
 namespace CalneLia.MireVan.Controls
 {
     /// <summary>
-    /// Has a single value, so V2 is also the default value of a new field of this type.
+    /// V2 is the default value of a new field of this type; CUSTOM takes the page from the
+    /// resources assembly.
     /// </summary>
     public enum MireVanVersion
     {
-        V2 = 0
+        V2 = 0,
+        CUSTOM = 1
     }
 }

@@ -16,7 +16,7 @@ using CalneLia.Kernel.Core.Gui;
 using CalneLia.Kernel.Core.Gui.Forms;
 using CalneLia.Kernel.Core.Gui.Renderer;
 using CalneLia.Kernel.Core.Gui.Widgets;
-using CalneLia.Kernel.Model.Site.SiteCoala;
+using static CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.Kernel.Gui.Editors;
 using CalneLia.Kernel.Gui.Forms;
 using CalneLia.MireVan.Commands;

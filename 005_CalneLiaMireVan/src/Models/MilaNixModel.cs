@@ -3,7 +3,7 @@ using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.Gui;
 using CalneLia.Kernel.DAL;
 using CalneLia.Kernel.Gui.Dialog;
-using CalneLia.Kernel.Model.Site.SiteCoala;
+using static CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.PlatformCommon;
 using CalneLia.SfaConnector;
 using CalneLia.SfaConnector.Entities;

@@ -1,6 +1,6 @@
 using CalneLia.Kernel.Database.Sos;
 using CalneLia.Kernel.Model.Common;
-using CalneLia.Kernel.Model.Site.SiteCoala;
+using static CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.MireVan.Resources;
 using CalneLia.MireVan.Services;
 

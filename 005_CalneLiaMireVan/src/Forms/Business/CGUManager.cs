@@ -1,6 +1,6 @@
 using CalneLia.MireVan.Business;
 using CalneLia.Kernel.Core.CoalaType;
-using CalneLia.Kernel.Core.Common.ConfigurerCoala;
+using static CalneLia.Kernel.Core.Common.ConfigurerCoala;
 using CalneLia.Kernel.Model.Site;
 using System;
 using System.Diagnostics;

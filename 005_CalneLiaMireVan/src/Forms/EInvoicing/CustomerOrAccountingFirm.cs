@@ -1,4 +1,3 @@
-using CalneLia.Core.Model.Common;
 
 namespace CalneLia.MireVan.Forms.EInvoicing
 {

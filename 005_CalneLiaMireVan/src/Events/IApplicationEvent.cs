@@ -1,0 +1,7 @@
+namespace CalneLia.MireVan.Events
+{
+    /// <summary>A message published through the event aggregator.</summary>
+    public interface IApplicationEvent
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace CalneLia.MireVan.Models
+{
+    /// <summary>The tile groups of the main window, in display order.</summary>
+    [ComVisible(true)]
+    public class MireVanGroups : List<MireVanGroup>
+    {
+        /// <summary>The item at a position counted from 1 (as the page counts), else null.</summary>
+        public MireVanGroup Item(int index)
+        {
+            return index >= 1 && index <= Count ? this[index - 1] : null;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Core.Services
+{
+    /// <summary>The site's contacts.</summary>
+    public interface IContactsService
+    {
+        IEnumerable<CalneLia.Core.Model.Contact.ICollaboratorRole> GetActiveCollaborators();
+        CalneLia.Core.Model.Contact.ICollaboratorRole GetCollaboratorByCode(string code);
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Core.Services
+{
+    /// <summary>The site's SFA (client management) link: whether it is on, and its folders.</summary>
+    public interface ISfaService
+    {
+        bool IsSfaRegistered();
+        bool IsSfaActivated();
+        bool IsSfaAllowed();
+        bool IsCurrentUserAllowToUseSfa();
+        bool IsSfaFolder(string companyCode, out Guid ermClientId);
+        bool CreateSfaFolder(string companyCode);
+        void InboundSyncSfaFolder(Guid ermClientId);
+        System.Threading.Tasks.Task<bool> GetUserHasAccessToClientAsync(Guid clientId);
+    }
+}

@@ -1,0 +1,43 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.Common
+{
+    /// <summary>The site's settings file (site.settings beside the program, key=value lines): site folder and service URLs.</summary>
+    public static class SiteSettings
+    {
+        private static Dictionary<string, string> values;
+
+        public static string FileName
+        {
+            get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site.settings"); }
+        }
+
+        public static string Get(string key, string defaultValue = null)
+        {
+            if (values == null)
+            {
+                var read = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                var file = Environment.GetEnvironmentVariable("CALNELIA_SITE_SETTINGS") ?? FileName;
+                if (System.IO.File.Exists(file))
+                {
+                    foreach (var line in System.IO.File.ReadAllLines(file))
+                    {
+                        var i = line.IndexOf('=');
+                        if (i > 0 && !line.TrimStart().StartsWith("#"))
+                        {
+                            read[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
+                        }
+                    }
+                }
+                values = read;
+            }
+            string value;
+            return values.TryGetValue(key, out value) ? value : defaultValue;
+        }
+    }
+}

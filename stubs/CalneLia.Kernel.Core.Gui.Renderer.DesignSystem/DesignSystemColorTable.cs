@@ -1,0 +1,14 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.Gui.Renderer.DesignSystem
+{
+    /// <summary>The colours of the design-system look.</summary>
+    public class DesignSystemColorTable : ProfessionalColorTable
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.Gui.Widgets
+{
+    /// <summary>The framework's list: a ListBox.</summary>
+    public class WList : ListBox
+    {
+    }
+}

@@ -1,0 +1,64 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.Gui.Widgets
+{
+    /// <summary>The framework's menu item: a ToolStripMenuItem.</summary>
+    public class WMenuBarItem : ToolStripMenuItem
+    {
+        public WMenuBarItem()
+        {
+        }
+
+        public WMenuBarItem(string text) : base(text)
+        {
+        }
+
+        public void AddMenuItem(ToolStripItem item)
+        {
+            DropDownItems.Add(item);
+        }
+
+        public void AddMenuItem(ToolStripItem item, int index)
+        {
+            DropDownItems.Insert(Math.Min(index, DropDownItems.Count), item);
+        }
+
+        public void AddSeparator()
+        {
+            DropDownItems.Add(new ToolStripSeparator());
+        }
+
+        /// <summary>Puts the item at the index in place of the one there (added at the end when the menu is shorter).</summary>
+        public void ReplaceMenu(int index, ToolStripItem item)
+        {
+            if (index < DropDownItems.Count)
+            {
+                DropDownItems.RemoveAt(index);
+                DropDownItems.Insert(index, item);
+            }
+            else
+            {
+                DropDownItems.Add(item);
+            }
+        }
+
+        public WMenuBarItem GetMenuItemByText(string text, bool recursive)
+        {
+            foreach (var item in DropDownItems.OfType<WMenuBarItem>())
+            {
+                if (item.Text == text) return item;
+                if (recursive)
+                {
+                    var found = item.GetMenuItemByText(text, true);
+                    if (found != null) return found;
+                }
+            }
+            return null;
+        }
+    }
+}

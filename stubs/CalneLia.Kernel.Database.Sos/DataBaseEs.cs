@@ -1,0 +1,38 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Database.Sos
+{
+    /// <summary>The site database session.</summary>
+    public class DataBaseEs : IDisposable
+    {
+        public static readonly DataBaseEsClass dataBaseEsClass = new DataBaseEsClass();
+
+        public bool IsLocal
+        {
+            get { return CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._EstLocal(); }
+        }
+
+        /// <summary>The site's folder, where the database lives.</summary>
+        public System.IO.DirectoryInfo Directory
+        {
+            get { return new System.IO.DirectoryInfo(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite()); }
+        }
+
+        public void Commit()
+        {
+        }
+
+        public void End(bool commit)
+        {
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Gui.Editors
+{
+    /// <summary>The editors' class object: product name, version, copyright, and the pending error shown to the user.</summary>
+    public class EditeurGOOClass : CalneLia.Kernel.Core.CoalaType.CoalaClass
+    {
+        public static string _copyright;
+        public static string _nomProduit;
+        public static string _version;
+
+        /// <summary>Shows the error text gathered in ErrorHelper.Erreur, if any, and clears it.</summary>
+        /// <summary>The framework's image of that name at that size: no image library ships here, so a blank image.</summary>
+        public Bitmap _ImageDeNom_(string name, int size)
+        {
+            return new Bitmap(size, size);
+        }
+
+        public void _CheckError()
+        {
+            var text = CalneLia.Kernel.Core.Common.ErrorHelper.Erreur.ToString();
+            if (text.Length > 0)
+            {
+                CalneLia.Kernel.Core.Common.ErrorHelper.Erreur.Clear();
+                MessageBox.Show(text, _nomProduit ?? "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}

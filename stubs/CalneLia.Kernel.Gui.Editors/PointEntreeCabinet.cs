@@ -1,0 +1,51 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Gui.Editors
+{
+    /// <summary>The firm's entry point editor: signs the collaborator in, then owns the main window and its menus.</summary>
+    public class PointEntreeCabinet : EditeurGOO
+    {
+        public static readonly PointEntreeCabinetClass pointEntreeCabinetClass = new PointEntreeCabinetClass();
+
+        public bool _avecPortable;
+
+        public virtual CalneLia.Kernel.Model.Common.NoeudArbre NoeudCourant { get { return null; } }
+
+        public object ObjetCourant { get; set; }
+
+        public virtual CalneLia.Kernel.Core.CoalaType.CoalaAssociation McMenu()
+        {
+            return new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(new CalneLia.Kernel.Core.CoalaType.CoalaCollection(), new CalneLia.Kernel.Core.CoalaType.CoalaCollection());
+        }
+
+        public void ComputeTraitementsEtAdministration()
+        {
+        }
+
+        public CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem MenuHelpCompute() { return new CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem("Aide"); }
+        public CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem MenuDeveloppement() { return new CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem("Développement"); }
+        public CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem MenuFichier() { return new CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem("Fichier"); }
+        public CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem MenuTraitements() { return new CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem("Traitements"); }
+        public CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem MenuAdministration() { return new CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem("Administration"); }
+        public CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem MenuExtraction() { return new CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem("Extraction"); }
+
+        public virtual CalneLia.Kernel.Model.Dossier.Dossier MenuNouveau() { return null; }
+        public virtual CalneLia.Kernel.Model.Dossier.Dossier MenuCharger() { return null; }
+        public virtual void SupprimerDossier() { }
+
+        public virtual void QuitterSansSauver()
+        {
+            Fermer();
+        }
+
+        public override CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass
+        {
+            get { return pointEntreeCabinetClass; }
+        }
+    }
+}

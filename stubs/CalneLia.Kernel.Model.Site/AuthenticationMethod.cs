@@ -1,0 +1,16 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Model.Site
+{
+    /// <summary>How the site's collaborators sign in.</summary>
+    public enum AuthenticationMethod
+    {
+        Sage,
+        SolviVan
+    }
+}

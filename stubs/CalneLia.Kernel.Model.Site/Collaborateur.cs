@@ -1,0 +1,39 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Model.Site
+{
+    /// <summary>A collaborator of the site (the signed-in user).</summary>
+    public class Collaborateur : CalneLia.Kernel.Model.Common.ObjetGOO
+    {
+        private readonly string motDePasse;
+
+        public Collaborateur(string nom, string motDePasse)
+        {
+            Nom = nom;
+            this.motDePasse = motDePasse;
+        }
+
+
+        public string MotDePasse() { return motDePasse; }
+        public int DroitAdministration() { return 0; }
+        public int DroitFacturation() { return 0; }
+        public bool DroitCreationDossier() { return false; }
+        public bool EstAdministrateurCabinet() { return false; }
+        public int GetEstDeconnecte() { return 0; }
+
+        /// <summary>
+        /// Whether the collaborator holds the right of that name (on the company, when given): the
+        /// rights are the site setting Droits.NAME (comma-separated right names, "*" for all).
+        /// </summary>
+        public bool ADroit_(string right, string companyCode = null)
+        {
+            var rights = (CalneLia.Kernel.Core.Common.SiteSettings.Get("Droits." + Nom) ?? "").Split(',').Select(r => r.Trim()).ToList();
+            return rights.Contains("*") || rights.Contains(right);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Model.Site
+{
+    /// <summary>The site's purchased applications and licence: no licence is held here, so every purchase check refuses.</summary>
+    public class GestionDesDroits
+    {
+        public event EventHandler ProductKeyChanging;
+        public event EventHandler ProductKeyChanged;
+
+        public bool AAcheteAppli_(string application)
+        {
+            return false;
+        }
+
+        /// <summary>The licence version: none is held here, "0".</summary>
+        public string Version()
+        {
+            return "0";
+        }
+    }
+}
