@@ -17,7 +17,6 @@ using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Gui.Widgets;
 using CalneLia.Kernel.Database.Sos;
-using CalneLia.Kernel.DataLayer.Impl;
 using CalneLia.Kernel.Gui.Dialog;
 using CalneLia.Kernel.Gui.Editors;
 using Kernel = CalneLia.Kernel;
@@ -283,7 +282,7 @@ namespace CalneLia.MireVan
                                                                                           var linkUpManager = LinkUpManager.GetInstance(loggerInstance,
                                                                                                                                         CoalaManager.Instance,
                                                                                                                                         linkupService,
-                                                                                                                                        site.ContactsService as Kernel.DataLayer.IContactsService,
+                                                                                                                                        site.ContactsService as IContactsService,
                                                                                                                                         new LinkUpLocalService(loggerInstance),
                                                                                                                                         new FileSystem());
 

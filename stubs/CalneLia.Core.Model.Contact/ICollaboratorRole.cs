@@ -12,5 +12,9 @@ namespace CalneLia.Core.Model.Contact
     {
         IPerson CollaboratorPerson { get; }
         bool IsLinkUpActivated { get; }
+
+        bool IsCabinetAdministrator { get; set; }
+        bool IsCabinetAdministratorManagementRight { get; set; }
+        bool IsCabinetAdministratorPasswordRight { get; set; }
     }
 }

@@ -12,5 +12,17 @@ namespace CalneLia.Core.Services
     {
         IEnumerable<CalneLia.Core.Model.Contact.ICollaboratorRole> GetActiveCollaborators();
         CalneLia.Core.Model.Contact.ICollaboratorRole GetCollaboratorByCode(string code);
+        void UpdateCollaborator(CalneLia.Core.Model.Contact.ICollaboratorRole collaborator);
+        /// <summary>The collaborators of every firm entity.</summary>
+        dynamic GetAllEntitiesCollaborators();
+        CalneLia.Core.Model.Contact.ICompanyRole GetCompanyByInstitutionId(object institutionId);
+        /// <summary>The firm entity activated on LinkUp, else null.</summary>
+        dynamic GetActivatedLinkupEntity();
+        /// <summary>The firm entity activated on the cloud connector, else null.</summary>
+        dynamic GetActivatedConnectorCloudEntity();
+        void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report);
+        bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report);
+        /// <summary>Whether the collaborators hold duplicated contacts (Item1) and which (Item2).</summary>
+        Tuple<bool, object> HaveDuplicatedContacts(object collaborators);
     }
 }

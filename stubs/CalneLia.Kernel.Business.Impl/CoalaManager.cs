@@ -36,5 +36,26 @@ namespace CalneLia.Kernel.Business.Impl
         {
             return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()?.DroitAdministration() == 2;
         }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetCompanyCloudId(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic CurrentUserHasManagerProfil(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetEntitiesCollaborators(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetCompanyId(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace CalneLia.Kernel.Core.CoalaType
             Value = value;
         }
 
-        public object Key { get; set; }
-        public object Value { get; set; }
+        public dynamic Key { get; set; }
+        public dynamic Value { get; set; }
     }
 }

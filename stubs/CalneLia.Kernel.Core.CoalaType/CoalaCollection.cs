@@ -10,5 +10,13 @@ namespace CalneLia.Kernel.Core.CoalaType
     /// <summary>The framework's ordered collection.</summary>
     public class CoalaCollection : System.Collections.ArrayList
     {
+        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
+        public CoalaCollection(params object[] args)
+        {
+        }
+
+        public CoalaCollection()
+        {
+        }
     }
 }

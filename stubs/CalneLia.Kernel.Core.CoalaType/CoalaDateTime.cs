@@ -26,5 +26,27 @@ namespace CalneLia.Kernel.Core.CoalaType
         {
             return Value.ToString("dd/MM/yyyy");
         }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic Date2CoalaDate(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic FromDayMonthYear(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic PrintJourMoisAnnee(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic CoalaDate2Date(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace CalneLia.Kernel.Core.Common
     /// <summary>Gathers error text for the user and logs errors to the temp folder.</summary>
     public static class ErrorHelper
     {
-        public static System.Text.StringBuilder Erreur { get; } = new System.Text.StringBuilder();
+        public static CoalaWriteStream Erreur { get; } = new CoalaWriteStream();
 
         private static void Log(string level, string text)
         {
@@ -26,5 +26,6 @@ namespace CalneLia.Kernel.Core.Common
         public static void SignalerErreurGrave(string message) { Log("ERROR", message); }
         public static void SignalerException(Exception ex, bool grave = false) { Log(grave ? "FATAL" : "ERROR", ex.ToString()); }
         public static void LogInformation(string message) { Log("INFO", message); }
+        public static void LogInformation(string message, string source) { Log("INFO", source + ": " + message); }
     }
 }

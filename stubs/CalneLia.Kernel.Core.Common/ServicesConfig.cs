@@ -30,5 +30,7 @@ namespace CalneLia.Kernel.Core.Common
         public string ClientManagementUrl { get { return Url("ClientManagementUrl"); } }
         public string OhcUrl { get { return Url("OhcUrl"); } }
         public string OhcUrlActivationSolviVan { get { return Url("OhcUrlActivationSolviVan"); } }
+
+        public string ClientManagementUiUrl { get { return Url("ClientManagementUiUrl"); } }
     }
 }

@@ -10,9 +10,24 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's context menu: a ContextMenuStrip.</summary>
     public class WContextMenu : ContextMenuStrip
     {
-        public ToolStripItem AddMenuItem(string text)
+        public WMenuBarItem AddMenuItem(string text)
         {
-            return Items.Add(text);
+            var item = new WMenuBarItem(text);
+            Items.Add(item);
+            return item;
+        }
+
+        public WMenuBarItem AddMenuItem(Image image, string text)
+        {
+            var item = new WMenuBarItem(text) { Image = image };
+            Items.Add(item);
+            return item;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic AddSeparator(params object[] args)
+        {
+            return null;
         }
     }
 }

@@ -10,5 +10,10 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's list: a ListBox.</summary>
     public class WList : ListBox
     {
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic BeDeselectable(params object[] args)
+        {
+            return null;
+        }
     }
 }

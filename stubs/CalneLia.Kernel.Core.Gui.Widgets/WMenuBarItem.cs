@@ -28,6 +28,13 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             DropDownItems.Insert(Math.Min(index, DropDownItems.Count), item);
         }
 
+        public WMenuBarItem AddMenuItem(string text)
+        {
+            var item = new WMenuBarItem(text);
+            DropDownItems.Add(item);
+            return item;
+        }
+
         public void AddSeparator()
         {
             DropDownItems.Add(new ToolStripSeparator());

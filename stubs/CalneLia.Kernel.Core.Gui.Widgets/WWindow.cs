@@ -8,7 +8,52 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Core.Gui.Widgets
 {
     /// <summary>The framework's window: a Form.</summary>
-    public class WWindow : Form
+    public class WWindow : Form, IWindow
     {
+        public WMenuBar MenuBar { get; private set; }
+        public WStatusBar StatusBar { get; private set; }
+
+        public string GetName()
+        {
+            return Name;
+        }
+
+        /// <summary>Shows the window at its normal size.</summary>
+        public void Restore()
+        {
+            WindowState = FormWindowState.Normal;
+        }
+
+        /// <summary>Closes the window for good.</summary>
+        public void Destroy()
+        {
+            Close();
+            Dispose();
+        }
+
+        /// <summary>Shows the window (brought to the front when it is already shown).</summary>
+        public void Open()
+        {
+            Show();
+            BringToFront();
+        }
+
+        public void SetMenuBar(WMenuBar menuBar)
+        {
+            if (MenuBar != null) Controls.Remove(MenuBar);
+            MenuBar = menuBar;
+            if (menuBar != null)
+            {
+                Controls.Add(menuBar);
+                MainMenuStrip = menuBar;
+            }
+        }
+
+        public void SetStatusBar(WStatusBar statusBar)
+        {
+            if (StatusBar != null) Controls.Remove(StatusBar);
+            StatusBar = statusBar;
+            if (statusBar != null) Controls.Add(statusBar);
+        }
     }
 }

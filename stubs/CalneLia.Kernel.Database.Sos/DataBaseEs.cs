@@ -34,5 +34,20 @@ namespace CalneLia.Kernel.Database.Sos
         public void Dispose()
         {
         }
+    
+
+        public dynamic _Locker { get; set; }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic EtatCluster_(params object[] args)
+        {
+            return null;
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic LockerOfClusterOuPath_(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -10,49 +10,90 @@ namespace CalneLia.Kernel.Gui.Dialog
     /// <summary>The framework's message dialogs, over MessageBox.</summary>
     public static class CoalaCommonDialog
     {
+        /// <summary>Each message is also written to the standard error, so runs without a screen can be followed.</summary>
+        private static void Trace(string kind, string caption, string message)
+        {
+            Console.Error.WriteLine("[" + kind + "] " + caption + ": " + message);
+        }
+
         public static void MessageInfo_(string message, string caption = "Information")
         {
+            Trace("MessageInfo_", caption, message);
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public static void MessageStop_(string message, string caption = "Erreur")
         {
+            Trace("MessageStop_", caption, message);
             MessageBox.Show(message, caption ?? "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
 
         public static void MessageStop_(string message, string caption, IWin32Window owner)
         {
+            Trace("MessageStop_", caption, message);
             MessageBox.Show(owner, message, caption ?? "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
 
         public static void MessageWarning_(string message, string caption = "Attention")
         {
+            Trace("MessageWarning_", caption, message);
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public static void MessageExclam_(string message, string caption = "Attention")
         {
+            Trace("MessageExclam_", caption, message);
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         public static DialogResult Show(string message, string caption)
         {
+            Trace("Show", caption, message);
             return MessageBox.Show(message, caption);
         }
 
         public static bool ChoiceYesNo_(string message, string caption = "Question")
         {
-            return MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            Trace("ChoiceYesNo_", caption, message);
+            return MessageBox.Show(message, caption ?? "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        /// <summary>Yes/No question; the default button is Yes when defaultYes, else No.</summary>
+        public static bool ChoiceYesNo_(string message, string caption, bool defaultYes)
+        {
+            Trace("ChoiceYesNo_", caption, message);
+            return MessageBox.Show(message, caption ?? "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question, defaultYes ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2) == DialogResult.Yes;
+        }
+
+        public static void MessageInfo_(string message, string caption, IWin32Window owner)
+        {
+            Trace("MessageInfo_", caption, message);
+            MessageBox.Show(owner, message, caption ?? "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public static void MessageExclam_(string message, string caption, IWin32Window owner)
+        {
+            Trace("MessageExclam_", caption, message);
+            MessageBox.Show(owner, message, caption ?? "Attention", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         public static DialogResult ChoiceYesNoCancel(string message, string caption = "Question")
         {
+            Trace("ChoiceYesNoCancel", caption, message);
             return MessageBox.Show(message, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
 
         public static bool ChoiceOkCancel_(string message, string caption = "Question")
         {
+            Trace("ChoiceOkCancel_", caption, message);
             return MessageBox.Show(message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic Request_(params object[] args)
+        {
+            return null;
         }
     }
 }

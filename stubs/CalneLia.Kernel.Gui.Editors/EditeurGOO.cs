@@ -12,7 +12,7 @@ namespace CalneLia.Kernel.Gui.Editors
     {
         public static readonly EditeurGOOClass editeurGOOClass = new EditeurGOOClass();
 
-        public virtual Form Window { get; set; }
+        public virtual CalneLia.Kernel.Core.Gui.Widgets.WWindow Window { get; set; }
 
         public static void _CheckError()
         {
@@ -26,6 +26,44 @@ namespace CalneLia.Kernel.Gui.Editors
         public virtual void Fermer()
         {
             Window?.Close();
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Cr(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Show_(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic OpenEditorFrom_(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic CloseEditor(params object[] args)
+        {
+            return null;
+        }
+        public dynamic ObjetCourant { get; set; }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic SetInfos_(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Surgir(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic OpenEditorGOOFromWithForRoot(params object[] args)
+        {
+            return null;
         }
     }
 }

@@ -21,6 +21,17 @@ namespace CalneLia.Kernel.Gui.Editors
             return new Bitmap(size, size);
         }
 
+        /// <summary>The framework's image of that name, size (16 when none) and background: a blank image here.</summary>
+        public Bitmap _ImageDeNom_(string name, int? size, object background)
+        {
+            var image = new Bitmap(size ?? 16, size ?? 16);
+            if (background is Color color)
+            {
+                using (var g = Graphics.FromImage(image)) g.Clear(color);
+            }
+            return image;
+        }
+
         public void _CheckError()
         {
             var text = CalneLia.Kernel.Core.Common.ErrorHelper.Erreur.ToString();
@@ -29,6 +40,18 @@ namespace CalneLia.Kernel.Gui.Editors
                 CalneLia.Kernel.Core.Common.ErrorHelper.Erreur.Clear();
                 MessageBox.Show(text, _nomProduit ?? "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic _EditeurDe_(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ChercherEditeur(params object[] args)
+        {
+            return null;
         }
     }
 }

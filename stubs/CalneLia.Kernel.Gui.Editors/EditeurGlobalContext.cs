@@ -11,6 +11,6 @@ namespace CalneLia.Kernel.Gui.Editors
     public static class EditeurGlobalContext
     {
         public static EditeurGOO EditeurDeLancement { get; set; }
-        public static EditeurGOO FenetreMessage { get; set; }
+        public static FenetreAide FenetreMessage { get; set; }
     }
 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Gui.Editors
 {
     /// <summary>The firm's entry point editor: signs the collaborator in, then owns the main window and its menus.</summary>
-    public class PointEntreeCabinet : EditeurGOO
+    public class PointEntreeCabinet : Editor
     {
         public static readonly PointEntreeCabinetClass pointEntreeCabinetClass = new PointEntreeCabinetClass();
 
@@ -21,6 +21,11 @@ namespace CalneLia.Kernel.Gui.Editors
         public virtual CalneLia.Kernel.Core.CoalaType.CoalaAssociation McMenu()
         {
             return new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(new CalneLia.Kernel.Core.CoalaType.CoalaCollection(), new CalneLia.Kernel.Core.CoalaType.CoalaCollection());
+        }
+
+        /// <summary>Builds the firm's view (tree, list, menus) in the window: the window shows the main page here.</summary>
+        public void McmCreateView()
+        {
         }
 
         public void ComputeTraitementsEtAdministration()
@@ -46,6 +51,19 @@ namespace CalneLia.Kernel.Gui.Editors
         public override CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass
         {
             get { return pointEntreeCabinetClass; }
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic InitStatusBarOn_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic EtatCoala { get; set; }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic MenuConfiguration(params object[] args)
+        {
+            return null;
         }
     }
 }

@@ -15,5 +15,31 @@ namespace CalneLia.Kernel.Model.Common
         {
             get { return null; }
         }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetCode(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ExecuterRubriqueObjetDeNom_au_arguments_types_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic Repertoire { get; set; }
+        public dynamic Code { get; set; }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetValueIdFor_date_(params object[] args)
+        {
+            return null;
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic EstLocke(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -11,6 +11,7 @@ namespace CalneLia.Kernel.Model.Site
     public enum AuthenticationMethod
     {
         Sage,
-        SolviVan
+        SolviVan,
+        Occid
     }
 }

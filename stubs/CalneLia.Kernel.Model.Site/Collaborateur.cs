@@ -35,5 +35,43 @@ namespace CalneLia.Kernel.Model.Site
             var rights = (CalneLia.Kernel.Core.Common.SiteSettings.Get("Droits." + Nom) ?? "").Split(',').Select(r => r.Trim()).ToList();
             return rights.Contains("*") || rights.Contains(right);
         }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GroupesAccessibles_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic Valeurs { get; set; }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic _ProfilUtilisateur(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetDroitComptabiliteAutoFactureElectronique(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Touch(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Commit(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic DossiersSansChargement(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -1,14 +1,16 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace CalneLia.Kernel.Model.Site
 {
-    /// <summary>The site: its folders, rights and services.</summary>
-    public class SiteCoala : CalneLia.Kernel.Model.Common.ObjetGOO
+    /// <summary>
+    /// The site: its folders, rights, companies and the services the host hands it at start.
+    /// Its companies are the sub-folders of the site's "dossiers" folder.
+    /// </summary>
+    public class SiteCoala : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
         public static readonly SiteCoalaClass siteCoalaClass = new SiteCoalaClass();
 
@@ -16,22 +18,84 @@ namespace CalneLia.Kernel.Model.Site
 
         public GestionDesDroits GestionDesDroits { get; } = new GestionDesDroits();
 
-        public CalneLia.Kernel.Database.Sos.DataBaseEs Database
+        public override CalneLia.Kernel.Database.Sos.DataBaseEs Database
         {
             get { return CalneLia.Kernel.Database.Sos.DataBaseEs.dataBaseEsClass._LaDataBase(); }
         }
 
-        public CalneLia.Core.Services.ISfaService SfaService { get; private set; }
+        /// <summary>The billing entities (firms) of the site.</summary>
+        public EntitesDeFacturation Cabinets { get; } = new EntitesDeFacturation();
 
-        public void SetSfaService(CalneLia.Core.Services.ISfaService service)
+        /// <summary>The site's company groups.</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection GroupesDossiers { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
+
+        // The services the host hands the site at start (Set...), read back by the program.
+        public CalneLia.Core.Services.IContactsService ContactsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
+        public CalneLia.Core.Services.ICollaboratorsService CollaboratorsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
+        public CalneLia.Core.Services.ISfaService SfaService { get; private set; }
+        public dynamic ApplicationsService { get; set; }
+        public dynamic SiteService { get; set; }
+        public dynamic PayloadGeneratorFactory { get; private set; }
+        public dynamic PayloadInjectorFactory { get; private set; }
+        public dynamic CloudConnectorService { get; private set; }
+        public dynamic SmartTransactionsService { get; private set; }
+        public dynamic LinkUpService { get; private set; }
+        public dynamic DocumentsService { get; private set; }
+        public dynamic CoalaService { get; private set; }
+        public dynamic AuthService { get; private set; }
+        public dynamic InvoicesDocumentsService { get; private set; }
+        public dynamic InvoicesService { get; private set; }
+        public dynamic EdiService { get; private set; }
+        public dynamic SolviVanAuthenticator { get; private set; }
+        public dynamic SharedAccountingService { get; private set; }
+        public dynamic BillingService { get; private set; }
+
+        public void SetSfaService(CalneLia.Core.Services.ISfaService service) { SfaService = service; }
+        public void SetLinkUpService(object service) { LinkUpService = service; }
+        public void SetDocumentsService(object service) { DocumentsService = service; }
+        public void SetCoalaService(object service) { CoalaService = service; }
+        public void SetPayloadGeneratorFactory(object factory) { PayloadGeneratorFactory = factory; }
+        public void SetPayloadInjectorFactory(object factory) { PayloadInjectorFactory = factory; }
+        public void SetCloudConnectorService(object service) { CloudConnectorService = service; }
+        public void SetAuthService(object service) { AuthService = service; }
+        public void SetSmartTransactionsService(object service) { SmartTransactionsService = service; }
+        public void SetInvoiceDocumentService(object service) { InvoicesDocumentsService = service; }
+        public void SetInvoicesService(object service) { InvoicesService = service; }
+        public void SetEdiService(object service) { EdiService = service; }
+        public void SetSolviVanAuthenticator(object authenticator) { SolviVanAuthenticator = authenticator; }
+        public void SetSharedAccountingService(object service) { SharedAccountingService = service; }
+        public void SetBillingService(object service) { BillingService = service; }
+
+        /// <summary>The cloud-id storage partition of an application: the site folder's name and the application.</summary>
+        public string ComputeCloudIdStoragePartitionKey(object application)
         {
-            SfaService = service;
+            return System.IO.Path.GetFileName(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite().TrimEnd('/', '\\')) + "-" + application;
+        }
+
+        /// <summary>Whether the site is a CDER site (setting CDER=true).</summary>
+        public bool EstCDER()
+        {
+            return CalneLia.Kernel.Core.Common.SiteSettings.Get("CDER", "false") == "true";
+        }
+
+        /// <summary>Whether the site has moved to the billing module (setting VALBEDOR=true).</summary>
+        public bool EstPasseEnVALBEDOR()
+        {
+            return CalneLia.Kernel.Core.Common.SiteSettings.Get("VALBEDOR", "false") == "true";
         }
 
         /// <summary>1 when the firm's cloud connector is on (setting ConnecteurCloud=1), else 0.</summary>
         public long EstCabinetActiveConnecteurCloud()
         {
             return CalneLia.Kernel.Core.Common.SiteSettings.Get("ConnecteurCloud", "0") == "1" ? 1L : 0L;
+        }
+
+        /// <summary>The company of that code: its folder under the site's "dossiers" folder, else null.</summary>
+        public CalneLia.Kernel.Model.Dossier.Dossier DossierDeNom_(string code)
+        {
+            if (string.IsNullOrEmpty(code)) return null;
+            var folder = System.IO.Path.Combine(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "dossiers", code);
+            return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
         }
 
         public AuthenticationMethod GetAuthenticationMethod()

@@ -42,5 +42,24 @@ namespace CalneLia.Kernel.Model.Site
         {
             return CollaborateurConnecte;
         }
+    
+
+        public dynamic PortailCollaboratif { get; set; }
+        public dynamic PortailEdi { get; set; }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic _Tni(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic _Coala(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic _Systeme(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -11,7 +11,6 @@ using CalneLia.MireVan.Controls;
 using CalneLia.MireVan.Models;
 using CalneLia.Kernel.Core;
 using CalneLia.Kernel.Core.Documents;
-using CalneLia.Kernel.Core.Finders;
 using CalneLia.Kernel.Core.Gui;
 using CalneLia.Kernel.Core.Gui.Forms;
 using CalneLia.Kernel.Core.Gui.Renderer;
@@ -20,7 +19,6 @@ using static CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.Kernel.Gui.Editors;
 using CalneLia.Kernel.Gui.Forms;
 using CalneLia.MireVan.Commands;
-using CalneLia.MireVan.Modals;
 
 namespace CalneLia.MireVan.Forms
 {
@@ -311,69 +309,69 @@ namespace CalneLia.MireVan.Forms
         }
         public void NotifyUserActivateLinkupServiceFailed()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_(Properties.Resources.LU_ActivateServiceFailed);
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_(Properties.Resources.LU_ActivateServiceFailed);
         }
         public void NotifyUserActivateLinkupServiceSucceeded(string email, DateTime expiry, TimeSpan expiresIn)
         {
             // The duration format writes literal French words. For example, 2 days 3 hours 5
             // minutes gives "2 jours 03 heures 05 minutes". Days are not padded and anything
             // beyond the day count is never dropped.
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ActivateServiceSucceeded}\n\n{string.Format(Properties.Resources.LU_ServiceTokenDetail, email, expiry.ToLongDateString(), expiresIn.ToString(@"d\ \j\o\u\r\s\ hh\ \h\e\u\r\e\s\ mm\ \m\i\n\u\t\e\s"))}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ActivateServiceSucceeded}\n\n{string.Format(Properties.Resources.LU_ServiceTokenDetail, email, expiry.ToLongDateString(), expiresIn.ToString(@"d\ \j\o\u\r\s\ hh\ \h\e\u\r\e\s\ mm\ \m\i\n\u\t\e\s"))}");
         }
         public void NotifyUserCannotAccessToServerEDI()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageWarning_(Accountant.Kernel.Resources.EDI_UserCannotAccessToServer);
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageWarning_(Kernel.Resources.EDI_UserCannotAccessToServer);
         }
         public void NotifyUserCanAccessToServerEDI()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_(Accountant.Kernel.Resources.EDI_UserCanAccessToServer);
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_(Kernel.Resources.EDI_UserCanAccessToServer);
         }
         public void NotifyUserLinkupServiceNotActivated()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{ Properties.Resources.LU_ServiceNotActivated }");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{ Properties.Resources.LU_ServiceNotActivated }");
         }
         public void NotifyUserLinkupServiceActivated(string email, DateTime expiry, TimeSpan expiresIn)
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ServiceActivated}\n\n{string.Format(Properties.Resources.LU_ServiceTokenDetail, email, expiry.ToLongDateString(), expiresIn.ToString(@"d\ \j\o\u\r\s\ hh\ \h\e\u\r\e\s\ mm\ \m\i\n\u\t\e\s"))}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ServiceActivated}\n\n{string.Format(Properties.Resources.LU_ServiceTokenDetail, email, expiry.ToLongDateString(), expiresIn.ToString(@"d\ \j\o\u\r\s\ hh\ \h\e\u\r\e\s\ mm\ \m\i\n\u\t\e\s"))}");
         }
         public void NotifyUserLinkupRootAdministratorNotFound()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_RootAdministratorNotFound}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_RootAdministratorNotFound}");
         }
         public void NotifyUserLinkupUserIsNotRootAdministrator()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_UserIsNotRootAdministrator}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_UserIsNotRootAdministrator}");
         }
         public void NotifyUserContactsError()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ContactsError}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ContactsError}");
         }
         public void NotifyUserContactsConflictError(string code)
         {
             // The conflicting code is appended in parentheses after the message.
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ContactsConflictError} ({code})");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ContactsConflictError} ({code})");
         }
         public void NotifyUserContactNotFoundError()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ContactNotFoundError}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_ContactNotFoundError}");
         }
         public void NotifyUserOAuth2Error()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_UserIsNotRootAdministrator}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_UserIsNotRootAdministrator}");
         }
         public void NotifyUserLinkupServiceTokenToAuthenticate(TimeSpan expiresIn, string fullName, string email)
         {
             // The resource string receives days, hours and minutes as separate arguments 0 to 2,
             // then the full name as 3 and the email as 4. Its placeholders must keep that order.
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_(string.Format(Properties.Resources.LU_ServiceTokenToAuthenticate, expiresIn.Days, expiresIn.Hours, expiresIn.Minutes, fullName, email));
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_(string.Format(Properties.Resources.LU_ServiceTokenToAuthenticate, expiresIn.Days, expiresIn.Hours, expiresIn.Minutes, fullName, email));
         }
         public void NotifyUserLinkupServiceTokenDateExpiried(string fullName, string email)
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageExclam_(string.Format(Properties.Resources.LU_ServiceTokenDateExpiried, fullName, email));
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageExclam_(string.Format(Properties.Resources.LU_ServiceTokenDateExpiried, fullName, email));
         }
         public void NotifyUserFolderNotFound()
         {
-            Accountant.Kernel.Gui.Dialog.CoalaCommonDialog.MessageStop_(Properties.Resources.FolderNotFound, "Erreur");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageStop_(Properties.Resources.FolderNotFound, "Erreur");
         }
 
         private void exitMenu_Click(object sender, EventArgs e)

@@ -16,8 +16,6 @@ using CalneLia.Kernel.Business.Impl;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.Gui;
-using CalneLia.Kernel.DataLayer;
-using CalneLia.Kernel.DataLayer.Impl;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 
@@ -148,7 +146,7 @@ namespace CalneLia.MireVan.Forms
                     CommandName.ToggleFavoriteCompany, new ToggleFavoriteCompanyCommand(App.Instance.FavoritesCompaniesService, View)
                     {
                         IsEnabled = false,
-                        Icon = Resources.removeFromFavorites_24,
+                        Icon = Properties.Resources.removeFromFavorites_24,
                         ToolTip = "Ajouter/Retirer dossier au favoris"
                     }
                 },
@@ -156,7 +154,7 @@ namespace CalneLia.MireVan.Forms
                     CommandName.ToggleFavoritesCompaniesViewVisibility, new ToggleFavoritesCompaniesViewVisibilityCommand(App.Instance.FavoritesCompaniesService, View)
                     {
                         IsEnabled = true,
-                        Icon = Resources.listFavorites_24,
+                        Icon = Properties.Resources.listFavorites_24,
                         ToolTip = "Liste des favoris",
                         IsChecked = false
                     }
@@ -173,7 +171,7 @@ namespace CalneLia.MireVan.Forms
                 // Starts from the disabled state. Only the "dossier" tab with a current company
                 // turns the command back on.
                 cmd.IsEnabled = false;
-                cmd.Icon = Resources.removeFromFavorites_24;
+                cmd.Icon = Properties.Resources.removeFromFavorites_24;
                 cmd.ToolTip = "Les favoris ne sont pas disponible pour cet onglet";
                 if (currentModel?.Name == "dossier")
                 {
@@ -186,7 +184,7 @@ namespace CalneLia.MireVan.Forms
                         cmd.ToolTip = isFavoriteCompany ? "Retirer des favoris" : "Ajouter aux favoris";
                         // The icons are swapped: a favourite company shows the add icon and a
                         // non-favourite shows the remove icon.
-                        cmd.Icon = isFavoriteCompany ? Resources.addToFavorites_24 : Resources.removeFromFavorites_24;
+                        cmd.Icon = isFavoriteCompany ? Properties.Resources.addToFavorites_24 : Properties.Resources.removeFromFavorites_24;
                     }
                     else
                     {
@@ -196,7 +194,7 @@ namespace CalneLia.MireVan.Forms
             }
         }
 
-        public System.Drawing.Icon GetAppIcon() => Resources.App;
+        public System.Drawing.Icon GetAppIcon() => Properties.Resources.App;
 
         #endregion
         

@@ -10,7 +10,6 @@ using CalneLia.MireVan.Mappers;
 using CalneLia.MireVan.Services;
 using CalneLia.MireVan.Services.Sfa;
 using CalneLia.Kernel.Core.Common;
-using CalneLia.Kernel.DataLayer.Impl;
 using CalneLia.Kernel.IoC;
 using CalneLia.Kernel.Service.Http.Commands;
 using CalneLia.NetworkConnector.IoC;
@@ -24,8 +23,6 @@ using Sage.Expert.Kernel.Service.Http;
 
 using CalneLia.BusinessCloud.ClientManagement.IoC;
 using CalneLia.BusinessCloud.Common.IoC;
-using OAuth2;
-using CalneLia.BusinessCloud.Common.OAuth2;
 using CalneLia.BusinessCloud.ConnectedBridge.IoC;
 using CalneLia.BusinessCloud.Erm.IoC;
 using CalneLia.BusinessCloud.LedgerService.IoC;

@@ -7,7 +7,7 @@ namespace CalneLia.MireVan.Models
     /// <summary>
     /// Model pour le contenu d'MireVan
     /// </summary>
-    public class BaseModel : IBaseModel
+    public partial class BaseModel : IBaseModel
     {
         /// <summary>
         /// Only "sageNetwork" is always hidden and only "milaNixs" is conditional; any

@@ -8,7 +8,6 @@ namespace CalneLia.MireVan.Models
    using Kernel.Core.CoalaType;
    using Kernel.Core.Common;
    using Kernel.Core.Gui.Widgets;
-   using Kernel.Core.IO;
    using Core.Services;
    using Kernel.Gui.Dialog;
    using Kernel.Business.Impl;
@@ -19,9 +18,6 @@ namespace CalneLia.MireVan.Models
    using Core.Net.Http;
    using Kernel.Model.Common;
    using Kernel.Model.Accounting;
-   using Kernel.Model.Analytique;
-   using Kernel.Model.Immobilization;
-   using Kernel.Model.Payroll;
 
    public class Company
    {
@@ -383,7 +379,7 @@ namespace CalneLia.MireVan.Models
                var moduleApplication = "Automatisation Facture Electronique";
                // E-invoice entries are posted only when the company has the application activated
                // and the accounting is not locked; this runs before the editor opens.
-               if (App.LeSite().ApplicationsService.CheckActivatedCompanieForAnApplication(moduleApplication, companyId.ToString().ToUpper()) && !compta.EstLocke())
+               if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().ApplicationsService.CheckActivatedCompanieForAnApplication(moduleApplication, companyId.ToString().ToUpper()) && !compta.EstLocke())
                {
                   using (MutexHelper.LockExt(() => new Exclusive<string>("RecordInvoicesEntriesToIntegrateForCompany")))
                   {

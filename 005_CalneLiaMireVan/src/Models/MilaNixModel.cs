@@ -1,10 +1,8 @@
 using CalneLia.MireVan.Services;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.Gui;
-using CalneLia.Kernel.DAL;
 using CalneLia.Kernel.Gui.Dialog;
 using static CalneLia.Kernel.Model.Site.SiteCoala;
-using CalneLia.PlatformCommon;
 using CalneLia.SfaConnector;
 using CalneLia.SfaConnector.Entities;
 using CalneLia.SfaConnector.Forms;

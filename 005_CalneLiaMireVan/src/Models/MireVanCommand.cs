@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+
 using System.Runtime.InteropServices;
 
 namespace CalneLia.MireVan.Models
@@ -33,7 +33,7 @@ namespace CalneLia.MireVan.Models
         public bool isForEntity { get; set; }
 
         [ComVisible(false)]
-        public Color? BackColor { get; set; }
+        public BaseModel.Color? BackColor { get; set; }
 
         [ComVisible(false)]
         public Action Action { get; set; }

@@ -9,5 +9,11 @@ namespace CalneLia.MireVan.Models
         public string Code { get; set; }
         public string Name { get; set; }
         public bool IsOpen { get; set; }
+
+        /// <summary>What a click on the company runs.</summary>
+        [ComVisible(false)]
+        public System.Action Action { get; set; }
+
+        public void Execute() => Action?.Invoke();
     }
 }

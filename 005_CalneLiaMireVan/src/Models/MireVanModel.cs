@@ -21,6 +21,21 @@ namespace CalneLia.MireVan.Models
 
         public MireVanCompanies Companies { get; } = new MireVanCompanies();
 
+        /// <summary>The SFA part of the page.</summary>
+        public MireVanSfa MilaNixs { get; } = new MireVanSfa();
+
+        /// <summary>The network part of the page.</summary>
+        public MireVanNetwork Network { get; } = new MireVanNetwork();
+
+        /// <summary>Runs when the page selects another tab, with the tab's name.</summary>
+        [ComVisible(false)]
+        public Action<string> Action { get; set; }
+
+        public void SelectModel(string name)
+        {
+            Action?.Invoke(name);
+        }
+
         /// <summary>Tells whether the page shows the tab of the given name.</summary>
         [ComVisible(false)]
         public Func<string, bool> CheckTabVisibilityFunction { get; set; }

@@ -1,5 +1,4 @@
 using System.Threading;
-using CalneLia.Kernel.Core.Threading;
 using CalneLia.MireVan.Forms.Network;
 using CalneLia.MireVan.IoC;
 

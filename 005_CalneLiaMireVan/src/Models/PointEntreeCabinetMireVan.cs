@@ -251,7 +251,7 @@ namespace CalneLia.MireVan.Models
                 }
             }
      
-            var actiovateLinkUpText = Resources.LU_TextMenuActivationDossier;
+            var actiovateLinkUpText = Properties.Resources.LU_TextMenuActivationDossier;
             var activateLinkUp = linkup.GetMenuItemByText(actiovateLinkUpText, true);
             bool buyLinkUp = SiteCoala.siteCoalaClass._LeSite().GestionDesDroits.AAcheteAppli_("LinkUp");
 

@@ -5,25 +5,25 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Kernel.Core.Gui
+namespace CalneLia.Kernel.Core.Gui.Widgets
 {
     /// <summary>Keeps the open windows, the active renderer and the window settings serializer.</summary>
     public class WManager
     {
         public static WManager Default { get; } = new WManager();
 
-        public IRenderer ActiveRenderer { get; private set; }
+        public CalneLia.Kernel.Core.Gui.IRenderer ActiveRenderer { get; private set; }
 
-        public IWindowSettingsSerializer DefaultWindowSettingsSerializer { get; private set; }
+        public CalneLia.Kernel.Core.Gui.IWindowSettingsSerializer DefaultWindowSettingsSerializer { get; private set; }
 
-        public IEnumerable<Form> Windows
+        public IEnumerable<IWindow> Windows
         {
-            get { return Application.OpenForms.Cast<Form>().ToList(); }
+            get { return Application.OpenForms.OfType<IWindow>().ToList(); }
         }
 
-        public Form ActiveWindow
+        public IWindow ActiveWindow
         {
-            get { return Form.ActiveForm; }
+            get { return Form.ActiveForm as IWindow; }
         }
 
         public bool ShiftDown()
@@ -31,13 +31,13 @@ namespace CalneLia.Kernel.Core.Gui
             return (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
         }
 
-        public void SetActiveRenderer(IRenderer renderer)
+        public void SetActiveRenderer(CalneLia.Kernel.Core.Gui.IRenderer renderer)
         {
             ActiveRenderer = renderer;
             ToolStripManager.Renderer = renderer as ToolStripRenderer ?? ToolStripManager.Renderer;
         }
 
-        public void SetDefaultWindowSettingsSerializer(IWindowSettingsSerializer serializer)
+        public void SetDefaultWindowSettingsSerializer(CalneLia.Kernel.Core.Gui.IWindowSettingsSerializer serializer)
         {
             DefaultWindowSettingsSerializer = serializer;
         }

@@ -1,0 +1,10 @@
+namespace CalneLia.MireVan.Forms
+{
+    /// <summary>Where the company list is read from.</summary>
+    public enum CompaniesDataSource
+    {
+        Sos,
+        Sql,
+        Mongo
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the maker's CalneLia.AuthService library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.AuthService
+{
+    public class AuthServiceConfig
+    {
+    
+
+        public dynamic AuthEndPoint { get; set; }
+        public dynamic TokenEndPoint { get; set; }
+    }
+}

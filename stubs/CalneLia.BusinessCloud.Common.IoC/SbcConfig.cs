@@ -1,0 +1,17 @@
+// Stand-in for the maker's CalneLia.BusinessCloud.Common.IoC library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.BusinessCloud.Common.IoC
+{
+    public class SbcConfig
+    {
+    
+
+        public dynamic Environment { get; set; }
+        public dynamic CloudIdStoragePartition { get; set; }
+    }
+}

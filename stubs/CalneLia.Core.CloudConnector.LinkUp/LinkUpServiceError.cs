@@ -1,0 +1,15 @@
+// Stand-in for the maker's CalneLia.Core.CloudConnector.LinkUp library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Core.CloudConnector.LinkUp
+{
+    public enum LinkUpServiceError
+    {
+        None,
+        Unknow
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the maker's CalneLia.Core.Log library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Core.Log
+{
+    /// <summary>A logger of a category (the type).</summary>
+    public interface ILogger<T> : ILogger
+    {
+    }
+}

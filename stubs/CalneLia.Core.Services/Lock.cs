@@ -1,0 +1,20 @@
+// Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Core.Services
+{
+    /// <summary>A lock on a folder of a company: who holds it.</summary>
+    public class Lock
+    {
+        public string Owner { get; set; }
+        public bool IsLocked { get { return !string.IsNullOrEmpty(Owner); } }
+    
+
+        public dynamic Type { get; set; }
+        public dynamic CollaboratorCode { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Core.Services
+{
+    public static class NotesService
+    {
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic GetNotes(params object[] args)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.CoalaType
+{
+    public static class CoalaString
+    {
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic EstNomExerciceValide(params object[] args)
+        {
+            return null;
+        }
+    
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public static dynamic NomLogiqueToNomPhysique_(params object[] args)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.Documents
+{
+    /// <summary>The site's documents.</summary>
+    public class DocumentsService
+    {
+    }
+}

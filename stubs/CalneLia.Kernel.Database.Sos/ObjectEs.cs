@@ -1,0 +1,33 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Database.Sos
+{
+    public class ObjectEs : CalneLia.Kernel.Model.Common.ObjetGOO
+    {
+    
+
+        public dynamic Cluster { get; set; }
+    
+
+        /// <summary>The database the object lives in.</summary>
+        public virtual DataBaseEs Database
+        {
+            get { return DataBaseEs.dataBaseEsClass._LaDataBase(); }
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ClusterName(params object[] args)
+        {
+            return null;
+        }
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic AsReference(params object[] args)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Invoices.Repositories
+{
+    /// <summary>The invoices' store.</summary>
+    public class InvoicesRepository
+    {
+        public InvoicesRepository(CalneLia.Core.Log.ILogger logger)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Invoices
+{
+    /// <summary>The invoices service's settings: the site folder.</summary>
+    public class InvoicesServiceConfig
+    {
+        public InvoicesServiceConfig(string siteFolder)
+        {
+            SiteFolder = siteFolder;
+        }
+
+        public string SiteFolder { get; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Model.Dossier
+{
+    /// <summary>Why an e-invoice entry was not posted.</summary>
+    public class IntegrationError
+    {
+        public string ErrorCode { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Model.Site
+{
+    /// <summary>A billing entity (firm) of the site: a folder of its own.</summary>
+    public class EntiteDeFacturation : CalneLia.Kernel.Model.Dossier.Dossier
+    {
+    
+
+        public dynamic Facturation2 { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Model.Site
+{
+    public class GroupeDeDossiers : CalneLia.Kernel.Database.Sos.ObjectEs
+    {
+    
+
+        public dynamic Dossiers { get; set; }
+    }
+}
