@@ -9,8 +9,6 @@ namespace CalneLia.AuthService
 {
     public class AuthServiceConfig
     {
-    
-
         public dynamic AuthEndPoint { get; set; }
         public dynamic TokenEndPoint { get; set; }
     }

@@ -17,6 +17,5 @@ namespace CalneLia.AuthService
         public SiteInfosStorage()
         {
         }
-
     }
 }

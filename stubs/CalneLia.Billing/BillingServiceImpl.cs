@@ -17,6 +17,5 @@ namespace CalneLia.Billing
         public BillingServiceImpl()
         {
         }
-
     }
 }

@@ -9,8 +9,6 @@ namespace CalneLia.BusinessCloud.Common.IoC
 {
     public class SbcConfig
     {
-    
-
         public dynamic Environment { get; set; }
         public dynamic CloudIdStoragePartition { get; set; }
     }

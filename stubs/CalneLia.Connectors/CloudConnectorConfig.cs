@@ -9,8 +9,6 @@ namespace CalneLia.Connectors
 {
     public class CloudConnectorConfig
     {
-    
-
         public dynamic EndPoint { get; set; }
         public dynamic UserName { get; set; }
         public dynamic UserPassword { get; set; }

@@ -17,6 +17,5 @@ namespace CalneLia.Connectors
         public ConnectorApplicationFactory()
         {
         }
-
     }
 }

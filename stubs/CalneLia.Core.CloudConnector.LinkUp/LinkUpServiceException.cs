@@ -13,7 +13,6 @@ namespace CalneLia.Core.CloudConnector.LinkUp
         public LinkUpServiceException(string message) : base(message)
         {
         }
-    
 
         public dynamic Error { get; set; }
     }

@@ -9,8 +9,6 @@ namespace CalneLia.Core.Model.Contact
 {
     public interface ICompanyRole
     {
-    
-
         dynamic CompanyPerson { get; set; }
     }
 }

@@ -18,8 +18,6 @@ namespace CalneLia.Core.Net.Http
         {
         }
 
-    
-
         public dynamic ThrowAuthorizationException { get; set; }
     }
 }

@@ -17,6 +17,5 @@ namespace CalneLia.Core.Services
         public CompanyModelException()
         {
         }
-
     }
 }

@@ -13,7 +13,6 @@ namespace CalneLia.Core.Services
         public ContactsServiceException(string message) : base(message)
         {
         }
-    
 
         public dynamic Error { get; set; }
     }

@@ -13,7 +13,6 @@ namespace CalneLia.Core.Services
         string Name { get; }
         string LogoType { get; }
         int OpenMarketPlaceApplication { get; }
-    
 
         dynamic Url { get; set; }
         dynamic Logo { get; set; }

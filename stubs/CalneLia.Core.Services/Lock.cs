@@ -12,7 +12,6 @@ namespace CalneLia.Core.Services
     {
         public string Owner { get; set; }
         public bool IsLocked { get { return !string.IsNullOrEmpty(Owner); } }
-    
 
         public dynamic Type { get; set; }
         public dynamic CollaboratorCode { get; set; }

@@ -9,8 +9,6 @@ namespace CalneLia.Core.Services
 {
     public static class NotesService
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic GetNotes(params object[] args)
         {

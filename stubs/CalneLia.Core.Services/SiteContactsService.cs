@@ -33,8 +33,8 @@ namespace CalneLia.Core.Services
         private static IEnumerable<string> Names()
         {
             return (CalneLia.Kernel.Core.Common.SiteSettings.Get("Collaborateurs") ?? "")
-                .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(e => e.Split(':')[0].Trim());
+            .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+            .Select(e => e.Split(':')[0].Trim());
         }
 
         private static ICollaboratorRole Role(string name)
@@ -45,7 +45,7 @@ namespace CalneLia.Core.Services
         public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => Names().Select(Role).ToList();
 
         public ICollaboratorRole GetCollaboratorByCode(string code) =>
-            Names().Where(n => string.Equals(n, code, StringComparison.OrdinalIgnoreCase)).Select(Role).FirstOrDefault();
+        Names().Where(n => string.Equals(n, code, StringComparison.OrdinalIgnoreCase)).Select(Role).FirstOrDefault();
 
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
@@ -57,7 +57,7 @@ namespace CalneLia.Core.Services
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
 
         IEnumerable<Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
-            Names().Select(n => new Collaborator { Name = n }).ToList();
+        Names().Select(n => new Collaborator { Name = n }).ToList();
 
         public void ResetCollaboratorCloudId(string code) { }
 

@@ -9,8 +9,6 @@ namespace CalneLia.Edi.Services
 {
     public class EdiConfig
     {
-    
-
         public dynamic EndPoint { get; set; }
         public dynamic SoapEndPoint { get; set; }
         public dynamic JdcSoapEndPoint { get; set; }

@@ -18,8 +18,6 @@ namespace CalneLia.Edi.Services
         {
         }
 
-    
-
         public Func<string, string> LogicalPathResolver { get; set; }
         public Func<string, string> DataPathResolver { get; set; }
     }

@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Business.Impl.Telemetrie
 {
     public class TelemetryLogger
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Initialize(params object[] args)
         {

@@ -17,6 +17,5 @@ namespace CalneLia.Kernel.Business.Impl.Telemetrie
         public TelemetryManager()
         {
         }
-
     }
 }

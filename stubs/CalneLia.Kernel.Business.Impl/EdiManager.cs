@@ -18,8 +18,6 @@ namespace CalneLia.Kernel.Business.Impl
         {
         }
 
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic ExistsTasksSendToEdiPortalOrReceiveFromEdiPortal(params object[] args)
         {

@@ -16,7 +16,6 @@ namespace CalneLia.Kernel.Business.Impl
         {
             return Instance ?? (Instance = new LinkUpManager());
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSharedAccountingLinkUpService(params object[] args)
@@ -58,7 +57,6 @@ namespace CalneLia.Kernel.Business.Impl
         {
             return null;
         }
-    
 
         public dynamic ActivateService(params object[] args)
         {

@@ -13,7 +13,6 @@ namespace CalneLia.Kernel.Business.Impl
         public LinkUpManagerException(string message) : base(message)
         {
         }
-    
 
         public dynamic Error { get; set; }
     }

@@ -10,8 +10,6 @@ namespace CalneLia.Kernel.Business
     /// <summary>The firm's LinkUp account and its companies.</summary>
     public interface ILinkUpManager
     {
-    
-
         dynamic ActivateService(params object[] args);
         dynamic CheckService(params object[] args);
         dynamic GetCurrentUserCode(params object[] args);

@@ -9,14 +9,11 @@ namespace CalneLia.Kernel.Core.CoalaType
 {
     public static class CoalaString
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic EstNomExerciceValide(params object[] args)
         {
             return null;
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic NomLogiqueToNomPhysique_(params object[] args)

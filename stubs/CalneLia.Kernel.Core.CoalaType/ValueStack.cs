@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Core.CoalaType
 {
     public class ValueStack : System.Collections.ArrayList
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic PushString(params object[] args)
         {

@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Core.Common
 {
     public static class CoalaIniHelper
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic CheminCoalaIni(params object[] args)
         {

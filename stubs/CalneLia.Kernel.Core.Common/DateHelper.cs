@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Core.Common
 {
     public static class DateHelper
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic Aujourdhui(params object[] args)
         {

@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Core.Gui
 {
     public static class RendererManager
     {
-    
-
         public static dynamic Renderer { get; set; }
     }
 }

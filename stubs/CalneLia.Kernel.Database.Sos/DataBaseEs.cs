@@ -34,7 +34,6 @@ namespace CalneLia.Kernel.Database.Sos
         public void Dispose()
         {
         }
-    
 
         public dynamic _Locker { get; set; }
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
@@ -42,7 +41,6 @@ namespace CalneLia.Kernel.Database.Sos
         {
             return null;
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic LockerOfClusterOuPath_(params object[] args)

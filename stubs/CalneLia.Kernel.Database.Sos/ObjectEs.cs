@@ -9,10 +9,7 @@ namespace CalneLia.Kernel.Database.Sos
 {
     public class ObjectEs : CalneLia.Kernel.Model.Common.ObjetGOO
     {
-    
-
         public dynamic Cluster { get; set; }
-    
 
         /// <summary>The database the object lives in.</summary>
         public virtual DataBaseEs Database

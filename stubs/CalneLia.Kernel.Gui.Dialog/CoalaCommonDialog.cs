@@ -88,7 +88,6 @@ namespace CalneLia.Kernel.Gui.Dialog
             Trace("ChoiceOkCancel_", caption, message);
             return MessageBox.Show(message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic Request_(params object[] args)

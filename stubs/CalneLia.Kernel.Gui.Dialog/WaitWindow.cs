@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Gui.Dialog
 {
     public static class WaitWindow
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic DialogModal(params object[] args)
         {

@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Gui.Editors
 {
     public class EditeurDeListeFiltree : EditeurGOO
     {
-    
-
         /// <summary>The class object: makes the instances.</summary>
         public static readonly dynamic editeurDeListeFiltreeClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<EditeurDeListeFiltree>();
     }

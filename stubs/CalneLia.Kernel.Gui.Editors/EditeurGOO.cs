@@ -27,7 +27,6 @@ namespace CalneLia.Kernel.Gui.Editors
         {
             Window?.Close();
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Cr(params object[] args)

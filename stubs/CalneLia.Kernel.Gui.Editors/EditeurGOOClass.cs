@@ -41,7 +41,6 @@ namespace CalneLia.Kernel.Gui.Editors
                 MessageBox.Show(text, _nomProduit ?? "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic _EditeurDe_(params object[] args)

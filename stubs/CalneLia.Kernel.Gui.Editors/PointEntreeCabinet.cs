@@ -52,7 +52,6 @@ namespace CalneLia.Kernel.Gui.Editors
         {
             get { return pointEntreeCabinetClass; }
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic InitStatusBarOn_(params object[] args)

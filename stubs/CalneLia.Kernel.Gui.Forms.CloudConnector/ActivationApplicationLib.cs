@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Gui.Forms.CloudConnector
 {
     public class ActivationApplicationLib
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetMarketplaceSettingsName(params object[] args)
         {

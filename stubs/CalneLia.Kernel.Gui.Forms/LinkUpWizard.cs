@@ -17,6 +17,5 @@ namespace CalneLia.Kernel.Gui.Forms
         public LinkUpWizard()
         {
         }
-
     }
 }

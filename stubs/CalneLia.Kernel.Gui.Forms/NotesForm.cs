@@ -18,6 +18,5 @@ namespace CalneLia.Kernel.Gui.Forms
         public NotesForm()
         {
         }
-
     }
 }

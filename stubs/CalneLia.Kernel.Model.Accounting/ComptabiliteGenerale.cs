@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Model.Accounting
 {
     public class ComptabiliteGenerale : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic EstLocke(params object[] args)
         {

@@ -12,7 +12,6 @@ namespace CalneLia.Kernel.Model.Accounting
     {
         public DateTime DateDebut { get; set; }
         public DateTime DateFin { get; set; }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Comptabilite(params object[] args)

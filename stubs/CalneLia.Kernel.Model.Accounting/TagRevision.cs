@@ -18,8 +18,6 @@ namespace CalneLia.Kernel.Model.Accounting
         {
         }
 
-    
-
         public dynamic dte { get; set; }
         public dynamic isCompany { get; set; }
     }

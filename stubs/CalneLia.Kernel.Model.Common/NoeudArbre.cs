@@ -10,8 +10,6 @@ namespace CalneLia.Kernel.Model.Common
     /// <summary>A node of the site tree.</summary>
     public class NoeudArbre : ObjetGOO
     {
-    
-
         /// <summary>The class object: makes the instances.</summary>
         public static readonly dynamic noeudArbreClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<NoeudArbre>();
     }

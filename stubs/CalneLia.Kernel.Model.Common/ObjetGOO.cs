@@ -15,7 +15,6 @@ namespace CalneLia.Kernel.Model.Common
         {
             get { return null; }
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetCode(params object[] args)
@@ -34,7 +33,6 @@ namespace CalneLia.Kernel.Model.Common
         {
             return null;
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic EstLocke(params object[] args)

@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Model.Common
 {
     public class ObjetLangageGOO : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-    
-
         /// <summary>The class object: makes the instances.</summary>
         public static readonly dynamic objetLangageGOOClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<ObjetLangageGOO>();
         /// <summary>The object's named values.</summary>
@@ -20,7 +18,6 @@ namespace CalneLia.Kernel.Model.Common
         {
             return null;
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic TestMotDePasse(params object[] args)

@@ -13,7 +13,6 @@ namespace CalneLia.Kernel.Model.Dossier
         public string Code { get; set; }
         public string Nom { get; set; }
         public string Repertoire { get; set; }
-    
 
         public dynamic Groupe { get; set; }
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>

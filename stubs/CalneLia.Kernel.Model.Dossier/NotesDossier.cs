@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Model.Dossier
 {
     public class NotesDossier : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-    
-
         public dynamic Notes { get; set; }
         public dynamic Dossier { get; set; }
     }

@@ -18,7 +18,6 @@ namespace CalneLia.Kernel.Model.Site
             this.motDePasse = motDePasse;
         }
 
-
         public string MotDePasse() { return motDePasse; }
         public int DroitAdministration() { return 0; }
         public int DroitFacturation() { return 0; }
@@ -35,7 +34,6 @@ namespace CalneLia.Kernel.Model.Site
             var rights = (CalneLia.Kernel.Core.Common.SiteSettings.Get("Droits." + Nom) ?? "").Split(',').Select(r => r.Trim()).ToList();
             return rights.Contains("*") || rights.Contains(right);
         }
-    
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GroupesAccessibles_(params object[] args)

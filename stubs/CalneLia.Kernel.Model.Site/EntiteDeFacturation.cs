@@ -10,8 +10,6 @@ namespace CalneLia.Kernel.Model.Site
     /// <summary>A billing entity (firm) of the site: a folder of its own.</summary>
     public class EntiteDeFacturation : CalneLia.Kernel.Model.Dossier.Dossier
     {
-    
-
         public dynamic Facturation2 { get; set; }
     }
 }

@@ -9,8 +9,6 @@ namespace CalneLia.Kernel.Model.Site
 {
     public class GroupeDeDossiers : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-    
-
         public dynamic Dossiers { get; set; }
     }
 }

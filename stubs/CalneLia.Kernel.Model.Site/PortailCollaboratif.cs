@@ -17,6 +17,5 @@ namespace CalneLia.Kernel.Model.Site
         public PortailCollaboratif()
         {
         }
-
     }
 }

@@ -42,7 +42,6 @@ namespace CalneLia.Kernel.Model.Site
         {
             return CollaborateurConnecte;
         }
-    
 
         public dynamic PortailCollaboratif { get; set; }
         public dynamic PortailEdi { get; set; }

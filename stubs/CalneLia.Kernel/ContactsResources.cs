@@ -9,8 +9,6 @@ namespace CalneLia.Kernel
 {
     public static class ContactsResources
     {
-    
-
         public static dynamic ContactNotFound { get; set; }
         public static dynamic ContactConflict { get; set; }
         public static dynamic DuplicatedContactConflict { get; set; }

@@ -14,7 +14,6 @@ namespace CalneLia.Kernel
         {
             get { return "Le composant Microsoft Edge WebView2 Runtime n'est pas installé sur ce poste. L'affichage de l'accueil est indisponible."; }
         }
-    
 
         public static dynamic EDI_UserCannotAccessToServer { get; set; }
         public static dynamic EDI_UserCanAccessToServer { get; set; }

@@ -9,8 +9,6 @@ namespace CalneLia.LinkUp.Services
 {
     public class LinkUpConnectorConfig
     {
-    
-
         public dynamic FrontEndPoint { get; set; }
         public dynamic EndPoint { get; set; }
         public dynamic BankinEndPoint { get; set; }

@@ -21,6 +21,5 @@ namespace CalneLia.LinkUp.Services
         public LinkUpIdentityValidator()
         {
         }
-
     }
 }

@@ -17,6 +17,5 @@ namespace CalneLia.LinkUp.Services
         public LinkUpLocalService()
         {
         }
-
     }
 }

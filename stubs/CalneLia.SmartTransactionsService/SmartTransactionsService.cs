@@ -17,6 +17,5 @@ namespace CalneLia.SmartTransactionsService
         public SmartTransactionsService()
         {
         }
-
     }
 }

@@ -9,8 +9,6 @@ namespace LanvaFen.Http.ClientStad2
 {
     public static class ClientStadOpener
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic Open(params object[] args)
         {

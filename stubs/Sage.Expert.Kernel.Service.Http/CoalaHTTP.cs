@@ -9,8 +9,6 @@ namespace Sage.Expert.Kernel.Service.Http
 {
     public static class CoalaHTTP
     {
-    
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public static dynamic RegisterCommandHandlerProcessor(params object[] args)
         {
