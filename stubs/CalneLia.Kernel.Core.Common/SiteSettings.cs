@@ -17,6 +17,13 @@ namespace CalneLia.Kernel.Core.Common
             get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site.settings"); }
         }
 
+        /// <summary>Reads the settings from that file from now on (the host's choice of site).</summary>
+        public static void Use(string file)
+        {
+            Environment.SetEnvironmentVariable("CALNELIA_SITE_SETTINGS", file);
+            values = null;
+        }
+
         public static string Get(string key, string defaultValue = null)
         {
             if (values == null)
