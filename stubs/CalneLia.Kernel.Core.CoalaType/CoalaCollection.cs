@@ -10,13 +10,23 @@ namespace CalneLia.Kernel.Core.CoalaType
     /// <summary>The framework's ordered collection.</summary>
     public class CoalaCollection : System.Collections.ArrayList
     {
-        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
-        public CoalaCollection(params object[] args)
+        public CoalaCollection()
         {
         }
 
-        public CoalaCollection()
+
+        /// <summary>A collection holding the given objects.</summary>
+        public static CoalaCollection Array(params object[] items)
         {
+            var collection = new CoalaCollection();
+            collection.AddRange(items);
+            return collection;
+        }
+
+        /// <summary>The item at a position counted from 1.</summary>
+        public object At_(int position)
+        {
+            return this[position - 1];
         }
     }
 }

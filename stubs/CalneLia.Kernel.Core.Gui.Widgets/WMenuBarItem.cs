@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Core.Gui.Widgets
 {
     /// <summary>The framework's menu item: a ToolStripMenuItem.</summary>
-    public class WMenuBarItem : ToolStripMenuItem
+    public class WMenuBarItem : ToolStripMenuItem, IWidgetComponent, IMenuBarItemContainer
     {
         public WMenuBarItem()
         {
@@ -28,6 +28,15 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             DropDownItems.Insert(Math.Min(index, DropDownItems.Count), item);
         }
 
+
+        /// <summary>Adds an item with the text and the tool tip.</summary>
+        public WMenuBarItem AddMenuItem(string text, string toolTip)
+        {
+            var item = AddMenuItem(text);
+            item.ToolTipText = toolTip;
+            return item;
+        }
+
         public WMenuBarItem AddMenuItem(string text)
         {
             var item = new WMenuBarItem(text);
@@ -39,6 +48,7 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
         {
             DropDownItems.Add(new ToolStripSeparator());
         }
+
 
         /// <summary>Puts the item at the index in place of the one there (added at the end when the menu is shorter).</summary>
         public void ReplaceMenu(int index, ToolStripItem item)
@@ -67,5 +77,9 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             }
             return null;
         }
+
+
+        /// <summary>Named values of the item (its "fonction", ...).</summary>
+        public Dictionary<string, object> Properties { get; } = new Dictionary<string, object>();
     }
 }

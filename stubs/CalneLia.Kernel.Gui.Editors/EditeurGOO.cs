@@ -28,39 +28,53 @@ namespace CalneLia.Kernel.Gui.Editors
             Window?.Close();
         }
 
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Cr(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Show_(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic OpenEditorFrom_(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic CloseEditor(params object[] args)
         {
             return null;
         }
         public dynamic ObjetCourant { get; set; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic SetInfos_(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Surgir(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic OpenEditorGOOFromWithForRoot(params object[] args)
+        {
+            return null;
+        }
+
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic InitStatusBarOn_(params object[] args)
         {
             return null;
         }

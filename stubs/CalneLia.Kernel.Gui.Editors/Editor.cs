@@ -9,5 +9,10 @@ namespace CalneLia.Kernel.Gui.Editors
 {
     public class Editor : EditeurGOO
     {
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic McmCreateView(params object[] args)
+        {
+            return null;
+        }
     }
 }

@@ -23,6 +23,7 @@ namespace CalneLia.Kernel.Gui.Editors
             return new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(new CalneLia.Kernel.Core.CoalaType.CoalaCollection(), new CalneLia.Kernel.Core.CoalaType.CoalaCollection());
         }
 
+
         /// <summary>Builds the firm's view (tree, list, menus) in the window: the window shows the main page here.</summary>
         public void McmCreateView()
         {
@@ -53,14 +54,88 @@ namespace CalneLia.Kernel.Gui.Editors
             get { return pointEntreeCabinetClass; }
         }
 
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic InitStatusBarOn_(params object[] args)
         {
             return null;
         }
         public dynamic EtatCoala { get; set; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic MenuConfiguration(params object[] args)
+        {
+            return null;
+        }
+
+        public dynamic TitreCourant { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic CreateTitles_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic WidgetSelector { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic CreateList_top_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic WidgetList { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic CreateTree_top_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic WidgetTree { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic CreateToolBar_(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic MenuFileQuit(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic SetCurrentNode(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ArbreGetMenu(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ExecMenuItem_(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic BasicInstallCallback_onItem_(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ExecuterMenu_(params object[] args)
+        {
+            return null;
+        }
+        public dynamic ServeurOle { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic NbTabulations_(params object[] args)
         {
             return null;
         }

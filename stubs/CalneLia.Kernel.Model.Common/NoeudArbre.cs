@@ -12,5 +12,19 @@ namespace CalneLia.Kernel.Model.Common
     {
         /// <summary>The class object: makes the instances.</summary>
         public static readonly dynamic noeudArbreClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<NoeudArbre>();
+
+        public dynamic Appli { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Editeur(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Fils(params object[] args)
+        {
+            return null;
+        }
     }
 }

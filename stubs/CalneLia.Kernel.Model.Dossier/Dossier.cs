@@ -15,67 +15,80 @@ namespace CalneLia.Kernel.Model.Dossier
         public string Repertoire { get; set; }
 
         public dynamic Groupe { get; set; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic NomDossier(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Id_(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetComptabilitePresente(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetAnalytiquePresente(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetEspaceImmosPresent(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetPaye2Presente(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetConseilsPresents(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetBudgetsPresents(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic TestMotDePasse(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Editeur(params object[] args)
         {
             return null;
         }
         public dynamic Comptabilite { get; set; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Id(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         /// <summary>Posts the company's e-invoice entries into its accounts: none are waiting here, so an empty result.</summary>
         public List<IntegrationResult> IntegrationInvoiceEntries(Guid companyId, CalneLia.Kernel.Core.Common.CoalaWriteStream errors)
@@ -88,30 +101,37 @@ namespace CalneLia.Kernel.Model.Dossier
         public dynamic Conseil { get; set; }
         public dynamic Budget { get; set; }
         public dynamic DossierPermanent { get; set; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSiren(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Siret(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic ComptabiliteExistante(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic EstProspect(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetValueIdFor_date_(params object[] args)
         {
             return null;
         }
+
+        public dynamic Fils { get; set; }
     }
 }

@@ -25,6 +25,7 @@ namespace CalneLia.Kernel.Model.Site
         public bool EstAdministrateurCabinet() { return false; }
         public int GetEstDeconnecte() { return 0; }
 
+
         /// <summary>
         /// Whether the collaborator holds the right of that name (on the company, when given): the
         /// rights are the site setting Droits.NAME (comma-separated right names, "*" for all).
@@ -35,41 +36,50 @@ namespace CalneLia.Kernel.Model.Site
             return rights.Contains("*") || rights.Contains(right);
         }
 
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GroupesAccessibles_(params object[] args)
         {
             return null;
         }
         public dynamic Valeurs { get; set; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic _ProfilUtilisateur(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetDroitComptabiliteAutoFactureElectronique(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Touch(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Commit(params object[] args)
         {
             return null;
         }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic DossiersSansChargement(params object[] args)
         {
             return null;
         }
+
+        public dynamic DossiersUtilises { get; set; }
     }
 }

@@ -1,0 +1,14 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CalneLia.Kernel.Core.Gui.Widgets
+{
+    /// <summary>The framework's title label of a split panel: a Label.</summary>
+    public class WSplitLabel : Label
+    {
+    }
+}
