@@ -14,6 +14,10 @@ namespace CalneLia.Kernel.Core.CoalaType
         {
         }
 
+        public CoalaCollection(System.Collections.ICollection items) : base(items)
+        {
+        }
+
 
         /// <summary>A collection holding the given objects.</summary>
         public static CoalaCollection Array(params object[] items)
