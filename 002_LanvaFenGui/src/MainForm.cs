@@ -16,6 +16,7 @@ using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 
 using CalneLia.Kernel.Core.CoalaType;
+using CalneLia.Kernel.Core.IO;
 
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.Gui.Forms;

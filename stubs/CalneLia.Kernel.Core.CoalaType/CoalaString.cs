@@ -32,9 +32,9 @@ namespace CalneLia.Kernel.Core.CoalaType
             return logicalPath;
         }
 
-        public static CoalaReadStream ReadStreamOn(string text)
+        public static CalneLia.Kernel.Core.IO.CoalaReadStream ReadStreamOn(string text)
         {
-            return new CoalaReadStream(text);
+            return new CalneLia.Kernel.Core.IO.CoalaReadStream(text);
         }
 
 

@@ -10,7 +10,7 @@ namespace CalneLia.Kernel.Core.Common
     /// <summary>Gathers error text for the user and logs errors to the temp folder.</summary>
     public static class ErrorHelper
     {
-        public static CoalaWriteStream Erreur { get; } = new CoalaWriteStream();
+        public static CalneLia.Kernel.Core.IO.CoalaWriteStream Erreur { get; } = new CalneLia.Kernel.Core.IO.CoalaWriteStream();
 
         private static void Log(string level, string text)
         {

@@ -91,7 +91,7 @@ namespace CalneLia.Kernel.Model.Dossier
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         /// <summary>Posts the company's e-invoice entries into its accounts: none are waiting here, so an empty result.</summary>
-        public List<IntegrationResult> IntegrationInvoiceEntries(Guid companyId, CalneLia.Kernel.Core.Common.CoalaWriteStream errors)
+        public List<IntegrationResult> IntegrationInvoiceEntries(Guid companyId, CalneLia.Kernel.Core.IO.CoalaWriteStream errors)
         {
             return new List<IntegrationResult>();
         }

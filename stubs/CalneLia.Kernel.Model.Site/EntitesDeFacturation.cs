@@ -8,11 +8,11 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>The site's billing entities.</summary>
-    public class EntitesDeFacturation : CalneLia.Kernel.Core.CoalaType.CoalaCollection, IEnumerable<EntiteDeFacturation>
+    public class EntitesDeFacturation : CalneLia.Kernel.Core.CoalaType.CoalaCollection, IEnumerable<CalneLia.Kernel.Model.Dossier.EntiteDeFacturation>
     {
-        IEnumerator<EntiteDeFacturation> IEnumerable<EntiteDeFacturation>.GetEnumerator()
+        IEnumerator<CalneLia.Kernel.Model.Dossier.EntiteDeFacturation> IEnumerable<CalneLia.Kernel.Model.Dossier.EntiteDeFacturation>.GetEnumerator()
         {
-            return this.OfType<EntiteDeFacturation>().GetEnumerator();
+            return this.OfType<CalneLia.Kernel.Model.Dossier.EntiteDeFacturation>().GetEnumerator();
         }
     }
 }

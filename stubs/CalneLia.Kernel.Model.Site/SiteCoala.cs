@@ -32,7 +32,7 @@ namespace CalneLia.Kernel.Model.Site
         // The services the host hands the site at start (Set...), read back by the program.
         public CalneLia.Core.Services.IContactsService ContactsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
         public CalneLia.Core.Services.ICollaboratorsService CollaboratorsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
-        public CalneLia.Core.Services.ISfaService SfaService { get; private set; }
+        public ISfaService SfaService { get; private set; }
         public dynamic ApplicationsService { get; set; }
         public dynamic SiteService { get; set; }
         public dynamic PayloadGeneratorFactory { get; private set; }
@@ -50,7 +50,7 @@ namespace CalneLia.Kernel.Model.Site
         public dynamic SharedAccountingService { get; private set; }
         public dynamic BillingService { get; private set; }
 
-        public void SetSfaService(CalneLia.Core.Services.ISfaService service) { SfaService = service; }
+        public void SetSfaService(ISfaService service) { SfaService = service; }
         public void SetLinkUpService(object service) { LinkUpService = service; }
         public void SetDocumentsService(object service) { DocumentsService = service; }
         public void SetCoalaService(object service) { CoalaService = service; }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Kernel.Model.Site
+namespace CalneLia.Kernel.Model.Dossier
 {
     /// <summary>A billing entity (firm) of the site: a folder of its own.</summary>
     public class EntiteDeFacturation : CalneLia.Kernel.Model.Dossier.Dossier

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Kernel.Core.CoalaType
+namespace CalneLia.Kernel.Core.IO
 {
     /// <summary>The framework's read stream on a text.</summary>
     public class CoalaReadStream

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Kernel.Core.Common
+namespace CalneLia.Kernel.Core.IO
 {
     /// <summary>The framework's text stream: text is appended to it.</summary>
     public class CoalaWriteStream

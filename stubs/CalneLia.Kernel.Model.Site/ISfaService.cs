@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Core.Services
+namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>The site's SFA (client management) link: whether it is on, and its folders.</summary>
     public interface ISfaService
