@@ -1,18 +1,9 @@
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using LanvaFen.Xls;
-using CalneLia.BillingCore.FileOut;
-using CalneLia.Billing.Bill;
-using CalneLia.Billing.Library;
 using System.Windows.Forms;
 using CalneLia.BillingCore;
-using CalneLia.Accounting.Library;
-using CalneLia.Common;
 using CalneLia.BillingCore.Database;
-using CalneLia.Billing.Projects;
-using DocumentFormat.OpenXml.ExtendedProperties;
-using CalneLia.Billing.ToolsWks;
 using ADODB;
 using LanvaFen.Tools;
 
@@ -26,7 +17,7 @@ namespace BillingDAO
         /// reads TempBudgAct08 back, and copies one row's monthly minutes into
         /// strOneLineLettMissPriberelGlob.
         /// </summary>
-        public class LettMiss05
+        public partial class LettMiss05
         {
             private ArgumentsDAO ArgumentsDAO { get; set; }
             private ClassesDAO ClassesDAO { get; set; }
@@ -228,7 +219,7 @@ namespace BillingDAO
 
                 // Errors are shown in a dialog and the program keeps running, so a failed
                 // procedure still lets the caller go on with tables that may be empty or stale.
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             /// <summary>
             /// Fills the table first, then sets which month columns are visible. The visibility
@@ -265,7 +256,7 @@ namespace BillingDAO
                 szRqtSQLtoExecute += this.ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.szCodeAppliForPriberelGlob, true);
                 szRqtSQLtoExecute += this.ClassesDAO.Library.szRenvNbreSQLInteger(strGestionMissDossPriberelArg.strTablesMission.strMis.vlMisNoEnreg, false);
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.YES, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRqtSQLtoExecute, strMissionBudgetArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
             }
             /// <summary>
             /// Returns the SELECT on TempBudgAct08 for this user, application, file and mission.

@@ -1,23 +1,18 @@
 // Stand-in for the maker's CalneLia.Core.Net.Http library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
 namespace CalneLia.Core.Net.Http
 {
-    public class HttpClient
+    /// <summary>The suite's HTTP client: a System.Net.Http client given a logger.</summary>
+    public class HttpClient : System.Net.Http.HttpClient
     {
-        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
-        public HttpClient(params object[] args)
-        {
-        }
-
         public HttpClient()
         {
         }
 
-        public dynamic ThrowAuthorizationException { get; set; }
+        public HttpClient(CalneLia.Core.Log.ILogger logger)
+        {
+        }
+
+        /// <summary>Whether a 401 answer is raised as an authorization exception (kept; nothing reads it here).</summary>
+        public bool ThrowAuthorizationException { get; set; }
     }
 }

@@ -1,52 +1,13 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 
 namespace CalneLia.Kernel.Core.CoalaType
 {
-    /// <summary>The framework's date: the site's working date is today.</summary>
-    public class CoalaDateTime
+    /// <summary>The kernel's dates: a day is the number of days since 1 January 0001, plus one.</summary>
+    public static class CoalaDateTime
     {
-        public CoalaDateTime(DateTime value)
-        {
-            Value = value;
-        }
-
-        public DateTime Value { get; }
-
-        public static CoalaDateTime Aujourdhui()
-        {
-            return new CoalaDateTime(DateTime.Today);
-        }
-
-        public override string ToString()
-        {
-            return Value.ToString("dd/MM/yyyy");
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic Date2CoalaDate(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic FromDayMonthYear(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic PrintJourMoisAnnee(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic CoalaDate2Date(params object[] args)
-        {
-            return null;
-        }
+        public static int FromDayMonthYear(int day, int month, int year) { return (int)(new DateTime(year, month, day) - DateTime.MinValue).TotalDays + 1; }
+        public static int Aujourdhui() { var d = DateTime.Today; return FromDayMonthYear(d.Day, d.Month, d.Year); }
+        public static string PrintJourMoisAnnee(int date) { return DateTime.MinValue.AddDays(date - 1).ToString("dd/MM/yyyy"); }
     }
 }

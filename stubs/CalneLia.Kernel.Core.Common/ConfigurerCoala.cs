@@ -1,15 +1,48 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using System.Collections;
+using System.IO;
 
 namespace CalneLia.Kernel.Core.Common
 {
-    /// <summary>The site configuration.</summary>
-    public class ConfigurerCoala
+    public static class ConfigurerCoala
     {
-        public static readonly ConfigurerCoalaClass configurerCoalaClass = new ConfigurerCoalaClass();
+        /// <summary>The site's configuration, read from the site's settings (SiteSettings: site.settings, else appSettings).</summary>
+        public static class configurerCoalaClass
+        {
+            public static ServicesConfig ServicesConfig { get; } = new ServicesConfig();
+            public static SqlServerConfig SqlServerConfig { get; } = new SqlServerConfig();
+            public static string SqlServerName { get { return SqlServerConfig.Server; } }
+            public static string SqlDataBaseName { get { return SiteSettings.Get("SqlDataBase", "Coala"); } }
+            public static string BankStatementsDirecory { get { return SiteSettings.Get("BankStatementsDirectory", Path.Combine(_RepertoireSite(), "releves")); } }
+
+            public static void _InitConfigurer() { }
+
+            /// <summary>The site folder (setting "RepertoireSite"; the current folder when unset).</summary>
+            public static string _RepertoireSite()
+            {
+                return SiteSettings.Get("RepertoireSite") ?? Directory.GetCurrentDirectory();
+            }
+
+            public static string _RepertoireSiteLocal() { return SiteSettings.Get("LocalSiteFolder", _RepertoireSite()); }
+            public static string _RepertoireDossiersLocal() { return Path.Combine(_RepertoireSiteLocal(), "dossiers"); }
+            public static string _RepertoireEntiteLocal() { return Path.Combine(_RepertoireSiteLocal(), "entites"); }
+            public static string _RepertoireUtilisateurs { get { return Path.Combine(_RepertoireSite(), "utilisateurs"); } }
+            public static string _RepertoireUtilisateursLocal { get { return Path.Combine(_RepertoireSiteLocal(), "utilisateurs"); } }
+
+            /// <summary>The logical disks and their folders: only the site's own.</summary>
+            public static Hashtable _Disques()
+            {
+                return new Hashtable { { "SITE", _RepertoireSite() } };
+            }
+
+            public static bool _EstLocal() { return SiteSettings.Get("Local", "false") == "true"; }
+            public static bool _EnDev() { return SiteSettings.Get("Dev", "false") == "true"; }
+            public static bool _TestCompta() { return false; }
+            public static bool _NouvelleGestionDesContacts() { return true; }
+            public static int _MaxWaitingBatches() { return int.Parse(SiteSettings.Get("MaxWaitingBatches", "10")); }
+            public static string GetHttpServerRootUrl() { return SiteSettings.Get("HttpServerRootUrl", "http://127.0.0.1:8080"); }
+            public static string GetLinkUpEnv() { return SiteSettings.Get("LinkUpEnv", "local"); }
+            public static string _GetAppInsightAccount() { return null; }
+        }
     }
 }

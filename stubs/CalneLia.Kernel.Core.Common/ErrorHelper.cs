@@ -1,31 +1,29 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 
 namespace CalneLia.Kernel.Core.Common
 {
-    /// <summary>Gathers error text for the user and logs errors to the temp folder.</summary>
+    /// <summary>Reports errors of the kernel: to standard error here; informations go to errors.log in the temp folder.</summary>
     public static class ErrorHelper
     {
+        /// <summary>Error text gathered for the user.</summary>
         public static CalneLia.Kernel.Core.IO.CoalaWriteStream Erreur { get; } = new CalneLia.Kernel.Core.IO.CoalaWriteStream();
 
-        private static void Log(string level, string text)
+        public static void LogInformation(string message) { Log(message); }
+        public static void LogInformation(string message, string source) { Log(source + ": " + message); }
+
+        private static void Log(string text)
         {
             try
             {
-                System.IO.File.AppendAllText(System.IO.Path.Combine(EnvironementHelper.NomRepertoireTemp(), "errors.log"), DateTime.Now.ToString("s") + " " + level + " " + text + Environment.NewLine);
+                System.IO.File.AppendAllText(System.IO.Path.Combine(EnvironementHelper.NomRepertoireTemp(), "errors.log"), DateTime.Now.ToString("s") + " INFO " + text + Environment.NewLine);
             }
             catch (System.IO.IOException)
             {
             }
         }
 
-        public static void SignalerErreurGrave(string message) { Log("ERROR", message); }
-        public static void SignalerException(Exception ex, bool grave = false) { Log(grave ? "FATAL" : "ERROR", ex.ToString()); }
-        public static void LogInformation(string message) { Log("INFO", message); }
-        public static void LogInformation(string message, string source) { Log("INFO", source + ": " + message); }
+        public static void SignalerErreurGrave(string message) { Console.Error.WriteLine("ERREUR GRAVE " + message); }
+        public static void SignalerException(Exception e, bool grave = false) { Console.Error.WriteLine((grave ? "ERREUR GRAVE " : "ERREUR ") + e); }
     }
 }

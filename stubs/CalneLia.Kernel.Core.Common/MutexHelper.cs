@@ -1,50 +1,45 @@
-// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+// Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
 using System;
 using System.Collections.Generic;
 using System.Threading;
 
 namespace CalneLia.Kernel.Core.Common
 {
-    /// <summary>
-    /// Exclusive sections named by an object (its text): LockExt waits for the section and the
-    /// releaser it returns leaves it when disposed.
-    /// </summary>
+    /// <summary>Named locks of the process, and one process-wide lock around accounting changes.</summary>
     public static class MutexHelper
     {
         private static readonly Dictionary<string, object> locks = new Dictionary<string, object>();
+        private static readonly object Sync = new object();
 
-        public static MutexReleaser LockExt(Func<object> name)
+        private static object Get(string name)
         {
-            var key = name()?.ToString() ?? "";
-            object gate;
             lock (locks)
             {
-                if (!locks.TryGetValue(key, out gate))
-                {
-                    locks[key] = gate = new object();
-                }
+                object o;
+                if (!locks.TryGetValue(name, out o)) locks[name] = o = new object();
+                return o;
             }
-            Monitor.Enter(gate);
-            return new MutexReleaser(gate);
         }
 
-        /// <summary>Leaves the section when disposed.</summary>
-        public sealed class MutexReleaser : IDisposable
-        {
-            private object gate;
+        public static void Lock(string name) { Monitor.Enter(Get(name)); }
+        public static void Unlock(string name) { Monitor.Exit(Get(name)); }
 
-            internal MutexReleaser(object gate)
-            {
-                this.gate = gate;
-            }
+        /// <summary>Takes the lock; disposing the result releases it. The data describes the caller (unused here).</summary>
+        public static IDisposable LockExt(Func<object> caller)
+        {
+            Monitor.Enter(Sync);
+            return new Releaser();
+        }
+
+        private sealed class Releaser : IDisposable
+        {
+            private bool released;
 
             public void Dispose()
             {
-                var g = Interlocked.Exchange(ref gate, null);
-                if (g != null)
-                {
-                    Monitor.Exit(g);
-                }
+                if (released) return;
+                released = true;
+                Monitor.Exit(Sync);
             }
         }
     }

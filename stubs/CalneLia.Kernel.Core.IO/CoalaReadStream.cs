@@ -1,28 +1,14 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
 namespace CalneLia.Kernel.Core.IO
 {
-    /// <summary>The framework's read stream on a text.</summary>
-    public class CoalaReadStream
+    public class CoalaReadStream : CoalaStream
     {
         private readonly string text;
         private int position;
+        public CoalaReadStream(string text) { this.text = text ?? ""; }
+        public override string ReadToEnd() { return text; }
 
-        public CoalaReadStream(string text)
-        {
-            this.text = text ?? "";
-        }
-
-        public bool AtEnd()
-        {
-            return position >= text.Length;
-        }
-
+        public bool AtEnd() { return position >= text.Length; }
 
         /// <summary>The text up to the character (not included), which is passed over.</summary>
         public string UpTo_(char c)
@@ -34,11 +20,10 @@ namespace CalneLia.Kernel.Core.IO
             return result;
         }
 
-
         /// <summary>The text up to the sub-text (not included, not passed over).</summary>
         public string UpToAll_(string part)
         {
-            var end = text.IndexOf(part, position, StringComparison.Ordinal);
+            var end = text.IndexOf(part, position, System.StringComparison.Ordinal);
             if (end < 0) return UpToEnd();
             var result = text.Substring(position, end - position);
             position = end;
@@ -47,14 +32,11 @@ namespace CalneLia.Kernel.Core.IO
 
         public string UpToEnd()
         {
-            var result = text.Substring(Math.Min(position, text.Length));
+            var result = text.Substring(System.Math.Min(position, text.Length));
             position = text.Length;
             return result;
         }
 
-        public void Skip_(int count)
-        {
-            position = Math.Min(text.Length, position + count);
-        }
+        public void Skip_(int count) { position = System.Math.Min(text.Length, position + count); }
     }
 }

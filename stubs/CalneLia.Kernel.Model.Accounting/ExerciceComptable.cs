@@ -1,22 +1,39 @@
-// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
+// Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
+using CalneLia.Core.CloudConnector;
 namespace CalneLia.Kernel.Model.Accounting
 {
-    /// <summary>A financial year of a company's accounts.</summary>
-    public class ExerciceComptable : CalneLia.Kernel.Model.Common.ObjetGOO
+    /// <summary>An accounting period of the host program (plain stand-in).</summary>
+    public class ExerciceComptable : CalneLia.Kernel.Model.Common.ObjetGOO, IContext
     {
-        public DateTime DateDebut { get; set; }
-        public DateTime DateFin { get; set; }
+        public System.DateTime DateDebut { get; set; }
+        public System.DateTime DateFin { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Comptabilite(params object[] args)
         {
             return null;
+        }
+
+        public string ContextName { get; set; }
+        public string AbsolutePath { get; set; }
+        public bool ManageDisplayMsgUnrevisedAccountApi { get; set; }
+        public bool IsDisplayedMsgUnrevisedAccountApi { get; set; }
+        public string FileTxtDisplayMsgUnrevisedAccountApiPath { get; private set; }
+
+        public string GetAbsolutePath() => AbsolutePath;
+
+        public void SetFileTxtDisplayMsgUnrevisedAccountApi()
+        {
+            FileTxtDisplayMsgUnrevisedAccountApiPath = System.IO.Path.Combine(AbsolutePath ?? System.IO.Path.GetTempPath(), "UnrevisedAccountApi.txt");
+        }
+
+        public void FileTxtDisplayMsgUnrevisedAccountApi()
+        {
+        }
+
+        public void SetFileTxtDisplayMsgUnrevisedAccountApiToNull()
+        {
+            FileTxtDisplayMsgUnrevisedAccountApiPath = null;
         }
     }
 }

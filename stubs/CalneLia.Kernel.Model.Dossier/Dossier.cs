@@ -10,10 +10,6 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>A company folder of the site.</summary>
     public class Dossier : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
-        public string Code { get; set; }
-        public string Nom { get; set; }
-        public string Repertoire { get; set; }
-
         public dynamic Groupe { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
@@ -89,7 +85,6 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         /// <summary>Posts the company's e-invoice entries into its accounts: none are waiting here, so an empty result.</summary>
         public List<IntegrationResult> IntegrationInvoiceEntries(Guid companyId, CalneLia.Kernel.Core.IO.CoalaWriteStream errors)
         {
@@ -100,7 +95,7 @@ namespace CalneLia.Kernel.Model.Dossier
         public dynamic Paye2 { get; set; }
         public dynamic Conseil { get; set; }
         public dynamic Budget { get; set; }
-        public dynamic DossierPermanent { get; set; }
+        public DossierPermanent DossierPermanent { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSiren(params object[] args)
@@ -122,12 +117,6 @@ namespace CalneLia.Kernel.Model.Dossier
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic EstProspect(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetValueIdFor_date_(params object[] args)
         {
             return null;
         }

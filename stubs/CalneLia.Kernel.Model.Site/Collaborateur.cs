@@ -42,7 +42,6 @@ namespace CalneLia.Kernel.Model.Site
         {
             return null;
         }
-        public dynamic Valeurs { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)

@@ -15,7 +15,7 @@ namespace Tests.MireVan
     [Collection("WinForms")]
     public class SolviVanMigrationTests
     {
-        private class Person : IPerson
+        private class Person : ICollaboratorPerson
         {
             public string Code { get; set; }
             public string FirstName { get; set; }
@@ -26,7 +26,12 @@ namespace Tests.MireVan
 
         private class Role : ICollaboratorRole
         {
-            public IPerson CollaboratorPerson { get; set; }
+            public string Id => CollaboratorPerson.Code;
+            public string DisplayName => CollaboratorPerson.LastName;
+            public ICollaboratorPerson CollaboratorPerson { get; set; }
+            public bool IsCloudConnectorAdministrator { get; set; }
+            public string IsCloudConnectorAdministratorKeyName => null;
+            public bool IsLinkupAdministrator { get; set; }
             public bool IsLinkUpActivated { get; set; }
             public bool IsCabinetAdministrator { get; set; }
             public bool IsCabinetAdministratorManagementRight { get; set; }
@@ -44,12 +49,18 @@ namespace Tests.MireVan
             public void UpdateCollaborator(ICollaboratorRole collaborator) { }
             public dynamic GetAllEntitiesCollaborators() => null;
             public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
-            public dynamic GetActivatedLinkupEntity() => null;
-            public dynamic GetActivatedConnectorCloudEntity() => null;
+            public IEntityRole GetActivatedLinkupEntity() => null;
+            public IEntityRole GetActivatedConnectorCloudEntity() => null;
+            public IEntityRole GetEntityById(string entityId) => null;
+            public void UpdateCompanyRole(ICompanyRole company) { }
+            public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
+            public ICollaboratorRole GetMainAdministratorCollaborator() => null;
+            public ICollaboratorRole GetCollaboratorById(string collaboratorId) => null;
+            public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
             public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
             public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
             public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
-            IEnumerable<Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
+            IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new CalneLia.Kernel.Sitcourante.Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
             public void ResetCollaboratorCloudId(string code) { Changes.Add("reset " + code); People.First(p => p.Code.ToLower() == code).CloudId = null; }
             public (bool success, CollaboratorServiceErrorCode errorCode) ChangeCollaboratorEmail(string code, string email) { Changes.Add("email " + code + " " + email); return (true, CollaboratorServiceErrorCode.None); }
             public (bool success, CollaboratorServiceErrorCode errorCode) ArchiveCollaborator(string code) { Changes.Add("archive " + code); return (true, CollaboratorServiceErrorCode.None); }

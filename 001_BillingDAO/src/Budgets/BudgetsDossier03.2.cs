@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data.Common;
 using ADODB;
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Environnement;
 using System.Data.SqlClient;
 using CalneLia.Core;
 using LanvaFen.Tools;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 using System.Windows;
 
 namespace BillingDAO.Budgets
@@ -16,12 +14,6 @@ namespace BillingDAO.Budgets
     {
         #region HandleEvent TextBox
 
-        /// <summary>
-        /// Must be assigned before any load method in this class runs.
-        /// TransfertOneEnregRcdOnStruOneLineMissBudgGlobMinutesNew dereferences Library and
-        /// LibraryBdd on it for every column, so a null here fails on the first period.
-        /// </summary>
-        BillingDAO.Libraries.ClassesDAO ClassesDAO { set; get; }
 
 
         #endregion

@@ -1,9 +1,7 @@
 using Microsoft.VisualBasic.CompilerServices;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
 using CalneLia.Core;
 using BillingDAO.Libraries;
-using LanvaFen.Xls;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 

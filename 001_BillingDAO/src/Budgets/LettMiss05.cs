@@ -1,29 +1,11 @@
 using ADODB;
-using BillingCore;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
-using static BillingCore.Constants;
-using static BillingDAO.ConstantValues.Constants;
-using static BillingCore.LibraryBinary;
-using static BillingCore.LibraryBits;
-using static BillingCore.LibraryInOut;
-using static BillingCore.LibraryPath;
-using static BillingCore.LibraryString;
-using static BillingCore.LibraryStringBuilder;
-using static BillingDAO.DllInfoCommon.DllInfoCommon;
-using static BillingCore.LibraryExcelFile;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Budgets
 {
     public partial class LettMiss05
     {
-        /// <summary>
-        /// Must be assigned before TransfertOneEnregRcdOnStruOneLineLettMissPriberelGlob runs, since
-        /// every field read goes through its LibraryBdd member and a null here fails on the first
-        /// read.
-        /// </summary>
-        private ClassesDAO ClassesDAO { get; set; }
-
         /// <summary>
         /// Takes a snapshot by copying each New field into its Old twin: the 48 monthly minute
         /// slots, collaborator code, cumulative minutes, quantieme, Mbu record number, Mbu GUID and

@@ -7,7 +7,6 @@ namespace BillingDAO.Compta
     using System.Data;
     using System.Data.OleDb;
     using CalneLia.BillingCore.Database;
-    using CalneLia.Kernel.Core.Xls;
 
     public class WorkSheetYooz
     {
@@ -74,7 +73,7 @@ namespace BillingDAO.Compta
 
                 // The writer below appends, so the old result file is deleted first. The file then
                 // holds only this run's names.
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.AffException);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.Yes);
                 objStreamWriter = new StreamWriter(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, true, Encoding.GetEncoding("iso-8859-1"));
 
                 ClassesDAO.CopyLibraries.CreerRepertoire(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.CoalaIni.szRenvPathTemporaireGI2OnPosteLocal()));
@@ -92,7 +91,7 @@ namespace BillingDAO.Compta
                 // The connection opens a local copy, never the source file. The finally block
                 // removes that copy.
                 ClassesDAO.CopyLibraries.DetruireFichierWithTest(szPathNameXlsTempoForYooz);
-                ClassesDAO.CopyLibraries.bCopyFileWithFSO(ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, szPathNameXlsTempoForYooz, EnumEndPrgException.EndPrgException, EnumAffDialogException.AffException, EnumFileNameLog.Log, string.Empty);
+                ClassesDAO.CopyLibraries.bCopyFileWithFSO(ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, szPathNameXlsTempoForYooz, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, string.Empty);
 
                 clsOpenXlsWithAdo01.gvszPathFileNameExcelVpdFrm = szPathNameXlsTempoForYooz;
                 clsOpenXlsWithAdo01.PrepareConnAndCommand();
@@ -114,7 +113,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithOleDb", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithOleDb", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bRes = false;
             }
             finally
@@ -161,7 +160,7 @@ namespace BillingDAO.Compta
                     Directory.CreateDirectory(lSzRep);
                 }
 
-                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.AffException);
+                ClassesDAO.CopyLibraries.DetruireFichierFileDeleteAndTest(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, EnumAffDialogException.Yes);
                 objStreamWriter = new StreamWriter(ArgumentsDAO.strArg.strArgTrait.vszPathFileNameResultTestFrm, true, Encoding.GetEncoding("iso-8859-1"));
 
                 Workbook xlsFileVpd = new Workbook(ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
@@ -177,7 +176,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithWorkSheet", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TryToReadFileExcelWithWorkSheet", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bRes = false;
             }
             finally
@@ -235,7 +234,7 @@ namespace BillingDAO.Compta
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerLectureExcelFileYooz", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerLectureExcelFileYooz", ArgumentsDAO.strFiltrePrcp01.strGiTempsMdbXml.szPathNameXlsYoozFrm, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 bRes = false;
             }
 

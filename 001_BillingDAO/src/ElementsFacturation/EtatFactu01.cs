@@ -1,6 +1,5 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.DataGridViews;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Tables;
 using System.Windows.Forms;
@@ -99,7 +98,7 @@ namespace BillingDAO.ElementsFacturation
 		public void BeforeLoadDbComboActEvtRspEquCollConcerneFrm(ref StruEtatsFactu strEtatsFactuArg)
 		{
 			TableCollaborateurs tableCollaborateurs = new TableCollaborateurs();
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsFactuArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No_affich, EnumEndPrgException.No_EndPrg);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsFactuArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 			// The collaborator record is looked up with the code of the logged-in user.
 			tableCollaborateurs.vszColCodeCollabo = strEtatsFactuArg.strArg.GetUserIdCoalaFrm();
 			ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strEtatsFactuArg.strArg, tableCollaborateurs);
@@ -110,12 +109,12 @@ namespace BillingDAO.ElementsFacturation
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
 				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1);
-				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1, false, null, null);
 			}
 			else if (strEtatsFactuArg.bDroitRspEquipe)
 			{
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = true;
-				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, null);
 				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateurForRspEquipe(1, true, strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), false, null, null);
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = true;
 			}
@@ -123,8 +122,8 @@ namespace BillingDAO.ElementsFacturation
 			{
 				strEtatsFactuArg.bDbcEvtActResponsableEquipeVisible = false;
 				strEtatsFactuArg.bDbcCodeCollaboConcerneEvtActEnable = false;
-				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
-				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3);
+				strEtatsFactuArg.szQryRspEquipe = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, null);
+				strEtatsFactuArg.szQryCollConcerne = RenvQrySelectCtrl01.szQryCtrlCollaborateur(strEtatsFactuArg.strArg.GetUserIdCoalaFrm(), 3, false, null, null);
 			}
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strEtatsFactuArg.strArg.strTbaSql);
 		}
@@ -2726,7 +2725,7 @@ namespace BillingDAO.ElementsFacturation
 			if (result && !ClassesDAO.Library.bNullBoolean(strEtatsAccessArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsEtatsAccessFrm))
 			{
 				string message = "Vous n'avez pas les droits d'accès à cette fonctionnalité ...";
-				ClassesDAO.CopyLibrary.DialogMess(bBeep: true, message, "Outil Facturation");
+				ClassesDAO.CopyLibrary.DialogMess(true, message, "Outil Facturation");
 				result2 = false;
 			}
 			return result2;

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 
-using Microsoft.Reporting.WinForms;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ClassesDAO;
 
 namespace BillingDAO.EtatsGI2Priberel
 {

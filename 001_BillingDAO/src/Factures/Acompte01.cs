@@ -1,8 +1,8 @@
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.Statics;
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore;
+using Database = CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Factures
 {

@@ -6,8 +6,6 @@ using BillingDAO.Libraries;
 using BillingDAO.Others;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Models.Arguments;
-using CalneLia.BillingCore.Models.Database;
 
 namespace BillingDAO.Factures
 {
@@ -210,7 +208,7 @@ namespace BillingDAO.Factures
                 {
                     // The connection is opened only for the mission lookup and closed right after,
                     // whether the lookup succeeds or not.
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.adeAffErreurSimple, EnumEndPrgException.epeEndProgram);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     // The lookup is keyed on vlMisNoEnreg. It fills strMis, strMia, strMic and
                     // strMim in the modify structure as a side effect.
                     strRecondMissionArg.strModifyFacture.strMis.vlMisNoEnreg = strOneLineLigFactArg.vlNoEnregMisNew;
@@ -297,7 +295,7 @@ namespace BillingDAO.Factures
             string szCriteria;
             int lNbreEnreg = 0;
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.adeAffErreurSimple, EnumEndPrgException.epeEndProgram);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             szCriteria = "Select Count(*) As " + szFldCount;
             szCriteria += " From LignesFactures As Lfa01 ";

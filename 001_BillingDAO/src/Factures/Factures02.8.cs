@@ -2,10 +2,8 @@ using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Missions;
-using LanvaFen.Xls;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Tables;
-using BillingDAO.Tools;
 
 namespace BillingDAO.Factures
 {

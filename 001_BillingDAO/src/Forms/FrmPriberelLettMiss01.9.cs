@@ -1,14 +1,11 @@
 using BillingDAO.ConstantsTypes;
-using ClassesDAO;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VB = Microsoft.VisualBasic;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 using BillingDAO.Libraries;
 using ADODB;
-using DataTable00;
 
 namespace BillingDAO.Forms
 {

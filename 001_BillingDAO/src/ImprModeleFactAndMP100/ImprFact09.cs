@@ -3,7 +3,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic; // Install-Package Microsoft.VisualBasic -Version 10.3.0
-using CalneLia.Billing.Presentation;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
@@ -140,7 +139,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }

@@ -1,9 +1,5 @@
 using System;
 using ADODB;
-using SageGestionCommerciale.Database;
-using SageGestionCommerciale.Database.MenuDb;
-using SageGestionCommerciale.Database.MenuDos;
-using SageGestionCommerciale.Database.MenuFact;
 using Microsoft.VisualBasic;
 using BillingCore = CalneLia.BillingCore;
 
@@ -330,7 +326,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     szPathFileNameLoc = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles()) + ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strArg.strArgTrait.vszFileNameGenerXmlComptaFrm);
 
                     //Verifier s'il existe deja 
-                    if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LogWithoutFileName))
+                    if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                     {
                         // Any list file left from a previous run is deleted, so the list only ever
                         // names files from this run.
@@ -355,7 +351,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 szPathFileNameLoc = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles()) + szBufferLoc;
 
                 //Verifier s'il existe deja 
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LogWithoutFileName))
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameLoc, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                 {
                     // A stale file of the same name is removed before reopening in Output mode.
                     FileSystem.Kill(szPathFileNameLoc);
@@ -405,7 +401,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereEnteteFichierXML");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereEnteteFichierXML", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -437,7 +433,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereFinFichierXml");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "GenereFinFichierXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -549,7 +545,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireEcheancesOfFacture");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireEcheancesOfFacture", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -662,7 +658,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireUneLigneComptable");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireUneLigneComptable", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -770,7 +766,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireListeJournalInFileXml");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "EcrireListeJournalInFileXml", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -858,7 +854,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ParcourirEcrituresUnExerciceComptable");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "ParcourirEcrituresUnExerciceComptable", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -937,7 +933,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerGenererXMLWithTempImportMP100");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "LancerGenererXMLWithTempImportMP100", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

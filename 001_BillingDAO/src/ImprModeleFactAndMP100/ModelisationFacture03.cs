@@ -2,7 +2,7 @@ using System;
 using CalneLia.BillingCore.Database;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 namespace BillingDAO.ImprModeleFactAndMP100
 {
 	public class ModelisationFacture03
@@ -52,7 +52,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererPDFFactureWithModelisation", "", EnumWithArgLineCmde.SansArgLineCmde, enumEndPrgExceptionArg);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bGenererPDFFactureWithModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				return false;
 			}
 		}

@@ -11,22 +11,8 @@ using static Microsoft.VisualBasic.Strings;
 /// the structure from the row; a miss resets the structure, so stale values from an earlier search
 /// never survive a failed lookup.
 /// </summary>
-public class RechEnregTables
+public partial class RechEnregTables
 {
-    /// <summary>
-    /// Shared helper holder. It gives access to SQL literal formatting, opening and closing
-    /// recordsets, and filling the structures.
-    /// </summary>
-    private ClassesDAO ClassesDAO { get; set; }
-    /// <summary>
-    /// Resets most table structures when a lookup finds nothing.
-    /// </summary>
-    private RazStructTables RazStructTables { get; set; }
-    /// <summary>
-    /// Resets the DossierTer, DossierQuatre and DossierAutre structures. Their fill routines are
-    /// the ...ADODB variants.
-    /// </summary>
-    private RazStructTables03 RazStructTables03 { get; set; }
 
     #region Recherche d'enregistrement table Factures with Guid
     /// <summary>

@@ -1,7 +1,6 @@
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
 using ADODB;
-using DAO;
 
 namespace BillingDAO.LibrariesBdd
 {
@@ -9,13 +8,8 @@ namespace BillingDAO.LibrariesBdd
     /// Copies one current ADODB row into an in-memory table record, one method per table, each
     /// field read through the LibraryBdd null-value helpers by its column name.
     /// </summary>
-    public class RensStructTables
+    public partial class RensStructTables
     {
-        /// <summary>
-        /// Never assigned in this class, so every mapping method depends on it being set from
-        /// outside before it is called.
-        /// </summary>
-        private ClassesDAO ClassesDAO { get; set; }
         /// <summary>
         /// Reads only the current row and never moves the cursor; the caller positions the
         /// recordset and must ensure it is not at BOF or EOF.

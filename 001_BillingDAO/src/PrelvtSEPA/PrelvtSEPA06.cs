@@ -6,8 +6,7 @@ using CalneLia.BillingCore.Database;
 
 using BillingDAO.Libraries;
 using ADODB;
-using static BillingDAO.ConstantsTypes.Enums;
-using static BillingDAO.ConstantsTypes.StruTabProgression;
+using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.LibrariesBdd;
 using Newtonsoft.Json.Linq;
 
@@ -79,7 +78,7 @@ namespace BillingDAO.PrelvtSEPA {
 						szFileNameDotWithIndex = szPathLocalPrintWordPrlvtSepa + szFileName;
 						// A missing file is what ends the search, so an existing file is never
 						// overwritten by the generated copy.
-						if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szFileNameDotWithIndex, EnumAffDialogException.Yes, EnumFileNameLog.No)) { //7112
+						if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szFileNameDotWithIndex, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog)) { //7112
 							bExistsFile = true;
 							strDatasDevisWordArg.strDatasForPreImprSepa.szFileNameDocumentDotLocalPreImprSepa = szFileName;
 						}
@@ -283,7 +282,7 @@ namespace BillingDAO.PrelvtSEPA {
 				}
 			}
 			catch (Exception ex) {
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensDbcModeleLocauxModifModelePreImprSepa");
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensDbcModeleLocauxModifModelePreImprSepa", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 
 		} //RensDbcModeleLocauxModifModelePreImprSepa
@@ -393,7 +392,7 @@ namespace BillingDAO.PrelvtSEPA {
 			string szErrorInFunction;
 			try {
 				if (bOpenDataBaseArg) {
-					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, (int)EnumBaseSqlServerADO.BaseTraitement,
+					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg, 3,
 						EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 				}
 				//
@@ -538,7 +537,7 @@ namespace BillingDAO.PrelvtSEPA {
 							  strDatasDevisWordArg.strDatasForPreImprSepa.szPathFileNameModeleLocal,
 							  EnumEndPrgException.Yes,
 							  EnumAffDialogException.Yes,
-							  EnumFileNameLog.No,
+							  EnumFileNameLog.LocalBaseErreursLog,
 							  strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))) {
 							szErrorInFunction = "Erreur. Le fichier '" + strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;
 							szErrorInFunction += "' n'a pu être copié en '";
@@ -652,7 +651,7 @@ namespace BillingDAO.PrelvtSEPA {
 							 szPathFileNameNew,
 							 EnumEndPrgException.Yes,
 							 EnumAffDialogException.Yes,
-							 EnumFileNameLog.No,
+							 EnumFileNameLog.LocalBaseErreursLog,
 							 strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction))) {
 							szTextMsgBox = "Erreur. Le fichier '" + strDatasDevisWordArg.strDatasForPreImprSepa.szPathFileNameModeleLocal;
 							szTextMsgBox += "' n'a pu être copié en '";
@@ -790,7 +789,7 @@ namespace BillingDAO.PrelvtSEPA {
 				// The size-checking helper is used here. A missing template is logged and sets bOk
 				// to false, which stops generation.
 				if (!(ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation,
-					EnumAffDialogException.Yes, EnumFileNameLog.No))) {
+					EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))) {
 					szErrorInFunction = "Document 'modèle pré-imprimé SEPA' n'existe pas ";
 					szErrorInFunction += strDatasDevisWordArg.szPathFileNameDocumentDotDevisPresentation;
 					ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref
@@ -911,7 +910,7 @@ namespace BillingDAO.PrelvtSEPA {
 			try {
 				if (bOpenDataBaseArg) {
 					ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg,
-						(int)EnumBaseSqlServerADO.BaseTraitement, EnumBaseOpened.BaseGI,
+						3, EnumBaseOpened.BaseGI,
 						EnumAffDialogException.No, EnumEndPrgException.No);
 				}
 				// The civility-before-name setting is read before the header data, because client
@@ -967,7 +966,7 @@ namespace BillingDAO.PrelvtSEPA {
 			bool bOpenRecord = false;
 			try {
 				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasDevisWordArg.strArg,
-					(int)EnumBaseSqlServerADO.BaseTraitement, EnumBaseOpened.BaseGI,
+					3, EnumBaseOpened.BaseGI,
 					EnumAffDialogException.No, EnumEndPrgException.No);
 				//
 				ClassesDAO.SupprTablesTemp01.SupprTableErreur(strDatasDevisWordArg.strArg,

@@ -1,11 +1,7 @@
-using ABCpdf;
 using ADODB;
 using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.LibrariesBdd.MainLibraryBdd;
-using static BillingDAO.LibrariesBdd.RenvQryLibraryBdd;
-using Microsoft.Reporting.WinForms;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.TgiEtats
 {

@@ -1,0 +1,11 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
+    /// </summary>
+    public enum EnumElementsStatutFacturationLigneProduction
+    {
+        Facturable = 1,
+        NonFacturable = 2,
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+using System;
+using System.IO;
+using CalneLia.Kernel.Core.Common;
+using CalneLia.Kernel.Core.Json;
+using CalneLia.Kernel.Model.Common;
+
+namespace CalneLia.Kernel.Database.Sos
+{
+    /// <summary>
+    /// The kernel's object database, in the site folder (setting "RepertoireSite"). It is local when the
+    /// site's setting Local=true; it holds no binary object, so no cluster is locked.
+    /// </summary>
+    public class Database : IDisposable
+    {
+        private DirectoryInfo directory;
+
+        public bool IsLocal { get { return ConfigurerCoala.configurerCoalaClass._EstLocal(); } }
+
+        /// <summary>The site's folder, where the database lives.</summary>
+        public DirectoryInfo Directory
+        {
+            get { return directory ?? new DirectoryInfo(ConfigurerCoala.configurerCoalaClass._RepertoireSite()); }
+            set { directory = value; }
+        }
+
+        public ObjetGOO RootObjectNamed_readOnly_(string path, bool readOnly) { return null; }
+        public ObjetGOO RootObjectUrl_readOnly_errorIfDoesNotExists_preloadedJson_(string url, bool readOnly, bool errorIfMissing, JSONAbstract json)
+        {
+            var o = new ObjetSData();
+            if (json is JSONObject) o.UpdateFromJSONObject_((JSONObject)json);
+            return o;
+        }
+        public void CommitAndDiscard() { }
+        public void Commit() { }
+        public void End(bool commit) { }
+        public void Dispose() { }
+
+        /// <summary>The state of the cluster at that path: no cluster is locked here, "libre".</summary>
+        public string EtatCluster_(string path) { return "libre"; }
+
+        /// <summary>Who locks the cluster or path: nobody here.</summary>
+        public string LockerOfClusterOuPath_(object clusterOrPath) { return ""; }
+
+        /// <summary>The name under which this machine's user locks clusters.</summary>
+        public string UserNameLocal() { return Environment.UserName; }
+    }
+}
