@@ -75,8 +75,8 @@ namespace CalneLia.Core.Services
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
 
-        IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
-        Names().Select(n => new CalneLia.Kernel.Sitcourante.Collaborator { Name = n }).ToList();
+        IEnumerable<CalneLia.Core.Model.Collaborators.Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
+        Names().Select(n => new CalneLia.Core.Model.Collaborators.Collaborator { Name = n }).ToList();
 
         public void ResetCollaboratorCloudId(string code) { }
 

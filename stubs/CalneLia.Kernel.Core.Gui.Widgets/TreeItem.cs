@@ -23,7 +23,6 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             Expanded = !Expanded;
         }
 
-
         /// <summary>Forgets the laid-out places of this item and its children; the tree lays them out again when painted.</summary>
         public void ResetBounds()
         {

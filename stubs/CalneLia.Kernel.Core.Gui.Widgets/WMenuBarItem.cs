@@ -28,7 +28,6 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             DropDownItems.Insert(Math.Min(index, DropDownItems.Count), item);
         }
 
-
         /// <summary>Adds an item with the text and the tool tip.</summary>
         public WMenuBarItem AddMenuItem(string text, string toolTip)
         {
@@ -48,7 +47,6 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
         {
             DropDownItems.Add(new ToolStripSeparator());
         }
-
 
         /// <summary>Puts the item at the index in place of the one there (added at the end when the menu is shorter).</summary>
         public void ReplaceMenu(int index, ToolStripItem item)
@@ -77,7 +75,6 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             }
             return null;
         }
-
 
         /// <summary>Named values of the item (its "fonction", ...).</summary>
         public Dictionary<string, object> Properties { get; } = new Dictionary<string, object>();

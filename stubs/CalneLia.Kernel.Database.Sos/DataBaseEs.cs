@@ -1,12 +1,13 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 namespace CalneLia.Kernel.Database.Sos
 {
-    public static class DataBaseEs
+    /// <summary>The site's open database (see Database); its class object hands out the one of the process.</summary>
+    public class DataBaseEs : Database
     {
         public static class dataBaseEsClass
         {
-            private static readonly Database database = new Database();
-            public static Database _LaDataBase() { return database; }
+            private static readonly DataBaseEs database = new DataBaseEs();
+            public static DataBaseEs _LaDataBase() { return database; }
         }
     }
 }

@@ -28,7 +28,6 @@ namespace CalneLia.Kernel.Gui.Editors
             Window?.Close();
         }
 
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Cr(params object[] args)
         {
@@ -71,7 +70,6 @@ namespace CalneLia.Kernel.Gui.Editors
         {
             return null;
         }
-
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic InitStatusBarOn_(params object[] args)

@@ -23,7 +23,6 @@ namespace CalneLia.Kernel.Gui.Editors
             return new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(new CalneLia.Kernel.Core.CoalaType.CoalaCollection(), new CalneLia.Kernel.Core.CoalaType.CoalaCollection());
         }
 
-
         /// <summary>Builds the firm's view (tree, list, menus) in the window: the window shows the main page here.</summary>
         public void McmCreateView()
         {
@@ -53,7 +52,6 @@ namespace CalneLia.Kernel.Gui.Editors
         {
             get { return pointEntreeCabinetClass; }
         }
-
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic InitStatusBarOn_(params object[] args)

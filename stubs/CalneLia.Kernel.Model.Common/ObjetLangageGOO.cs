@@ -10,6 +10,8 @@ namespace CalneLia.Kernel.Model.Common
         public class ObjetLangageGOOClass
         {
             public object _NewWith_(object values) { return new ObjetLangageGOO(); }
+            /// <summary>A new object that no other object references.</summary>
+            public object _NewNoReferenceWith_(CalneLia.Kernel.Database.Sos.ObjectEs values) { return new ObjetLangageGOO(); }
         }
 
         public static readonly ObjetLangageGOOClass objetLangageGOOClass = new ObjetLangageGOOClass();

@@ -67,12 +67,6 @@ namespace CalneLia.Kernel.Model.Dossier
         }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Editeur(params object[] args)
         {
             return null;

@@ -25,7 +25,6 @@ namespace CalneLia.Kernel.Model.Site
         public bool EstAdministrateurCabinet() { return false; }
         public int GetEstDeconnecte() { return 0; }
 
-
         /// <summary>
         /// Whether the collaborator holds the right of that name (on the company, when given): the
         /// rights are the site setting Droits.NAME (comma-separated right names, "*" for all).
@@ -36,15 +35,8 @@ namespace CalneLia.Kernel.Model.Site
             return rights.Contains("*") || rights.Contains(right);
         }
 
-
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GroupesAccessibles_(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)
         {
             return null;
         }

@@ -60,7 +60,7 @@ namespace Tests.MireVan
             public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
             public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
             public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
-            IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new CalneLia.Kernel.Sitcourante.Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
+            IEnumerable<CalneLia.Core.Model.Collaborators.Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new CalneLia.Core.Model.Collaborators.Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
             public void ResetCollaboratorCloudId(string code) { Changes.Add("reset " + code); People.First(p => p.Code.ToLower() == code).CloudId = null; }
             public (bool success, CollaboratorServiceErrorCode errorCode) ChangeCollaboratorEmail(string code, string email) { Changes.Add("email " + code + " " + email); return (true, CollaboratorServiceErrorCode.None); }
             public (bool success, CollaboratorServiceErrorCode errorCode) ArchiveCollaborator(string code) { Changes.Add("archive " + code); return (true, CollaboratorServiceErrorCode.None); }

@@ -1,11 +1,11 @@
-// Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
+// Stand-in for the maker's CalneLia.Core.Model.Collaborators library: only the members this project calls.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Kernel.Sitcourante
+namespace CalneLia.Core.Model.Collaborators
 {
     /// <summary>A collaborator as the collaborators' service lists it.</summary>
     public class Collaborator
