@@ -7,5 +7,6 @@ namespace CalneLia.Core.Model.Contact
         string FirstName { get; }
         string LastName { get; }
         string Email { get; }
+        string CloudId { get; }
     }
 }

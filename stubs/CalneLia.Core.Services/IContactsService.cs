@@ -1,10 +1,15 @@
 // Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+using System.Collections.Generic;
 using CalneLia.Core.Model.Contact;
+
 namespace CalneLia.Core.Services
 {
+    /// <summary>The site's contacts.</summary>
     public interface IContactsService
     {
         IEntityRole GetEntityById(string entityId);
+        /// <summary>The firm entity activated on the cloud connector, else null.</summary>
         IEntityRole GetActivatedConnectorCloudEntity();
         void UpdateCompanyRole(ICompanyRole company);
         void AddOrUpdateCompanyPerson(ICompanyPerson person);
@@ -12,5 +17,16 @@ namespace CalneLia.Core.Services
         ICollaboratorRole GetCollaboratorById(string collaboratorId);
         void UpdateCollaborator(ICollaboratorRole collaborator);
         void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change);
+        IEnumerable<ICollaboratorRole> GetActiveCollaborators();
+        ICollaboratorRole GetCollaboratorByCode(string code);
+        /// <summary>The collaborators of every firm entity.</summary>
+        dynamic GetAllEntitiesCollaborators();
+        ICompanyRole GetCompanyByInstitutionId(object institutionId);
+        /// <summary>The firm entity activated on LinkUp, else null.</summary>
+        IEntityRole GetActivatedLinkupEntity();
+        void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report);
+        bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report);
+        /// <summary>Whether the collaborators hold duplicated contacts (Item1) and which (Item2).</summary>
+        Tuple<bool, object> HaveDuplicatedContacts(object collaborators);
     }
 }

@@ -6,5 +6,10 @@ namespace CalneLia.Core.Services
     {
         Guid Id { get; }
         string Name { get; }
+        string LogoType { get; }
+        int OpenMarketPlaceApplication { get; }
+        string Url { get; set; }
+        string Logo { get; set; }
+        string Description { get; set; }
     }
 }

@@ -17,6 +17,32 @@ namespace CalneLia.Kernel.Core.CoalaType
                 return CoalaDateTime.FromDayMonthYear(d.Day, d.Month, d.Year);
             return 0;
         }
+        /// <summary>A financial year folder name: 8 digits, a valid date yyyyMMdd.</summary>
+        public static bool EstNomExerciceValide(string name)
+        {
+            return name != null && name.Length == 8 && DateTime.TryParseExact(name, "yyyyMMdd", null, DateTimeStyles.None, out _);
+        }
+
+        /// <summary>The text without its trailing blanks.</summary>
+        public static string SansSeparateursEnFin(string text) { return text?.TrimEnd(); }
+
+        /// <summary>The position (from 1) of the character, 0 when absent.</summary>
+        public static int IndexOf(string text, char c) { return (text?.IndexOf(c) ?? -1) + 1; }
+
+        /// <summary>
+        /// A logical path (first segment a logical drive name) as a physical path: the drive is
+        /// replaced by its folder when the pairs (logical name, folder) know it.
+        /// </summary>
+        public static string NomLogiqueToNomPhysique_(string logicalPath, System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, string>> physicalNames)
+        {
+            if (logicalPath == null || physicalNames == null) return logicalPath;
+            foreach (var pair in physicalNames)
+            {
+                if (logicalPath.StartsWith(pair.Key, StringComparison.OrdinalIgnoreCase)) return pair.Value + logicalPath.Substring(pair.Key.Length);
+            }
+            return logicalPath;
+        }
+
         /// <summary>A logical path "DISK:rest" with its disk replaced by the physical folder the disks table gives.</summary>
         public static string NomLogiqueToNomPhysique_(string logical, System.Collections.Hashtable disks)
         {

@@ -7,6 +7,8 @@ namespace CalneLia.Kernel.Core.IO
     {
         private readonly StringBuilder text = new StringBuilder();
         public void Write(string s) { text.Append(s); }
+        public void NextPutAll_(string value) { text.Append(value); }
+        public void Clear() { text.Clear(); }
         public string Contents() { return text.ToString(); }
         public override string ReadToEnd() { return text.ToString(); }
         public override string ToString() { return text.ToString(); }

@@ -11,6 +11,17 @@ namespace CalneLia.Kernel.Invoices
     /// </summary>
     public class InvoicesService
     {
+        public InvoicesService()
+        {
+        }
+
+        public InvoicesService(CalneLia.Core.Log.ILogger logger, InvoicesServiceConfig config, CalneLia.Kernel.Invoices.Repositories.InvoicesRepository repository)
+        {
+            Config = config;
+        }
+
+        public InvoicesServiceConfig Config { get; }
+
         public List<CalneLia.Kernel.Invoices.Models.Invoice.Invoice> Invoices { get; } = new List<CalneLia.Kernel.Invoices.Models.Invoice.Invoice>();
 
         public List<string> GetSmartCompanies()

@@ -3,8 +3,17 @@ using CalneLia.Core.CloudConnector;
 namespace CalneLia.Kernel.Model.Accounting
 {
     /// <summary>An accounting period of the host program (plain stand-in).</summary>
-    public class ExerciceComptable : IContext
+    public class ExerciceComptable : CalneLia.Kernel.Model.Common.ObjetGOO, IContext
     {
+        public System.DateTime DateDebut { get; set; }
+        public System.DateTime DateFin { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Comptabilite(params object[] args)
+        {
+            return null;
+        }
+
         public string ContextName { get; set; }
         public string AbsolutePath { get; set; }
         public bool ManageDisplayMsgUnrevisedAccountApi { get; set; }

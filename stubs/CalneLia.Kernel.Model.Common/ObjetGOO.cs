@@ -10,13 +10,21 @@ namespace CalneLia.Kernel.Model.Common
         public static CoalaStream FlotDialogue;
 
         public Valeurs Valeurs { get; } = new Valeurs();
-        public string Nom { get { return Valeurs["nom"] as string; } }
-        public string Code { get { return Valeurs["code"] as string; } }
+        public virtual string Nom { get { return Valeurs["nom"] as string; } set { Valeurs["nom"] = value; } }
+        public string Code { get { return Valeurs["code"] as string; } set { Valeurs["code"] = value; } }
         public string Repertoire { get; set; }
         public Cluster Cluster { get; } = new Cluster();
         public bool Touched { get; private set; }
+        /// <summary>The object's class object (none for a plain object).</summary>
+        public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass { get { return null; } }
 
         public void SetTouch_(bool touched) { Touched = touched; }
+
+        /// <summary>Runs the object's script rule of that name at the date: the stand-in has no script rule, so nothing.</summary>
+        public object ExecuterRubriqueChaineDeNom_au_arguments_types_(string name, int date, CalneLia.Kernel.Core.CoalaType.ValueStack arguments) { return null; }
+
+        /// <summary>Runs the object's rule of that name at the date: the stand-in has no rule, so nothing.</summary>
+        public object ExecuterRubriqueObjetDeNom_au_arguments_types_(string name, int date, CalneLia.Kernel.Core.CoalaType.ValueStack arguments) { return null; }
 
         public JSONObject ToJson()
         {

@@ -5,11 +5,13 @@ using System.Collections.Generic;
 namespace CalneLia.Kernel.Model.Common
 {
     /// <summary>A kernel object of the script language: values that may be dated.</summary>
-    public class ObjetLangageGOO : ObjetGOO
+    public class ObjetLangageGOO : CalneLia.Kernel.Database.Sos.ObjectEs
     {
         public class ObjetLangageGOOClass
         {
             public object _NewWith_(object values) { return new ObjetLangageGOO(); }
+            /// <summary>A new object that no other object references.</summary>
+            public object _NewNoReferenceWith_(CalneLia.Kernel.Database.Sos.ObjectEs values) { return new ObjetLangageGOO(); }
         }
 
         public static readonly ObjetLangageGOOClass objetLangageGOOClass = new ObjetLangageGOOClass();

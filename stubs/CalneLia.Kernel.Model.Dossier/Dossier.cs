@@ -1,9 +1,120 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using CalneLia.Kernel.Model.Common;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace CalneLia.Kernel.Model.Dossier
 {
-    public class Dossier : ObjetGOO
+    /// <summary>A company folder of the site.</summary>
+    public class Dossier : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
+        public dynamic Groupe { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic NomDossier(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Id_(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetComptabilitePresente(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetAnalytiquePresente(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetEspaceImmosPresent(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetPaye2Presente(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetConseilsPresents(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetBudgetsPresents(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic TestMotDePasse(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Editeur(params object[] args)
+        {
+            return null;
+        }
+        public dynamic Comptabilite { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Id(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Posts the company's e-invoice entries into its accounts: none are waiting here, so an empty result.</summary>
+        public List<IntegrationResult> IntegrationInvoiceEntries(Guid companyId, CalneLia.Kernel.Core.IO.CoalaWriteStream errors)
+        {
+            return new List<IntegrationResult>();
+        }
+        public dynamic ComptabiliteAnalytique { get; set; }
+        public dynamic EspaceImmos { get; set; }
+        public dynamic Paye2 { get; set; }
+        public dynamic Conseil { get; set; }
+        public dynamic Budget { get; set; }
         public DossierPermanent DossierPermanent { get; set; }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic GetSiren(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic Siret(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic ComptabiliteExistante(params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        public dynamic EstProspect(params object[] args)
+        {
+            return null;
+        }
+
+        public dynamic Fils { get; set; }
     }
 }

@@ -1,9 +1,15 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using CalneLia.Kernel.Model.Common;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace CalneLia.Kernel.Model.Dossier
 {
-    public class EntiteDeFacturation : ObjetGOO
+    /// <summary>A billing entity (firm) of the site: a folder of its own.</summary>
+    public class EntiteDeFacturation : CalneLia.Kernel.Model.Dossier.Dossier
     {
-        public DossierPermanent DossierPermanent { get; set; }
+        public dynamic Facturation2 { get; set; }
     }
 }

@@ -2,8 +2,8 @@
 using System;
 namespace CalneLia.Kernel.Model.Site
 {
-    /// <summary>The site's contacts service: its admin log goes to standard error.</summary>
-    public class ContactsService
+    /// <summary>The site's contacts service (the settings' collaborators): its admin log goes to standard error.</summary>
+    public class ContactsService : CalneLia.Core.Services.SiteContactsService
     {
         public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborateur, string name, string code, string change)
         {

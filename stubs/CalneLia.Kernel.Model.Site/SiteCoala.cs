@@ -1,7 +1,10 @@
 // Stand-in for the maker's CalneLia.Kernel framework (site model): only the members this project calls.
+using System;
+using CalneLia.Kernel.Core.Common;
+
 namespace CalneLia.Kernel.Model.Site
 {
-    /// <summary>Entry point of the host's site model: the site this program works on, and the collaborator signed in (none here).</summary>
+    /// <summary>Entry point of the host's site model: the site this program works on, and the collaborator signed in.</summary>
     public class SiteCoala
     {
         public static SiteCoala siteCoalaClass = new SiteCoala();
@@ -10,6 +13,28 @@ namespace CalneLia.Kernel.Model.Site
 
         public SiteEs _LeSite() => LeSite;
 
-        public CollaborateurConnecte _CollaborateurConnecte() { return new CollaborateurConnecte(); }
+        /// <summary>The collaborator signed in (null before Connecter succeeds).</summary>
+        public CollaborateurConnecte CollaborateurConnecte { get; set; }
+
+        public CollaborateurConnecte _CollaborateurConnecte() { return CollaborateurConnecte; }
+
+        /// <summary>
+        /// Signs the collaborator in when the name and password match one of the site's collaborators
+        /// (setting Collaborateurs: NAME:PASSWORD entries separated by ';').
+        /// </summary>
+        public bool Connecter(string nom, string motDePasse)
+        {
+            var entries = (SiteSettings.Get("Collaborateurs") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (var entry in entries)
+            {
+                var parts = entry.Split(new[] { ':' }, 2);
+                if (parts[0].Trim().Equals(nom, StringComparison.OrdinalIgnoreCase) && (parts.Length > 1 ? parts[1] : "") == motDePasse)
+                {
+                    CollaborateurConnecte = new CollaborateurConnecte(parts[0].Trim(), motDePasse);
+                    return true;
+                }
+            }
+            return false;
+        }
     }
 }

@@ -8,5 +8,7 @@ namespace CalneLia.Kernel.Model.Site
         public ISfaService SfaService { get; set; } = new SfaServiceOff();
 
         public SiteInfo GetSite(bool reload = true) => Site;
+
+        public void SetSfaService(ISfaService service) { SfaService = service; }
     }
 }

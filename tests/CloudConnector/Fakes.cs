@@ -32,6 +32,14 @@ namespace Tests.CloudConnector
         public ICollaboratorRole GetCollaboratorById(string collaboratorId) => null;
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
+        public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => new List<ICollaboratorRole>();
+        public ICollaboratorRole GetCollaboratorByCode(string code) => null;
+        public dynamic GetAllEntitiesCollaborators() => null;
+        public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
+        public IEntityRole GetActivatedLinkupEntity() => null;
+        public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
+        public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
+        public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
         public void CreateCompanyApplication(IApplicationEntity application) => Log.Add("create app " + application.Name);
         public void DeleteCompanyApplication(string institutionId, Guid applicationId) => Log.Add("delete app " + applicationId);
         public void DeleteEntitiesApplication(string applicationId) => Log.Add("delete entities app " + applicationId);
