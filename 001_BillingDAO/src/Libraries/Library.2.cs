@@ -536,7 +536,7 @@ namespace BillingDAO.Libraries
     /// Null is turned into an empty string before conversion. What an empty string yields depends
     /// on bNullArg.
     /// </summary>
-    public Nullable<int> vlRenvoieVariantIntegerWithString(string vszChaineArg, bool bNullArg)
+    public Nullable<int> vlRenvoieVariantIntegerWithString(string vszChaineArg, bool bNullArg = true)
     {
       string szChaineLoc;
       if (ClassesDAO.CopyLibrary.bTesteIsNull(vszChaineArg))

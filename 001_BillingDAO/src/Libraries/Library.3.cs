@@ -58,7 +58,7 @@ namespace BillingDAO.Libraries
          *   paramètre: avec ou sans virgule (signe)
          *   renvoie  : chaîne contenant le nombre
          */
-        public string szRenvNbreSQLInteger(int? vlNbreArg, bool bVirguleArg)
+        public string szRenvNbreSQLInteger(int? vlNbreArg, bool bVirguleArg = false)
         {
             var szRenvNbreSQLInteger = "";
             if (ClassesDAO.CopyLibrary.bTesteIsNull(vlNbreArg))
@@ -691,7 +691,7 @@ namespace BillingDAO.Libraries
          * paramètre: szPathFolderArg
          * renvoie  :  oui non
          */
-        public bool bTesteExisteRepertoire(string szPathFolderArg, CalneLia.BillingCore.Database.EnumAffDialogException enumAffDialogExceptionArg)
+        public bool bTesteExisteRepertoire(string szPathFolderArg, CalneLia.BillingCore.Database.EnumAffDialogException enumAffDialogExceptionArg = CalneLia.BillingCore.Database.EnumAffDialogException.No)
         {
             bool bTesteExisteRepertoire = false;
             try
@@ -798,7 +798,7 @@ namespace BillingDAO.Libraries
          * paramètre: yes/no affiche le messageam
          * renvoie  :  true si ok false si pb
          */
-        public bool bDeleteDirectoryWithFSO(string szPathFileOrigArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException enumAffDialogExceptionArg)
+        public bool bDeleteDirectoryWithFSO(string szPathFileOrigArg, CalneLia.BillingCore.Database.EnumEndPrgException enumEndPrgExceptionArg = CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException enumAffDialogExceptionArg = CalneLia.BillingCore.Database.EnumAffDialogException.No)
         {
             bool bDeleteDirectoryWithFSO = false;
             try
@@ -982,7 +982,7 @@ namespace BillingDAO.Libraries
          * paramètre: szPathNameFileArg
          * renvoie  :  oui non
          */
-        public bool bTesteExisteFichierTailleWithFileInfo(string szPathNameFileArg, CalneLia.BillingCore.Database.EnumAffDialogException enumAffDialogExceptionArg, CalneLia.BillingCore.Database.EnumFileNameLog enumFileNameLogArg)
+        public bool bTesteExisteFichierTailleWithFileInfo(string szPathNameFileArg, CalneLia.BillingCore.Database.EnumAffDialogException enumAffDialogExceptionArg, CalneLia.BillingCore.Database.EnumFileNameLog enumFileNameLogArg = CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog)
         {
             bool bTesteExisteFichierTailleWithFileInfo = false;
             try

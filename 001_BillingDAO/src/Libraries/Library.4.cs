@@ -350,7 +350,7 @@ namespace BillingDAO.Libraries
         /// When bDialogBoxArg is false, the answer is Yes without a prompt. Only an explicit No
         /// returns false.
         /// </summary>
-        public bool bDialogMess(bool bDialogBoxArg, string szMessArg, string szTitreMsgBoxArg, EnumDefaultButtonMsgBoxYesNo enumDefaultButtonMsgBoxYesNoArg)
+        public bool bDialogMess(bool bDialogBoxArg, string szMessArg, string szTitreMsgBoxArg = "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo enumDefaultButtonMsgBoxYesNoArg = EnumDefaultButtonMsgBoxYesNo.Yes)
         {
             bool Result;
 
@@ -886,11 +886,11 @@ namespace BillingDAO.Libraries
         }
 
         #region "Requete SQL Where des fields texte,date,boolean,long"
-        public string szAjoutFieldStringClauseWhereWithAlias( string szClauseWhereSqlArg , string szAliasNameArg, string szFieldNameArg, string vszContenuFieldArg, string szOperateurArg, bool bTestNullArg, bool bSqlServerArg, bool bWithAliasArg)
+        public string szAjoutFieldStringClauseWhereWithAlias( string szClauseWhereSqlArg , string szAliasNameArg, string szFieldNameArg, string vszContenuFieldArg, string szOperateurArg = "<>", bool bTestNullArg = true, bool bSqlServerArg = true, bool bWithAliasArg = true)
         {
 	        return szAjoutFieldStringClauseWhere( szClauseWhereSqlArg, szConcatAliasAndField( szAliasNameArg, szFieldNameArg, bWithAliasArg), vszContenuFieldArg, szOperateurArg, bTestNullArg, bSqlServerArg);
         }
-        public string szAjoutFieldStringClauseWhere( string szClauseWhereSqlArg, string szFieldNameArg, string vszContenuFieldArg, string szOperateurArg, bool bTestNullArg, bool bSqlServerArg)
+        public string szAjoutFieldStringClauseWhere( string szClauseWhereSqlArg, string szFieldNameArg, string vszContenuFieldArg, string szOperateurArg = "=", bool bTestNullArg = true, bool bSqlServerArg = true)
         {
 	        string szExp = szClauseWhereSqlArg;
 
@@ -956,7 +956,7 @@ namespace BillingDAO.Libraries
 	        return szAjoutFieldBooleanClauseWhere( szClauseWhereSqlArg, szConcatAliasAndField( szAliasNameArg, szFieldNameArg, bWithAliasArg), bContenuFieldArg, szOperateurArg, bSqlServerArg);
         }
 
-        public string szAjoutFieldBooleanClauseWhere(string szClauseWhereSqlArg, string szFieldNameArg, bool  bContenuFieldArg, string szOperateurArg, bool bSqlServerArg)
+        public string szAjoutFieldBooleanClauseWhere(string szClauseWhereSqlArg, string szFieldNameArg, bool  bContenuFieldArg, string szOperateurArg = "=", bool bSqlServerArg = true)
         {
 	        // The boolean clause is always appended. Unlike the string and date variants, it has
 	        // no skip-on-null option.
@@ -989,7 +989,7 @@ namespace BillingDAO.Libraries
         {
 	        return szAjoutFieldLongClauseWhere( szClauseWhereSqlArg, szConcatAliasAndField( szAliasNameArg, szFieldNameArg, bWithAliasArg), vlContenuFieldArg, szOperateurArg, bSqlServerArg);
         }
-        public string szAjoutFieldLongClauseWhere( string szClauseWhereSqlArg,  string szFieldNameArg, int? lContenuFieldArg, string szOperateurArg, bool bSqlServerArg)
+        public string szAjoutFieldLongClauseWhere( string szClauseWhereSqlArg,  string szFieldNameArg, int? lContenuFieldArg, string szOperateurArg = "=", bool bSqlServerArg = true)
         {
 	        string szExp = szClauseWhereSqlArg;
 
@@ -1035,7 +1035,7 @@ namespace BillingDAO.Libraries
         {
 	        return szAjoutFieldDoubleNullClauseWhere( szClauseWhereSqlArg, szConcatAliasAndField( szAliasNameArg, szFieldNameArg, bWithAliasArg), vlfContenuFieldArg, lNbreDecArg, bArrondiArg, szOperateurArg, bSqlServerArg);
         }
-        public string szAjoutFieldIntegerNullClauseWhereWithAlias( string szClauseWhereSqlArg, string szAliasNameArg, string szFieldNameArg, int? vlContenuFieldArg,string szOperateurArg, bool bSqlServerArg, bool bWithAliasArg)
+        public string szAjoutFieldIntegerNullClauseWhereWithAlias( string szClauseWhereSqlArg, string szAliasNameArg, string szFieldNameArg, int? vlContenuFieldArg,string szOperateurArg = "=", bool bSqlServerArg = true, bool bWithAliasArg = true)
         {
 	        return szAjoutFieldIntegerNullClauseWhere( szClauseWhereSqlArg, szConcatAliasAndField( szAliasNameArg, szFieldNameArg, bWithAliasArg), vlContenuFieldArg, szOperateurArg, bSqlServerArg);
         }

@@ -14,7 +14,7 @@ namespace BillingDAO.Libraries
         /// null. A null value returns the input clause unchanged, so no condition is added.
         /// </summary>
         public string szAjoutFieldIntegerNullClauseWhere(string szClauseWhereSqlArg, string szFieldNameArg, 
-            int? vlContenuFieldArg, string szOperateurArg, bool bSqlServerArg)
+            int? vlContenuFieldArg, string szOperateurArg = "=", bool bSqlServerArg = true)
         {
             string rszAjoutFieldIntegerNullClauseWhere = szClauseWhereSqlArg;
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(vlContenuFieldArg))
@@ -85,7 +85,7 @@ namespace BillingDAO.Libraries
         /// <summary>
         /// Escapes text for use as a SQL string literal, optionally wrapping it in single quotes.
         /// </summary>
-        public string szFormateChaineSQL(string vszChaineArg, bool bApostropheArg)
+        public string szFormateChaineSQL(string vszChaineArg, bool bApostropheArg = false)
         {
             string rszFormateChaineSQL;
             //Var Locales
@@ -267,7 +267,7 @@ namespace BillingDAO.Libraries
         /// Maps the check box to a bool. Indeterminate gives null only when bNullArg is true,
         /// otherwise false.
         /// </summary>
-        public bool? vbRenvCheckBoxEnBool(ref CheckBox chkCheckBoxArg, bool bNullArg) {
+        public bool? vbRenvCheckBoxEnBool(ref CheckBox chkCheckBoxArg, bool bNullArg = false) {
             bool? rvbRenvCheckBoxEnBool;
             switch (chkCheckBoxArg.CheckState) {
                 case CheckState.Unchecked:

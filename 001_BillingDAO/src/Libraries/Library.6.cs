@@ -42,7 +42,7 @@ namespace BillingDAO.Libraries
             f.ShowDialog();
         }
 
-        public string szGetCSharpDirectory(string szTitreArg, string szPathDefaultArg)
+        public string szGetCSharpDirectory(string szTitreArg, string szPathDefaultArg = "")
         {
             BetterFolderBrowser FolderBrowserDialogue = new BetterFolderBrowser();
             string szFileName;
@@ -69,7 +69,7 @@ namespace BillingDAO.Libraries
             string szFileNameDefaultArg,
             string szExtensionNameArg,
             string szExtensionTypeArg,
-            bool bWithAllFileArg)
+            bool bWithAllFileArg = false)
         {
           
             OpenFileDialog OpenFileDialogue = new OpenFileDialog
@@ -825,7 +825,7 @@ namespace BillingDAO.Libraries
             return vlRenvMinutesWithStringHHMMSS;
         }
 
-        public Nullable<int> vlRenvMinutesWithStringNonFormateeHHMM(string szHHMMArg, bool bNegatifPossibleArg, bool bCompleteHeureZeroArg)
+        public Nullable<int> vlRenvMinutesWithStringNonFormateeHHMM(string szHHMMArg, bool bNegatifPossibleArg, bool bCompleteHeureZeroArg = true)
         {
             // The raw entry is first reformatted into "HH:MM" by szRenvoieHeureHHMMWithString,
             // then parsed by the formatted-string variant.

@@ -437,7 +437,7 @@ namespace BillingDAO.Libraries
         /// rounding, so with two decimals, 0.004 rounds to 0 and returns "" when
         /// bRenvChaineVideIfZeroArg is set.
         /// </summary>
-        public string szMoneyRounded(double lfNbreArg, bool bWithSeparateurMilliersArg, bool bRenvChaineVideIfZeroArg, int iNbreDecimalesArg, string vszSeparateurDecimalArg)
+        public string szMoneyRounded(double lfNbreArg, bool bWithSeparateurMilliersArg, bool bRenvChaineVideIfZeroArg, int iNbreDecimalesArg, string vszSeparateurDecimalArg = null)
         {
             double dblNbReArg;
             string szCarSepDecArg;
@@ -611,7 +611,7 @@ namespace BillingDAO.Libraries
         /// Returns null for empty or invalid text. A parsed 0 becomes null only when bZeroArg is
         /// false and bNullArg is true; in every other case 0 is returned as 0.
         /// </summary>
-        public int? vlRenvoieIntegerWithStringWithTestDouble(string szChaineArg, bool bNullArg, bool bZeroArg)
+        public int? vlRenvoieIntegerWithStringWithTestDouble(string szChaineArg, bool bNullArg = true, bool bZeroArg = true)
         {
             int? vlRenvoieIntegerWithStringWithTestDoubleRet;
             string szChArg = Strings.Trim(szChaineArg);

@@ -55,7 +55,7 @@ namespace BillingDAO.Libraries
         /// separator. Only the separator after the year is optional. A null date emits three null
         /// arguments, so the argument count stays the same either way.
         /// </summary>
-        public string szRenvDateJJMMAAAASQLForProcStockee(DateTime? vDateArg, bool bVirguleArg)
+        public string szRenvDateJJMMAAAASQLForProcStockee(DateTime? vDateArg, bool bVirguleArg = true)
         {
             string szRenvDateJJMMAAAASQLForProcStockee = "";
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(vDateArg))
@@ -81,7 +81,7 @@ namespace BillingDAO.Libraries
         /// Doubles each single quote so the text stays one SQL literal; for example, l'an becomes
         /// 'l''an'. Null gives the bare keyword Null, which is different from the empty literal ''.
         /// </summary>
-        public string szRenvChaineSQL(string szChArg, bool bWithVirguleArg)
+        public string szRenvChaineSQL(string szChArg, bool bWithVirguleArg = false)
         {
             string szRenvChaineSQL;
             if (szChArg == null)
@@ -134,7 +134,7 @@ namespace BillingDAO.Libraries
         /// Always uses "." as the decimal separator, whatever the current culture, so the literal
         /// parses the same way in SQL.
         /// </summary>
-        public string szRenvNbreSQLDouble(double? vlfNbreArg, int lNbreDecArg, bool bVirguleArg, bool bArrondiArg)
+        public string szRenvNbreSQLDouble(double? vlfNbreArg, int lNbreDecArg, bool bVirguleArg = true, bool bArrondiArg = true)
         {
             string szRenvNbreSQLDouble;
             if (ClassesDAO.CopyLibrary.bTesteIsNull(vlfNbreArg))
@@ -152,7 +152,7 @@ namespace BillingDAO.Libraries
             return szRenvNbreSQLDouble;
         }
 
-        public string szRenvNbreIntSQL(int? lNbreArg, bool bWithVirguleArg)
+        public string szRenvNbreIntSQL(int? lNbreArg, bool bWithVirguleArg = false)
         {
             string szRenvNbreIntSQL;
             if (lNbreArg == null)
@@ -173,7 +173,7 @@ namespace BillingDAO.Libraries
         /// <summary>
         /// Null gives the keyword Null; any other date goes through szRenvoieDateSqlServer.
         /// </summary>
-        public string szRenvDateSQLSqlSrvr(DateTime? vDateArg, bool bVirguleArg)
+        public string szRenvDateSQLSqlSrvr(DateTime? vDateArg, bool bVirguleArg = false)
         {
             string szRenvDateSQLSqlSrvr;
             if (ClassesDAO.CopyLibrary.bTesteIsNull(vDateArg))
@@ -218,7 +218,7 @@ namespace BillingDAO.Libraries
         /// Chooses between the server date literal and the #date# form. Null still becomes Null in
         /// both cases.
         /// </summary>
-        public string szRenvDateSQL(DateTime? vDateArg, bool bSqlSrvrArg, bool bWithVirguleArg)
+        public string szRenvDateSQL(DateTime? vDateArg, bool bSqlSrvrArg = true, bool bWithVirguleArg = false)
         {
             if (bSqlSrvrArg)
             {
@@ -373,7 +373,7 @@ namespace BillingDAO.Libraries
         /// Integer counterpart of vlfRenvoieDoubleWithDouble: zero, or a null turned into zero,
         /// becomes null when bNullArg is set.
         /// </summary>
-        public int? vlRenvoieIntegerWithInteger(int? vlNbreArg, bool bNullArg)
+        public int? vlRenvoieIntegerWithInteger(int? vlNbreArg, bool bNullArg = true)
         {
             int? vlRenvoieIntegerWithInteger = ClassesDAO.CopyLibrary.lNullZero(vlNbreArg);
             if (vlRenvoieIntegerWithInteger == 0)
@@ -417,7 +417,7 @@ namespace BillingDAO.Libraries
         /// bCompleteHeureZeroArg pads the hour. A negative count is formatted from its absolute
         /// value with a leading "-". Any exception yields an empty string.
         /// </summary>
-        public string szCalcTotSecondeInStringHeureMinSec(int lNbSecondesArg, bool bCompleteHeureZeroArg, int? vlNbreChiffresForHeuresArg)
+        public string szCalcTotSecondeInStringHeureMinSec(int lNbSecondesArg, bool bCompleteHeureZeroArg, int? vlNbreChiffresForHeuresArg = null)
         {
             int lHeureSupp;
             DateTime vHDate;
@@ -520,7 +520,7 @@ namespace BillingDAO.Libraries
         /// Formats a signed number of minutes as hours:minutes, for example 125 gives "2:05", or
         /// "02:05" with padding. Any exception yields an empty string.
         /// </summary>
-        public string szCalcTotMinuteInStringHeureMin(int lNbMinutesArg, bool bCompleteHeureZeroArg, int? vlNbreChiffresForHeuresArg)
+        public string szCalcTotMinuteInStringHeureMin(int lNbMinutesArg, bool bCompleteHeureZeroArg = true, int? vlNbreChiffresForHeuresArg = null)
         {
             int lHeureSupp;
             DateTime? vHDate = null;
@@ -817,7 +817,7 @@ namespace BillingDAO.Libraries
         /// <summary>
         /// Null input returns null. Any other object is parsed through its ToString text.
         /// </summary>
-        public string szRenvoieHeureHHMMWithObject(object objectArg, bool bNegatifPossibleArg, bool bCompleteHeureZeroArg)
+        public string szRenvoieHeureHHMMWithObject(object objectArg, bool bNegatifPossibleArg = false, bool bCompleteHeureZeroArg = true)
         {
             if (ClassesDAO.CopyLibrary.bTesteIsNull(objectArg))
             {

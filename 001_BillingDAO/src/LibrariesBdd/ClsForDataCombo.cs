@@ -25,7 +25,7 @@ namespace BillingDAO.LibrariesBdd
         private Libraries.ArgumentsDAO ArgumentsDAO { get; set; }
         private Libraries.ClassesDAO ClassesDAO { get; set; }
 
-        public ClsForDataCombo(Libraries.ArgumentsDAO myArgumentsDAO, Libraries.ClassesDAO myClassesDAO)
+        public ClsForDataCombo(Libraries.ArgumentsDAO myArgumentsDAO = null, Libraries.ClassesDAO myClassesDAO = null)
         {
             this.ArgumentsDAO = myArgumentsDAO;
             this.ClassesDAO = myClassesDAO;
@@ -101,7 +101,7 @@ namespace BillingDAO.LibrariesBdd
         //'/*     ConnectDbComboToDatas         */
         //'/*************************/
         //'Lier un combo (DbCombo) aux données de l'objet ObjetDataSetDbCombo
-        public void ConnectDbComboToDatas(ComboBox dbcComboArg, string szFieldNameAfficheArg, string szFieldNameCodeArg, string vszValueMemberArg)
+        public void ConnectDbComboToDatas(ComboBox dbcComboArg, string szFieldNameAfficheArg, string szFieldNameCodeArg, string vszValueMemberArg = null)
         {
             // Binds to the table of the last LoadDatas call, so LoadDatas must run first.
             dbcComboArg.DataSource = ObjetDataSetDbCombo.Tables[szTableName];

@@ -168,7 +168,7 @@ namespace BillingDAO.LibrariesBdd
         /// <param name="rcdDAOArg"></param>
         /// <param name="szNameFieldArg"></param>
         /// <param name="vszChaineArg"></param>
-        public void SetDbValueIntegerToFieldDAO(DAO.Recordset rcdDAOArg, string szNameFieldArg, int? vszChaineArg)
+        public void SetDbValueIntegerToFieldDAO(DAO.Recordset rcdDAOArg, string szNameFieldArg, int? vszChaineArg = null)
         {
             if (!vszChaineArg.HasValue)
             {
@@ -712,7 +712,7 @@ namespace BillingDAO.LibrariesBdd
             return ClassesDAO.CopyLibrary.szRenvChaineConnectionForErreurLog(IsDataBaseOpenedInTrustedConnection(strArgArg, strSqlSvrArg), strArgArg.GetCoalaEnDevFrm(), szCnnArg);
         }
 
-        public bool OuvrirBaseSqlServerADO(StruArg strArgArg, int lTypeConnectionArg, EnumBaseOpened enuBaseOpenedArg, EnumAffDialogException enumAffDialogExceptionArg, EnumEndPrgException enumEndPrgExceptionArg)
+        public bool OuvrirBaseSqlServerADO(StruArg strArgArg, int lTypeConnectionArg = 3, EnumBaseOpened enuBaseOpenedArg = EnumBaseOpened.BaseGI, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.No, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No)
         {
             string szConnectString = "";
 
@@ -759,7 +759,7 @@ namespace BillingDAO.LibrariesBdd
             }
         }
 
-        public void OuvrirBaseSqlServerADOBis(StruArg strArgArg, int lTypeConnectionArg, EnumBaseOpened enuBaseOpenedArg, EnumAffDialogException enumAffDialogExceptionArg, EnumEndPrgException enumEndPrgExceptionArg)
+        public void OuvrirBaseSqlServerADOBis(StruArg strArgArg, int lTypeConnectionArg, EnumBaseOpened enuBaseOpenedArg, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.No, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No)
         {
             string szConnectString = "";
 
@@ -900,7 +900,7 @@ namespace BillingDAO.LibrariesBdd
             }
         }
 
-        public void OpenRecordSetADODBWithCnnArg(StruArg strArgArg, Recordset rcdADODBDestArg, string szQryArg, Connection cnnArg, EnumEndPrgException enumEndPrgExceptionArg, EnumAffDialogException enumAffDialogExceptionArg)
+        public void OpenRecordSetADODBWithCnnArg(StruArg strArgArg, Recordset rcdADODBDestArg, string szQryArg, Connection cnnArg, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.No)
         {
             try
             {
@@ -955,7 +955,7 @@ namespace BillingDAO.LibrariesBdd
             return bExecuteRequetestatus;
         }
 
-        public void ExecuteRequeteSqlSvrADOWithCnnArg(string szReqSqlArg, Connection cnnArg, EnumAffDialogException enumAffDialogExceptionArg, EnumEndPrgException enumEndPrgExceptionArg)
+        public void ExecuteRequeteSqlSvrADOWithCnnArg(string szReqSqlArg, Connection cnnArg, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.No, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No)
         {
             try
             {
@@ -974,7 +974,7 @@ namespace BillingDAO.LibrariesBdd
             }
         }
 
-        public bool ExecuteRequeteSqlSvrADO(string szReqSqlArg, StruTbaSql strTbaSqlArg, EnumAffDialogException enumAffDialogExceptionArg, EnumEndPrgException enumEndPrgExceptionArg, EnumQUOTED_IDENTIFIER enumQUOTED_IDENTIFIER)
+        public bool ExecuteRequeteSqlSvrADO(string szReqSqlArg, StruTbaSql strTbaSqlArg, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.No, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No, EnumQUOTED_IDENTIFIER enumQUOTED_IDENTIFIER = EnumQUOTED_IDENTIFIER.No)
         {
             try
             {

@@ -930,7 +930,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlCalendrierForPriberel(int? vlYearSelectionArg, bool bWithYearToDayIfYearIsNullArg, bool bWithCollaboNullArg)
+		public string szQryCtrlCalendrierForPriberel(int? vlYearSelectionArg, bool bWithYearToDayIfYearIsNullArg = true, bool bWithCollaboNullArg = false)
 		{
 			string szSql;
 			DateTime? vDateDeb, vDateFin;
@@ -993,7 +993,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlModPlanFact(string szCodeTypeGestionBudgetMissionArg)
+		public string szQryCtrlModPlanFact(string szCodeTypeGestionBudgetMissionArg = null)
 		{
 			string szSql;
 
@@ -1101,7 +1101,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlCollaborateurForPRIBERELWithCodeDossier(string vszCodeCollaboArg, int? viGrpColArchiveArg, bool bWithCollaboNullArg, string vszCodeDossierArg, string szLibelleCollaboSaisiArg)
+		public string szQryCtrlCollaborateurForPRIBERELWithCodeDossier(string vszCodeCollaboArg, int? viGrpColArchiveArg, bool bWithCollaboNullArg, string vszCodeDossierArg, string szLibelleCollaboSaisiArg = null)
 		{
 			string szSql;
 			string szQryWhere;
@@ -1166,7 +1166,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlCollaborateur(string vszCodeCollaboArg, int? viGrpColArchiveArg, bool bWithCollaboNullArg, int? vlNoEnregColWithOrArg, string szLibelleCollaboSaisiArg)
+		public string szQryCtrlCollaborateur(string vszCodeCollaboArg, int? viGrpColArchiveArg, bool bWithCollaboNullArg = false, int? vlNoEnregColWithOrArg = null, string szLibelleCollaboSaisiArg = null)
 		{
 			string szSql;
 			// When the column-code flag for the screen is on, the field with the code first is
@@ -1338,7 +1338,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlProduitsWithCodeCategorie(string vszCodeCategorieArg, bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg)
+		public string szQryCtrlProduitsWithCodeCategorie(string vszCodeCategorieArg, bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg = null)
 		{
 			string szSql = szQryCtrlProduitsDebutSelect(bWithProduitNullArg, bSaisieAssisteeTempsArg, szViewNameForSaisieAssisteeArg);
 
@@ -1371,7 +1371,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlProduitsModeValorisation(bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg)
+		public string szQryCtrlProduitsModeValorisation(bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg = null)
 		{
 			string szSql = szQryCtrlProduitsDebutSelect(bWithProduitNullArg, bSaisieAssisteeTempsArg, szViewNameForSaisieAssisteeArg);
 
@@ -1491,7 +1491,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlProduitsWithStruSelProdCat(CalneLia.BillingCore.ConstantsTypes.StruSelProdCat strSelProdCatArg, bool bPrestationProduitRegroupementArg, int? viChoixLettMissTravMissArg, int? viChoixVerrouProduitArg, bool bWithProduitNullArg, string szCodeOrLibelleSaisiArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg, int? vlNoEnregMisArg)
+		public string szQryCtrlProduitsWithStruSelProdCat(CalneLia.BillingCore.ConstantsTypes.StruSelProdCat strSelProdCatArg, bool bPrestationProduitRegroupementArg, int? viChoixLettMissTravMissArg, int? viChoixVerrouProduitArg, bool bWithProduitNullArg, string szCodeOrLibelleSaisiArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg = false, string szViewNameForSaisieAssisteeArg = null, int? vlNoEnregMisArg = null)
 		{
 			string szSql;
 			string szSqlWhere;
@@ -1551,7 +1551,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlProduitsWithNoEnregCafAndNoEnregFam(int? vlNoEnregCafArg, int? vlNoEnregFamArg, int? viChoixVerrouProduitArg, int? viChoixLettMissTravMissArg, bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg)
+		public string szQryCtrlProduitsWithNoEnregCafAndNoEnregFam(int? vlNoEnregCafArg, int? vlNoEnregFamArg, int? viChoixVerrouProduitArg, int? viChoixLettMissTravMissArg, bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg = false, string szViewNameForSaisieAssisteeArg = null)
 		{
 			string szSql;
 
@@ -1657,7 +1657,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlProduitsForFrmChoixProduit02(string szCodeCategorieArg, string szFamilleProduitArg, int? viChoixVerrouProduitArg, int? viChoixLettMissTravMissArg, int? viChoixInterneExterneArg, int? viChoixMotifAbsenceArg, bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg)
+		public string szQryCtrlProduitsForFrmChoixProduit02(string szCodeCategorieArg, string szFamilleProduitArg, int? viChoixVerrouProduitArg, int? viChoixLettMissTravMissArg, int? viChoixInterneExterneArg, int? viChoixMotifAbsenceArg, bool bWithProduitNullArg, ConstantsTypes.EnumCodeProduitSaisie enumCodeProduitSaisieArg, bool bSaisieAssisteeTempsArg, string szViewNameForSaisieAssisteeArg = null)
 		{
 			string szSql;
 
@@ -2044,7 +2044,7 @@ namespace BillingDAO.LibrariesBdd
 			return szSql;
 		}
 
-		public string szQryCtrlLstEquipeAndRspEtatPriberel(bool bWithEquipeNullArg, int? viGrpEquArchiveArg)
+		public string szQryCtrlLstEquipeAndRspEtatPriberel(bool bWithEquipeNullArg, int? viGrpEquArchiveArg = null)
 		{
 			String szSql;
 			String szQryWhere;

@@ -250,7 +250,7 @@ namespace CalneLia.BillingCore.Database
         /// Any failure inside vszRenvValueNode has already shown its own dialog and returned null,
         /// so this catch only sees errors raised here.
         /// </summary>
-        public DateTime? vRenvoieUnEltXmlCmiForDate(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iTypeVarArg, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNodeArg)
+        public DateTime? vRenvoieUnEltXmlCmiForDate(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iTypeVarArg = 3, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.Yes, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNodeArg = CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete)
         {
             try
             {
@@ -264,7 +264,7 @@ namespace CalneLia.BillingCore.Database
                 return null;
             }
         }
-        public int? vlRenvoieUnEltXmlCmiForNum(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iStartOccurence, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNode)
+        public int? vlRenvoieUnEltXmlCmiForNum(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iStartOccurence = 1, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.Yes, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNode = CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete)
         {
             try
             {
@@ -279,7 +279,7 @@ namespace CalneLia.BillingCore.Database
             }
         }
 
-        public double? vlfRenvoieUnEltXmlCmiForNum(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iTypeVarArg, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNodeArg)
+        public double? vlfRenvoieUnEltXmlCmiForNum(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iTypeVarArg, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNodeArg = CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.Node02)
         {
             try
             {
@@ -298,7 +298,7 @@ namespace CalneLia.BillingCore.Database
         /// Empty or null values come back as null, never as an empty string. iStartOccurence is not
         /// used.
         /// </summary>
-        public string vszRenvoieUnEltXmlCmiForString(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iStartOccurence, EnumEndPrgException enumEndPrgExceptionArg, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNode)
+        public string vszRenvoieUnEltXmlCmiForString(ref StruReadXml strReadXmlArg, string szNameFieldArg, int iStartOccurence = 2, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.Yes, CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode enumReadBookNode = CalneLia.BillingCore.ConstantsTypes.EnumReadBookNode.NodeEntete)
         {
             try
             {
@@ -348,7 +348,7 @@ namespace CalneLia.BillingCore.Database
             }
         }
 
-        public bool bLoadXMLFilesCmiAmi(ref StruReadXml strReadXmlArg, EnumEndPrgException enumEndPrgExceptionArg, EnumAffDialogException enumAffDialogExceptionArg)
+        public bool bLoadXMLFilesCmiAmi(ref StruReadXml strReadXmlArg, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.Yes)
         {
             var bLoadXMLFilesCmiAmiRet = default(bool);
 
@@ -420,7 +420,7 @@ namespace CalneLia.BillingCore.Database
         /// text, so XML special characters are escaped. objNode02 must already exist, or the catch
         /// shows a dialog.
         /// </summary>
-        public void AddFragmentLineAmiXml(ref StruReadXml strReadXmlArg, string szFieldArg, string szValueArg, bool bForcerMajusculesArg)
+        public void AddFragmentLineAmiXml(ref StruReadXml strReadXmlArg, string szFieldArg, string szValueArg, bool bForcerMajusculesArg = false)
         {
             try
             {

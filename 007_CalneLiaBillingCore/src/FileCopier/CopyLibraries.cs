@@ -226,7 +226,7 @@ namespace CalneLia.BillingCore.FileCopier
         /// name with no folder part gives an empty directory, which does not exist, so it returns
         /// false.
         /// </summary>
-        public bool bTesteExisteFichierWithFSO(string szPathNameFileArg, EnumAffDialogException enumAffDialogExceptionArg)
+        public bool bTesteExisteFichierWithFSO(string szPathNameFileArg, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.Yes)
         {
             bool bOk = false;
 

@@ -51,7 +51,7 @@ namespace CalneLia.BillingCore.FileCopier
 
 
 
-        public string szCreateGUID(bool bWithoutAccoladesArg)
+        public string szCreateGUID(bool bWithoutAccoladesArg = true)
         {
             if (bWithoutAccoladesArg)
                 return szEnleverAccoladesOfGUID(Guid.NewGuid().ToString().ToUpper());
@@ -112,7 +112,7 @@ namespace CalneLia.BillingCore.FileCopier
         }
         #endregion 
         #region Number
-        public Int32? vlRenvoieIntegerWithString(string szChaineArg, bool bNullArg, bool bZeroArg)
+        public Int32? vlRenvoieIntegerWithString(string szChaineArg, bool bNullArg = true, bool bZeroArg = true)
         {
             Int32? lRenvInteger;
             if (string.IsNullOrWhiteSpace(szChaineArg))
@@ -1849,7 +1849,7 @@ namespace CalneLia.BillingCore.FileCopier
 
             return vlfRenvoieDoubleWithString(szRenvChName, bNullArg, false);
         }
-        public double? vlfRenvoieDoubleWithString(string szChaineArg, bool bNullArg, bool bZeroArg)
+        public double? vlfRenvoieDoubleWithString(string szChaineArg, bool bNullArg = true, bool bZeroArg = true)
         {
             double? lfRenvDbleStr;
             string szChaineDouble = this.szTrimData(szChaineArg);
@@ -1933,7 +1933,7 @@ namespace CalneLia.BillingCore.FileCopier
             return szChaineFormatDouble;
         }
 
-        public string vszRenvoieVariantChaine(string vszChaineArg, bool bNullArg)
+        public string vszRenvoieVariantChaine(string vszChaineArg, bool bNullArg = true)
         {
             string szRenvChName;
 
@@ -2347,7 +2347,7 @@ namespace CalneLia.BillingCore.FileCopier
             return new System.DateTime(aaaa, mm, dd);
         }
 
-        public void DialogMess(bool showBox, string message, string boxTitle)
+        public void DialogMess(bool showBox, string message, string boxTitle = "Sage Gestion Cabinet Experts")
         {
             if (showBox)
             {
