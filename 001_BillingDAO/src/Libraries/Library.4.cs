@@ -350,7 +350,7 @@ namespace BillingDAO.Libraries
         /// When bDialogBoxArg is false, the answer is Yes without a prompt. Only an explicit No
         /// returns false.
         /// </summary>
-        public bool bDialogMess(bool bDialogBoxArg, string szMessArg, string szTitreMsgBoxArg = "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo enumDefaultButtonMsgBoxYesNoArg = EnumDefaultButtonMsgBoxYesNo.Yes)
+        public bool bDialogMess(bool bDialogBoxArg, string szMessArg, string szTitreMsgBoxArg = CalneLia.BillingCore.FileCopier.ConstantsLib.cszTitreMsgBoxGestionCabinet, EnumDefaultButtonMsgBoxYesNo enumDefaultButtonMsgBoxYesNoArg = EnumDefaultButtonMsgBoxYesNo.Yes)
         {
             bool Result;
 

@@ -2347,7 +2347,7 @@ namespace CalneLia.BillingCore.FileCopier
             return new System.DateTime(aaaa, mm, dd);
         }
 
-        public void DialogMess(bool showBox, string message, string boxTitle = "Sage Gestion Cabinet Experts")
+        public void DialogMess(bool showBox, string message, string boxTitle = CalneLia.BillingCore.FileCopier.ConstantsLib.cszTitreMsgBoxGestionCabinet)
         {
             if (showBox)
             {
