@@ -181,14 +181,5 @@ namespace BillingDAO.Forms
 
 		#endregion EVENEMENTS FRM
 
-		protected override void Dispose(bool disposing)
-		{
-			// components is null when the designer created no components.
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -27,59 +27,6 @@ namespace BillingDAO.Forms
 		}
 
 		//Requis par le Concepteur Windows Form
-		private System.ComponentModel.IContainer components;
-		public Button cmdAnnuler;
-		public Button cmdValider;
-		public TabControl TabControl1;
-		public TabPage TabPage1;
-		public Label lblDateFinBudget;
-		public MaskedTextBox txtDateFinBudget;
-		public Label lblDateDebutBudget;
-		public MaskedTextBox txtDateDebutBudget;
-		public Label Label12;
-		public MaskedTextBox txtDateFinMission;
-		public Label Label11;
-		public MaskedTextBox txtDateDebutMission;
-		public Panel Panel2;
-		public Button cmdModifDatesDebFin;
-		public TextBox txtCodeMillesimeMission;
-		public Label Label5;
-		public TextBox txtLibelleMissionMission;
-		public Label Label4;
-		public TextBox txtCodeMissionMission;
-		public Label lblTableACopier;
-		public Label Label14;
-		public ComboBox dbcCodeLibelleMissionSelMis;
-		public Label lblChoixModeleMission;
-		public ComboBox dbcModeleMission;
-		public Panel Panel1;
-		public TextBox txtGroupeFacturation;
-		public Label Label2;
-		public TextBox txtDossierClient;
-		public Label Label3;
-		public TextBox txtEntiteFacturation;
-		public Label Label1;
-		public TabPage TabPage2;
-		public Panel Panel3;
-		public TabPage TabPage3;
-		public Panel Panel4;
-		public TabPage TabPage4;
-		public TabPage TabPage5;
-		public Label lblDatasNonPrisesEnCompte02;
-		public MaskedTextBox txtJourFacturation;
-		public ComboBox dbcDelaiReglement;
-		public ComboBox dbcModeReglement;
-		public Label Label7;
-		public Label Label9;
-		public Label Label10;
-		public TextBox txtPiedFactureMission;
-		public Label Label18;
-		public TextBox txtLibelleFactureMission;
-		public Label Label17;
-		public TextBox txtCommentaireFactureMission;
-		public Label Label15;
-		public TextBox txtTitreFactureMission;
-		public Label Label16;
 		//Remarque*: peut être modifié en utilisant l'éditeur Windows Form.
 		//Ne pas tenter de le modifier avec l'éditeur de code.
 		[DebuggerStepThrough()]

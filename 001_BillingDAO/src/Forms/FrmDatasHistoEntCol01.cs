@@ -17,10 +17,7 @@ namespace BillingDAO.Forms
 
     public partial class FrmDatasHistoEntCol01 : System.Windows.Forms.Form
 	{
-		private ArgumentsDAO ArgumentsDAO { get; set; }
-		private ClassesDAO ClassesDAO { get; set; }
 		private RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
-		private DataGridView01 DataGridView01 { get; set; }
 		private ReecritAjoutEnreg01 ReecritAjoutEnreg01 { get; set; }
 		private TreeView01 TreeView01 { get; set; }
 		private Forms01 Forms01 { get; set; }
@@ -33,20 +30,12 @@ namespace BillingDAO.Forms
 		private ContextMenuStrip contextMenuPuissFiscaleVehicFrm = new ContextMenuStrip();
 
 		private CustomDataGridView dtgDataHistoCol;
-		private CustomDataGridView dtgDataHistoEnt;
 		private CustomDataGridView dtgDataOrdreRegle;
 		private CustomDataGridView dtgDataHistoQual;
 		private CustomDataGridView dtgDataHistoPuissFiscaleVehic;
 
-        /// <summary>
-        /// The load flags are set while a grid is being filled, so its change handlers ignore rows
-        /// that come from the database.
-        /// </summary>
-        private bool gbLoadDataGridHistoCol = false;
 		private bool gbLoadDataGridHistoEnt = false;
 		private bool gbLoadDataGridOrdreRegle = false;
-		private bool gbLoadDataGridHistoQual = false;
-		private bool gbLoadDataGridHistoPuissFiscaleVehic = false;
 		/// <summary>
 		/// The modified flags track unsaved edits per grid. The leave check reads them before
 		/// allowing a node change or closing the form.
@@ -78,12 +67,10 @@ namespace BillingDAO.Forms
 		private bool gbFactActPrevActivationFrm = false;
 		private bool gbReglesACRABULIActivationFrm = false;
 
-		private System.ComponentModel.IContainer components;
 		internal TreeView trvEntCol;
 		internal TabControl onglet01;
 		internal TabPage tabEntite01;
 		internal TabPage tabCollabo;
-		internal GroupBox grpDatasHistoEntite;
 		internal Button cmdSauverPeriodeHistoEnt;
 		internal Button cmdAjoutPeriodeHistoEnt;
 		internal Button cmdSupprPeriodeHistoEnt;

@@ -2,7 +2,7 @@ namespace BillingDAO.Forms
 {
     public partial class FrmFactuEtats01 : System.Windows.Forms.Form
     {
-        private void InitializeComponent()
+        private void InitializeComponentPart1()
         {
             dbcZoneLibre03 = new System.Windows.Forms.ComboBox();
             dbcCodeProduitFin = new System.Windows.Forms.ComboBox();

@@ -7,17 +7,6 @@ namespace BillingDAO.Forms
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class FrmFactuEtats01 : System.Windows.Forms.Form
     {
-        //Form remplace la méthode Dispose pour nettoyer la liste des composants.
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-        }
-
         //REMARQUE : la procédure suivante est requise par le Concepteur Windows Form
         //Elle peut être modifiée en utilisant le Concepteur Windows Form.  
         //Ne la modifiez pas en utilisant l'éditeur de code.
@@ -273,7 +262,7 @@ namespace BillingDAO.Forms
             TabControl1.SelectedIndex = 0;
             TabControl1.Size = new System.Drawing.Size(665, 561);
             TabControl1.TabIndex = 0;
-            InitializeComponentPart4();
+            InitializeComponentPart1();
         }
 
         private void InitializeComponentPart4()

@@ -5,7 +5,7 @@ namespace BillingDAO.Forms
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    public class FrmFactuEtats01 : Form
+    public partial class FrmFactuEtats01 : Form
     {
         internal TabPage tabPageAutre;
 

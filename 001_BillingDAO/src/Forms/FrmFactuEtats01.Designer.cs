@@ -327,7 +327,6 @@ namespace BillingDAO.Forms
         internal global::System.Windows.Forms.RadioButton optEtatPerfCollTypePourcProrataPxRevient;
         internal global::System.Windows.Forms.GroupBox grpEtatPerfCollTypePourcentage;
         internal global::System.Windows.Forms.GroupBox grpEtatPerformancesCollaborateurs;
-        internal global::System.Windows.Forms.TabPage tabPageAutre;
         internal global::System.Windows.Forms.Label lblDbcOlgRspEquipe;
         internal global::System.Windows.Forms.ComboBox dbcOlgRspEquipe;
         internal global::System.Windows.Forms.TabPage tabPageOlg;

@@ -35,7 +35,6 @@ namespace BillingDAO.Forms
         private ContextMenuStrip contextMenuEcranImprXlsPdfFrm = new ContextMenuStrip();
         private ContextMenuStrip contextMenuEcranXlsFrm = new ContextMenuStrip();
         private ArgumentsDAO ArgumentsDAO { get; set; }
-        private ClassesDAO ClassesDAO { get; set; }
         private RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
         private EtatFactu02 EtatFactu02 { get; set; }
         private LibEnregCtrlInFrm01 LibEnregCtrlInFrm01 { get; set; }

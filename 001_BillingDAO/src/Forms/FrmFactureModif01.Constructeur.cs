@@ -12,11 +12,9 @@ namespace BillingDAO.Forms
         /// Helpers are built in the constructor and kept for the life of the form.
         /// </summary>
         private ArgumentsDAO ArgumentsDAO { get; set; }
-        private ClassesDAO ClassesDAO { get; set; }
 
         private RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
         private DataGridView01 DataGridView01 { get; set; }
-        private RazStructTables RazStructTables { get; set; }
         private ReecritAjoutEnreg01 ReecritAjoutEnreg01 { get; set; }
         private Comptes01 Comptes01 { get; set; }
 

@@ -12,25 +12,12 @@ namespace BillingDAO.Forms
         /// value at all. Code that uses it must handle null.
         /// </summary>
         public int? gvlNoEnregFacFrm;
-        /// <summary>
-        /// Load resets this to false every time the form opens, so a value set before the form is
-        /// shown does not carry over.
-        /// </summary>
-        public bool gbEnregistrerOneFactureFrm;
         public bool gbDatasFactureModified;
         /// <summary>
         /// Nullable, so code that reads this end date must handle null.
         /// </summary>
         public DateTime? gvDatePeriodeFinVpdFrm;
 
-        /// <summary>
-        /// These flags record whether groups of event handlers have been attached. None of them is
-        /// set in Load or FormClosed.
-        /// </summary>
-        private bool gbAddHandlerFrm;
-        private bool gbAddHandlerForPrlvtFrm;
-        private bool gbAddHandlerForDateRgltFrm;
-        private bool gbAddHandlerTxtCommentairePrlvtFrm;
         /// <summary>
         /// Load and FormClosed both reset this to false, so it never carries over from one showing
         /// of the form to the next.
@@ -112,15 +99,10 @@ namespace BillingDAO.Forms
         internal ToolStripMenuItem mnuChoixDesCouleursToolStripMenuItem;
         internal TabControl TabControlAttribDatasGen;
         internal TabPage TabPageAttribDetailLettMiss;
-        internal CheckBox chkFacAvecTvaIntra;
-        internal CheckBox chkFacImprAnnexeRARAFO;
-        internal CheckBox chkFacSansLeNom;
-        internal CheckBox chkFacLimiterFraisComplAuxFO_AC;
         internal CheckBox chkFactureManuelle;
         internal CheckBox chkFacEnvoyeeVersMP100;
         internal Label Label12;
         internal Label Label11;
-        internal MaskedTextBox txtFacDateFacture;
         internal TextBox txtNumeroPieceFacture;
         internal Label Label8;
         internal TextBox txtNoEnregFacture;
@@ -133,46 +115,26 @@ namespace BillingDAO.Forms
         internal Label Label5;
         internal TabPage TabPageAttribReglement;
         internal Label lblInformationsBancairesMission;
-        internal ComboBox dbcInformationsBancairesMission;
         internal Panel panelJourFactModeDelaiReglt;
-        internal ComboBox dbcDelaiReglement;
         public Label Label33;
-        internal ComboBox dbcModeReglement;
         public Label Label35;
         internal Panel PanelDateReglement;
-        internal MaskedTextBox txtJourDateReglement;
         public Label Label36;
         internal GroupBox grpImpressionFactures;
-        internal RadioButton optDateRgltMoisSuivant20;
-        internal RadioButton optDateRgltMoisSuivant10;
-        internal RadioButton optDateRgltIndefini;
-        internal RadioButton optDateRgltDateDeFacture;
-        internal RadioButton optDateRgltDeCeMois;
-        internal RadioButton optDateRgltMoisSuivant;
-        internal RadioButton optDateRgltFinDeMois;
         internal TabPage TabPageAttribEcheancier;
         internal Panel PanelEcheancier;
-        internal MaskedTextBox txtNombreEcheances;
         public Label Label37;
-        internal MaskedTextBox txtSemainesJoursIntervalle;
         public Label Label38;
-        internal ComboBox dbcTypeEcheance;
         public Label Label39;
         internal TabPage tabPageAttribLibelles;
-        public TextBox txtPiedFactureMission;
         public Label lblTxtPiedFactureMission;
-        public TextBox txtLibelleFactureMission;
         public Label lblTxtLibelleFactureMission;
-        public TextBox txtTitreFactureMission;
         public Label lblTxtTitreFactureMission;
-        public TextBox txtCommentaireFactureMission;
         public Label lblTxtCommentaireFactureMission;
         internal TabPage tabPageAttribControleErr;
         internal TabPage tabPageAttribAcompte;
-        public TextBox txtAcompteLibelle;
         public Label Label52;
         internal Label lblDateEcheanceFacture;
-        internal MaskedTextBox txtFacDateEcheanceFacture;
         public Button cmdChoixCompteClientFacture;
         public TextBox txtCompteClientFacture;
         internal Label lblCompteClient;
@@ -190,34 +152,21 @@ namespace BillingDAO.Forms
         internal CheckBox chkFacDatasCalculeesRenseignees;
         internal CheckBox chkFacVerrouillee;
         public TextBox txtEnvoiFactureParMail;
-        public TextBox txtLibelleComptabilisation;
-        public Label lblTxtLibelleComptabilisation;
         internal Panel panelDataGridLignesFactures;
         internal Panel panelButtonDatasLignesFacture;
         internal Button cmdExportExcelLignesFacture;
         internal Button cmdReafficherLignesFacture;
-        internal Button cmdDelOneLineLignesFacture;
-        internal Button cmdAddOneLineLignesFacture;
         internal Panel panelCompteurLignesFactures;
         internal Label lblLstLigneFactMontantHT;
         internal Label lblDescrLstLigneFactMontantHT;
-        public Button cmdChoixLibelleComptabilisation;
-        public Button cmdChoixPiedFactureMission;
-        public Button cmdChoixLibelleFactureMission;
-        public Button cmdChoixTitreFactureMission;
-        public Button cmdChoixCommentaireFactureMission;
         public Button cmdChoixAcompteLibelle;
         internal Label lblLstLigneFactNbreHeures;
         internal Label lblDescrLstLigneFactNbreHeures;
-        internal Button cmdRazLignesFactures;
         internal Button cmdImprimerFacture;
         internal Panel panelDataGridEcheancier;
         internal Panel panelButtonDatasEcheancier;
-        internal Button cmdRazEcheancier;
         internal Button cmdExportExcelEcheancier;
         internal Button cmdReafficherEcheancier;
-        internal Button cmdDelOneLineEcheancier;
-        internal Button cmdAddOneLineEcheancier;
         internal Panel panelCompteurEcheancier;
         internal Label lblTotalMontantTTCEcheancier;
         internal Label lblDescrTotalMontantTTCEcheancier;
@@ -233,12 +182,7 @@ namespace BillingDAO.Forms
         internal Label lblDescrTotalMontantHTAnnexes;
         internal TabPage tabPageAttribPrelevement;
         internal Label lblDateReglementFacture;
-        internal MaskedTextBox txtFacDateReglementFacture;
-        internal TextBox txtFacImputationAvoirPrlvt;
-        public Label lblTxtImputationAvoirPrlvt;
-        internal CheckBox chkFactureNonPrelevee;
         public Button cmdChoixCommentairePrlvt;
-        public TextBox txtCommentairePrlvt;
         public Label lblTxtCommentairePrlvt;
         internal Label lblTotalMontantAPreleverEcheancier;
         internal Label lblDescrTotalMontantAPreleverEcheancier;
@@ -248,15 +192,11 @@ namespace BillingDAO.Forms
         internal ToolStripMenuItem mnuImprimerLaFactureToolStripMenuItem;
         internal TextBox txtFacCodeJournalComptabilisation;
         internal Label Label1;
-        internal TextBox txtAcompteMontant;
         internal CheckBox chkFacPdfFactureElectronique;
         internal CheckBox chkFacDatasCalculeesFactureTVA;
         internal TabPage tabPageAttribCalculEnDevise;
-        internal TextBox txtTauxConversionDeviseEtrangere;
         public Label LblTauxConversionDeviseEtrangere;
-        public TextBox TxtLibelleDeviseEtrangere;
         public Label Label9;
-        internal CheckBox chkFacAvoir;
         internal Label lblLstLigneFactMontantTotalEnDevise;
         internal Label lblDescrLstLigneFactMontantTotalEnDevise;
         internal TabPage TabPageAttribReferences;
@@ -264,7 +204,6 @@ namespace BillingDAO.Forms
         internal Label Label13;
         internal TextBox TxtDescrFactureVente;
         internal Label Label10;
-        public Button CmdChoixDeviseEtrangere;
         internal CheckBox chkFacAcompte;
         internal TabPage TabPageGridAcomptes;
         internal Panel PanelOfPanelsAcomptes;

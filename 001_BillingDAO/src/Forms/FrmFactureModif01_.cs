@@ -6,28 +6,7 @@ namespace BillingDAO.Forms
 
     public partial class FrmFactureModif01 : Form
     {
-        public bool gbDatasFactureModified;
-        private bool gbTestZonesRgltFrm;
-        private ConstantsTypes.StruDroitsCollPriberel gStrDroitsCollPriberel;
-        internal CheckBox chkFacAvecTvaIntra;
-        internal CheckBox chkFacImprAnnexeRARAFO;
-        internal CheckBox chkFacSansLeNom;
-        internal CheckBox chkFacLimiterFraisComplAuxFO_AC;
-        public TextBox txtAcompteLibelle;
-        internal MaskedTextBox txtFacDateEcheanceFacture;
-        internal MaskedTextBox txtFacDateReglementFacture;
-        internal TextBox txtFacImputationAvoirPrlvt;
-        public Label lblTxtImputationAvoirPrlvt;
-        internal CheckBox chkFactureNonPrelevee;
-        public Label lblTxtCommentairePrlvt;
-        internal TextBox txtFacCodeJournalComptabilisation;
-        internal TextBox txtAcompteMontant;
-        public Label LblTauxConversionDeviseEtrangere;
-        internal CheckBox chkFacAvoir;
 
-        private Libraries.ArgumentsDAO ArgumentsDAO { get; set; }
-        private Libraries.ClassesDAO ClassesDAO { get; set; }
-        private LibrariesBdd.ReecritAjoutEnreg01 ReecritAjoutEnreg01 { get; set; }
 
         /// <summary>
         /// Copies form controls and payment-term data into the invoice struct, then runs the field
