@@ -112,30 +112,30 @@ namespace BillingDAO.Forms
         {
             if (strGestionEtatFactuArg.bOngletDossiersVisible == true)
             {
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeDossierUn = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeDossierUn);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeDossierDebut = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeDossierDebut);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeDossierFin = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeDossierFin);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeDossierUn = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeDossierUn);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeDossierDebut = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeDossierDebut);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeDossierFin = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeDossierFin);
                 // These extra client fields are read only when their group is shown. Otherwise the
                 // settings keep their earlier values.
                 if (strGestionEtatFactuArg.bGrpOtherDatasDossiersVisible == true)
                 {
-                    strEtatsFactuArg.strEtatsFactuValues.vszFormeJuridique = Library.szRenvContenuDbComboWithSelectedValue(dbcDosFormeJuridique);
-                    strEtatsFactuArg.strEtatsFactuValues.vszApe = Library.szRenvContenuDbComboWithSelectedValue(dbcDosNafApe);
-                    strEtatsFactuArg.strEtatsFactuValues.vszStatutFiscal = Library.szRenvContenuDbComboWithSelectedValue(dbcDosStatutFiscal);
-                    strEtatsFactuArg.strEtatsFactuValues.vszRegimeFiscal = Library.szRenvContenuDbComboWithSelectedValue(dbcDosRegimeFiscal);
-                    strEtatsFactuArg.strEtatsFactuValues.vszVille = Library.szRenvContenuDbComboWithSelectedValue(dbcDosVille);
-                    strEtatsFactuArg.strEtatsFactuValues.vszCodePostal = Library.szRenvContenuDbComboWithSelectedValue(dbcDosCodePostal);
+                    strEtatsFactuArg.strEtatsFactuValues.vszFormeJuridique = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosFormeJuridique);
+                    strEtatsFactuArg.strEtatsFactuValues.vszApe = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosNafApe);
+                    strEtatsFactuArg.strEtatsFactuValues.vszStatutFiscal = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosStatutFiscal);
+                    strEtatsFactuArg.strEtatsFactuValues.vszRegimeFiscal = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosRegimeFiscal);
+                    strEtatsFactuArg.strEtatsFactuValues.vszVille = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosVille);
+                    strEtatsFactuArg.strEtatsFactuValues.vszCodePostal = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosCodePostal);
                     // The closing date is converted from the combo text to a date. The other combo
                     // values stay as strings.
-                    strEtatsFactuArg.strEtatsFactuValues.vszDateCloture = CopyLibrary.vRenvoieDateWithString(Library.szRenvContenuDbComboWithSelectedValue(dbcDosDatesCloture));
-                    strEtatsFactuArg.strEtatsFactuValues.vszGroupeDossier = Library.szRenvContenuDbComboWithSelectedValue(dbcDosGroupeDossier);
-                    strEtatsFactuArg.strEtatsFactuValues.vszResponsableEntrepriseDossier = Library.szRenvContenuDbComboWithSelectedValue(dbcDosResponsableEntreprise);
-                    strEtatsFactuArg.strEtatsFactuValues.vszInterlocuteurClientDossier = Library.szRenvContenuDbComboWithSelectedValue(dbcDosInterlocuteurDossier);
+                    strEtatsFactuArg.strEtatsFactuValues.vszDateCloture = ClassesDAO.CopyLibrary.vRenvoieDateWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosDatesCloture));
+                    strEtatsFactuArg.strEtatsFactuValues.vszGroupeDossier = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosGroupeDossier);
+                    strEtatsFactuArg.strEtatsFactuValues.vszResponsableEntrepriseDossier = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosResponsableEntreprise);
+                    strEtatsFactuArg.strEtatsFactuValues.vszInterlocuteurClientDossier = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosInterlocuteurDossier);
                 }
                 // The signatory and the manager are read whenever the tab is visible, even if the
                 // extra group above is hidden.
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeExpSignataire = Library.szRenvContenuDbComboWithSelectedValue(dbcDosExpertComptable);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeRspDossier = Library.szRenvContenuDbComboWithSelectedValue(dbcDosResponsableDossierOld);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeExpSignataire = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosExpertComptable);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeRspDossier = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosResponsableDossierOld);
 
                 // The radio groups map to fixed codes: 1 not archived, 2 archived, 3 all. If no
                 // option is checked, the field keeps whatever value it already had.
@@ -221,9 +221,9 @@ namespace BillingDAO.Forms
         {
             if (strGestionEtatFactuArg.bOngletCollaborateursVisible == true)
             {
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboUn = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeCollaboUnColl);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboDebut = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeCollaboDebutColl);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboFin = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeCollaboFinColl);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboUn = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeCollaboUnColl);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboDebut = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeCollaboDebutColl);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboFin = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeCollaboFinColl);
                 // The code choice is 1 for all, 2 for one and 3 for a range. The archive filter is
                 // 1 not archived, 2 archived, 3 all, the same codes as on the client tab.
                 if (optChoixCodeCollaboTous.Checked == true)
@@ -255,7 +255,7 @@ namespace BillingDAO.Forms
                 // not touched.
                 if (strGestionEtatFactuArg.bGrpEntiteCollaborateurVisible == true)
                 {
-                    strEtatsFactuArg.strEtatsFactuValues.vszCodeEntiteCollaborateur = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntiteCollaborateur);
+                    strEtatsFactuArg.strEtatsFactuValues.vszCodeEntiteCollaborateur = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntiteCollaborateur);
                 };
             }
             else
@@ -275,15 +275,15 @@ namespace BillingDAO.Forms
             // date leaves the matching value null.
             if (strGestionEtatFactuArg.bOngletCriteresPrincipauxVisible == true)
             {
-                strEtatsFactuArg.strEtatsFactuValues.vDateDebut01Princip = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateDebut01Princip.Text, true));
-                strEtatsFactuArg.strEtatsFactuValues.vDateFin01Princip = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateFin01Princip.Text, true));
-                strEtatsFactuArg.strEtatsFactuValues.vDateDebut02Princip = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateDebut02Princip.Text, true));
-                strEtatsFactuArg.strEtatsFactuValues.vDateFin02Princip = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateFin02Princip.Text, true));
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntitePrincip01 = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntitePrincip01);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntitePrincip02 = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntitePrincip02);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeGrpFactUn = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeGroupeFacturationUn);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeGrpFactDebut = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeGroupeFacturationDebut);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeGrpFactFin = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeGroupeFacturationFin);
+                strEtatsFactuArg.strEtatsFactuValues.vDateDebut01Princip = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateDebut01Princip.Text, true));
+                strEtatsFactuArg.strEtatsFactuValues.vDateFin01Princip = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateFin01Princip.Text, true));
+                strEtatsFactuArg.strEtatsFactuValues.vDateDebut02Princip = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateDebut02Princip.Text, true));
+                strEtatsFactuArg.strEtatsFactuValues.vDateFin02Princip = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateFin02Princip.Text, true));
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntitePrincip01 = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntitePrincip01);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntitePrincip02 = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntitePrincip02);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeGrpFactUn = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeGroupeFacturationUn);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeGrpFactDebut = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeGroupeFacturationDebut);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeGrpFactFin = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeGroupeFacturationFin);
                 // The billing group, engagement and vintage choices each use 1 for all, 2 for one
                 // and 3 for a range. The billing group archive filter uses 1 not archived, 2
                 // archived, 3 all.
@@ -312,9 +312,9 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpGrpFactArchiveResFrm = 3;
                 };
 
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeMissionUn = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMissionUn);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeMissionDebut = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMissionDebut);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeMissionFin = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMissionFin);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeMissionUn = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMissionUn);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeMissionDebut = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMissionDebut);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeMissionFin = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMissionFin);
                 if (optChoixCodeMissionTous.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixCodeMission = 1;
@@ -327,9 +327,9 @@ namespace BillingDAO.Forms
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixCodeMission = 3;
                 };
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeMillesimeUn = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMillesimeUn);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeMillesimeDebut = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMillesimeDebut);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeMillesimeFin = Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMillesimeFin);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeMillesimeUn = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMillesimeUn);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeMillesimeDebut = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMillesimeDebut);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeMillesimeFin = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeMillesimeFin);
                 if (optChoixCodeMllesimeTous.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixCodeMillesime = 1;
@@ -413,12 +413,12 @@ namespace BillingDAO.Forms
                 if (optDateDebMissDateEgale.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpDateDebutMission = 3;
-                    strEtatsFactuArg.strEtatsFactuValues.vDateDebMissDateEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateDebMissDateEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateDebMissDateEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateDebMissDateEgale.Text, true));
                 };
                 if (optDateDebMissDateInfEgale.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpDateDebutMission = 2;
-                    strEtatsFactuArg.strEtatsFactuValues.vDateDebMissDateInfEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateDebMissDateInfEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateDebMissDateInfEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateDebMissDateInfEgale.Text, true));
                 };
                 if (optDateDebMissToutes.Checked == true)
                 {
@@ -433,12 +433,12 @@ namespace BillingDAO.Forms
                 if (optDateFinMissDateEgale.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpDateFinMission = 3;
-                    strEtatsFactuArg.strEtatsFactuValues.vDateFinMissDateEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateFinMissDateEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateFinMissDateEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateFinMissDateEgale.Text, true));
                 };
                 if (optDateFinMissDateSupEgale.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpDateFinMission = 2;
-                    strEtatsFactuArg.strEtatsFactuValues.vDateFinMissDateSupEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateFinMissDateSupEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateFinMissDateSupEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateFinMissDateSupEgale.Text, true));
                 };
                 if (optDateFinMissToutes.Checked == true)
                 {
@@ -459,19 +459,19 @@ namespace BillingDAO.Forms
                 if (optDateVerrMissEgale.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpDateVerrouillageMission = 3;
-                    strEtatsFactuArg.strEtatsFactuValues.vDateVerrMissEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateVerrMissEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateVerrMissEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateVerrMissEgale.Text, true));
                 };
                 // Code 2 is a range, so both bounds are read. Each bound is null if its text box
                 // does not give a date.
                 if (optDateVerrMissSupEgaleInEgale.Checked == true)
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpDateVerrouillageMission = 2;
-                    strEtatsFactuArg.strEtatsFactuValues.vDateVerrMissSupEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateVerrMissSupEgale.Text, true));
-                    strEtatsFactuArg.strEtatsFactuValues.vDateVerrMissInfEgale = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtDateVerrMissInfEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateVerrMissSupEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateVerrMissSupEgale.Text, true));
+                    strEtatsFactuArg.strEtatsFactuValues.vDateVerrMissInfEgale = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateVerrMissInfEgale.Text, true));
                 };
 
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMission = Library.szRenvContenuDbComboWithSelectedValue(dbcResponsableMission);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMission = Library.szRenvContenuDbComboWithSelectedValue(dbcCollaborateurMission);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMission = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcResponsableMission);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMission = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCollaborateurMission);
             }
             else
             {

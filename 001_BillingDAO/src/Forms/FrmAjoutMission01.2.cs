@@ -30,25 +30,25 @@ public partial class FrmAjoutMission01
 		TableDossierCompteClient objTableDossierCompteClient01 = new TableDossierCompteClient();
 		// The period end date is read once and used for both fiscal-year lookups, so the entity
 		// and the client dossier are matched against the same date.
-		DateTime? datPerQrys02 = vRenvDatePeriodeFinCoalaWithStruArgTrait(ArgumentsDAO.strArg.strArgConst);
+		DateTime? datPerQrys02 = ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(ArgumentsDAO.strArg.strArgConst);
 
-		OuvrirBaseSqlServerADO(ArgumentsDAO.strArg , 3, BaseGI);
+		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg , 3, BaseGI);
 
 		objTableDossiers01.vszDosCodeDossier = szRenvCodeEntiteFrm(ArgumentsDAO.strArg);
-		bRechEnregTableDossiersWithCode(ArgumentsDAO.strArg, objTableDossiers01);
+		ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(ArgumentsDAO.strArg, objTableDossiers01);
 		gvlNoEnregEnt = objTableDossiers01.vlDosNoEnreg;
 
-		txtEntiteFacturation.Text = szRenvChaineWith3Chaines(
-			szNullVide(objTableDossiers01.vszDosNomDossier),
-			szNullVide(objTableDossiers01.vszDosRaisonSociale),
-			szNullVide(objTableDossiers01.vszDosCodeDossier)) + " " + "(" + szNullVide(objTableDossiers01.vszDosCodeDossier) + ")";
+		txtEntiteFacturation.Text = ClassesDAO.Library.szRenvChaineWith3Chaines(
+			ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosNomDossier),
+			ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosRaisonSociale),
+			ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosCodeDossier)) + " " + "(" + ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosCodeDossier) + ")";
 
-		if (bRechEnregTableExercicesWithOneDate(ArgumentsDAO.strArg, ref objTableExercices01, objTableDossiers01, datPerQrys02))
+		if (ClassesDAO.RechEnregTables.bRechEnregTableExercicesWithOneDate(ArgumentsDAO.strArg, ref objTableExercices01, objTableDossiers01, datPerQrys02))
 		{
-			gClsDatasExeCpt01.gbComptaAnalytiqueFrm = bRenvBooleanWithInteger(objTableExercices01.viExeComptabilisationAnalytique);
+			gClsDatasExeCpt01.gbComptaAnalytiqueFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableExercices01.viExeComptabilisationAnalytique);
 			// The mandatory-section flag is the inverse of the fiscal year's "without control"
 			// setting.
-			gClsDatasExeCpt01.gbSectionAnalytiqueObligatoireFrm = !bRenvBooleanWithInteger(objTableExercices01.viExeComptaAnaSansControle);
+			gClsDatasExeCpt01.gbSectionAnalytiqueObligatoireFrm = !ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableExercices01.viExeComptaAnaSansControle);
 		}
 		else
 		{
@@ -62,19 +62,19 @@ public partial class FrmAjoutMission01
 		// flags above come from the billing entity's fiscal year, while the mission dates below
 		// come from the client dossier's fiscal year.
 		objTableDossiers01.vszDosCodeDossier = szRenvCodeDossierFrm();
-		if (bRechEnregTableExercicesWithOneDate(ArgumentsDAO.strArg, ref objTableExercices01, objTableDossiers01, datPerQrys02))
+		if (ClassesDAO.RechEnregTables.bRechEnregTableExercicesWithOneDate(ArgumentsDAO.strArg, ref objTableExercices01, objTableDossiers01, datPerQrys02))
 		{
-			txtDateDebutMission.Text = Library.szRenvoieDatePourExportCoala(objTableExercices01.vExeDateDebut);
-			txtDateFinMission.Text = Library.szRenvoieDatePourExportCoala(objTableExercices01.vExeDateFin);
+			txtDateDebutMission.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(objTableExercices01.vExeDateDebut);
+			txtDateFinMission.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(objTableExercices01.vExeDateFin);
 		}
 		else
 		{
-			txtDateDebutMission.Text = Library.szRenvoieDatePourExportCoala(vRechDateDebMois(datPerQrys02));
+			txtDateDebutMission.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(ClassesDAO.CopyLibrary.vRechDateDebMois(datPerQrys02));
 			// With no fiscal year found, the mission runs from the start of the period's month to
 			// the end of the month that falls 330 days later. The "y" interval of DateAdd counts
 			// days, so 15 March plus 330 days gives 8 February of the next year, and the end date
 			// becomes the last day of February.
-			txtDateFinMission.Text = Library.szRenvoieDatePourExportCoala(vRechDateFinMois(DateAndTime.DateAdd("y", 330, datPerQrys02)));
+			txtDateFinMission.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(ClassesDAO.CopyLibrary.vRechDateFinMois(DateAndTime.DateAdd("y", 330, datPerQrys02)));
 		}
 
 		// Initialisation des dates budget mission
@@ -82,45 +82,45 @@ public partial class FrmAjoutMission01
 		txtDateFinBudget.Text = txtDateFinMission.Text;
 
 		// Récupération de de l'année pour la gestion de millésime dans les missions
-		txtCodeMillesimeMission.Text = szRenvoieAnneeAAAA(vRenvoieDateWithString(txtDateFinMission.Text));
+		txtCodeMillesimeMission.Text = ClassesDAO.Library.szRenvoieAnneeAAAA(ClassesDAO.CopyLibrary.vRenvoieDateWithString(txtDateFinMission.Text));
 
 		objTableGroupes01.vszGrpCodeGroupe = szRenvCodeGroupeFacturationFrm(ArgumentsDAO.strArg);
 		// The code is set back to the billing entity because it was overwritten with the client
 		// dossier code above, and the group lookup needs the entity.
 		objTableDossiers01.vszDosCodeDossier = szRenvCodeEntiteFrm(ArgumentsDAO.strArg);
-		bRechEnregTableGroupesWithCode(ArgumentsDAO.strArg, objTableGroupes01, objTableGroupeAutre01, objTableDossiers01);
-		txtGroupeFacturation.Text = szNullVide(objTableGroupes01.vszGrpLibelle) + " " + "(" + szNullVide(objTableGroupes01.vszGrpCodeGroupe) + ")";
+		ClassesDAO.RechEnregTables.bRechEnregTableGroupesWithCode(ArgumentsDAO.strArg, objTableGroupes01, objTableGroupeAutre01, objTableDossiers01);
+		txtGroupeFacturation.Text = ClassesDAO.CopyLibrary.szNullVide(objTableGroupes01.vszGrpLibelle) + " " + "(" + ClassesDAO.CopyLibrary.szNullVide(objTableGroupes01.vszGrpCodeGroupe) + ")";
 
 		// The client dossier record is reloaded here. Every later read of this object, such as
 		// owner, manager, email, archive flag and billing threshold, describes the client dossier
 		// and not the billing entity.
 		objTableDossiers01.vszDosCodeDossier = szRenvCodeDossierFrm();
-		bRechEnregTableDossiersWithCode(ArgumentsDAO.strArg, objTableDossiers01);
-		txtDossierClient.Text = Library.szRenvChaineWith3Chaines(
-			szNullVide(objTableDossiers01.vszDosNomDossier),
-			szNullVide(objTableDossiers01.vszDosRaisonSociale),
-			szNullVide(objTableDossiers01.vszDosCodeDossier)) + " " + "(" + szNullVide(objTableDossiers01.vszDosCodeDossier) + ")";
+		ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(ArgumentsDAO.strArg, objTableDossiers01);
+		txtDossierClient.Text = ClassesDAO.Library.szRenvChaineWith3Chaines(
+			ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosNomDossier),
+			ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosRaisonSociale),
+			ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosCodeDossier)) + " " + "(" + ClassesDAO.CopyLibrary.szNullVide(objTableDossiers01.vszDosCodeDossier) + ")";
 
 		objTableDossierCompteClient01.vlDccNoEnregDosDossier = objTableDossiers01.vlDosNoEnreg;
 		// The customer account is looked up by the pair of client dossier and the dossier that
 		// owns the billing group.
 		objTableDossierCompteClient01.vlDccNoEnregDosEntite = objTableGroupes01.vlGrpNoEnregDos;
-		bRechEnregTableDossierCompteClient(ArgumentsDAO.strArg, objTableDossierCompteClient01);
+		ClassesDAO.RechEnregTables.bRechEnregTableDossierCompteClient(ArgumentsDAO.strArg, objTableDossierCompteClient01);
 		RensTxtCompteClientWithTableComptesFrm(ref objTableDossierCompteClient01);
 
 		AffDossierProprietaire(objTableDossiers01.vszDosProprietaireDossier);
 		AffResponsableDossier(objTableDossiers01.vszDosResponsableDossier);
 		AffAdresseEmail(ref objTableDossiers01);
 
-		chkDossierArchiveOnMission.CheckState = bChkNullFalse(bRenvBooleanWithInteger(objTableDossiers01.viDosArchive));
+		chkDossierArchiveOnMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableDossiers01.viDosArchive));
 
 		// The connection is closed before the checkbox defaults, which only read values already
 		// loaded into memory.
-		CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
+		ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
 
-		chkAvecTvaIntraMis.CheckState = bChkNullFalse(true);
-		chkAnnexeActiviteTravauxMiss.CheckState = bChkNullFalse(true);
-		chkSeuilFacturation.CheckState = bChkNullFalse(bRenvBooleanWithInteger(objTableDossiers01.viDosAvecSeuilFacturation));
+		chkAvecTvaIntraMis.CheckState = ClassesDAO.Library.bChkNullFalse(true);
+		chkAnnexeActiviteTravauxMiss.CheckState = ClassesDAO.Library.bChkNullFalse(true);
+		chkSeuilFacturation.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableDossiers01.viDosAvecSeuilFacturation));
 
 		// Without budget rights the budget dates are hidden and both model-budget copy options are
 		// forced off, so they cannot carry over a previous state.
@@ -132,8 +132,8 @@ public partial class FrmAjoutMission01
 			lblDateFinBudget.Visible = false;
 			chkAjoutMissAvecActivitesBudgetModele.Enabled = false;
 			chkAjoutMissAvecAttributsBudgetModele.Enabled = false;
-			chkAjoutMissAvecActivitesBudgetModele.CheckState = bChkNullFalse(false);
-			chkAjoutMissAvecAttributsBudgetModele.CheckState = bChkNullFalse(false);
+			chkAjoutMissAvecActivitesBudgetModele.CheckState = ClassesDAO.Library.bChkNullFalse(false);
+			chkAjoutMissAvecAttributsBudgetModele.CheckState = ClassesDAO.Library.bChkNullFalse(false);
 		}
 
 		if (!gbAvecChoixModeleMission)
@@ -158,13 +158,13 @@ public partial class FrmAjoutMission01
 			txtLibelleMissionMission.Text = gszCodeModele;
 			// The mission code is derived from the template code by the same rule used when the
 			// label is typed.
-			txtCodeMissionMission.Text = szCoderCodeWithLibelle(gszCodeModele);
+			txtCodeMissionMission.Text = ClassesDAO.Library.szCoderCodeWithLibelle(gszCodeModele);
 		}
 	}
 
 	private void RensZonesDiversesInfoClientFrm(ref StruRecondMission strRecondMissionArg)
 	{
-		if (bRenvBooleanWithInteger(strRecondMissionArg.strTablesMission.strGra.viGraFactureSansTVA))
+		if (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strTablesMission.strGra.viGraFactureSansTVA))
 		{
 			// Groups flagged to invoice without VAT get no rate at all, not a zero rate.
 			strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA = null;
@@ -176,17 +176,17 @@ public partial class FrmAjoutMission01
 
 		// A rate of 100 or more is discarded. lfNullZero reads a null rate as 0, so an empty rate
 		// also stays empty here.
-		if (lfNullZero(strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA) >= 100)
+		if (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA) >= 100)
 		{
 			strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA = null;
 		}
 
 		// The rate is shown with 2 decimals, and an empty rate shows as an empty box.
-		txtTauxTVAMission.Text = szNullVide(vszFixWithDouble(strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA, 2));
+		txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA, 2));
 
-		gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = bRenvBooleanWithInteger(strRecondMissionArg.strTablesMission.strDopEntite.viDopAffMessComptaAnalytiqueNon);
+		gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strTablesMission.strDopEntite.viDopAffMessComptaAnalytiqueNon);
 
-		chkActAdrMis.CheckState = bChkNullFalse(bRenvBooleanWithInteger(
+		chkActAdrMis.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(
 			strRecondMissionArg.strTablesMission.strDopDossier.viDopAvecActiviteDansAdresseFacture));
 	}
 
@@ -199,16 +199,16 @@ public partial class FrmAjoutMission01
 
 		AffecterDatasToStruRecondMissionAfterInitializeFrm(ref strRecondMissionFrm01);
 
-		OuvrirBaseSqlServerADO(strRecondMissionFrm01.strArg , 3, BaseGI);
+		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionFrm01.strArg , 3, BaseGI);
 		RensStruRecondMissionDosEntGrp(ref strRecondMissionFrm01);
 
 		// REnvoi de tous les attributs issus de ModPlanFact
 		if (gbAvecChoixModeleMission)
 		{
 			objTableModPlanFact01.vszMofCodeModele = gszCodeModele;
-			if (bRechEnregTableModPlanFactWithCode(strRecondMissionFrm01.strArg, objTableModPlanFact01))
+			if (ClassesDAO.RechEnregTables.bRechEnregTableModPlanFactWithCode(strRecondMissionFrm01.strArg, objTableModPlanFact01))
 			{
-				string strLibelleTypeBudget = szRenvLibelleModeGestionBudgetWithCode(objTableModPlanFact01.vszMofTypeGestionBudgetMission);
+				string strLibelleTypeBudget = ClassesDAO.Missions06.szRenvLibelleModeGestionBudgetWithCode(objTableModPlanFact01.vszMofTypeGestionBudgetMission);
 				// An unknown budget management code leaves the combo on the value it was loaded
 				// with.
 				if (strLibelleTypeBudget != "")
@@ -218,45 +218,45 @@ public partial class FrmAjoutMission01
 
 				// A template budget length of zero or less keeps the budget end equal to the
 				// mission end set in the header.
-				if (lNullZero(objTableModPlanFact01.vlMofDureeBudgetMois) > 0)
+				if (ClassesDAO.CopyLibrary.lNullZero(objTableModPlanFact01.vlMofDureeBudgetMois) > 0)
 				{
 					// The budget end is counted from the mission start date, which still equals
 					// the budget start at this point.
-					DateTime? datDebMission = vRenvoieDateWithJJMMAAAA(vszRenvoieVariantChaine(txtDateDebutMission.Text));
+					DateTime? datDebMission = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateDebutMission.Text));
 					txtDateFinBudget.Text = Library.szRenvoieDatePourExportCoala(
-						vAddMonthDate(datDebMission, 1, lNullZero(objTableModPlanFact01.vlMofDureeBudgetMois)));
+						ClassesDAO.CopyLibrary.vAddMonthDate(datDebMission, 1, ClassesDAO.CopyLibrary.lNullZero(objTableModPlanFact01.vlMofDureeBudgetMois)));
 				}
 
-				CopyTableModPlanFactToStruRecondMission(ref strRecondMissionFrm01, ref objTableModPlanFact01);
-				RensLibelleDateReglementWithStruRecondMission(ref strRecondMissionFrm01);
+				ClassesDAO.Missions06.CopyTableModPlanFactToStruRecondMission(ref strRecondMissionFrm01, ref objTableModPlanFact01);
+				ClassesDAO.Missions06.RensLibelleDateReglementWithStruRecondMission(ref strRecondMissionFrm01);
 				// gbTestZonesRgltFrm is passed by reference, so this call can change it. It is set
 				// to true only after loading ends.
-				RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionFrm01, ref gbTestZonesRgltFrm);
+				ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionFrm01, ref gbTestZonesRgltFrm);
 
-				txtPiedFactureMission.Text = szNullVide(objTableModPlanFact01.vszMofPiedFacture);
-				txtLibelleFactureMission.Text = szNullVide(objTableModPlanFact01.vszMofLibelleFacture);
-				txtCommentaireFactureMission.Text = szNullVide(objTableModPlanFact01.vszMofCommentaireFacture);
-				txtTitreFactureMission.Text = szNullVide(objTableModPlanFact01.vszMofTitreFacture);
+				txtPiedFactureMission.Text = ClassesDAO.CopyLibrary.szNullVide(objTableModPlanFact01.vszMofPiedFacture);
+				txtLibelleFactureMission.Text = ClassesDAO.CopyLibrary.szNullVide(objTableModPlanFact01.vszMofLibelleFacture);
+				txtCommentaireFactureMission.Text = ClassesDAO.CopyLibrary.szNullVide(objTableModPlanFact01.vszMofCommentaireFacture);
+				txtTitreFactureMission.Text = ClassesDAO.CopyLibrary.szNullVide(objTableModPlanFact01.vszMofTitreFacture);
 
-				chkRefActPrevMission.CheckState = bChkNullFalse(bRenvBooleanWithInteger(objTableModPlanFact01.viMofRefFacActPrevMission));
-				chkRefActPrevLettreMission.CheckState = bChkNullFalse(bRenvBooleanWithInteger(objTableModPlanFact01.viMofRefFacActPrevLettreMission));
-				chkRefActPrevBudget.CheckState = bChkNullFalse(bRenvBooleanWithInteger(objTableModPlanFact01.viMofRefFacActPrevBudget));
+				chkRefActPrevMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableModPlanFact01.viMofRefFacActPrevMission));
+				chkRefActPrevLettreMission.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableModPlanFact01.viMofRefFacActPrevLettreMission));
+				chkRefActPrevBudget.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(objTableModPlanFact01.viMofRefFacActPrevBudget));
 			}
 		}
 		else
 		{
 			// Without a template, payment method, delay and date rules come from the entity, group
 			// and dossier settings.
-			RensVpdModeDelaiDateRegMissions(ref strRecondMissionFrm01);
+			ClassesDAO.Missions06.RensVpdModeDelaiDateRegMissions(ref strRecondMissionFrm01);
 
-			RensLibelleDateReglementWithStruRecondMission(ref strRecondMissionFrm01);
-			RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionFrm01, ref gbTestZonesRgltFrm);
+			ClassesDAO.Missions06.RensLibelleDateReglementWithStruRecondMission(ref strRecondMissionFrm01);
+			ClassesDAO.Missions06.RensZonesForMisOrFacWithStruRecondMissionAndTestZonesRglt(ref strRecondMissionFrm01, ref gbTestZonesRgltFrm);
 		}
 
 		// This runs in both branches and after the template copy, so the VAT rate always comes
 		// from the entity history and the group, never from the template.
 		RensZonesDiversesInfoClientFrm(ref strRecondMissionFrm01);
-		CloseBaseSqlServerADO(strRecondMissionFrm01.strArg.strTbaSql);
+		ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionFrm01.strArg.strTbaSql);
 	}
 
 	private void LoadDataComboWithSqlFrm()
@@ -267,7 +267,7 @@ public partial class FrmAjoutMission01
 
 		AffecterDatasToStruRecondMissionAfterInitializeFrm(ref strRecondMissionFrm01);
 
-		OpenConnectionSQLWithSqlConnection(ref ObjetConnection, 3);
+		ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjetConnection, 3);
 
 		// Récupération de Datas modéle mission
 		clsForDataComboTypeProdSelProd.LoadDatas(ObjetConnection,
@@ -310,20 +310,20 @@ public partial class FrmAjoutMission01
 
 		// The budget-type list must be loaded before the template defaults set its text, which is
 		// why the load handler calls this first.
-		LoadDbcTypeBudgetMission(ref dbcTypeBudgetMission, true);
-		LoadControlesDelaiDateReglement(ref strRecondMissionFrm01);
+		ClassesDAO.BudgetsActivites03.LoadDbcTypeBudgetMission(ref dbcTypeBudgetMission, true);
+		ClassesDAO.Missions06.LoadControlesDelaiDateReglement(ref strRecondMissionFrm01);
 
 		// Gestion du 2011 06 28 (modif menu contextuel)
 
-		OuvrirBaseSqlServerADO(strRecondMissionFrm01.strArg , 3, BaseGI);
+		ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionFrm01.strArg , 3, BaseGI);
 		RensStruRecondMissionDosEntGrp(ref strRecondMissionFrm01);
-		CloseBaseSqlServerADO(strRecondMissionFrm01.strArg.strTbaSql);
+		ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionFrm01.strArg.strTbaSql);
 
 		// When the dossier has no bank information code, the firm's own bank label is used as the
 		// default.
-		if (szNullVide(strRecondMissionFrm01.strTablesMission.strDodDossier.vszDodInformationsBancaires) != "")
+		if (ClassesDAO.CopyLibrary.szNullVide(strRecondMissionFrm01.strTablesMission.strDodDossier.vszDodInformationsBancaires) != "")
 		{
-			dbcInformationsBancairesMission.Text = szRenvLibelleInformationsBancairesWithCode(strRecondMissionFrm01.strTablesMission.strDodDossier.vszDodInformationsBancaires);
+			dbcInformationsBancairesMission.Text = ClassesDAO.Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionFrm01.strTablesMission.strDodDossier.vszDodInformationsBancaires);
 		}
 		else
 		{
@@ -337,31 +337,31 @@ public partial class FrmAjoutMission01
 	/// </summary>
 	private void AddHandlerForButtonsAide()
 	{
-		cmdAideCompteAuxiliaireFD.Click += Missions06.cmdAideCompteAuxiliaireFD_Click;
-		cmdAideCompteClient.Click += Missions06.cmdAideCompteClient_Click;
-		cmdAideCompteVenteParDefaut.Click += Missions06.cmdAideCompteVenteParDefaut_Click;
-		cmdAideDossierArchive.Click += Missions06.cmdAideDossierArchive_Click;
-		cmdAideAdresseEmailEnvoiFacture.Click += Missions06.cmdAideAdresseEmailEnvoiFacture_Click;
-		cmdAideActAdrMis.Click += Missions06.cmdAideActAdrMis_Click;
-		cmdAideMisImprSansNbreEtTauxLigneFactureTP.Click += Missions06.cmdAideMisImprSansNbreEtTauxLigneFactureTP_Click;
-		cmdAideAvecTvaIntraMis.Click += Missions06.cmdAideAvecTvaIntraMis_Click;
-		cmdAideMisLimiterFraisComplAuxFO_AC.Click += Missions06.cmdAideMisLimiterFraisComplAuxFO_AC_Click;
-		cmdAideGenererAvoirAvecRegleRA.Click += Missions06.cmdAideGenererAvoirAvecRegleRA_Click;
-		cmdAideGenererAvoirAvecRegleRABU.Click += Missions06.cmdAideGenererAvoirAvecRegleRABU_Click;
-		cmdAideGenererAvoirAvecRegleRALI.Click += Missions06.cmdAideGenererAvoirAvecRegleRALI_Click;
-		cmdAideSeuilFacturation.Click += Missions06.cmdAideSeuilFacturation_Click;
-		cmdAideRenseignerPrixRevientBUMis.Click += Missions06.cmdAideRenseignerPrixRevientBUMis_Click;
-		cmdAideRenseignerPrixRevientLIMis.Click += Missions06.cmdAideRenseignerPrixRevientLIMis_Click;
-		cmdAideMisImprFactureSansDetailLignesFOAC.Click += Missions06.cmdAideMisImprFactureSansDetailLignesFOAC_Click;
-		cmdAideImprimerAnnexeFactureRARAFO.Click += Missions06.cmdAideImprimerAnnexeFactureRARAFO_Click;
-		cmdAideMisVisibleIndefini.Click += Missions06.cmdAideMisVisibleIndefini_Click;
-		cmdAideAdrAdresse1.Click += Missions06.cmdAideAdrAdresse1_Click;
-		cmdAideAdrAdresse2.Click += Missions06.cmdAideAdrAdresse2_Click;
-		cmdAideAdrAdresse3.Click += Missions06.cmdAideAdrAdresse3_Click;
-		cmdAideAdrCodePostal.Click += Missions06.cmdAideAdrCodePostal_Click;
-		cmdAideAdrVille.Click += Missions06.cmdAideAdrVille_Click;
-		cmdAideTxtRefFacActDateActivation.Click += Missions06.cmdAideTxtRefFacActDateActivation_Click;
-		cmdAideSansConcatActiviteLibelle.Click += Missions06.cmdAideSansConcatActiviteLibelle_Click;
+		cmdAideCompteAuxiliaireFD.Click += ClassesDAO.Missions06.cmdAideCompteAuxiliaireFD_Click;
+		cmdAideCompteClient.Click += ClassesDAO.Missions06.cmdAideCompteClient_Click;
+		cmdAideCompteVenteParDefaut.Click += ClassesDAO.Missions06.cmdAideCompteVenteParDefaut_Click;
+		cmdAideDossierArchive.Click += ClassesDAO.Missions06.cmdAideDossierArchive_Click;
+		cmdAideAdresseEmailEnvoiFacture.Click += ClassesDAO.Missions06.cmdAideAdresseEmailEnvoiFacture_Click;
+		cmdAideActAdrMis.Click += ClassesDAO.Missions06.cmdAideActAdrMis_Click;
+		cmdAideMisImprSansNbreEtTauxLigneFactureTP.Click += ClassesDAO.Missions06.cmdAideMisImprSansNbreEtTauxLigneFactureTP_Click;
+		cmdAideAvecTvaIntraMis.Click += ClassesDAO.Missions06.cmdAideAvecTvaIntraMis_Click;
+		cmdAideMisLimiterFraisComplAuxFO_AC.Click += ClassesDAO.Missions06.cmdAideMisLimiterFraisComplAuxFO_AC_Click;
+		cmdAideGenererAvoirAvecRegleRA.Click += ClassesDAO.Missions06.cmdAideGenererAvoirAvecRegleRA_Click;
+		cmdAideGenererAvoirAvecRegleRABU.Click += ClassesDAO.Missions06.cmdAideGenererAvoirAvecRegleRABU_Click;
+		cmdAideGenererAvoirAvecRegleRALI.Click += ClassesDAO.Missions06.cmdAideGenererAvoirAvecRegleRALI_Click;
+		cmdAideSeuilFacturation.Click += ClassesDAO.Missions06.cmdAideSeuilFacturation_Click;
+		cmdAideRenseignerPrixRevientBUMis.Click += ClassesDAO.Missions06.cmdAideRenseignerPrixRevientBUMis_Click;
+		cmdAideRenseignerPrixRevientLIMis.Click += ClassesDAO.Missions06.cmdAideRenseignerPrixRevientLIMis_Click;
+		cmdAideMisImprFactureSansDetailLignesFOAC.Click += ClassesDAO.Missions06.cmdAideMisImprFactureSansDetailLignesFOAC_Click;
+		cmdAideImprimerAnnexeFactureRARAFO.Click += ClassesDAO.Missions06.cmdAideImprimerAnnexeFactureRARAFO_Click;
+		cmdAideMisVisibleIndefini.Click += ClassesDAO.Missions06.cmdAideMisVisibleIndefini_Click;
+		cmdAideAdrAdresse1.Click += ClassesDAO.Missions06.cmdAideAdrAdresse1_Click;
+		cmdAideAdrAdresse2.Click += ClassesDAO.Missions06.cmdAideAdrAdresse2_Click;
+		cmdAideAdrAdresse3.Click += ClassesDAO.Missions06.cmdAideAdrAdresse3_Click;
+		cmdAideAdrCodePostal.Click += ClassesDAO.Missions06.cmdAideAdrCodePostal_Click;
+		cmdAideAdrVille.Click += ClassesDAO.Missions06.cmdAideAdrVille_Click;
+		cmdAideTxtRefFacActDateActivation.Click += ClassesDAO.Missions06.cmdAideTxtRefFacActDateActivation_Click;
+		cmdAideSansConcatActiviteLibelle.Click += ClassesDAO.Missions06.cmdAideSansConcatActiviteLibelle_Click;
 	}
 
 	private void FrmAjoutMission01_Load(object sender, EventArgs e)
@@ -382,9 +382,9 @@ public partial class FrmAjoutMission01
 		gStrFiltrePrcp01 = AppliFiltrePrcp01.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01);
 		// Each parameter read closes the database afterward, so no connection is left open before
 		// the header is filled.
-		gbFactActPrevActivationFrm = bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
-		gbReglesACRABULIActivationFrm = bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
-		gbColumnCodeSectAnaVisibleFrm = bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.PlanFactColumnCodeSectAnaVisible, EnumCloseDatabase.Yes);
+		gbFactActPrevActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
+		gbReglesACRABULIActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
+		gbColumnCodeSectAnaVisibleFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(EnumJalterioCodeParametre.PlanFactColumnCodeSectAnaVisible, EnumCloseDatabase.Yes);
 
 		// The order matters: the header sets the mission dates and the template flag, the combos
 		// must exist before the template applies its budget type, and the template step reads the
@@ -427,12 +427,12 @@ public partial class FrmAjoutMission01
 		if (!gLoadUnLoadFrm)
 		{
 			// An empty or non-numeric selection gives zero or null and is ignored.
-			objTableMissionCode01.vlMicNoEnreg = vlRenvoieIntegerWithString(szRenvContenuDbComboWithSelectedValue(dbcCodeLibelleMissionSelMis));
-			if (lNullZero(objTableMissionCode01.vlMicNoEnreg) > 0)
+			objTableMissionCode01.vlMicNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeLibelleMissionSelMis));
+			if (ClassesDAO.CopyLibrary.lNullZero(objTableMissionCode01.vlMicNoEnreg) > 0)
 			{
-				OuvrirBaseSqlServerADO(ArgumentsDAO.strArg , 3, BaseGI);
-				bRechEnregTableMissionCodeWithNoEnreg(ArgumentsDAO.strArg, objTableMissionCode01);
-				CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg , 3, BaseGI);
+				ClassesDAO.RechEnregTables.bRechEnregTableMissionCodeWithNoEnreg(ArgumentsDAO.strArg, objTableMissionCode01);
+				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
 
 				txtLibelleMissionMission.Text = objTableMissionCode01.vszMicLibelleMission;
 				txtCodeMissionMission.Text = objTableMissionCode01.vszMicCodeMission;
@@ -448,13 +448,13 @@ public partial class FrmAjoutMission01
 	{
 		if (!gLoadUnLoadFrm)
 		{
-			string strLibMission = szRenvContenuDbComboWithSelectedValue(dbcModeleMission);
+			string strLibMission = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcModeleMission);
 
 			// An empty template selection leaves the label and code untouched.
-			if (Strings.Len(szNullVide(strLibMission)) > 0)
+			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strLibMission)) > 0)
 			{
 				txtLibelleMissionMission.Text = strLibMission;
-				txtCodeMissionMission.Text = szCoderCodeWithLibelle(strLibMission);
+				txtCodeMissionMission.Text = ClassesDAO.Library.szCoderCodeWithLibelle(strLibMission);
 				dbcCodeLibelleMissionSelMis.Text = "";
 			}
 		}
@@ -466,16 +466,16 @@ public partial class FrmAjoutMission01
 
 		if (!gLoadUnLoadFrm)
 		{
-			strLibTypeBudget = szRenvContenuDbComboWithSelectedValue(dbcTypeBudgetMission);
+			strLibTypeBudget = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcTypeBudgetMission);
 			// The warning appears only for the Global type and only when the option to show that
 			// message is on.
-			if (szNullVide(strLibTypeBudget) == "Global" && gbDialogMessWithTypeGlobal)
+			if (ClassesDAO.CopyLibrary.szNullVide(strLibTypeBudget) == "Global" && gbDialogMessWithTypeGlobal)
 			{
 				string strMess = "Attention, la sélection du type Global entraine une" + "\r\n";
 				strMess = strMess + "valorisation du prix de vente, du budget de la mission, " + "\r\n";
 				strMess = strMess + "par collaborateur.";
 
-				DialogMess(true, strMess, "Sage Gestion Cabinet Experts");
+				ClassesDAO.CopyLibrary.DialogMess(true, strMess, "Sage Gestion Cabinet Experts");
 			}
 		}
 	}
@@ -500,12 +500,12 @@ public partial class FrmAjoutMission01
 	{
 		if (!gLoadUnLoadFrm)
 		{
-			string strTxtLibelleMission = vszRenvoieVariantChaine(txtLibelleMissionMission.Text);
+			string strTxtLibelleMission = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtLibelleMissionMission.Text);
 			// A typed label regenerates the code and drops both combo selections, so the typed
 			// label wins over any earlier pick.
-			if (Strings.Len(szNullVide(strTxtLibelleMission)) > 0)
+			if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strTxtLibelleMission)) > 0)
 			{
-				txtCodeMissionMission.Text = szCoderCodeWithLibelle(strTxtLibelleMission);
+				txtCodeMissionMission.Text = ClassesDAO.Library.szCoderCodeWithLibelle(strTxtLibelleMission);
 				dbcCodeLibelleMissionSelMis.Text = "";
 				dbcModeleMission.Text = "";
 			}
@@ -520,27 +520,27 @@ public partial class FrmAjoutMission01
 	private void RensStruRecondMissionDosEntGrp(ref StruRecondMission strRecondMissionArg)
 	{
 		strRecondMissionArg.strTablesMission.strDosEntite.vszDosCodeDossier = szRenvCodeEntiteFrm(strRecondMissionArg.strArg);
-		bRechEnregTableHistoDossier(strRecondMissionArg.strArg, strRecondMissionArg.strHdoEntite,
-			strRecondMissionArg.strTablesMission.strDosEntite, vRenvDatePeriodeFinCoalaWithStruArgTrait(strRecondMissionArg.strArg.strArgConst));
+		ClassesDAO.RechEnregTables.bRechEnregTableHistoDossier(strRecondMissionArg.strArg, strRecondMissionArg.strHdoEntite,
+			strRecondMissionArg.strTablesMission.strDosEntite, ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strRecondMissionArg.strArg.strArgConst));
 		// The entity code is set again before each lookup because the previous lookup fills the
 		// same structure and may replace its code.
 		strRecondMissionArg.strTablesMission.strDosEntite.vszDosCodeDossier = szRenvCodeEntiteFrm(strRecondMissionArg.strArg);
 		strRecondMissionArg.strTablesMission.strGrp.vszGrpCodeGroupe = szRenvCodeGroupeFacturationFrm(strRecondMissionArg.strArg);
 
-		bRechEnregTableGroupesWithCode(strRecondMissionArg.strArg, strRecondMissionArg.strTablesMission.strGrp,
+		ClassesDAO.RechEnregTables.bRechEnregTableGroupesWithCode(strRecondMissionArg.strArg, strRecondMissionArg.strTablesMission.strGrp,
 			strRecondMissionArg.strTablesMission.strGra, strRecondMissionArg.strTablesMission.strDosEntite);
 
 		strRecondMissionArg.strTablesMission.strDosEntite.vszDosCodeDossier = szRenvCodeEntiteFrm(strRecondMissionArg.strArg);
-		bRechEnregTableDossiersWithCode(strRecondMissionArg.strArg, strRecondMissionArg.strTablesMission.strDosEntite);
+		ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strRecondMissionArg.strArg, strRecondMissionArg.strTablesMission.strDosEntite);
 
 		strRecondMissionArg.strTablesMission.strDosDossier.vszDosCodeDossier = szRenvCodeDossierFrm();
-		bRechEnregTableDossiersWithCode(strRecondMissionArg.strArg, strRecondMissionArg.strTablesMission.strDosDossier);
+		ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strRecondMissionArg.strArg, strRecondMissionArg.strTablesMission.strDosDossier);
 
-		DossiersCoala01.RechEnregInTablesForEntiteWithStruTableMissions(strRecondMissionArg.strArg, 
+		ClassesDAO.DossiersCoala01.RechEnregInTablesForEntiteWithStruTableMissions(strRecondMissionArg.strArg, 
 			ref strRecondMissionArg.strTablesMission, 
 			strRecondMissionArg.strTablesMission.strDosEntite.vlDosNoEnreg);
 
-		DossiersCoala01.RechEnregInTablesForDossierWithStruTableMissions(strRecondMissionArg.strArg, 
+		ClassesDAO.DossiersCoala01.RechEnregInTablesForDossierWithStruTableMissions(strRecondMissionArg.strArg, 
 			ref strRecondMissionArg.strTablesMission, 
 			strRecondMissionArg.strTablesMission.strDosDossier.vlDosNoEnreg);
 	}

@@ -233,7 +233,7 @@ namespace BillingDAO.Forms
 					// The text goes through the decimal-separator normalisation before being
 					// parsed as a double. The result is stored even when mode 1 is chosen, where
 					// the threshold plays no part.
-					strEtatsFactuArg.strEtatsFactuValues.vlfEcartWhSof = CopyLibrary.vlfRenvoieDoubleWithString(CopyLibrary.vszFormateNombreWithSeparateurDecimal(CopyLibrary.vszRenvoieVariantChaine(txtMtEcartProdFact.Text, false)), true, false);
+					strEtatsFactuArg.strEtatsFactuValues.vlfEcartWhSof = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMtEcartProdFact.Text, false)), true, false);
 				}
 				else
 				{
@@ -259,7 +259,7 @@ namespace BillingDAO.Forms
 					strEtatsFactuArg.strEtatsFactuValues.viGrpDataEtatSortie = 3;
 				}
 				// Falls back to 1 when none of the three options is checked.
-				if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.viGrpDataEtatSortie))
+				if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.viGrpDataEtatSortie))
 				{
 					strEtatsFactuArg.strEtatsFactuValues.viGrpDataEtatSortie = 1;
 				}
@@ -490,12 +490,12 @@ namespace BillingDAO.Forms
 				}
 				// The combo text is turned into a payment-mode code through its label. Reading the
 				// text also covers the question-mark entry handled by the helper.
-				strEtatsFactuArg.strEtatsFactuValues.vszImprFactModeRegltFrm = ClassesDAO.ImprFact02.szRenvCodeModeReglementWithLibelle(Library.szRenvContenuDbComboWithTextAndPointInterrogation(dbcFactModeReglement));
+				strEtatsFactuArg.strEtatsFactuValues.vszImprFactModeRegltFrm = ClassesDAO.ImprFact02.szRenvCodeModeReglementWithLibelle(ClassesDAO.Library.szRenvContenuDbComboWithTextAndPointInterrogation(dbcFactModeReglement));
 				// Dates are read as day-month-year text. Passing true to vszRenvoieVariantChaine
 				// differs from the false used for the amount field. An empty field goes through
 				// the same helpers, so its result depends on them.
-				strEtatsFactuArg.strEtatsFactuValues.vDateEcheanceFactureDebutFrm = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtFactDateEcheanceDebut.Text, true));
-				strEtatsFactuArg.strEtatsFactuValues.vDateEcheanceFactureFinFrm = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(txtFactDateEcheanceFin.Text, true));
+				strEtatsFactuArg.strEtatsFactuValues.vDateEcheanceFactureDebutFrm = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtFactDateEcheanceDebut.Text, true));
+				strEtatsFactuArg.strEtatsFactuValues.vDateEcheanceFactureFinFrm = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtFactDateEcheanceFin.Text, true));
 				// Set before the options so the setting always holds one of the known sort labels,
 				// even when no option is checked. These literal labels are what the report side
 				// receives, so renaming them changes the value passed on.

@@ -20,14 +20,14 @@ namespace BillingDAO.Forms
             {
                 // The date text is converted in day-month-year order, so the date stored does not
                 // depend on the machine's culture settings.
-                strEtatsFactuArg.strEtatsFactuValues.vDateDebutOlg = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(this.txtDateDebutOlg.Text, true));
-                strEtatsFactuArg.strEtatsFactuValues.vDateFinOlg = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(this.txtDateFinOlg.Text, true));
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntiteOlg = Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteOlg);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboPrevuOlg = Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeCollaboPrevuOlg);
+                strEtatsFactuArg.strEtatsFactuValues.vDateDebutOlg = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateDebutOlg.Text, true));
+                strEtatsFactuArg.strEtatsFactuValues.vDateFinOlg = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateFinOlg.Text, true));
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntiteOlg = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteOlg);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboPrevuOlg = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeCollaboPrevuOlg);
                 
                 // The group code follows whether a staff member was picked: 1 means no staff
                 // filter and 2 means filter on vszCodeCollaboPrevuOlg.
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboPrevuOlg))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboPrevuOlg))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpCollaborateurPrevuOlg = 1;
                 }
@@ -39,9 +39,9 @@ namespace BillingDAO.Forms
                 // The obligation combo holds olgNoEnreg as text, which is converted to a number
                 // here. The null test below then decides between 1 (every obligation) and 2 (this
                 // one record).
-                strEtatsFactuArg.strEtatsFactuValues.vlOlgNoEnregOlg = CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgObligationLegale), true, true);
+                strEtatsFactuArg.strEtatsFactuValues.vlOlgNoEnregOlg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgObligationLegale), true, true);
                 
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vlOlgNoEnregOlg))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vlOlgNoEnregOlg))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixOlgOlg = 1;
                 }
@@ -50,10 +50,10 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixOlgOlg = 2;
                 }
 
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeActiviteOlg = Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgActivite);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeActiviteOlg = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgActivite);
                 
                 // An empty activity code gives 1 (every activity), and a chosen code gives 2.
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCodeActiviteOlg))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCodeActiviteOlg))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixActiviteOlg = 1;
                 }
@@ -62,19 +62,19 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpChoixActiviteOlg = 2;
                 }
 
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeRspEquipeOlg = Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgRspEquipe);
-                strEtatsFactuArg.strEtatsFactuValues.vlNoEnregDestinataireOlgContact = CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgDestinataireOblig), true, true);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMissionOlg = Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgRspMission);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMissionOlg = Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgCollabMission);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeRspEquipeOlg = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgRspEquipe);
+                strEtatsFactuArg.strEtatsFactuValues.vlNoEnregDestinataireOlgContact = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgDestinataireOblig), true, true);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMissionOlg = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgRspMission);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMissionOlg = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcOlgCollabMission);
                 // Each family checkbox is converted to a plain bool. An indeterminate or null
                 // state is passed through bNullBoolean, so the field always holds a definite
                 // value.
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgComptable = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkOlgComptables, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgFiscale = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkOlgFiscales, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgJuridiqueOrdinaire = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkOlgJuridiques, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSociale = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkOlgSociales, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSocialeNonSalarie = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkOlgSocialesTNS, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgMemoPersonnel = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkOlgMemoPersonnel, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgComptable = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgComptables, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgFiscale = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgFiscales, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgJuridiqueOrdinaire = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgJuridiques, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSociale = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgSociales, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSocialeNonSalarie = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgSocialesTNS, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgMemoPersonnel = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgMemoPersonnel, false));
 
                 // Each checked button overwrites the field, so the last checked one in this order
                 // takes effect. If no button is checked, the field keeps its prior value. The
@@ -167,10 +167,10 @@ namespace BillingDAO.Forms
         {
             if (strGestionEtatFactuArg.bOngletContactsVisible)
             {
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntiteCont = Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteContacts);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboConcerneCont = Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeCollaboConcerneCont);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeEntiteCont = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteContacts);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboConcerneCont = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeCollaboConcerneCont);
 
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboConcerneCont))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaboConcerneCont))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpCollaborateurConcerneCont = 1;
                 }
@@ -179,12 +179,12 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpCollaborateurConcerneCont = 2;
                 }
 
-                strEtatsFactuArg.strEtatsFactuValues.vszRoleContact = Library.szRenvContenuDbComboWithSelectedValue(this.dbcContRole);
+                strEtatsFactuArg.strEtatsFactuValues.vszRoleContact = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContRole);
                 
                 // The codes here run the opposite way to the obligation tab: an empty role gives 2
                 // and a chosen role gives 1. The consumer of viGrpRoleContact reads them with that
                 // meaning, so copying the obligation pattern here would invert the filter.
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszRoleContact))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszRoleContact))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpRoleContact = 2;
                 }
@@ -193,11 +193,11 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpRoleContact = 1;
                 }
 
-                strEtatsFactuArg.strEtatsFactuValues.vszFamilleRoleContact = Library.szRenvContenuDbComboWithSelectedValue(this.dbcContFamilleRole);
+                strEtatsFactuArg.strEtatsFactuValues.vszFamilleRoleContact = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContFamilleRole);
                 
                 // The same reversed rule applies: no family chosen gives 2, a chosen family gives
                 // 1.
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszFamilleRoleContact))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszFamilleRoleContact))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpFamilleRoleContact = 2;
                 }
@@ -206,11 +206,11 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpFamilleRoleContact = 1;
                 }
 
-                strEtatsFactuArg.strEtatsFactuValues.vszCategorieContact = Library.szRenvContenuDbComboWithSelectedValue(this.dbcContCategorie);
+                strEtatsFactuArg.strEtatsFactuValues.vszCategorieContact = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContCategorie);
                 
                 // The same reversed rule applies: no category chosen gives 2, a chosen category
                 // gives 1.
-                if (CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCategorieContact))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatsFactuArg.strEtatsFactuValues.vszCategorieContact))
                 {
                     strEtatsFactuArg.strEtatsFactuValues.viGrpCategorieContact = 2;
                 }
@@ -219,12 +219,12 @@ namespace BillingDAO.Forms
                     strEtatsFactuArg.strEtatsFactuValues.viGrpCategorieContact = 1;
                 }
 
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMissionCont = Library.szRenvContenuDbComboWithSelectedValue(this.dbcContRspMission);
-                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMissionCont = Library.szRenvContenuDbComboWithSelectedValue(this.dbcContCollabMission);
-                strEtatsFactuArg.strEtatsFactuValues.bSelContAnnuaireInterneCont = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkContAnnuaireInterne, false));
-                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsDPCont = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkContContacts, false));
-                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPublicsCont = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkContPublics, false));
-                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPersonnelsCont = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkContPersonnels, false));
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMissionCont = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContRspMission);
+                strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMissionCont = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContCollabMission);
+                strEtatsFactuArg.strEtatsFactuValues.bSelContAnnuaireInterneCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContAnnuaireInterne, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsDPCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContContacts, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPublicsCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContPublics, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPersonnelsCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContPersonnels, false));
 
                 // These option buttons set viGrpStatutCollPrevuOlg, the same field the obligation
                 // tab sets. This loader runs after the obligation loader, so when both tabs are
@@ -337,7 +337,7 @@ namespace BillingDAO.Forms
         {
             // The connection is opened in both passes, even though only the loading pass uses it,
             // and it is closed again at the end of the method.
-            LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
 
             LoadOneClsForDataComboFrm(ref this.clsForDataComboRoleContact, RenvQrySelectCtrl01.szQryCtrlCpoRole(true), "C_PE_ContactDossier", bLoadOnlyClsForDataComboArg);
             ConnectDbComboToDatasFrm(ref this.clsForDataComboRoleContact, ref this.dbcContRole, "prdLibelleProduitRole001", "prdCodeProduitRole001", null, bLoadOnlyClsForDataComboArg);
@@ -348,7 +348,7 @@ namespace BillingDAO.Forms
             LoadOneClsForDataComboFrm(ref this.clsForDataComboCategorieContact, RenvQrySelectCtrl01.szQryCtrlTypeContact(true), "C_PE_Contact", bLoadOnlyClsForDataComboArg);
             ConnectDbComboToDatasFrm(ref this.clsForDataComboCategorieContact, ref this.dbcContCategorie, "prdLibelleProduitTypeCtc001", "prdCodeProduitTypeCtc001", null, bLoadOnlyClsForDataComboArg);
 
-            LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
         }
 
         private bool bDbcCodeCollaboConcerneContEnableFrm(ref StruEtatsFactu strEtatsFactuArg)
@@ -362,19 +362,19 @@ namespace BillingDAO.Forms
             // the combo is disabled.
             this.dbcCodeCollaboConcerneCont.Enabled = bDbcCodeCollaboConcerneContEnableFrm(ref strEtatsFactuArg);
 
-            LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
 
             string szCtrlQryLocal = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1, true, null, null);
 
             LoadOneClsForDataComboFrm(ref this.clsForDataComboCodeCollaboConcerneCont, szCtrlQryLocal, "Collaborateurs", bLoadOnlyClsForDataComboArg);
             ConnectDbComboToDatasFrm(ref this.clsForDataComboCodeCollaboConcerneCont, ref this.dbcCodeCollaboConcerneCont, "colNomCodeCollabo0001", "colCodeCollabo", null, bLoadOnlyClsForDataComboArg);
 
-            LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
         }
 
         private void LoadDbComboRspCollMissionFrm(ref StruEtatsFactu strEtatsFactuArg, bool bLoadOnlyClsForDataComboArg)
         {
-            LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
 
             // One result set feeds three combos, on the main, obligation and contact tabs. All of
             // them display the collaborator name and return misResponsableMission.
@@ -390,7 +390,7 @@ namespace BillingDAO.Forms
             ConnectDbComboToDatasFrm(ref this.clsForDataComboCollMisOld, ref this.dbcOlgCollabMission, "colNomCodeCollabo0001", "misCollaborateurMission", null, bLoadOnlyClsForDataComboArg);
             ConnectDbComboToDatasFrm(ref this.clsForDataComboCollMisOld, ref this.dbcContCollabMission, "colNomCodeCollabo0001", "misCollaborateurMission", null, bLoadOnlyClsForDataComboArg);
 
-            LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
         }
 
         private void LoadDbComboOlgFrm(ref StruEtatsFactu strEtatsFactuArg, bool bLoadOnlyClsForDataComboArg)
@@ -402,7 +402,7 @@ namespace BillingDAO.Forms
 
             objStruSelProdCat.Initialize();
 
-            LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref this.ObjetConnection, 3);
 
             LoadOneClsForDataComboFrm(ref this.clsForDataComboOlgLibelleSimplifie, RenvQrySelectCtrl01.szQryCtrlOlgLibelleSimplifie(true), "ObligationLegale", bLoadOnlyClsForDataComboArg);
             ConnectDbComboToDatasFrm(ref this.clsForDataComboOlgLibelleSimplifie, ref this.dbcOlgObligationLegale, "olgLibelleSimplifie", "olgNoEnreg", null, bLoadOnlyClsForDataComboArg);
@@ -410,7 +410,7 @@ namespace BillingDAO.Forms
             // This flag is set before the copy so the product query built below includes it in its
             // selection.
             objClsSelProd01.gbSelProdTP = true;
-            Produits03.CopyDatasToStruSelProdCatForForm(ref objStruSelProdCat, ref objClsSelProd01, true, false);
+            ClassesDAO.Produits03.CopyDatasToStruSelProdCatForForm(ref objStruSelProdCat, ref objClsSelProd01, true, false);
 
             string szCtrlQryLocal = RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(objStruSelProdCat, false, 3, 3, true, null, EnumCodeProduitSaisie.Libelle, false, null, null);
 
@@ -422,7 +422,7 @@ namespace BillingDAO.Forms
             // loader converts that value to a number for vlNoEnregDestinataireOlgContact.
             ConnectDbComboToDatasFrm(ref this.clsForDataComboOlgDestinataireOlg, ref this.dbcOlgDestinataireOblig, "cpcNomComplet", "cpcNoEnreg", null, bLoadOnlyClsForDataComboArg);
 
-            LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(this.ObjetConnection);
         }
     }
 }

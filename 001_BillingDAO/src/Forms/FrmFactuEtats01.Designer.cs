@@ -621,6 +621,17 @@ namespace BillingDAO.Forms
         internal global::System.Windows.Forms.Label lblTxtFactDateEcheanceDebut;
         internal global::System.Windows.Forms.Label lblTxtFactDateEcheanceFin;
         internal global::System.Windows.Forms.ComboBox dbcFactModeReglement;
+        internal global::System.Windows.Forms.ComboBox cmbInterlocuteurNew;
+        internal global::System.Windows.Forms.DateTimePicker DateTimePicker1;
+        internal global::System.Windows.Forms.DateTimePicker DateTimePicker2;
+        internal global::System.Windows.Forms.TableLayoutPanel tlpAll;
+        internal global::System.Windows.Forms.TableLayoutPanel tlpButtonsInf;
+        internal global::System.Windows.Forms.Button cmdPreview;
+        internal global::System.Windows.Forms.Button cmdCancel;
+        internal global::System.Windows.Forms.TabControl TabControl1;
+        internal global::System.Windows.Forms.DateTimePicker dtpPeriodeEdit01Debut;
+        internal global::System.Windows.Forms.DateTimePicker dtpPeriodeEdit01Fin;
+        internal global::System.Windows.Forms.ComboBox cmbInterlocuteurOld;
         public global::System.Windows.Forms.Label Label11;
     }
 }

@@ -30,31 +30,31 @@ namespace BillingDAO.Forms
 			txtNomDossier.Text = strRecondMissionArg.strTablesMission.strDosDossier.vszDosNomDossier;
 			txtNomEntiteForFacture.Text = strRecondMissionArg.strTablesMission.strDosEntite.vszDosNomDossier;
 			txtLibelleGroupeFacturation.Text = strRecondMissionArg.strTablesMission.strGrp.vszGrpLibelle;
-			txtNoEnregFacture.Text = CopyLibrary.szNullVide(Library.vszFixWithInteger(strRecondMissionArg.strModifyFacture.strFac.vlFacNoEnreg));
-			chkFacAvecTvaIntra.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacAvecNoTVAIntra.bRenvBooleanWithInteger());
-			chkFacAvoir.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir.bRenvBooleanWithInteger());
-			chkFacImprAnnexeRARAFO.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacImprAnnexeRARAFO.bRenvBooleanWithInteger());
-			chkFacSansLeNom.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacLigneFactureTPSansNomCollabo.bRenvBooleanWithInteger());
-			chkFacLimiterFraisComplAuxFO_AC.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacLimiterFraisComplAuxFO_AC.bRenvBooleanWithInteger());
-			chkFactureManuelle.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacManuelle.bRenvBooleanWithInteger());
-			chkFacAcompte.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacAcompte.bRenvBooleanWithInteger());
-			chkFacEnvoyeeVersMP100.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacMoyPai100.bRenvBooleanWithInteger());
-			chkFacRepriseAN.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacRepriseAN.bRenvBooleanWithInteger());
-			chkFacDatasCalculeesRenseignees.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesRenseignees.bRenvBooleanWithInteger());
-			chkFacDatasCalculeesFactureTVA.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesFactureTVA.bRenvBooleanWithInteger());
-			chkFacVerrouillee.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacVerrouillee.bRenvBooleanWithInteger());
-			chkFacPdfFactureElectronique.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacPdfFactureElectronique.bRenvBooleanWithInteger());
-			string strTexteInformationsBancaires = Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strModifyFacture.strFac.vszFacInformationsBancaires);
+			txtNoEnregFacture.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithInteger(strRecondMissionArg.strModifyFacture.strFac.vlFacNoEnreg));
+			chkFacAvecTvaIntra.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvecNoTVAIntra));
+			chkFacAvoir.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir));
+			chkFacImprAnnexeRARAFO.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacImprAnnexeRARAFO));
+			chkFacSansLeNom.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacLigneFactureTPSansNomCollabo));
+			chkFacLimiterFraisComplAuxFO_AC.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacLimiterFraisComplAuxFO_AC));
+			chkFactureManuelle.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacManuelle));
+			chkFacAcompte.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAcompte));
+			chkFacEnvoyeeVersMP100.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacMoyPai100));
+			chkFacRepriseAN.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacRepriseAN));
+			chkFacDatasCalculeesRenseignees.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesRenseignees));
+			chkFacDatasCalculeesFactureTVA.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesFactureTVA));
+			chkFacVerrouillee.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacVerrouillee));
+			chkFacPdfFactureElectronique.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacPdfFactureElectronique));
+			string strTexteInformationsBancaires = ClassesDAO.Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strModifyFacture.strFac.vszFacInformationsBancaires);
 			// The bank details fall back in three steps: the invoice's own code, then the first
 			// mission line's code, then the file's code. A level counts as empty when its code
 			// gives an empty label.
-			if ((Strings.Len(CopyLibrary.szNullVide(strTexteInformationsBancaires)) == 0))
+			if ((Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strTexteInformationsBancaires)) == 0))
 			{
-				strTexteInformationsBancaires = Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strModifyFacture.strFirstMia.vszMiaInformationsBancaires);
-				if ((Strings.Len(CopyLibrary.szNullVide(strTexteInformationsBancaires)) == 0))
+				strTexteInformationsBancaires = ClassesDAO.Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strModifyFacture.strFirstMia.vszMiaInformationsBancaires);
+				if ((Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strTexteInformationsBancaires)) == 0))
 				{
-					strTexteInformationsBancaires = Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strTablesMission.strDodDossier.vszDodInformationsBancaires);
-					if ((Strings.Len(CopyLibrary.szNullVide(strTexteInformationsBancaires)) == 0))
+					strTexteInformationsBancaires = ClassesDAO.Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strTablesMission.strDodDossier.vszDodInformationsBancaires);
+					if ((Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strTexteInformationsBancaires)) == 0))
 					{
 						// This is the final fallback, so the bank combo always gets a text, even
 						// when no level gives a label.
@@ -67,16 +67,16 @@ namespace BillingDAO.Forms
 			// AFFICHER LES DATES
 
 			AffDatasEcheancierAndRegltFactureFrm(ref strRecondMissionArg);
-			txtFacDateEcheanceFacture.Text = Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFac.vFacDateEcheance);
-			txtFacDateReglementFacture.Text = Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFac.vFacDateReglement);
-			txtFacDateFacture.Text = Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFac.vFacDate);
+			txtFacDateEcheanceFacture.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFac.vFacDateEcheance);
+			txtFacDateReglementFacture.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFac.vFacDateReglement);
+			txtFacDateFacture.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFac.vFacDate);
 			// A linked sales invoice is only shown when its record number is not zero. lNullZero
 			// treats a null number as zero, so a null means no link.
-			if ((strRecondMissionArg.strModifyFacture.strFacVente.vlFacNoEnreg.lNullZero() != 0))
+			if ((ClassesDAO.CopyLibrary.lNullZero(strRecondMissionArg.strModifyFacture.strFacVente.vlFacNoEnreg) != 0))
 			{
-				TxtDescrFactureVente.Text = strRecondMissionArg.strModifyFacture.strFacVente.vszFacNumeroPiece + " - " + Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFacVente.vFacDate);
+				TxtDescrFactureVente.Text = strRecondMissionArg.strModifyFacture.strFacVente.vszFacNumeroPiece + " - " + ClassesDAO.Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFacVente.vFacDate);
 			}
-			if ((strRecondMissionArg.strModifyFacture.strFacAvoir.vlFacNoEnreg.lNullZero() != 0))
+			if ((ClassesDAO.CopyLibrary.lNullZero(strRecondMissionArg.strModifyFacture.strFacAvoir.vlFacNoEnreg) != 0))
 			{
 				string strDescrAvoirFact;
 				// A credit note only has a piece number once its state is "I" or "C". Otherwise it
@@ -90,7 +90,7 @@ namespace BillingDAO.Forms
 				{
 					strDescrAvoirFact = string.Format("No enreg : {0} ", strRecondMissionArg.strModifyFacture.strFacAvoir.vlFacNoEnreg);
 				}
-				strDescrAvoirFact = strDescrAvoirFact + " - " + Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFacAvoir.vFacDate);
+				strDescrAvoirFact = strDescrAvoirFact + " - " + ClassesDAO.Library.szRenvoieDatePourExportCoala(strRecondMissionArg.strModifyFacture.strFacAvoir.vFacDate);
 				TxtDescrFactureAvoir.Text = strDescrAvoirFact;
 			}
 			// AFFICHER LES TEXTE DE LA FACTURE
@@ -102,7 +102,7 @@ namespace BillingDAO.Forms
 			txtCommentairePrlvt.Text = strRecondMissionArg.strModifyFacture.strFab.vszFabCommentairePrlvt;
 			// When the invoice has no accounting label of its own, the first invoice line's label
 			// is used instead. An empty or null value counts as missing.
-			if ((CopyLibrary.szNullVide(strRecondMissionArg.strModifyFacture.strFab.vszFabLibelleComptabilisation) == ""))
+			if ((ClassesDAO.CopyLibrary.szNullVide(strRecondMissionArg.strModifyFacture.strFab.vszFabLibelleComptabilisation) == ""))
 			{
 				txtLibelleComptabilisation.Text = strRecondMissionArg.strModifyFacture.strFirstLfa.vszLfaLibelle;
 			}
@@ -115,17 +115,17 @@ namespace BillingDAO.Forms
 			// Amounts use the currency's decimal count, and the foreign currency amount uses the
 			// foreign currency's own decimal count. The rate of conversion has a separate
 			// precision, so the three figures can show different numbers of decimals.
-			txtAcompteMontant.Text = CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompte, Library.lRenvNbreDecimalesForMonnaie(), true));
-			TxtAcompteMontantEnDeviseEtrangere.Text = CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompteEnDeviseEtrangere, Factures02.GetNbreDecimalesDeviseEtrangereFromStruRecondMission(ref strRecondMissionArg, true), true));
+			txtAcompteMontant.Text = ClassesDAO.CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompte, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
+			TxtAcompteMontantEnDeviseEtrangere.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompteEnDeviseEtrangere, ClassesDAO.Factures02.GetNbreDecimalesDeviseEtrangereFromStruRecondMission(ref strRecondMissionArg, true), true));
 			TxtLibelleDeviseEtrangere.Text = strRecondMissionArg.strModifyFacture.strFac.vszFacLibelleDeviseEtrangere;
-			txtTauxConversionDeviseEtrangere.Text = CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere, Library.lRenvNbreDecimalesForTauxConversionDevise(), true));
-			txtFacImputationAvoirPrlvt.Text = Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt, Library.lRenvNbreDecimalesForMonnaie(), true);
-			chkFactureNonPrelevee.CheckState = Library.bChkNullFalse(strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee.bRenvBooleanWithInteger());
+			txtTauxConversionDeviseEtrangere.Text = ClassesDAO.CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere, ClassesDAO.Library.lRenvNbreDecimalesForTauxConversionDevise(), true));
+			txtFacImputationAvoirPrlvt.Text = Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+			chkFactureNonPrelevee.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee));
 			string strEntetePieceFacture = "Edition de la facture ";
 			string strNumeroPieceFacture;
 			// The title and the state text depend on the lock flag first and the state code
 			// second. The same code "H" shows as "Verrouillé" only when the invoice is locked.
-			if (strRecondMissionArg.strModifyFacture.strFac.viFacVerrouillee.bRenvBooleanWithInteger())
+			if (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacVerrouillee))
 			{
 				switch (strRecondMissionArg.strModifyFacture.strFac.vszFacEtat)
 				{
@@ -141,10 +141,10 @@ namespace BillingDAO.Forms
 						}
 					case "H":
 						{
-							strNumeroPieceFacture = "Prélèvement hors facture" + Strings.Space(1) + Library.szFirstCaracterLower("Verrouillé");
+							strNumeroPieceFacture = "Prélèvement hors facture" + Strings.Space(1) + ClassesDAO.Library.szFirstCaracterLower("Verrouillé");
 							// An off-invoice direct debit replaces the whole title prefix, with
 							// "Edition d'un" instead of "Edition de la facture".
-							strEntetePieceFacture = "Edition d'un " + Library.szFirstCaracterLower("Prélèvement hors facture");
+							strEntetePieceFacture = "Edition d'un " + ClassesDAO.Library.szFirstCaracterLower("Prélèvement hors facture");
 							strEntetePieceFacture = strEntetePieceFacture + Strings.Space(1) + "-" + Strings.Space(1) + "Verrouillé";
 							break;
 						}
@@ -158,7 +158,7 @@ namespace BillingDAO.Forms
 					default:
 						{
 							strNumeroPieceFacture = "Verrouillée";
-							strEntetePieceFacture = strEntetePieceFacture + Library.szFirstCaracterLower("Verrouillée");
+							strEntetePieceFacture = strEntetePieceFacture + ClassesDAO.Library.szFirstCaracterLower("Verrouillée");
 							break;
 						}
 				}
@@ -170,13 +170,13 @@ namespace BillingDAO.Forms
 					case "P":
 						{
 							strNumeroPieceFacture = "Projet";
-							strEntetePieceFacture = strEntetePieceFacture + Library.szFirstCaracterLower("Projet");
+							strEntetePieceFacture = strEntetePieceFacture + ClassesDAO.Library.szFirstCaracterLower("Projet");
 							break;
 						}
 					case "H":
 						{
 							strNumeroPieceFacture = "Prélèvement hors facture";
-							strEntetePieceFacture = "Edition d'un " + Library.szFirstCaracterLower("Prélèvement hors facture");
+							strEntetePieceFacture = "Edition d'un " + ClassesDAO.Library.szFirstCaracterLower("Prélèvement hors facture");
 							break;
 						}
 					// An unlocked invoice whose state is neither "P" nor "H" shows "Etat Inconnu".
@@ -213,7 +213,7 @@ namespace BillingDAO.Forms
 			// The grids and fields are only filled when the invoice loads. If the load fails, the
 			// form still gets its event handlers and tab visibility below, but its fields stay
 			// unfilled.
-			if (Factures01.bLoadDatasFacturesModifyWithStruRecondMission(ref strRecondMissionTmp, true, false))
+			if (ClassesDAO.Factures01.bLoadDatasFacturesModifyWithStruRecondMission(ref strRecondMissionTmp, true, false))
 			{
 				AddDataGridLstLignesFactFrm(ref strRecondMissionTmp);
 				AddDataGridEcheancierFactFrm(ref strRecondMissionTmp);
@@ -222,7 +222,7 @@ namespace BillingDAO.Forms
 				// The second pass runs without re-initialising. This keeps the loaded invoice data
 				// and refreshes only the links to the controls and the form-level flags.
 				AffecterDatasToStruRecondMissionAfterInitializeFrm(ref strRecondMissionTmp, false);
-				Missions06.LoadControlesDelaiDateReglement(ref strRecondMissionTmp);
+				ClassesDAO.Missions06.LoadControlesDelaiDateReglement(ref strRecondMissionTmp);
 				AffDatasOneFactureFrm(ref strRecondMissionTmp);
 			}
 			// Handlers are attached after the fields are filled, so filling the fields does not
@@ -251,7 +251,7 @@ namespace BillingDAO.Forms
 			TabPageGridEcheances.Visible = strRecondMissionTmp.strModifyFacture.bAfficherOngletEcheancesCalculeesFrm;
 			// The credit note box is locked when credit notes can't be ticked, or when this
 			// invoice is already linked to a sales invoice.
-			if (!strRecondMissionTmp.strModifyFacture.bFactureSaisieCocherAvoir || (strRecondMissionTmp.strModifyFacture.strFacVente.vlFacNoEnreg.lNullZero() != 0))
+			if (!strRecondMissionTmp.strModifyFacture.bFactureSaisieCocherAvoir || (ClassesDAO.CopyLibrary.lNullZero(strRecondMissionTmp.strModifyFacture.strFacVente.vlFacNoEnreg) != 0))
 			{
 				chkFacAvoir.Enabled = false;
 			}
@@ -265,19 +265,19 @@ namespace BillingDAO.Forms
 			var strTabFactureMail = new BillingDAO.Tables.TableFactureMail();
 			// Opens the database connection for this lookup only and closes it at the end. This
 			// happens whether or not an email record is found.
-			LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
 			strTabFactureMail.vlFmaNoEnregFac = strRecondMissionArg.strModifyFacture.strFac.vlFacNoEnreg;
 			// Only the first email record for the invoice is shown, formatted as "date - address".
 			// When there is no record, the box is cleared.
-			if (RechEnregTables.bRechEnregTableFactureParMailFirstEnregWithNoEnregFac(strRecondMissionArg.strArg, strTabFactureMail))
+			if (ClassesDAO.RechEnregTables.bRechEnregTableFactureParMailFirstEnregWithNoEnregFac(strRecondMissionArg.strArg, strTabFactureMail))
 			{
-				txtEnvoiFactureParMail.Text = Library.szRenvoieDatePourExportCoala(strTabFactureMail.vFmaDateEnvoiMail) + Strings.Space(1) + "-" + Strings.Space(1) + CopyLibrary.szNullVide(strTabFactureMail.vszFmaAdresseEmailEnvoi);
+				txtEnvoiFactureParMail.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(strTabFactureMail.vFmaDateEnvoiMail) + Strings.Space(1) + "-" + Strings.Space(1) + ClassesDAO.CopyLibrary.szNullVide(strTabFactureMail.vszFmaAdresseEmailEnvoi);
 			}
 			else
 			{
 				txtEnvoiFactureParMail.Text = "";
 			}
-			LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
 		}
 
 
@@ -287,13 +287,13 @@ namespace BillingDAO.Forms
 		{
 			var strTabDossier = new BillingDAO.Tables.TableDossiers();
 			var strTabCompte = new BillingDAO.Tables.TableComptes();
-			LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI);
 			strTabDossier.vszDosCodeDossier = strRecondMissionArg.strTablesMission.strDosEntite.vszDosCodeDossier;
 			strTabCompte.vszCptCompte = strRecondMissionArg.strModifyFacture.strFac.vszFacCompteClient;
 			// When the account is found, it becomes the default third-party account and analytic
 			// section, and its label is shown. When it isn't found, the defaults are set to null
 			// and the raw account code is formatted on its own.
-			if (RechEnregTables.bRechEnregTableComptes(strRecondMissionArg.strArg, strTabCompte, strTabDossier))
+			if (ClassesDAO.RechEnregTables.bRechEnregTableComptes(strRecondMissionArg.strArg, strTabCompte, strTabDossier))
 			{
 				gszCompteTiersParDefautCompte = strTabCompte.vszCptCompte;
 				gszCompteTiersParDefautSectAna = strRecondMissionArg.strModifyFacture.strFac.vszFacCodeSectionAnalytique;
@@ -305,7 +305,7 @@ namespace BillingDAO.Forms
 				gszCompteTiersParDefautSectAna = null;
 				txtCompteClientFacture.Text = Comptes01.szFormateCompteCodeLibelleForTextBox(strRecondMissionArg.strModifyFacture.strFac.vszFacCompteClient, strRecondMissionArg.strModifyFacture.strFac.vszFacCodeSectionAnalytique);
 			}
-			LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
 		}
 
 
@@ -343,9 +343,9 @@ namespace BillingDAO.Forms
 			}
 			// The codes are read back from the text boxes. On the first pass these may still be
 			// empty, and they are filled only after the invoice loads.
-			strRecondMissionArg.szCodeEntiteFrm = CopyLibrary.vszRenvoieVariantChaine(txtFacCodeEntite.Text, true);
-			strRecondMissionArg.szCodeDossierFrm = CopyLibrary.vszRenvoieVariantChaine(txtFacCodeDossier.Text, true);
-			strRecondMissionArg.szCodeGroupeFrm = CopyLibrary.vszRenvoieVariantChaine(txtFacCodeGroupe.Text, true);
+			strRecondMissionArg.szCodeEntiteFrm = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtFacCodeEntite.Text, true);
+			strRecondMissionArg.szCodeDossierFrm = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtFacCodeDossier.Text, true);
+			strRecondMissionArg.szCodeGroupeFrm = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtFacCodeGroupe.Text, true);
 			strRecondMissionArg.strModifyMission.szCodeModeleFrm = null;
 			strRecondMissionArg.strModifyMission.bAvecChoixModeleMissionFrm = false;
 			// The structure keeps direct references to the form's grids, combos, text boxes and
