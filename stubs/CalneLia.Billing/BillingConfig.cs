@@ -3,7 +3,7 @@ namespace CalneLia.Billing
 {
     public class BillingConfig
     {
-        public BillingConfig(string pathRoot, string server, string password, string database, string userId)
+        public BillingConfig(string pathRoot, string server, System.Security.SecureString password, string database, string userId)
         {
             PathRoot = pathRoot;
             Server = server;
@@ -14,7 +14,7 @@ namespace CalneLia.Billing
 
         public string PathRoot { get; }
         public string Server { get; }
-        public string Password { get; }
+        public System.Security.SecureString Password { get; }
         public string Database { get; }
         public string UserId { get; }
     }

@@ -4,7 +4,7 @@ namespace DAO
     public class Field
     {
         public string Name { get; set; }
-        public object Value { get; set; }
+        public dynamic Value { get; set; }
         public short Type { get; set; }
         public int Size { get; set; }
         public int Attributes { get; set; }

@@ -7,6 +7,7 @@ namespace BillingDAO.Compta
     using System.Data;
     using System.Data.OleDb;
     using CalneLia.BillingCore.Database;
+    using CalneLia.Kernel.Core.Xls;
 
     public class WorkSheetYooz
     {

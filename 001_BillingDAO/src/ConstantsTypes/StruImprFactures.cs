@@ -1,6 +1,7 @@
 using ADODB;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.ConstantsTypes.Enums;
+using CalneLia.Libraries;
 using System;
 using System.Collections.Generic;
 using BillingDAO.ConstantsTypes.Enums;

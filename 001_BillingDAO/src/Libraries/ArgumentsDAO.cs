@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using SqlServerTypes;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
 

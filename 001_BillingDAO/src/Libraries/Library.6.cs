@@ -15,8 +15,10 @@ using CalneLia.Core;
 using BillingDAO.Forms;
 using System.Security;
 using System.Security.Cryptography;
+using CalneLia.Core.Helpers;
 using LanvaFen.Tools;
 using BillingDAO.ConstantsTypes;
+using WK.Libraries.BetterFolderBrowserNS;
 
 namespace BillingDAO.Libraries
 {

@@ -6,6 +6,7 @@ using ADODB;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using CalneLia.Kernel.Core.Xls;
 using System.Data.OleDb;
 using DAO;
 using System.ServiceProcess;
