@@ -147,7 +147,7 @@ namespace BillingDAO.Forms
             strPrlvtSepa.Initialize();
             strPrlvtSepa.RensStruFiltrePrcp01(ArgumentsDAO.strArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepa.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.DialogException_Yes, CalneLia.BillingCore.Database.EnumEndPrgException.End_Yes);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepa.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             //---Recherche le numéro du cabinet 
             clTableDossiers.vszDosCodeDossier = strPrlvtSepa.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
@@ -516,7 +516,7 @@ namespace BillingDAO.Forms
             if (bDatasCoherentes(ref strAffecterAcomptesMarocArg) == true)
             {
                 //---Sélection de la base GI
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.DialogException_Yes, CalneLia.BillingCore.Database.EnumEndPrgException.End_Yes);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
                 //---Execute la procédure stockée avec des clauses de filtrage
                 szRequeteSql = "EXECUTE " + szRenvNameProcStockeeToExecute(ref strAffecterAcomptesMarocArg) + " ";
@@ -533,7 +533,7 @@ namespace BillingDAO.Forms
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvChaineSQL(strAffecterAcomptesMarocArg.szLibelleAcompteDevise, false);
 
                 //---Exécution de la requête sql
-                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, ArgumentsDAO.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.DialogException_Yes, CalneLia.BillingCore.Database.EnumEndPrgException.End_Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSql, ArgumentsDAO.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 //---Erreur lors de la création de la requête finale
                 if (NumAutoUser01.bGetFlagNauResultatOK(ArgumentsDAO.strArg, szCodeApplication) == false)

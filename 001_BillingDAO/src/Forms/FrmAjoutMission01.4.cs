@@ -152,7 +152,7 @@ namespace BillingDAO.Forms
 			if (strMission.strModifyMission.bChoixDossierProprietaireOK)
 			{
 				//Ouvre la base SqlServer
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.errDisplay, EnumEndPrgException.Branch);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 				//Affiche le dossier Proprietaire
 				AffDossierProprietaire(strMission.strModifyMission.szNewCodeDossierProprietaire);
 				//Ferme la base Sql Server

@@ -105,7 +105,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruColorGrid StruColorGridTmp = new ConstantsTypes.StruColorGrid();
 			StruColorGridTmp.Initialize();
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.BaseFermee, EnumEndPrgException.BaseFermee);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
 			TableCollaborateurs.vszColCodeCollabo = gszCodeCollaboFrm;
 			ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(this.ArgumentsDAO.strArg, TableCollaborateurs);
@@ -137,7 +137,7 @@ namespace BillingDAO.Forms
 		{
 			Tables.TableCollaborateurs TableCollaborateurs = new Tables.TableCollaborateurs();
 
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.BaseFermee, EnumEndPrgException.BaseFermee);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
 			TableCollaborateurs.vszColCodeCollabo = gszCodeCollaboFrm;
 			ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(this.ArgumentsDAO.strArg, TableCollaborateurs);
@@ -169,7 +169,7 @@ namespace BillingDAO.Forms
 			// does not reach SetChoiceColorsFrm(true); AffColorsFrm sets the button state itself.
 			this.gLoadUnLoadFrm = true;
 			string szMessage = "Ces paramètres sont définis pour le collaborateur ";
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.BaseFermee, EnumEndPrgException.BaseFermee);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(this.ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 			TableCollaborateurs.vszColCodeCollabo = gszCodeCollaboFrm;
 			bool bCollaboExiste = ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(this.ArgumentsDAO.strArg, TableCollaborateurs);
 			// Closed before AffColorsFrm, which opens and closes its own connection, as

@@ -135,7 +135,7 @@ namespace BillingDAO.Forms
             TransfererDatasToStruDatasHistoEntCol(ref strDatasHistoEntColLoc, ref strGestionHistoEntColLoc);
 
             // ------------ Connexion to database from rootName ---------- //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColLoc.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoAff, CalneLia.BillingCore.Database.EnumEndPrgException.NoEnd);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColLoc.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // Recherche du produit
             tblPrdLoc.vlPrdNoEnreg = strGestionHistoEntColLoc.strPrd.vlPrdNoEnreg;
@@ -560,7 +560,7 @@ namespace BillingDAO.Forms
             TransfererDatasToStruDatasHistoEntCol(ref strDatasHistoEntColLoc, ref strGestionHistoEntColLoc);
 
             // ------------ Connexion to database from rootName ---------- //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColLoc.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoAff, CalneLia.BillingCore.Database.EnumEndPrgException.NoEnd);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColLoc.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // ------------ Store datas ---------- //
             tblDoqLoc.vlDoqNoEnregDos = strGestionHistoEntColLoc.strDos.vlDosNoEnreg;
@@ -646,7 +646,7 @@ namespace BillingDAO.Forms
             // prompt is not shown again for it. Otherwise every tab is hidden.
             if (Frm.abPassWordOK)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoAff, CalneLia.BillingCore.Database.EnumEndPrgException.NoEnd);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 // Marks the password as satisfied before loading, for the loader that receives
                 // this structure.

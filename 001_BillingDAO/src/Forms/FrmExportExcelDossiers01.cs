@@ -675,8 +675,8 @@ namespace BillingDAO.Forms
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(szStruPlannCollSql.strArg,
                                                         3,
                                                         EnumBaseOpened.BaseGI,
-                                                        EnumAffDialogException.NON,
-                                                        EnumEndPrgException.NON);
+                                                        EnumAffDialogException.No,
+                                                        EnumEndPrgException.No);
 
             // Option 3 stays visible only for a super user or a billing administrator. Any other
             // user loses it. Options 4 and 5 are not affected.

@@ -68,12 +68,12 @@ namespace BillingDAO.Forms
                 // Each family checkbox is converted to a plain bool. An indeterminate or null
                 // state is passed through bNullBoolean, so the field always holds a definite
                 // value.
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgComptable = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgComptables, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgFiscale = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgFiscales, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgJuridiqueOrdinaire = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgJuridiques, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSociale = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgSociales, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSocialeNonSalarie = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgSocialesTNS, false));
-                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgMemoPersonnel = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgMemoPersonnel, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgComptable = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgComptables, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgFiscale = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgFiscales, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgJuridiqueOrdinaire = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgJuridiques, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSociale = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgSociales, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgSocialeNonSalarie = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgSocialesTNS, false));
+                strEtatsFactuArg.strEtatsFactuValues.strSelFamilleOlg.bOlgMemoPersonnel = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkOlgMemoPersonnel, false));
 
                 // Each checked button overwrites the field, so the last checked one in this order
                 // takes effect. If no button is checked, the field keeps its prior value. The
@@ -220,10 +220,10 @@ namespace BillingDAO.Forms
 
                 strEtatsFactuArg.strEtatsFactuValues.vszCodeResponsableMissionCont = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContRspMission);
                 strEtatsFactuArg.strEtatsFactuValues.vszCodeCollaborateurMissionCont = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcContCollabMission);
-                strEtatsFactuArg.strEtatsFactuValues.bSelContAnnuaireInterneCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContAnnuaireInterne, false));
-                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsDPCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContContacts, false));
-                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPublicsCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContPublics, false));
-                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPersonnelsCont = Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContPersonnels, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContAnnuaireInterneCont = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContAnnuaireInterne, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsDPCont = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContContacts, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPublicsCont = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContPublics, false));
+                strEtatsFactuArg.strEtatsFactuValues.bSelContContactsPersonnelsCont = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkContPersonnels, false));
 
                 // These option buttons set viGrpStatutCollPrevuOlg, the same field the obligation
                 // tab sets. This loader runs after the obligation loader, so when both tabs are

@@ -31,19 +31,19 @@ namespace BillingDAO.Forms
 			txtNomEntiteForFacture.Text = strRecondMissionArg.strTablesMission.strDosEntite.vszDosNomDossier;
 			txtLibelleGroupeFacturation.Text = strRecondMissionArg.strTablesMission.strGrp.vszGrpLibelle;
 			txtNoEnregFacture.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithInteger(strRecondMissionArg.strModifyFacture.strFac.vlFacNoEnreg));
-			chkFacAvecTvaIntra.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvecNoTVAIntra));
-			chkFacAvoir.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir));
-			chkFacImprAnnexeRARAFO.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacImprAnnexeRARAFO));
-			chkFacSansLeNom.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacLigneFactureTPSansNomCollabo));
-			chkFacLimiterFraisComplAuxFO_AC.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacLimiterFraisComplAuxFO_AC));
-			chkFactureManuelle.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacManuelle));
-			chkFacAcompte.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAcompte));
-			chkFacEnvoyeeVersMP100.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacMoyPai100));
-			chkFacRepriseAN.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacRepriseAN));
-			chkFacDatasCalculeesRenseignees.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesRenseignees));
-			chkFacDatasCalculeesFactureTVA.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesFactureTVA));
-			chkFacVerrouillee.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacVerrouillee));
-			chkFacPdfFactureElectronique.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacPdfFactureElectronique));
+			chkFacAvecTvaIntra.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvecNoTVAIntra));
+			chkFacAvoir.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir));
+			chkFacImprAnnexeRARAFO.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacImprAnnexeRARAFO));
+			chkFacSansLeNom.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacLigneFactureTPSansNomCollabo));
+			chkFacLimiterFraisComplAuxFO_AC.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacLimiterFraisComplAuxFO_AC));
+			chkFactureManuelle.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacManuelle));
+			chkFacAcompte.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAcompte));
+			chkFacEnvoyeeVersMP100.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacMoyPai100));
+			chkFacRepriseAN.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacRepriseAN));
+			chkFacDatasCalculeesRenseignees.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesRenseignees));
+			chkFacDatasCalculeesFactureTVA.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacDatasCalculeesFactureTVA));
+			chkFacVerrouillee.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacVerrouillee));
+			chkFacPdfFactureElectronique.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacPdfFactureElectronique));
 			string strTexteInformationsBancaires = ClassesDAO.Missions06.szRenvLibelleInformationsBancairesWithCode(strRecondMissionArg.strModifyFacture.strFac.vszFacInformationsBancaires);
 			// The bank details fall back in three steps: the invoice's own code, then the first
 			// mission line's code, then the file's code. A level counts as empty when its code
@@ -115,12 +115,12 @@ namespace BillingDAO.Forms
 			// Amounts use the currency's decimal count, and the foreign currency amount uses the
 			// foreign currency's own decimal count. The rate of conversion has a separate
 			// precision, so the three figures can show different numbers of decimals.
-			txtAcompteMontant.Text = ClassesDAO.CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompte, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
+			txtAcompteMontant.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompte, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
 			TxtAcompteMontantEnDeviseEtrangere.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompteEnDeviseEtrangere, ClassesDAO.Factures02.GetNbreDecimalesDeviseEtrangereFromStruRecondMission(ref strRecondMissionArg, true), true));
 			TxtLibelleDeviseEtrangere.Text = strRecondMissionArg.strModifyFacture.strFac.vszFacLibelleDeviseEtrangere;
-			txtTauxConversionDeviseEtrangere.Text = ClassesDAO.CopyLibrary.szNullVide(Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere, ClassesDAO.Library.lRenvNbreDecimalesForTauxConversionDevise(), true));
-			txtFacImputationAvoirPrlvt.Text = Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
-			chkFactureNonPrelevee.CheckState = Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee));
+			txtTauxConversionDeviseEtrangere.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere, ClassesDAO.Library.lRenvNbreDecimalesForTauxConversionDevise(), true));
+			txtFacImputationAvoirPrlvt.Text = ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true);
+			chkFactureNonPrelevee.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee));
 			string strEntetePieceFacture = "Edition de la facture ";
 			string strNumeroPieceFacture;
 			// The title and the state text depend on the lock flag first and the state code
@@ -328,7 +328,7 @@ namespace BillingDAO.Forms
 
 
 		/// <summary>Affecter le strRecondMission pour les frm facturation</summary>
-		private void AffecterDatasToStruRecondMissionAfterInitializeFrm(ref StruRecondMission strRecondMissionArg, bool bInitializeArg)
+		private void AffecterDatasToStruRecondMissionAfterInitializeFrm(ref StruRecondMission strRecondMissionArg, bool bInitializeArg = true)
 		{
 			// Initialize and SetCodePaysAndDecimalesForMonnaie run only on the first pass. Running
 			// them again would clear the loaded invoice and reset the currency settings.

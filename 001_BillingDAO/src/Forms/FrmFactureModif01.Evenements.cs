@@ -29,12 +29,12 @@ namespace BillingDAO.Forms
             gbRowValidatingDtgGridLstAcomptesFrm = false;
             // EnumCloseDatabase.Yes is passed on each of these reads. The settings are read before
             // the invoice is loaded because the loading step may depend on them.
-            gbFactActPrevActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
+            gbFactActPrevActivationFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.RefacturationActivitesNonPrevues, EnumCloseDatabase.Yes);
             gbReglesACRABULIActivationFrm =
-                ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
-            gbColumnCodeSectAnaVisibleFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.PlanFactColumnCodeSectAnaVisible, EnumCloseDatabase.Yes);
-            gbFactureSaisieDeviseEtrangereJalterioFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSaisieDeviseEtrangere, EnumCloseDatabase.Yes);
-            gbFactureSaisieCocherAvoirJalterioFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSaisieCocherAvoir, EnumCloseDatabase.Yes);
+                ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.GestionAcomptesOnDatasBULI, EnumCloseDatabase.Yes);
+            gbColumnCodeSectAnaVisibleFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.PlanFactColumnCodeSectAnaVisible, EnumCloseDatabase.Yes);
+            gbFactureSaisieDeviseEtrangereJalterioFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSaisieDeviseEtrangere, EnumCloseDatabase.Yes);
+            gbFactureSaisieCocherAvoirJalterioFrm = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSaisieCocherAvoir, EnumCloseDatabase.Yes);
 
             // Must run while gbLoadDatasOnFrm is true so that change handlers can see a load is in
             // progress.

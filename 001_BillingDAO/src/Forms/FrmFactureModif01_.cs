@@ -186,7 +186,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void EnregDatasOneFacture01Frm(ref ConstantsTypes.StruRecondMission strRecondMissionArg, ref ConstantsTypes.EnumZoneModifOnFacture enumZoneModifOnFactureArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             // A record number of zero means there is no label row yet. The row is added first,
             // then reloaded so the struct has the new record number before the update below
             // targets it.
@@ -211,7 +211,7 @@ namespace BillingDAO.Forms
             // invoice states calls for it.
             if (ClassesDAO.Factures01.bTestRecalculEcheancierOnFacture(ref strRecondMissionArg.strModifyFacture.strFacBefore, ref strRecondMissionArg.strModifyFacture.strFac))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 ClassesDAO.Factures01.RecalculerEcheancierOneFacture(strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
                 this.LoadGridEcheancierFactureFrm(ref strRecondMissionArg, true);
@@ -220,7 +220,7 @@ namespace BillingDAO.Forms
             // amount is the zone being edited.
             if ((enumZoneModifOnFactureArg == ConstantsTypes.EnumZoneModifOnFacture.MajMontantAcompteOld) && ClassesDAO.Factures01.bTestRecalculMontantAcompteOnFacture(ref strRecondMissionArg.strModifyFacture.strFacBefore, ref strRecondMissionArg.strModifyFacture.strFac))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 ClassesDAO.Factures01.RecalculerMontantAcompteEnDeviseEtrangereOneFacture(ref strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
                 strRecondMissionArg.strModifyFacture.bAffDatasOneFactureFrm = true;
@@ -229,7 +229,7 @@ namespace BillingDAO.Forms
             // only when the before/after comparison calls for it.
             if ((enumZoneModifOnFactureArg == ConstantsTypes.EnumZoneModifOnFacture.MajLibelleDeviseEtrangere) || ClassesDAO.Factures01.bTestRecalculMontantDeviseEtrangereOnFacture(ref strRecondMissionArg.strModifyFacture.strFacBefore, ref strRecondMissionArg.strModifyFacture.strFac))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 ClassesDAO.Factures01.RecalculerMontantDeviseEtrangereOneFacture(strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
                 this.LoadGridLignesFactureFactureFrm(ref strRecondMissionArg);

@@ -323,7 +323,7 @@ namespace BillingDAO.Forms
                 // openings. gvlNoEnregFacVpdFrm must be set by the caller beforehand, because the
                 // lookup uses it. The database is opened just for this read and closed right
                 // after. Later titles reuse this record.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.YesExitCurrentProc, CalneLia.BillingCore.Database.EnumEndPrgException.ErrorUseClickOnLineBouton);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGridGenerFormArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
                 gStrFacFrm.vlFacNoEnreg = gvlNoEnregFacVpdFrm;
                 ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(strGridGenerFormArg.strArg, gStrFacFrm);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strGridGenerFormArg.strArg.strTbaSql);
