@@ -36,9 +36,9 @@ namespace BillingDAO.Forms
             return new RenvQrySelectCtrl01(ArgumentsDAO, ClassesDAO).szQryCtrlCollaborateur(null, gviGrpColArchiveVpdFrm, gbAvecCollaboIndefiniVpdFrm, null, null);
         }
 
-        protected override void AffecterChoixFrm(string[] szRowArg)
+        protected override void AffecterChoixFrm(object[] oRowArg)
         {
-            clsChoixCollaborateur01Frm.strCol.vszColCodeCollabo = szRowArg[1];
+            clsChoixCollaborateur01Frm.strCol.vszColCodeCollabo = szChampFrm(oRowArg[1]);
             if (ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No))
             {
                 clsChoixCollaborateur01Frm.LoadElementsResFrm();

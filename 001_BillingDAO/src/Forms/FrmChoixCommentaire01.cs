@@ -35,10 +35,10 @@ namespace BillingDAO.Forms
                 : renvQrySelectCtrl01.szQryCtrlCommentaireCommentaire(gvlNoEnregEntiteVpdFrm);
         }
 
-        protected override void AffecterChoixFrm(string[] szRowArg)
+        protected override void AffecterChoixFrm(object[] oRowArg)
         {
             TableDossiers strDos = new TableDossiers { vlDosNoEnreg = gvlNoEnregEntiteVpdFrm };
-            TableCommentaire strCom = new TableCommentaire { vszComCodeCommentaire = szRowArg[0], vszComTypeCommentaire = gszTypeCommentaireVpdFrm };
+            TableCommentaire strCom = new TableCommentaire { vszComCodeCommentaire = szChampFrm(oRowArg[0]), vszComTypeCommentaire = gszTypeCommentaireVpdFrm };
 
             gszLibelleCommentaireResFrm = null;
             if (!ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No))

@@ -26,9 +26,9 @@ namespace BillingDAO.Forms
 
         protected override string szQryFrm() => clsChoixDossier03VpdFrm.szQryCtrlDossiers();
 
-        protected override void AffecterChoixFrm(string[] szRowArg)
+        protected override void AffecterChoixFrm(object[] oRowArg)
         {
-            gszCodeDossier = szRowArg[1];
+            gszCodeDossier = szChampFrm(oRowArg[1]);
         }
     }
 }

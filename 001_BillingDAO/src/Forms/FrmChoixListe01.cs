@@ -51,19 +51,25 @@ namespace BillingDAO.Forms
         public bool gbValiderResFrm;
 
         private readonly string[] gszChampsFrm;
-        /// <summary>Values of the shown fields, row by row, parallel to ListView1.Items.</summary>
-        private readonly List<string[]> gRowsFrm = new List<string[]>();
+        /// <summary>Values of the fields, row by row (null for a null value), parallel to ListView1.Items.</summary>
+        private readonly List<object[]> gRowsFrm = new List<object[]>();
 
         /// <summary>Query of the list; it must return the fields given to the constructor.</summary>
         protected abstract string szQryFrm();
 
+        /// <summary>Queries listed one after the other (the one of szQryFrm unless a picker lists more).</summary>
+        protected virtual string[] szQrysFrm() => new[] { szQryFrm() };
+
         /// <summary>Takes the chosen row (values in the order of the fields).</summary>
-        protected abstract void AffecterChoixFrm(string[] szRowArg);
+        protected abstract void AffecterChoixFrm(object[] oRowArg);
 
         /// <summary>False when the dialog may not close without a choice.</summary>
         protected virtual bool bChoixObligatoireFrm() => false;
 
-        protected static int? vlChampFrm(string szValArg) => int.TryParse(szValArg, out int l) ? l : (int?)null;
+        protected static int? vlChampFrm(object oValArg) => oValArg == null ? (int?)null : System.Convert.ToInt32(oValArg);
+        protected static double? vlfChampFrm(object oValArg) => oValArg == null ? (double?)null : System.Convert.ToDouble(oValArg);
+        protected static System.DateTime? vChampFrm(object oValArg) => oValArg == null ? (System.DateTime?)null : System.Convert.ToDateTime(oValArg);
+        protected static string szChampFrm(object oValArg) => oValArg == null ? null : System.Convert.ToString(oValArg);
 
         private void LoadListeFrm()
         {
@@ -73,14 +79,21 @@ namespace BillingDAO.Forms
             gRowsFrm.Clear();
             if (!ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No))
                 return;
-            if (ClassesDAO.LibraryBdd.OpenRecordSetADODB(myRecordSet, szQryFrm(), ArgumentsDAO.strArg, EnumEndPrgException.No))
+            foreach (string szQry in szQrysFrm())
             {
+                if (!ClassesDAO.LibraryBdd.OpenRecordSetADODB(myRecordSet, szQry, ArgumentsDAO.strArg, EnumEndPrgException.No))
+                    continue;
                 while (!myRecordSet.EOF)
                 {
+                    object[] oRow = new object[gszChampsFrm.Length];
                     string[] szRow = new string[gszChampsFrm.Length];
                     for (int i = 0; i < gszChampsFrm.Length; i++)
-                        szRow[i] = ClassesDAO.LibraryBdd.vszNullValueDbADODB(myRecordSet, gszChampsFrm[i]);
-                    gRowsFrm.Add(szRow);
+                    {
+                        object oVal = myRecordSet.Fields[gszChampsFrm[i]].Value;
+                        oRow[i] = oVal is System.DBNull ? null : oVal;
+                        szRow[i] = szChampFrm(oRow[i]);
+                    }
+                    gRowsFrm.Add(oRow);
                     ListView1.Items.Add(new ListViewItem(szRow));
                     myRecordSet.MoveNext();
                 }

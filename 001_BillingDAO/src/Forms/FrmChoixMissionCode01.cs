@@ -27,10 +27,10 @@ namespace BillingDAO.Forms
             return new RenvQrySelectCtrl01(ArgumentsDAO, ClassesDAO).szQryCtrlMissionCode(gviChoixLettreMissionFrm, gbWithProduitNullFrm);
         }
 
-        protected override void AffecterChoixFrm(string[] szRowArg)
+        protected override void AffecterChoixFrm(object[] oRowArg)
         {
-            gvlNoEnregMissionCodeResFrm = vlChampFrm(szRowArg[1]);
-            gszLibelleMissionCodeResFrm = szRowArg[2];
+            gvlNoEnregMissionCodeResFrm = vlChampFrm(oRowArg[1]);
+            gszLibelleMissionCodeResFrm = szChampFrm(oRowArg[2]);
         }
     }
 }

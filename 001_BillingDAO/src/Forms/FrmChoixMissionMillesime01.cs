@@ -26,10 +26,10 @@ namespace BillingDAO.Forms
             return new RenvQrySelectCtrl01(ArgumentsDAO, ClassesDAO).szQryCtrlMissionMillesime(gbWithProduitNullFrm);
         }
 
-        protected override void AffecterChoixFrm(string[] szRowArg)
+        protected override void AffecterChoixFrm(object[] oRowArg)
         {
-            gvlNoEnregMimResFrm = vlChampFrm(szRowArg[1]);
-            gszCodeMillesimeResFrm = szRowArg[0];
+            gvlNoEnregMimResFrm = vlChampFrm(oRowArg[1]);
+            gszCodeMillesimeResFrm = szChampFrm(oRowArg[0]);
         }
     }
 }
