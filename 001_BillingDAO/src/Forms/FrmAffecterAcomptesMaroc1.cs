@@ -94,7 +94,7 @@ namespace BillingDAO.Forms
             InitializeComponent();
 
             // Icon
-            this.Icon = BillingDAO.ConstantsTypes.EnumResources.copieTableSqlSvr;
+            this.Icon = BillingDAO.EnumResources.copieTableSqlSvr;
 
             //---Appel des composants gérés
             FormClosed += FrmAffecterAcomptesMaroc_FormClosed;
@@ -633,7 +633,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void cmdAide_Click(System.Object sender, System.EventArgs e)
         {
-            ClassesDAO.Library.AppelFenetreAideContextuelle(BillingDAO.ConstantsTypes.EnumResources.AideFrmAffecterAcomptesMaroc);
+            ClassesDAO.Library.AppelFenetreAideContextuelle(BillingDAO.EnumResources.AideFrmAffecterAcomptesMaroc);
         }
 
         #endregion

@@ -18,7 +18,7 @@ namespace BillingDAO.Forms
             // The controls must exist before the handlers below are attached to them.
             InitializeComponent();
             // ********** ICONE *****************
-            Icon = BillingResources.EnumResources.copieTableSqlSvr;
+            Icon = EnumResources.copieTableSqlSvr;
 
             // ********* COMPORTEMENT *************
             // le chargement de la feuille

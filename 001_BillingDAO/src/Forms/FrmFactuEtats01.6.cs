@@ -413,7 +413,7 @@ namespace BillingDAO.Forms
 			// Must run after the four flags are set, since it copies the helper's state into
 			// strSelProdCat that the query reads.
 			ClassesDAO.Produits03.CopyDatasToStruSelProdCatForForm(ref strSelProdCat, ref clsSelProd, true, false);
-			szQryProduits = RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(strSelProdCat, false, 3, 3, true, default(bool?), ConstantsTypes.EnumCodeProduitSaisie.Libelle, false, default(bool?), default(int?));
+			szQryProduits = RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(strSelProdCat, false, 3, 3, true, null, ConstantsTypes.EnumCodeProduitSaisie.Libelle, false, null, default(int?));
 			LoadOneClsForDataComboFrm(ref clsForDataComboProduits, szQryProduits, "Produits", bLoadOnlyClsForDataComboArg);
 			// The three pickers share one holder, which saves two loads. If the holder is a
 			// binding source shared by the three combos, changing the selection in one could move
