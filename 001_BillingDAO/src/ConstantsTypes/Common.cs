@@ -36,5 +36,15 @@ namespace BillingDAO.ConstantsTypes
         public const string DEF_SZ_NULL_LF = "\0";
         public const string DEF_SZ_TAB_LF = "\t";
         public const string DEF_SZ_VERTICAL_TAB_LF = "\v";
+
+        /// <summary>
+        /// The periods that CopyLibrary.vRechDateDebTS/vRechDateFinTS compute, by their number there.
+        /// </summary>
+        public enum EnumNbMoisSem
+        {
+            med_SEMESTRE = 1,
+            med_SEMESTRE_CIVIL = 5,
+            med_TRIMESTRE_CIVIL = 6,
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace BillingDAO.ConstantsTypes
     /// </summary>
     public enum EnumManuelleFacture
     { 
+        EnumNonDefini = 0,
         GiveValueOfFieldFacManuelle = 1,
         FacturesSerontManuelles = 2,
     }

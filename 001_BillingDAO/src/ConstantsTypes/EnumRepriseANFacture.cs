@@ -5,6 +5,7 @@ namespace BillingDAO.ConstantsTypes
     /// </summary>
     public enum EnumRepriseANFacture
     {
+        EnumNonDefini = 0,
         GiveValueOfFieldFacRepriseAN = 1,
         FacturesSerontReprisesAN = 2,
     }

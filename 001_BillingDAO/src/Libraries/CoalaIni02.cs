@@ -1647,7 +1647,7 @@ namespace BillingDAO.Libraries
 					}
 					// The connection is closed only for this enum value. Otherwise it is left as
 					// the caller expects.
-					if (enumCloseDatabase == EnumCloseDatabase.IsOpen_CmtCloseFalse)
+					if (enumCloseDatabase == EnumCloseDatabase.No)
 					{
 						clsConnectBddLoc.ConnectionBddVALBEDOR.CloseDataBaseSqlConnection();
 					}

@@ -595,7 +595,7 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bCompareFiles"
                 , vszMessErrArg
-                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , enumEndPrgExceptionArg
                 , CalneLia.BillingCore.Database.EnumAffDialogException.No
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -706,7 +706,7 @@ namespace BillingDAO.Libraries
                 bTesteExisteRepertoire = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bTesteExisteRepertoire"
-                , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -755,7 +755,7 @@ namespace BillingDAO.Libraries
                 bRetour = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bTesterExistenceFichiersInDirectory"
-                , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , CalneLia.BillingCore.Database.EnumAffDialogException.No
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -784,7 +784,7 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bCopyDirectoryWithFSO"
                 , szPathOrigArg + " / " + szPathDestArg
-                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -813,7 +813,7 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bDeleteDirectoryWithFSO"
                 , szPathFileOrigArg
-                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , enumEndPrgExceptionArg
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -842,7 +842,7 @@ namespace BillingDAO.Libraries
                 vRenvDateFileCreationTimeRetour = null;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "vRenvDateFileCreationTime"
-                , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -872,7 +872,7 @@ namespace BillingDAO.Libraries
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "vRenvDateFileLastAccessTime"
                 , szPathNameFileArg
-                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -942,7 +942,7 @@ namespace BillingDAO.Libraries
             {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "vConvertJJMMAA"
-                , szJJMMAA_Arg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , szJJMMAA_Arg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , CalneLia.BillingCore.Database.EnumAffDialogException.No
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -969,7 +969,7 @@ namespace BillingDAO.Libraries
                 vRenvDateFileLastWriteTimeRetour = null;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "vRenvDateFileLastWriteTime"
-                , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
@@ -1005,7 +1005,7 @@ namespace BillingDAO.Libraries
                 bTesteExisteFichierTailleWithFileInfo = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bTesteExisteFichierTailleWithFileInfo"
-                , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.CurrentDirectory
+                , szPathNameFileArg, CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , enumFileNameLogArg);
@@ -1064,7 +1064,7 @@ namespace BillingDAO.Libraries
                 bTesteExisteFichierTaille = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException((Exception)ex
                 , "bTesteExisteFichierTaille"
-                , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.WithMessage
+                , "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes
                 , CalneLia.BillingCore.Database.EnumEndPrgException.No
                 , enumAffDialogExceptionArg
                 , CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);

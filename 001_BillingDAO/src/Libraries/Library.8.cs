@@ -119,7 +119,7 @@ namespace BillingDAO.Libraries
                     int iMoisForDateDebArg;
                     // Number of months covered, counting both ends. For example, 1 Jan to 31 Mar
                     // gives 2 + 1 = 3.
-                    lDiffMoisArg = DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.lMois, vDateDebArg, vDateFinArg) + 1;
+                    lDiffMoisArg = DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Months, vDateDebArg, vDateFinArg) + 1;
                     // The span is split into whole years (lEntPart) and leftover months (lResArg).
                     // For example, 15 months gives lEntPart 1 and lResArg 3.
                     lResArg = lDiffMoisArg % 12;
@@ -184,7 +184,7 @@ namespace BillingDAO.Libraries
                 {
                     // The previous period has the same number of days between its ends as the
                     // input period and finishes the day before the input starts.
-                    vDateDebCalcArg = Microsoft.VisualBasic.DateAndTime.DateAdd("y", -DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.lJour, vDateDebArg, vDateFinArg), vDateFinCalcArg);
+                    vDateDebCalcArg = Microsoft.VisualBasic.DateAndTime.DateAdd("y", -DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Days, vDateDebArg, vDateFinArg), vDateFinCalcArg);
                 }
             }
         }
@@ -331,7 +331,7 @@ namespace BillingDAO.Libraries
             lAnneeArg = lAnneeDateArg;
             // The date comes before week 1 of its own year, for example 1 January on a Friday, so
             // counting starts from the week-1 Monday of the year before.
-            if (DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.lJour, vAnSemArg, vDateArg) < 0)
+            if (DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Days, vAnSemArg, vDateArg) < 0)
             {
                 vAnSemArg = vRechPremLundiPremSemAnnee(Microsoft.VisualBasic.DateAndTime.DateSerial(lAnneeDateArg - 1, 1, 1));
                 lAnneeForAnSemArg = Convert.ToInt32(Microsoft.VisualBasic.DateAndTime.DatePart("yyyy", vAnSemArg, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1));
@@ -344,7 +344,7 @@ namespace BillingDAO.Libraries
             }
             // Days from the week-1 Monday to the Monday of the given date. Both are Mondays, so
             // the difference is a multiple of 7. For example, 14 days gives week 3.
-            lDiffJoursArg = DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.lJour, vAnSemArg, vLundiArg);
+            lDiffJoursArg = DateDiff(BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Days, vAnSemArg, vLundiArg);
             if (lDiffJoursArg < 7)
                 iNoSemArg = 1;
             else
@@ -616,7 +616,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "lConvertChaineEnInt", szChArg, BillingCore.Database.EnumWithArgLineCmde.enumWithArgLineCmde, BillingCore.Database.EnumEndPrgException.No, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "lConvertChaineEnInt", szChArg, BillingCore.Database.EnumWithArgLineCmde.Yes, BillingCore.Database.EnumEndPrgException.No, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return null;
             }
         }
@@ -653,7 +653,7 @@ namespace BillingDAO.Libraries
             }
             catch (Exception e)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "vConvertJJ_MM_AAAA", szJJMMAAAA_Arg, BillingCore.Database.EnumWithArgLineCmde.enumWithArgLineCmde, BillingCore.Database.EnumEndPrgException.No, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(e, "vConvertJJ_MM_AAAA", szJJMMAAAA_Arg, BillingCore.Database.EnumWithArgLineCmde.Yes, BillingCore.Database.EnumEndPrgException.No, BillingCore.Database.EnumAffDialogException.No, BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return vJJMMAAAA_Arg;
             }
         }

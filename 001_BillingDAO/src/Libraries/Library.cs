@@ -621,7 +621,7 @@ namespace BillingDAO.Libraries
 
             switch (eInterval)
             {
-                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Mn:
+                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Minutes:
                     var ts = (vdtEnd - vdtInit);
                     var dTotMinute = ts.TotalMinutes;
                     if (dTotMinute > int.MaxValue)
@@ -635,16 +635,16 @@ namespace BillingDAO.Libraries
                         functionReturnValue = Convert.ToInt32(dTotMinute);
                     }
                     break;
-                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Day:
+                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Days:
                     // Counts whole elapsed days only, so 23 h 59 min gives 0.
                     functionReturnValue = (vdtEnd - vdtInit).Days;
                     break;
-                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Month:
+                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Months:
                     // Counts calendar month boundaries and ignores the day, so the 31st of one
                     // month to the 1st of the next gives 1.
                     functionReturnValue = (vdtEnd.Year - vdtInit.Year) * 12 + vdtEnd.Month - vdtInit.Month;
                     break;
-                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Year:
+                case CalneLia.BillingCore.ConstantsTypes.Enums.EnumIntervalDate.Years:
                     // Only the year numbers are compared, so the last day of one year to the first
                     // day of the next gives 1.
                     functionReturnValue = (vdtEnd.Year - vdtInit.Year);

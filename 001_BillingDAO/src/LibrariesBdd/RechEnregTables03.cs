@@ -93,7 +93,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 // Any exception goes to the shared error dialog with the query text. In that case
                 // bExist keeps the value it had when the exception was thrown.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -140,7 +140,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -185,7 +185,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -230,7 +230,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -275,7 +275,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -323,7 +323,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -361,7 +361,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -400,7 +400,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -439,7 +439,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -483,7 +483,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -530,7 +530,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -577,7 +577,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -621,7 +621,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -671,7 +671,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 // EnumAffDialogException.No is passed here, unlike the record lookups. On an
                 // exception the label stays null.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -716,7 +716,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -755,7 +755,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -799,7 +799,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bFieldIsFind;
         }
@@ -837,7 +837,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -946,7 +946,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
@@ -990,7 +990,7 @@ namespace BillingDAO.LibrariesBdd
             }
             catch (Exception er)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(er, SQLSelect, string.Empty, EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.NoAffContinueAffQuit, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bExist;
         }
