@@ -226,7 +226,7 @@ namespace BillingDAO.ConstantsTypes
             this.strCafTypeFactureNam = new TableCategorieFamille();
             this.strCafTypeEcritureNam = new TableCategorieFamille();
 
-            this.enumAddEditSyncOlg = EnumAddEditSyncOlg.EnumDefault;
+            this.enumAddEditSyncOlg = EnumAddEditSyncOlg.None;
 
             // Décimalisation
             strDecimalisation = new StruDecimalisation();

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using Microsoft.VisualBasic;
+using FileIO = Microsoft.VisualBasic.FileIO;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
 using CalneLia.BillingCore.Database;

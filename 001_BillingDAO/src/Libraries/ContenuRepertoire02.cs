@@ -1,5 +1,6 @@
 using System;
 using Microsoft.VisualBasic;
+using FileIO = Microsoft.VisualBasic.FileIO;
 using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 
