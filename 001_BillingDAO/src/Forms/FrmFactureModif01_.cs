@@ -6,28 +6,7 @@ namespace BillingDAO.Forms
 
     public partial class FrmFactureModif01 : Form
     {
-        public bool gbDatasFactureModified;
-        private bool gbTestZonesRgltFrm;
-        private ConstantsTypes.StruDroitsCollPriberel gStrDroitsCollPriberel;
-        internal CheckBox chkFacAvecTvaIntra;
-        internal CheckBox chkFacImprAnnexeRARAFO;
-        internal CheckBox chkFacSansLeNom;
-        internal CheckBox chkFacLimiterFraisComplAuxFO_AC;
-        public TextBox txtAcompteLibelle;
-        internal MaskedTextBox txtFacDateEcheanceFacture;
-        internal MaskedTextBox txtFacDateReglementFacture;
-        internal TextBox txtFacImputationAvoirPrlvt;
-        public Label lblTxtImputationAvoirPrlvt;
-        internal CheckBox chkFactureNonPrelevee;
-        public Label lblTxtCommentairePrlvt;
-        internal TextBox txtFacCodeJournalComptabilisation;
-        internal TextBox txtAcompteMontant;
-        public Label LblTauxConversionDeviseEtrangere;
-        internal CheckBox chkFacAvoir;
 
-        private Libraries.ArgumentsDAO ArgumentsDAO { get; set; }
-        private Libraries.ClassesDAO ClassesDAO { get; set; }
-        private LibrariesBdd.ReecritAjoutEnreg01 ReecritAjoutEnreg01 { get; set; }
 
         /// <summary>
         /// Copies form controls and payment-term data into the invoice struct, then runs the field
@@ -207,7 +186,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void EnregDatasOneFacture01Frm(ref ConstantsTypes.StruRecondMission strRecondMissionArg, ref ConstantsTypes.EnumZoneModifOnFacture enumZoneModifOnFactureArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             // A record number of zero means there is no label row yet. The row is added first,
             // then reloaded so the struct has the new record number before the update below
             // targets it.
@@ -232,7 +211,7 @@ namespace BillingDAO.Forms
             // invoice states calls for it.
             if (ClassesDAO.Factures01.bTestRecalculEcheancierOnFacture(ref strRecondMissionArg.strModifyFacture.strFacBefore, ref strRecondMissionArg.strModifyFacture.strFac))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 ClassesDAO.Factures01.RecalculerEcheancierOneFacture(strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
                 this.LoadGridEcheancierFactureFrm(ref strRecondMissionArg, true);
@@ -241,7 +220,7 @@ namespace BillingDAO.Forms
             // amount is the zone being edited.
             if ((enumZoneModifOnFactureArg == ConstantsTypes.EnumZoneModifOnFacture.MajMontantAcompteOld) && ClassesDAO.Factures01.bTestRecalculMontantAcompteOnFacture(ref strRecondMissionArg.strModifyFacture.strFacBefore, ref strRecondMissionArg.strModifyFacture.strFac))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 ClassesDAO.Factures01.RecalculerMontantAcompteEnDeviseEtrangereOneFacture(ref strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
                 strRecondMissionArg.strModifyFacture.bAffDatasOneFactureFrm = true;
@@ -250,7 +229,7 @@ namespace BillingDAO.Forms
             // only when the before/after comparison calls for it.
             if ((enumZoneModifOnFactureArg == ConstantsTypes.EnumZoneModifOnFacture.MajLibelleDeviseEtrangere) || ClassesDAO.Factures01.bTestRecalculMontantDeviseEtrangereOnFacture(ref strRecondMissionArg.strModifyFacture.strFacBefore, ref strRecondMissionArg.strModifyFacture.strFac))
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Avec_Affichage_Dialog, EnumEndPrgException.AvecMessageSurFinProgramme);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRecondMissionArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                 ClassesDAO.Factures01.RecalculerMontantDeviseEtrangereOneFacture(strRecondMissionArg.strArg, ref strRecondMissionArg.strModifyFacture.strFac);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRecondMissionArg.strArg.strTbaSql);
                 this.LoadGridLignesFactureFactureFrm(ref strRecondMissionArg);
