@@ -74,7 +74,7 @@ namespace BillingDAO.Forms
                 .OuvrirBaseSqlServerADO(ArgumentsDAO.strArg,
                 3,
                 BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                EnumAffDialogException.None, EnumEndPrgException.None);
+                EnumAffDialogException.No, EnumEndPrgException.No);
             TableDossiers.vszDosCodeDossier =
                 gStrFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
             ClassesDAO.RechEnregTables
@@ -154,7 +154,7 @@ namespace BillingDAO.Forms
                 .OuvrirBaseSqlServerADO(ArgumentsDAO.strArg,
                 3,
                 BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                EnumAffDialogException.None, EnumEndPrgException.None);
+                EnumAffDialogException.No, EnumEndPrgException.No);
             TableDossiers.vszDosCodeDossier =
                 gStrFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
             // When the code is not found, a message is shown and nothing is written. The form

@@ -152,7 +152,7 @@ namespace BillingDAO.Forms
             var szQry = ClassesDAO.SaisieTemps02.szRenvQryForFMKMSaisieTemps(ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg);
             // The connection is opened read-only (NoUpdate), because this method only reads the
             // records to display them.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int)EnumOpenForConnection.NoUpdate, EnumBaseOpened.BaseGI, EnumAffDialogException.Default, EnumEndPrgException.DoEndPrgEndProject);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int)EnumOpenForConnection.NoUpdate, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPlannCollPriberelArg.rcdForAff, szQry, strPlannCollPriberelArg.strArg);
             if (strPlannCollPriberelArg.rcdForAff.RecordCount > 0)
             {
@@ -293,7 +293,7 @@ namespace BillingDAO.Forms
                     tabCommentaire.vlComNoEnregDos = strPlannCollPriberel.strOneLineSaisieTemps.vlNoEnregDosEntiteNew;
                     tabCommentaire.vszComCodeCommentaire = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCommentaire);
                     tabCommentaire.vszComTypeCommentaire = "C";
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberel.strArg, (int)EnumOpenForConnection.NoUpdate, EnumBaseOpened.BaseGI, EnumAffDialogException.Default, EnumEndPrgException.DoEndPrgEndProject);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberel.strArg, (int)EnumOpenForConnection.NoUpdate, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     if (ClassesDAO.RechEnregTables.bRechEnregTableCommentaireWithNoEnregDos(strPlannCollPriberel.strArg, tabCommentaire) == true)
                         txtCommentaireFacturation.Text = tabCommentaire.vszComLibelleCommentaire;
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberel.strArg.strTbaSql);

@@ -199,7 +199,7 @@ namespace BillingDAO.Forms
             if (bAddFileFrmRet)
             {
                 // A missing or zero-size file is refused before anything is written.
-                if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName, EnumAffDialogException.Oui, EnumFileNameLog.NoLog))
+                if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.NoLog))
                 {
                     var szMess = "Le fichier " + ClassesDAO.Library.szEntourerChaineWithApostrophes(szPathFileName);
                     szMess = szMess + " a une taille nulle. Ce fichier ne peut être sélectionné.";

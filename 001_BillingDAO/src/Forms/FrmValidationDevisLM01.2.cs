@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes.Enums;
+using Enums = BillingDAO.ConstantsTypes.Enums;
 
 namespace BillingDAO.Forms
 {

@@ -86,8 +86,8 @@ namespace BillingDAO.Forms
             // The ADO base is opened for the lookups below and closed at the end of the method.
             // The lookups run between those two calls and depend on that connection, so any new
             // lookup must stay before the close.
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffMessageBox,
-                                                                EnumEndPrgException.EndPrgWithOkBase);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                                                                EnumEndPrgException.Yes);
 
             // The same TableProduits instance is reused for every product lookup. Each lookup sets
             // vlPrdNoEnreg before the search, and the label is read right after, before the next
@@ -143,8 +143,8 @@ namespace BillingDAO.Forms
             // never held at the same time by this method.
             this.LoadDbcComboForGroupeFacturationDevisFrm(ref strDatasValidDevisArg, ref strGestionDevisArg);
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.AffMessageBox,
-                                                                EnumEndPrgException.EndPrgWithOkBase);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                                                                EnumEndPrgException.Yes);
 
             // The mission-creation group is shown only when the billing library finds validated,
             // signed and non-invalidated missions for this quote.
@@ -319,7 +319,7 @@ namespace BillingDAO.Forms
             System.String szEspace = null;
 
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                               EnumAffDialogException.AffMessageBox, EnumEndPrgException.EndPrgWithOkBase);
+                                                               EnumAffDialogException.Yes, EnumEndPrgException.Yes);
 
             TableMissionCode.vlMicNoEnreg = strGestionDevisArg.strDmm.vlDmmNoEnregMic;
             this.ClassesDAO.RechEnregTables.bRechEnregTableMissionCodeWithNoEnreg(strDatasValidDevisArg.strArg, TableMissionCode);

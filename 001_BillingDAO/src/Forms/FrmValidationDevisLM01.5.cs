@@ -31,7 +31,7 @@ namespace BillingDAO.Forms
             };
             // The combos and the collaborator lookups both need the open connection. It is closed
             // again at the next step, before the period end date is computed.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AFF_DIALOG_EXCEPTION_TRUE, CalneLia.BillingCore.Database.EnumEndPrgException.END_PRGM_EXCEPTION_TRUE);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             // The manager and the collaborator are found here by record number taken from Dmm. The
             // saved-mission path finds them by collaborator code instead.
             strDatasValidDevisArg.strColRspMiss.vlColNoEnreg = strGestionDevisArg.strDmm.vlDmmNoEnregColResponsable;
@@ -43,7 +43,7 @@ namespace BillingDAO.Forms
             // The period end date is read while no connection is open. The base is then reopened
             // for the financial year lookup and for everything that follows up to the next close.
             vDatePeriodeFin = ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strDatasValidDevisArg.strArg.strArgConst);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AFF_DIALOG_EXCEPTION_TRUE, CalneLia.BillingCore.Database.EnumEndPrgException.END_PRGM_EXCEPTION_TRUE);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             // This finds the financial year of the billing entity that contains the period end
             // date. If no year is found, both analytic flags become false, so no analytic section
             // is asked for.
@@ -197,7 +197,7 @@ namespace BillingDAO.Forms
             cmdCreerMissionFacturation.Text = "Sauver la mission";
             cmdCreerMissionFacturation.Visible = true;
             var vDatePeriodeFin = ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strDatasValidDevisArg.strArg.strArgConst);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AFF_DIALOG_EXCEPTION_TRUE, CalneLia.BillingCore.Database.EnumEndPrgException.END_PRGM_EXCEPTION_TRUE);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevisArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             // This must run before the collaborator and combo loading, because those use
             // strDosEntite, which is set by this step.
             RechDatasMissionFacturationEntGrpDosWithMisFrm(ref strDatasValidDevisArg, ref strGestionDevisArg);

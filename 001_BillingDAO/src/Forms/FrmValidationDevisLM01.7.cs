@@ -300,8 +300,8 @@ namespace BillingDAO.Forms
                     // The record number is written into the statement as a formatted integer, not
                     // passed as a parameter.
                     strReqSqlLoc += ClassesDAO.Library.szRenvNbreSQLInteger (strGestionDevisLoc.strDmm.vlDmmNoEnreg, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO (strReqSqlLoc, strDatasValidDevisLoc.strArg.strTbaSql, EnumAffDialogException.Non,
-                                                                   EnumEndPrgException.Non, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO (strReqSqlLoc, strDatasValidDevisLoc.strArg.strTbaSql, EnumAffDialogException.No,
+                                                                   EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                     // Clears the in-memory copy, the text box and the node Tag so the display
                     // matches the database without a reload.
@@ -381,8 +381,8 @@ namespace BillingDAO.Forms
                     strReqSqlLoc = "Update DevisLMMission Set dmmDateCreationMissionInPRIBEREL = NULL ";
                     strReqSqlLoc += "Where dmmNoEnreg = ";
                     strReqSqlLoc += ClassesDAO.Library.szRenvNbreSQLInteger (strGestionDevisLoc.strDmm.vlDmmNoEnreg, false);
-                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO (strReqSqlLoc, strDatasValidDevisLoc.strArg.strTbaSql, EnumAffDialogException.Non,
-                                                                   EnumEndPrgException.Non, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                    ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO (strReqSqlLoc, strDatasValidDevisLoc.strArg.strTbaSql, EnumAffDialogException.No,
+                                                                   EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                     strGestionDevisLoc.strDmm.vDmmDateCreationMissionInPRIBEREL = null;
                     txtDateCreationMissionEnPRIBEREL.Text = "";

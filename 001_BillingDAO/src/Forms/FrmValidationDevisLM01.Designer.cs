@@ -309,5 +309,54 @@ namespace BillingDAO.Forms
 		private ClsTabControl clsTabMissionFacturation = new ClsTabControl();
 
 		private ClsDatasExeCpt01 gClsDatasExeCpt01 = new ClsDatasExeCpt01();
+
+		private ArgumentsDAO ArgumentsDAO { get; set; }
+		private ClassesDAO ClassesDAO { get; set; }
+		private RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
+		private DataGridView01 DataGridView01 { get; set; }
+		private RazStructTables RazStructTables { get; set; }
+		private ReecritAjoutEnreg01 ReecritAjoutEnreg01 { get; set; }
+		private Comptes01 Comptes01 { get; set; }
+
+		private ClsForDataCombo clsForDataComboGrpMission;
+		private ClsForDataCombo clsForDataComboGrpDevis;
+		private ClsForDataCombo clsForDataComboCollaborateurMission;
+		private ClsForDataCombo clsForDataComboResponsableMission;
+		private ClsForDataCombo clsForDataComboCatRegleEnteteDevis;
+		private ClsForDataCombo clsForDataComboPeriodicitePlanFact;
+
+		private CustomDataGridView dtgDataPlanFacturationMissionFacturation;
+		private CustomDataGridView dtgDataBudgetTempsMissionFacturation;
+		private CustomDataGridView dtgDataPlanFacturationDevisLMMission;
+		private CustomDataGridView dtgDataPrestationsDevisLMMission;
+		private CustomDataGridView dtgDataDimTravDevisLM;
+		private CustomDataGridView dtgDataCritQualitatDevisDateLM;
+		private CustomDataGridView dtgDataRemisesGlobalesDevisLM;
+
+		private bool gbTrvAfterSelectFrm;
+		private bool gNoLoadUnLoadFrm;
+		private bool gbTestZonesRgltFrm;
+		private bool gbDroitsLectureSeuleFrm;
+		private bool gbDroitsAucunFrm;
+		private bool gbLeaveDtgGridReglesFrm;
+		private bool gbLeaveDtgGridActPriberelFrm;
+		private bool gbFactActPrevActivationFrm;
+		private bool gbReglesACRABULIActivationFrm;
+		private bool gbColumnCodeSectAnaVisibleFrm;
+
+		private int? gvlNoEnregDosEntiteSelectFrm;
+		private int? gvlNoEnregDosDossierSelectFrm;
+		private int? gvlNoEnregMimSelectFrm;
+		private int? gviStatutDevisPMSelectFrm;
+		private bool gbAfficherAllDatasDevisPMSelectFrm;
+		private int? gviGrpDevisInvalidesPMSelectFrm;
+		private int? gviGrpDevisExpiresPMSelectFrm;
+
+		private string gszCompteVenteParDefautCompte;
+		private string gszCompteVenteParDefautSectAna;
+		private string gszCompteTiersParDefautCompte;
+		private string gszCompteTiersParDefautSectAna;
+		private string gszCompteAuxFDParDefautCompte;
+		private string gszCompteAuxFDParDefautSectAna;
 	}
 }

@@ -367,7 +367,7 @@ namespace BillingDAO.Forms
 
             // The database is opened without a message box and without ending the program on
             // error. Lookups between this line and the close call below rely on this connection.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.PasAffMsgBox, CalneLia.BillingCore.Database.EnumEndPrgException.PasFinPrg);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             // The client record found here gives both the name and legal name used in the title.
             // The code fields are passed through szNullVide before they are joined, so a missing
