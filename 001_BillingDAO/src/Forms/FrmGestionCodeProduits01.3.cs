@@ -624,7 +624,7 @@ namespace BillingDAO.Forms
 
 
 			//Gestion du titre
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, EnumBaseSql.Tomuss, EnumBaseOpened.BaseGI);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
 
 			//Modication 28/09/2016 via l'appel à la fonction public String szRenvCodeDossierEntiteFrm()
 			tbaDossiers.vszDosCodeDossier = szRenvCodeDossierEntiteFrm();

@@ -260,7 +260,7 @@ namespace BillingDAO.Forms {
         }
 
         //'**** grid: dtgDataGridView_CellMouseClick
-        private void CellValueChangedOrValidedPrestationsPack(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg)
+        private void CellValueChangedOrValidedPrestationsPack(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg = null)
         {
             ConstantsTypes.StruGestProdLoadForm strGestProdLoadForm;
 
@@ -406,7 +406,7 @@ namespace BillingDAO.Forms {
         }
 
         //'**** grid: dtgDataGridView_CellMouseClick /ok'
-        private void CellValueChangedOrValidedProduitCategComptable(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg)
+        private void CellValueChangedOrValidedProduitCategComptable(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg = null)
         {
             ConstantsTypes.StruGestProdLoadForm strGestProdLoadForm;
 
@@ -551,7 +551,7 @@ namespace BillingDAO.Forms {
         }
 
         //'**** grid: dtgDataGridView_CellMouseClick
-        private void CellValueChangedOrValidedPrestationsProdRegrpt(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg)
+        private void CellValueChangedOrValidedPrestationsProdRegrpt(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg = null)
         {
             ConstantsTypes.StruGestProdLoadForm strGestProdLoadForm;
 

@@ -13,7 +13,7 @@ namespace BillingDAO.Forms
         /// grid. It does nothing while gbLoadGridTarifsTarifsVolu is set, so values written while
         /// the grid is being filled are not taken as user edits.
         /// </summary>
-        private void CellValueChangedOrValidedTarifsTarifsVolu(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg)
+        private void CellValueChangedOrValidedTarifsTarifsVolu(System.Object sender, int lRowIndexArg, int? vlColumnIndexArg = null)
         {
             if (!gbLoadGridTarifsTarifsVolu)
             {

@@ -58,7 +58,7 @@ namespace BillingDAO.Forms
 
             if (DataGridView01.bAjouterLigneOnTableauDataGridView(ref dtgPrestationsPack, 0))
             {
-                ClassesDAO.GestionCodeProduit06.AppelFenetreChoixForPrestationsPackAllCategories(ref strStruGestProdLoadForm, ref strStruGestionProduit);
+                ClassesDAO.GestionCodeProduit06.AppelFenetreChoixForPrestationsPackAllCategories(ref strStruGestProdLoadForm, ref strStruGestionProduit, null, false);
                 SetFlagsDataGridModifiedFromDataGridFrm(ref strStruGestProdLoadForm, EnumGridGestProd.PrestationsPack, EnumSetFlagDataGrid.ToFalse);
             }
         }
@@ -135,7 +135,7 @@ namespace BillingDAO.Forms
 
             if (DataGridView01.bAjouterLigneOnTableauDataGridView(ref dtgPrestationsQualitat, 0))
             {
-                ClassesDAO.GestionCodeProduit05.AppelFenetreChoixPrestationsQualitat(ref strStruGestProdLoadForm, ref strStruGestionProduit);
+                ClassesDAO.GestionCodeProduit05.AppelFenetreChoixPrestationsQualitat(ref strStruGestProdLoadForm, ref strStruGestionProduit, null);
                 SetFlagsDataGridModifiedFromDataGridFrm(ref strStruGestProdLoadForm, EnumGridGestProd.PrestationsQualitat, EnumSetFlagDataGrid.ToFalse);
             }
         }

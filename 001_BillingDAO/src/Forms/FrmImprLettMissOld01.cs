@@ -165,7 +165,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void FrmImprLettMissOld01_FormClosed(object sender, FormClosedEventArgs e)
         {
-            LibEnregCtrlInFrm01.LancerEnregistrerControlsFromForm(ArgumentsDAO.strArg, this.Controls, this.Name);
+            LibEnregCtrlInFrm01.LancerEnregistrerControlsFromForm(ArgumentsDAO.strArg, this.Controls, this.Name, "");
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace BillingDAO.Forms
             chkAnnexeActiviteTravauxMiss.Tag = "ControlNonEnregistreInDicoVal";
             chkAnnexeObligationsLegales.Tag = "ControlNonEnregistreInDicoVal";
             grpChkBoxesImprAnnexe.Text = "Imprimer les annexes";
-            LibEnregCtrlInFrm01.LancerAppliquerDicoValOnControlsOnForm(ArgumentsDAO.strArg, this, this.Name);
+            LibEnregCtrlInFrm01.LancerAppliquerDicoValOnControlsOnForm(ArgumentsDAO.strArg, this, this.Name, "");
             RensCheckBoxesFrm(ref strDatasDevisWord);
             SetFocusOnOptionCheckedOnLoadFrm();
         }

@@ -93,7 +93,7 @@ namespace BillingDAO.Forms
 
                 // The box is rewritten from the value being saved, so it shows what reaches the
                 // database.
-                this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1));
+                this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1, true));
                 pTablDossierMail.vlDmaNoEnregDos = pTablDossiers.vlDosNoEnreg;
                 // The mail record is tied to its folder by both its number and its guid.
                 pTablDossierMail.vszDmaRefGuidDos = pTablDossiers.vszDosGuid;
@@ -144,7 +144,7 @@ namespace BillingDAO.Forms
             // An empty stored font leaves the list with no selection.
             if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture)) > 0)
                 this.dbcPoliceCaractères.Text = pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture;
-            this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1));
+            this.txtTailleCaracteres.Text = (string) ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture, 1, true));
             // These handlers are attached only after the fields are filled. Each time focus leaves
             // one of these controls the whole record is saved. Cancel is never set, so focus
             // always moves on.

@@ -297,7 +297,7 @@ namespace BillingDAO.Forms
         {
             //- Initialser la base GI
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
-                                strMissionBudgetArg.strArg, EnumBaseOpened.BaseGI);
+                                strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI);
 
             //- Recherche uniquement sur le numéro de la mission
             strMissionBudgetArg.strTablesMission.strMis.vlMisNoEnreg = gvlNoEnregMisVpdFrm;

@@ -75,7 +75,7 @@ namespace BillingDAO.Forms
             // Opens the absences screen on the last day of the current month and on the current
             // user's code.
             frmPriberelAbsences01L.gvMoisSelectionneFrm = ClassesDAO.CopyLibrary.vRechDateFinMois(ClassesDAO.CopyLibrary.vDateJour());
-            frmPriberelAbsences01L.gvszCodeCollaboFrm = strModeleBudgetL.strArg.GetUserIdPriremexFrm();
+            frmPriberelAbsences01L.gvszCodeCollaboFrm = strModeleBudgetL.strArg.GetUserIdCoalaFrm();
             // This processing-type string is read by the absences form; it must match the value
             // that form expects.
             frmPriberelAbsences01L.gszTypeTraitement = "ABSENCES_PRIBEREL_PLANNINGS";

@@ -443,7 +443,7 @@ namespace BillingDAO.Forms
             if(dtgGrid.Rows.Count > 0)
             {
                 // Tester la bonne saisie de la ligne en cours de la grille
-                bTestOneLine = ClassesDAO.RecondBudgets03.bTesterOneLineForForRecondPriberelGlob(ref strGridGenerFormLoc, ref strRecondPriberelLoc, iIndexRowArg: dtgGrid.CurrentRow.Index);
+                bTestOneLine = ClassesDAO.RecondBudgets03.bTesterOneLineForForRecondPriberelGlob(ref strGridGenerFormLoc, ref strRecondPriberelLoc, lRowIndexArg: dtgGrid.CurrentRow.Index);
             }
             else
             {

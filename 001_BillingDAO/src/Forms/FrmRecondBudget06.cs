@@ -154,8 +154,8 @@ namespace BillingDAO.Forms
 			clsForDataComboRspMis.LoadDatas(mySqlConnection, RenvQrySelectCtrl01.szQryCtrlResponsableMission(true), "Missions");
 			clsForDataComboRspMis.ConnectDbComboToDatas(dbcResponsableMission, "colNomCodeCollabo0001", "misResponsableMission");
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(mySqlConnection);
-			ClassesDAO.RecondBudgets01.LoadDbcComboAnneesForPriberel(ref dbcAnneeReconduction);
-			LibEnregCtrlInFrm01.LancerAppliquerDicoValOnControlsOnForm(ArgumentsDAO.strArg, this, Name);
+			ClassesDAO.RecondBudgets01.LoadDbcComboAnneesForPriberel(ref dbcAnneeReconduction, null);
+			LibEnregCtrlInFrm01.LancerAppliquerDicoValOnControlsOnForm(ArgumentsDAO.strArg, this, Name, "");
 			switch (gszTypeGestionBudgetMissionReconduitFrm ?? "")
 			{
 				case  "PRIBEREL_DETAILLE":
@@ -179,7 +179,7 @@ namespace BillingDAO.Forms
 
 		private void FrmRecondBudget06_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			LibEnregCtrlInFrm01.LancerEnregistrerControlsFromForm(ArgumentsDAO.strArg, Controls, Name);
+			LibEnregCtrlInFrm01.LancerEnregistrerControlsFromForm(ArgumentsDAO.strArg, Controls, Name, "");
 		}
 
 		private void cmdAideDbcAnneeReconduction_Click(object sender, EventArgs e)
@@ -246,7 +246,7 @@ namespace BillingDAO.Forms
 			strRecondMission.strRecPriberelMiss.szCodeEntiteRecondPriberel = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntiteSelProd);
 			strRecondMission.strRecPriberelMiss.szGroupeFacturationRecondPriberel = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcGroupeFacturationSelProd);
 			strRecondMission.strRecPriberelMiss.szCodeDossierClientRecondPriberel = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDossierClientSelProd);
-			myTableMissionCode.vlMicNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeLibelleMissionSelProd), true, m_bWithMsgBoxError01: false);
+			myTableMissionCode.vlMicNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeLibelleMissionSelProd), true);
 			strRecondMission.strRecPriberelMiss.szCodeMillesimeRecondPriberel = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcMillesimeSelProd);
 			strRecondMission.strRecPriberelMiss.szGroupeDossierRecondPriberel = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcGroupeDossier);
 			strRecondMission.strRecPriberelMiss.szCodeExpSignRecondPriberel = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcDosExpertComptable);
@@ -261,7 +261,7 @@ namespace BillingDAO.Forms
 			strRecondMission.strRecPriberelMiss.szLibelleMissionRecondPriberel = myTableMissionCode.vszMicLibelleMission;
 			// The year is taken from the combo text, not a selected value. The DropDownList style
 			// means only a listed year can be there.
-			strRecondMission.strRecPriberelMiss.vlYearForRecondPriberel = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithText(dbcAnneeReconduction), true, m_bWithMsgBoxError01: false);
+			strRecondMission.strRecPriberelMiss.vlYearForRecondPriberel = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithText(dbcAnneeReconduction), true);
 			strRecondMission.strRecPriberelMiss.szTypeTraitement = gszTypeTraitement;
 			// A year that is missing or cannot be parsed comes back as 0. In that case the user
 			// gets a message and no renewal runs.

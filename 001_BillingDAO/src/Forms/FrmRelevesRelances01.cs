@@ -1040,7 +1040,7 @@ namespace BillingDAO.Forms
 
             // Sortie : choix relevé = 1, relance = 2, relevé et relance = 3
             strRelevesRelancesXmlArg.enumTypeSortieReleveRelanceFrm =
-                EnumTypeSortieReleveRelance.ReleveEtRelance;
+                EnumTypeSortieReleveRelance.Aucun;
             if (optChoixTypeSortieRelance.Checked == true)
                 strRelevesRelancesXmlArg.enumTypeSortieReleveRelanceFrm =
                     EnumTypeSortieReleveRelance.Relance;

@@ -104,7 +104,7 @@ namespace BillingDAO.Forms
             // One connection serves both combo loads and is closed once both are filled.
             SqlConnection cnnSqlCtrl = null;
             ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnnSqlCtrl, (int)EnumBaseOpened.BaseGI);
-            clsForDataComboEntiteSelMis.LoadDatas(cnnSqlCtrl, RenvQrySelectCtrl01.szQryCtrlEntites(true, EnumChoixDossierWithMission.Autre), EnumPossibleTables.Dossiers.ToString());
+            clsForDataComboEntiteSelMis.LoadDatas(cnnSqlCtrl, RenvQrySelectCtrl01.szQryCtrlEntites(true, EnumChoixDossierWithMission.Autre), "Dossiers");
             clsForDataComboEntiteSelMis.ConnectDbComboToDatas(dbcCodeEntiteSelMis, "dosNomCodeDossier001", "dosCodeDossier", null);
             if (ClassesDAO.CopyLibrary.szNullVide(gvszCodeEntiteVpdFrm) != "")
             {
@@ -112,7 +112,7 @@ namespace BillingDAO.Forms
                 // dosCodeDossier value.
                 dbcCodeEntiteSelMis.SelectedValue = gvszCodeEntiteVpdFrm;
             }
-            clsForDataComboDosOld.LoadDatas(cnnSqlCtrl, ClsChoixDossier03.szQryCtrlDossiers(), EnumPossibleTables.Dossiers.ToString());
+            clsForDataComboDosOld.LoadDatas(cnnSqlCtrl, ClsChoixDossier03.szQryCtrlDossiers(), "Dossiers");
             clsForDataComboDosOld.ConnectDbComboToDatas(dbcDossierClientOld, "dosNomCodeDossier001", "dosCodeDossier", null);
             dbcDossierClientOld.MaxDropDownItems = 15;
             if (ClassesDAO.CopyLibrary.szNullVide(gvszCodeDossierVpdFrm) != "")

@@ -63,9 +63,9 @@ namespace BillingDAO.Forms
             // Uses the full expense and disbursement data rather than only the lines of the FD
             // tab, as cmdExportExcelSaisieFD_Click does.
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "XL",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursComplet,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
+                szCodeChoixSortieArg: "XL",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursComplet,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
                 bAppelFromMenuArg: true);
         }
 
@@ -76,9 +76,9 @@ namespace BillingDAO.Forms
         private void mnuExportExcelTempsToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "XL",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
+                szCodeChoixSortieArg: "XL",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
                 bAppelFromMenuArg: true);
         }
 
@@ -111,9 +111,9 @@ namespace BillingDAO.Forms
         private void mnuImprSaisieFraisDeboursToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "E",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursComplet,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
+                szCodeChoixSortieArg: "E",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursComplet,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
                 bAppelFromMenuArg: true);
         }
 
@@ -124,9 +124,9 @@ namespace BillingDAO.Forms
         {
             // Same time report as the file-grouped menu, but grouped by day.
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "E",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureJour,
+                szCodeChoixSortieArg: "E",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureJour,
                 bAppelFromMenuArg: true);
         }
 
@@ -138,9 +138,9 @@ namespace BillingDAO.Forms
         private void mnuImprSaisieTempsRuptDossierToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "E",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
+                szCodeChoixSortieArg: "E",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
                 bAppelFromMenuArg: true);
         }
 
@@ -162,169 +162,6 @@ namespace BillingDAO.Forms
             // dropdown shows for each role.
             ClassesDAO.Library.AppelFenetreAideContextuelle(szMess);
         }
-
-        #region< Saisie Temps >
-
-        /// <summary>
-        /// Prints ("E") or exports to Excel ("XL") the chosen grid with the chosen breaks. The FD
-        /// tab prints the disbursements of the current time line, so that line is read first.
-        /// </summary>
-        private void ImprimerExportVersExcelSaisieTempsFrm(string szChoixImpressExptExcel, ConstantsTypes.EnumGridSaisieTemps eImprSaisieTempsArg,
-                                                           ConstantsTypes.EnumImprSaisieTemps eSaisieImprArg, bool bAppelFromMenuArg)
-        {
-            var strPlanColl = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
-            var strGestionSaisieTps = strRenvStruGestionSaisieTempsNodeSelected();
-
-            TransfDatasToStruPlannCollPriberelFrm(ref strPlanColl, eImprSaisieTempsArg);
-
-            if (eImprSaisieTempsArg == ConstantsTypes.EnumGridSaisieTemps.FraisDeboursOnglet)
-            {
-                bRechIndexCurrentRowOnDtgGridTPFrm(ref strPlanColl);
-                if (!bRechAndTesteDatasCurrentLineTempsFrm(ref strPlanColl, ref strGestionSaisieTps, true, true,
-                        strPlanColl.strSaisieTemps.vlRowIndexTPCurrent))
-                    return;
-            }
-            strPlanColl.strSaisieTemps.enumImprSaisieTemps = eSaisieImprArg;
-
-            ClassesDAO.ElementsFacturation02.LancerEditerEltFacWithStruPlannCollPriberel(ref strPlanColl,
-                ref strGestionSaisieTps, szChoixImpressExptExcel, bAppelFromMenuArg);
-        }
-
-        /// <summary>
-        /// gère le bouton add one line on saisie temps
-        /// </summary>
-        private void cmdAddOneLineSaisieTemps_Click(System.Object sender, System.EventArgs e)
-        {
-            var strPlanColl = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
-            var strGestionSaisieTps = strRenvStruGestionSaisieTempsNodeSelected();
-
-            TransfDatasToStruPlannCollPriberelFrm(ref strPlanColl, ConstantsTypes.EnumGridSaisieTemps.Temps);
-
-            ClassesDAO.SaisieTemps02.bAddOneLineInDataGridPriberelWithStruOneLineSaisieTemps(ref strPlanColl, ref strGestionSaisieTps, true);
-        }
-
-        /// <summary>
-        /// gère le bouton DelOnelineSaisieTemps
-        /// </summary>
-        private void cmdDelOneLineSaisieTemps_Click(System.Object sender, System.EventArgs e)
-        {
-            var strPlanColl = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
-            var strGestionSaisieTps = strRenvStruGestionSaisieTempsNodeSelected();
-
-            TransfDatasToStruPlannCollPriberelFrm(ref strPlanColl, ConstantsTypes.EnumGridSaisieTemps.Temps);
-
-            ClassesDAO.SaisieTemps02.SuppressionLigModBudgDetailleWithStruOneLineSaisieTemps(ref strPlanColl, ref strGestionSaisieTps);
-        }
-
-        /// <summary>
-        /// gère le bouton RefreshSaisieTemps
-        /// </summary>
-        private void cmdReafficherSaisieTemps_Click(System.Object sender, System.EventArgs e)
-        {
-            var strPlanColl = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
-            var strGestionSaisieTps = strRenvStruGestionSaisieTempsNodeSelected();
-
-            TransfDatasToStruPlannCollPriberelFrm(ref strPlanColl, ConstantsTypes.EnumGridSaisieTemps.Temps);
-
-            LoadGridSaisieTempsFrm(ref strPlanColl, ref strGestionSaisieTps);
-        }
-
-        /// <summary>
-        /// Ouvre le compte client du dossier de la ligne de temps courante
-        /// </summary>
-        private void cmdVoirCompteClient_Click(System.Object sender, System.EventArgs e)
-        {
-            var strPlanColl = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
-            var strGestionSaisieTps = strRenvStruGestionSaisieTempsNodeSelected();
-
-            TransfDatasToStruPlannCollPriberelFrm(ref strPlanColl, ConstantsTypes.EnumGridSaisieTemps.Temps);
-
-            ClassesDAO.SaisieTemps02.VoirCompteClientLigneTempsWithStruOneLineSaisieTemps(ref strPlanColl, ref strGestionSaisieTps);
-        }
-
-        private void cmdVoirCompteClientSaisieTemps_MouseHover(object sender, EventArgs e)
-        {
-            ClassesDAO.SaisieTemps02.cmdVoirCompteClientSaisieTemps_MouseHover(sender, e);
-        }
-
-        private void cmdReafficherSaisieTemps_MouseHover(System.Object sender, System.EventArgs e)
-        {
-            DataGridView01.infoBulleReafficherLignesTableau(sender, e);
-        }
-
-        private void cmdAddOneLIneSaisieTemps_MouseHover(System.Object sender, System.EventArgs e)
-        {
-            DataGridView01.infoBulleAjouterUneLigneTableau(sender, e);
-        }
-
-        private void cmdDelOneLineSaisieTemps_MouseHover(System.Object sender, System.EventArgs e)
-        {
-            DataGridView01.infoBulleSupprimerUneLigneTableau(sender, e);
-        }
-
-        private void cmdExportExcelSaisieTemps_Click(System.Object sender, System.EventArgs e)
-        {
-            ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "XL",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
-                bAppelFromMenuArg: true);
-        }
-
-        private void cmdExportExcelSaisieTemps_MouseHover(System.Object sender, System.EventArgs e)
-        {
-            var toolTipExport = new ToolTip();
-            toolTipExport.IsBalloon = true;
-            toolTipExport.ToolTipTitle = "Exporter vers Excel";
-            toolTipExport.AutomaticDelay = 150;
-            toolTipExport.SetToolTip((Control)sender, "Exporter vers Excel les données des temps");
-        }
-
-        private void cmdImprimerSaisieTemps_Click(System.Object sender, System.EventArgs e)
-        {
-            ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "E",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.Temps,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
-                bAppelFromMenuArg: true);
-        }
-
-        private void cmdImprimerSaisieTemps_MouseHover(System.Object sender, System.EventArgs e)
-        {
-            var toolTipImprimer = new ToolTip();
-            toolTipImprimer.IsBalloon = true;
-            toolTipImprimer.ToolTipTitle = "Imprimer";
-            toolTipImprimer.AutomaticDelay = 150;
-            toolTipImprimer.SetToolTip((Control)sender, "Imprimer les données des temps");
-        }
-
-        // Handlers shared by the time and FD grids: DataGridView01 holds their code.
-        private void dtgGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            DataGridView01.dtgGrid_CurrentCellDirtyStateChanged(sender, e);
-        }
-
-        private void dtgDataGridView_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
-        {
-            DataGridView01.dtgDataGridView_PreviewKeyDown(sender, e);
-        }
-
-        private void dtgDataGridView_CellLeave(object sender, DataGridViewCellEventArgs e)
-        {
-            DataGridView01.dtgDataGridView_CellLeave(sender, e);
-        }
-
-        private void dtgDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            DataGridView01.dtgDataGridView_CellFormatting(sender, e);
-        }
-
-        private void dtgDataGridView_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
-        {
-            DataGridView01.dtgDataGridView_CellParsing(sender, e);
-        }
-
-        #endregion< Saisie Temps >
 
         #region< Saisie Frais et Debours >
 
@@ -852,9 +689,9 @@ namespace BillingDAO.Forms
         private void cmdExportExcelSaisieFD_Click(System.Object sender, System.EventArgs e)
         {
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "XL",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursOnglet,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
+                szCodeChoixSortieArg: "XL",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursOnglet,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
                 bAppelFromMenuArg: true);
         }
 
@@ -880,9 +717,9 @@ namespace BillingDAO.Forms
         private void cmdImprimerSaisieFD_Click(System.Object sender, System.EventArgs e)
         {
             ImprimerExportVersExcelSaisieTempsFrm(
-                szChoixImpressExptExcel: "E",
-                eImprSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursOnglet,
-                eSaisieImprArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
+                szCodeChoixSortieArg: "E",
+                enumGridSaisieTempsArg: ConstantsTypes.EnumGridSaisieTemps.FraisDeboursOnglet,
+                enumImprSaisieTempsArg: ConstantsTypes.EnumImprSaisieTemps.RuptureDossier,
                 bAppelFromMenuArg: true);
         }
 

@@ -280,7 +280,7 @@ namespace BillingDAO.Forms
             // Charge les données nécessaires à la gestion de la saisie des temps sur le dossier :
             bTestGestLocal = true;
             // initialise les strings des messages :
-            szMess01Local = "Saisie ou modification de cette donnée impossible :" + ClassesDAO.CopyLibrary.vszChrW(13, 10);
+            szMess01Local = "Saisie ou modification de cette donnée impossible :" + "\r\n";
             szMess02Local = "";
 
             SetToStruPlannCollPriberelTypeGridFrm(ref strPlannCollPriberelArg, EnumGridSaisieTemps.Temps);
@@ -426,7 +426,7 @@ namespace BillingDAO.Forms
 
             ToolTip toolTipLocal = new() { IsBalloon = true, ToolTipTitle = "Rechercher la distance kilométrique", AutomaticDelay = 150 };
 
-            toolTipLocal.SetToolTip((Control)sender, "Recherche la distance kilométrique définie par défaut " + ClassesDAO.CopyLibrary.vszChrW(13, 10) + "dans les données de valorisation du dossier.");
+            toolTipLocal.SetToolTip((Control)sender, "Recherche la distance kilométrique définie par défaut " + "\r\n" + "dans les données de valorisation du dossier.");
 
         }
 

@@ -6,7 +6,6 @@ using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using CustomLibrary = CalneLia.BillingCore.Library;
 
 namespace BillingDAO.Forms
 {
@@ -150,9 +149,7 @@ namespace BillingDAO.Forms
             SetCtrlFMKMToNullFrm(ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg, bReadOnly, true, false);
             // Chargement du RecordSet
             var szQry = ClassesDAO.SaisieTemps02.szRenvQryForFMKMSaisieTemps(ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg);
-            // The connection is opened read-only (NoUpdate), because this method only reads the
-            // records to display them.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, (int)EnumOpenForConnection.NoUpdate, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPlannCollPriberelArg.rcdForAff, szQry, strPlannCollPriberelArg.strArg);
             if (strPlannCollPriberelArg.rcdForAff.RecordCount > 0)
             {
@@ -293,7 +290,7 @@ namespace BillingDAO.Forms
                     tabCommentaire.vlComNoEnregDos = strPlannCollPriberel.strOneLineSaisieTemps.vlNoEnregDosEntiteNew;
                     tabCommentaire.vszComCodeCommentaire = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCommentaire);
                     tabCommentaire.vszComTypeCommentaire = "C";
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberel.strArg, (int)EnumOpenForConnection.NoUpdate, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberel.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
                     if (ClassesDAO.RechEnregTables.bRechEnregTableCommentaireWithNoEnregDos(strPlannCollPriberel.strArg, tabCommentaire) == true)
                         txtCommentaireFacturation.Text = tabCommentaire.vszComLibelleCommentaire;
                     ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strPlannCollPriberel.strArg.strTbaSql);
@@ -317,11 +314,11 @@ namespace BillingDAO.Forms
             // user choice and save it.
             gbLoadDbComboCommentFacturationFrm = true;
             SqlConnection cnnWork = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnnWork, (int)EnumOpenForConnection.NoUpdate);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnnWork, 3);
             // The list holds only the comments of the line's current entity
             // (vlNoEnregDosEntiteNew). The combo must therefore be reloaded whenever the selected
             // line changes, and after a refused save.
-            clsForDataComboCommentaire.LoadDatas(cnnWork, RenvQrySelectCtrl01.szQryCtrlCommentaireCommentaire(strPlannCollPriberelArg.strOneLineSaisieTemps.vlNoEnregDosEntiteNew), CustomLibrary.EnumTable.Commentaire.ToString());
+            clsForDataComboCommentaire.LoadDatas(cnnWork, RenvQrySelectCtrl01.szQryCtrlCommentaireCommentaire(strPlannCollPriberelArg.strOneLineSaisieTemps.vlNoEnregDosEntiteNew), "Commentaire");
             clsForDataComboCommentaire.ConnectDbComboToDatas(dbcCommentaire, "comCodeCommentaire", "comCodeCommentaire");
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(cnnWork);
             gbLoadDbComboCommentFacturationFrm = false;
@@ -361,7 +358,7 @@ namespace BillingDAO.Forms
                 var strPlannCollPriberel = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
                 var strGestionSaisieTemps = strRenvStruGestionSaisieTempsNodeSelected();
                 TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberel, ConstantsTypes.EnumGridSaisieTemps.Temps);
-                if (ClassesDAO.SaisieTemps02.bAddOneLineInDataGridPriberelWithStruOneLineSaisieTemps(ref strPlannCollPriberel, ref strGestionSaisieTemps) == true)
+                if (ClassesDAO.SaisieTemps02.bAddOneLineInDataGridPriberelWithStruOneLineSaisieTemps(ref strPlannCollPriberel, ref strGestionSaisieTemps, true) == true)
                 {
                     AffDatasFMKMFDForOneLineTPFrm(strPlannCollPriberel.strSaisieTemps.lIndexNewRow);
                 }
@@ -419,7 +416,7 @@ namespace BillingDAO.Forms
                         // A row that fails the check keeps the focus. The current cell is moved
                         // onto the zone in error (lNoZoneInError).
                         args.Cancel = true;
-                        DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridTP, args.RowIndex, strPlannCollPriberel.strSaisieTemps.lNoZoneInError);
+                        DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridTP, args.RowIndex, strPlannCollPriberel.strSaisieTemps.lNoZoneInError, true);
                     }
                 }
                 gbRowValidatingDtgGridSaisieTempsFrm = false;
@@ -455,7 +452,7 @@ namespace BillingDAO.Forms
                 {
                     var strGestionSaisieTemps = strRenvStruGestionSaisieTempsNodeSelected();
                     TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberel, ConstantsTypes.EnumGridSaisieTemps.Temps);
-                    ClassesDAO.SaisieTemps02.dtgViewForSaisieTempsCellValidated01(ref strPlannCollPriberel, ref strGestionSaisieTemps, ConstantsTypes.EnumCategForLigFactSaisTps.Temps, e.RowIndex, e.ColumnIndex);
+                    ClassesDAO.SaisieTemps02.dtgViewForSaisieTempsCellValidated01(ref strPlannCollPriberel, ref strGestionSaisieTemps, ConstantsTypes.EnumCategForLigFactSaisTps.Temps, e.RowIndex, e.ColumnIndex, true);
                     SetLieuFMKMFromGridFrm(ref strPlannCollPriberel, ref strGestionSaisieTemps);
                 }
                 gbCellValidatedDtgGridSaisieTempsFrm = false;

@@ -8,15 +8,6 @@ namespace BillingDAO.Forms
 		private delegate void AddNewRowAfterRowEnterSaisieFDDelegate();
 		private delegate void AddNewRowAfterRowEnterSaisieTempsDelegate();
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.MenuStrip1 = new System.Windows.Forms.MenuStrip();

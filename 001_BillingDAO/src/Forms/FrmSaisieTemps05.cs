@@ -83,7 +83,7 @@ namespace BillingDAO.Forms
 		private void RensDbcJustificatifsFrm()
 		{
 			System.Data.SqlClient.SqlConnection myConn = null;
-			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref myConn, EnumModeExecCode.CodeExecConstructeur);
+			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref myConn, 3);
 			clsForDataComboCollabo.LoadDatas(myConn, RenvQrySelectCtrl01.szQryCtrlProdJustificatifFM(gvlNoEnregProVpdFrm), "CategorieFamille");
 			clsForDataComboCollabo.ConnectDbComboToDatas(dbcJustificatifsFM, "imgFileNameImage", "prjNoEnreg");
 			// The connection is used only while the data is loaded and bound, then closed.
@@ -137,7 +137,7 @@ namespace BillingDAO.Forms
             if (ClassesDAO.CopyLibrary.lNullZero(vlNoEnregProJusti) == 0)
             {
                 var szMess = "Vous n'avez pas sélectionné de fichier dans " + ClassesDAO.Library.szEntourerChaineWithApostrophes("Justificatifs affectés à la ligne de temps") + ".";
-                _ = ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
                 bFileExistsForSupprFrmRet = false;
             }
             // ------------------------------------------------------------
@@ -199,11 +199,11 @@ namespace BillingDAO.Forms
             if (bAddFileFrmRet)
             {
                 // A missing or zero-size file is refused before anything is written.
-                if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.NoLog))
+                if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                 {
                     var szMess = "Le fichier " + ClassesDAO.Library.szEntourerChaineWithApostrophes(szPathFileName);
                     szMess = szMess + " a une taille nulle. Ce fichier ne peut être sélectionné.";
-                    _ = ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
+                    ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
                     bAddFileFrmRet = false;
                 }
             }
@@ -224,7 +224,7 @@ namespace BillingDAO.Forms
                     var szMess = "Le fichier " + ClassesDAO.Library.szEntourerChaineWithApostrophes(szPathFileName);
                     szMess = szMess + " est déjà présent, pour la ligne de temps courante, dans la base SQL. ";
                     szMess = szMess + "Ce fichier ne peut être sélectionné.";
-                    _ = ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
+                    ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
                     bAddFileFrmRet = false;
                 }
             }
@@ -240,13 +240,13 @@ namespace BillingDAO.Forms
                 clsForTableProdJustificatifFM.vszPrjGuid = ClassesDAO.CopyLibrary.szCreateGUID();
                 // The GUID must be set before saving. The save reports success only by filling
                 // vlPrjNoEnregImg.
-                ClassesDAO.SaisieTemps10.SaveFileImageOnTableImageGIForJustificatifFM(ArgumentsDAO.strArg, gvlNoEnregProVpdFrm, clsForTableProdJustificatifFM, clsForTableImageGI, true);
+                ClassesDAO.SaisieTemps10.SaveFileImageOnTableImageGIForJustificatifFM(ArgumentsDAO.strArg, gvlNoEnregProVpdFrm, clsForTableProdJustificatifFM, clsForTableImageGI, true, EnumEndPrgException.No);
                 // 0 or null here means the insert produced no row.
                 if (ClassesDAO.CopyLibrary.lNullZero(clsForTableProdJustificatifFM.vlPrjNoEnregImg) == 0)
                 {
                     var szMess = "Erreur. Le fichier " + ClassesDAO.Library.szEntourerChaineWithApostrophes(szPathFileName);
                     szMess = szMess + " n'a pu être inséré dans la base de données SQL.";
-                    _ = ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
+                    ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
                     bAddFileFrmRet = false;
                 }
             }
@@ -264,7 +264,7 @@ namespace BillingDAO.Forms
             if (ClassesDAO.CopyLibrary.lNullZero(vlNoEnregProJusti) == 0)
             {
                 var szMess = "Vous n'avez pas sélectionné de fichier dans " + ClassesDAO.Library.szEntourerChaineWithApostrophes("Justificatifs affectés à la ligne de temps") + ".";
-                _ = ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
+                ClassesDAO.CopyLibrary.DialogMess(true, szMess,"Sage Gestion Cabinet Experts");
             }
             else
             {

@@ -106,7 +106,7 @@ namespace BillingDAO.Forms
 				// bOkSupprPrd stays false and the form remains open for another choice.
 				strChgtMis.strMaintSql.strSupprOneData.bDialogBoxForSuppr = true;
 
-				ClassesDAO.Produits01.LancerSuppressionOneProduitWithStruChgtMis(ref strChgtMis);
+				ClassesDAO.Produits01.LancerSuppressionOneProduitWithStruChgtMis(ref strChgtMis, true, true);
 
 				if (strChgtMis.strMaintSql.strSupprOneData.bOkSupprPrd)
 				{

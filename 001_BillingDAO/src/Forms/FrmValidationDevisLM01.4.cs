@@ -126,7 +126,7 @@ namespace BillingDAO.Forms
                 // formatted from a null value; a group without that flag, or a group code that is
                 // not found, leaves the rate as it was.
                 if (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGraArg.viGraFactureSansTVA))
-                    this.txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(null, 2, 2));
+                    this.txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(null, 2, true));
             }
 
             #endregion
@@ -311,7 +311,7 @@ namespace BillingDAO.Forms
 
             double? lfTvaTauxTVARetour = ClassesDAO.GestionDatasDevis02.lfRenvTauxTVAForAffOrCreationMissionDevisPM(ref strGraArg, ref strHdoArg);
 
-            this.txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(lfTvaTauxTVARetour, 2, 2));
+            this.txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(lfTvaTauxTVARetour, 2, true));
             // The analytic accounting message setting follows the billing entity's setting.
             gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionDevisArg.strTablesMission.strDopEntite.viDopAffMessComptaAnalytiqueNon);
         }
@@ -328,7 +328,7 @@ namespace BillingDAO.Forms
             {
                 lfTvaTauxTVARetour = null;
             }
-            this.txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(lfTvaTauxTVARetour, 2, 2));
+            this.txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(lfTvaTauxTVARetour, 2, true));
             gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strDopEntiteArg.viDopAffMessComptaAnalytiqueNon);
         }
 

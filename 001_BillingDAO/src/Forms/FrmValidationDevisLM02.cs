@@ -106,12 +106,12 @@ namespace BillingDAO.Forms
             // status unless the user picks one.
             switch (gviStatutDevisPMAffFrm)
             {
-                case (int)(EnumStatutDevis.DevisnonValide): optAfficherDevisNonValides.Checked = true; break;
-                case (int)(EnumStatutDevis.DevisValideEtSigne): optAfficherDevisValidesEtSignes.Checked = true; break;
-                case (int)(EnumStatutDevis.DevisValide): optAfficherDevisValides.Checked = true; break;
-                case (int)(EnumStatutDevis.tous): optAfficherDevisAllDevis.Checked = true; break;
-                case (int)(EnumStatutDevis.DevisAvecMissionNonCree): optAfficherDevisWithMissionNonCreeFrm.Checked = true; break;
-                case (int)(EnumStatutDevis.DevisAvecPRIBERELNonCree): optAfficherDevisWithPRIBERELNonCreeFrm.Checked = true; break;
+                case ConstantsDAO.ciStatutDevisPMAfficherDevisNonValides: optAfficherDevisNonValides.Checked = true; break;
+                case ConstantsDAO.ciStatutDevisPMAfficherDevisValidesEtSignes: optAfficherDevisValidesEtSignes.Checked = true; break;
+                case ConstantsDAO.ciStatutDevisPMAfficherDevisValides: optAfficherDevisValides.Checked = true; break;
+                case ConstantsDAO.ciStatutDevisPMAfficherDevisAllDevis: optAfficherDevisAllDevis.Checked = true; break;
+                case ConstantsDAO.ciStatutDevisPMAfficherDevisWithMissionNonCreeFrm: optAfficherDevisWithMissionNonCreeFrm.Checked = true; break;
+                case ConstantsDAO.ciStatutDevisPMAfficherDevisWithPRIBERELNonCreeFrm: optAfficherDevisWithPRIBERELNonCreeFrm.Checked = true; break;
             }
             this.chkAfficherAllDatasDevisPM.CheckState = ClassesDAO.Library.bChkNullFalse(gbAfficherAllDatasDevisPMAffFrm);
 
@@ -149,24 +149,24 @@ namespace BillingDAO.Forms
             // Null is the result when no status button is checked. The buttons share one group
             // box, so at most one of the following tests applies.
             this.gviStatutDevisPMFrm = null;
-            if (this.optAfficherDevisNonValides.Checked) { this.gviStatutDevisPMFrm = (int)EnumStatutDevis.DevisnonValide; }
-            if (this.optAfficherDevisValidesEtSignes.Checked) { this.gviStatutDevisPMFrm = (int)EnumStatutDevis.DevisValideEtSigne; }
-            if (this.optAfficherDevisValides.Checked) { this.gviStatutDevisPMFrm = (int)EnumStatutDevis.DevisValide; }
-            if (this.optAfficherDevisWithMissionNonCreeFrm.Checked) { this.gviStatutDevisPMFrm = (int)EnumStatutDevis.DevisAvecMissionNonCree; }
-            if (this.optAfficherDevisWithPRIBERELNonCreeFrm.Checked) { this.gviStatutDevisPMFrm = (int)EnumStatutDevis.DevisAvecPRIBERELNonCree; }
-            if (this.optAfficherDevisAllDevis.Checked) { this.gviStatutDevisPMFrm = (int)EnumStatutDevis.tous; }
+            if (this.optAfficherDevisNonValides.Checked) { this.gviStatutDevisPMFrm = ConstantsDAO.ciStatutDevisPMAfficherDevisNonValides; }
+            if (this.optAfficherDevisValidesEtSignes.Checked) { this.gviStatutDevisPMFrm = ConstantsDAO.ciStatutDevisPMAfficherDevisValidesEtSignes; }
+            if (this.optAfficherDevisValides.Checked) { this.gviStatutDevisPMFrm = ConstantsDAO.ciStatutDevisPMAfficherDevisValides; }
+            if (this.optAfficherDevisWithMissionNonCreeFrm.Checked) { this.gviStatutDevisPMFrm = ConstantsDAO.ciStatutDevisPMAfficherDevisWithMissionNonCreeFrm; }
+            if (this.optAfficherDevisWithPRIBERELNonCreeFrm.Checked) { this.gviStatutDevisPMFrm = ConstantsDAO.ciStatutDevisPMAfficherDevisWithPRIBERELNonCreeFrm; }
+            if (this.optAfficherDevisAllDevis.Checked) { this.gviStatutDevisPMFrm = ConstantsDAO.ciStatutDevisPMAfficherDevisAllDevis; }
 
             this.gbAfficherAllDatasDevisPMFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherAllDatasDevisPM, false));
 
             // These fields are not reset here. With no button checked in a group, the value passed
             // in on opening is returned unchanged.
-            if (this.optStatutDevisInvalidesNon.Checked) { this.gviGrpDevisInvalidesPMAffFrm = (int)EnumStatutInvalide.Non; }
-            if (this.optStatutDevisInvalidesOui.Checked) { this.gviGrpDevisInvalidesPMAffFrm = (int)EnumStatutInvalide.Oui; }
-            if (this.optStatutDevisInvalidesTous.Checked) { this.gviGrpDevisInvalidesPMAffFrm = (int)EnumStatutInvalide.Tous; }
+            if (this.optStatutDevisInvalidesNon.Checked) { this.gviGrpDevisInvalidesPMAffFrm = ConstantsDAO.ciGrpDevisInvalidesNon; }
+            if (this.optStatutDevisInvalidesOui.Checked) { this.gviGrpDevisInvalidesPMAffFrm = ConstantsDAO.ciGrpDevisInvalidesOui; }
+            if (this.optStatutDevisInvalidesTous.Checked) { this.gviGrpDevisInvalidesPMAffFrm = ConstantsDAO.ciGrpDevisInvalidesTous; }
 
-            if (this.optStatutDevisExpiresNon.Checked) { this.gviGrpDevisExpiresPMAffFrm = (int)EnumStatutInvalide.Non; }
-            if (this.optStatutDevisExpiresOui.Checked) { this.gviGrpDevisExpiresPMAffFrm = (int)EnumStatutInvalide.Oui; }
-            if (this.optStatutDevisExpiresTous.Checked) { this.gviGrpDevisExpiresPMAffFrm = (int)EnumStatutInvalide.Tous; }
+            if (this.optStatutDevisExpiresNon.Checked) { this.gviGrpDevisExpiresPMAffFrm = ConstantsDAO.ciGrpDevisExpiresNon; }
+            if (this.optStatutDevisExpiresOui.Checked) { this.gviGrpDevisExpiresPMAffFrm = ConstantsDAO.ciGrpDevisExpiresOui; }
+            if (this.optStatutDevisExpiresTous.Checked) { this.gviGrpDevisExpiresPMAffFrm = ConstantsDAO.ciGrpDevisExpiresTous; }
 
             Close();
         }

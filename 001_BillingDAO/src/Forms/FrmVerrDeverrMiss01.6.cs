@@ -199,7 +199,7 @@ namespace BillingDAO.Forms
             {
                 // Left empty: the error dialog gets only the exception and the handler name.
                 string szMessage = string.Empty;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "mnuCreerLesMissionsToolStripMenuItem_Click", szMessage);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "mnuCreerLesMissionsToolStripMenuItem_Click", szMessage, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
         /// <summary>
