@@ -10,5 +10,7 @@ namespace CalneLia.Core.Model.Contact
     public interface ICompanyRole
     {
         dynamic CompanyPerson { get; set; }
+        string DisplayName { get; }
+        bool LinkUpEnabled { get; }
     }
 }

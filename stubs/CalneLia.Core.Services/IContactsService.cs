@@ -12,6 +12,7 @@ namespace CalneLia.Core.Services
     {
         IEnumerable<CalneLia.Core.Model.Contact.ICollaboratorRole> GetActiveCollaborators();
         CalneLia.Core.Model.Contact.ICollaboratorRole GetCollaboratorByCode(string code);
+        CalneLia.Core.Model.Contact.ICollaboratorRole GetCollaboratorByInternalId(string internalId);
         void UpdateCollaborator(CalneLia.Core.Model.Contact.ICollaboratorRole collaborator);
         /// <summary>The collaborators of every firm entity.</summary>
         dynamic GetAllEntitiesCollaborators();

@@ -48,6 +48,7 @@ namespace CalneLia.Core.Services
         Names().Where(n => string.Equals(n, code, StringComparison.OrdinalIgnoreCase)).Select(Role).FirstOrDefault();
 
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
+        public ICollaboratorRole GetCollaboratorByInternalId(string internalId) => null;
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
         public dynamic GetActivatedLinkupEntity() => null;

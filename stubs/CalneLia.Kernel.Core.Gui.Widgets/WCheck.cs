@@ -10,5 +10,7 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's check box: a CheckBox.</summary>
     public class WCheck : CheckBox
     {
+        /// <summary>Whether a click on the text checks the box (it always does in a CheckBox).</summary>
+        public bool CheckOnTextClick { get; set; }
     }
 }

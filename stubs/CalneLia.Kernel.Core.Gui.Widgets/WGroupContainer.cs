@@ -10,5 +10,9 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's group box: a GroupBox.</summary>
     public class WGroupContainer : GroupBox
     {
+        public bool AllowToolTip { get; set; }
+
+        /// <summary>A group box does not scroll; the setting is kept.</summary>
+        public bool AutoScroll { get; set; }
     }
 }

@@ -13,6 +13,12 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
         public WMenuBar MenuBar { get; private set; }
         public WStatusBar StatusBar { get; private set; }
 
+        /// <summary>The window's title.</summary>
+        public void SetTitle(string title)
+        {
+            Text = title;
+        }
+
         public string GetName()
         {
             return Name;

@@ -94,5 +94,40 @@ namespace CalneLia.Kernel.Gui.Dialog
         {
             return null;
         }
+
+        /// <summary>Asks for a text, showing the initial answer; null when cancelled.</summary>
+        public static string Request_initialAnswer_(string message, string initialAnswer)
+        {
+            Trace("Request_initialAnswer_", "", message);
+            using (var form = new Form { Text = Application.ProductName, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, ClientSize = new Size(360, 100), MinimizeBox = false, MaximizeBox = false })
+            {
+                var label = new Label { Text = message, Location = new Point(10, 10), AutoSize = true };
+                var text = new TextBox { Text = initialAnswer, Location = new Point(10, 35), Width = 340 };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(190, 65) };
+                var cancel = new Button { Text = "Annuler", DialogResult = DialogResult.Cancel, Location = new Point(275, 65) };
+                form.Controls.AddRange(new Control[] { label, text, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog() == DialogResult.OK ? text.Text : null;
+            }
+        }
+
+        /// <summary>Asks to choose one of the items; null when cancelled.</summary>
+        public static string Choice_inList_(string message, System.Collections.ArrayList items)
+        {
+            Trace("Choice_inList_", "", message);
+            using (var form = new Form { Text = Application.ProductName, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, ClientSize = new Size(360, 250), MinimizeBox = false, MaximizeBox = false })
+            {
+                var label = new Label { Text = message, Location = new Point(10, 10), AutoSize = true };
+                var list = new ListBox { Location = new Point(10, 35), Size = new Size(340, 175) };
+                foreach (var item in items) list.Items.Add(item);
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(190, 215) };
+                var cancel = new Button { Text = "Annuler", DialogResult = DialogResult.Cancel, Location = new Point(275, 215) };
+                form.Controls.AddRange(new Control[] { label, list, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog() == DialogResult.OK ? list.SelectedItem?.ToString() : null;
+            }
+        }
     }
 }

@@ -4,7 +4,6 @@
   using Events.Ged;
   using Forms.Ged;
   using Services;
-  using Services.Models.GedDialogBox;
   using Services.Models.Ged;
 
   using System;

@@ -1,7 +1,6 @@
 namespace CalneLia.MireVan.Commands.Ged
 {
   using Services;
-  using Services.Models.GedDialogBox;
   using Services.Models.Ged;
 
   internal class SaveAsGedItemCommand : GedItemCommand

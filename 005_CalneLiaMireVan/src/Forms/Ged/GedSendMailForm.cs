@@ -20,7 +20,7 @@ namespace CalneLia.MireVan.Forms.Ged
 
         public GedSendMailForm(string companyName, List<ICompanyRecipients> lstRecipients)
         {
-            this.Icon = Resources.App;
+            this.Icon = Properties.Resources.App;
             // Must be set before InitializeComponent2, which binds the grid to LstRecipients.
             this.CompanyName = companyName;
             this.LstRecipients = lstRecipients;

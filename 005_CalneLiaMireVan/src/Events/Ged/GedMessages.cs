@@ -1,0 +1,63 @@
+using CalneLia.Core.Model.Contact;
+using CalneLia.MireVan.Services.Models;
+
+namespace CalneLia.MireVan.Events.Ged
+{
+    /// <summary>The document manager was opened on a company, for the connected collaborator.</summary>
+    public class GedContextChangedMessage : IApplicationEvent
+    {
+        public GedContextChangedMessage(string companyCode, ICompanyRole companyRole, ICollaboratorRole collaboratorRole)
+        {
+            CompanyCode = companyCode;
+            CompanyRole = companyRole;
+            CollaboratorRole = collaboratorRole;
+        }
+
+        public string CompanyCode { get; }
+        public ICompanyRole CompanyRole { get; }
+        public ICollaboratorRole CollaboratorRole { get; }
+    }
+
+    /// <summary>A folder was opened, from the tree or from the list.</summary>
+    public class GedFolderOpenedMessage : IApplicationEvent
+    {
+        public enum MessageSource
+        {
+            Tree,
+            List
+        }
+
+        public GedFolderOpenedMessage(GedItem item, MessageSource source)
+        {
+            Item = item;
+            Source = source;
+        }
+
+        public GedItem Item { get; }
+        public MessageSource Source { get; }
+    }
+
+    /// <summary>An item (a folder's content) changed on the disk and is shown again.</summary>
+    public class GedItemChangedMessage : IApplicationEvent
+    {
+        public GedItemChangedMessage(GedItem item, bool itemAdded = false)
+        {
+            Item = item;
+            ItemAdded = itemAdded;
+        }
+
+        public GedItem Item { get; }
+        public bool ItemAdded { get; }
+    }
+
+    /// <summary>A file was opened for viewing; null when none is.</summary>
+    public class GedFileOpenedMessage : IApplicationEvent
+    {
+        public GedFileOpenedMessage(GedItem item)
+        {
+            Item = item;
+        }
+
+        public GedItem Item { get; }
+    }
+}
