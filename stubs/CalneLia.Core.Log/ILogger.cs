@@ -10,5 +10,6 @@ namespace CalneLia.Core.Log
         void Info(string message);
         void Warn(string message);
         void Error(string message, Exception exception = null);
+        void Error(string message, Exception exception, Func<object> data);
     }
 }

@@ -29,5 +29,6 @@ namespace CalneLia.Core.Log
         public void Info(string message) => Write("INFO", message);
         public void Warn(string message) => Write("WARN", message);
         public void Error(string message, Exception exception = null) => Write("ERROR", exception == null ? message : message + Environment.NewLine + exception);
+        public void Error(string message, Exception exception, Func<object> data) => Error(message + (data == null ? "" : " " + data()), exception);
     }
 }

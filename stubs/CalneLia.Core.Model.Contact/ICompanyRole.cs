@@ -9,8 +9,9 @@ namespace CalneLia.Core.Model.Contact
 {
     public interface ICompanyRole
     {
-        dynamic CompanyPerson { get; set; }
+        ICompanyPerson CompanyPerson { get; set; }
         string DisplayName { get; }
+        string InstitutionId { get; }
         bool LinkUpEnabled { get; }
     }
 }

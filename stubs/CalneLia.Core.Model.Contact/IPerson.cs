@@ -10,6 +10,7 @@ namespace CalneLia.Core.Model.Contact
     /// <summary>A person of the contacts.</summary>
     public interface IPerson
     {
+        string Id { get; }
         string Code { get; }
         string FirstName { get; }
         string LastName { get; }

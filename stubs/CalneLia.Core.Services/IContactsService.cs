@@ -13,6 +13,10 @@ namespace CalneLia.Core.Services
         IEnumerable<CalneLia.Core.Model.Contact.ICollaboratorRole> GetActiveCollaborators();
         CalneLia.Core.Model.Contact.ICollaboratorRole GetCollaboratorByCode(string code);
         CalneLia.Core.Model.Contact.ICollaboratorRole GetCollaboratorByInternalId(string internalId);
+        /// <summary>The collaborator's LinkUp rights on the company, null when none.</summary>
+        CalneLia.Core.Model.Contact.ILinkUpCollaboratorRole GetLinkUpCollaboratorRole(string institutionId, string collaboratorId);
+        /// <summary>The company's contacts who may receive its documents.</summary>
+        List<CalneLia.Core.Model.Contact.ICompanyRecipients> GetEmailsContactCompanyByInstitutionId(string institutionId);
         void UpdateCollaborator(CalneLia.Core.Model.Contact.ICollaboratorRole collaborator);
         /// <summary>The collaborators of every firm entity.</summary>
         dynamic GetAllEntitiesCollaborators();

@@ -14,6 +14,7 @@ namespace CalneLia.Core.Services
     {
         private class Person : IPerson
         {
+            public string Id => Code;
             public string Code { get; set; }
             public string FirstName { get; set; }
             public string LastName { get; set; }
@@ -49,6 +50,8 @@ namespace CalneLia.Core.Services
 
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public ICollaboratorRole GetCollaboratorByInternalId(string internalId) => null;
+        public ILinkUpCollaboratorRole GetLinkUpCollaboratorRole(string institutionId, string collaboratorId) => null;
+        public List<ICompanyRecipients> GetEmailsContactCompanyByInstitutionId(string institutionId) => new List<ICompanyRecipients>();
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
         public dynamic GetActivatedLinkupEntity() => null;

@@ -83,6 +83,14 @@ namespace CalneLia.Kernel.Gui.Dialog
             return MessageBox.Show(message, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
 
+        /// <summary>Yes, No or Cancel (null); with the flag, Yes is the default button.</summary>
+        public static bool? ChoiceYesNoCancel(string message, string caption, bool defaultYes)
+        {
+            Trace("ChoiceYesNoCancel", caption, message);
+            var answer = MessageBox.Show(message, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, defaultYes ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2);
+            return answer == DialogResult.Cancel ? (bool?)null : answer == DialogResult.Yes;
+        }
+
         public static bool ChoiceOkCancel_(string message, string caption = "Question")
         {
             Trace("ChoiceOkCancel_", caption, message);

@@ -11,6 +11,9 @@ namespace CalneLia.Kernel.Model.Common
     public class ObjetGOO
     {
         public virtual string Nom { get; set; }
+
+        /// <summary>The object's values by name.</summary>
+        public System.Collections.Generic.Dictionary<string, object> Valeurs { get; } = new System.Collections.Generic.Dictionary<string, object>();
         public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass
         {
             get { return null; }

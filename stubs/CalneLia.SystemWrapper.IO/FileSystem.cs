@@ -9,5 +9,8 @@ namespace CalneLia.SystemWrapper.IO
 {
     public class FileSystem
     {
+        public PathWrapper Path { get; } = new PathWrapper();
+        public FileInfoFactory FileInfo { get; } = new FileInfoFactory();
+        public DirectoryInfoFactory DirectoryInfo { get; } = new DirectoryInfoFactory();
     }
 }

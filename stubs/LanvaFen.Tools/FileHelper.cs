@@ -11,6 +11,24 @@ namespace LanvaFen.Tools
     public static class FileHelper
     {
         /// <summary>Copies the folder's files and sub-folders into the target folder (made if missing), overwriting.</summary>
+        /// <summary>Brings the target folder up to date: files missing or older there are copied from the source, sub-folders too.</summary>
+        public static void UpdateDirectory(System.IO.DirectoryInfo source, System.IO.DirectoryInfo target)
+        {
+            target.Create();
+            foreach (var file in source.GetFiles())
+            {
+                var targetFile = new System.IO.FileInfo(System.IO.Path.Combine(target.FullName, file.Name));
+                if (!targetFile.Exists || targetFile.LastWriteTimeUtc < file.LastWriteTimeUtc)
+                {
+                    file.CopyTo(targetFile.FullName, true);
+                }
+            }
+            foreach (var dir in source.GetDirectories())
+            {
+                UpdateDirectory(dir, new System.IO.DirectoryInfo(System.IO.Path.Combine(target.FullName, dir.Name)));
+            }
+        }
+
         public static void CopyDirectory(string source, string target)
         {
             System.IO.Directory.CreateDirectory(target);

@@ -5,7 +5,7 @@ using System.Linq;
 namespace CalneLia.MireVan.Events
 {
     /// <summary>Hands each published message to the actions subscribed to its type.</summary>
-    public class EventAggregator : IEventAggregator
+    public class EventAggregator : IEventAggregator, IDisposable
     {
         private readonly Dictionary<Type, List<Delegate>> subscriptions = new Dictionary<Type, List<Delegate>>();
 
@@ -33,6 +33,15 @@ namespace CalneLia.MireVan.Events
                     subscriptions[typeof(T)] = list = new List<Delegate>();
                 }
                 list.Add(action);
+            }
+        }
+
+        /// <summary>Drops every subscription.</summary>
+        public void Dispose()
+        {
+            lock (subscriptions)
+            {
+                subscriptions.Clear();
             }
         }
 

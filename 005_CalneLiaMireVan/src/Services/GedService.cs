@@ -88,7 +88,7 @@ namespace CalneLia.MireVan.Services
                             || (recurseExistingSubDirectories == GedTreeRecurse.Expanded && child.IsExpanded);
                         if (recurse)
                         {
-                            InitializeItem(child, loadItem, recurseExistingSubDirectories == GedTreeRecurse.Expanded ? GedTreeRecurse.Expanded : GedTreeRecurse.NoSubTree);
+                            InitializeItem(child, loadItem, recurseExistingSubDirectories == GedTreeRecurse.Yes ? GedTreeRecurse.NoSubTree : recurseExistingSubDirectories);
                         }
                         items.Add(child);
                     }
@@ -97,6 +97,7 @@ namespace CalneLia.MireVan.Services
                         items.Add(CreateFileItem(file, item));
                     }
                     item.Items = items;
+                    item.Initialized = true;
                 }
                 else
                 {
@@ -265,6 +266,34 @@ namespace CalneLia.MireVan.Services
             Directory.CreateDirectory(item.Path);
             File.WriteAllBytes(Path.Combine(item.Path, filename), contentData.ToArray());
             return InitializeItem(item, GedLoadItemUpdate.Always, GedTreeRecurse.Expanded);
+        }
+
+        /// <summary>Copies a folder (its files as the overwrite rule says) to the destination in the item's folder.</summary>
+        public void CopyDirectoryIn(GedItem item, string sourcePath, string destinationPath, GedTreeRecurse createDirectoryDest, GedOverwriteFile overwriteFile, SubstituteRtfDocument substituteRTF)
+        {
+            Directory.CreateDirectory(destinationPath);
+            foreach (var file in Directory.GetFiles(sourcePath))
+            {
+                var destination = Path.Combine(destinationPath, Path.GetFileName(file));
+                if (overwriteFile == GedOverwriteFile.OverwriteIfFileExists || !File.Exists(destination))
+                {
+                    File.Copy(file, destination, true);
+                }
+            }
+            foreach (var directory in Directory.GetDirectories(sourcePath))
+            {
+                CopyDirectoryIn(item, directory, Path.Combine(destinationPath, Path.GetFileName(directory)), createDirectoryDest, overwriteFile, substituteRTF);
+            }
+        }
+
+        /// <summary>Copies a file under that name into the item's folder, as the overwrite rule says.</summary>
+        public void CopyFileIn(GedItem item, string sourcePath, string fileName, GedOverwriteFile overwriteFile, SubstituteRtfDocument substituteRTF)
+        {
+            var destination = Path.Combine(item.Path, fileName);
+            if (overwriteFile == GedOverwriteFile.OverwriteIfFileExists || !File.Exists(destination))
+            {
+                File.Copy(sourcePath, destination, true);
+            }
         }
 
         private static void CopyDirectory(string source, string destination)

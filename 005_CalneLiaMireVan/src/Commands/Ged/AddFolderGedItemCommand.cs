@@ -43,7 +43,7 @@ namespace CalneLia.MireVan.Commands.Ged
             try
             {
                 var item = GedService.AddDirectoryIn(Item, name);
-                EventAggregator?.Publish(new GedItemChangedMessage(item, true));
+                EventAggregator?.Publish(new GedItemChangedMessage(item, item.Items?.Find(i => i.Path == Path.Combine(Item.Path, name))));
             }
             catch (InvalidOperationException e) when (e.Message.StartsWith("Directory already exists"))
             {

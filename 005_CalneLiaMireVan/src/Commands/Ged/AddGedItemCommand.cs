@@ -56,7 +56,7 @@ namespace CalneLia.MireVan.Commands.Ged
                     }
                 }
                 var item = GedService.PasteItemsIn(Item, true, new List<string> { filePath }, SubstituteRtfDocument.Yes);
-                EventAggregator?.Publish(new GedItemChangedMessage(item, true));
+                EventAggregator?.Publish(new GedItemChangedMessage(item, item.Items?.Find(i => i.Path == Path.Combine(Item.Path, Path.GetFileName(filePath)))));
             }
             catch (Exception)
             {

@@ -61,7 +61,7 @@ namespace CalneLia.MireVan.Commands.Ged
                     return;
                 }
                 var item = GedService.AddItemFromTemplateIn(Item, template, fileName);
-                EventAggregator?.Publish(new GedItemChangedMessage(item, true));
+                EventAggregator?.Publish(new GedItemChangedMessage(item, item.Items?.Find(i => i.Path == Path.Combine(Item.Path, fileName))));
             }
             catch (Exception)
             {

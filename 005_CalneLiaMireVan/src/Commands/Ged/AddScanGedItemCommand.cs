@@ -49,7 +49,8 @@ namespace CalneLia.MireVan.Commands.Ged
                 DialogBoxDisplayService.NotifyUserScanOperationFailed("Aucun scanner n'est disponible.");
                 return;
             }
-            EventAggregator?.Publish(new GedItemChangedMessage(GedService.InitializeItem(Item, GedLoadItemUpdate.Always, GedTreeRecurse.Expanded), true));
+            var item = GedService.InitializeItem(Item, GedLoadItemUpdate.Always, GedTreeRecurse.Expanded);
+            EventAggregator?.Publish(new GedItemChangedMessage(item, item.Items?.Find(i => i.Path == filePath)));
         }
     }
 }

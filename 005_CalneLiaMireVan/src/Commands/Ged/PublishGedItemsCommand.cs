@@ -9,7 +9,6 @@ namespace CalneLia.MireVan.Commands.Ged
   using Kernel.Model.Site;
 
   using Services;
-  using Services.Models.GedDialogBox;
 
   using Services.Models.Ged;
 

@@ -3,7 +3,6 @@ namespace CalneLia.MireVan.Commands.Ged
   using Core.Model.Contact;
   using Core.Services;
   using Services;
-  using Services.Models.GedDialogBox;
   using Services.Models.Ged;
 
   using System.Collections.Generic;

@@ -3,7 +3,6 @@ namespace CalneLia.MireVan.Commands.Ged
   using Core.Services;
   using Kernel.Core.Common;
   using Services;
-  using Services.Models.GedDialogBox;
   using System.Collections.Generic;
   using System.Diagnostics;
   using System.IO;

@@ -4,6 +4,7 @@
   using Events.Ged;
   using Forms.Ged;
   using Services;
+  using Services.Models;
   using Services.Models.Ged;
 
   using System;

@@ -1,8 +1,6 @@
 using CalneLia.Core.Model.Contact;
 using CalneLia.Core.Services;
 using CalneLia.MireVan.Events;
-using CalneLia.MireVan.Events.Companies;
-using CalneLia.MireVan.Events.Contacts;
 using CalneLia.MireVan.Events.Ged;
 using CalneLia.MireVan.Services;
 using CalneLia.MireVan.Services.Models.Ged;

@@ -40,14 +40,15 @@ namespace CalneLia.MireVan.Events.Ged
     /// <summary>An item (a folder's content) changed on the disk and is shown again.</summary>
     public class GedItemChangedMessage : IApplicationEvent
     {
-        public GedItemChangedMessage(GedItem item, bool itemAdded = false)
+        public GedItemChangedMessage(GedItem item, GedItem itemAdded = null)
         {
             Item = item;
             ItemAdded = itemAdded;
         }
 
         public GedItem Item { get; }
-        public bool ItemAdded { get; }
+        /// <summary>The item added to it, if any (shown selected).</summary>
+        public GedItem ItemAdded { get; }
     }
 
     /// <summary>A file was opened for viewing; null when none is.</summary>

@@ -1,5 +1,4 @@
 using System;
-using CalneLia.MireVan.Services;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -15,6 +14,8 @@ namespace CalneLia.MireVan.Services.Models
         public string Extension { get; set; }
         public bool ReadOnly { get; set; }
         public bool IsExpanded { get; set; }
+        /// <summary>Whether its content has been read from the disk.</summary>
+        public bool Initialized { get; set; }
         public long Size { get; set; }
         public DateTime LastWriteTime { get; set; }
         public GedItem Parent { get; set; }

@@ -27,3 +27,15 @@ namespace CalneLia.MireVan.Services.Models.Ged
         OverwriteIfFileExists
     }
 }
+
+namespace CalneLia.MireVan.Services.Models.Ged
+{
+    /// <summary>What the read-only check before a drop found: nothing, a read-only destination or origin, files to overwrite.</summary>
+    public enum GedDestOrigReadOnly
+    {
+        None,
+        ReadOnlyDestination,
+        ReadOnlyOrigine,
+        CountFileToOverwrite
+    }
+}

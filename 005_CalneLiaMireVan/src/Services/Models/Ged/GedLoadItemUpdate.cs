@@ -1,21 +1,5 @@
-namespace CalneLia.MireVan.Services
+namespace CalneLia.MireVan.Services.Models.Ged
 {
-    /// <summary>The kinds of item the document manager shows: its roots, folders and files.</summary>
-    public enum GedItemType
-    {
-        None,
-        RootGedDocuments,
-        RootOfficeDocuments,
-        RootModels,
-        Directory,
-        File,
-        FileRtf,
-        FileArchive,
-        ArchiveFile,
-        SingleFile,
-        Thumbnail
-    }
-
     /// <summary>How much of an item InitializeItem reloads from the disk.</summary>
     public enum GedLoadItemUpdate
     {
