@@ -1,21 +1,21 @@
-// Stand-in for the maker's CalneLia.Billing library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
+// Stand-in for the maker's billing-service package (CalneLia.Billing): only the members this project calls.
 namespace CalneLia.Billing
 {
     public class BillingConfig
     {
-        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
-        public BillingConfig(params object[] args)
+        public BillingConfig(string pathRoot, string server, string password, string database, string userId)
         {
+            PathRoot = pathRoot;
+            Server = server;
+            Password = password;
+            Database = database;
+            UserId = userId;
         }
 
-        public BillingConfig()
-        {
-        }
+        public string PathRoot { get; }
+        public string Server { get; }
+        public string Password { get; }
+        public string Database { get; }
+        public string UserId { get; }
     }
 }

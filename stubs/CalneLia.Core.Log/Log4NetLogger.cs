@@ -1,34 +1,43 @@
-// Stand-in for the maker's CalneLia.Core.Log library: only the members this project calls.
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
 using System;
 using System.IO;
-
 namespace CalneLia.Core.Log
 {
-    /// <summary>A logger of that name appending dated lines to that file.</summary>
+    /// <summary>Writes each message as one line to the file given (plain replacement of the log4net logger).</summary>
     public class Log4NetLogger : ILogger
     {
-        private readonly string loggerName;
-        private readonly string logFile;
+        private static readonly object Sync = new object();
 
-        public Log4NetLogger(string loggerName, string logFile)
+        public Log4NetLogger(string name, string filePath)
         {
-            this.loggerName = loggerName;
-            this.logFile = logFile;
+            Name = name;
+            FilePath = filePath;
         }
 
-        private void Write(string level, string message)
+        public string Name { get; }
+        public string FilePath { get; }
+
+        private void Write(string level, string message, Exception exception = null, Func<object> data = null)
         {
-            lock (typeof(Log4NetLogger))
+            var line = $"{DateTime.Now:yyyy-MM-dd HH:mm:ss} {level} {message}";
+            if (data != null) line += " " + Newtonsoft.Json.JsonConvert.SerializeObject(data());
+            if (exception != null) line += Environment.NewLine + exception;
+            lock (Sync)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(logFile)));
-                File.AppendAllText(logFile, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss,fff") + " " + level.PadRight(5) + " " + loggerName + " " + message + Environment.NewLine);
+                File.AppendAllText(FilePath, line + Environment.NewLine);
             }
         }
 
-        public void Debug(string message) => Write("DEBUG", message);
-        public void Info(string message) => Write("INFO", message);
-        public void Warn(string message) => Write("WARN", message);
-        public void Error(string message, Exception exception = null) => Write("ERROR", exception == null ? message : message + Environment.NewLine + exception);
-        public void Error(string message, Exception exception, Func<object> data) => Error(message + (data == null ? "" : " " + data()), exception);
+        public void Debug(string message, Exception exception = null) => Write("DEBUG", message, exception);
+        public void Debug(string message, Action data) => Write("DEBUG", message);
+        public void Debug(string message, Func<object> data) => Write("DEBUG", message, null, data);
+        public void Debug(string message, Exception exception, Func<object> data) => Write("DEBUG", message, exception, data);
+        public void Info(string message, Exception exception = null) => Write("INFO", message, exception);
+        public void Info(string message, Func<object> data) => Write("INFO", message, null, data);
+        public void Warn(string message, Exception exception = null) => Write("WARN", message, exception);
+        public void Error(string message, Exception exception = null) => Write("ERROR", message, exception);
+        public void Error(string message, Action data) => Write("ERROR", message);
+        public void Error(string message, Func<object> data) => Write("ERROR", message, null, data);
+        public void Error(string message, Exception exception, Func<object> data) => Write("ERROR", message, exception, data);
     }
 }

@@ -10,7 +10,7 @@ namespace CalneLia.Core.Services
     /// <summary>The site's collaborators: listing and the changes the migration makes.</summary>
     public interface ICollaboratorsService
     {
-        IEnumerable<Collaborator> GetActiveCollaborators();
+        IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> GetActiveCollaborators();
         void ResetCollaboratorCloudId(string code);
         (bool success, CollaboratorServiceErrorCode errorCode) ChangeCollaboratorEmail(string code, string email);
         (bool success, CollaboratorServiceErrorCode errorCode) ArchiveCollaborator(string code);

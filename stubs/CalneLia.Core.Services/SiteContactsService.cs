@@ -8,11 +8,12 @@ namespace CalneLia.Core.Services
 {
     /// <summary>
     /// The site's contacts and collaborators as the site settings give them: the collaborators of
-    /// the Collaborateurs setting (e-mail from Email.NAME); no company, entity or LinkUp contact.
+    /// the Collaborateurs setting (e-mail from Email.NAME), the first one the main administrator; no
+    /// company, entity or LinkUp contact.
     /// </summary>
     public class SiteContactsService : IContactsService, ICollaboratorsService
     {
-        private class Person : IPerson
+        private class Person : ICollaboratorPerson
         {
             public string Id => Code;
             public string Code { get; set; }
@@ -24,8 +25,13 @@ namespace CalneLia.Core.Services
 
         private class CollaboratorRole : ICollaboratorRole
         {
-            public IPerson CollaboratorPerson { get; set; }
+            public string Id { get { return CollaboratorPerson.Code; } }
+            public string DisplayName { get { return CollaboratorPerson.LastName; } }
+            public ICollaboratorPerson CollaboratorPerson { get; set; }
+            public bool IsCloudConnectorAdministrator { get; set; }
+            public string IsCloudConnectorAdministratorKeyName { get { return "IsCloudConnectorAdministrator"; } }
             public bool IsLinkUpActivated { get; set; }
+            public bool IsLinkupAdministrator { get; set; }
             public bool IsCabinetAdministrator { get; set; }
             public bool IsCabinetAdministratorManagementRight { get; set; }
             public bool IsCabinetAdministratorPasswordRight { get; set; }
@@ -49,19 +55,29 @@ namespace CalneLia.Core.Services
         Names().Where(n => string.Equals(n, code, StringComparison.OrdinalIgnoreCase)).Select(Role).FirstOrDefault();
 
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
-        public ICollaboratorRole GetCollaboratorByInternalId(string internalId) => null;
-        public ILinkUpCollaboratorRole GetLinkUpCollaboratorRole(string institutionId, string collaboratorId) => null;
-        public List<ICompanyRecipients> GetEmailsContactCompanyByInstitutionId(string institutionId) => new List<ICompanyRecipients>();
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
-        public dynamic GetActivatedLinkupEntity() => null;
-        public dynamic GetActivatedConnectorCloudEntity() => null;
+        public IEntityRole GetActivatedLinkupEntity() => null;
+        public IEntityRole GetActivatedConnectorCloudEntity() => null;
+        public IEntityRole GetEntityById(string entityId) => null;
+        public void UpdateCompanyRole(ICompanyRole company) { }
+        public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
+
+        /// <summary>The first collaborator of the settings.</summary>
+        public ICollaboratorRole GetMainAdministratorCollaborator() => Names().Select(Role).FirstOrDefault();
+        public ICollaboratorRole GetCollaboratorById(string collaboratorId) => GetCollaboratorByCode(collaboratorId);
+
+        /// <summary>The admin log of the firm's reference data goes to standard error.</summary>
+        public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change)
+        {
+            Console.Error.WriteLine(string.Join(" ", source, code, person, collaboratorId, change));
+        }
         public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
 
-        IEnumerable<Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
-        Names().Select(n => new Collaborator { Name = n }).ToList();
+        IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
+        Names().Select(n => new CalneLia.Kernel.Sitcourante.Collaborator { Name = n }).ToList();
 
         public void ResetCollaboratorCloudId(string code) { }
 

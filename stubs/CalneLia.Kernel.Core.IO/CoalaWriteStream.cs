@@ -1,30 +1,16 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using System.Text;
 
 namespace CalneLia.Kernel.Core.IO
 {
-    /// <summary>The framework's text stream: text is appended to it.</summary>
-    public class CoalaWriteStream
+    public class CoalaWriteStream : CoalaStream
     {
-        private readonly System.Text.StringBuilder text = new System.Text.StringBuilder();
-
-        public void NextPutAll_(string value)
-        {
-            text.Append(value);
-        }
-
-        public void Clear()
-        {
-            text.Clear();
-        }
-
-        public override string ToString()
-        {
-            return text.ToString();
-        }
+        private readonly StringBuilder text = new StringBuilder();
+        public void Write(string s) { text.Append(s); }
+        public void NextPutAll_(string value) { text.Append(value); }
+        public void Clear() { text.Clear(); }
+        public string Contents() { return text.ToString(); }
+        public override string ReadToEnd() { return text.ToString(); }
+        public override string ToString() { return text.ToString(); }
     }
 }

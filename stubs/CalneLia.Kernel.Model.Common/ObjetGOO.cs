@@ -1,46 +1,44 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using CalneLia.Kernel.Core.IO;
+using CalneLia.Kernel.Core.Json;
 
 namespace CalneLia.Kernel.Model.Common
 {
-    /// <summary>Root of the framework's model objects.</summary>
+    /// <summary>A kernel object: its values by attribute name.</summary>
     public class ObjetGOO
     {
-        public virtual string Nom { get; set; }
+        public static CoalaStream FlotDialogue;
 
-        /// <summary>The object's values by name.</summary>
-        public System.Collections.Generic.Dictionary<string, object> Valeurs { get; } = new System.Collections.Generic.Dictionary<string, object>();
-        public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass
-        {
-            get { return null; }
-        }
+        public Valeurs Valeurs { get; } = new Valeurs();
+        public virtual string Nom { get { return Valeurs["nom"] as string; } set { Valeurs["nom"] = value; } }
+        public string Code { get { return Valeurs["code"] as string; } set { Valeurs["code"] = value; } }
+        public string Repertoire { get; set; }
+        public Cluster Cluster { get; } = new Cluster();
+        public bool Touched { get; private set; }
+        /// <summary>The object's class object (none for a plain object).</summary>
+        public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass { get { return null; } }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCode(params object[] args)
+        public void SetTouch_(bool touched) { Touched = touched; }
+
+        public JSONObject ToJson()
         {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecuterRubriqueObjetDeNom_au_arguments_types_(params object[] args)
-        {
-            return null;
-        }
-        public dynamic Repertoire { get; set; }
-        public dynamic Code { get; set; }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetValueIdFor_date_(params object[] args)
-        {
-            return null;
+            var json = new JSONObject();
+            foreach (System.Collections.DictionaryEntry e in Valeurs)
+            {
+                object v = e.Value is Historique ? ((Historique)e.Value).DerniereValeur() : e.Value;
+                json.Pairs[(string)e.Key] = v == null ? new JSONNull() : v is bool ? new JSONBoolean((bool)v) : v is double || v is int || v is long ? (JSONAbstract)new JSONNumber(System.Convert.ToDouble(v)) : new JSONString(v.ToString());
+            }
+            return json;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic EstLocke(params object[] args)
+        /// <summary>Sets the values from the pairs of the JSON object (strings, numbers, booleans; arrays and objects kept as JSON).</summary>
+        public void UpdateFromJSONObject_(JSONObject json)
         {
-            return null;
+            foreach (System.Collections.DictionaryEntry pair in json.Pairs)
+            {
+                var v = (JSONAbstract)pair.Value;
+                Valeurs[pair.Key] = v is JSONString ? v._String : v is JSONNumber ? (object)((JSONNumber)v).Value : v is JSONBoolean ? (object)((JSONBoolean)v).BoolValue : v is JSONNull ? null : v;
+            }
         }
     }
 }

@@ -1,9 +1,5 @@
-// Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
+// Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 
 namespace CalneLia.Kernel.Model.Site
 {

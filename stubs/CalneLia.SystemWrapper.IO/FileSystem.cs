@@ -1,16 +1,12 @@
-// Stand-in for the maker's CalneLia.SystemWrapper.IO library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
+// Stand-in for the maker's CalneLia.SystemWrapper library: only the members this project calls.
 namespace CalneLia.SystemWrapper.IO
 {
-    public class FileSystem
+    /// <summary>The real file system.</summary>
+    public class FileSystem : IFileSystem
     {
         public PathWrapper Path { get; } = new PathWrapper();
         public FileInfoFactory FileInfo { get; } = new FileInfoFactory();
         public DirectoryInfoFactory DirectoryInfo { get; } = new DirectoryInfoFactory();
+        public IFile File { get; } = new FileWrapper();
     }
 }

@@ -5,7 +5,6 @@ using BillingDAO.LibrariesBdd;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using BillingDAO.ConstantsTypes;
-using BillingDAO.ConstTables;
 using BillingDAO.Tables;
 using CalneLia.BillingCore.Database;
 
@@ -259,7 +258,7 @@ namespace BillingDAO.Budgets
 					szRequeteSql,
 					strChgtMisArg.strArg.strTbaSql,
 					EnumAffDialogException.No,
-					EnumEndPrgException.EndPrgFalse,
+					EnumEndPrgException.No,
 					EnumQUOTED_IDENTIFIER.No
 				);
 			}
@@ -343,10 +342,10 @@ namespace BillingDAO.Budgets
 			//-- Ouvrir la base de données
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
 				strChgtMisArg.strArg,
-				(int)EnumSqlCnn.BaseGC,
+				3,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
-				EnumEndPrgException.EndPrgFalse
+				EnumEndPrgException.No
 			);
 
 			//-- Changer les codes des variables key
@@ -585,7 +584,7 @@ namespace BillingDAO.Budgets
 					szRequeteSql,
 					strChgtMisArg.strArg.strTbaSql,
 					EnumAffDialogException.No,
-					EnumEndPrgException.EndPrgFalse,
+					EnumEndPrgException.No,
 					EnumQUOTED_IDENTIFIER.No
 				);
 			}
@@ -667,10 +666,10 @@ namespace BillingDAO.Budgets
 			//-- Ouvrir la base de données
 			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(
 				strChgtMisArg.strArg,
-				(int)EnumSqlCnn.BaseGC,
+				3,
 				EnumBaseOpened.BaseGI,
 				EnumAffDialogException.No,
-				EnumEndPrgException.EndPrgFalse
+				EnumEndPrgException.No
 			);
 
 			//-- Changer les codes des variables key

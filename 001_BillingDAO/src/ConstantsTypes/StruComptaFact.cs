@@ -2,9 +2,7 @@ using System;
 
 using ADODB;
 
-using CalneLia.BillingCore.Tables;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.BillingCore.LibrariesBdd;
 
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
@@ -94,8 +92,8 @@ namespace BillingDAO.ConstantsTypes
             strExe = new TableExercices();
             strCpt = new TableComptes();
             
-            enumDatasFromEcheancierForCompta = EnumDatasFromEcheancierForCompta.ecfTims;
-            enumTimOpenRecordSet = EnumTimOpenRecordSet.enumTimEcheanceErrEcheance;
+            enumDatasFromEcheancierForCompta = EnumDatasFromEcheancierForCompta.None;
+            enumTimOpenRecordSet = EnumTimOpenRecordSet.None;
 
             rcdExeADO = new ADODB.Recordset();
 

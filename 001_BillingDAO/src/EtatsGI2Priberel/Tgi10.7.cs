@@ -4,11 +4,7 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 
-using Xss = LanvaFen.Xls;
 
-using CalneLia.Billing.Presentation;
-using CalneLia.Billing.Data;
-using CalneLia.BillingCore.Entities;
 
 //********************************************************
 //*********** Classe : Tgi10 **********

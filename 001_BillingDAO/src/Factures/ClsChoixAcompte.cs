@@ -1,18 +1,12 @@
 using ADODB;
-using CalneLia.BillingCore.BO;
-using CalneLia.BillingCore.Classes;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.DataAccess.Impl;
-using CalneLia.BillingCore.DataAccess.SQL;
 using System;
 using System.Collections.Generic;
-using CalneLia.Billing.BO;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Forms;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
 using BillingDAO.Tables;
-using BillingDAO.ViewTables;
 using System.Resources;
 using System.Linq;
 using System.Windows.Forms;
@@ -113,7 +107,7 @@ namespace BillingDAO.Factures
             Recordset rs = new RecordsetClass();
             bool rtn;
             rtn = true;
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             TableFactures strFac = new TableFactures
             {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using BillingDAO.ConstantsTypes;
-using BillingDAO.DataGridViewAttributes;
 using BillingDAO.Forms;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Libraries;
@@ -73,11 +72,11 @@ namespace BillingDAO.Factures
             // One connection serves both the mission and the vintage lists. The file and group
             // lists above open their own connections.
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseCab);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             if (strFactureManArg.strFrmFactMan.bRequeryMic)
             {
                 strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlMissionWithNoEnregDosAndGrp(false, vlNoEnregGroupeFacturation, vlNoEnregDossier, 3, 1, 3, 3, 3), "MissionCode");
-                strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcCodeLibelleMissionSelMis, "micLibCodeMission001", "micNoEnreg");
+                strFactureManArg.strFrmFactMan.clsForDataComboMissionSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcCodeLibelleMissionSelMis, "micLibCodeMission001", "micNoEnreg", null);
             }
 
             // The vintage list is filtered by group, file and mission code as read from the combos
@@ -85,7 +84,7 @@ namespace BillingDAO.Factures
             if (strFactureManArg.strFrmFactMan.bRequeryMil)
             {
                 strFactureManArg.strFrmFactMan.clsForDataComboMillesimeSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlMillesimeWithNoEnregDosGrpMic(false, vlNoEnregGroupeFacturation, vlNoEnregDossier, vlLibelleCodeMission, 3, 1, 3, 3, 3), "Missions");
-                strFactureManArg.strFrmFactMan.clsForDataComboMillesimeSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcMillesimeSelMis, "mimCodeMillesime001", "misNoEnreg");
+                strFactureManArg.strFrmFactMan.clsForDataComboMillesimeSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcMillesimeSelMis, "mimCodeMillesime001", "misNoEnreg", null);
             }
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
         }
@@ -104,7 +103,7 @@ namespace BillingDAO.Factures
             ClsChoixDossier03.RazElementsForResultat();
 
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseCab);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             vlNoEnregGroupeFacturation = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis), true, true);
             vlNoEnregDossier = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis), true, true);
             vlLibelleCodeMission = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcCodeLibelleMissionSelMis), true, true);
@@ -133,14 +132,14 @@ namespace BillingDAO.Factures
                 ClsChoixDossier03.clsChoixMissionVpd01Frm.gviGrpStatutMissionClotureFacturationVpdFrm = 1;
                 ClsChoixDossier03.clsChoixMissionVpd01Frm.gviGrpStatutMissionTransfertVpdFrm = 3;
                 strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.LoadDatas(ObjConnection, ClsChoixDossier03.szQryCtrlDossiers(), "Dossiers");
-                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg");
+                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg", null);
                 strFactureManArg.strFrmFactMan.dbcDossierClientSelMis.MaxDropDownItems = 15;
             }
             else if (bOnLoadFormArg)
             {
                 ClsChoixDossier03.RazElementsForResultat();
                 strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.LoadDatas(ObjConnection, ClsChoixDossier03.szQryCtrlDossiers(), "Dossiers");
-                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg");
+                strFactureManArg.strFrmFactMan.clsForDataComboDossierSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis, "dosNomCodeDossier001", "dosNoEnreg", null);
                 strFactureManArg.strFrmFactMan.dbcDossierClientSelMis.Enabled = false;
             }
             if (bOnLoadFormArg)
@@ -161,12 +160,12 @@ namespace BillingDAO.Factures
             int? vlNoEnregDossier;
 
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseCab);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             vlNoEnregDossier = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(strFactureManArg.strFrmFactMan.dbcDossierClientSelMis), true, true);
             // The group list depends on the file currently selected, so the file combo has to be
             // set before this runs.
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntiteAndNoEnregDossier(strFactureManArg.strDosEntite.vlDosNoEnreg, vlNoEnregDossier, false), "Groupes");
-            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg");
+            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", null);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
         }
 
@@ -174,9 +173,9 @@ namespace BillingDAO.Factures
         void LoadDbComboGroupeFacturationForEnteteFacture(ref StruFactureMan strFactureManArg)
         {
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseCab);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(strFactureManArg.strDosEntite.vlDosNoEnreg, false), "Groupes");
-            strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationFacture, "grpLibCodeGroupe0001", "grpNoEnreg");
+            strFactureManArg.strFrmFactMan.clsForDataComboGrpFacture.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationFacture, "grpLibCodeGroupe0001", "grpNoEnreg", null);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
             // The selection is made after the connection is closed and the list is bound, so the
             // value matches an item in the bound list.
@@ -190,9 +189,9 @@ namespace BillingDAO.Factures
         void LoadDbComboGroupeFacturationForLfa01(ref StruFactureMan strFactureManArg)
         {
             SqlConnection ObjConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, EnumBaseOpened.BaseCab);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref ObjConnection, 3);
             strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.LoadDatas(ObjConnection, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(strFactureManArg.strDosEntite.vlDosNoEnreg, false), "Groupes");
-            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg");
+            strFactureManArg.strFrmFactMan.clsForDataComboGrpFactSelMis.ConnectDbComboToDatas(strFactureManArg.strFrmFactMan.dbcGroupeFacturationSelMis, "grpLibCodeGroupe0001", "grpNoEnreg", null);
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(ObjConnection);
         }
 
@@ -258,7 +257,7 @@ namespace BillingDAO.Factures
         /// </summary>
         public void LoadOnStruFactureManDatasEntGrpDosFactureManuelle(ref StruFactureMan strFactureManArg)
         {
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, EnumBaseOpened.BaseCab, EnumBaseOpened.BaseGI);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             strFactureManArg.strDosEntite.vszDosCodeDossier = strFactureManArg.vszCodeEntiteVpdFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strFactureManArg.strArg, strFactureManArg.strDosEntite);
             strFactureManArg.strDosDossier.vszDosCodeDossier = strFactureManArg.vszCodeDossierVpdFrm;
@@ -384,7 +383,7 @@ namespace BillingDAO.Factures
             switch (strFactureManArg.enumTypeFactureForAddFrm)
             {
                 case EnumTypeFactureForAdd.PrlvtHorsFacture:
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, EnumBaseOpened.BaseCab, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
                     strFactureManArg.strMis.vlMisNoEnreg = strFactureManArg.vlNoEnregMisFrm;
                     bool bExistsMis;
                     bExistsMis = ClassesDAO.RechEnregTables.bRechEnregTableMissionsWithMisNoEnreg(strFactureManArg.strArg, strFactureManArg.strMis, strFactureManArg.strMia, strFactureManArg.strMic, strFactureManArg.strMim);
@@ -504,14 +503,14 @@ namespace BillingDAO.Factures
                 if (!(strFactureManArg.strFiltrePrcp01.strFiltreMissions.bAllMissEntiteForAddFactureManuelleFrm))
                 {
                     FrmAjoutFactureMan01 FrmAjoutFactureMan01 = new FrmAjoutFactureMan01(ArgumentsDAO, ClassesDAO);
-                    strFactureManArg.CopyAttributes(false, enumTypeFactureForAdd);
+                    strFactureManArg.CopyAttributes(false, enumTypeFactureForAdd, null);
                     FrmAjoutFactureMan01.gStrFactureMan = strFactureManArg;
                     FrmAjoutFactureMan01.ShowDialog();
                 }
                 else
                 {
                     FrmAjoutFactureMan02 FrmAjoutFactureMan02 = new FrmAjoutFactureMan02(ArgumentsDAO, ClassesDAO);
-                    strFactureManArg.CopyAttributes(false, enumTypeFactureForAdd);
+                    strFactureManArg.CopyAttributes(false, enumTypeFactureForAdd, null);
                     FrmAjoutFactureMan02.gStrFactureMan = strFactureManArg;
                     FrmAjoutFactureMan02.ShowDialog();
                 }
@@ -532,8 +531,8 @@ namespace BillingDAO.Factures
             string messWithTyp = "Génération de l'avoir impossible.";
             strFactureManArg.Initialize();
             strFactureManArg.RensStruFiltrePrcp01(ref strArgArg);
-            strFactureManArg.CopyAttributes(false, EnumTypeFactureForAdd.Avoir);
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, EnumBaseOpened.BaseCab, EnumBaseOpened.BaseGI);
+            strFactureManArg.CopyAttributes(false, EnumTypeFactureForAdd.Avoir, null);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strFactureManArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             {
                 // A null or zero invoice number is rejected before any lookup. Each later check
                 // runs only while every earlier one has passed, so at most one message is shown.

@@ -2,13 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ADODB;
-using BillingToolsDAO;
-using BilllingToolsDAO;
 using CalneLia.BillingCore;
 using dao = ADODB.Recordset;
-using Core = CalneLia.Billing.Presentation.Core;
-using Etat = CalneLia.BillingCore.Etat;
-using Facture = CalneLia.BillingCore.Facture;
 
 namespace BillingDAO.Forms
 {

@@ -3,12 +3,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CalneLia.Billing.Presentation;
 using Microsoft.VisualBasic;
 
 using ADODB;
 
-using LanvaFen.Xls;
 using LanvaFen.Tools;
 
 #endregion

@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using System.Data;
 using System.Data.SqlClient;
 
-using LanvaFen.Xls;
 
 using BillingDAO.Others;
 using BillingDAO.Libraries;
@@ -14,12 +13,9 @@ using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
 using LanvaFen.Tools;
 
-using CalneLia.Billing.Presentation.Constants;
-using CalneLia.Billing.Presentation.Controller;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using Constants = CalneLia.Billing.Presentation.Constants.Constants;
-using EnumResources = BillingDAO.ConstantsTypes.EnumResources;
+using EnumResources = BillingDAO.EnumResources;
 using ClassesDAO = BillingDAO.Libraries.ClassesDAO;
 
 namespace BillingDAO.Forms

@@ -3,7 +3,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.VisualBasic; // Install-Package Microsoft.VisualBasic -Version 10.3.0
-using CalneLia.Billing.Presentation;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.ConstantsTypes;
@@ -100,7 +99,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 // An exception here is reported with EnumEndPrgException.Yes, unlike the model
                 // list generation which takes this from its caller.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "Erreur", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "Erreur", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 bRetour = false;
             }
             return bRetour;
@@ -199,7 +198,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "Erreur", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, TITLE_FUNCTION, "Erreur", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
                 bRetour = false;
             }
             return bRetour;

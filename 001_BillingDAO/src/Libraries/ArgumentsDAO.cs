@@ -8,12 +8,9 @@ using BillingDAO.Forms;
 
 using LanvaFen.Tools;
 using CalneLia.Billing;
-using LanvaFen.Encrypted;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.ConstantsTypes;
-using CalneLia.Billing.WRAP;
 
-using SqlServerTypes;
 
 
 namespace BillingDAO.Libraries
@@ -417,8 +414,8 @@ namespace BillingDAO.Libraries
 
                 bIfRetVal = false;
 
-                // The text file is read only when the enum is _0No.
-                if (readFileCopieTableSqlSvrTxt == EnumReadFileCopieTableSqlSvrTxt._0No)
+                // The text file is read only when the enum is Yes.
+                if (readFileCopieTableSqlSvrTxt == EnumReadFileCopieTableSqlSvrTxt.Yes)
                 {
                     strArgs.szArgumentApp = szLireLigneCommandeInFileTxt();
                 }

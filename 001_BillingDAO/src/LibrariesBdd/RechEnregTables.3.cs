@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using LanvaFen.Xls;
 using ADODB;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Tables;
 using BillingDAO.Libraries;
-using SCaMi = LanvaFen.Tools.ConstantsTypes;
-using SCaTa = LanvaFen.Tools.Tables;
-using SCaXl = LanvaFen.Xls.Libraries;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.LibrariesBdd

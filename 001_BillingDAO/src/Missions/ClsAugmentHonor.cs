@@ -1,5 +1,5 @@
 using System;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Missions
 {
@@ -46,7 +46,7 @@ namespace BillingDAO.Missions
         public void Initialize()
         {
             bAugmentationHonoraires = false;
-            enumTypeAugmHonorMissFixerFrm = EnumTypeAugmHonorMiss.StdConstruct;
+            enumTypeAugmHonorMissFixerFrm = EnumTypeAugmHonorMiss.None;
         }
     }
 }

@@ -5,12 +5,7 @@ using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore.Database;
 using ADODB;
 using System.Windows.Forms;
-using ConstantsBilling;
-using CalneLia.BillingCore.Utilities.Constants;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
-using CalneLia.Core.FormController;
-using CalneLia.Core.QueryEngine;
 using BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.PeriodicitePriberel
@@ -176,7 +171,7 @@ namespace BillingDAO.PeriodicitePriberel
                 3,
                 EnumBaseOpened.BaseGI,
                 EnumAffDialogException.No, 
-                EnumEndPrgException.EndPrgWith); 
+                EnumEndPrgException.Yes); 
 
             // Clearing is optional so the caller can choose between a full reload and adding to
             // what is already shown. Without the clear, existing keys block duplicate nodes.
@@ -341,7 +336,7 @@ namespace BillingDAO.PeriodicitePriberel
                 3,
                 EnumBaseOpened.BaseGI,
                 EnumAffDialogException.No,
-                EnumEndPrgException.EndPrgWith);
+                EnumEndPrgException.Yes);
 
             szReqSelect = "Select * From PeriodiciteLigne Where ";
             szReqSelect += " plgNoEnregMbu = ";
@@ -683,7 +678,7 @@ namespace BillingDAO.PeriodicitePriberel
                 strDatasPeriodiciteArg.strArg,
                 3,
                 EnumBaseOpened.BaseGI, EnumAffDialogException.No,
-                EnumEndPrgException.EndPrgWith);
+                EnumEndPrgException.Yes);
 
             // Staging goes through the connection opened just above, and that connection is closed
             // only after the transfer, so the checks and the procedure see the same staged rows.
@@ -754,7 +749,7 @@ namespace BillingDAO.PeriodicitePriberel
                     3,
                     EnumBaseOpened.BaseGI,
                     EnumAffDialogException.No,
-                    EnumEndPrgException.EndPrgWith);
+                    EnumEndPrgException.Yes);
 
                 szReqSql = "Delete From PeriodiciteLigne Where plgNoEnregMbu = ";
                 szReqSql += ClassesDAO.Library.szRenvNbreSQLInteger(

@@ -2,6 +2,7 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using CalneLia.BillingCore;
+using Database = CalneLia.BillingCore.Database;
 using System.Windows.Forms;
 
 namespace BillingDAO.PrelvtSEPA
@@ -248,7 +249,7 @@ namespace BillingDAO.PrelvtSEPA
 		/// </summary>
 		public void LancerReadDatasInPsePslXmlSepa(ref BillingDAO.ConstantsTypes.StruPrlvtSepa strPrlvtSepaArg)
 		{
-			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.None, Database.EnumEndPrgException.None);
+			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg, 3, EnumBaseOpened.BaseGI, Database.EnumAffDialogException.No, Database.EnumEndPrgException.No);
 
 			// The temporary rows are deleted by application code before any insert, so record
 			// numbers restarting from the current counter do not collide with rows left by an

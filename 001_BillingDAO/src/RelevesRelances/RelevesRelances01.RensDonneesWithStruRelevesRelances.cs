@@ -7,13 +7,10 @@ using BillingDAO;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.RelevesRelances;
-using CalneLia.BillingCore.Sql;
 using BillingDAO.ConstantsTypes;
-using CalneLia.BillingExceptions;
 using BillingDAO.ConstantsTypes.Enums;
 using BillingDAO.Forms;
 using BillingDAO.Tables;
-using CalneLia.BillingCore.SecurityLogon;
 
 namespace BillingDAO.RelevesRelances
 {
@@ -39,9 +36,9 @@ namespace BillingDAO.RelevesRelances
             {
                 strRelevesRelancesArg.strRelevesRelancesXml.viChoixRechClientDebiteurCrediteur = 3;
             }
-            if (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm == EnumTypeSortieReleveRelance.RelancesSeules)
+            if (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm == EnumTypeSortieReleveRelance.Relance)
             {
-                strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm = EnumTypeSortieReleveRelance.ReleveAvecTransmissionContentieuxEtRelances;
+                strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm = EnumTypeSortieReleveRelance.Relance;
             }
             // Civilité du client
             if (this.ClassesDAO.CopyLibrary.lfNullZero(strRelevesRelancesArg.strRelevesRelancesXml.viChoixEditionTitreCiviliteClient) == 0)
@@ -190,10 +187,10 @@ namespace BillingDAO.RelevesRelances
             // Libellé de l'état
             switch (strRelevesRelancesArg.strRelevesRelancesXml.enumTypeSortieReleveRelanceFrm)
             {
-                case EnumTypeSortieReleveRelance.ReleveAvecDoublesInteretsEtFrais:
+                case EnumTypeSortieReleveRelance.Releve:
                     strRelevesRelancesArg.vszLibelleEtatReleveRelance = "Relevé";
                     break;
-                case EnumTypeSortieReleveRelance.ReleveAvecTransmissionContentieuxEtRelances:
+                case EnumTypeSortieReleveRelance.Relance:
                     strRelevesRelancesArg.vszLibelleEtatReleveRelance = "Relance";
                     break;
             }

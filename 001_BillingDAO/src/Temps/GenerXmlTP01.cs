@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using CalneLia.BillingCore.Database;
 using CalneLia.BillingCore.FileCopier;
 using System;
-using static CalneLia.BillingCore.Constants;
 
 namespace BillingDAO.Temps
 {
@@ -191,7 +190,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseFileNameXmlTPInFileTxt", "", EnumWithArgLineCmde.False, EnumEndPrgException.True, EnumAffDialogException.True, EnumFileNameLog.False);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseFileNameXmlTPInFileTxt", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -250,7 +249,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjouteFileNameXmlTPInFileTxt", szFileNameFileTxt, EnumWithArgLineCmde.False, EnumEndPrgException.True, EnumAffDialogException.True, EnumFileNameLog.False);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AjouteFileNameXmlTPInFileTxt", szFileNameFileTxt, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -272,7 +271,7 @@ namespace BillingDAO.Temps
                 strXmlReadCmiArg.strReadXml.objRoot.AppendChild((System.Xml.XmlNode)strXmlReadCmiArg.strReadXml.objXMLDOMAmi.CreateTextNode("\r\n"));
                 ClassesDAO.CopyLibraries.CreerRepertoire(ClassesDAO.CopyLibrary.szNullVide(szRenvPathXmlTP(strXmlReadCmiArg)));
                 // An existing file with the same name is deleted before the new one is saved.
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameToSave, EnumAffDialogException.True) == true)
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szFileNameToSave, EnumAffDialogException.Yes) == true)
                 {
                     Microsoft.VisualBasic.FileSystem.Kill(szFileNameToSave);
                 }
@@ -565,12 +564,12 @@ namespace BillingDAO.Temps
                 {
                     case (int)EnumFileNameXmlTP.Pmd:
                         {
-                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strXmlReadCmiArg.rcdProXml01, szRequeteSql, strXmlReadCmiArg.strArg);
                             // The SQL is logged only in development mode.
                             if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm() == true)
                             {
-                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.GiCoala);
+                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.LocalBaseErreursLog);
                             }
 
                             break;
@@ -593,13 +592,13 @@ namespace BillingDAO.Temps
                             // pass follows a ProdModif pass that left it open.
                             if (strXmlReadCmiArg.strArg.strTbaSql.bOpenBddOrigSqlSrv01 == false)
                             {
-                                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
                             }
 
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strXmlReadCmiArg.rcdProXml01, szRequeteSql, strXmlReadCmiArg.strArg);
                             if (strXmlReadCmiArg.strArg.GetCoalaEnDevFrm() == true)
                             {
-                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.GiCoala);
+                                ClassesDAO.CopyLibraries.logErreur("OpenRecordSetForXmlTP", szRequeteSql, default, default, EnumFileNameLog.LocalBaseErreursLog);
                             }
 
                             break;
@@ -842,7 +841,7 @@ namespace BillingDAO.Temps
                 strXmlReadCmiLocalArg.strXmlWriteTP.bRenvoyerLignesNonRecues = false;
                 strXmlReadCmiLocalArg.strXmlWriteTP.bTransfererAllPmd = false;
                 strXmlReadCmiLocalArg.bBddOpenGiTempsMdbADO = false;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, 3, EnumBaseOpened.BaseGI);
                 // ProdModif is cleaned up before the collaborators are read, so the export sees
                 // the result of that cleanup.
                 SupprEnregInProdModif(strXmlReadCmiLocalArg);
@@ -887,7 +886,7 @@ namespace BillingDAO.Temps
                 // In this mode, ProdModif rows already transferred are included again.
                 strXmlReadCmiLocalArg.strXmlWriteTP.bTransfererAllPmd = true;
                 strXmlReadCmiLocalArg.bBddOpenGiTempsMdbADO = false;
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiLocalArg.strArg, 3, EnumBaseOpened.BaseGI);
                 strXmlReadCmiLocalArg.vszCodeCollaboSiteAmi = strXmlReadCmiLocalArg.strArg.strArgTrait.vszCodeCollaboSiteFrm;
                 // A ProdModif file is written first, then a Maj file from Production, both under
                 // the Multisite path for the same collaborator.
@@ -1135,7 +1134,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 bTesteAvantEnvoiXmlTPForFacturation = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesteAvantEnvoiXmlTPForFacturation", "", EnumWithArgLineCmde.False, EnumEndPrgException.True, default, default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTesteAvantEnvoiXmlTPForFacturation", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, default, default);
             }
             finally
             {
@@ -1930,7 +1929,7 @@ namespace BillingDAO.Temps
                 if (Strings.Len(szQryWhereArg) > 0)
                 {
                     string szRequeteSql = "Select Max(pmdNoEnreg) As noEnregMax001 From ProdModif " + szQryWhereArg;
-                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, (int)EnumNumBase.BaseGI, EnumBaseOpened.BaseGI);
+                    ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, EnumBaseOpened.BaseGI);
                     ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdPmd, szRequeteSql, strXmlReadCmiArg.strArg);
                     // The three filters are probed one after another. The stored value only ever
                     // grows, so it ends as the maximum over all three. A filter that matches no

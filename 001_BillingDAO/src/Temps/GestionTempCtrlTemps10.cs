@@ -5,13 +5,10 @@ using ADODB;
 using VB = Microsoft.VisualBasic;
 using Microsoft.VisualBasic;
 using Constantes = BillingDAO.ConstantsTypes;
-using CustomMessageBox = CalneLia.BillingCore.CustomMessageBox;
 
 using CalneLia.BillingCore;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
-using BillingDAO.Reporting;
-using BillingDAO.Classes;
 
 namespace BillingDAO.Temps
 {

@@ -1,0 +1,12 @@
+namespace BillingDAO.ConstantsTypes
+{
+    /// <summary>
+    /// Choice of a pre-billing selection option (from 1, in the order its cases are tested).
+    /// </summary>
+    public enum EnumElementsStatutDossierASelectionner
+    {
+        TousStatutDossierCoches = 1,
+        NonArchive = 2,
+        Archive = 3,
+    }
+}

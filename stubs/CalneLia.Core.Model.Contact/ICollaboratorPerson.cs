@@ -1,0 +1,13 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+namespace CalneLia.Core.Model.Contact
+{
+    public interface ICollaboratorPerson
+    {
+        string Id { get; }
+        string Code { get; }
+        string FirstName { get; }
+        string LastName { get; }
+        string Email { get; }
+        string CloudId { get; }
+    }
+}
