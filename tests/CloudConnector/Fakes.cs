@@ -61,7 +61,6 @@ namespace Tests.CloudConnector
     {
         public string Id { get; set; } = "E1";
         public string InstitutionId { get; set; } = "I1";
-        public string DisplayName { get; set; }
         public string FullName { get; set; }
         public Guid CloudConnectorId { get; set; }
         public ICompanyPerson CompanyPerson => this;
