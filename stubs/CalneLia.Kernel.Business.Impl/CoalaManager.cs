@@ -53,6 +53,11 @@ namespace CalneLia.Kernel.Business.Impl
             return null;
         }
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        /// <summary>The host's consultation of an account (its own window, not part of this suite): the stand-in opens nothing.</summary>
+        public void OpenAccountView(string entityCode, string accountCode, string companyCode)
+        {
+        }
+
         public dynamic GetCompanyId(params object[] args)
         {
             return null;

@@ -12,6 +12,7 @@ namespace CalneLia.Kernel.Core.Gui.Forms
     {
         Default,
         Primary,
-        Secondary
+        Secondary,
+        Action
     }
 }

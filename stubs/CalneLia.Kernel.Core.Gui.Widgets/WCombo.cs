@@ -10,5 +10,7 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's combo box: a ComboBox.</summary>
     public class WCombo : ComboBox
     {
+        /// <summary>Whether the Tab key is taken by the box instead of moving the focus.</summary>
+        public bool TabKeyIsInput { get; set; }
     }
 }

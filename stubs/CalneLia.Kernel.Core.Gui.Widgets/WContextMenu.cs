@@ -10,6 +10,14 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's context menu: a ContextMenuStrip.</summary>
     public class WContextMenu : ContextMenuStrip
     {
+        public WContextMenu()
+        {
+        }
+
+        public WContextMenu(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
         public WMenuBarItem AddMenuItem(string text)
         {
             var item = new WMenuBarItem(text);

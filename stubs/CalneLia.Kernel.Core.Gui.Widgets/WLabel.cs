@@ -11,6 +11,7 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     public class WLabel : Label
     {
         public bool IsHeader { get; set; }
+        public bool IsTitle { get; set; }
         public bool IsFooter { get; set; }
         public CalneLia.Kernel.Core.Gui.Forms.RoundedCorner RoundedCorner { get; set; }
 

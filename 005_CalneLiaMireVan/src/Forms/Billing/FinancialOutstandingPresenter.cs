@@ -1,5 +1,5 @@
 using CalneLia.MireVan.Commands;
-using CalneLia.MireVan.Forms.Commands;
+using CalneLia.MireVan.Commands.Billing;
 using CalneLia.MireVan.Mappers;
 using CalneLia.MireVan.Services;
 using CalneLia.MireVan.Services.Models;
@@ -8,7 +8,7 @@ using CalneLia.MireVan.Services.Models.Billing;
 using CalneLia.Kernel.Business.Impl;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Gui;
-using CalneLia.Kernel.Model.Site.SiteCoala;
+using static CalneLia.Kernel.Model.Site.SiteCoala;
 
 using System;
 using System.Data.SqlClient;

@@ -1,13 +1,12 @@
-// Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Core.Services
+namespace CalneLia.MireVan.Services
 {
-    /// <summary>The companies' accounts: their periods and closings (none known here).</summary>
+    /// <summary>The companies' accounts: their periods, closings and totals (no accounting file is read here: none known).</summary>
     public class AccountingService
     {
         public List<DateTime[]> GetAccountingPeriods(string companyCode)
@@ -23,6 +22,18 @@ namespace CalneLia.Core.Services
         public List<DateTime> GetRevisionDatesForPeriod(string companyCode, DateTime[] period)
         {
             return new List<DateTime>();
+        }
+
+        /// <summary>The format the amounts are shown in.</summary>
+        public string GetCurrencyFormat()
+        {
+            return "N2";
+        }
+
+        /// <summary>The account's totals at the date in the entity's accounting; null when it has none.</summary>
+        public CalneLia.MireVan.Services.Models.Accounting.AccountTotals GetAccountTotalsAtForEntity(string entityCode, DateTime date, string accountCode)
+        {
+            return null;
         }
 
         public bool IsAccountingClosedAtDate(string companyCode, DateTime date)
