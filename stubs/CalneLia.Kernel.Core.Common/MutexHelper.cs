@@ -25,13 +25,14 @@ namespace CalneLia.Kernel.Core.Common
         public static void Unlock(string name) { Monitor.Exit(Get(name)); }
 
         /// <summary>Takes the lock; disposing the result releases it. The data describes the caller (unused here).</summary>
-        public static IDisposable LockExt(Func<object> caller)
+        public static MutexReleaser LockExt(Func<object> caller)
         {
             Monitor.Enter(Sync);
-            return new Releaser();
+            return new MutexReleaser();
         }
 
-        private sealed class Releaser : IDisposable
+        /// <summary>Leaves the lock when disposed.</summary>
+        public sealed class MutexReleaser : IDisposable
         {
             private bool released;
 

@@ -11,6 +11,7 @@ namespace CalneLia.Kernel.Core.Common
     public static class SiteSettings
     {
         private static Dictionary<string, string> values;
+        private static string chosenFile;
 
         public static string FileName
         {
@@ -20,7 +21,7 @@ namespace CalneLia.Kernel.Core.Common
         /// <summary>Reads the settings from that file from now on (the host's choice of site).</summary>
         public static void Use(string file)
         {
-            Environment.SetEnvironmentVariable("CALNELIA_SITE_SETTINGS", file);
+            chosenFile = file;
             values = null;
         }
 
@@ -29,7 +30,7 @@ namespace CalneLia.Kernel.Core.Common
             if (values == null)
             {
                 var read = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                var file = Environment.GetEnvironmentVariable("CALNELIA_SITE_SETTINGS") ?? FileName;
+                var file = chosenFile ?? Environment.GetEnvironmentVariable("CALNELIA_SITE_SETTINGS") ?? FileName;
                 if (System.IO.File.Exists(file))
                 {
                     foreach (var line in System.IO.File.ReadAllLines(file))

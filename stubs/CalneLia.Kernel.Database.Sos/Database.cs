@@ -31,6 +31,8 @@ namespace CalneLia.Kernel.Database.Sos
             if (json is JSONObject) o.UpdateFromJSONObject_((JSONObject)json);
             return o;
         }
+        public Locker _Locker { get; } = new Locker();
+
         public void CommitAndDiscard() { }
         public void Commit() { }
         public void End(bool commit) { }

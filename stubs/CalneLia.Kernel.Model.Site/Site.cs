@@ -29,38 +29,40 @@ namespace CalneLia.Kernel.Model.Site
         public CalneLia.Core.Services.ICollaboratorsService CollaboratorsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
         public ProfilsLocaux _ProfilsLocaux() { return new ProfilsLocaux(); }
 
-        // The services the host hands the site at start (Set...), read back by the program.
-        public dynamic ApplicationsService { get; set; }
-        public dynamic SiteService { get; set; }
-        public dynamic PayloadGeneratorFactory { get; private set; }
-        public dynamic PayloadInjectorFactory { get; private set; }
-        public dynamic CloudConnectorService { get; private set; }
-        public dynamic SmartTransactionsService { get; private set; }
-        public dynamic LinkUpService { get; private set; }
-        public dynamic DocumentsService { get; private set; }
-        public dynamic CoalaService { get; private set; }
-        public dynamic AuthService { get; private set; }
-        public dynamic InvoicesDocumentsService { get; private set; }
-        public dynamic InvoicesService { get; private set; }
-        public dynamic EdiService { get; private set; }
-        public dynamic SolviVanAuthenticator { get; private set; }
-        public dynamic SharedAccountingService { get; private set; }
-        public dynamic BillingService { get; private set; }
+        // The services the host hands the site at start (Set...), read back by the program. Those whose
+        // type is the program's own (the sign-in authenticator, the shared accounting service) or lives
+        // in a stand-in assembly of its own (the payload factories) are held as objects.
+        public CalneLia.Core.Services.IApplicationsService ApplicationsService { get; set; }
+        public ISiteService SiteService { get; set; } = new SiteService();
+        public object PayloadGeneratorFactory { get; private set; }
+        public object PayloadInjectorFactory { get; private set; }
+        public CalneLia.Core.Services.ICloudConnectorService CloudConnectorService { get; private set; }
+        public CalneLia.SmartTransactionsService.SmartTransactionsService SmartTransactionsService { get; private set; }
+        public CalneLia.LinkUp.Services.LinkUpService LinkUpService { get; private set; }
+        public CalneLia.Kernel.Core.Documents.DocumentsService DocumentsService { get; private set; }
+        public CalneLia.Core.Services.ICoalaService CoalaService { get; private set; }
+        public CalneLia.AuthService.AuthService AuthService { get; private set; }
+        public CalneLia.Kernel.Invoices.InvoicesDocumentsService InvoicesDocumentsService { get; private set; }
+        public CalneLia.Kernel.Invoices.InvoicesService InvoicesService { get; private set; }
+        public CalneLia.Edi.Services.EdiService EdiService { get; private set; }
+        public object SolviVanAuthenticator { get; private set; }
+        public object SharedAccountingService { get; private set; }
+        public CalneLia.Billing.IBillingService BillingService { get; private set; }
 
-        public void SetLinkUpService(object service) { LinkUpService = service; }
-        public void SetDocumentsService(object service) { DocumentsService = service; }
-        public void SetCoalaService(object service) { CoalaService = service; }
+        public void SetLinkUpService(CalneLia.LinkUp.Services.LinkUpService service) { LinkUpService = service; }
+        public void SetDocumentsService(CalneLia.Kernel.Core.Documents.DocumentsService service) { DocumentsService = service; }
+        public void SetCoalaService(CalneLia.Core.Services.ICoalaService service) { CoalaService = service; }
         public void SetPayloadGeneratorFactory(object factory) { PayloadGeneratorFactory = factory; }
         public void SetPayloadInjectorFactory(object factory) { PayloadInjectorFactory = factory; }
-        public void SetCloudConnectorService(object service) { CloudConnectorService = service; }
-        public void SetAuthService(object service) { AuthService = service; }
-        public void SetSmartTransactionsService(object service) { SmartTransactionsService = service; }
-        public void SetInvoiceDocumentService(object service) { InvoicesDocumentsService = service; }
-        public void SetInvoicesService(object service) { InvoicesService = service; }
-        public void SetEdiService(object service) { EdiService = service; }
+        public void SetCloudConnectorService(CalneLia.Core.Services.ICloudConnectorService service) { CloudConnectorService = service; }
+        public void SetAuthService(CalneLia.AuthService.AuthService service) { AuthService = service; }
+        public void SetSmartTransactionsService(CalneLia.SmartTransactionsService.SmartTransactionsService service) { SmartTransactionsService = service; }
+        public void SetInvoiceDocumentService(CalneLia.Kernel.Invoices.InvoicesDocumentsService service) { InvoicesDocumentsService = service; }
+        public void SetInvoicesService(CalneLia.Kernel.Invoices.InvoicesService service) { InvoicesService = service; }
+        public void SetEdiService(CalneLia.Edi.Services.EdiService service) { EdiService = service; }
         public void SetSolviVanAuthenticator(object authenticator) { SolviVanAuthenticator = authenticator; }
         public void SetSharedAccountingService(object service) { SharedAccountingService = service; }
-        public void SetBillingService(object service) { BillingService = service; }
+        public void SetBillingService(CalneLia.Billing.IBillingService service) { BillingService = service; }
 
         /// <summary>The cloud-id storage partition of an application: the site folder's name and the application.</summary>
         public string ComputeCloudIdStoragePartitionKey(object application)

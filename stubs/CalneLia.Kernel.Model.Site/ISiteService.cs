@@ -1,0 +1,9 @@
+// Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
+namespace CalneLia.Kernel.Model.Site
+{
+    /// <summary>The site's stored record.</summary>
+    public interface ISiteService
+    {
+        ISiteEntity GetSite();
+    }
+}
