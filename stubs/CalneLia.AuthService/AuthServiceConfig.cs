@@ -9,7 +9,7 @@ namespace CalneLia.AuthService
 {
     public class AuthServiceConfig
     {
-        public dynamic AuthEndPoint { get; set; }
-        public dynamic TokenEndPoint { get; set; }
+        public string AuthEndPoint { get; set; }
+        public string TokenEndPoint { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace CalneLia.BusinessCloud.Common.IoC
 {
     public class SbcConfig
     {
-        public dynamic Environment { get; set; }
-        public dynamic CloudIdStoragePartition { get; set; }
+        public string Environment { get; set; }
+        public string CloudIdStoragePartition { get; set; }
     }
 }

@@ -9,11 +9,11 @@ namespace CalneLia.Connectors
 {
     public class CloudConnectorConfig
     {
-        public dynamic EndPoint { get; set; }
-        public dynamic UserName { get; set; }
-        public dynamic UserPassword { get; set; }
-        public dynamic RootDirectory { get; set; }
-        public dynamic AzureEndPoint { get; set; }
-        public dynamic MaxWaitingBatches { get; set; }
+        public string EndPoint { get; set; }
+        public string UserName { get; set; }
+        public string UserPassword { get; set; }
+        public string RootDirectory { get; set; }
+        public string AzureEndPoint { get; set; }
+        public int MaxWaitingBatches { get; set; }
     }
 }

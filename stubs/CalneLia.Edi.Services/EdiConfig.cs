@@ -9,10 +9,10 @@ namespace CalneLia.Edi.Services
 {
     public class EdiConfig
     {
-        public dynamic EndPoint { get; set; }
-        public dynamic SoapEndPoint { get; set; }
-        public dynamic JdcSoapEndPoint { get; set; }
-        public dynamic RootDirectory { get; set; }
-        public dynamic BankStatementsDirectory { get; set; }
+        public string EndPoint { get; set; }
+        public string SoapEndPoint { get; set; }
+        public string JdcSoapEndPoint { get; set; }
+        public string RootDirectory { get; set; }
+        public string BankStatementsDirectory { get; set; }
     }
 }

@@ -58,7 +58,8 @@ namespace CalneLia.Kernel.Gui.Editors
         {
             return null;
         }
-        public dynamic EtatCoala { get; set; }
+        /// <summary>The firm's state object, whose script rules give the menus.</summary>
+        public CalneLia.Kernel.Model.Common.ObjetLangageGOO EtatCoala { get; set; } = new CalneLia.Kernel.Model.Common.ObjetLangageGOO();
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic MenuConfiguration(params object[] args)

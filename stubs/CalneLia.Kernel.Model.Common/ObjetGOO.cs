@@ -20,6 +20,12 @@ namespace CalneLia.Kernel.Model.Common
 
         public void SetTouch_(bool touched) { Touched = touched; }
 
+        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
+        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
+
+        /// <summary>The text the script rule of that name gives at the date: the stand-in has no script rule, so none.</summary>
+        public string ExecuterRubriqueChaineDeNom_au_(string name, int date) { return null; }
+
         /// <summary>Runs the object's script rule of that name at the date: the stand-in has no script rule, so nothing.</summary>
         public object ExecuterRubriqueChaineDeNom_au_arguments_types_(string name, int date, CalneLia.Kernel.Core.CoalaType.ValueStack arguments) { return null; }
 

@@ -9,7 +9,5 @@ namespace CalneLia.Kernel.Model.Dossier
     {
         public CoalaCollection Etablissements { get; } = new CoalaCollection();
         public CoalaCollection GetEtablissements() { return Etablissements; }
-        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
-        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
     }
 }

@@ -9,10 +9,10 @@ namespace CalneLia.LinkUp.Services
 {
     public class LinkUpConnectorConfig
     {
-        public dynamic FrontEndPoint { get; set; }
-        public dynamic EndPoint { get; set; }
-        public dynamic BankinEndPoint { get; set; }
-        public dynamic Environment { get; set; }
-        public dynamic CloudIdStoragePartition { get; set; }
+        public string FrontEndPoint { get; set; }
+        public string EndPoint { get; set; }
+        public string BankinEndPoint { get; set; }
+        public string Environment { get; set; }
+        public string CloudIdStoragePartition { get; set; }
     }
 }
