@@ -51,7 +51,8 @@ namespace CalneLia.Kernel.Gui.Editors
         {
             return null;
         }
-        public dynamic ObjetCourant { get; set; }
+        /// <summary>The object the editor shows.</summary>
+        public object ObjetCourant { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic SetInfos_(params object[] args)
@@ -71,10 +72,10 @@ namespace CalneLia.Kernel.Gui.Editors
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic InitStatusBarOn_(params object[] args)
+        /// <summary>Adds a status bar to the window.</summary>
+        public void InitStatusBarOn_(CalneLia.Kernel.Core.Gui.Widgets.WWindow window)
         {
-            return null;
+            window.Controls.Add(new System.Windows.Forms.StatusStrip());
         }
     }
 }

@@ -9,10 +9,9 @@ namespace CalneLia.Kernel.Gui.Editors
 {
     public class Editor : EditeurGOO
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic McmCreateView(params object[] args)
+        /// <summary>Builds the editor's view (tree, list, menus) in its window: the window shows its main page here.</summary>
+        public void McmCreateView()
         {
-            return null;
         }
     }
 }

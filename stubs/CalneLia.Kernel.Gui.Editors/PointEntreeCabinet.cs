@@ -16,16 +16,9 @@ namespace CalneLia.Kernel.Gui.Editors
 
         public virtual CalneLia.Kernel.Model.Common.NoeudArbre NoeudCourant { get { return null; } }
 
-        public object ObjetCourant { get; set; }
-
         public virtual CalneLia.Kernel.Core.CoalaType.CoalaAssociation McMenu()
         {
             return new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(new CalneLia.Kernel.Core.CoalaType.CoalaCollection(), new CalneLia.Kernel.Core.CoalaType.CoalaCollection());
-        }
-
-        /// <summary>Builds the firm's view (tree, list, menus) in the window: the window shows the main page here.</summary>
-        public void McmCreateView()
-        {
         }
 
         public void ComputeTraitementsEtAdministration()
@@ -53,90 +46,81 @@ namespace CalneLia.Kernel.Gui.Editors
             get { return pointEntreeCabinetClass; }
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic InitStatusBarOn_(params object[] args)
-        {
-            return null;
-        }
         /// <summary>The firm's state object, whose script rules give the menus.</summary>
         public CalneLia.Kernel.Model.Common.ObjetLangageGOO EtatCoala { get; set; } = new CalneLia.Kernel.Model.Common.ObjetLangageGOO();
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic MenuConfiguration(params object[] args)
+        /// <summary>The title of the list of the view ("Dossiers", ...).</summary>
+        public string TitreCourant { get; set; }
+
+        public CalneLia.Kernel.Core.Gui.Widgets.IWDropDownList WidgetSelector { get; private set; }
+        public CalneLia.Kernel.Core.Gui.Widgets.WList WidgetList { get; private set; }
+        public CalneLia.Kernel.Core.Gui.Widgets.WTree WidgetTree { get; private set; }
+
+        /// <summary>The host's automation server: none runs beside this program.</summary>
+        public ServeurOleCoala ServeurOle { get; } = new ServeurOleCoala();
+
+        /// <summary>Creates the view's selector (a drop-down list) for the window.</summary>
+        public void CreateTitles_(CalneLia.Kernel.Core.Gui.Widgets.WWindow window)
+        {
+            WidgetSelector = new CalneLia.Kernel.Core.Gui.Widgets.WDropDownList();
+        }
+
+        /// <summary>Creates the view's list for the window.</summary>
+        public void CreateList_top_(CalneLia.Kernel.Core.Gui.Widgets.WWindow window, object top)
+        {
+            WidgetList = new CalneLia.Kernel.Core.Gui.Widgets.WList();
+        }
+
+        /// <summary>Creates the view's tree for the window.</summary>
+        public void CreateTree_top_(CalneLia.Kernel.Core.Gui.Widgets.WWindow window, object top)
+        {
+            WidgetTree = new CalneLia.Kernel.Core.Gui.Widgets.WTree();
+        }
+
+        /// <summary>Adds a tool bar to the window.</summary>
+        public void CreateToolBar_(CalneLia.Kernel.Core.Gui.Widgets.WWindow window)
+        {
+            window.Controls.Add(new ToolStrip { Dock = DockStyle.Top });
+        }
+
+        public void MenuFileQuit()
+        {
+            Fermer();
+        }
+
+        /// <summary>The tree node the next menu is built for.</summary>
+        public void SetCurrentNode(object node)
+        {
+            ObjetCourant = node;
+        }
+
+        /// <summary>The context menu of the current node: the framework defines none here.</summary>
+        public CalneLia.Kernel.Core.Gui.Widgets.WContextMenu ArbreGetMenu()
         {
             return null;
         }
 
-        public dynamic TitreCourant { get; set; }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CreateTitles_(params object[] args)
+        /// <summary>Runs the menu item's command: its click handlers.</summary>
+        public void ExecMenuItem_(CalneLia.Kernel.Core.Gui.Widgets.WMenuBarItem item)
         {
-            return null;
-        }
-        public dynamic WidgetSelector { get; set; }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CreateList_top_(params object[] args)
-        {
-            return null;
-        }
-        public dynamic WidgetList { get; set; }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CreateTree_top_(params object[] args)
-        {
-            return null;
-        }
-        public dynamic WidgetTree { get; set; }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CreateToolBar_(params object[] args)
-        {
-            return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic MenuFileQuit(params object[] args)
+        /// <summary>Routes the item's clicks to the handler.</summary>
+        public void BasicInstallCallback_onItem_(EventHandler callback, ToolStripItem item)
         {
-            return null;
+            if (item != null) item.Click += callback;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic SetCurrentNode(params object[] args)
+        /// <summary>Runs the menu: a menu item is clicked.</summary>
+        public void ExecuterMenu_(CalneLia.Kernel.Core.Gui.Widgets.IWidgetComponent menu)
         {
-            return null;
+            (menu as ToolStripItem)?.PerformClick();
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ArbreGetMenu(params object[] args)
+        /// <summary>The number of tabulations that start the line (its level in a menu description).</summary>
+        public int NbTabulations_(string line)
         {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecMenuItem_(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic BasicInstallCallback_onItem_(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecuterMenu_(params object[] args)
-        {
-            return null;
-        }
-        public dynamic ServeurOle { get; set; }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic NbTabulations_(params object[] args)
-        {
-            return null;
+            return line == null ? 0 : line.Length - line.TrimStart('\t').Length;
         }
     }
 }
