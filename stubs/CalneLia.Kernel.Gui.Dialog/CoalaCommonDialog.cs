@@ -89,10 +89,20 @@ namespace CalneLia.Kernel.Gui.Dialog
             return MessageBox.Show(message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic Request_(params object[] args)
+        /// <summary>Asks the user for a text: the text typed, or null when the dialog is cancelled.</summary>
+        public static string Request_(string prompt)
         {
-            return null;
+            using (var form = new Form { Text = Application.ProductName, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, Width = 360, Height = 140, MinimizeBox = false, MaximizeBox = false })
+            {
+                var label = new Label { Text = prompt, Left = 10, Top = 10, Width = 330 };
+                var box = new TextBox { Left = 10, Top = 32, Width = 330 };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 184, Top = 62 };
+                var cancel = new Button { Text = "Annuler", DialogResult = DialogResult.Cancel, Left = 265, Top = 62 };
+                form.Controls.AddRange(new Control[] { label, box, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog() == DialogResult.OK ? box.Text : null;
+            }
         }
     }
 }

@@ -14,10 +14,5 @@ namespace CalneLia.Kernel.Model.Accounting
         {
             return null;
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Editeur(params object[] args)
-        {
-            return null;
-        }
     }
 }

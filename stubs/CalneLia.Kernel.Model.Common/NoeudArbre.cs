@@ -13,18 +13,13 @@ namespace CalneLia.Kernel.Model.Common
         /// <summary>The class object: makes the instances.</summary>
         public static readonly dynamic noeudArbreClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<NoeudArbre>();
 
-        public dynamic Appli { get; set; }
+        /// <summary>The application of the node (its icon is bin/images/Appli.png of the site).</summary>
+        public string Appli { get; set; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Editeur(params object[] args)
-        {
-            return null;
-        }
+        private readonly CalneLia.Kernel.Core.CoalaType.CoalaCollection fils = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Fils(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>The node's children.</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection Fils() { return fils; }
+
     }
 }

@@ -20,6 +20,9 @@ namespace CalneLia.Kernel.Model.Common
 
         public void SetTouch_(bool touched) { Touched = touched; }
 
+        /// <summary>Opens the object's editor: the host's editors are not part of this program, so none opens (null).</summary>
+        public virtual CalneLia.Kernel.Gui.Editors.EditeurGOO Editeur() { return null; }
+
         /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
         public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
 

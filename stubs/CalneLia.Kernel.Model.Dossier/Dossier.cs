@@ -10,13 +10,10 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>A company folder of the site.</summary>
     public class Dossier : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
-        public dynamic Groupe { get; set; }
+        /// <summary>The company's name as the site shows it.</summary>
+        public string NomDossier() { return Nom; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic NomDossier(params object[] args)
-        {
-            return null;
-        }
+        public dynamic Groupe { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Id_(params object[] args)
@@ -66,11 +63,6 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Editeur(params object[] args)
-        {
-            return null;
-        }
         public dynamic Comptabilite { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
@@ -115,6 +107,7 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        public dynamic Fils { get; set; }
+        /// <summary>The company's tree nodes (its applications).</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection Fils { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
     }
 }

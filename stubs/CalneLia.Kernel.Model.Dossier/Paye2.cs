@@ -9,10 +9,5 @@ namespace CalneLia.Kernel.Model.Dossier
 {
     public class Paye2 : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Editeur(params object[] args)
-        {
-            return null;
-        }
     }
 }

@@ -71,6 +71,7 @@ namespace CalneLia.Kernel.Model.Site
             return null;
         }
 
-        public dynamic DossiersUtilises { get; set; }
+        /// <summary>The companies the collaborator has used: none is recorded here.</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection DossiersUtilises { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
     }
 }
