@@ -37,25 +37,13 @@ namespace CalneLia.Kernel.Business.Impl
             return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()?.DroitAdministration() == 2;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCompanyCloudId(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CurrentUserHasManagerProfil(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetEntitiesCollaborators(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCompanyId(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>The company's cloud id: none, the cloud connector is off.</summary>
+        public Guid? GetCompanyCloudId(string companyCode) { return null; }
+        /// <summary>Whether the signed-in collaborator has the manager profile: no profile is held here.</summary>
+        public bool CurrentUserHasManagerProfil() { return false; }
+        /// <summary>The collaborators of each firm entity: the site has no entity here.</summary>
+        public Dictionary<string, List<string>> GetEntitiesCollaborators() { return new Dictionary<string, List<string>>(); }
+        /// <summary>The company's contact id: no contact is stored for a company here.</summary>
+        public string GetCompanyId(string companyCode) { return null; }
     }
 }

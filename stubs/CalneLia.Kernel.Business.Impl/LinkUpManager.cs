@@ -17,75 +17,31 @@ namespace CalneLia.Kernel.Business.Impl
             return Instance ?? (Instance = new LinkUpManager());
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetSharedAccountingLinkUpService(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic IsAdministrator(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic IsLinkUpCollaborator(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCompanyIdByCode(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCompanyDashboardUrl(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetAccountantPortalUrl(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic IsActivatedCompany(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CurrentUserIsLinkUpCollaboratorForCompany(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>The LinkUp data kept on the site, which the shared accounting reads.</summary>
+        public CalneLia.Core.Services.ILocalLinkUpService GetSharedAccountingLinkUpService() { return new CalneLia.LinkUp.Services.LinkUpLocalService(); }
 
-        public dynamic ActivateService(params object[] args)
-        {
-            return null;
-        }
+        public bool IsAdministrator(string collaborator) { return false; }
+        public bool IsLinkUpCollaborator(string collaborator) { return false; }
+        public bool IsActivatedCompany(string companyCode) { return false; }
+        public bool CurrentUserIsLinkUpCollaboratorForCompany(string companyCode) { return false; }
 
-        public dynamic CheckService(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>The company's LinkUp id: 0, no company is on LinkUp.</summary>
+        public int GetCompanyIdByCode(string companyCode) { return 0; }
 
-        public dynamic GetCurrentUserCode(params object[] args)
-        {
-            return null;
-        }
+        public string GetCompanyDashboardUrl(string companyCode) { return null; }
+        public string GetAccountantPortalUrl() { return null; }
 
-        public dynamic GetServiceRefreshTokenExpirationDate(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>No LinkUp account: no service token is given.</summary>
+        public CalneLia.Kernel.Business.LinkUpToken ActivateService() { return null; }
+        public CalneLia.Kernel.Business.LinkUpToken CheckService() { return null; }
 
-        public dynamic GetRootAdministratorFullName(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>The signed-in collaborator's code.</summary>
+        public string GetCurrentUserCode() { return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()?.Nom; }
 
-        public dynamic GetRootAdministratorEmail(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>No refresh token: expired (zero).</summary>
+        public TimeSpan GetServiceRefreshTokenExpirationDate() { return TimeSpan.Zero; }
+
+        public string GetRootAdministratorFullName() { return null; }
+        public string GetRootAdministratorEmail() { return null; }
     }
 }

@@ -1,21 +1,23 @@
 // Stand-in for the maker's CalneLia.LinkUp.Services library: only the members this project calls.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 
 namespace CalneLia.LinkUp.Services
 {
-    public class LinkUpLocalService
+    /// <summary>The LinkUp data kept on the site: no LinkUp account is set up here, so it knows no company, country or container.</summary>
+    public class LinkUpLocalService : CalneLia.Core.Services.ILocalLinkUpService
     {
-        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
-        public LinkUpLocalService(params object[] args)
-        {
-        }
-
         public LinkUpLocalService()
         {
         }
+
+        public LinkUpLocalService(CalneLia.Core.Log.ILogger logger)
+        {
+        }
+
+        public Guid GetCompanyIdBySiren(string siren) { return Guid.Empty; }
+        public IEnumerable<JToken> GetCountries() { return new JArray(); }
+        public string GetCompanyContainerSas(string siren) { return null; }
     }
 }

@@ -1,0 +1,16 @@
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using CalneLia.Core.Model.CloudConnector;
+
+namespace CalneLia.Core.Services
+{
+    /// <summary>The cloud applications of the site's companies: the site keeps none here (the cloud connector is off).</summary>
+    public class SiteApplicationsService : IApplicationsService
+    {
+        public void CreateCompanyApplication(IApplicationEntity application) { }
+        public void DeleteCompanyApplication(string institutionId, Guid applicationId) { }
+        public void DeleteEntitiesApplication(string applicationId) { }
+        public List<IApplicationEntity> GetCompanyApplications(string institutionId) { return new List<IApplicationEntity>(); }
+    }
+}
