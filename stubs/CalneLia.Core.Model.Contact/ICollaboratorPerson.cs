@@ -3,6 +3,7 @@ namespace CalneLia.Core.Model.Contact
 {
     public interface ICollaboratorPerson
     {
+        string Id { get; }
         string Code { get; }
         string FirstName { get; }
         string LastName { get; }

@@ -4,6 +4,7 @@ namespace CalneLia.Core.Model.Contact
     public interface ICompanyPerson
     {
         string Siren { get; }
+        string FullName { get; }
         string Name { get; }
         string ZipCode { get; }
         string WebSite { get; }

@@ -6,6 +6,7 @@ namespace CalneLia.Core.Model.Contact
     {
         string Id { get; }
         string InstitutionId { get; }
+        string DisplayName { get; }
         Guid CloudConnectorId { get; set; }
         ICompanyPerson CompanyPerson { get; }
         bool IsEntity { get; }

@@ -15,6 +15,7 @@ namespace CalneLia.Core.Services
     {
         private class Person : ICollaboratorPerson
         {
+            public string Id => Code;
             public string Code { get; set; }
             public string FirstName { get; set; }
             public string LastName { get; set; }

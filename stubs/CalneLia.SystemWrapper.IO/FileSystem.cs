@@ -4,6 +4,9 @@ namespace CalneLia.SystemWrapper.IO
     /// <summary>The real file system.</summary>
     public class FileSystem : IFileSystem
     {
+        public PathWrapper Path { get; } = new PathWrapper();
+        public FileInfoFactory FileInfo { get; } = new FileInfoFactory();
+        public DirectoryInfoFactory DirectoryInfo { get; } = new DirectoryInfoFactory();
         public IFile File { get; } = new FileWrapper();
     }
 }

@@ -61,6 +61,7 @@ namespace Tests.CloudConnector
     {
         public string Id { get; set; } = "E1";
         public string InstitutionId { get; set; } = "I1";
+        public string FullName { get; set; }
         public Guid CloudConnectorId { get; set; }
         public ICompanyPerson CompanyPerson => this;
         public bool IsEntity { get; set; } = true;

@@ -17,6 +17,7 @@ namespace Tests.MireVan
     {
         private class Person : ICollaboratorPerson
         {
+            public string Id => Code;
             public string Code { get; set; }
             public string FirstName { get; set; }
             public string LastName { get; set; }

@@ -4,7 +4,7 @@
   using Events.Ged;
   using Forms.Ged;
   using Services;
-  using Services.Models.GedDialogBox;
+  using Services.Models;
   using Services.Models.Ged;
 
   using System;
