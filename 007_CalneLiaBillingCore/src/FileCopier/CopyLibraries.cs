@@ -117,7 +117,7 @@ namespace CalneLia.BillingCore.FileCopier
         /// Same as above, but the buttons follow the fatal flag: only Quit when fatal, Continue and
         /// Quit otherwise. Any value other than Yes counts as not fatal.
         /// </summary>
-        public void AfficherDialogBoxErrorWithException(System.Exception ex, string szArgSuppl01Arg, string szArgSuppl02Arg, EnumWithArgLineCmde enumWithArgLineCmdeArg, EnumEndPrgException enumEndPrgExceptionArg, EnumAffDialogException enumAffDialogExceptionArg, EnumFileNameLog enumFileNameLogArg)
+        public void AfficherDialogBoxErrorWithException(System.Exception ex, string szArgSuppl01Arg, string szArgSuppl02Arg = "", EnumWithArgLineCmde enumWithArgLineCmdeArg = EnumWithArgLineCmde.Yes, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.Yes, EnumFileNameLog enumFileNameLogArg = EnumFileNameLog.LocalBaseErreursLog)
         {
             EnumEndPrgException enumEndPrgException;
             EnumAffButtonContinueQuit enumAffButtonContinueQuit;
