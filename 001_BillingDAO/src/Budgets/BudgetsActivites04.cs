@@ -224,7 +224,7 @@ namespace BillingDAO.Budgets
             bool bDataFinalParamOk = true;
             string szPeriodeDateDebutFin = "";
             string szSousTitreEtat = "";
-            strEtatBudgetWhere.RensStruFiltrePrcp01(ref strPlannCollPriberelArg.strArg, true);
+            strEtatBudgetWhere.RensStruFiltrePrcp01(ref strPlannCollPriberelArg.strArg, true, true);
             // Limits the selection to one individual employee, the code set in the switch below.
             strEtatBudgetWhere.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi = (int)ModuleExpertSAGE.EnumGrpCollaborateur.Ind;
 
@@ -500,7 +500,7 @@ namespace BillingDAO.Budgets
             strEtatBudgetWhere.Initialize();
 
             bool bDataFinalParamOk = true;
-            strEtatBudgetWhere.RensStruFiltrePrcp01(ref strPlannCollPriberelArg.strArg, true);
+            strEtatBudgetWhere.RensStruFiltrePrcp01(ref strPlannCollPriberelArg.strArg, true, true);
             string szCodeCollabo;
             szCodeCollabo = "";
 

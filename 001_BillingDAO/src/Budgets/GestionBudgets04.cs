@@ -580,7 +580,7 @@ namespace BillingDAO.Budgets
 
             TransfertStruOneLinePlannSaisTpsOnOneLineDataGrid(ref strGridGenerFormArg, ref strPlannCollPriberelArg.strOneLinePlannSaisTps, strPlannCollPriberelArg.strPlannSaisTps.lIndexNewRow);
             // Puts the cursor on the date cell of the new row.
-            DataGridView01.SetCurrentRowAndCurrentCell(ref strGridGenerFormArg.grdDataGrid, strPlannCollPriberelArg.strPlannSaisTps.lIndexNewRow, 0);
+            DataGridView01.SetCurrentRowAndCurrentCell(ref strGridGenerFormArg.grdDataGrid, strPlannCollPriberelArg.strPlannSaisTps.lIndexNewRow, 0, true);
         }
         //---------------
         private bool bRechDatasInTacTagAnpForGener04PlannSaisTps(ref BillingDAO.ConstantsTypes.StruPlannCollPriberel strPlannCollPriberelArg

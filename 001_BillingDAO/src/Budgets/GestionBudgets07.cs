@@ -86,7 +86,7 @@ namespace BillingDAO.Budgets
             oneColumn = strGridGenerFormArg.grdDataGrid.Columns[2];
             oneColumn.Visible = true;
             oneColumn.DefaultCellStyle.Format = "HH:MM";
-            DataGridView01.SetBackColorToColumnGrid(ref oneColumn, strStyle.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref oneColumn, strStyle.colorZoneEditableSeule, false);
             // Worked time is the only column the user types into. Changes are detected by
             // comparing it with the hidden old value in column 9.
             oneColumn.ReadOnly = false;
@@ -105,7 +105,7 @@ namespace BillingDAO.Budgets
             oneColumn = strGridGenerFormArg.grdDataGrid.Columns[4];
             oneColumn.Visible = true;
             oneColumn.ReadOnly = true;
-            DataGridView01.SetBackColorToColumnGrid(ref oneColumn, strStyle.colorZoneWithClickDroitSeul);
+            DataGridView01.SetBackColorToColumnGrid(ref oneColumn, strStyle.colorZoneWithClickDroitSeul, false);
             oneColumn.Width = 110;
 
             //6eme colonne a renseigner : colonne modele absences

@@ -528,7 +528,7 @@ namespace BillingDAO.Budgets
             if (strPlannCollPriberelLoc.strRecondCldOneColl.bWriteMessErr)
             {
                 TempJournal01 objTempJournal01 = new TempJournal01(ArgumentsDAO, ClassesDAO);
-                objTempJournal01.LancerTransfertErreurVersTempJournal(ref strPlannCollPriberelLoc.strArg, strPlannCollPriberelLoc.strRecondCldOneColl.szCodeAppliForErreur);
+                objTempJournal01.LancerTransfertErreurVersTempJournal(ref strPlannCollPriberelLoc.strArg, strPlannCollPriberelLoc.strRecondCldOneColl.szCodeAppliForErreur, true, true);
 
                 // The main window is hidden before the error report is shown as a modal dialog.
                 ArgumentsDAO.CacherFenFrmMain01();

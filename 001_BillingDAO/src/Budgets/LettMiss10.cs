@@ -381,11 +381,11 @@ namespace BillingDAO.Budgets
 
             // Prix Unitaire Vente Standard
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[2].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strMissionBudgetArg.strOneLineValorLettMiss.vlfPrixVteStandard,
-                ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
+                ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
 
             // Prix Unitaire Vente Réel
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[3].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strMissionBudgetArg.strOneLineValorLettMiss.vlfPrixVteReelNew,
-                ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
+                ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
 
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[4].Value = strMissionBudgetArg.strOneLineValorLettMiss.vlNoEnregVao;
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[5].Value = strMissionBudgetArg.strOneLineValorLettMiss.szRefGuidVao;
@@ -394,7 +394,7 @@ namespace BillingDAO.Budgets
 
             // Prix Unitaire Vente Réel
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[8].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strMissionBudgetArg.strOneLineValorLettMiss.vlfPrixVteReelOld,
-                ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
+                ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
 
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[9].Value = strMissionBudgetArg.strOneLineValorLettMiss.vlNoEnregPrdNew;
             strMissionBudgetArg.grdDataGridValor.Rows[lRowIndexArg].Cells[10].Value = strMissionBudgetArg.strOneLineValorLettMiss.vlNoEnregPrdOld;

@@ -101,7 +101,7 @@ namespace BillingDAO.Budgets
             columnGenere.Width = 50;
             // Only the tick box column gets the editable colour, because it is the only column the
             // user may change.
-            DataGridView01.SetBackColorToColumnGrid(ref columnGenere, strColorGrid.colorZoneEditableSeule);
+            DataGridView01.SetBackColorToColumnGrid(ref columnGenere, strColorGrid.colorZoneEditableSeule, false);
             // The header menu and the grid menu share the same context menu strip.
             columnGenere.HeaderCell.ContextMenuStrip = strGridGenerFormArg.contextMenuChkBoxGridDeverrouiller;
 

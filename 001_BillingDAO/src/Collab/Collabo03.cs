@@ -48,7 +48,7 @@ namespace BillingDAO.Collab
             int iNumFreeFile = -1;
             // The file is opened only when the check finds it exists with a non-zero size;
             // otherwise one message covers the whole file and nothing is renamed.
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeCollaboWithFileFrm), EnumAffDialogException.Yes) == true)
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(ClassesDAO.CopyLibrary.szNullVide(strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeCollaboWithFileFrm), EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true)
             { 
                 // FreeFile returns a file number not in use, so the same number must be passed to
                 // LineInput, EOF and FileClose.

@@ -481,7 +481,7 @@ namespace BillingDAO.EtatsGI2Priberel
             }
         }
 
-        public void LancerRemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTagWithStruTbaTbq(ref StruTbaTbq strTbaTbqArg, string szNameForFilePdfEtatPRIBERELArg, string szChoixSortieForEtatPRIBERELArg, bool? vbOpenEtatWithRDLCArg, bool bRensTagWithTbaArg)
+        public void LancerRemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTagWithStruTbaTbq(ref StruTbaTbq strTbaTbqArg, string szNameForFilePdfEtatPRIBERELArg, string szChoixSortieForEtatPRIBERELArg, bool? vbOpenEtatWithRDLCArg = null, bool bRensTagWithTbaArg = true)
         {
             strTbaTbqArg.strOrderByTbaTbq.vszRegrptSqlFrm = szRenvOrderRupture(ref strTbaTbqArg.strFiltrePrcp01);
             strTbaTbqArg.bCongesPayesRttSeuls = strTbaTbqArg.strFiltrePrcp01.strRemplirTba.bCongesPayesRttSeulsFrm;

@@ -366,7 +366,7 @@ namespace BillingDAO.Missions
             strTstRecMissArg.lNoEnregTrm = 0;
             ClassesDAO.SupprTablesTemp01.SupprTempRptMisRegles(strTstRecMissArg.strArg, strTstRecMissArg.vszCodeApplicationForTrmTmi);
 
-            szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg);
+            szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg, null);
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTstRecMissArg.rcdTmi01, szLocSql, strTstRecMissArg.strArg);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strTstRecMissArg.strRcdDestTrm, strTstRecMissArg.strArg);
@@ -528,7 +528,7 @@ namespace BillingDAO.Missions
 
             ClassesDAO.SupprTablesTemp01.SupprTempRptMisRegles(strTstRecMissArg.strArg, strTstRecMissArg.vszCodeApplicationForTrmTmi);
 
-            szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg);
+            szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg, null);
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTstRecMissArg.rcdTmi01, szLocSql, strTstRecMissArg.strArg);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strTstRecMissArg.strRcdDestTrm, strTstRecMissArg.strArg);
@@ -863,7 +863,7 @@ namespace BillingDAO.Missions
 
             ClassesDAO.SupprTablesTemp01.SupprTempRptMisRegles(strTstRecMissArg.strArg, strTstRecMissArg.vszCodeApplicationForTrmTmi);
 
-            string szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg);
+            string szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg, null);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTstRecMissArg.rcdTmi01, szLocSql, strTstRecMissArg.strArg);
 
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strTstRecMissArg.strRcdDestTrm, strTstRecMissArg.strArg);
@@ -1062,7 +1062,7 @@ namespace BillingDAO.Missions
 
             ClassesDAO.SupprTablesTemp01.SupprTempRptMisRegles(strTstRecMissArg.strArg, strTstRecMissArg.vszCodeApplicationForTrmTmi);
 
-            string szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg);
+            string szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg, null);
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTstRecMissArg.rcdTmi01, szLocSql, strTstRecMissArg.strArg);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strTstRecMissArg.strRcdDestTrm, strTstRecMissArg.strArg);
@@ -1257,7 +1257,7 @@ namespace BillingDAO.Missions
 
             ClassesDAO.SupprTablesTemp01.SupprTempRptMisRegles(strTstRecMissArg.strArg, strTstRecMissArg.vszCodeApplicationForTrmTmi);
 
-            string szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg);
+            string szLocSql = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strTstRecMissArg.strArg, null);
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTstRecMissArg.rcdTmi01, szLocSql, strTstRecMissArg.strArg);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strTstRecMissArg.strRcdDestTrm, strTstRecMissArg.strArg);

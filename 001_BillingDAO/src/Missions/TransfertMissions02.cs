@@ -46,7 +46,7 @@ namespace BillingDAO.Missions
             if (bPrepNauArg)
             {
                 NumAutoUser01 nu = new NumAutoUser01(ArgumentsDAO, ClassesDAO);
-                nu.PrepareNumAutoUser(ref strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
+                nu.PrepareNumAutoUser(ref strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss, false);
             }
             string szCriteresWhere = "Update NumAutoUser Set nauTraitModifMissionTmg = ";
             szCriteresWhere += ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(bValArg));
@@ -203,7 +203,7 @@ namespace BillingDAO.Missions
                 ClassesDAO.SupprTablesTemp01.SupprTableErreur(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
                 ClassesDAO.SupprTablesTemp01.SupprTempMisModif(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
             }
-            strReqLoc = new StringBuilder(ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strChgtMisArg.strArg));
+            strReqLoc = new StringBuilder(ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissionsWithAliasesAndOrderBy(strChgtMisArg.strArg, null));
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strChgtMisArg.rcdTmi01, strReqLoc.ToString(), strChgtMisArg.strArg);
             strReqLoc = new StringBuilder(ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMisModif(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss));
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strChgtMisArg.rcdTmm01, strReqLoc.ToString(), strChgtMisArg.strArg);
@@ -360,7 +360,7 @@ namespace BillingDAO.Missions
             strDestLoc.Initialize("tmg");
             // TempChgtMisGrp is emptied before it is filled, so rows from an earlier run are never
             // mixed in.
-            ClassesDAO.SupprTablesTemp01.SupprTempChgtMisGrp(strArgArg);
+            ClassesDAO.SupprTablesTemp01.SupprTempChgtMisGrp(strArgArg, true);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdTmiLoc, ClassesDAO.RenvQryTablesTempo01.szRenvQryTempMissions(strArgArg, strArgArg.strArgConst.vszCodeApplicationTmiFrm), strArgArg);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strDestLoc, strArgArg);
             if (rcdTmiLoc.RecordCount > 0)
@@ -467,7 +467,7 @@ namespace BillingDAO.Missions
             ClassesDAO.SupprTablesTemp01.SupprTempJournal(strChgtMisArg.strArg);
             ClassesDAO.SupprTablesTemp01.SupprTableErreur(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
             ClassesDAO.SupprTablesTemp01.SupprTempMisModif(strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
-            ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdTmgLoc, ClassesDAO.RenvQryTablesTempo01.szRenvQryTempChgtMisGrp(strChgtMisArg.strArg), strChgtMisArg.strArg);
+            ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdTmgLoc, ClassesDAO.RenvQryTablesTempo01.szRenvQryTempChgtMisGrp(strChgtMisArg.strArg, true), strChgtMisArg.strArg);
             if (rcdTmgLoc.RecordCount > 0)
             {
                 rcdTmgLoc.MoveLast();
@@ -698,7 +698,7 @@ namespace BillingDAO.Missions
             strChgtMisArg.strFiltrePrcp01.strWhChgtMis.bAddEnregInTmmFrm = false;
             strChgtMisArg.strFiltrePrcp01.strWhChgtMis.bAjoutEnregCmiFrm = true;
             NumAutoUser01 nu = new NumAutoUser01(ArgumentsDAO, ClassesDAO);
-            nu.PrepareNumAutoUser(ref strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss);
+            nu.PrepareNumAutoUser(ref strChgtMisArg.strArg, strChgtMisArg.szCodeAppliChgtMiss, false);
             bool bSqlOkLoc = bChangerGroupeFacturationMissionExecute(ref strChgtMisArg);
             // Writes whether the run succeeded into a result file, so a caller outside this
             // process can read the outcome.

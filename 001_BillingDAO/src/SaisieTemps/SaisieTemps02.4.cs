@@ -34,17 +34,17 @@ public partial class SaisieTemps02
 			
 			// Hours are shown with 2 decimals, so 7.5 is shown as 7.50. Cell 16 holds the current
 			// hours and cell 36 the saved hours.
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[16].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfNbreHeuresNew, 2));
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[36].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfNbreHeuresOld, 2));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[16].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfNbreHeuresNew, 2, true));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[36].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfNbreHeuresOld, 2, true));
 			// The running total of hours goes into cell 19 with the same 2-decimal format. It has
 			// no New or Old pair.
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[19].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfCumulHeures, 2));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[19].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfCumulHeures, 2, true));
 			
 			// The flat-rate activity quantity is written three times: New in cell 11, Old in cell
 			// 34 and Pcdt in cell 71. All three use 2 decimals.
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[11].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfQteForfaitActiviteNew, 2));
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[34].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfQteForfaitActiviteOld, 2));
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[71].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfQteForfaitActivitePcdt, 2));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[11].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfQteForfaitActiviteNew, 2, true));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[34].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfQteForfaitActiviteOld, 2, true));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[71].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfQteForfaitActivitePcdt, 2, true));
 			
 			// The FM and FD indicators have a single value each. Only the justification indicator
 			// also has a saved copy, in cell 82.
@@ -131,13 +131,13 @@ public partial class SaisieTemps02
 			
 			// The unit price is rounded to the number of decimals set for unit prices, which can
 			// differ from the one used for totals below.
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[17].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixUnitaireNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[80].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixUnitaireOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire()));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[17].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixUnitaireNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[80].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixUnitaireOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
 			
 			// The total price uses the currency's own decimal count. For example, with 2 decimals,
 			// 123.456 is shown as 123.46.
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[18].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixTotalNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
-			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[81].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[18].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixTotalNew, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
+			strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows[lRowIndexArg].Cells[81].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strOneLineSaisieTempsArg.vlfPrixTotalOld, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
 		}
 
 		/// <summary>

@@ -255,7 +255,7 @@ namespace BillingDAO.Temps
                 szPathFileNameTxt += ".Txt";
                 // The file is only opened when this existence and size check passes. Otherwise
                 // nothing is copied and no error is raised here.
-                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameTxt, EnumAffDialogException.Yes)
+                if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileNameTxt, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog)
                ) // (Voir API pres147.prg) Avant .... ( IntFic.Txt)
                 {
                     // FreeFile gives an unused file number so that this input file does not clash

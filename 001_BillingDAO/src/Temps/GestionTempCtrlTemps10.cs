@@ -87,7 +87,7 @@ namespace BillingDAO.Temps
             String szQryBase;
             String szQryCompl;
 
-            szQryBase = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempCtrlTemps(strGridGenerFormArg.strArg, "CTRL_TEMPS");
+            szQryBase = ClassesDAO.RenvQryTablesTempo01.szRenvQryTempCtrlTemps(strGridGenerFormArg.strArg, "CTRL_TEMPS", null);
             szQryCompl = " Order By tcrNomCollabo, tcrCodeCollabo";
 
             return szQryBase + szQryCompl;

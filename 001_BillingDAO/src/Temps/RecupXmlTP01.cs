@@ -881,7 +881,7 @@ namespace BillingDAO.Temps
                     strXmlReadCmiArg.strReadXml.szPathFileNameXmlRead = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CopyLibrary.szNullVide(strXmlReadCmiArg.strReadXml.vszXMLPath)) + StruListFilesAmi.szTabNameFile[iFile];
                     // Only files accepted by bTesteExisteFichierTaille are imported. The others
                     // are skipped silently and stay in the directory.
-                    if ((ClassesDAO.Library.bTesteExisteFichierTaille(strXmlReadCmiArg.strReadXml.szPathFileNameXmlRead)))
+                    if ((ClassesDAO.Library.bTesteExisteFichierTaille(strXmlReadCmiArg.strReadXml.szPathFileNameXmlRead, Database.EnumAffDialogException.Yes, Database.EnumFileNameLog.LocalBaseErreursLog)))
                     {
                         // Affiche
                         if (strXmlReadCmiArg.strArg.strArgTrait.bCollaboFrm == true)

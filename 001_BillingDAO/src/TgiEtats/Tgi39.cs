@@ -193,7 +193,7 @@ namespace BillingDAO.TgiEtats
                     c = c + " And (IsNull(Lig01.ligLettrage, '') = '' Or Lig01.ligLettrage = '0')";
                     break;
 
-                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.egtLettre:
+                case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.SansEcrituresLettrees:
                     break;
 
                 case BillingCore.ConstantsTypes.EnumGrdLivreTypeLettrage.None:

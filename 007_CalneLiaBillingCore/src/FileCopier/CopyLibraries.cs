@@ -153,7 +153,7 @@ namespace CalneLia.BillingCore.FileCopier
         /// Every logErreur overload writes nothing until the config data is loaded, and the ones
         /// that take an exception need it to be non-null.
         /// </summary>
-        public void logErreur(string szTableArg, string szPileAppelsArg, MethodBase methodeBaseArg, Exception innerExceptionArg, EnumFileNameLog enumFileNameLogArg, EnumLevelFileNameLog enumLevelFileNameLog)
+        public void logErreur(string szTableArg, string szPileAppelsArg, MethodBase methodeBaseArg = null, Exception innerExceptionArg = null, EnumFileNameLog enumFileNameLogArg = EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog enumLevelFileNameLog = EnumLevelFileNameLog.Error)
         {
             if (this.DatasCopyFilesOdbcVALBEDOR.DatasLoaded)
             {
