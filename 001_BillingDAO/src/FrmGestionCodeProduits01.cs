@@ -29,7 +29,7 @@ namespace BillingDAO
                 //============================================================
                 // 11/02/2021 : Nouveau école base de données Sql Server by ADO.Net de Microsoft
                 // Ouverture de la base de donnée SQL Server
-                LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumBdd.SQLServer);
+                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumBdd.SQLServer);
 
                 // ==========================================================================
                 // 08/04/2009 : Récupération des comptes de sous Comptabilité
@@ -140,7 +140,7 @@ namespace BillingDAO
                 //============================================================
                 // 11/02/2021 : Nouveau école base de données Sql Server by ADO.Net de Microsoft
                 // Fermeture de la base de donnée en SQL Server
-                LibraryBdd.CloseBaseSqlServerObjetSqlConnection(oSqlConnectionLoc);
+                ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(oSqlConnectionLoc);
             }
 
             /// <summary>
@@ -161,7 +161,7 @@ namespace BillingDAO
                 //============================================================
                 // 11/02/2021 : Nouveau école base de données Sql Server by ADO.Net de Microsoft
                 // Ouverture de la base de donnée SQL Server
-                LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumBdd.SQLServer);
+                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumBdd.SQLServer);
 
                 // szCodeCategorieArg picks the category whose families are listed. A call for
                 // another category replaces the whole list in dbcFamilleActivite.
@@ -171,7 +171,7 @@ namespace BillingDAO
 
                 // With a null family number the combo keeps whatever the fresh binding leaves
                 // selected.
-                if (!CopyLibrary.bTesteIsNull(vlNoEnregFamArg))
+                if (!ClassesDAO.CopyLibrary.bTesteIsNull(vlNoEnregFamArg))
                 {
                     // The value must be a famNoEnreg from the list just loaded. Otherwise the
                     // selection does not land on any row.
@@ -181,7 +181,7 @@ namespace BillingDAO
                 //============================================================
                 // 11/02/2021 : Nouveau école base de données Sql Server by ADO.Net de Microsoft
                 // Fermeture de la base de donnée en SQL Server
-                LibraryBdd.CloseBaseSqlServerObjetSqlConnection(oSqlConnectionLoc);
+                ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(oSqlConnectionLoc);
             }
 
             /// <summary>
@@ -212,7 +212,7 @@ namespace BillingDAO
                 gbLoadTreeViewFrm = false;
 
                 // Fermeture de la base de données Premium par ADO 
-                LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
+                ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
             }
 
             /// <summary>
@@ -225,7 +225,7 @@ namespace BillingDAO
                 if (!gbReadAffichageOptionsDevisPM)
                 {
                     // On lit la valeur du paramétre
-                    gbAffichageOptionsDevisPM = ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.DevisPMAffichageOptionsInCoala, ConstantsTypes.EnumCloseDatabase.Yes);
+                    gbAffichageOptionsDevisPM = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.DevisPMAffichageOptionsInCoala, ConstantsTypes.EnumCloseDatabase.Yes);
                     // The flag is set only after the read returns. If the read throws, the next
                     // call tries again.
                     gbReadAffichageOptionsDevisPM = true;
@@ -248,9 +248,9 @@ namespace BillingDAO
                 strGestProdLoadFormArg.bAffficherDatasHistoHdd = gbAffficherDatasHistoHdd;
                 // bNullBoolean turns the checkbox state into a plain bool, with false passed as
                 // the fallback to the checkbox read.
-                strGestProdLoadFormArg.bExpandTreeView = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkExpandTreeview, false));
+                strGestProdLoadFormArg.bExpandTreeView = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkExpandTreeview, false));
                 //1625
-                strGestProdLoadFormArg.vDateValorisationPackNam = CopyLibrary.vRenvoieDateWithJJMMAAAA(CopyLibrary.vszRenvoieVariantChaine(this.txtDateValorisationPackNam.Text, true));
+                strGestProdLoadFormArg.vDateValorisationPackNam = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateValorisationPackNam.Text, true));
                 // The code of the file or entity, as returned for this form, scopes what the tree
                 // loads.
                 strGestProdLoadFormArg.szCodeDossierDosOrEnt = szRenvCodeDossierEntiteFrm();
