@@ -117,7 +117,7 @@ namespace CalneLia.BillingCore.FileCopier
         /// Same as above, but the buttons follow the fatal flag: only Quit when fatal, Continue and
         /// Quit otherwise. Any value other than Yes counts as not fatal.
         /// </summary>
-        public void AfficherDialogBoxErrorWithException(System.Exception ex, string szArgSuppl01Arg, string szArgSuppl02Arg, EnumWithArgLineCmde enumWithArgLineCmdeArg, EnumEndPrgException enumEndPrgExceptionArg, EnumAffDialogException enumAffDialogExceptionArg, EnumFileNameLog enumFileNameLogArg)
+        public void AfficherDialogBoxErrorWithException(System.Exception ex, string szArgSuppl01Arg, string szArgSuppl02Arg = "", EnumWithArgLineCmde enumWithArgLineCmdeArg = EnumWithArgLineCmde.Yes, EnumEndPrgException enumEndPrgExceptionArg = EnumEndPrgException.No, EnumAffDialogException enumAffDialogExceptionArg = EnumAffDialogException.Yes, EnumFileNameLog enumFileNameLogArg = EnumFileNameLog.LocalBaseErreursLog)
         {
             EnumEndPrgException enumEndPrgException;
             EnumAffButtonContinueQuit enumAffButtonContinueQuit;
@@ -153,7 +153,7 @@ namespace CalneLia.BillingCore.FileCopier
         /// Every logErreur overload writes nothing until the config data is loaded, and the ones
         /// that take an exception need it to be non-null.
         /// </summary>
-        public void logErreur(string szTableArg, string szPileAppelsArg, MethodBase methodeBaseArg, Exception innerExceptionArg, EnumFileNameLog enumFileNameLogArg, EnumLevelFileNameLog enumLevelFileNameLog)
+        public void logErreur(string szTableArg, string szPileAppelsArg, MethodBase methodeBaseArg = null, Exception innerExceptionArg = null, EnumFileNameLog enumFileNameLogArg = EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog enumLevelFileNameLog = EnumLevelFileNameLog.Error)
         {
             if (this.DatasCopyFilesOdbcVALBEDOR.DatasLoaded)
             {
