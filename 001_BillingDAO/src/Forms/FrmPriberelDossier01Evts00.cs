@@ -1,24 +1,10 @@
 using CalneLia.BillingCore.Database;
 using SD = System.Data;
 using SDA = System.Data.Common;
-using ABL = BillingDAO.AccesBdd.ConstantesBudgetslibres;
-using ACA = BillingDAO.AccesBdd.ConstantesAccountant;
 using SCK = System.Data.SqlClient;
-using AQ = CalneLia.Core.Query;
-using AQC = CalneLia.Core.Query.CtxWBuilder;
 using BDD = CalneLia.BillingCore.Database;
 using SWF = System.Windows.Forms;
-using DBL = LanvaFen.Tools.Bdd.Library;
 using def = BillingDAO.ConstantsTypes;
-using CPA = BillingDAO.ConstantsTypes.ConstPrgGestActivite;
-using DCL = BillingDAO.ConstantsTypes.ConstDataGridBackupLibres;
-using CDA = BillingDAO.ConstantsTypes.ConstDebIdGridActDet;
-using CMI = BillingDAO.ConstantsTypes.ConstMiaVersion;
-using CCA = BillingDAO.ConstantsTypes.ConstChekCouleurTableau;
-using CBDG = BillingDAO.ConstantsTypes.ConstBdtsDossierGlobStd;
-using CBS = BillingDAO.ConstantsTypes.ConstAccountant;
-using CPP = BillingDAO.ConstantsTypes.CapsAndPrgParam;
-using EII = CalneLia.Billing.Introspection;
 using def1 = BillingDAO.ConstantsTypes;
 
 namespace BillingDAO.Forms

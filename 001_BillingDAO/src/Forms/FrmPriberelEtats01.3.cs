@@ -451,18 +451,5 @@ namespace BillingDAO.Forms
 		}
 		#endregion Les procédures de formulaire
 
-		#region Code généré par le Concepteur Windows Form
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if ( this.components != null )
-				{
-					this.components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
-		#endregion
 	}
 }

@@ -1,4 +1,3 @@
-extern alias InteropADO;
 
 using System;
 using Microsoft.VisualBasic;

@@ -9,7 +9,6 @@ using static Microsoft.VisualBasic.Strings;
 using static Microsoft.VisualBasic.Constants;
 using BillingCore = CalneLia.BillingCore;
 using __bill = CalneLia.Billing;
-using __bilp = CalneLia.Billing.Presentation;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Forms
