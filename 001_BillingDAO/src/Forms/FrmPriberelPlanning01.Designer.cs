@@ -109,7 +109,7 @@ namespace BillingDAO.Forms
 			// 
 			// cmdEtatsPlannings
 			// 
-			cmdEtatsPlannings.Image = global::BillingDAO.Forms.EnumResources.RectangleTiretsFull;
+			cmdEtatsPlannings.Image = global::BillingDAO.EnumResources.RectangleTiretsFull;
 			cmdEtatsPlannings.Location = new System.Drawing.Point(420, 8);
 			cmdEtatsPlannings.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdEtatsPlannings.Name = "cmdEtatsPlannings";
@@ -120,7 +120,7 @@ namespace BillingDAO.Forms
             // 
             // cmdPlanChargeCollabo
             // 
-            cmdPlanChargeCollabo.Image = global::BillingDAO.Forms.EnumResources.Collabo;
+            cmdPlanChargeCollabo.Image = global::BillingDAO.EnumResources.Collabo;
 			cmdPlanChargeCollabo.Location = new System.Drawing.Point(442, 8);
 			cmdPlanChargeCollabo.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdPlanChargeCollabo.Name = "cmdPlanChargeCollabo";
@@ -131,7 +131,7 @@ namespace BillingDAO.Forms
             // 
             // cmdCalendPlanning
             // 
-            cmdCalendPlanning.Image = global::BillingDAO.Forms.EnumResources.tableau;
+            cmdCalendPlanning.Image = global::BillingDAO.EnumResources.tableau;
 			cmdCalendPlanning.Location = new System.Drawing.Point(354, 8);
 			cmdCalendPlanning.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdCalendPlanning.Name = "cmdCalendPlanning";
@@ -142,7 +142,7 @@ namespace BillingDAO.Forms
             // 
             // cmdEtatsBudgets
             // 
-            cmdEtatsBudgets.Image = global::BillingDAO.Forms.EnumResources.RectangleTirets;
+            cmdEtatsBudgets.Image = global::BillingDAO.EnumResources.RectangleTirets;
 			cmdEtatsBudgets.Location = new System.Drawing.Point(398, 8);
 			cmdEtatsBudgets.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdEtatsBudgets.Name = "cmdEtatsBudgets";
@@ -153,7 +153,7 @@ namespace BillingDAO.Forms
             // 
             // cmdOuvrirAbsences
             // 
-            cmdOuvrirAbsences.Image = global::BillingDAO.Forms.EnumResources.Absences;
+            cmdOuvrirAbsences.Image = global::BillingDAO.EnumResources.Absences;
 			cmdOuvrirAbsences.Location = new System.Drawing.Point(332, 8);
 			cmdOuvrirAbsences.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdOuvrirAbsences.Name = "cmdOuvrirAbsences";
@@ -164,7 +164,7 @@ namespace BillingDAO.Forms
             // 
             // cmdAlertesCollabo
             // 
-            cmdAlertesCollabo.Image = global::BillingDAO.Forms.EnumResources.alert;
+            cmdAlertesCollabo.Image = global::BillingDAO.EnumResources.alert;
 			cmdAlertesCollabo.Location = new System.Drawing.Point(376, 8);
 			cmdAlertesCollabo.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdAlertesCollabo.Name = "cmdAlertesCollabo";
@@ -204,7 +204,7 @@ namespace BillingDAO.Forms
             // 
             // cmdPlanningCollabo
             // 
-            cmdPlanningCollabo.Image = global::BillingDAO.Forms.EnumResources.Planning;
+            cmdPlanningCollabo.Image = global::BillingDAO.EnumResources.Planning;
 			cmdPlanningCollabo.Location = new System.Drawing.Point(310, 8);
 			cmdPlanningCollabo.Margin = new System.Windows.Forms.Padding(0, 0, 3, 3);
 			cmdPlanningCollabo.Name = "cmdPlanningCollabo";

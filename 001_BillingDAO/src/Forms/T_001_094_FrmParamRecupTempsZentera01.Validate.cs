@@ -20,7 +20,7 @@ namespace BillingDAO.Forms
             ClassesDAO = myClassesDAO;
             RenvQrySelectCtrl01 = new LibrariesBdd.RenvQrySelectCtrl01(myArgumentsDAO, myClassesDAO);
             InitializeComponent();
-            Icon = ConstantsTypes.EnumResources.copieTableSqlSvr;
+            Icon = EnumResources.copieTableSqlSvr;
             // Each handler must be wired in only one place. Adding any of these in the designer as
             // well would make it run twice, and Lancer would then ask for confirmation and import
             // twice.
