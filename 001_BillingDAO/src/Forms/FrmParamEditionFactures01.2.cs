@@ -467,7 +467,7 @@ namespace BillingDAO.Forms
             RensStruModeleCrwFrm(ref strModeleCrw);
             // The connection is opened on the BaseGI base with dialogs and program exit on
             // exceptions turned off.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.False, EnumEndPrgException.False);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             oDetDos.vszDosCodeDossier = ArgumentsDAO.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
             if (ClassesDAO.RechEnregTables03.bRechEnregTableDossiersWithCodeSqlConnection(oDetDos, oGererBaseSql))
                 {

@@ -219,7 +219,7 @@ namespace BillingDAO.Forms
             if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szPathFileName)) != 0)
             {
                 // A missing or zero-length file is rejected before any copy is made.
-                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogException, CalneLia.BillingCore.Database.EnumFileNameLog.NoFileNameLog) == true)
+                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog) == true)
                 {
                     // The destination keeps the file name and moves it into the local images
                     // folder. Example: picking C:\Photos\logo.png with an images folder of D:\Img
@@ -234,7 +234,7 @@ namespace BillingDAO.Forms
                         // The existing copy is removed so the new image replaces an older file
                         // that has the same name.
                         ClassesDAO.CopyLibraries.DetruireFichier(szPathFileNameDest);
-                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(szPathFileName, szPathFileNameDest, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgException, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException, CalneLia.BillingCore.Database.EnumFileNameLog.NoFileNameLog, szMessTerminePrg);
+                        ClassesDAO.CopyLibraries.bCopyFileWithFSO(szPathFileName, szPathFileNameDest, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog, szMessTerminePrg);
                     }
                     // Only the name part of the picked path is passed on, and it is found in the
                     // local images folder.
@@ -323,7 +323,7 @@ namespace BillingDAO.Forms
             string szSubAffArg = "";
             // The GI base is opened before either branch. Each branch closes it before it loads
             // the image and the combos, and it is closed once more at the end.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialogException, CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrgException);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No);
             // The entity test and the group test are separate, not if/else. When neither applies,
             // or the password fails, szSubAffArg stays empty and both group-box titles end with "
             // - ".

@@ -179,7 +179,7 @@ namespace BillingDAO.Forms
             RensStruModeleCrwFrm(ref strModeleCrw);
             ConstantsTypes.StruGestionHistoEntCol strGestionHistoEntCol = strRenvStruGestionHistoEntColNodeSelectedModeleFrm();
             //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Oui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             //
             strGestionHistoEntCol.strGra.vlGraNoEnregGrp = strGestionHistoEntCol.strGrp.vlGrpNoEnreg;
             ClassesDAO.RechEnregTables.bRechEnregTableGroupeAutre(strModeleCrw.strArg, strGestionHistoEntCol.strGra);
@@ -204,7 +204,7 @@ namespace BillingDAO.Forms
             RensStruModeleCrwFrm(ref strModeleCrw);
             ConstantsTypes.StruGestionHistoEntCol strGestionHistoEntCol = strRenvStruGestionHistoEntColNodeSelectedModeleFrm();
             //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Oui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             //
             strGestionHistoEntCol.strDot.vlDotNoEnregDos = strGestionHistoEntCol.strDos.vlDosNoEnreg;
             ClassesDAO.RechEnregTables.bRechEnregTableDossierTerWithNoEnregDos(strModeleCrw.strArg, strGestionHistoEntCol.strDot);

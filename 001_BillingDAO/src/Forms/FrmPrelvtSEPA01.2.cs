@@ -211,7 +211,7 @@ namespace BillingDAO.Forms
 			{
                 // Errors are shown in a dialog and not rethrown. If that happens, vszTitreGrid
                 // keeps its previous value.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RechTitreFromFilePrlvtExistantFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RechTitreFromFilePrlvtExistantFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 		}
 
@@ -298,7 +298,7 @@ namespace BillingDAO.Forms
 			catch(System.Exception excep)
 			{
                 // The label passed to the error dialog names a different method than this one.
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RensDatasFromFilePrlvtExistantFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.Default);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(excep, "RensDatasFromFilePrlvtExistantFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 		}
 

@@ -120,8 +120,8 @@ namespace BillingDAO.Forms
         #region private functionsForm
         private void RensLblEnteteFrm(ref ConstantsTypes.StruDatasDevisWord strDatasDevisWordArg)
         {
-            EnumAffDialogException EnumAffDialogException_Eightyeighteen = EnumAffDialogException.AffDlgExcep0;
-            EnumEndPrgException eumEndPrgException_Eightyeighteen = EnumEndPrgException.EndPrgExcep0;
+            EnumAffDialogException EnumAffDialogException_Eightyeighteen = EnumAffDialogException.Yes;
+            EnumEndPrgException eumEndPrgException_Eightyeighteen = EnumEndPrgException.Yes;
 
 
             // The connection stays open only for the two lookups below and is closed at the end of

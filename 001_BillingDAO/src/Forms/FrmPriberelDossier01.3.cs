@@ -57,7 +57,7 @@ namespace BillingDAO.Forms
             strReconductionMissionTmp = new StruRecondPriberel(ArgumentsDAO, ClassesDAO);
             TransfererDatasToStruRecondPriberelFrm(ref strReconductionMissionTmp, false);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.DialogBox, EnumEndPrgException.ReturnAtCaller);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 
             szLibelleAffichageTmp = strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosNomDossier + " (" + strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosCodeDossier + ")";
             // In development mode the record number is appended. For example, "Durand (D001)"

@@ -393,7 +393,7 @@ namespace BillingDAO.Forms
             // error here is not returned to the caller.
             if (bRechDatasOnSqlArg)
             {
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.DialogExcepNon, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgOui);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
                 strMissionBudgetArg.strTablesMission.strDosDossier.vszDosCodeDossier = strMissionBudgetArg.szCodeDossierPriberel;
                 ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strMissionBudgetArg.strArg, strMissionBudgetArg.strTablesMission.strDosDossier);
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strMissionBudgetArg.strArg.strTbaSql);

@@ -634,8 +634,8 @@ namespace BillingDAO.Forms
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg,
                                                                3,
                                                                BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                                                               CalneLia.BillingCore.Database.EnumAffDialogException.Null,
-                                                               CalneLia.BillingCore.Database.EnumEndPrgException.Null);
+                                                               CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                                                               CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
                 strCollab.vszColCodeCollabo = strPlannCollPriberelArg.szCodeCollaboBua;
 

@@ -45,7 +45,7 @@ namespace BillingDAO.Forms
 			// One connection serves every combo load below and is closed once at 95.
 			SqlConnection pobjConnectionTba = null;
 
-			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref pobjConnectionTba, (int)EnumBaseOpened.BaseTemps);
+			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref pobjConnectionTba, 3);
 
 
 			this.clsForDataComboEntiteSelMis.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlEntites(true, EnumChoixDossierWithMission.EntiteWithGroupeFacturationExist),
@@ -117,7 +117,7 @@ namespace BillingDAO.Forms
 		/// </summary>
 		private void RechDossierCourantFrm(ref StruEtatsPriberel strEtatsPriberelArg)
 		{
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumBaseOpened.BaseTemps);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 3, EnumBaseOpened.BaseGI);
 
 			strEtatsPriberelArg.strDosDossier = new BillingDAO.Tables.TableDossiers();
 			strEtatsPriberelArg.strDosDossier.vszDosCodeDossier = this.gszCodeDossierPriberelFrm;

@@ -107,7 +107,7 @@ namespace BillingDAO.Forms
 					case BillingDAO.ConstantsTypes.EnumDatesForEtatListe.DatesImposees:
 						
 						int vlDif_k = 0;
-						vlDif_k = ClassesDAO.Library.DateDiff(EnumIntervalDate.IntervalDateMois, strEtatsPriberelArg.strEtatsPriberelValues.vDateDebut, strEtatsPriberelArg.strEtatsPriberelValues.vDateFin);
+						vlDif_k = ClassesDAO.Library.DateDiff(EnumIntervalDate.Months, strEtatsPriberelArg.strEtatsPriberelValues.vDateDebut, strEtatsPriberelArg.strEtatsPriberelValues.vDateFin);
 						if (strGestionEtatPriberelArg.strDatesForEtat.bPeriodeTrimestre)
 						{
 							if (vlDif_k > 3)

@@ -319,7 +319,7 @@ namespace BillingDAO.Forms
                         // at most 3 months and the others at most 12, measured by DateDiff in
                         // months between the snapped dates.
                         int iNbMois = ClassesDAO.Library.DateDiff(
-                            EnumIntervalDate.MONTH, 
+                            EnumIntervalDate.Months, 
                             strEtatsPriberelArg.strEtatsPriberelValues.vDateDebut, 
                             strEtatsPriberelArg.strEtatsPriberelValues.vDateFin);
                         if (strGestionEtatPriberelArg.strDatesForEtat.bPeriodeTrimestre)
@@ -445,8 +445,8 @@ namespace BillingDAO.Forms
             // LoadOneCtrlDbcSelMissionFrm relies on it being open, so keep every call between this
             // open and the close below.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumModeSql.READ,
-                            EnumBaseOpened.BaseGI, EnumAffDialogException.Normal,
-                            EnumEndPrgException.Warn);
+                            EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                            EnumEndPrgException.No);
             LoadOneCtrlDbcSelMissionFrm(ref strEtatsPriberelArg, ref strGestionEtatPriberelArg,
                 ref dbcCodeEntiteSelMis);
             LoadOneCtrlDbcSelMissionFrm(ref strEtatsPriberelArg, ref strGestionEtatPriberelArg,
@@ -891,8 +891,8 @@ namespace BillingDAO.Forms
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 
                     (int)EnumModeSql.READ,
-                    EnumBaseOpened.BaseGI, EnumAffDialogException.Normal,
-                    EnumEndPrgException.Warn);
+                    EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                    EnumEndPrgException.No);
 
                 strEtatsPriberelArg.strDosEntite.vlDosNoEnreg = strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregEntResFrm;
                 ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithNoEnreg(
@@ -1114,8 +1114,8 @@ namespace BillingDAO.Forms
             // On recherche le collaborateur encours - Si c'est un Etat individuel
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 
                 (int)EnumModeSql.READ,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.Normal,
-                EnumEndPrgException.Warn);
+                EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
             strEtatsPriberelArg.strColCollabo = new TableCollaborateurs();
             strEtatsPriberelArg.strColCollabo.vszColCodeCollabo = gszCodeCollaboPriberelFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strEtatsPriberelArg.strArg, 

@@ -357,8 +357,8 @@ namespace BillingDAO.Forms
                     strMissionBudgetArg.strArg,
                     3,
                     BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI,
-                    CalneLia.BillingCore.Database.EnumAffDialogException.NoAffDialog,
-                    CalneLia.BillingCore.Database.EnumEndPrgException.NoEndPrg
+                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
+                    CalneLia.BillingCore.Database.EnumEndPrgException.No
                 );
                 // The lookup uses the code taken from the dossier combo. It fills strDosDossier in
                 // place.

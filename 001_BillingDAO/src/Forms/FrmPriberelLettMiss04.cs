@@ -98,7 +98,7 @@ namespace BillingDAO.Forms
             string szDebutTitre;
             SqlConnection objConnection = null;
             // This connection serves only to fill the combo and is closed once the combo is bound.
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref objConnection, Libraries.EnumApllicationTypeKind.BaseGI);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref objConnection, 3);
             clsForDataComboCommentaire.LoadDatas(objConnection, RenvQrySelectCtrl01.szQryCtrlCommentaireCommentaire(gvlNoEnregDosEntiteVpdFrm), "Commentaire");
             // Display and value are both comCodeCommentaire, so the selected value is the library
             // code used for the lookup.
@@ -229,7 +229,7 @@ namespace BillingDAO.Forms
                 objTableCommentaire.vszComTypeCommentaire = "C";
                 // The ADO base is opened for each pick and closed below whether or not the comment
                 // is found.
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, Libraries.EnumApllicationTypeKind.BaseGI, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionMessage, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgOuiFrmEntree); // Ouvrir la base SQLSERVER avec la librairie ADO
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes); // Ouvrir la base SQLSERVER avec la librairie ADO
                 // When no matching comment is found, both the text and the returned code stay as
                 // they were.
                 if (ClassesDAO.RechEnregTables.bRechEnregTableCommentaireWithNoEnregDos(ArgumentsDAO.strArg, objTableCommentaire))

@@ -102,7 +102,7 @@ namespace BillingDAO.Forms
                 SqlConnection objConnection = null;
                 // This connection serves only to fill the entity combo and is closed after the
                 // preselection.
-                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref objConnection, Libraries.EnumApllicationTypeKind.BaseGI);
+                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref objConnection, 3);
                 clsForDataComboEntiteSelMis.LoadDatas(objConnection, RenvQrySelectCtrl01.szQryCtrlEntites(false, ConstantsTypes.EnumChoixDossierWithMission.Autre), "Dossiers");
                 // The value member is dosNoEnreg, so the selected value is the entity record
                 // number that OnValidateFrm converts back to an integer.
@@ -143,7 +143,7 @@ namespace BillingDAO.Forms
             gvlNoEnregEntResFrm = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCodeEntiteSelMis), true, true);
             // The ADO base is opened only to look up the chosen entity's code and is closed before
             // the form closes.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, Libraries.EnumApllicationTypeKind.BaseGI, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffDialogExceptionMessage, CalneLia.BillingCore.Database.EnumEndPrgException.EndPrgOuiFrmEntree); // Ouvrir la base SQLSERVER avec la librairie ADO
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes); // Ouvrir la base SQLSERVER avec la librairie ADO
             objTableDossiers.vlDosNoEnreg = gvlNoEnregEntResFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithNoEnreg(ArgumentsDAO.strArg, objTableDossiers);
             // The returned code comes from the dossier record matching the selected record number.

@@ -95,7 +95,7 @@ namespace BillingDAO.Forms
             if (bOpenDatabaseArg)
             {
                 // Ouverture de bases sql-server
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.NULL, EnumEndPrgException.NULL);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
             }
 
             // RAZ des libellés d'infos-bulles
@@ -277,7 +277,7 @@ namespace BillingDAO.Forms
                         }
 
                         // Exécution requête
-                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strPlannCollPriberel.strArg.strTbaSql, EnumAffDialogException.NULL, EnumEndPrgException.NULL, EnumQUOTED_IDENTIFIER.No);
+                        this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strPlannCollPriberel.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                     }
                 }
             }
@@ -360,7 +360,7 @@ namespace BillingDAO.Forms
                         }
 
                     // Exécution requête
-                    this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strPlannCollPriberel.strArg.strTbaSql, EnumAffDialogException.NULL, EnumEndPrgException.NULL, EnumQUOTED_IDENTIFIER.No);
+                    this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strPlannCollPriberel.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 
                     // Rech enreg table Commentaires
                     RechCommentaireInBaseFrm(ref strPlannCollPriberel, false, false);

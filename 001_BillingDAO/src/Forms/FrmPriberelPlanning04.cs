@@ -126,7 +126,7 @@ namespace BillingDAO.Forms
 
             // This connection serves the collaborator, task, budget and periodicity lookups and is
             // closed before the combo gets its own SqlConnection.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelForFrm.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.AffMessEx, CalneLia.BillingCore.Database.EnumEndPrgException.TerminateProgramScale);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberelForFrm.strArg, 3, EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             strColl.vszColCodeCollabo = gvszCodeCollaboRepPlanFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strPlannCollPriberelForFrm.strArg, strColl);
