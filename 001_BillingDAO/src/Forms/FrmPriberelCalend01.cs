@@ -228,7 +228,7 @@ namespace BillingDAO.Forms
             strPlannCollPriberelArg.strPlannCalendColl.vlNoEnregCao = gvlCaoNoEnregFrm;
             // The HHMM text is turned into minutes. After saving or reloading, the box is
             // rewritten from the minute value, so the text shown is the normalised form.
-            strPlannCollPriberelArg.strPlannCalendColl.vlPtdNombreMinutesTempsAdministratif = ClassesDAO.Library.vlRenvMinutesWithStringNonFormateeHHMM(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtTempsAdministratifMensuelCol.Text, true), false);
+            strPlannCollPriberelArg.strPlannCalendColl.vlPtdNombreMinutesTempsAdministratif = ClassesDAO.Library.vlRenvMinutesWithStringNonFormateeHHMM(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtTempsAdministratifMensuelCol.Text, true), false, true);
 
             strPlannCollPriberelArg.strRecondCldOneColl.vszCodeCollaboCld = strPlannCollPriberelArg.strPlannCalendColl.vszCodeCollaboCld;
             strPlannCollPriberelArg.strRecondCldOneColl.vlNoEnregCalOld = strPlannCollPriberelArg.strPlannCalendColl.vlNoEnregCal;
@@ -585,7 +585,7 @@ namespace BillingDAO.Forms
             gbTestZonesRgltFrm = true;
             gbEvtValidatedActivateFrm = true;
 
-            ClassesDAO.BudgetsActivites00.LoadDbcComboMoisPlanningForPriberel(ref dbcMoisPlanning, gvMoisSelectionneFrm);
+            ClassesDAO.BudgetsActivites00.LoadDbcComboMoisPlanningForPriberel(ref dbcMoisPlanning, gvMoisSelectionneFrm, null, null, null, 15);
         }
 
         private void dbcCollaborateur_SelectedValueChanged(object sender, EventArgs e)

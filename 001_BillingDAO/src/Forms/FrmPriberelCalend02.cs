@@ -632,7 +632,7 @@ namespace BillingDAO.Forms
             gbEvtValidatedActivateFrm = true;
 
             // ' combo moisplanning
-            ClassesDAO.BudgetsActivites00.LoadDbcComboMoisPlanningForPriberel(ref dbcMoisPlanning, gvMoisSelectionneFrm);
+            ClassesDAO.BudgetsActivites00.LoadDbcComboMoisPlanningForPriberel(ref dbcMoisPlanning, gvMoisSelectionneFrm, null, null, null, 15);
         }
 
 

@@ -1094,7 +1094,7 @@ namespace BillingDAO.Forms
                 sqlConnection,
                 RenvQrySelectCtrl01.szQryCtrlProduitsForFrmChoixProduit02(
                 "TP", null, 1, 3, 3, 3, true,
-                EnumCodeProduitSaisie.Libelle, false), "Produits");
+                EnumCodeProduitSaisie.Libelle, false, null), "Produits");
             clsForDataComboProdSelActLibelle.ConnectDbComboToDatas(
                 dbcActivite,
                 RenvQrySelectCtrl01.szRenvFieldNameForSelectActivite(EnumCodeProduitSaisie.Libelle), "prdNoEnreg");

@@ -456,7 +456,7 @@ namespace BillingDAO.Forms
             struGestionMissDossPriberel = strRenvStruMissionBudgetNodeSelected();
             TransfererDatasToStruMissionBudgetFrm(ref struMissionBudget);
 
-            ClassesDAO.PlanFacturation01.LancerEditerPlanFacturationWithStruMissionBudget(ref struMissionBudget, ref struGestionMissDossPriberel);
+            ClassesDAO.PlanFacturation01.LancerEditerPlanFacturationWithStruMissionBudget(ref struMissionBudget, ref struGestionMissDossPriberel, false);
         }
 
         private void cmdImprimerPlanFact_MouseHover(object sender, EventArgs e)

@@ -152,7 +152,7 @@ namespace BillingDAO.Forms
 
             clsForDataComboValorisation.LoadDatas(sqlConnection,
                 RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(strSelProdCatTemp,
-                    false, 3, 3, false, null, enumCodeProduitSaisieTemp, false), "Produits");
+                    false, 3, 3, false, null, enumCodeProduitSaisieTemp, false, null, null), "Produits");
 
             clsForDataComboValorisation.ConnectDbComboToDatas(dbcValorisationSelect,
                 "prdNomCodeProduit0001", "prdNoEnreg");
@@ -173,7 +173,7 @@ namespace BillingDAO.Forms
 
             clsForDataComboQualification.LoadDatas(sqlConnection,
                 RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(strSelProdCatTemp,
-                    false, 3, 3, false, null, enumCodeProduitSaisieTemp, false), "Produits");
+                    false, 3, 3, false, null, enumCodeProduitSaisieTemp, false, null, null), "Produits");
 
             clsForDataComboQualification.ConnectDbComboToDatas(dbcQualificationSelect,
                 "prdNomCodeProduit0001", "prdNoEnreg");
@@ -190,7 +190,7 @@ namespace BillingDAO.Forms
                 && (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(clsDroitsPriberelFacturationVpdFrm.gszCodeDossierForCollaboFrm)) > 0))
             {
                 szQueryTemp = RenvQrySelectCtrl01.szQryCtrlCollaborateurForPRIBERELWithCodeDossier(null, gviGrpColArchive, false,
-                    clsDroitsPriberelFacturationVpdFrm.gszCodeDossierForCollaboFrm);
+                    clsDroitsPriberelFacturationVpdFrm.gszCodeDossierForCollaboFrm, null);
             }
             else
             {
@@ -525,7 +525,7 @@ namespace BillingDAO.Forms
             clsForDataComboProdSelActArg.LoadDatas(sqlConnection,
                 RenvQrySelectCtrl01.szQryCtrlProduitsWithStruSelProdCat(
                     strSelProdCatTemp, false, gviChoixLettreMissionActiviteFrm, gviChoixVerrouProduitActiviteFrm,
-                    gbWithProduitNullActiviteFrm, null, enumCodeProduitSaisieArg, false), "Produits");
+                    gbWithProduitNullActiviteFrm, null, enumCodeProduitSaisieArg, false, null, null), "Produits");
 
             clsForDataComboProdSelActArg.ConnectDbComboToDatas(dbcProduitSelActAffecterArg,
                 RenvQrySelectCtrl01.szRenvFieldNameForSelectActivite(enumCodeProduitSaisieArg), "prdNoEnreg");

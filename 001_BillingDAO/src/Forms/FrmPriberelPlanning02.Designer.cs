@@ -273,7 +273,7 @@ namespace BillingDAO.Forms
 
 			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnAdoADML0000_Bis, 3);
 
-			szSelectListColl = RenvQrySelectCtrl01.szQryCtrlCollaborateurForPRIBERELWithCodeDossier(null, strPlannCollPriberelArg.viGrpColArchiveForFrm, false, gvszCodeDossierBuaFrm);
+			szSelectListColl = RenvQrySelectCtrl01.szQryCtrlCollaborateurForPRIBERELWithCodeDossier(null, strPlannCollPriberelArg.viGrpColArchiveForFrm, false, gvszCodeDossierBuaFrm, null);
 
 			clsForDataComboCollaboReport.LoadDatas(cnAdoADML0000_Bis, szSelectListColl, "Collaborateurs");
 
@@ -720,7 +720,7 @@ namespace BillingDAO.Forms
 
 			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref cnAdoADML0000_Bis, 3);
 
-			clsForDataComboProdSelActArg.LoadDatas(cnAdoADML0000_Bis, RenvQrySelectCtrl01.szQryCtrlProduitsForFrmChoixProduit02("TP", null, 1, 3, 3, 3, false, enumCodeProduitSaisieArg, false), "Produits");
+			clsForDataComboProdSelActArg.LoadDatas(cnAdoADML0000_Bis, RenvQrySelectCtrl01.szQryCtrlProduitsForFrmChoixProduit02("TP", null, 1, 3, 3, 3, false, enumCodeProduitSaisieArg, false, null), "Produits");
 			clsForDataComboProdSelActArg.ConnectDbComboToDatas(dbcProduitSelActAffecterArg, RenvQrySelectCtrl01.szRenvFieldNameForSelectActivite(enumCodeProduitSaisieArg), "prdCodeProduit");
 
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(cnAdoADML0000_Bis);

@@ -184,7 +184,7 @@ namespace BillingDAO.Forms
             var strGestCollOnLoadForm = new StruGestCollOnLoadForm();
             ClassesDAO.BudgetsActivites00.LoadCollaboAndDroitUtilisateurForPriberel(ref strPlannCollPriberelArg.strArg
                                                         ,ref strPlannCollPriberelArg.strDroitsCollPriberel
-                                                        ,ref strGestCollOnLoadForm);
+                                                        ,ref strGestCollOnLoadForm, true);
             // Kept on the form because every rebuild of the planning struct copies the rights from
             // this field.
             gStrDroitsCollPriberel = strPlannCollPriberelArg.strDroitsCollPriberel;
@@ -389,7 +389,7 @@ namespace BillingDAO.Forms
                 // If this changes the selected month, SelectedValueChanged reloads the grids for
                 // the collaborator chosen above.
                 ClassesDAO.BudgetsActivites00.LoadDbcComboMoisPlanningForPriberel(ref dbcMoisPlanning
-                                                        ,gvMoisSelectionneFrm);
+                                                        ,gvMoisSelectionneFrm, null, null, null, 15);
             }
 
             #region "Libellés des menus"
