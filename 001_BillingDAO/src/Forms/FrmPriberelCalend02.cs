@@ -583,7 +583,7 @@ namespace BillingDAO.Forms
             // Rebinding the calendar combo can change its selection and raise
             // SelectedValueChanged. Callers either clear gbTestZonesRgltFrm around this call or
             // reselect the calendar afterwards.
-            clsForDataComboCollabo.LoadDatas(dbSqlSrvExpl, RenvQrySelectCtrl01.szQryCtrlCalendrierForPriberel(vlAnneeRequery), "Calendrier");
+            clsForDataComboCollabo.LoadDatas(dbSqlSrvExpl, RenvQrySelectCtrl01.szQryCtrlCalendrierForPriberel(vlAnneeRequery, true, false), "Calendrier");
             // Display member is the calendar name/code column; value member is the record number
             // read back in TransfDatasToStruPlannCollPriberel.
             clsForDataComboCollabo.ConnectDbComboToDatas(dbcCalendrier, "calNomCodeCalendrier0001", "calNoEnreg");

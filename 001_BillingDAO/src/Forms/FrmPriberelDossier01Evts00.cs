@@ -569,7 +569,7 @@ namespace BillingDAO.Forms
             // Droits collaborateurs
             if (!gStrDroitsCollPriberel.bDroitsAucunPriberelFrm)
             {
-                ClassesDAO.RecondBudgets01.LoadDbcComboAnneesForPriberel(ref dbcAnnee);
+                ClassesDAO.RecondBudgets01.LoadDbcComboAnneesForPriberel(ref dbcAnnee, null);
             }
 
             // Droits collaborateurs

@@ -1066,7 +1066,7 @@ namespace BillingDAO.Forms
                 dbcCollaborateur, "colNomCodeCollabo0001", "colNoEnreg");
             clsForDataComboEquipe.LoadDatas(
                 sqlConnection,
-                RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true), "Equipe");
+                RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1), "Equipe");
             clsForDataComboEquipe.ConnectDbComboToDatas(
                 dbcResponsableEquipe, "equNomEquipeNomCodeCollabo001", "equNoEnreg");
             clsForDataComboRspDosOld.LoadDatas(

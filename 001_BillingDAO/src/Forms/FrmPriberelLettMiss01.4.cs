@@ -626,7 +626,7 @@ namespace BillingDAO.Forms
             ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref PubSQLConnsu01, 3);
             clsForDataComboMofNoEnregPrdModeValorisation.LoadDatas(PubSQLConnsu01,
                 RenvQrySelectCtrl01.szQryCtrlProduitsModeValorisation(true, 
-                EnumCodeProduitSaisie.Libelle, false), "Produits");
+                EnumCodeProduitSaisie.Libelle, false, null), "Produits");
             clsForDataComboMofNoEnregPrdModeValorisation.ConnectDbComboToDatas(dbcModeValorisation, "prdLibelleProduit",
                 "prdNoEnreg");
             ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(PubSQLConnsu01);
