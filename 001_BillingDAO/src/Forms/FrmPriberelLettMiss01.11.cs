@@ -33,7 +33,7 @@ namespace BillingDAO.Forms
 
                 // bMsgErreurAffArg set to true shows the error to the user. The returned value
                 // only tells whether the row passed.
-                bTestDatasInLineForMissionValor = ClassesDAO.LettMiss10.bTesterOneLineForValorMiss(ref struMissionBudget, ref struGestionMissDossPriberel, args.RowIndex, bMsgErreurAffArg: true);
+                bTestDatasInLineForMissionValor = ClassesDAO.LettMiss10.bTesterOneLineForValorMiss(ref struMissionBudget, ref struGestionMissDossPriberel, args.RowIndex, true);
 
                 // The reload and recalculation run whether or not the row passed, so the grid and
                 // the billing elements reflect the current state before any cancel.
@@ -470,9 +470,7 @@ namespace BillingDAO.Forms
 
         private void cmdAideGridPlanFacturation_Click(object sender, EventArgs e)
         {
-            // The help is shown as a message box, and the assistant form is reduced while it is
-            // displayed.
-            ClassesDAO.ModelesBudgets01.cmdAideGridPlanFacturationAff(bMsgBoxMessageArg:true, bReduceFormAssistantArg:true);
+            ClassesDAO.ModelesBudgets01.cmdAideGridPlanFacturationAff(true, true);
         }
 
         #endregion

@@ -199,7 +199,7 @@ namespace BillingDAO.Forms
             ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref sqlConnect, 3);
             // The staff list is filtered by the caller's folder code; one connection serves both
             // loads and is closed once after them.
-            szQry = RenvQrySelectCtrl01.szQryCtrlCollaborateurForPRIBERELWithCodeDossier(nTri: 1, codeDossier: gszCodeDossierForReportHeuresFrm);
+            szQry = RenvQrySelectCtrl01.szQryCtrlCollaborateurForPRIBERELWithCodeDossier(null, 1, false, gszCodeDossierForReportHeuresFrm, null);
             clsForDataComboCollaboReportMoisCourant.LoadDatas(sqlConnect, szQry, "Collaborateurs");
             clsForDataComboCollaboReportMoisCourant.ConnectDbComboToDatas(dbcCollaboReportMoisCourant, "colNomCodeCollabo0001", "colCodeCollabo");
             // Only the current-month combo is preselected with the caller's staff member.
