@@ -102,7 +102,7 @@ namespace BillingDAO.Forms
 						szMsgLocal = szMsgLocal + "il est impossible de créer/modifier des lettres de mission sur ce dernier.";
 						// The dialog only informs the user. Loading carries on and the combo stays
 						// without a selection.
-						ClassesDAO.CopyLibrary.DialogMess(true, szMsgLocal);
+						ClassesDAO.CopyLibrary.DialogMess(true, szMsgLocal, this.Text);
 					}
 				}
 			}
@@ -183,18 +183,18 @@ namespace BillingDAO.Forms
 			strRecondMissionArg.strTablesMission.strMia.viMiaAnnexeObligationsLegales = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkAnnexeObligationsLegales));
 
 			// The date text is read as day, month, year.
-			strRecondMissionArg.strTablesMission.strMia.vMiaDatePropositionLettreMission = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDatePropositionLettMiss.Text));
+			strRecondMissionArg.strTablesMission.strMia.vMiaDatePropositionLettreMission = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDatePropositionLettMiss.Text, true));
 			strRecondMissionArg.strTablesMission.strMia.vlMiaNoEnregMbu = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcPlanFactPeriodicite), true, true);
 			strRecondMissionArg.strTablesMission.strMia.vlMiaNoEnregCaf = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcPlanFactTypeRegle), true, true);
 			strRecondMissionArg.strTablesMission.strMia.vlMiaNoEnregPrdModeValorisation = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcModeValorisation), true, true);
 			// The last two flags differ from the combo reads above. For those, an empty selection
 			// is handled by RensFieldsRefGuidInTableMissionAutre, which treats 0 or null as no
 			// link.
-			strRecondMissionArg.strTablesMission.strMia.vlMiaNbrePeriodicitePlanFactLettreMission = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtPlanFactNbreMoisTrimestres.Text), true, false);
+			strRecondMissionArg.strTablesMission.strMia.vlMiaNbrePeriodicitePlanFactLettreMission = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtPlanFactNbreMoisTrimestres.Text, true), true, false);
 
 			// The amount text goes through the decimal-separator formatter before parsing, so a
 			// comma or a point both give the same value, for example "1250,50" gives 1250.5.
-			strRecondMissionArg.strTablesMission.strMia.vlfMiaMontantHonorairesLettreMission = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtPlanFactMontantHonoraires.Text, false)));
+			strRecondMissionArg.strTablesMission.strMia.vlfMiaMontantHonorairesLettreMission = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtPlanFactMontantHonoraires.Text, false)), true, true);
 
 			// An unsigned letter always loses its signature date. A signed letter with no date
 			// receives today's date, and an existing date is kept.
@@ -249,8 +249,8 @@ namespace BillingDAO.Forms
 			strRecondMissionArg.strTablesMission.strMia.viMiaRefFacActPrevMission = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkRefActPrevMission));
 			strRecondMissionArg.strTablesMission.strMia.viMiaRefFacActPrevLettreMission = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkRefActPrevLettreMission));
 			strRecondMissionArg.strTablesMission.strMia.viMiaRefFacActPrevBudget = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkRefActPrevBudget));
-			strRecondMissionArg.strTablesMission.strMia.vMiaRefFacActDateActivation = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtRefFacActDateActivation.Text));
-			strRecondMissionArg.strTablesMission.strMia.vlfMiaTauxTVA = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtTauxTVAMission.Text, false)));
+			strRecondMissionArg.strTablesMission.strMia.vMiaRefFacActDateActivation = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtRefFacActDateActivation.Text, true));
+			strRecondMissionArg.strTablesMission.strMia.vlfMiaTauxTVA = ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtTauxTVAMission.Text, false)), true, true);
 
 			strRecondMissionArg.strTablesMission.strMis.vszMisCollaborateurMission = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCollaborateurMission);
 			strRecondMissionArg.strTablesMission.strMis.vszMisResponsableMission = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcResponsableMission);

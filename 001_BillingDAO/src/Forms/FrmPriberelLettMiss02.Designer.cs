@@ -313,7 +313,7 @@ namespace BillingDAO.Forms
             {
                 if (gbCollaboObligatoireFrm)
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un collaborateur");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un collaborateur", this.Text);
                     gbValider = false;
                 }
             }
@@ -326,7 +326,7 @@ namespace BillingDAO.Forms
             if (gbValider)
             {
                 clsChoixProduit01ActiviteFrm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg =
-                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle), true);
+                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle), true, true);
                 tabProduits.vlPrdNoEnreg = clsChoixProduit01ActiviteFrm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg;
 
                 if (ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(ArgumentsDAO.strArg,
@@ -335,7 +335,7 @@ namespace BillingDAO.Forms
                 }
                 else
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une activité");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une activité", this.Text);
                     gbValider = false;
                 }
 
@@ -346,7 +346,7 @@ namespace BillingDAO.Forms
             if (gbValider)
             {
                 clsChoixProduit01ValorisationFrm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg =
-                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcValorisationSelect), true);
+                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcValorisationSelect), true, true);
                 tabProduits.vlPrdNoEnreg = clsChoixProduit01ValorisationFrm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg;
 
                 if (ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(ArgumentsDAO.strArg,
@@ -355,7 +355,7 @@ namespace BillingDAO.Forms
                 }
                 else
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une valorisation");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une valorisation", this.Text);
                     gbValider = false;
                 }
 
@@ -366,7 +366,7 @@ namespace BillingDAO.Forms
             if (gbValider)
             {
                 clsChoixProduit01QualificationFrm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg =
-                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcQualificationSelect), true);
+                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcQualificationSelect), true, true);
                 tabProduits.vlPrdNoEnreg = clsChoixProduit01QualificationFrm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg;
 
                 if (ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(ArgumentsDAO.strArg,
@@ -375,13 +375,13 @@ namespace BillingDAO.Forms
                     if (ClassesDAO.CopyLibrary.lNullZero(tabProduits.vlPrdNoEnreg) !=
                         ClassesDAO.CopyLibrary.lNullZero(tabCollaborateurs.vlColNoEnregPrd))
                     {
-                        ClassesDAO.CopyLibrary.DialogMess(true, "La qualification choisie ne correspond pas à celle du collaborateur");
+                        ClassesDAO.CopyLibrary.DialogMess(true, "La qualification choisie ne correspond pas à celle du collaborateur", this.Text);
                         gbValider = false;
                     }
                 }
                 else
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une qualification");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une qualification", this.Text);
                     gbValider = false;
                 }
 
@@ -392,7 +392,7 @@ namespace BillingDAO.Forms
             if (gbValider)
             {
                 gvlMbuNoEnregResFrm =
-                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcPeriodicitePRIBEREL), true);
+                    ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcPeriodicitePRIBEREL), true, true);
                 tabPeriodicite.vlMbuNoEnreg = gvlMbuNoEnregResFrm;
 
                 if (ClassesDAO.RechEnregTables.bRechEnregTablePeriodiciteWithNoEnreg(ArgumentsDAO.strArg, tabPeriodicite))
@@ -401,7 +401,7 @@ namespace BillingDAO.Forms
                 }
                 else
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une périodicité");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une périodicité", this.Text);
                     gbValider = false;
                 }
                 gvlMbuNoEnregResFrm = tabPeriodicite.vlMbuNoEnreg;
@@ -499,10 +499,10 @@ namespace BillingDAO.Forms
                 if (ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(ArgumentsDAO.strArg, tabCollaborateurs)
                     && (ClassesDAO.CopyLibrary.lNullZero(tabCollaborateurs.vlColNoEnregPrd) != 0)
                     && (ClassesDAO.CopyLibrary.lNullZero(
-                        ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcQualificationSelect), true))
+                        ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcQualificationSelect), true, true))
                         != ClassesDAO.CopyLibrary.lNullZero(tabCollaborateurs.vlColNoEnregPrd)))
                 {
-                    ClassesDAO.CopyLibrary.DialogMess(true, "La qualification choisie ne correspond pas à celle du collaborateur");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "La qualification choisie ne correspond pas à celle du collaborateur", this.Text);
                     dbcQualificationSelect.SelectedValue = tabCollaborateurs.vlColNoEnregPrd;
                 }
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);

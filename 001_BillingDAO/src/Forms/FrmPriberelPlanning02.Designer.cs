@@ -630,7 +630,7 @@ namespace BillingDAO.Forms
 
 			if (!bTrtChoisi)
 			{
-				ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un traitement à lancer.");
+				ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un traitement à lancer.", this.Text);
 			}
 			else if (bErreurTrt)
 			{

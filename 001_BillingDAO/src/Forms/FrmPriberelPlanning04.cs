@@ -189,7 +189,7 @@ namespace BillingDAO.Forms
                     vszLibelleMessSplit = "Report de l'activité selon la périodicité impossible :\r\n";
 
                     vszLibelleMessSplit += "il n'a pas été possible de calculer une plage horaire.";
-                    ClassesDAO.CopyLibrary.DialogMess(true, vszLibelleMessSplit);
+                    ClassesDAO.CopyLibrary.DialogMess(true, vszLibelleMessSplit, this.Text);
 
                     // Users without reassignment rights would be left with no usable action, so
                     // the form closes once the message has been shown.
@@ -270,12 +270,12 @@ namespace BillingDAO.Forms
 
             if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strPlannCollPriberelArg.strPlannForRepPlan.szCodeCollaboReportForRepPlan)) == 0)
                 {
-                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un collaborateur.");
+                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un collaborateur.", this.Text);
                 vbRetour = false;
                 }
             else if (ClassesDAO.CopyLibrary.szNullVide(gvszCodeCollaboRepPlanFrm) == ClassesDAO.CopyLibrary.szNullVide(strPlannCollPriberelArg.strPlannForRepPlan.szCodeCollaboReportForRepPlan))
                 {
-                ClassesDAO.CopyLibrary.DialogMess(true, "Le collaborateur doit être différent de celui du planning d'origine.");
+                ClassesDAO.CopyLibrary.DialogMess(true, "Le collaborateur doit être différent de celui du planning d'origine.", this.Text);
                 vbRetour = false;
                 }
 
@@ -340,7 +340,7 @@ namespace BillingDAO.Forms
 
             if (!vbTest)
                 {
-                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un traitement à lancer.");
+                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un traitement à lancer.", this.Text);
                 return;
                 }
 
