@@ -89,7 +89,7 @@ namespace BillingDAO.Forms
 			this.clsForDataComboCollabo.LoadDatas(pobjConnectionTba, pszReqSql, "Collaborateurs");
 			this.clsForDataComboCollabo.ConnectDbComboToDatas(this.dbcCollaborateur, "colNomCodeCollabo0001", "colNoEnreg", null);
 
-			this.clsForDataComboEquipe.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true,(int)EnumActionsGestion.Modification), "Equipe");
+			this.clsForDataComboEquipe.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1), "Equipe");
 			this.clsForDataComboEquipe.ConnectDbComboToDatas(this.dbcResponsableEquipe, "equNomEquipeNomCodeCollabo001", "equNoEnreg", null);
 
 			this.clsForDataComboRspDosOld.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlResponsableDossier(true), "Dossiers");
