@@ -315,7 +315,7 @@ namespace BillingDAO.Forms
             SqlConnection mySqlConnection = null;
             // The connection is opened only to fill the collaborator combo and is closed once the
             // selection is set.
-            this.ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref mySqlConnection, EnumTypeApplication.TbaApplic);
+            this.ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref mySqlConnection, (int)EnumTypeConnectionSql.TrustedConnectionOrUserId);
             this.clsForDataComboCollabo.LoadDatas(mySqlConnection, szqryCollaborateurAlertes, "Collaborateurs");
             // Pour le choix des collaborateurs venant des alertes, on met "colNomCodeCollabo0001" en liste affichee
             this.clsForDataComboCollabo.ConnectDbComboToDatas(dbcCollaborateur, "colNomCodeCollabo0001", "colCodeCollabo");

@@ -444,7 +444,7 @@ namespace BillingDAO.Forms
             // One read connection covers the six mission-selection lookups.
             // LoadOneCtrlDbcSelMissionFrm relies on it being open, so keep every call between this
             // open and the close below.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumModeSql.READ,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumTypeConnectionSql.TrustedConnectionOrUserId,
                             EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
                             EnumEndPrgException.No);
             LoadOneCtrlDbcSelMissionFrm(ref strEtatsPriberelArg, ref strGestionEtatPriberelArg,
@@ -890,7 +890,7 @@ namespace BillingDAO.Forms
             if (bRechDatasOnSqlArg)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 
-                    (int)EnumModeSql.READ,
+                    (int)EnumTypeConnectionSql.TrustedConnectionOrUserId,
                     EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
                     EnumEndPrgException.No);
 
@@ -1023,7 +1023,7 @@ namespace BillingDAO.Forms
             strPlannCollPriberelArg.vszCodeApplicationForTba = ArgumentsDAO.strArg.GetCodeApplicationTbaFrm();
 
             SqlConnection sqlConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref sqlConnection, (int)EnumModeSql.READ);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref sqlConnection, (int)EnumTypeConnectionSql.TrustedConnectionOrUserId);
 
             clsForDataComboEntiteSelMis.LoadDatas(
                 sqlConnection,
@@ -1113,7 +1113,7 @@ namespace BillingDAO.Forms
         {
             // On recherche le collaborateur encours - Si c'est un Etat individuel
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 
-                (int)EnumModeSql.READ,
+                (int)EnumTypeConnectionSql.TrustedConnectionOrUserId,
                 EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
                 EnumEndPrgException.No);
             strEtatsPriberelArg.strColCollabo = new TableCollaborateurs();
