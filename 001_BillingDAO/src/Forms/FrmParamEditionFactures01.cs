@@ -11,30 +11,14 @@ namespace BillingDAO.Forms
 
         #region "Déclaration des constantes, variables et tableaux"
 
-        private readonly BillingDAO.Libraries.ArgumentsDAO ArgumentsDAO;
-        private readonly BillingDAO.Libraries.ClassesDAO ClassesDAO;
         private readonly BillingDAO.LibrariesBdd.RenvQrySelectCtrl01 RenvQrySelectCtrl01;
-        private readonly BillingDAO.LibrariesBdd.ReecritAjoutEnreg01 ReecritAjoutEnreg01;
         private readonly BillingDAO.ImprModeleFactAndMP100.ModelisationFacture01 ModelisationFacture01;
         private readonly BillingDAO.ImprModeleFactAndMP100.ModelisationFacture02 ModelisationFacture02;
         private readonly BillingDAO.Libraries.ParamPaysEntiteImprFact ParamPaysEntiteImprFact;
-        private BillingDAO.Libraries.CustomDataGridView dtgGridNuPerMois;
-        private BillingDAO.Libraries.CustomDataGridView dtgGridNuPerAnnee;
-        private bool gbCreateDtgGridNuPerAnnee;
         private bool gbLeaveDtgGridNuPerAnnee;
         private bool gbRowValidatingDtgGridNuPerAnneeFrm;
         private bool gbLoadDtgGridNuPerAnneeFrm;
-        private bool gbAssociationEvenements01DtgGridNuPerAnneeFrm;
-        private bool gbAssociationEvenements02DtgGridNuPerAnneeFrm;
-        private bool gbCreateDtgGridNuPerMois;
-        private bool gbLeaveDtgGridNuPerMois;
-        private bool gbRowValidatingDtgGridNuPerMoisFrm;
-        private bool gbLoadDtgGridNuPerMoisFrm;
-        private bool gbAssociationEvenements01DtgGridNuPerMoisFrm;
-        private bool gbAssociationEvenements02DtgGridNuPerMoisFrm;
-        private BillingDAO.Libraries.DataGridView01 DataGridView01;
         private BillingDAO.LibrariesBdd.ClsForDataCombo clsForDataComboFactures;
-        private bool gbCtrlFrm;
         private bool gbCtrlComboModeles;
         private string CodePaysAutreEntiteGE;
 
@@ -43,22 +27,7 @@ namespace BillingDAO.Forms
         #region "Contrôles de la fenêtre"
 
         private System.ComponentModel.IContainer components;
-        internal System.Windows.Forms.TabControl TabControl1456;
         internal System.Windows.Forms.TabPage tabPagePaysMode;
-        internal System.Windows.Forms.GroupBox grpChoixPaysEntitesFacturation;
-        internal System.Windows.Forms.GroupBox grpChoixPaysFacturationEntite;
-        internal System.Windows.Forms.RadioButton optCodePaysFrance;
-        internal System.Windows.Forms.RadioButton optCodePaysMaroc;
-        internal System.Windows.Forms.RadioButton optCodePaysNouvelleCaledonie;
-        internal System.Windows.Forms.GroupBox grpChoixMoteurImprFactGenerPDF;
-        internal System.Windows.Forms.Label lblGenerFichierPDF;
-        internal System.Windows.Forms.GroupBox grpChoixGenerPDF;
-        internal System.Windows.Forms.RadioButton optGenerPDF_Modelisation;
-        internal System.Windows.Forms.RadioButton optGenerPDF_PS;
-        internal System.Windows.Forms.GroupBox grpImpressionFactures;
-        internal System.Windows.Forms.RadioButton optImprFactChoix;
-        internal System.Windows.Forms.RadioButton optImprFactMod;
-        internal System.Windows.Forms.RadioButton optImprFactPS;
         internal System.Windows.Forms.TabPage tabPageModifModeles;
         internal System.Windows.Forms.GroupBox grpModelisationModifModele;
         internal System.Windows.Forms.Button cmdOuvrirDesignerModel;
@@ -68,21 +37,6 @@ namespace BillingDAO.Forms
         internal System.Windows.Forms.Label lblModeleFactureForModification;
         internal System.Windows.Forms.ComboBox dbcModeleFactureForModification;
         internal System.Windows.Forms.TabPage tabPageModelesGroupes;
-        internal System.Windows.Forms.SplitContainer splitContainerModeles;
-        internal System.Windows.Forms.TreeView trvGroupesModele;
-        internal System.Windows.Forms.GroupBox grpModeleGroupeChoixImage;
-        internal System.Windows.Forms.PictureBox pictureBoxImageFactureModGroupe;
-        public System.Windows.Forms.Label lblFileImageModeleGroupe;
-        public System.Windows.Forms.TextBox txtFileNameFactureImageModGroupe;
-        public System.Windows.Forms.Button cmdEmplacementFileFactureImageModGroupe;
-        internal System.Windows.Forms.GroupBox grpModeleGroupeChoixModeles;
-        internal System.Windows.Forms.Label lblModeleFactureImpFactAnnexeGroupe;
-        internal System.Windows.Forms.ComboBox dbcModeleFactureImpFactAnnexeGroupe;
-        internal System.Windows.Forms.Label lblModeleFactureImpFactEcheancierGroupe;
-        internal System.Windows.Forms.ComboBox dbcModeleFactureImpFactEcheancierGroupe;
-        internal System.Windows.Forms.Label lblModeleFactureImpFactDocPrincipGroupe;
-        internal System.Windows.Forms.ComboBox dbcModeleFactureImpFactDocPrincipGroupe;
-        public System.Windows.Forms.Button cmdSupprFileFactureImageModGroupe;
         public System.Windows.Forms.Label lblModelisationFactureModeleGroupe;
         internal System.Windows.Forms.GroupBox grpDescrFilesXmlForModelisation;
         public System.Windows.Forms.TextBox txtPathForFilesXmlDescription;
@@ -90,69 +44,30 @@ namespace BillingDAO.Forms
         internal System.Windows.Forms.Button cmdGenererDescrModeleXml;
         public System.Windows.Forms.Label Label5;
         internal System.Windows.Forms.Button cmdQuitter;
-        internal System.Windows.Forms.GroupBox grpImprLibelleLigFact;
-        internal System.Windows.Forms.Label Label19;
-        public System.Windows.Forms.TextBox txtImprFactLenghtMaxiLigneFacture;
         internal System.Windows.Forms.Panel Panel1;
-        internal System.Windows.Forms.RadioButton optZoneGeographiqueFrancCFA_BCEAO;
-        internal System.Windows.Forms.RadioButton optZoneGeographiqueFrancCFP;
-        internal System.Windows.Forms.RadioButton optZoneGeographiqueFrancCFA_BEAC;
-        internal System.Windows.Forms.TextBox txtDescrChoixPays;
-        internal System.Windows.Forms.RadioButton optCodePaysLocalisationGE;
-        internal System.Windows.Forms.RadioButton optCodePaysAutre;
-        private System.Windows.Forms.TextBox TxtAideChoixPaysEntite;
-        private System.Windows.Forms.TabPage TabPageNumFact;
         internal System.Windows.Forms.GroupBox GrpChoixTypeNumerotation;
-        internal System.Windows.Forms.RadioButton OptNumFactPersonnalisee;
-        internal System.Windows.Forms.RadioButton OptNumFactStandard;
         internal System.Windows.Forms.GroupBox GrpDonneesNumPerso;
         internal System.Windows.Forms.GroupBox GrpNuPerParamGeneraux;
         public System.Windows.Forms.Label label1;
-        public System.Windows.Forms.TextBox TxtNuPerPrefixe;
         internal System.Windows.Forms.GroupBox GrpNuPerFormatAnnee;
-        internal System.Windows.Forms.RadioButton OptNuPerFormatAnneeAAAA;
-        internal System.Windows.Forms.RadioButton OptNuPerFormatAnneeAA;
         public System.Windows.Forms.Label label7;
-        public System.Windows.Forms.TextBox TxtNuPerMoisChev;
         public System.Windows.Forms.Label label2;
-        public System.Windows.Forms.TextBox TxtNuPerNombreCaracteres;
         internal System.Windows.Forms.GroupBox GrpNuPerNumerotationParMoisAnnee;
-        internal System.Windows.Forms.RadioButton OptNuPerNumerotationParMois;
-        internal System.Windows.Forms.RadioButton OptNuPerNumerotationParAnnee;
-        private System.Windows.Forms.CheckBox ChkNuPerObligationLegaleRespectee;
-        private System.Windows.Forms.TabControl TabCtrlNuPer;
-        private System.Windows.Forms.TabPage TabPageNuPerParamNumAnnee;
         public System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TabPage TabPageNuPerParamNumMois;
         public System.Windows.Forms.Label label10;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos1M;
         public System.Windows.Forms.Label label8;
         public System.Windows.Forms.Label label16;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos7M;
         public System.Windows.Forms.Label label13;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos6M;
         public System.Windows.Forms.Label label14;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos5M;
         public System.Windows.Forms.Label label15;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos4M;
         public System.Windows.Forms.Label label12;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos3M;
         public System.Windows.Forms.Label label11;
-        public System.Windows.Forms.TextBox TxtNuPerMoisPos2M;
         public System.Windows.Forms.Label label18;
-        public System.Windows.Forms.TextBox TxtNuPerAnneePos6A;
         public System.Windows.Forms.Label label20;
-        public System.Windows.Forms.TextBox TxtNuPerAnneePos5A;
         public System.Windows.Forms.Label label21;
-        public System.Windows.Forms.TextBox TxtNuPerAnneePos4A;
         public System.Windows.Forms.Label label22;
-        public System.Windows.Forms.TextBox TxtNuPerAnneePos3A;
         public System.Windows.Forms.Label label23;
-        public System.Windows.Forms.TextBox TxtNuPerAnneePos2A;
         public System.Windows.Forms.Label label24;
-        public System.Windows.Forms.TextBox TxtNuPerAnneePos1A;
-        private System.Windows.Forms.Panel PanelDtgNuPerCompteurAnnee;
-        private System.Windows.Forms.Panel PanelDtgNuPerCompteurMois;
         public System.Windows.Forms.Label label25;
         public System.Windows.Forms.Label label17;
         public System.Windows.Forms.Label label26;
@@ -264,7 +179,7 @@ namespace BillingDAO.Forms
             RensStruModeleCrwFrm(ref strModeleCrw);
             ConstantsTypes.StruGestionHistoEntCol strGestionHistoEntCol = strRenvStruGestionHistoEntColNodeSelectedModeleFrm();
             //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Oui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             //
             strGestionHistoEntCol.strGra.vlGraNoEnregGrp = strGestionHistoEntCol.strGrp.vlGrpNoEnreg;
             ClassesDAO.RechEnregTables.bRechEnregTableGroupeAutre(strModeleCrw.strArg, strGestionHistoEntCol.strGra);
@@ -289,7 +204,7 @@ namespace BillingDAO.Forms
             RensStruModeleCrwFrm(ref strModeleCrw);
             ConstantsTypes.StruGestionHistoEntCol strGestionHistoEntCol = strRenvStruGestionHistoEntColNodeSelectedModeleFrm();
             //
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Oui);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrw.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             //
             strGestionHistoEntCol.strDot.vlDotNoEnregDos = strGestionHistoEntCol.strDos.vlDosNoEnreg;
             ClassesDAO.RechEnregTables.bRechEnregTableDossierTerWithNoEnregDos(strModeleCrw.strArg, strGestionHistoEntCol.strDot);

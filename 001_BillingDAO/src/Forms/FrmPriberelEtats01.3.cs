@@ -45,7 +45,7 @@ namespace BillingDAO.Forms
 			// One connection serves every combo load below and is closed once at 95.
 			SqlConnection pobjConnectionTba = null;
 
-			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref pobjConnectionTba, (int)EnumBaseOpened.BaseTemps);
+			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref pobjConnectionTba, 3);
 
 
 			this.clsForDataComboEntiteSelMis.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlEntites(true, EnumChoixDossierWithMission.EntiteWithGroupeFacturationExist),
@@ -89,7 +89,7 @@ namespace BillingDAO.Forms
 			this.clsForDataComboCollabo.LoadDatas(pobjConnectionTba, pszReqSql, "Collaborateurs");
 			this.clsForDataComboCollabo.ConnectDbComboToDatas(this.dbcCollaborateur, "colNomCodeCollabo0001", "colNoEnreg", null);
 
-			this.clsForDataComboEquipe.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true,(int)EnumActionsGestion.Modification), "Equipe");
+			this.clsForDataComboEquipe.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1), "Equipe");
 			this.clsForDataComboEquipe.ConnectDbComboToDatas(this.dbcResponsableEquipe, "equNomEquipeNomCodeCollabo001", "equNoEnreg", null);
 
 			this.clsForDataComboRspDosOld.LoadDatas(pobjConnectionTba, RenvQrySelectCtrl01.szQryCtrlResponsableDossier(true), "Dossiers");
@@ -117,7 +117,7 @@ namespace BillingDAO.Forms
 		/// </summary>
 		private void RechDossierCourantFrm(ref StruEtatsPriberel strEtatsPriberelArg)
 		{
-			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumBaseOpened.BaseTemps);
+			ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 3, EnumBaseOpened.BaseGI);
 
 			strEtatsPriberelArg.strDosDossier = new BillingDAO.Tables.TableDossiers();
 			strEtatsPriberelArg.strDosDossier.vszDosCodeDossier = this.gszCodeDossierPriberelFrm;
@@ -451,18 +451,5 @@ namespace BillingDAO.Forms
 		}
 		#endregion Les procédures de formulaire
 
-		#region Code généré par le Concepteur Windows Form
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if ( this.components != null )
-				{
-					this.components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
-		}
-		#endregion
 	}
 }

@@ -319,7 +319,7 @@ namespace BillingDAO.Forms
                         // at most 3 months and the others at most 12, measured by DateDiff in
                         // months between the snapped dates.
                         int iNbMois = ClassesDAO.Library.DateDiff(
-                            EnumIntervalDate.MONTH, 
+                            EnumIntervalDate.Months, 
                             strEtatsPriberelArg.strEtatsPriberelValues.vDateDebut, 
                             strEtatsPriberelArg.strEtatsPriberelValues.vDateFin);
                         if (strGestionEtatPriberelArg.strDatesForEtat.bPeriodeTrimestre)
@@ -444,9 +444,9 @@ namespace BillingDAO.Forms
             // One read connection covers the six mission-selection lookups.
             // LoadOneCtrlDbcSelMissionFrm relies on it being open, so keep every call between this
             // open and the close below.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumModeSql.READ,
-                            EnumBaseOpened.BaseGI, EnumAffDialogException.Normal,
-                            EnumEndPrgException.Warn);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, (int)EnumTypeConnectionSql.TrustedConnectionOrUserId,
+                            EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                            EnumEndPrgException.No);
             LoadOneCtrlDbcSelMissionFrm(ref strEtatsPriberelArg, ref strGestionEtatPriberelArg,
                 ref dbcCodeEntiteSelMis);
             LoadOneCtrlDbcSelMissionFrm(ref strEtatsPriberelArg, ref strGestionEtatPriberelArg,
@@ -890,9 +890,9 @@ namespace BillingDAO.Forms
             if (bRechDatasOnSqlArg)
             {
                 ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 
-                    (int)EnumModeSql.READ,
-                    EnumBaseOpened.BaseGI, EnumAffDialogException.Normal,
-                    EnumEndPrgException.Warn);
+                    (int)EnumTypeConnectionSql.TrustedConnectionOrUserId,
+                    EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                    EnumEndPrgException.No);
 
                 strEtatsPriberelArg.strDosEntite.vlDosNoEnreg = strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregEntResFrm;
                 ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithNoEnreg(
@@ -1023,7 +1023,7 @@ namespace BillingDAO.Forms
             strPlannCollPriberelArg.vszCodeApplicationForTba = ArgumentsDAO.strArg.GetCodeApplicationTbaFrm();
 
             SqlConnection sqlConnection = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref sqlConnection, (int)EnumModeSql.READ);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref sqlConnection, (int)EnumTypeConnectionSql.TrustedConnectionOrUserId);
 
             clsForDataComboEntiteSelMis.LoadDatas(
                 sqlConnection,
@@ -1066,7 +1066,7 @@ namespace BillingDAO.Forms
                 dbcCollaborateur, "colNomCodeCollabo0001", "colNoEnreg");
             clsForDataComboEquipe.LoadDatas(
                 sqlConnection,
-                RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true), "Equipe");
+                RenvQrySelectCtrl01.szQryCtrlLstEquipeAndRspEtatPriberel(true, 1), "Equipe");
             clsForDataComboEquipe.ConnectDbComboToDatas(
                 dbcResponsableEquipe, "equNomEquipeNomCodeCollabo001", "equNoEnreg");
             clsForDataComboRspDosOld.LoadDatas(
@@ -1094,7 +1094,7 @@ namespace BillingDAO.Forms
                 sqlConnection,
                 RenvQrySelectCtrl01.szQryCtrlProduitsForFrmChoixProduit02(
                 "TP", null, 1, 3, 3, 3, true,
-                EnumCodeProduitSaisie.Libelle, false), "Produits");
+                EnumCodeProduitSaisie.Libelle, false, null), "Produits");
             clsForDataComboProdSelActLibelle.ConnectDbComboToDatas(
                 dbcActivite,
                 RenvQrySelectCtrl01.szRenvFieldNameForSelectActivite(EnumCodeProduitSaisie.Libelle), "prdNoEnreg");
@@ -1113,9 +1113,9 @@ namespace BillingDAO.Forms
         {
             // On recherche le collaborateur encours - Si c'est un Etat individuel
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatsPriberelArg.strArg, 
-                (int)EnumModeSql.READ,
-                EnumBaseOpened.BaseGI, EnumAffDialogException.Normal,
-                EnumEndPrgException.Warn);
+                (int)EnumTypeConnectionSql.TrustedConnectionOrUserId,
+                EnumBaseOpened.BaseGI, EnumAffDialogException.Yes,
+                EnumEndPrgException.No);
             strEtatsPriberelArg.strColCollabo = new TableCollaborateurs();
             strEtatsPriberelArg.strColCollabo.vszColCodeCollabo = gszCodeCollaboPriberelFrm;
             ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strEtatsPriberelArg.strArg, 
