@@ -1,18 +1,16 @@
-// Stand-in for the maker's CalneLia.Core.Model.Contact library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
 namespace CalneLia.Core.Model.Contact
 {
-    /// <summary>A collaborator role of the contacts: the person behind it.</summary>
+    /// <summary>A collaborator role of the contacts: the person behind it and its rights.</summary>
     public interface ICollaboratorRole
     {
+        string Id { get; }
+        string DisplayName { get; }
         IPerson CollaboratorPerson { get; }
-        bool IsLinkUpActivated { get; }
-
+        bool IsCloudConnectorAdministrator { get; set; }
+        string IsCloudConnectorAdministratorKeyName { get; }
+        bool IsLinkUpActivated { get; set; }
+        bool IsLinkupAdministrator { get; set; }
         bool IsCabinetAdministrator { get; set; }
         bool IsCabinetAdministratorManagementRight { get; set; }
         bool IsCabinetAdministratorPasswordRight { get; set; }

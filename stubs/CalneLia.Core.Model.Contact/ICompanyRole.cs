@@ -1,14 +1,15 @@
-// Stand-in for the maker's CalneLia.Core.Model.Contact library: only the members this project calls.
+// Stand-in for the maker's CalneLia.Core library: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-
 namespace CalneLia.Core.Model.Contact
 {
     public interface ICompanyRole
     {
-        dynamic CompanyPerson { get; set; }
+        string Id { get; }
+        string InstitutionId { get; }
+        Guid CloudConnectorId { get; set; }
+        ICompanyPerson CompanyPerson { get; }
+        bool IsEntity { get; }
+        Guid? ErmId { get; }
+        bool LinkUpEnabled { get; }
     }
 }

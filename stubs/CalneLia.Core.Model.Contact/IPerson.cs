@@ -1,19 +1,18 @@
 // Stand-in for the maker's CalneLia.Core.Model.Contact library: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 
 namespace CalneLia.Core.Model.Contact
 {
-    /// <summary>A person of the contacts.</summary>
-    public interface IPerson
+    /// <summary>A person of the contacts, with its link to the cloud user.</summary>
+    public interface IPerson : ICollaboratorPerson
     {
-        string Code { get; }
-        string FirstName { get; }
-        string LastName { get; }
-        string Email { get; }
-        string CloudId { get; }
+        new string Code { get; }
+        new string FirstName { get; set; }
+        new string LastName { get; set; }
+        new string Email { get; set; }
+        string CloudId { get; set; }
+        string FullName { get; set; }
+        Guid OrgServiceUserId { get; set; }
+        DateTime? LastSyncWithErm { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
 using System;
+using CalneLia.Core.Model.Collaborators;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;

@@ -1,5 +1,6 @@
 // Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
 using System;
+using CalneLia.Core.Model.Collaborators;
 using System.Collections.Generic;
 using System.Linq;
 using CalneLia.Core.Model.Contact;
@@ -19,11 +20,19 @@ namespace CalneLia.Core.Services
             public string LastName { get; set; }
             public string Email { get; set; }
             public string CloudId { get; set; }
+            public string FullName { get; set; }
+            public Guid OrgServiceUserId { get; set; }
+            public DateTime? LastSyncWithErm { get; set; }
         }
 
         private class CollaboratorRole : ICollaboratorRole
         {
+            public string Id { get { return CollaboratorPerson.Code; } }
+            public string DisplayName { get { return CollaboratorPerson.LastName; } }
             public IPerson CollaboratorPerson { get; set; }
+            public bool IsCloudConnectorAdministrator { get; set; }
+            public string IsCloudConnectorAdministratorKeyName { get { return "IsCloudConnectorAdministrator"; } }
+            public bool IsLinkupAdministrator { get; set; }
             public bool IsLinkUpActivated { get; set; }
             public bool IsCabinetAdministrator { get; set; }
             public bool IsCabinetAdministratorManagementRight { get; set; }
@@ -50,8 +59,26 @@ namespace CalneLia.Core.Services
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
-        public dynamic GetActivatedLinkupEntity() => null;
-        public dynamic GetActivatedConnectorCloudEntity() => null;
+        public IEntityRole GetActivatedLinkupEntity() => null;
+        public IEntityRole GetActivatedConnectorCloudEntity() => null;
+        public IEntityRole GetEntityById(string entityId) => null;
+        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+        public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+        public void UpdateCompanyRole(ICompanyRole company) { }
+        public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
+        public ICollaboratorRole GetMainAdministratorCollaborator() => null;
+        public ICollaboratorRole GetCollaboratorById(string collaboratorId) => GetCollaboratorByCode(collaboratorId);
+        public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
+        public ICollaboratorRole GetCollaboratorByEmail(string email) =>
+        GetActiveCollaborators().FirstOrDefault(c => string.Equals(c.CollaboratorPerson.Email, email, StringComparison.OrdinalIgnoreCase));
+        /// <summary>The settings file is not written here: the changes are not kept.</summary>
+        public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
+        public void UpdateCollaboratorPerson(IPerson person) { }
+        public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
+        public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborator, string name, string code, string change)
+        {
+            Console.Error.WriteLine(string.Join(" ", user, source, collaborator, name, code, change));
+        }
         public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);

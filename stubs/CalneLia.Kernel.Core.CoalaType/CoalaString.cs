@@ -1,19 +1,32 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System;
 using System.Collections.Generic;
-using System.Linq;
+using System.Globalization;
+using CalneLia.Kernel.Core.IO;
 
 namespace CalneLia.Kernel.Core.CoalaType
 {
     /// <summary>The framework's string functions (positions count from 1, 0 when absent).</summary>
     public static class CoalaString
     {
-        /// <summary>A financial year folder name: 8 digits, a valid date yyyyMMdd.</summary>
-        public static bool EstNomExerciceValide(string name)
+        public static CoalaReadStream ReadStreamOn(this string s) { return new CoalaReadStream(s); }
+        public static string AsUppercase(this string s) { return s == null ? null : s.ToUpperInvariant(); }
+        /// <summary>A date "dd/MM/yyyy" (or ISO) as a kernel day number (see CoalaDateTime); 0 when it is no date.</summary>
+        public static int AsDateGOO(this string s)
         {
-            return name != null && name.Length == 8 && DateTime.TryParseExact(name, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out _);
+            DateTime d;
+            if (DateTime.TryParseExact(s, new[] { "dd/MM/yyyy", "yyyy-MM-dd", "yyyyMMdd", "yyyy-MM-ddTHH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+                return CoalaDateTime.FromDayMonthYear(d.Day, d.Month, d.Year);
+            return 0;
         }
-
+        /// <summary>A logical path "DISK:rest" with its disk replaced by the physical folder the disks table gives.</summary>
+        public static string NomLogiqueToNomPhysique_(string logical, System.Collections.Hashtable disks)
+        {
+            int colon = logical.IndexOf(':');
+            if (colon > 1 && disks != null && disks.ContainsKey(logical.Substring(0, colon)))
+                return System.IO.Path.Combine((string)disks[logical.Substring(0, colon)], logical.Substring(colon + 1).TrimStart('\\', '/'));
+            return logical;
+        }
 
         /// <summary>
         /// A logical path (first segment a logical drive name) as a physical path: the drive is
@@ -32,18 +45,17 @@ namespace CalneLia.Kernel.Core.CoalaType
             return logicalPath;
         }
 
-        public static CalneLia.Kernel.Core.IO.CoalaReadStream ReadStreamOn(string text)
+        /// <summary>A financial year folder name: 8 digits, a valid date yyyyMMdd.</summary>
+        public static bool EstNomExerciceValide(string name)
         {
-            return new CalneLia.Kernel.Core.IO.CoalaReadStream(text);
+            return name != null && name.Length == 8 && DateTime.TryParseExact(name, "yyyyMMdd", null, DateTimeStyles.None, out _);
         }
-
 
         /// <summary>The text without its trailing blanks.</summary>
         public static string SansSeparateursEnFin(string text)
         {
             return text?.TrimEnd();
         }
-
 
         /// <summary>The position (from 1) of the character, 0 when absent.</summary>
         public static int IndexOf(string text, char c)

@@ -31,5 +31,7 @@ namespace CalneLia.Kernel.Core.Common
         public string GetHttpServerRootUrl() { return SiteSettings.Get("HttpServerRootUrl", "http://127.0.0.1:8080"); }
         public string GetLinkUpEnv() { return SiteSettings.Get("LinkUpEnv", "local"); }
         public string _GetAppInsightAccount() { return null; }
+        /// <summary>The logical disks and their folders: only the site's own.</summary>
+        public System.Collections.Hashtable _Disques() { return new System.Collections.Hashtable { { "SITE", _RepertoireSite() } }; }
     }
 }

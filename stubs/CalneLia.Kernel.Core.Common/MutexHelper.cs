@@ -13,6 +13,19 @@ namespace CalneLia.Kernel.Core.Common
     {
         private static readonly Dictionary<string, object> locks = new Dictionary<string, object>();
 
+        private static object Get(string name)
+        {
+            lock (locks)
+            {
+                object o;
+                if (!locks.TryGetValue(name, out o)) locks[name] = o = new object();
+                return o;
+            }
+        }
+
+        public static void Lock(string name) { Monitor.Enter(Get(name)); }
+        public static void Unlock(string name) { Monitor.Exit(Get(name)); }
+
         public static MutexReleaser LockExt(Func<object> name)
         {
             var key = name()?.ToString() ?? "";

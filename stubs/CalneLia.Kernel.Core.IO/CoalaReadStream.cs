@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Core.IO
 {
     /// <summary>The framework's read stream on a text.</summary>
-    public class CoalaReadStream
+    public class CoalaReadStream : CoalaStream
     {
         private readonly string text;
         private int position;
@@ -43,6 +43,11 @@ namespace CalneLia.Kernel.Core.IO
             var result = text.Substring(position, end - position);
             position = end;
             return result;
+        }
+
+        public override string ReadToEnd()
+        {
+            return UpToEnd();
         }
 
         public string UpToEnd()

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Core.IO
 {
     /// <summary>The framework's text stream: text is appended to it.</summary>
-    public class CoalaWriteStream
+    public class CoalaWriteStream : CoalaStream
     {
         private readonly System.Text.StringBuilder text = new System.Text.StringBuilder();
 
@@ -16,6 +16,10 @@ namespace CalneLia.Kernel.Core.IO
         {
             text.Append(value);
         }
+
+        public void Write(string s) { text.Append(s); }
+        public string Contents() { return text.ToString(); }
+        public override string ReadToEnd() { return text.ToString(); }
 
         public void Clear()
         {

@@ -20,8 +20,22 @@ namespace CalneLia.Kernel.Database.Sos
         /// <summary>The site's folder, where the database lives.</summary>
         public System.IO.DirectoryInfo Directory
         {
-            get { return new System.IO.DirectoryInfo(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite()); }
+            get { return directory ?? new System.IO.DirectoryInfo(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite()); }
+            set { directory = value; }
         }
+
+        private System.IO.DirectoryInfo directory;
+
+        public CalneLia.Kernel.Model.Common.ObjetGOO RootObjectNamed_readOnly_(string path, bool readOnly) { return null; }
+
+        public CalneLia.Kernel.Model.Common.ObjetGOO RootObjectUrl_readOnly_errorIfDoesNotExists_preloadedJson_(string url, bool readOnly, bool errorIfMissing, CalneLia.Kernel.Core.Json.JSONAbstract json)
+        {
+            var o = new CalneLia.Kernel.Model.Common.ObjetSData();
+            if (json is CalneLia.Kernel.Core.Json.JSONObject) o.UpdateFromJSONObject_((CalneLia.Kernel.Core.Json.JSONObject)json);
+            return o;
+        }
+
+        public void CommitAndDiscard() { }
 
         public void Commit()
         {

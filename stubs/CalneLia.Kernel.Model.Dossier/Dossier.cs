@@ -10,9 +10,6 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>A company folder of the site.</summary>
     public class Dossier : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
-        public string Code { get; set; }
-        public string Nom { get; set; }
-        public string Repertoire { get; set; }
 
         public dynamic Groupe { get; set; }
 
@@ -100,7 +97,7 @@ namespace CalneLia.Kernel.Model.Dossier
         public dynamic Paye2 { get; set; }
         public dynamic Conseil { get; set; }
         public dynamic Budget { get; set; }
-        public dynamic DossierPermanent { get; set; }
+        public DossierPermanent DossierPermanent { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSiren(params object[] args)

@@ -12,6 +12,12 @@ namespace CalneLia.Kernel.Model.Site
     {
         private readonly string motDePasse;
 
+        public Collaborateur()
+        {
+        }
+
+        public void DossiersAvecChargementIntelligent() { }
+
         public Collaborateur(string nom, string motDePasse)
         {
             Nom = nom;

@@ -8,15 +8,10 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>The site's purchased applications and licence: no licence is held here, so every purchase check refuses.</summary>
-    public class GestionDesDroits
+    public class GestionDesDroits : SessionApplicationCoala
     {
         public event EventHandler ProductKeyChanging;
         public event EventHandler ProductKeyChanged;
-
-        public bool AAcheteAppli_(string application)
-        {
-            return false;
-        }
 
         /// <summary>The licence version: none is held here, "0".</summary>
         public string Version()

@@ -1,14 +1,12 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using CalneLia.Kernel.Core.CoalaType;
 
 namespace CalneLia.Kernel.Model.Site
 {
+    /// <summary>A group of company folders of the site.</summary>
     public class GroupeDeDossiers : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-        public dynamic Dossiers { get; set; }
+        public CoalaCollection Dossiers { get; set; } = new CoalaCollection();
+        public void InitialiserDossiers() { }
     }
 }

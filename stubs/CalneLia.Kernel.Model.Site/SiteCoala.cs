@@ -32,7 +32,7 @@ namespace CalneLia.Kernel.Model.Site
         // The services the host hands the site at start (Set...), read back by the program.
         public CalneLia.Core.Services.IContactsService ContactsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
         public CalneLia.Core.Services.ICollaboratorsService CollaboratorsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
-        public ISfaService SfaService { get; private set; }
+        public ISfaService SfaService { get; private set; } = new SfaServiceOff();
         public dynamic ApplicationsService { get; set; }
         public dynamic SiteService { get; set; }
         public dynamic PayloadGeneratorFactory { get; private set; }
@@ -107,6 +107,15 @@ namespace CalneLia.Kernel.Model.Site
         {
             authenticationMethod = method;
         }
+
+        /// <summary>The site's stored record.</summary>
+        public SiteInfo Site { get; set; } = new SiteInfo();
+
+        public SiteInfo GetSite(bool reload = true) => Site;
+
+        public GestionnaireDesProfils _GestionnaireDesProfils { get; } = new GestionnaireDesProfils();
+
+        public ProfilsLocaux _ProfilsLocaux() { return new ProfilsLocaux(); }
 
         /// <summary>Leaves the program.</summary>
         public void SortirDeCoala()

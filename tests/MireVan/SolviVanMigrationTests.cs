@@ -1,4 +1,5 @@
 using System;
+using CalneLia.Core.Model.Collaborators;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -22,11 +23,19 @@ namespace Tests.MireVan
             public string LastName { get; set; }
             public string Email { get; set; }
             public string CloudId { get; set; }
+            public string FullName { get; set; }
+            public Guid OrgServiceUserId { get; set; }
+            public DateTime? LastSyncWithErm { get; set; }
         }
 
         private class Role : ICollaboratorRole
         {
+            public string Id => CollaboratorPerson.Code;
+            public string DisplayName => CollaboratorPerson.LastName;
             public IPerson CollaboratorPerson { get; set; }
+            public bool IsCloudConnectorAdministrator { get; set; }
+            public string IsCloudConnectorAdministratorKeyName => "IsCloudConnectorAdministrator";
+            public bool IsLinkupAdministrator { get; set; }
             public bool IsLinkUpActivated { get; set; }
             public bool IsCabinetAdministrator { get; set; }
             public bool IsCabinetAdministratorManagementRight { get; set; }
@@ -44,8 +53,22 @@ namespace Tests.MireVan
             public void UpdateCollaborator(ICollaboratorRole collaborator) { }
             public dynamic GetAllEntitiesCollaborators() => null;
             public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
-            public dynamic GetActivatedLinkupEntity() => null;
-            public dynamic GetActivatedConnectorCloudEntity() => null;
+            public IEntityRole GetActivatedLinkupEntity() => null;
+            public IEntityRole GetActivatedConnectorCloudEntity() => null;
+            // IContactsService members that the migration does not call
+            public IEntityRole GetEntityById(string entityId) => null;
+            public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+            public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+            public void UpdateCompanyRole(ICompanyRole company) { }
+            public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
+            public ICollaboratorRole GetMainAdministratorCollaborator() => null;
+            public ICollaboratorRole GetCollaboratorById(string collaboratorId) => null;
+            public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
+            public ICollaboratorRole GetCollaboratorByEmail(string email) => null;
+            public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
+            public void UpdateCollaboratorPerson(IPerson person) { }
+            public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
+            public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborator, string name, string code, string change) { }
             public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
             public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
             public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);

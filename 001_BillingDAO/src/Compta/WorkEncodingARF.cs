@@ -1,7 +1,6 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
-using CalneLia.BillingCore.Properties;
 using System;
 using System.IO;
 using System.Text;
@@ -85,7 +84,7 @@ namespace BillingDAO.Compta
 			catch (Exception ex)
 			{
 				bRet = false;
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, nameof(TreatEncodingFileImportARF), "");
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, nameof(TreatEncodingFileImportARF), "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 
 			return bRet;

@@ -8,36 +8,8 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Microsoft.Win32;
 using CalneLia.BillingCore.ConstantsTypes;
 using CalneLia.BillingCore.Database;
-using static BillingDAO.ConstantsTypes;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrAFD;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrAER;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrCOL;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrDIMTM2;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrENC;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrGACDEPO;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrGEC1;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrIND;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrOTOLSF;
-using static BillingDAO.ConstantsTypes.EnumAccesFormEcrREN;
-using static BillingDAO.ConstantsTypes.EnumColors;
-using static BillingDAO.ConstantsTypes.EnumForms;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrAFD;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrAER;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrCOL;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrDIMTM2;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrENC;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrGACDEPO;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrGEC1;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrIND;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrOTOLSF;
-using static BillingDAO.ConstantsTypes.EnumFormsEcrREN;
-using static BillingDAO.ConstantsTypes.EnumOloPrt;
-using static BillingDAO.ConstantsTypes.EnumOtherSynchroRestricted;
-using static BillingDAO.ConstantsTypes.EnumTableDataReecritAjoutEnreg;
-using static BillingDAO.ConstantsTypes.EnumTypeActivite;
-using static BillingDAO.ConstantsTypes.ParamDataProcesNumeriqueSage;
+using BillingDAO.ConstantsTypes;
 using ADODB;
-using LanvaFen.Xls;
 
 namespace BillingDAO.Forms
     {

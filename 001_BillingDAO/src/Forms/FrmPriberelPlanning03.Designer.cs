@@ -3,15 +3,12 @@ using System.Windows.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
-using static BillingDAO.ConstantsTypes.EnumsExcelConstants;
-using static BillingDAO.LibrariesStrServices.Trim;
 using static Microsoft.VisualBasic.Conversion;       // Conversion de type
 using static Microsoft.VisualBasic.Interaction;      // Methodes Interaction.
 using static Microsoft.VisualBasic.Strings;
 using static Microsoft.VisualBasic.Constants;
 using BillingCore = CalneLia.BillingCore;
 using __bill = CalneLia.Billing;
-using __bilp = CalneLia.Billing.Presentation;
 using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.Forms

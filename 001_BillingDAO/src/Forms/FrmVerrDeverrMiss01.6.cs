@@ -1,18 +1,10 @@
 using BillingDAO.ConstantsTypes;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Libraries;
-using BillingDAO.Libraries.Db;
 using System;
 using System.Windows.Forms;
-using CalneLia.BillingCore.TypeData;
 using System.Security.Permissions;
-using OutlookMailFact;
-using OutlookMailApplic;
-using static CalneLia.BillingCore.Database.Enumeration;
 using CalneLia.BillingCore.Database;
-using static CalneLia.BillingCore.TypeData.OrganizationSocietyStructure;
-using Net.SourceForge.Koogra.Excel;
-using static CalneLia.Billing.Constants.Constants.Row;
 
 namespace BillingDAO.Forms
 {
@@ -30,6 +22,10 @@ namespace BillingDAO.Forms
         #region Déclaration de mes variables globales
 
         #region Gestion des datas du tableau
+        /// <summary>
+        /// Treatment code chosen by the caller. It decides which handlers the grid gets and which
+        /// name the manager menu item receives.
+        /// </summary>
         public string gszTypeTraitement = string.Empty;
 
         #endregion Gestion des datas du tableau
@@ -43,6 +39,10 @@ namespace BillingDAO.Forms
         #region Gestion de la recond des missions
 
         private EnumTypeAugmHonorMiss gEnumTypeAugmHonorMiss = EnumTypeAugmHonorMiss.None;
+        /// <summary>
+        /// These amounts and rates stay null until a value is entered, which keeps an unset value
+        /// distinct from zero.
+        /// </summary>
         private double? gvlfMontantPlanFact = default;
         private double? gvlfTauxAugmentationPlanFact = default;
         private double? gvlfArrondiPlanFact = default;

@@ -5,10 +5,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
     using static Microsoft.VisualBasic.DateAndTime;
     using static Microsoft.VisualBasic.Information;
     using static Microsoft.VisualBasic.Strings;
-    using static BillingDAO.ConstantsTypes;
-    using static BillingDAO.ConstantsTypes.Constants;
-    using static CalneLia.BillingCore.ConstantsTypes;
-    using static CalneLia.BillingCore.Database;
+    using BillingDAO.ConstantsTypes;
+    using CalneLia.BillingCore.ConstantsTypes;
+    using CalneLia.BillingCore.Database;
 
     public class ImprFact01
     {
@@ -88,7 +87,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 // On error the whole value is replaced by "", so a failed argument prints as an
                 // empty field instead of as a partial one.
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szFormateChaineImprimerPS", "", EnumWithArgLineCmde.Without, EnumEndPrgException.Yes);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szFormateChaineImprimerPS", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return sz;
         }
@@ -121,7 +120,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     // The copy keeps the template's file name, so a later copy of the same
                     // template overwrites the earlier one in the temporary folder.
                     szPathFileName = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathFileName) + strImprPSArg.szFileNamePSOrigine;
-                    b = ClassesDAO.CopyLibraries.bCopyFileWithFSO(sz, szPathFileName, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath, szLastErrorMessage);
+                    b = ClassesDAO.CopyLibraries.bCopyFileWithFSO(sz, szPathFileName, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, szLastErrorMessage);
                     sz = szPathFileName;
                 }
 
@@ -129,7 +128,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 {
                     // Checks that the file exists and has a size, so an empty template counts as a
                     // failure here rather than producing an empty page.
-                    b = ClassesDAO.Library.bTesteExisteFichierTaille(sz, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithoutPath);
+                    b = ClassesDAO.Library.bTesteExisteFichierTaille(sz, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 }
                 if (b)
                 {
@@ -161,7 +160,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 b = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bChargeFilePS", sz, EnumWithArgLineCmde.Without, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithoutPath);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bChargeFilePS", sz, EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
             finally
             {
@@ -210,7 +209,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvContenuVariableSubstituee");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvContenuVariableSubstituee", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return sz;
         }
@@ -360,7 +359,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 r = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTransformeContenuFilePS");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bTransformeContenuFilePS", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return r;
         }
@@ -377,7 +376,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 if (!strImprPSArg.bOpenFilePSDestination)
                 {
-                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strImprPSArg.szPathFileNamePSDestination))
+                    if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strImprPSArg.szPathFileNamePSDestination, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
                     {
                         System.IO.File.Delete(strImprPSArg.szPathFileNamePSDestination);
                     }
@@ -402,7 +401,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme");
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 
             }
         }
@@ -430,7 +429,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EcrireFichierPSTransforme", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -541,7 +540,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargerDatasEntiteImprFacturesWithGrpNoEnregDos", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargerDatasEntiteImprFacturesWithGrpNoEnregDos", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -612,7 +611,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWh);
                 szQryWh = szQryWh + "Fac01.facEtat In (";
-                szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I");
+                szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I", false);
                 szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("C", false);
                 szQryWh = szQryWh + ")" + Space(1);
                 // Electronic invoices are built from the stored calculated tables, so an invoice
@@ -629,8 +628,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWh);
             szQryWh = szQryWh + "(Fac01.facEtat In (";
-            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("P");
-            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("H");
+            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("P", false);
+            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("H", false);
             // szRenvChaineSQL("", false) adds the empty-string literal with no trailing comma,
             // which closes the IN list.
             szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("", false);
@@ -642,7 +641,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWh);
             szQryWh = szQryWh + "(Fac01.facEtat In (";
-            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I");
+            szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("I", false);
             szQryWh = szQryWh + ClassesDAO.Library.szRenvChaineSQL("C", false);
             szQryWh = szQryWh + ")" + Space(1) + ")";
         }
@@ -789,8 +788,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
                     {
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
                         szQryWhAutre += "Fac01.facEtat In (";
-                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I");
-                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H");
+                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I", false);
+                        szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H", false);
                         szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("C", false);
                         szQryWhAutre += ")" + Space(1);
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
@@ -876,7 +875,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                             {
                                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
                                 szQryWhAutre += "Fac01.facEtat In (";
-                                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I");
+                                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I", false);
                                 szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("C", false);
                                 szQryWhAutre = szQryWhAutre + ")" + Space(1);
                             }
@@ -898,8 +897,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
                 szQryWhAutre += "Fac01.facEtat In (";
-                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I");
-                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H");
+                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("I", false);
+                szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("H", false);
                 szQryWhAutre += ClassesDAO.Library.szRenvChaineSQL("C", false);
                 szQryWhAutre += ")" + Space(1);
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhAutre);
@@ -1293,7 +1292,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFacImprAndCompta", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFacImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1332,7 +1331,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetLfaImprAndCompta", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetLfaImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1383,7 +1382,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFaeImprAndCompta", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OpenRecordSetFaeImprAndCompta", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1447,7 +1446,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 b = false;
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bFactureVersImpression", "", EnumWithArgLineCmde.Without, EnumEndPrgException.Yes, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bFactureVersImpression", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return b;
         }
@@ -1651,7 +1650,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             catch (Exception ex)
             {
                 sz = "";
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvMillesimesFacture", "", EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "szRenvMillesimesFacture", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
             return sz;
         }
@@ -1811,7 +1810,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechAdresseDossierPourImpressionFacture", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechAdresseDossierPourImpressionFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1900,7 +1899,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1963,7 +1962,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "PrepareRecordSetDatasCalculated", sz, EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -2067,7 +2066,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerDatasCalculated", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RenseignerDatasCalculated", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -2348,7 +2347,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "imprimerUneFacture", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "imprimerUneFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -2464,7 +2463,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             // The file check runs even after a failed extraction, so a file left from an earlier
             // run on the same path still counts as found.
-            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 enumAppelImprimerUneFacture = EnumAppelImprimerUneFacture.GenererPS;
             }
@@ -2482,7 +2481,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             {
                 enumAppelImprimerUneFacture = EnumAppelImprimerUneFacture.GenererPS;
             }
-            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfElectroFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+            if (!ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.szOnePdfElectroFileNamePath, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
             {
                 enumAppelImprimerUneFacture = EnumAppelImprimerUneFacture.GenererPS;
             }
@@ -2855,7 +2854,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                             {
                                 case EnumAppelImprimerUneFacture.ConcatenerPDF:
                                     {
-                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath(), EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath(), EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                                         {
                                             ConcatenerPdfFactures(ref strImprFacturesArg, szOnePdfFileNamePath, strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath(), enumEndPrgExceptionArg);
                                         }
@@ -2936,7 +2935,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                                                         // The PS file is converted and merged only when it
                                                         // exists and is not empty, so an invoice that wrote
                                                         // nothing is left out of the merged PDF.
-                                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, EnumFileNameLog.LogFileNameWithtPath))
+                                                        if (ClassesDAO.Library.bTesteExisteFichierTaille(strImprFacturesArg.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog))
                                                         {
                                                             strImprFacturesArg.strFacGenerPDF.enumOnePdfFileNamePath = EnumOnePdfFileNamePath.OnePdfFileNamePath;
                                                             PS2PDF(ref strImprFacturesArg.strArg, strImprFacturesArg.strImprPS.szPathFileNamePSDestination, strImprFacturesArg.strFacGenerPDF.GetOnePdfFileNamePath());
@@ -2993,7 +2992,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ImprimerCalculerFactures", "", EnumWithArgLineCmde.Without, enumEndPrgExceptionArg, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ImprimerCalculerFactures", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -3064,7 +3063,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerImprimerFactures", "", EnumWithArgLineCmde.Without, EnumEndPrgException.No, EnumAffDialogException.No);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerImprimerFactures", "", EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -3164,7 +3163,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             if (strArgArg.GetCoalaEnDevFrm())
             {
-                ClassesDAO.CopyLibraries.logErreur("VB-PS2PDF", szLogFileName, null, null, EnumFileNameLog.LogFileNameWithoutPath, EnumLevelFileNameLog.DevWithDebug);
+                ClassesDAO.CopyLibraries.logErreur("VB-PS2PDF", szLogFileName, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             }
             // A short pause after the process exits gives the output file time to be released
             // before it is merged.

@@ -4,11 +4,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
     using BillingDAO.Libraries;
     using BillingDAO.LibrariesBdd;
     using BillingDAO.Properties;
-    using Coala;
-    using Coala.Exceptions;
     using Newtonsoft.Json;
     using CalneLia.BillingCore.Database;
-    using LanvaFen.Xls;
     using System;
     using System.Data.Odbc;
     using System.IO;
@@ -59,7 +56,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 
             // The file is deleted before the StreamWriter opens it, so each run starts from an
             // empty file.
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.NePasAfficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.No))
             {
                 Microsoft.VisualBasic.FileSystem.Kill(szPathFileName);
             }
@@ -123,7 +120,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         {
             string szPathFileName = "c:\\essai.xml";
 
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.NePasAfficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.No))
             {
                 Microsoft.VisualBasic.FileSystem.Kill(szPathFileName);
             }
@@ -155,7 +152,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         private void writeXml()
         {
             string szPathFileName = "c:\\essai.xml";
-            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.NePasAfficher))
+            if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.No))
             {
                 Microsoft.VisualBasic.FileSystem.Kill(szPathFileName);
             }
@@ -215,7 +212,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void CreateEnteteJsonFacture(ref StruFactureXml strFactureXmlArg, String szLibelleDescriptionArg)
         {
-            CreateEnteteJsonFacture(ref strFactureXmlArg, szLibelleDescriptionArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            CreateEnteteJsonFacture(ref strFactureXmlArg, szLibelleDescriptionArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Opens the output for one file: it deletes any old file, then builds an in-memory JSON
@@ -228,7 +225,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             try
             {
 
-                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strFactureXmlArg.szPathFileNameJson, EnumAffDialogException.NePasAfficher))
+                if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strFactureXmlArg.szPathFileNameJson, EnumAffDialogException.No))
                 {
                     Microsoft.VisualBasic.FileSystem.Kill(strFactureXmlArg.szPathFileNameJson);
                 }
@@ -257,7 +254,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CreateEnteteJsonFacture", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CreateEnteteJsonFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -272,12 +269,12 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void AddFragmentLineJsonFactureJson(ref StruFactureXml strFactureXmlArg, String szFieldArg, string szValueArg)
         {
-            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, szValueArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, szValueArg, EnumEndPrgException.No);
         }
 
         public void AddFragmentLineJsonFactureJson(ref StruFactureXml strFactureXmlArg, String szFieldArg, int lValueArg)
         {
-            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, lValueArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddFragmentLineJsonFactureJson(ref strFactureXmlArg, szFieldArg, lValueArg, EnumEndPrgException.No);
         }
 
         /// <summary>
@@ -295,7 +292,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -314,7 +311,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -332,7 +329,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -350,7 +347,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddFragmentLineJsonFactureJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -362,7 +359,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void WriteDatasJsonInFileJsonEntetePiedFacture(ref StruFactureXml strFactureXmlArg, ref StruFactureJson strFactureJsonArg)
         {
-            WriteDatasJsonInFileJsonEntetePiedFacture(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            WriteDatasJsonInFileJsonEntetePiedFacture(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Finishes the file: it closes "$resources", adds "$totalResults", closes the root and
@@ -406,7 +403,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileJsonEntetePiedFacture", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileJsonEntetePiedFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -423,7 +420,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void InitialiserFileJsonFactureEntetePied(ref StruImprFactures strImprFacturesArg)
         {
-            InitialiserFileJsonFactureEntetePied(ref strImprFacturesArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            InitialiserFileJsonFactureEntetePied(ref strImprFacturesArg, EnumEndPrgException.No);
         }
 
         /// <summary>
@@ -463,7 +460,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void InitializeArrrayForListeLigneJson(ref StruImprFactures strImprFacturesArg, ref StruFactureJson strFactureJsonArg, string szPartOfTitleArg)
         {
-            InitializeArrrayForListeLigneJson(ref strImprFacturesArg, ref strFactureJsonArg, szPartOfTitleArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            InitializeArrrayForListeLigneJson(ref strImprFacturesArg, ref strFactureJsonArg, szPartOfTitleArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Opens a named list inside the current invoice object, as "name": { "$descriptor": ...,
@@ -494,7 +491,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "InitializeArrrayForListeLigneJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "InitializeArrrayForListeLigneJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -641,7 +638,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             string szPathFileNameImageJsonForModelisation = szRenvPathFileNameImageJsonForModelisation(ref strImprFacturesArg);
 
             if ((ClassesDAO.CopyLibrary.szNullVide(szPathFileNameImageJsonForModelisation) != "")
-                && (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameImageJsonForModelisation, EnumAffDialogException.NePasAfficher, EnumFileNameLog.pasDeFileNameLog) == true))
+                && (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameImageJsonForModelisation, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog) == true))
             {
                 strImprFacturesArg.strFactureXml.objJsonTextWriter.WritePropertyName("facPathFileNameImageXml");
                 strImprFacturesArg.strFactureXml.objJsonTextWriter.WriteStartObject();
@@ -1127,7 +1124,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEltInListeEntetePiedFactureJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddOneEltInListeEntetePiedFactureJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1141,7 +1138,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         private void AddLineInListeLigneFactureAnnexeJsonForModelisation(ref StruFactureXml strFactureXmlArg, ref StruFactureJson strFactureJsonArg, ref StruImprFactures strImprFacturesArg, Boolean bEstCommentaireLfiArg)
         {
-            AddLineInListeLigneFactureAnnexeJsonForModelisation(ref strFactureXmlArg, ref strFactureJsonArg, ref strImprFacturesArg, bEstCommentaireLfiArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddLineInListeLigneFactureAnnexeJsonForModelisation(ref strFactureXmlArg, ref strFactureJsonArg, ref strImprFacturesArg, bEstCommentaireLfiArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Writes one line object into the list that is open now, and is shared by the invoice
@@ -1203,7 +1200,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureAnnexeJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureAnnexeJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1214,7 +1211,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void AddLineInListeLigneFactureJsonForModelisation(ref StruImprFactures strImprFacturesArg)
         {
-            AddLineInListeLigneFactureJsonForModelisation(ref strImprFacturesArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            AddLineInListeLigneFactureJsonForModelisation(ref strImprFacturesArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Adds the current invoice line. When szCommentLigneFacture is not empty, it also adds a
@@ -1246,7 +1243,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneFactureJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1278,7 +1275,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneAnnexeJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneAnnexeJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1317,7 +1314,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneEcheancierJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneEcheancierJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1517,7 +1514,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneTVAJsonForModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "AddLineInListeLigneTVAJsonForModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1558,7 +1555,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileFactureModelisation", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonInFileFactureModelisation", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1570,7 +1567,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
         /// </summary>
         public void WriteDatasJsonEndOfArrayJson(ref StruFactureXml strFactureXmlArg, ref StruFactureJson strFactureJsonArg)
         {
-            WriteDatasJsonEndOfArrayJson(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            WriteDatasJsonEndOfArrayJson(ref strFactureXmlArg, ref strFactureJsonArg, EnumEndPrgException.No);
         }
         /// <summary>
         /// Closes a list opened by InitializeArrrayForListeLigneJson, adding its "$resources"
@@ -1601,7 +1598,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayJson", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayJson", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
                 return false;
             }
         }
@@ -1619,7 +1616,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneAnnexe", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneAnnexe", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1634,14 +1631,14 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneTVA", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneTVA", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
         }
         public void WriteDatasJsonEndOfArrayLigneFacture(ref StruImprFactures strImprFacturesArg)
         {
-            WriteDatasJsonEndOfArrayLigneFacture(ref strImprFacturesArg, EnumEndPrgException.NePasQuitterSiErreurFatal);
+            WriteDatasJsonEndOfArrayLigneFacture(ref strImprFacturesArg, EnumEndPrgException.No);
         }
         public bool WriteDatasJsonEndOfArrayLigneFacture(ref StruImprFactures strImprFacturesArg, EnumEndPrgException enumEndPrgExceptionArg)
         {
@@ -1657,7 +1654,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneFacture", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneFacture", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }
@@ -1672,7 +1669,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             }
             catch (System.Exception ex)
             {
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneEcheancier", "", EnumWithArgLineCmde.NePasAvecLigneCommend, enumEndPrgExceptionArg, EnumAffDialogException.Afficher, EnumFileNameLog.pasDeFileNameLog);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "WriteDatasJsonEndOfArrayLigneEcheancier", "", EnumWithArgLineCmde.No, enumEndPrgExceptionArg, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 
                 return false;
             }

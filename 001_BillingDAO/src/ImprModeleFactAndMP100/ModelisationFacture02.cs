@@ -8,7 +8,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using BillingDAO.Libraries;
-using static BillingDAO.ConstantsTypes;
+using BillingDAO.ConstantsTypes;
 namespace BillingDAO.ImprModeleFactAndMP100
 {
 	public class ModelisationFacture02
@@ -74,7 +74,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 				if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szFileNameImageArg)) > 0)
 				{
 					string fileName = szRenvPathFileNameImageForModelisation(ref strArgArg, szFileNameImageArg);
-					if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(fileName, EnumAffDialogException.eNonAffichageDialogBox, EnumFileNameLog.SansLog))
+					if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(fileName, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog))
 					{
 						pictureBoxArg.Image = Image.FromFile(fileName);
 						flag = true;
@@ -89,7 +89,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LoadImageForModelisationFrm", "", EnumWithArgLineCmde.SansArgLineCmde, EnumEndPrgException.eAvecEnd);
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LoadImageForModelisationFrm", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 
@@ -128,10 +128,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			text = text + Strings.Space(1) + "Where" + Strings.Space(1);
 			// Loads every entity flagged as the firm's own, plus the entity chosen in the filter
 			// even when it has no such flag.
-			text = text + "IsNull(Dossiers.dosCabinetEntite, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true));
+			text = text + "IsNull(Dossiers.dosCabinetEntite, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
 			text = text + Strings.Space(1) + "Or" + Strings.Space(1);
 			text += "Dossiers.dosCodeDossier = ";
-			text += ClassesDAO.Library.szRenvChaineSQL(strModeleCrwArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm);
+			text += ClassesDAO.Library.szRenvChaineSQL(strModeleCrwArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 			text += " Order By Dossiers.dosNomDossier";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, text, strModeleCrwArg.strArg);
 			if (recordset.RecordCount > 0)
@@ -204,7 +204,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			{
 				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
 				text2 += "IsNull(Dos01.dosCodeDossier, '') = ";
-				text2 += ClassesDAO.Library.szRenvChaineSQL(szCodeEntiteArg);
+				text2 += ClassesDAO.Library.szRenvChaineSQL(szCodeEntiteArg, false);
 			}
 			// A WHERE clause is added only if at least one filter applies. With no filters, all
 			// groups are read.
@@ -266,7 +266,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 		{
 			try
 			{
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrwArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.eAffichageDialogBox, EnumEndPrgException.eSansEnd);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strModeleCrwArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.No);
 				Libraries.TreeView01 treeView = new Libraries.TreeView01(ArgumentsDAO, ClassesDAO);
 				treeView.SupprimerAllNodesOnTreeView(ref strModeleCrwArg.trvTreeViewTravail);
 				strModeleCrwArg.trvTreeViewTravail.ImageList = DataGridView01.ChargerListeImagesForTreeView();
@@ -289,7 +289,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			}
 			catch (Exception ex)
 			{
-				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerChargerTreeViewForModelesCrw");
+				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerChargerTreeViewForModelesCrw", "", CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
 	}

@@ -1,12 +1,11 @@
 using System;
 using CalneLia.Billing;
-using CalneLia.Billing.Presentation;
-using CalneLia.BillingCore.Constants;
 using CalneLia.BillingCore.Database;
 using BillingDAO.Libraries;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Others;
+using Stru = BillingDAO.ConstantsTypes.Stru;
 
 namespace BillingDAO.ImprModeleFactAndMP100
 {

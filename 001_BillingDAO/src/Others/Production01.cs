@@ -3,13 +3,9 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
-using BillingDAO.RapprochementFacturationEnCours.Libraries;
-using BillingDAO.RapprochementFacturationEnCours.Structures;
 using BillingDAO.Tables;
 
-using CopyLibraryDAO01 = BillingDAO.Libraries.Copy.CopyLibraryDAO01;
 using RenvQrySelectCtrl01 = BillingDAO.LibrariesBdd.RenvQrySelectCtrl01;
-using _ = CalneLia.Language.Strings;
 
 namespace BillingDAO.Others
 {

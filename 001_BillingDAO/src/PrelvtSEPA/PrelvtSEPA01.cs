@@ -252,7 +252,7 @@ namespace BillingDAO.PrelvtSEPA {
                     // combo may name a file that was since deleted or moved.
                     if (!ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileName,
                         CalneLia.BillingCore.Database.EnumAffDialogException.No,
-                        CalneLia.BillingCore.Database.EnumFileNameLog.No)) {
+                        CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog)) {
 
                         szMessageErreur = "Le fichier Xml Sepa " + ClassesDAO.Library.szEntourerChaineWithApostrophes(szPathFileName) + " n'existe pas.";
                         ClassesDAO.CopyLibrary.DialogMess(true, szMessageErreur, "Sage Gestion Cabinet Experts");
@@ -338,7 +338,7 @@ namespace BillingDAO.PrelvtSEPA {
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "EnvoyerFichierXmlPrelevementSepaParMail", "Erreur",
                    CalneLia.BillingCore.Database.EnumWithArgLineCmde.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes,
                    CalneLia.BillingCore.Database.EnumAffDialogException.No,
-                   CalneLia.BillingCore.Database.EnumFileNameLog.No);
+                   CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -369,7 +369,7 @@ namespace BillingDAO.PrelvtSEPA {
                         szFileWithoutExtension = ClassesDAO.CopyLibrary.szExtraitFileNameWithoutExtensionWithFileName(szFileWithExtension);
                         // Zero-length files are skipped, so a file left empty by an aborted
                         // generation never shows up in the combo.
-                        if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileName, SC.Yes, SFle.Yes)) {
+                        if (ClassesDAO.Library.bTesteExisteFichierTaille(szPathFileName, SC.Yes, SFle.LocalBaseErreursLog)) {
                             if (fileInfo.Length > 0) {
                                 strListSectionArg.lNbreSections += 1;
 

@@ -3,13 +3,10 @@ using CalneLia.BillingCore.Database;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.LibrariesBdd;
 using BillingDAO.Libraries;
-using LanvaFen.MyTools;
-using LanvaFen.Wrapper;
 using ADODB;
-using static CalneLia.BillingCore.ConstantsTypes.Enums;
+using CalneLia.BillingCore.ConstantsTypes.Enums;
 using static System.Windows.Forms.LinkLabel;
-using static LanvaFen.MyTools.Trace;
-using static BillingDAO.ConstantsTypes.Enums;
+using BillingDAO.ConstantsTypes.Enums;
 using Microsoft.VisualBasic;
 
 namespace BillingDAO.PrelvtSEPA
@@ -130,20 +127,20 @@ namespace BillingDAO.PrelvtSEPA
             szQryArg += " Where Psa01.psaNoEnregDos = ";
             // String values go through szRenvChaineSQL and the record number through
             // szRenvNbreSQLInteger, never through raw concatenation.
-            szQryArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strDosEntite.vlDosNoEnreg);
+            szQryArg += ClassesDAO.Library.szRenvNbreSQLInteger(strPrlvtSepaArg.strDosEntite.vlDosNoEnreg, false);
             szQryArg += " And Psa01.psaCodeBicEntite = ";
-            szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strUnEltLignePrelev2.szCodeBIC);
+            szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strUnEltLignePrelev2.szCodeBIC, false);
 
             if (bWithCodeDossierCustomerArg == true)
             {
                 szQryArg += " And Dos01.dosCodeDossier = ";
-                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszCodeDossier);
+                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszCodeDossier, false);
             }
 
             if (bWithRumArg == true)
             {
                 szQryArg += " And Psl01.pslMndtId = ";
-                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszNumeroMandatSEPA);
+                szQryArg += ClassesDAO.Library.szRenvChaineSQL(strPrlvtSepaArg.strOneLinePrlvtSepa.vszNumeroMandatSEPA, false);
             }
 
             return szQryArg;
@@ -247,7 +244,7 @@ namespace BillingDAO.PrelvtSEPA
                                                 false,
                                                 null);
             szQryArg += " And Psl01.pslTypeSequenceSepa = ";
-            szQryArg += ClassesDAO.Library.szRenvChaineSQL("OOFF");
+            szQryArg += ClassesDAO.Library.szRenvChaineSQL("OOFF", false);
             szQryArg += szRenvQryOrderByForRechInPsePsl(ref strPrlvtSepaArg);
             // The query filters on client file, RUM and OOFF, so the RecordCount greater than 0
             // test below means at least one earlier one-off use of this RUM exists.
@@ -290,7 +287,7 @@ namespace BillingDAO.PrelvtSEPA
                                                 false,
                                                 null);
             szQryArg += " And Psl01.pslTypeSequenceSepa = ";
-            szQryArg += ClassesDAO.Library.szRenvChaineSQL("FNAL");
+            szQryArg += ClassesDAO.Library.szRenvChaineSQL("FNAL", false);
             szQryArg += szRenvQryOrderByForRechInPsePsl(ref strPrlvtSepaArg);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstPsaPse, szQryArg, strPrlvtSepaArg.strArg);
 
@@ -473,7 +470,7 @@ namespace BillingDAO.PrelvtSEPA
                 // 1079 is not.
                 if (ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strPsl.vPslReqdColltnDt) == false
                     && ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == false
-                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.dtiJour, strPrlvtSepaArg.strPsl.vPslReqdColltnDt, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
+                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPrlvtSepaArg.strPsl.vPslReqdColltnDt, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
                 {
                     szMessEnteteLigneErrorArg = szRenvEnteteMessErrPrlvtSepa(ref strPrlvtSepaArg);
 
@@ -493,7 +490,7 @@ namespace BillingDAO.PrelvtSEPA
                 // collection date.
                 if (ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA) == false
                     && ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == false
-                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.dtiJour, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
+                    && ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) >= 1080)
                 {
 
                     szMessEnteteLigneErrorArg = szRenvEnteteMessErrPrlvtSepa(ref strPrlvtSepaArg);
@@ -537,7 +534,7 @@ namespace BillingDAO.PrelvtSEPA
             String szMessEnteteLigneErrorArg;
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA) == false
                 && ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == false
-                && ClassesDAO.Library.DateDiff(EnumIntervalDate.dtiJour, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) < 0)
+                && ClassesDAO.Library.DateDiff(EnumIntervalDate.Days, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateSignatureSEPA, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) < 0)
             {
                 szMessEnteteLigneErrorArg = szRenvEnteteMessErrPrlvtSepa(ref strPrlvtSepaArg);
                 szMessEnteteLigneErrorArg += "La date de signature -";
@@ -747,10 +744,10 @@ namespace BillingDAO.PrelvtSEPA
             // helper uses strPrlvtSepaArg.strArg, so none of them may be called outside this
             // window.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepaArg.strArg,
-                                                    EnumTypeModeSql.SQLW,
+                                                    3,
                                                     EnumBaseOpened.BaseGI,
-                                                    EnumAffDialogException.Affichage,
-                                                    EnumEndPrgException.AvecStrEndPrgDAO);
+                                                    EnumAffDialogException.Yes,
+                                                    EnumEndPrgException.Yes);
 
             // The total is read once for the progress text. The loop bound is read again on every
             // pass, but nothing here adds or removes rows.

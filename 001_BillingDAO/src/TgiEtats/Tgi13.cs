@@ -1,12 +1,9 @@
 using Microsoft.VisualBasic;
 using CalneLia.BillingCore;
-using CalneLia.BillingCore.MyGenerics;
-using CalneLia.BillingCore.BillingUtilities;
 using CalneLia.BillingCore.ConstantsTypes;
 using BillingDAO.Libraries;
 using BillingDAO.LibrariesBdd;
 using LanvaFen.Tools;
-using LanvaFen.Xls;
 
 
 #region ETAT Tgi13

@@ -38,7 +38,7 @@ namespace CalneLia.BusinessCloud.Erm.Requests
             // reordered property changes the signature.
             using (var sha256Hash = SHA256.Create())
             {
-                var json = Json.JsonConvert.SerializeObject(this);
+                var json = Newtonsoft.Json.JsonConvert.SerializeObject(this);
                 return System.Convert.ToBase64String(sha256Hash.ComputeHash(Encoding.UTF8.GetBytes(json)));
             }
         }

@@ -47,7 +47,7 @@ namespace CalneLia.BusinessCloud.Erm.Requests
             // request therefore signs the same for every tenant.
             using (var sha256Hash = SHA256.Create())
             {
-                var json = Json.JsonConvert.SerializeObject(this);
+                var json = Newtonsoft.Json.JsonConvert.SerializeObject(this);
                 return System.Convert.ToBase64String(sha256Hash.ComputeHash(Encoding.UTF8.GetBytes(json)));
             }
         }

@@ -58,7 +58,7 @@ namespace CalneLia.BusinessCloud.Erm.Requests
 
         public override string ToString()
         {
-            return Json.JsonConvert.SerializeObject(this);
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
     }
 }

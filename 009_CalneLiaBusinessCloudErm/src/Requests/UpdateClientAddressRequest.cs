@@ -117,7 +117,7 @@ namespace CalneLia.BusinessCloud.Erm.Requests
         /// </summary>
         public override string ToString()
         {
-            return Json.JsonConvert.SerializeObject(this);
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
     }
 }
