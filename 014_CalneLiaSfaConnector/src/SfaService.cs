@@ -13,7 +13,6 @@ using CalneLia.MireVan.Services.Models;
 using CalneLia.Kernel.Business.Impl;
 using CalneLia.Kernel.Database.Sos;
 using CalneLia.Kernel.Model.Site;
-using CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.SfaConnector.FolderManagement;
 using CalneLia.SfaConnector.Migration.Folder;
 using CalneLia.SfaConnector.Models;

@@ -31,9 +31,11 @@ namespace CalneLia.SfaConnector
         public SfaSettingsService()
         {
             localBinIniFile = new IniFile(Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "local", "bin", "coala.ini"));
-            _sfaDefaultEntity = localBinIniFile.IniReadValue("Configuration", "SFA_DEFAULT_ENTITY", "ENTITE");
-            _sfaDefaultUserProfile = localBinIniFile.IniReadValue("Configuration", "SFA_DEFAULT_USER_PROFILE", "Manager");
-            _sfaDefaultFolderGroup = localBinIniFile.IniReadValue("Configuration", "SFA_DEFAULT_FOLDER_GROUP", string.Empty);
+            // The ini reader gives an empty value for a missing key; the default then applies.
+            string IniReadValue(string section, string key, string defaultValue) => localBinIniFile.IniReadValue(section, key) is var value && value.Length > 0 ? value : defaultValue;
+            _sfaDefaultEntity = IniReadValue("Configuration", "SFA_DEFAULT_ENTITY", "ENTITE");
+            _sfaDefaultUserProfile = IniReadValue("Configuration", "SFA_DEFAULT_USER_PROFILE", "Manager");
+            _sfaDefaultFolderGroup = IniReadValue("Configuration", "SFA_DEFAULT_FOLDER_GROUP", string.Empty);
         }
 
         /// <summary>

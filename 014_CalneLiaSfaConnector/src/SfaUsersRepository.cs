@@ -9,7 +9,6 @@ using CalneLia.Core.Model.Site;
 using CalneLia.Core.Services;
 using CalneLia.Kernel.Model.Common;
 using CalneLia.Kernel.Model.Site;
-using CalneLia.Kernel.Model.Site.SiteCoala;
 using CalneLia.SfaConnector.Exceptions;
 using CalneLia.SfaConnector.UserManagement;
 

@@ -5,8 +5,8 @@ using CalneLia.BusinessCloud.Common.IoC;
 using CalneLia.Core.Log;
 using CalneLia.Core.Model.Contact;
 using CalneLia.Core.Model.Site;
+using CalneLia.Kernel.Model.Site;
 using CalneLia.Core.Services;
-using CalneLia.Kernel.Model.Site.SiteCoala;
 
 namespace CalneLia.SfaConnector
 {

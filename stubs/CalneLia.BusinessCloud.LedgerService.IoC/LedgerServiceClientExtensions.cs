@@ -1,18 +1,22 @@
-// Stand-in for the maker's the maker's CalneLia.BusinessCloud.LedgerService library: only the members this project calls.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+// Stand-in for the maker's CalneLia.BusinessCloud.LedgerService library: registers its client.
+using CalneLia.BusinessCloud.Common;
+using CalneLia.BusinessCloud.Common.HttpClient;
+using CalneLia.BusinessCloud.Common.IoC;
+using CalneLia.Core.Log;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace CalneLia.BusinessCloud.LedgerService.IoC
 {
-    /// <summary>Registers the ledger service client at its URL: no call made here uses it.</summary>
     public static class LedgerServiceClientExtensions
     {
-        public static Microsoft.Extensions.DependencyInjection.IServiceCollection AddLedgerServiceClient(this Microsoft.Extensions.DependencyInjection.IServiceCollection services, string url)
+        public static IServiceCollection AddLedgerServiceClient(this IServiceCollection container, string ledgerServiceUrl)
         {
-            return services;
+            container.AddSingleton<ILedgerServiceClient>(serviceProvider =>
+            {
+                var logger = serviceProvider.GetRequiredService<ILogger<SageBusinessCloud>>();
+                return new LedgerServiceClient(() => SbcHttpClientFactory.CreateDefaultSageBusinessCloudClient(logger), serviceProvider.GetRequiredService<ITokenResolver>(), ledgerServiceUrl);
+            });
+            return container;
         }
     }
 }

@@ -13,6 +13,6 @@ namespace CalneLia.Core.Model.Contact
         string CloudId { get; set; }
         string FullName { get; set; }
         Guid OrgServiceUserId { get; set; }
-        DateTime? LastSyncWithErm { get; set; }
+        DateTimeOffset? LastSyncWithErm { get; set; }
     }
 }

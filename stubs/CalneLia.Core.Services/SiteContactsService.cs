@@ -22,7 +22,7 @@ namespace CalneLia.Core.Services
             public string CloudId { get; set; }
             public string FullName { get; set; }
             public Guid OrgServiceUserId { get; set; }
-            public DateTime? LastSyncWithErm { get; set; }
+            public DateTimeOffset? LastSyncWithErm { get; set; }
         }
 
         private class CollaboratorRole : ICollaboratorRole

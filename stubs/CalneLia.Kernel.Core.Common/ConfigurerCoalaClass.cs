@@ -17,7 +17,8 @@ namespace CalneLia.Kernel.Core.Common
         public string BankStatementsDirecory { get { return SiteSettings.Get("BankStatementsDirectory", System.IO.Path.Combine(_RepertoireSite(), "releves")); } }
 
         public void _InitConfigurer() { }
-        public string _RepertoireSite() { return SiteSettings.Get("SiteFolder", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calnelia-site")); }
+        /// <summary>The site folder: the SiteFolder setting, else the host's appSettings "RepertoireSite", else a temp folder.</summary>
+        public string _RepertoireSite() { return SiteSettings.Get("SiteFolder", System.Configuration.ConfigurationManager.AppSettings["RepertoireSite"] ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calnelia-site")); }
         public string _RepertoireSiteLocal() { return SiteSettings.Get("LocalSiteFolder", _RepertoireSite()); }
         public string _RepertoireDossiersLocal() { return System.IO.Path.Combine(_RepertoireSiteLocal(), "dossiers"); }
         public string _RepertoireEntiteLocal() { return System.IO.Path.Combine(_RepertoireSiteLocal(), "entites"); }

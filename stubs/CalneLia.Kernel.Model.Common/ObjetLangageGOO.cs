@@ -33,7 +33,13 @@ namespace CalneLia.Kernel.Model.Common
         public object GetValueDoubleFor_date_(string key, int date) { object v = ValueAt(key, date); return v == null ? null : (object)Convert.ToDouble(v); }
 
         /// <summary>Sets the value; at a date (not int.MinValue) the value becomes dated.</summary>
-        public void SetValueFor_withId_type_date_noFuture_touch_(string key, object value, int type, int date, bool noFuture, bool touch)
+        /// <summary>Sets the text value; dated as SetValueFor_withId_type_date_noFuture_touch_ does (the end date is not kept).</summary>
+        public void SetValueFor_withString_type_date_touch_jusque_(string key, string value, int type, int date, bool touch, int until)
+        {
+            SetValueFor_withId_type_date_noFuture_touch_(key, value, type, date, false, touch);
+        }
+
+        public void SetValueFor_withId_type_date_noFuture_touch_(string key, object value, int type, int date, bool noFuture, bool touch = true)
         {
             if (date == int.MinValue || date < 0) { Valeurs[key] = value; }
             else

@@ -7,5 +7,10 @@ namespace CalneLia.Kernel.Model.Common
         public int Type { get; set; }
         public int EstHistorique { get; set; }
         public int GetEstHistorique() { return EstHistorique; }
+        public string Nom { get; set; }
+        /// <summary>Whether a set value stays (marks the object touched).</summary>
+        public bool EstRemanente { get; set; }
+        public bool Remanente() { return EstRemanente; }
+        public bool _Historique() { return EstHistorique != 0; }
     }
 }

@@ -99,6 +99,11 @@ namespace CalneLia.Kernel.Model.Dossier
         public dynamic Budget { get; set; }
         public DossierPermanent DossierPermanent { get; set; }
 
+        public void NomDossier_(string name) { Nom = name; }
+
+        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
+        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSiren(params object[] args)
         {

@@ -11,5 +11,8 @@ namespace CalneLia.Kernel.Model.Dossier
     public class EntiteDeFacturation : CalneLia.Kernel.Model.Dossier.Dossier
     {
         public dynamic Facturation2 { get; set; }
+
+        /// <summary>Reloads the firm's contacts from the contacts service: the stand-in holds none in memory.</summary>
+        public void ReloadContacts() { }
     }
 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>A collaborator of the site (the signed-in user).</summary>
-    public class Collaborateur : CalneLia.Kernel.Model.Common.ObjetGOO
+    public class Collaborateur : CalneLia.Kernel.Model.Common.ObjetGOO, CalneLia.Core.Model.Site.ICollaborator
     {
         private readonly string motDePasse;
 
@@ -17,6 +17,12 @@ namespace CalneLia.Kernel.Model.Site
         }
 
         public void DossiersAvecChargementIntelligent() { }
+
+        /// <summary>Whether this is the system account: none of the site's collaborators is.</summary>
+        public bool EstSysteme() { return false; }
+
+        /// <summary>The firm the collaborator works in.</summary>
+        public CalneLia.Kernel.Model.Dossier.EntiteDeFacturation _Cabinet { get; } = new CalneLia.Kernel.Model.Dossier.EntiteDeFacturation();
 
         public Collaborateur(string nom, string motDePasse)
         {

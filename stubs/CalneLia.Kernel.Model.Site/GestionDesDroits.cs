@@ -10,7 +10,7 @@ namespace CalneLia.Kernel.Model.Site
     /// <summary>The site's purchased applications and licence: no licence is held here, so every purchase check refuses.</summary>
     public class GestionDesDroits : SessionApplicationCoala
     {
-        public event EventHandler ProductKeyChanging;
+        public event System.ComponentModel.CancelEventHandler ProductKeyChanging;
         public event EventHandler ProductKeyChanged;
 
         /// <summary>The licence version: none is held here, "0".</summary>

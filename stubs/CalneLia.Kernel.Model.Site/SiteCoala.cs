@@ -27,7 +27,7 @@ namespace CalneLia.Kernel.Model.Site
         public EntitesDeFacturation Cabinets { get; } = new EntitesDeFacturation();
 
         /// <summary>The site's company groups.</summary>
-        public CalneLia.Kernel.Core.CoalaType.CoalaCollection GroupesDossiers { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
+        public GroupesDeDossiers GroupesDossiers { get; } = new GroupesDeDossiers();
 
         // The services the host hands the site at start (Set...), read back by the program.
         public CalneLia.Core.Services.IContactsService ContactsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
@@ -116,6 +116,37 @@ namespace CalneLia.Kernel.Model.Site
         public GestionnaireDesProfils _GestionnaireDesProfils { get; } = new GestionnaireDesProfils();
 
         public ProfilsLocaux _ProfilsLocaux() { return new ProfilsLocaux(); }
+
+        /// <summary>The collaborator of that name among the site's collaborators (setting Collaborateurs), else null.</summary>
+        public Collaborateur CollaborateurDeNom_(string name)
+        {
+            foreach (var entry in (CalneLia.Kernel.Core.Common.SiteSettings.Get("Collaborateurs") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = entry.Split(new[] { ':' }, 2);
+                if (parts[0].Trim().Equals(name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return new Collaborateur(parts[0].Trim(), parts.Length > 1 ? parts[1] : "");
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A company code made from the text (its letters and digits, upper case, 10 at most) that no
+        /// company of the site holds yet: a number is added when needed; "0" when the text gives none.
+        /// </summary>
+        public string CodeDossierUnique_(string text)
+        {
+            var code = new string((text ?? "").ToUpperInvariant().Where(char.IsLetterOrDigit).Take(10).ToArray());
+            if (code.Length == 0) return "0";
+            var taken = new HashSet<string>(GroupesDossiers.OfType<GroupeDeDossiers>().SelectMany(g => g.Dossiers.OfType<CalneLia.Kernel.Model.Dossier.Dossier>()).Select(d => d.Code), StringComparer.OrdinalIgnoreCase);
+            var candidate = code;
+            for (var i = 1; taken.Contains(candidate) || DossierDeNom_(candidate) != null; i++)
+            {
+                candidate = code + i;
+            }
+            return candidate;
+        }
 
         /// <summary>Leaves the program.</summary>
         public void SortirDeCoala()

@@ -38,6 +38,11 @@ namespace CalneLia.Kernel.Model.Site
             return false;
         }
 
+        public void _CollaborateurConnecte_(Collaborateur collaborateur)
+        {
+            CollaborateurConnecte = collaborateur;
+        }
+
         public Collaborateur _CollaborateurConnecte()
         {
             return CollaborateurConnecte;

@@ -93,6 +93,17 @@ namespace Tests.CloudConnector
         public string Fax => null;
         public string Country => null;
         public double? Capital => null;
+        // ICompanyPerson members that the cloud connector does not read
+        public string LegalPerson => null;
+        public string LegalForm => null;
+        public string Ape => null;
+        public string Siret => null;
+        public string Rcs => null;
+        public string CellPhone => null;
+        public string WorkPhone => null;
+        public ICompanyAddress TradingAddress => null;
+        public ICompanyAddress BillingAddress => null;
+        public ICompanyAddress RegisteredAddress => null;
     }
 
     internal class AppEntity : IApplicationEntity

@@ -25,7 +25,7 @@ namespace Tests.MireVan
             public string CloudId { get; set; }
             public string FullName { get; set; }
             public Guid OrgServiceUserId { get; set; }
-            public DateTime? LastSyncWithErm { get; set; }
+            public DateTimeOffset? LastSyncWithErm { get; set; }
         }
 
         private class Role : ICollaboratorRole

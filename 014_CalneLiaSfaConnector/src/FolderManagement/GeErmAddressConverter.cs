@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CalneLia.BusinessCloud.Erm;
-using CalneLia.BusinessCloud.Erm.Models.Requests;
+using CalneLia.BusinessCloud.Erm.Requests;
 using CalneLia.BusinessCloud.Erm.Models;
 using CalneLia.BusinessCloud.Organisation.Response;
 

@@ -5,25 +5,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using CalneLia.BusinessCloud.Erm;
 using CalneLia.BusinessCloud.Erm.Models;
-using CalneLia.BusinessCloud.Erm.Models.Requests;
+using CalneLia.BusinessCloud.Erm.Requests;
 using CalneLia.BusinessCloud.Erm.Responses;
-using CalneLia.Core.MireVan.Services;
 using CalneLia.Core.Model.Contact;
-using CalneLia.Core.Model.Disclaimer;
 using CalneLia.Core.Services;
-using CalneLia.FolderManagement;
 using CalneLia.Kernel.Core;
 using CalneLia.Kernel.Core.CoalaType;
-using CalneLia.Kernel.CoalaScript;
 using CalneLia.Kernel.Model.Common;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.SfaConnector.Models;
-using CalneLia.SI.DbObject;
-using CalneLia.SI.Services;
-using CalneLia.UI.MultiDossiers.Folders;
-using CalneLia.UI.MultiDossiers.NIM;
-using CalneLia.UI.MultiDossiers.Site;
 
 namespace CalneLia.SfaConnector.FolderManagement
 {

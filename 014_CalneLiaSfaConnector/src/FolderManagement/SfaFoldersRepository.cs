@@ -3,11 +3,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using CalneLia.BusinessCloud.Erm;
-using CalneLia.BusinessCloud.Erm.Models.Requests;
+using CalneLia.BusinessCloud.Erm.Requests;
 using CalneLia.BusinessCloud.Organisation;
 using CalneLia.Core.Model.Contact;
 using CalneLia.Core.Services;
-using CalneLia.FolderManagement;
 using CalneLia.SfaConnector.Forms;
 using CalneLia.SfaConnector.FolderManagement.Messaging;
 

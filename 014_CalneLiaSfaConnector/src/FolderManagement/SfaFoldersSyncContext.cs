@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Linq;
 using CalneLia.BusinessCloud.Erm.Models;
 using CalneLia.BusinessCloud.Erm.Responses;
-using CalneLia.Sfa.Models.Pivot;
 
 namespace CalneLia.SfaConnector.FolderManagement
 {

@@ -17,7 +17,6 @@ using CalneLia.MireVan.Services.Models;
 using CalneLia.SfaConnector.FolderManagement;
 using CalneLia.SfaConnector.Migration.Folder.Extensions;
 using CalneLia.SfaConnector.Models;
-using CalneLia.SfaConnector.Results;
 
 namespace CalneLia.SfaConnector.Migration.Folder
 {
