@@ -1,12 +1,12 @@
 // Stand-in for the maker's CalneLia.Core library: only the members this project calls.
 namespace CalneLia.Core.Model.Contact
 {
-    /// <summary>A collaborator role of the contacts: the person behind it and its rights.</summary>
+    /// <summary>A collaborator role of the contacts: the person behind it and its admin flags.</summary>
     public interface ICollaboratorRole
     {
         string Id { get; }
         string DisplayName { get; }
-        IPerson CollaboratorPerson { get; }
+        ICollaboratorPerson CollaboratorPerson { get; }
         bool IsCloudConnectorAdministrator { get; set; }
         string IsCloudConnectorAdministratorKeyName { get; }
         bool IsLinkUpActivated { get; set; }

@@ -5,31 +5,31 @@ using CalneLia.Core.Model.Contact;
 
 namespace CalneLia.Core.Services
 {
-    /// <summary>The site's contacts: companies, entities and collaborators.</summary>
+    /// <summary>The site's contacts.</summary>
     public interface IContactsService
     {
         IEntityRole GetEntityById(string entityId);
-        IEntityRole GetEntityByBusinessId(Guid businessId);
+        /// <summary>The firm entity activated on the cloud connector, else null.</summary>
         IEntityRole GetActivatedConnectorCloudEntity();
-        /// <summary>The firm entity activated on LinkUp, else null.</summary>
-        IEntityRole GetActivatedLinkupEntity();
         void UpdateCompanyRole(ICompanyRole company);
         void AddOrUpdateCompanyPerson(ICompanyPerson person);
-        ICompanyRole GetCompanyByInstitutionId(object institutionId);
-        ICompanyRole GetCompanyByErmClientId(Guid ermClientId);
         ICollaboratorRole GetMainAdministratorCollaborator();
         ICollaboratorRole GetCollaboratorById(string collaboratorId);
-        ICollaboratorRole GetCollaboratorByCode(string code);
-        ICollaboratorRole GetCollaboratorByAuth0(string auth0);
-        ICollaboratorRole GetCollaboratorByEmail(string email);
+        void UpdateCollaborator(ICollaboratorRole collaborator);
+        void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change);
         IEnumerable<ICollaboratorRole> GetActiveCollaborators();
+        ICollaboratorRole GetCollaboratorByCode(string code);
         /// <summary>The collaborators of every firm entity.</summary>
         dynamic GetAllEntitiesCollaborators();
-        void UpdateCollaborator(ICollaboratorRole collaborator);
+        ICompanyRole GetCompanyByInstitutionId(object institutionId);
+        ICompanyRole GetCompanyByErmClientId(Guid ermClientId);
+        IEntityRole GetEntityByBusinessId(Guid businessId);
+        ICollaboratorRole GetCollaboratorByAuth0(string auth0);
+        ICollaboratorRole GetCollaboratorByEmail(string email);
         void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email);
-        void UpdateCollaboratorPerson(IPerson person);
-        void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change);
-        void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborator, string name, string code, string change);
+        void UpdateCollaboratorPerson(ICollaboratorPerson person);
+        /// <summary>The firm entity activated on LinkUp, else null.</summary>
+        IEntityRole GetActivatedLinkupEntity();
         void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report);
         bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report);
         /// <summary>Whether the collaborators hold duplicated contacts (Item1) and which (Item2).</summary>

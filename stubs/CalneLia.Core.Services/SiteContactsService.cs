@@ -1,6 +1,5 @@
 // Stand-in for the maker's CalneLia.Core.Services library: only the members this project calls.
 using System;
-using CalneLia.Core.Model.Collaborators;
 using System.Collections.Generic;
 using System.Linq;
 using CalneLia.Core.Model.Contact;
@@ -9,11 +8,12 @@ namespace CalneLia.Core.Services
 {
     /// <summary>
     /// The site's contacts and collaborators as the site settings give them: the collaborators of
-    /// the Collaborateurs setting (e-mail from Email.NAME); no company, entity or LinkUp contact.
+    /// the Collaborateurs setting (e-mail from Email.NAME), the first one the main administrator; no
+    /// company, entity or LinkUp contact.
     /// </summary>
     public class SiteContactsService : IContactsService, ICollaboratorsService
     {
-        private class Person : IPerson
+        private class Person : ICollaboratorPerson
         {
             public string Code { get; set; }
             public string FirstName { get; set; }
@@ -29,11 +29,11 @@ namespace CalneLia.Core.Services
         {
             public string Id { get { return CollaboratorPerson.Code; } }
             public string DisplayName { get { return CollaboratorPerson.LastName; } }
-            public IPerson CollaboratorPerson { get; set; }
+            public ICollaboratorPerson CollaboratorPerson { get; set; }
             public bool IsCloudConnectorAdministrator { get; set; }
             public string IsCloudConnectorAdministratorKeyName { get { return "IsCloudConnectorAdministrator"; } }
-            public bool IsLinkupAdministrator { get; set; }
             public bool IsLinkUpActivated { get; set; }
+            public bool IsLinkupAdministrator { get; set; }
             public bool IsCabinetAdministrator { get; set; }
             public bool IsCabinetAdministratorManagementRight { get; set; }
             public bool IsCabinetAdministratorPasswordRight { get; set; }
@@ -59,32 +59,37 @@ namespace CalneLia.Core.Services
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
-        public IEntityRole GetActivatedLinkupEntity() => null;
-        public IEntityRole GetActivatedConnectorCloudEntity() => null;
-        public IEntityRole GetEntityById(string entityId) => null;
-        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
         public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
-        public void UpdateCompanyRole(ICompanyRole company) { }
-        public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
-        public ICollaboratorRole GetMainAdministratorCollaborator() => null;
-        public ICollaboratorRole GetCollaboratorById(string collaboratorId) => GetCollaboratorByCode(collaboratorId);
-        public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
+        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+        /// <summary>The collaborator whose cloud id (setting CloudId.NAME) is the auth0 id without its "auth0|" prefix, else null.</summary>
+        public ICollaboratorRole GetCollaboratorByAuth0(string auth0) =>
+        GetActiveCollaborators().FirstOrDefault(c => !string.IsNullOrEmpty(c.CollaboratorPerson.CloudId) && c.CollaboratorPerson.CloudId == auth0?.Replace("auth0|", ""));
         public ICollaboratorRole GetCollaboratorByEmail(string email) =>
         GetActiveCollaborators().FirstOrDefault(c => string.Equals(c.CollaboratorPerson.Email, email, StringComparison.OrdinalIgnoreCase));
         /// <summary>The settings file is not written here: the changes are not kept.</summary>
         public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
-        public void UpdateCollaboratorPerson(IPerson person) { }
-        public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
-        public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborator, string name, string code, string change)
+        public void UpdateCollaboratorPerson(ICollaboratorPerson person) { }
+        public IEntityRole GetActivatedLinkupEntity() => null;
+        public IEntityRole GetActivatedConnectorCloudEntity() => null;
+        public IEntityRole GetEntityById(string entityId) => null;
+        public void UpdateCompanyRole(ICompanyRole company) { }
+        public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
+
+        /// <summary>The first collaborator of the settings.</summary>
+        public ICollaboratorRole GetMainAdministratorCollaborator() => Names().Select(Role).FirstOrDefault();
+        public ICollaboratorRole GetCollaboratorById(string collaboratorId) => GetCollaboratorByCode(collaboratorId);
+
+        /// <summary>The admin log of the firm's reference data goes to standard error.</summary>
+        public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change)
         {
-            Console.Error.WriteLine(string.Join(" ", user, source, collaborator, name, code, change));
+            Console.Error.WriteLine(string.Join(" ", source, code, person, collaboratorId, change));
         }
         public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
 
-        IEnumerable<Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
-        Names().Select(n => new Collaborator { Name = n }).ToList();
+        IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> ICollaboratorsService.GetActiveCollaborators() =>
+        Names().Select(n => new CalneLia.Kernel.Sitcourante.Collaborator { Name = n }).ToList();
 
         public void ResetCollaboratorCloudId(string code) { }
 

@@ -6,13 +6,8 @@ namespace CalneLia.Kernel.Core.CoalaType
     /// <summary>The kernel's ordered collection (1-based in its own methods).</summary>
     public class CoalaCollection : ArrayList
     {
-        public CoalaCollection()
-        {
-        }
-
-        public CoalaCollection(ICollection items) : base(items)
-        {
-        }
+        public CoalaCollection() { }
+        public CoalaCollection(ICollection items) : base(items) { }
 
         /// <summary>A collection holding the given objects.</summary>
         public static CoalaCollection Array(params object[] items)
@@ -23,11 +18,7 @@ namespace CalneLia.Kernel.Core.CoalaType
         }
 
         /// <summary>The item at a position counted from 1.</summary>
-        public object At_(int position)
-        {
-            return this[position - 1];
-        }
-
+        public object At_(int position) { return this[position - 1]; }
         public void AddAll_(ICollection items) { AddRange(items); }
         /// <summary>1-based index of the item, 0 when absent.</summary>
         public int IndexOf_(object item) { return IndexOf(item) + 1; }

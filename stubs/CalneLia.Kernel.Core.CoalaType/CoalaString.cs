@@ -1,12 +1,10 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using CalneLia.Kernel.Core.IO;
 
 namespace CalneLia.Kernel.Core.CoalaType
 {
-    /// <summary>The framework's string functions (positions count from 1, 0 when absent).</summary>
     public static class CoalaString
     {
         public static CoalaReadStream ReadStreamOn(this string s) { return new CoalaReadStream(s); }
@@ -19,32 +17,6 @@ namespace CalneLia.Kernel.Core.CoalaType
                 return CoalaDateTime.FromDayMonthYear(d.Day, d.Month, d.Year);
             return 0;
         }
-        /// <summary>A logical path "DISK:rest" with its disk replaced by the physical folder the disks table gives.</summary>
-        public static string NomLogiqueToNomPhysique_(string logical, System.Collections.Hashtable disks)
-        {
-            int colon = logical.IndexOf(':');
-            if (colon > 1 && disks != null && disks.ContainsKey(logical.Substring(0, colon)))
-                return System.IO.Path.Combine((string)disks[logical.Substring(0, colon)], logical.Substring(colon + 1).TrimStart('\\', '/'));
-            return logical;
-        }
-
-        /// <summary>
-        /// A logical path (first segment a logical drive name) as a physical path: the drive is
-        /// replaced by its folder when the pairs (logical name, folder) know it.
-        /// </summary>
-        public static string NomLogiqueToNomPhysique_(string logicalPath, IEnumerable<KeyValuePair<string, string>> physicalNames)
-        {
-            if (logicalPath == null || physicalNames == null) return logicalPath;
-            foreach (var pair in physicalNames)
-            {
-                if (logicalPath.StartsWith(pair.Key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return pair.Value + logicalPath.Substring(pair.Key.Length);
-                }
-            }
-            return logicalPath;
-        }
-
         /// <summary>A financial year folder name: 8 digits, a valid date yyyyMMdd.</summary>
         public static bool EstNomExerciceValide(string name)
         {
@@ -52,15 +24,32 @@ namespace CalneLia.Kernel.Core.CoalaType
         }
 
         /// <summary>The text without its trailing blanks.</summary>
-        public static string SansSeparateursEnFin(string text)
-        {
-            return text?.TrimEnd();
-        }
+        public static string SansSeparateursEnFin(string text) { return text?.TrimEnd(); }
 
         /// <summary>The position (from 1) of the character, 0 when absent.</summary>
-        public static int IndexOf(string text, char c)
+        public static int IndexOf(string text, char c) { return (text?.IndexOf(c) ?? -1) + 1; }
+
+        /// <summary>
+        /// A logical path (first segment a logical drive name) as a physical path: the drive is
+        /// replaced by its folder when the pairs (logical name, folder) know it.
+        /// </summary>
+        public static string NomLogiqueToNomPhysique_(string logicalPath, System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, string>> physicalNames)
         {
-            return (text?.IndexOf(c) ?? -1) + 1;
+            if (logicalPath == null || physicalNames == null) return logicalPath;
+            foreach (var pair in physicalNames)
+            {
+                if (logicalPath.StartsWith(pair.Key, StringComparison.OrdinalIgnoreCase)) return pair.Value + logicalPath.Substring(pair.Key.Length);
+            }
+            return logicalPath;
+        }
+
+        /// <summary>A logical path "DISK:rest" with its disk replaced by the physical folder the disks table gives.</summary>
+        public static string NomLogiqueToNomPhysique_(string logical, System.Collections.Hashtable disks)
+        {
+            int colon = logical.IndexOf(':');
+            if (colon > 1 && disks != null && disks.ContainsKey(logical.Substring(0, colon)))
+                return System.IO.Path.Combine((string)disks[logical.Substring(0, colon)], logical.Substring(colon + 1).TrimStart('\\', '/'));
+            return logical;
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace CalneLia.Kernel.Core.Common
 {
-    /// <summary>The site's settings file (site.settings beside the program, key=value lines): site folder and service URLs.</summary>
+    /// <summary>The site's settings file (site.settings beside the program, key=value lines): site folder and service URLs; a key it lacks is read from the program's appSettings.</summary>
     public static class SiteSettings
     {
         private static Dictionary<string, string> values;
@@ -44,7 +44,7 @@ namespace CalneLia.Kernel.Core.Common
                 values = read;
             }
             string value;
-            return values.TryGetValue(key, out value) ? value : defaultValue;
+            return values.TryGetValue(key, out value) ? value : System.Configuration.ConfigurationManager.AppSettings[key] ?? defaultValue;
         }
     }
 }

@@ -9,10 +9,8 @@ namespace CalneLia.Kernel.Database.Sos
 {
     public class ObjectEs : CalneLia.Kernel.Model.Common.ObjetGOO
     {
-
-
         /// <summary>The database the object lives in.</summary>
-        public virtual DataBaseEs Database
+        public virtual Database Database
         {
             get { return DataBaseEs.dataBaseEsClass._LaDataBase(); }
         }

@@ -1,14 +1,12 @@
 // Stand-in for the maker's CalneLia.Kernel framework: only the members this project calls.
-using System;
 using CalneLia.Core.CloudConnector;
-
 namespace CalneLia.Kernel.Model.Accounting
 {
-    /// <summary>A financial year of a company's accounts, and the context of its cloud exchanges (plain stand-in).</summary>
+    /// <summary>An accounting period of the host program (plain stand-in).</summary>
     public class ExerciceComptable : CalneLia.Kernel.Model.Common.ObjetGOO, IContext
     {
-        public DateTime DateDebut { get; set; }
-        public DateTime DateFin { get; set; }
+        public System.DateTime DateDebut { get; set; }
+        public System.DateTime DateFin { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Comptabilite(params object[] args)

@@ -15,11 +15,8 @@ namespace CalneLia.Kernel.Model.Common
         public string Repertoire { get; set; }
         public Cluster Cluster { get; } = new Cluster();
         public bool Touched { get; private set; }
-
-        public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass
-        {
-            get { return null; }
-        }
+        /// <summary>The object's class object (none for a plain object).</summary>
+        public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass { get { return null; } }
 
         public void SetTouch_(bool touched) { Touched = touched; }
 
@@ -42,28 +39,6 @@ namespace CalneLia.Kernel.Model.Common
                 var v = (JSONAbstract)pair.Value;
                 Valeurs[pair.Key] = v is JSONString ? v._String : v is JSONNumber ? (object)((JSONNumber)v).Value : v is JSONBoolean ? (object)((JSONBoolean)v).BoolValue : v is JSONNull ? null : v;
             }
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCode(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecuterRubriqueObjetDeNom_au_arguments_types_(params object[] args)
-        {
-            return null;
-        }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetValueIdFor_date_(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic EstLocke(params object[] args)
-        {
-            return null;
         }
     }
 }

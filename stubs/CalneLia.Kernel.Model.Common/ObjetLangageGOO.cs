@@ -7,10 +7,9 @@ namespace CalneLia.Kernel.Model.Common
     /// <summary>A kernel object of the script language: values that may be dated.</summary>
     public class ObjetLangageGOO : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-        public class ObjetLangageGOOClass : CalneLia.Kernel.Core.CoalaType.CoalaClassOf<ObjetLangageGOO>
+        public class ObjetLangageGOOClass
         {
             public object _NewWith_(object values) { return new ObjetLangageGOO(); }
-            public object _NewNoReferenceWith_(object values) { return new ObjetLangageGOO(); }
         }
 
         public static readonly ObjetLangageGOOClass objetLangageGOOClass = new ObjetLangageGOOClass();
@@ -49,18 +48,6 @@ namespace CalneLia.Kernel.Model.Common
                 Valeurs[key] = h;
             }
             if (touch) SetTouch_(true);
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic TestMotDePasse(params object[] args)
-        {
-            return null;
         }
     }
 }

@@ -10,8 +10,12 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>A company folder of the site.</summary>
     public class Dossier : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
-
         public dynamic Groupe { get; set; }
+
+        public void NomDossier_(string name) { Valeurs["nom"] = name; }
+
+        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
+        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic NomDossier(params object[] args)
@@ -86,7 +90,6 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         /// <summary>Posts the company's e-invoice entries into its accounts: none are waiting here, so an empty result.</summary>
         public List<IntegrationResult> IntegrationInvoiceEntries(Guid companyId, CalneLia.Kernel.Core.IO.CoalaWriteStream errors)
         {
@@ -98,11 +101,6 @@ namespace CalneLia.Kernel.Model.Dossier
         public dynamic Conseil { get; set; }
         public dynamic Budget { get; set; }
         public DossierPermanent DossierPermanent { get; set; }
-
-        public void NomDossier_(string name) { Nom = name; }
-
-        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
-        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSiren(params object[] args)
@@ -124,12 +122,6 @@ namespace CalneLia.Kernel.Model.Dossier
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic EstProspect(params object[] args)
-        {
-            return null;
-        }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetValueIdFor_date_(params object[] args)
         {
             return null;
         }

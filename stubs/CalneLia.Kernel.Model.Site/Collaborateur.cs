@@ -12,12 +12,6 @@ namespace CalneLia.Kernel.Model.Site
     {
         private readonly string motDePasse;
 
-        public Collaborateur()
-        {
-        }
-
-        public void DossiersAvecChargementIntelligent() { }
-
         /// <summary>Whether this is the system account: none of the site's collaborators is.</summary>
         public bool EstSysteme() { return false; }
 
@@ -54,7 +48,6 @@ namespace CalneLia.Kernel.Model.Site
         {
             return null;
         }
-        public dynamic Valeurs { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic ExecuterRubriqueChaineDeNom_au_arguments_types_(params object[] args)

@@ -5,11 +5,11 @@ using System.Linq;
 namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>The site's folder groups.</summary>
-    public class GroupesDeDossiers : CalneLia.Kernel.Core.CoalaType.CoalaCollection, IEnumerable<GroupeDeDossiers>
+    public class GroupesDeDossiers : CalneLia.Kernel.Core.CoalaType.CoalaCollection, IEnumerable<CalneLia.Kernel.Model.Dossier.GroupeDeDossiers>
     {
-        IEnumerator<GroupeDeDossiers> IEnumerable<GroupeDeDossiers>.GetEnumerator()
+        IEnumerator<CalneLia.Kernel.Model.Dossier.GroupeDeDossiers> IEnumerable<CalneLia.Kernel.Model.Dossier.GroupeDeDossiers>.GetEnumerator()
         {
-            return this.OfType<GroupeDeDossiers>().GetEnumerator();
+            return this.OfType<CalneLia.Kernel.Model.Dossier.GroupeDeDossiers>().GetEnumerator();
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace CalneLia.Kernel.Model.Site
 {
-    /// <summary>The business cloud link of a site that has none.</summary>
+    /// <summary>The business cloud link of a site that has none: no SFA folder, nothing to create or sync.</summary>
     public class SfaServiceOff : ISfaService
     {
         public bool IsSfaRegistered() => false;

@@ -32,19 +32,18 @@ namespace Tests.CloudConnector
         public ICollaboratorRole GetCollaboratorById(string collaboratorId) => null;
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
-        // IContactsService members that the cloud connector does not call
-        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
-        public IEntityRole GetActivatedLinkupEntity() => null;
-        public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
-        public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+        public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => new List<ICollaboratorRole>();
         public ICollaboratorRole GetCollaboratorByCode(string code) => null;
+        public dynamic GetAllEntitiesCollaborators() => null;
+        public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
+        // IContactsService members of the SFA connector, not called here
+        public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
         public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
         public ICollaboratorRole GetCollaboratorByEmail(string email) => null;
-        public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => new ICollaboratorRole[0];
-        public dynamic GetAllEntitiesCollaborators() => null;
         public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
-        public void UpdateCollaboratorPerson(IPerson person) { }
-        public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborator, string name, string code, string change) { }
+        public void UpdateCollaboratorPerson(ICollaboratorPerson person) { }
+        public IEntityRole GetActivatedLinkupEntity() => null;
         public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
@@ -93,7 +92,7 @@ namespace Tests.CloudConnector
         public string Fax => null;
         public string Country => null;
         public double? Capital => null;
-        // ICompanyPerson members that the cloud connector does not read
+        // ICompanyPerson members of the SFA connector, not read here
         public string LegalPerson => null;
         public string LegalForm => null;
         public string Ape => null;

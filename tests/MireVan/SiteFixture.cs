@@ -12,7 +12,7 @@ namespace Tests.MireVan
             var folder = Path.Combine(Path.GetTempPath(), "mirevan-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             var settings = Path.Combine(folder, "site.settings");
-            File.WriteAllLines(settings, new[] { "SiteFolder=" + folder, "Collaborateurs=ADMIN:admin" });
+            File.WriteAllLines(settings, new[] { "RepertoireSite=" + folder, "Collaborateurs=ADMIN:admin" });
             File.AppendAllLines(settings, extraSettings);
             SiteSettings.Use(settings);
             return folder;

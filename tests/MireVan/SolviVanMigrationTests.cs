@@ -1,5 +1,4 @@
 using System;
-using CalneLia.Core.Model.Collaborators;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -16,7 +15,7 @@ namespace Tests.MireVan
     [Collection("WinForms")]
     public class SolviVanMigrationTests
     {
-        private class Person : IPerson
+        private class Person : ICollaboratorPerson
         {
             public string Code { get; set; }
             public string FirstName { get; set; }
@@ -32,9 +31,9 @@ namespace Tests.MireVan
         {
             public string Id => CollaboratorPerson.Code;
             public string DisplayName => CollaboratorPerson.LastName;
-            public IPerson CollaboratorPerson { get; set; }
+            public ICollaboratorPerson CollaboratorPerson { get; set; }
             public bool IsCloudConnectorAdministrator { get; set; }
-            public string IsCloudConnectorAdministratorKeyName => "IsCloudConnectorAdministrator";
+            public string IsCloudConnectorAdministratorKeyName => null;
             public bool IsLinkupAdministrator { get; set; }
             public bool IsLinkUpActivated { get; set; }
             public bool IsCabinetAdministrator { get; set; }
@@ -53,26 +52,25 @@ namespace Tests.MireVan
             public void UpdateCollaborator(ICollaboratorRole collaborator) { }
             public dynamic GetAllEntitiesCollaborators() => null;
             public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
+            // IContactsService members of the SFA connector, not called here
+            public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+            public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+            public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
+            public ICollaboratorRole GetCollaboratorByEmail(string email) => null;
+            public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
+            public void UpdateCollaboratorPerson(ICollaboratorPerson person) { }
             public IEntityRole GetActivatedLinkupEntity() => null;
             public IEntityRole GetActivatedConnectorCloudEntity() => null;
-            // IContactsService members that the migration does not call
             public IEntityRole GetEntityById(string entityId) => null;
-            public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
-            public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
             public void UpdateCompanyRole(ICompanyRole company) { }
             public void AddOrUpdateCompanyPerson(ICompanyPerson person) { }
             public ICollaboratorRole GetMainAdministratorCollaborator() => null;
             public ICollaboratorRole GetCollaboratorById(string collaboratorId) => null;
-            public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
-            public ICollaboratorRole GetCollaboratorByEmail(string email) => null;
-            public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
-            public void UpdateCollaboratorPerson(IPerson person) { }
             public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
-            public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborator, string name, string code, string change) { }
             public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
             public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
             public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
-            IEnumerable<Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
+            IEnumerable<CalneLia.Kernel.Sitcourante.Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new CalneLia.Kernel.Sitcourante.Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
             public void ResetCollaboratorCloudId(string code) { Changes.Add("reset " + code); People.First(p => p.Code.ToLower() == code).CloudId = null; }
             public (bool success, CollaboratorServiceErrorCode errorCode) ChangeCollaboratorEmail(string code, string email) { Changes.Add("email " + code + " " + email); return (true, CollaboratorServiceErrorCode.None); }
             public (bool success, CollaboratorServiceErrorCode errorCode) ArchiveCollaborator(string code) { Changes.Add("archive " + code); return (true, CollaboratorServiceErrorCode.None); }

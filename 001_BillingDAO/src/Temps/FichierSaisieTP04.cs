@@ -211,7 +211,7 @@ namespace BillingDAO.Temps
             {
                 bResult = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEnvoyerFichierArChgtMissUnCollVersCool", "",
-                    EnumWithArgLineCmde.NonWithArgLineCmde, EnumEndPrgException.NonEndPrg, EnumAffDialogException.NonAffDialog, EnumFileNameLog.NonFileNameLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
 
@@ -486,7 +486,7 @@ namespace BillingDAO.Temps
 
                 // If the local file is missing or empty, nothing is sent, the row is not flagged
                 // and true is still returned, so the caller moves on to the next row.
-                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameMdb, EnumAffDialogException.AffDialog, EnumFileNameLog.FileNameLog) == true)
+                if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(szPathFileNameMdb, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog) == true)
                 {
                     strEnvoiVersCoolArg.szPathDestOnServerCool = @"cabinet\local\bases\temps_coll\" + szCodeCollaboArg + @"\ar";
                     strEnvoiVersCoolArg.szPathOrigOnCoala = szPathCoala;
@@ -518,7 +518,7 @@ namespace BillingDAO.Temps
                         // A failed update is neither shown nor reflected in bResult, so the row
                         // may stay unflagged and the file is sent again on the next run.
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strEnvoiVersCoolArg.strArg.strTbaSql,
-                                                                      EnumAffDialogException.NonAffDialog, EnumEndPrgException.NonEndPrg,
+                                                                      EnumAffDialogException.No, EnumEndPrgException.No,
                                                                       EnumQUOTED_IDENTIFIER.No);
                     }
                 }
@@ -815,7 +815,7 @@ namespace BillingDAO.Temps
             {
                 bResult = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRecupFichiersSaisieTPCool", "",
-                    EnumWithArgLineCmde.NonWithArgLineCmde, EnumEndPrgException.NonEndPrg, EnumAffDialogException.NonAffDialog, EnumFileNameLog.NonFileNameLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bResult;
@@ -913,7 +913,7 @@ namespace BillingDAO.Temps
             {
                 bResult = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LancerEnvoyerFichierChgtMissionVersCool", "",
-                    EnumWithArgLineCmde.NonWithArgLineCmde, EnumEndPrgException.NonEndPrg, EnumAffDialogException.NonAffDialog, EnumFileNameLog.NonFileNameLog);
+                    EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
             }
         }
     }

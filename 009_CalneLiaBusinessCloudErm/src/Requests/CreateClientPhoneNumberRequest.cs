@@ -58,7 +58,7 @@ namespace CalneLia.BusinessCloud.Erm.Requests
 
         public override string ToString()
         {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+            return Json.JsonConvert.SerializeObject(this);
         }
     }
 }

@@ -179,7 +179,7 @@ namespace CalneLia.BusinessCloud.Erm.Requests
         /// </summary>
         public override string ToString()
         {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+            return Json.JsonConvert.SerializeObject(this);
         }
     }
 }
