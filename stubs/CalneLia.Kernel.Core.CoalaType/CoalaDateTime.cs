@@ -20,7 +20,6 @@ namespace CalneLia.Kernel.Core.CoalaType
         public static int Aujourdhui() { var d = DateTime.Today; return FromDayMonthYear(d.Day, d.Month, d.Year); }
         public static int Date2CoalaDate(DateTime date) { return FromDayMonthYear(date.Day, date.Month, date.Year); }
         public static string PrintJourMoisAnnee(int date) { return DateTime.MinValue.AddDays(date - 1).ToString("dd/MM/yyyy"); }
-        public static int Date2CoalaDate(DateTime date) { return FromDayMonthYear(date.Day, date.Month, date.Year); }
         public static DateTime CoalaDate2Date(int date) { return DateTime.MinValue.AddDays(date - 1); }
     }
 }
