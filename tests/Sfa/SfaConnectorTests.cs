@@ -33,7 +33,14 @@ using Xunit;
 
 namespace Tests.Sfa
 {
+    /// <summary>The site settings are the process's: these tests switch them, so they run alone.</summary>
+    [CollectionDefinition("Sfa site", DisableParallelization = true)]
+    public class SfaSiteCollection
+    {
+    }
+
     /// <summary>The SFA connector's jobs through AddSfaServices and the cloud clients' registrations, against a local server.</summary>
+    [Collection("Sfa site")]
     public class SfaConnectorTests
     {
         private static readonly Guid Tenant = Guid.NewGuid();
@@ -59,7 +66,9 @@ namespace Tests.Sfa
                 .AddCloudConnectorServices(server.BaseUrl + "sdata/cloudconnector")
                 .AddSingleton<IContactsService>(contacts)
                 .AddSingleton<ICompaniesService>(new Companies(companies))
-                .AddTransient<ISfaClientCreationPresenter, NoClientCreation>()
+                .AddTransient<ISfaClientCreationPresenter, SfaClientCreationPresenter>()
+                .AddTransient<ISfaClientCreationView, ConfirmingView>()
+                .AddSingleton<ISageControlOwnerResolver, NoOwner>()
                 .AddTransient<IUserCreator, NoUserCreation>()
                 .BuildServiceProvider();
         }
@@ -132,6 +141,28 @@ namespace Tests.Sfa
             Assert.Equal("contact@dupont.fr", (string)JObject.Parse(server.Requests[2].Body)["emailAddress"]);
             Assert.Equal(NewId, context.EmailId);
             Assert.NotNull(context.EmailHash);
+        }
+
+        [Fact]
+        public void FoldersRepository_CreatesTheLocalFolderOfANewCloudClient_InTheGroupChosen()
+        {
+            using var server = new LocalServer(Erm);
+            var contacts = new Contacts();
+            using var services = Services(server, contacts);
+            var clients = new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers();
+            clients.Valeurs["nom"] = "Clients";
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers());
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(clients);
+            var clientId = Guid.NewGuid();
+
+            var company = services.GetRequiredService<ISfaFoldersRepository>().GetOrCreateFolderByErmClientIdAsync(Tenant, clientId, None).Result;
+
+            Assert.StartsWith($"/v2/tenant/{Tenant}/clients/{clientId}?$expand=", server.Requests.Single().Url);
+            var folder = clients.Dossiers.Cast<CalneLia.Kernel.Model.Dossier.Dossier>().Single();
+            Assert.Equal(("DUPONTSAS", "Dupont SAS"), (folder.Code, folder.Nom));
+            Assert.Equal(folder.DossierPermanent.Valeurs["sGuid"], company.InstitutionId);
+            Assert.Equal(clientId, company.ErmId);
+            Assert.Equal("Dupont SAS", contacts.Updated.Single().CompanyPerson.Name);
         }
 
         [Fact]
@@ -224,10 +255,18 @@ namespace Tests.Sfa
             public Company GetCompanyByCode(string code) => companies.FirstOrDefault(c => c.Code == code);
         }
 
-        private class NoClientCreation : ISfaClientCreationPresenter
+        /// <summary>The user confirms the proposed folder group (the settings' default, else "Clients").</summary>
+        private class ConfirmingView : ISfaClientCreationView
         {
-            public void SetContext(CalneLia.BusinessCloud.Erm.Responses.GetClientByIdResponse client) { }
-            public SfaClientCreation AskForAdditionalData() => null;
+            public string ClientName { set { } }
+            public IEnumerable<string> FolderGroups { set { } }
+            public string FolderGroup { get; set; }
+            public bool ShowDialog(System.Windows.Forms.IWin32Window owner) { FolderGroup = string.IsNullOrEmpty(FolderGroup) ? "Clients" : FolderGroup; return true; }
+        }
+
+        private class NoOwner : ISageControlOwnerResolver
+        {
+            public System.Windows.Forms.IWin32Window ResolveOwner() => null;
         }
 
         /// <summary>Each log category to its file in the test's site folder (as DependencyManager's resolver does in the temp folder).</summary>
