@@ -231,6 +231,22 @@ namespace Tests.Sfa
             Assert.False(none.Enabled);
         }
 
+        [Theory]
+        [InlineData("75001", "12", true)]
+        [InlineData("00123", "12", false)]
+        [InlineData("99000", "12", false)]
+        [InlineData("", "", false)]
+        [InlineData("69003", "12b", false)]
+        public void PracticeAddress_FollowsTheFrenchRules(string postCode, string houseNumber, bool valid)
+        {
+            var validator = new ServiceCollection().AddTransient<FluentValidation.IValidator<PracticeInfo>, CalneLia.SfaConnector.Validators.PracticeInfosValidator>()
+                .BuildServiceProvider().GetRequiredService<FluentValidation.IValidator<PracticeInfo>>();
+
+            var result = validator.Validate(new PracticeInfo { Name = "Cabinet Martin", Address = new Address { HouseNumber = houseNumber, Address1 = "rue de la Paix", PostCode = postCode, City = "Paris" } });
+
+            Assert.Equal(valid, result.IsValid);
+        }
+
         /// <summary>The host's contacts (the site's by default) with the company and collaborator the test gives; records the updates.</summary>
         private class Contacts : SiteContactsService, IContactsService
         {
