@@ -10,18 +10,12 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>A company folder of the site.</summary>
     public class Dossier : CalneLia.Kernel.Model.Common.ObjetLangageGOO
     {
-        public dynamic Groupe { get; set; }
+        /// <summary>The company's name as the site shows it.</summary>
+        public string NomDossier() { return Nom; }
 
         public void NomDossier_(string name) { Valeurs["nom"] = name; }
 
-        /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
-        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
-
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic NomDossier(params object[] args)
-        {
-            return null;
-        }
+        public dynamic Groupe { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Id_(params object[] args)
@@ -71,11 +65,6 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Editeur(params object[] args)
-        {
-            return null;
-        }
         public dynamic Comptabilite { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
@@ -120,6 +109,7 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        public dynamic Fils { get; set; }
+        /// <summary>The company's tree nodes (its applications).</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection Fils { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
     }
 }
