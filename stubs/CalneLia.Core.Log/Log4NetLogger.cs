@@ -24,6 +24,7 @@ namespace CalneLia.Core.Log
             if (exception != null) line += Environment.NewLine + exception;
             lock (Sync)
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FilePath)));
                 File.AppendAllText(FilePath, line + Environment.NewLine);
             }
         }

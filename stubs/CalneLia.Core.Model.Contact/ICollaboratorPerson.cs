@@ -4,9 +4,12 @@ namespace CalneLia.Core.Model.Contact
     public interface ICollaboratorPerson
     {
         string Code { get; }
-        string FirstName { get; }
-        string LastName { get; }
-        string Email { get; }
-        string CloudId { get; }
+        string FirstName { get; set; }
+        string LastName { get; set; }
+        string Email { get; set; }
+        string CloudId { get; set; }
+        string FullName { get; set; }
+        System.Guid OrgServiceUserId { get; set; }
+        System.DateTimeOffset? LastSyncWithErm { get; set; }
     }
 }

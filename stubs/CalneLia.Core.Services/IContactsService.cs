@@ -22,6 +22,12 @@ namespace CalneLia.Core.Services
         /// <summary>The collaborators of every firm entity.</summary>
         dynamic GetAllEntitiesCollaborators();
         ICompanyRole GetCompanyByInstitutionId(object institutionId);
+        ICompanyRole GetCompanyByErmClientId(Guid ermClientId);
+        IEntityRole GetEntityByBusinessId(Guid businessId);
+        ICollaboratorRole GetCollaboratorByAuth0(string auth0);
+        ICollaboratorRole GetCollaboratorByEmail(string email);
+        void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email);
+        void UpdateCollaboratorPerson(ICollaboratorPerson person);
         /// <summary>The firm entity activated on LinkUp, else null.</summary>
         IEntityRole GetActivatedLinkupEntity();
         void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report);

@@ -6,6 +6,10 @@ namespace CalneLia.Kernel.Model.Common
     /// <summary>The values of a kernel object, by attribute name.</summary>
     public class Valeurs : Hashtable
     {
+        public object At_(string key) { return this[key]; }
+        public void At_put_(string key, object value) { this[key] = value; }
+        public void AtPut(string key, object value) { this[key] = value; }
+
         public Association AssociationAt(string key)
         {
             return ContainsKey(key) ? new Association { Key = key, Value = this[key] } : null;

@@ -7,5 +7,17 @@ namespace CalneLia.Kernel.Model.Dossier
     {
         public CoalaCollection Dossiers { get; } = new CoalaCollection();
         public void InitialiserDossiers() { }
+
+        /// <summary>Creates the company of that code in the group (its permanent file gets its sGuid), and gives it.</summary>
+        public Dossier AjouterDossierDeNom_(string code)
+        {
+            var permanent = new DossierPermanent();
+            permanent.Valeurs["sGuid"] = System.Guid.NewGuid().ToString();
+            var dossier = new Dossier { DossierPermanent = permanent };
+            dossier.Valeurs["code"] = code;
+            dossier.Valeurs["nom"] = code;
+            Dossiers.Add(dossier);
+            return dossier;
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace CalneLia.Kernel.Model.Site
     /// <summary>The rights of the site. Purchase checks stay in force: no licence is held, no application counts as bought.</summary>
     public class SessionApplicationCoala
     {
-        public event EventHandler ProductKeyChanging;
+        public event System.ComponentModel.CancelEventHandler ProductKeyChanging;
         public event EventHandler ProductKeyChanged;
 
         public bool AAcheteAppli_(string application) { return false; }

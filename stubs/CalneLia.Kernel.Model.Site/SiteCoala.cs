@@ -18,6 +18,9 @@ namespace CalneLia.Kernel.Model.Site
 
         public CollaborateurConnecte _CollaborateurConnecte() { return CollaborateurConnecte; }
 
+        /// <summary>Sets the collaborator signed in (one of the site's, as CollaborateurDeNom_ gives them; null signs out).</summary>
+        public void _CollaborateurConnecte_(Collaborateur collaborateur) { CollaborateurConnecte = (CollaborateurConnecte)collaborateur; }
+
         /// <summary>
         /// Signs the collaborator in when the name and password match one of the site's collaborators
         /// (setting Collaborateurs: NAME:PASSWORD entries separated by ';').

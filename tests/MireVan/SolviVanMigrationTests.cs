@@ -22,6 +22,9 @@ namespace Tests.MireVan
             public string LastName { get; set; }
             public string Email { get; set; }
             public string CloudId { get; set; }
+            public string FullName { get; set; }
+            public Guid OrgServiceUserId { get; set; }
+            public DateTimeOffset? LastSyncWithErm { get; set; }
         }
 
         private class Role : ICollaboratorRole
@@ -49,6 +52,13 @@ namespace Tests.MireVan
             public void UpdateCollaborator(ICollaboratorRole collaborator) { }
             public dynamic GetAllEntitiesCollaborators() => null;
             public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
+            // IContactsService members of the SFA connector, not called here
+            public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+            public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+            public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
+            public ICollaboratorRole GetCollaboratorByEmail(string email) => null;
+            public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
+            public void UpdateCollaboratorPerson(ICollaboratorPerson person) { }
             public IEntityRole GetActivatedLinkupEntity() => null;
             public IEntityRole GetActivatedConnectorCloudEntity() => null;
             public IEntityRole GetEntityById(string entityId) => null;
