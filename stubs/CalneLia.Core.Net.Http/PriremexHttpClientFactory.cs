@@ -8,9 +8,9 @@ namespace CalneLia.Core.Net.Http
     /// <summary>HTTP clients signed in with the given credential (basic authentication).</summary>
     public static class PriremexHttpClientFactory
     {
-        public static HttpClient GetAuthenticatedPriremexHttpClient(string userName, string userPassword)
+        public static System.Net.Http.HttpClient GetAuthenticatedPriremexHttpClient(string userName, string userPassword)
         {
-            var client = new HttpClient();
+            var client = new System.Net.Http.HttpClient();
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic",
                 Convert.ToBase64String(Encoding.UTF8.GetBytes($"{userName}:{userPassword}")));
             return client;

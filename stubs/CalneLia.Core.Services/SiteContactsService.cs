@@ -21,6 +21,9 @@ namespace CalneLia.Core.Services
             public string LastName { get; set; }
             public string Email { get; set; }
             public string CloudId { get; set; }
+            public string FullName { get; set; }
+            public Guid OrgServiceUserId { get; set; }
+            public DateTimeOffset? LastSyncWithErm { get; set; }
         }
 
         private class CollaboratorRole : ICollaboratorRole
@@ -57,6 +60,16 @@ namespace CalneLia.Core.Services
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
         public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
+        public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+        /// <summary>The collaborator whose cloud id (setting CloudId.NAME) is the auth0 id without its "auth0|" prefix, else null.</summary>
+        public ICollaboratorRole GetCollaboratorByAuth0(string auth0) =>
+        GetActiveCollaborators().FirstOrDefault(c => !string.IsNullOrEmpty(c.CollaboratorPerson.CloudId) && c.CollaboratorPerson.CloudId == auth0?.Replace("auth0|", ""));
+        public ICollaboratorRole GetCollaboratorByEmail(string email) =>
+        GetActiveCollaborators().FirstOrDefault(c => string.Equals(c.CollaboratorPerson.Email, email, StringComparison.OrdinalIgnoreCase));
+        /// <summary>The settings file is not written here: the changes are not kept.</summary>
+        public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
+        public void UpdateCollaboratorPerson(ICollaboratorPerson person) { }
         public IEntityRole GetActivatedLinkupEntity() => null;
         public IEntityRole GetActivatedConnectorCloudEntity() => null;
         public IEntityRole GetEntityById(string entityId) => null;

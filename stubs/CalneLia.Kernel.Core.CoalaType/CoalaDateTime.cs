@@ -18,8 +18,8 @@ namespace CalneLia.Kernel.Core.CoalaType
 
         public static int FromDayMonthYear(int day, int month, int year) { return (int)(new DateTime(year, month, day) - DateTime.MinValue).TotalDays + 1; }
         public static int Aujourdhui() { var d = DateTime.Today; return FromDayMonthYear(d.Day, d.Month, d.Year); }
-        public static string PrintJourMoisAnnee(int date) { return DateTime.MinValue.AddDays(date - 1).ToString("dd/MM/yyyy"); }
         public static int Date2CoalaDate(DateTime date) { return FromDayMonthYear(date.Day, date.Month, date.Year); }
+        public static string PrintJourMoisAnnee(int date) { return DateTime.MinValue.AddDays(date - 1).ToString("dd/MM/yyyy"); }
         public static DateTime CoalaDate2Date(int date) { return DateTime.MinValue.AddDays(date - 1); }
     }
 }

@@ -13,6 +13,8 @@ namespace CalneLia.Kernel.Model.Dossier
         /// <summary>The company's name as the site shows it.</summary>
         public string NomDossier() { return Nom; }
 
+        public void NomDossier_(string name) { Valeurs["nom"] = name; }
+
         public dynamic Groupe { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>

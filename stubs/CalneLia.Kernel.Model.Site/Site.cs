@@ -20,7 +20,7 @@ namespace CalneLia.Kernel.Model.Site
         }
 
         public SessionApplicationCoala GestionDesDroits { get; } = new SessionApplicationCoala();
-        public CoalaCollection GroupesDossiers { get; } = new CoalaCollection();
+        public GroupesDeDossiers GroupesDossiers { get; } = new GroupesDeDossiers();
 
         /// <summary>The billing entities (firms) of the site.</summary>
         public EntitesDeFacturation Cabinets { get; } = new EntitesDeFacturation();
@@ -110,6 +110,40 @@ namespace CalneLia.Kernel.Model.Site
         public void SortirDeCoala()
         {
             Application.Exit();
+        }
+
+        /// <summary>The collaborator of that name among the site's collaborators (setting Collaborateurs), else null.</summary>
+        public CollaborateurConnecte CollaborateurDeNom_(string name)
+        {
+            foreach (var entry in (SiteSettings.Get("Collaborateurs") ?? "").Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = entry.Split(new[] { ':' }, 2);
+                if (parts[0].Trim().Equals(name, System.StringComparison.OrdinalIgnoreCase))
+                {
+                    return new CollaborateurConnecte(parts[0].Trim(), parts.Length > 1 ? parts[1] : "");
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A company code made from the text (its letters and digits, upper case, 10 at most) that no
+        /// company of the site holds yet: a number is added when needed; "0" when the text gives none.
+        /// </summary>
+        public string CodeDossierUnique_(string text)
+        {
+            var code = new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Where((text ?? "").ToUpperInvariant(), char.IsLetterOrDigit), 10)));
+            if (code.Length == 0) return "0";
+            var taken = new System.Collections.Generic.HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
+            foreach (CalneLia.Kernel.Model.Dossier.GroupeDeDossiers groupe in GroupesDossiers)
+                foreach (CalneLia.Kernel.Model.Dossier.Dossier dossier in groupe.Dossiers)
+                    taken.Add(dossier.Code);
+            var candidate = code;
+            for (var i = 1; taken.Contains(candidate) || DossierDeNom_(candidate) != null; i++)
+            {
+                candidate = code + i;
+            }
+            return candidate;
         }
     }
 }

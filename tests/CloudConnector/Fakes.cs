@@ -36,6 +36,13 @@ namespace Tests.CloudConnector
         public ICollaboratorRole GetCollaboratorByCode(string code) => null;
         public dynamic GetAllEntitiesCollaborators() => null;
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
+        // IContactsService members of the SFA connector, not called here
+        public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
+        public IEntityRole GetEntityByBusinessId(Guid businessId) => null;
+        public ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
+        public ICollaboratorRole GetCollaboratorByEmail(string email) => null;
+        public void UpdateCollaboratorEmail(ICollaboratorRole collaborator, string email) { }
+        public void UpdateCollaboratorPerson(ICollaboratorPerson person) { }
         public IEntityRole GetActivatedLinkupEntity() => null;
         public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
@@ -86,6 +93,17 @@ namespace Tests.CloudConnector
         public string Fax => null;
         public string Country => null;
         public double? Capital => null;
+        // ICompanyPerson members of the SFA connector, not read here
+        public string LegalPerson => null;
+        public string LegalForm => null;
+        public string Ape => null;
+        public string Siret => null;
+        public string Rcs => null;
+        public string CellPhone => null;
+        public string WorkPhone => null;
+        public ICompanyAddress TradingAddress => null;
+        public ICompanyAddress BillingAddress => null;
+        public ICompanyAddress RegisteredAddress => null;
     }
 
     internal class AppEntity : IApplicationEntity
