@@ -310,6 +310,7 @@ namespace Tests.Sfa
             public bool IsEntity => false;
             public Guid? ErmId => null;
             public bool LinkUpEnabled => false;
+            public string DisplayName => CompanyPerson?.Name;
         }
 
         private class Person : ICompanyPerson
@@ -321,12 +322,14 @@ namespace Tests.Sfa
             public string Ape { get; set; } public string Siret { get; set; } public string Rcs { get; set; } public string CellPhone { get; set; }
             public string WorkPhone { get; set; } public ICompanyAddress TradingAddress { get; set; } public ICompanyAddress BillingAddress { get; set; }
             public ICompanyAddress RegisteredAddress { get; set; }
+            public string FullName => Name;
         }
 
         private class CollaboratorPerson : ICollaboratorPerson
         {
             public string Code { get; set; } public string FirstName { get; set; } public string LastName { get; set; } public string Email { get; set; }
             public string CloudId { get; set; } public string FullName { get; set; } public Guid OrgServiceUserId { get; set; } public DateTimeOffset? LastSyncWithErm { get; set; }
+            public string Id => Code;
         }
 
         private class CollaboratorRole : ICollaboratorRole

@@ -110,6 +110,7 @@ namespace CalneLia.SfaConnector.FolderManagement
                 IsEntity = company?.IsEntity ?? false;
                 ErmId = company?.ErmId;
                 LinkUpEnabled = company?.LinkUpEnabled ?? false;
+                DisplayName = company?.DisplayName;
             }
 
             public string Id { get; }
@@ -119,6 +120,7 @@ namespace CalneLia.SfaConnector.FolderManagement
             public bool IsEntity { get; }
             public Guid? ErmId { get; set; }
             public bool LinkUpEnabled { get; }
+            public string DisplayName { get; }
         }
 
         /// <summary>A company person with some of its values replaced.</summary>
@@ -133,7 +135,10 @@ namespace CalneLia.SfaConnector.FolderManagement
                 LegalPerson = person.LegalPerson; LegalForm = person.LegalForm; Ape = person.Ape; Siret = person.Siret; Rcs = person.Rcs;
                 CellPhone = person.CellPhone; WorkPhone = person.WorkPhone;
                 TradingAddress = person.TradingAddress; BillingAddress = person.BillingAddress; RegisteredAddress = person.RegisteredAddress;
+                FullName = person.FullName;
             }
+
+            public string FullName { get; }
 
             public void SetAddress(ICompanyAddress address)
             {
