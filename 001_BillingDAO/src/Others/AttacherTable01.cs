@@ -448,7 +448,7 @@ namespace BillingDAO.Others
                             oBook = new Workbook();
                             uint column = 0, row = 0;
 
-                            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnection);
+                            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnection, 3);
                             using (var oSqlCommand = new SqlCommand())
                             {
                                 oSqlCommand.Connection = oSqlConnection;

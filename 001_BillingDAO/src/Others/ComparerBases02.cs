@@ -34,7 +34,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.strArg.strArgTrait.vszPathFileNameResultTestFrm = szFileName;
             ClassesDAO.CorrigerGUID01.LancerTransfertErreurVersFileTxtWithoutOpenDatabase(ref strFusionBasesArg.strArg, strFusionBasesArg.strArg.strArgConst.vszCodeApplicationSynchroSqlFrm, bBaseDistantePortableArg);
 
-            if (ClassesDAO.Library.bTesteExisteFichierTaille(szFileName, CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
+            if (ClassesDAO.Library.bTesteExisteFichierTaille(szFileName, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
             {
                 ClassesDAO.CopyLibraries.ShellProcessusExecute(ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(szFileName));
             }

@@ -10,6 +10,25 @@ namespace BillingDAO.Others
 {
     public class ComparerBases01
     {
+        private const string CST_SPACE01 = " ";
+        private const string CST_TAB = "\t";
+        private const string CST_PT = ".";
+        private const string CST_COMMA = ",";
+        private const string CST_LPAREN = "(";
+        private const string CST_RPAREN = ")";
+        // Field type and label codes: only compared with each other here, so the values are
+        // chosen (distinct); the label codes carry the length they cut to, NEXT copies as is.
+        private const string CST_TYPE_FIELD_CHAINE = "Chaine";
+        private const string CST_TYPE_FIELD_NOMBRE = "Nombre";
+        private const string CST_TYPE_FIELD_DATE = "Date";
+        private const string CST_TYPE_FIELD_BOOLEEN = "Booleen";
+        private const int CST_CODE_LIBELLE_NEXT = 0;
+        private const int CST_CODE_LIBELLE_8 = 8;
+        private const int CST_CODE_LIBELLE_10 = 10;
+        private const int CST_CODE_LIBELLE_30 = 30;
+        private const int CST_CODE_LIBELLE_100 = 100;
+        private const int CST_CODE_LIBELLE_200 = 200;
+
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }
 
@@ -649,7 +668,7 @@ namespace BillingDAO.Others
             // Each configuration sets every count together with its list. The loops index the
             // lists by these counts, so a count larger than its list goes out of range.
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 1L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 1;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -658,7 +677,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_100;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 3L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 3;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -683,7 +702,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.strOneFieldFusionSuppl.Add(SOF);
             // With no related tables, the lookup type and field names left by the previous table
             // are never read.
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "Dossiers";
             strFusionBasesArg.szFileNameTest = strFusionBasesArg.szTableNameOrig;
@@ -698,7 +717,7 @@ namespace BillingDAO.Others
         private void ComparerTableCollaborateurs(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 1L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 1;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -707,7 +726,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_100;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 3L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 3;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -735,7 +754,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.szTypeFieldRechEnreg = CST_TYPE_FIELD_CHAINE;
             strFusionBasesArg.szFieldNameOrigRechEnreg = "colCodeCollabo";
             strFusionBasesArg.szFieldNameDestRechEnreg = "tseCodeCollabo";
-            strFusionBasesArg.lNbreRechEnregFusion = 5L;
+            strFusionBasesArg.lNbreRechEnregFusion = 5;
             strFusionBasesArg.strRechEnregFusion.Clear();
             var SRF = new StruRechEnregFusion();
             SRF.Initialize();
@@ -788,7 +807,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.szClauseWhere += CST_RPAREN;
             // The key is the family code together with its category, so one code under two
             // categories counts as two records.
-            strFusionBasesArg.lNbreFieldsFusionKey = 2L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 2;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -804,9 +823,9 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_NEXT;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 0L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 0;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "viewFamille01";
             strFusionBasesArg.szFileNameTest = "Famille";
@@ -820,7 +839,7 @@ namespace BillingDAO.Others
         private void ComparerTableModPlanFact(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 1L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 1;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -829,12 +848,12 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_100;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 0L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 0;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             strFusionBasesArg.szTypeFieldRechEnreg = CST_TYPE_FIELD_CHAINE;
             strFusionBasesArg.szFieldNameOrigRechEnreg = "mofCodeModele";
             strFusionBasesArg.szFieldNameDestRechEnreg = "tseCodeModele";
-            strFusionBasesArg.lNbreRechEnregFusion = 2L;
+            strFusionBasesArg.lNbreRechEnregFusion = 2;
             strFusionBasesArg.strRechEnregFusion.Clear();
             var SRF = new StruRechEnregFusion();
             SRF.Initialize();
@@ -866,7 +885,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.szClauseWhere += ClassesDAO.Library.szRenvChaineSQL("TP", true);
             strFusionBasesArg.szClauseWhere += ClassesDAO.Library.szRenvChaineSQL("FD", false);
             strFusionBasesArg.szClauseWhere += CST_RPAREN;
-            strFusionBasesArg.lNbreFieldsFusionKey = 2L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 2;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -882,7 +901,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_NEXT;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 4L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 4;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -918,7 +937,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.szTypeFieldRechEnreg = CST_TYPE_FIELD_NOMBRE;
             strFusionBasesArg.szFieldNameOrigRechEnreg = "prdNoEnreg";
             strFusionBasesArg.szFieldNameDestRechEnreg = "tsePrdNoEnreg";
-            strFusionBasesArg.lNbreRechEnregFusion = 6L;
+            strFusionBasesArg.lNbreRechEnregFusion = 6;
             strFusionBasesArg.strRechEnregFusion.Clear();
             var SRF = new StruRechEnregFusion();
             SRF.Initialize();
@@ -968,7 +987,7 @@ namespace BillingDAO.Others
         private void ComparerTableCommentaire(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 3L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 3;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -991,7 +1010,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_NEXT;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 2L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 2;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1007,7 +1026,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_200;
             strFusionBasesArg.strOneFieldFusionSuppl.Add(SOF);
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "viewCommentaire01";
             strFusionBasesArg.szFileNameTest = "Commentaire";
@@ -1021,7 +1040,7 @@ namespace BillingDAO.Others
         private void ComparerTableCalendrier(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 3L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 3;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1044,7 +1063,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_DATE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_NEXT;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 1L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 1;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1053,7 +1072,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_200;
             strFusionBasesArg.strOneFieldFusionSuppl.Add(SOF);
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "Calendrier";
             strFusionBasesArg.szFileNameTest = strFusionBasesArg.szTableNameOrig;
@@ -1066,7 +1085,7 @@ namespace BillingDAO.Others
         private void ComparerTablePlageTempsSemType(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 1L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 1;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1075,7 +1094,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_8;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 4L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 4;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1105,7 +1124,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_200;
             strFusionBasesArg.strOneFieldFusionSuppl.Add(SOF);
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "PlageTempsSemType";
             strFusionBasesArg.szFileNameTest = strFusionBasesArg.szTableNameOrig;
@@ -1118,7 +1137,7 @@ namespace BillingDAO.Others
         private void ComparerTableGroupes(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 2L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 2;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1134,7 +1153,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_100;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 1L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 1;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1143,7 +1162,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_200;
             strFusionBasesArg.strOneFieldFusionSuppl.Add(SOF);
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "viewGroupes01";
             strFusionBasesArg.szFileNameTest = "Groupes";
@@ -1158,7 +1177,7 @@ namespace BillingDAO.Others
         private void ComparerTableMissions(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 5L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 5;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1195,7 +1214,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_100;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 6L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 6;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1244,7 +1263,7 @@ namespace BillingDAO.Others
             strFusionBasesArg.szTypeFieldRechEnreg = CST_TYPE_FIELD_NOMBRE;
             strFusionBasesArg.szFieldNameOrigRechEnreg = "misNoEnreg";
             strFusionBasesArg.szFieldNameDestRechEnreg = "tseMisNoEnreg";
-            strFusionBasesArg.lNbreRechEnregFusion = 4L;
+            strFusionBasesArg.lNbreRechEnregFusion = 4;
             strFusionBasesArg.strRechEnregFusion.Clear();
             var SRF = new StruRechEnregFusion();
             SRF.Initialize();
@@ -1282,7 +1301,7 @@ namespace BillingDAO.Others
         private void ComparerTableEquipe(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 1L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 1;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1291,9 +1310,9 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_30;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 0L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 0;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "Equipe";
             strFusionBasesArg.szFileNameTest = strFusionBasesArg.szTableNameOrig;
@@ -1306,7 +1325,7 @@ namespace BillingDAO.Others
         private void ComparerTablePeriodicite(ref StruFusionBases strFusionBasesArg)
         {
             strFusionBasesArg.szClauseWhere = "";
-            strFusionBasesArg.lNbreFieldsFusionKey = 1L;
+            strFusionBasesArg.lNbreFieldsFusionKey = 1;
             strFusionBasesArg.strOneFieldFusionKey.Clear();
             var SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1315,7 +1334,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_NEXT;
             strFusionBasesArg.strOneFieldFusionKey.Add(SOF);
-            strFusionBasesArg.lNbreFieldsFusionSuppl = 1L;
+            strFusionBasesArg.lNbreFieldsFusionSuppl = 1;
             strFusionBasesArg.strOneFieldFusionSuppl.Clear();
             SOF = new StruOneFieldFusion();
             SOF.Initialize();
@@ -1324,7 +1343,7 @@ namespace BillingDAO.Others
             SOF.szTypeField = CST_TYPE_FIELD_CHAINE;
             SOF.lTypeLibelle = CST_CODE_LIBELLE_200;
             strFusionBasesArg.strOneFieldFusionSuppl.Add(SOF);
-            strFusionBasesArg.lNbreRechEnregFusion = 0L;
+            strFusionBasesArg.lNbreRechEnregFusion = 0;
             strFusionBasesArg.strRechEnregFusion.Clear();
             strFusionBasesArg.szTableNameOrig = "Periodicite";
             strFusionBasesArg.szFileNameTest = strFusionBasesArg.szTableNameOrig;

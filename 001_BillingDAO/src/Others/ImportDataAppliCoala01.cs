@@ -256,7 +256,7 @@ namespace BillingDAO.Others
                                 // Only files that exist and are not empty are read. The others are
                                 // never flagged tieFichierLu, so the move step will not touch
                                 // them.
-                                if (ClassesDAO.Library.bTesteExisteFichierTaille(strImportDataAppliCoalaArg.strFileBULISalaries.szPathFileName, EnumAffDialogException.No)== true)
+                                if (ClassesDAO.Library.bTesteExisteFichierTaille(strImportDataAppliCoalaArg.strFileBULISalaries.szPathFileName, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog)== true)
                                 {
                                     // The file is flagged as read before its contents are parsed.
                                     // A file that fails while its lines are being decoded is still
