@@ -327,7 +327,7 @@ namespace BillingDAO
                 case "SQL_ORDER":
                     {
                         // LANCER UN ORDRE SQL PAR MDB/ADOPURE
-                        this.ArgumentsDAO.AffichageFrmMain01();
+                        this.ArgumentsDAO.AffichageFrmMain01(false);
                         // The order runs against EnumBaseOpened.BaseGI only. Any other database
                         // needs a different enum value here.
                         this.ClassesDAO.LibraryBdd.LanceOrdreSql(this.ArgumentsDAO.strArg, EnumBaseOpened.BaseGI);
@@ -376,7 +376,7 @@ namespace BillingDAO
                     {
                         //CONTROLLER LES DONNEES PRINCIPALES DE LA BASE GITEMPS.MDB
                         //ADAPTER LA BASE GITEMPS.MDB A LA VERSION COURANTE
-                        this.ArgumentsDAO.AffichageFrmMain01();
+                        this.ArgumentsDAO.AffichageFrmMain01(false);
                         // The title is set after the main form is displayed and before the long
                         // copy starts, so it is already visible while the copy runs.
                         this.ArgumentsDAO.SetTitleInFrmMain01("Mise à jour de la base de temps");
@@ -608,7 +608,7 @@ namespace BillingDAO
                 {
                     // The main form is displayed before the GITEMPS.MDB update starts. Unlike most
                     // cases, this block sits at the same indentation as the case label.
-                    this.ArgumentsDAO.AffichageFrmMain01();
+                    this.ArgumentsDAO.AffichageFrmMain01(false);
                     // MISE A JOUR ET/OU CONTROLE DE LA BASE GITEMPS.MDB
                     this.generXmlTP01.LancerGenererFichierXmlTPForMajGiTempsMdb(this.strMouliLoc);
                 }
@@ -646,7 +646,7 @@ namespace BillingDAO
                 case "SYNCHRO_BASES_GITEMPS":
                     {
                         //SYNCHRO BASES GITEMPS
-                        this.ArgumentsDAO.AffichageFrmMain01();
+                        this.ArgumentsDAO.AffichageFrmMain01(false);
                         // SYNCHRO OK
                         this.ClassesDAO.SynchroGiTempsMdb01.LancerSynchroBasesGiTemps(ref this.strMouliLoc);
                     }
@@ -1041,7 +1041,7 @@ namespace BillingDAO
                 case "CALCULER_ELTS_EXCO01":
                     {
                         // CALCULER ELEMENTS EXCO01
-                        this.ClassesDAO.Tgi02.LancerRemplirEtatJalveNiaWithStruArg(this.ArgumentsDAO.strArg);
+                        this.ClassesDAO.Tgi02.LancerRemplirEtatSolnetorLoireWithStruArg(this.ArgumentsDAO.strArg);
                     }
                     break;
                 #endregion
@@ -1461,7 +1461,7 @@ namespace BillingDAO
                         // The filter is passed by ref, so LancerRemplirTablesSql... may change it.
                         // The change does not matter outside this case because the struct is
                         // local. The trailing false is fixed for this action.
-                        this.ClassesDAO.EtatPriberel02.LancerRemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTag(this.ArgumentsDAO.strArg, ref lstruFiltrePrcp01, false);
+                        this.ClassesDAO.EtatPriberel02.LancerRemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTag(this.ArgumentsDAO.strArg, ref lstruFiltrePrcp01, false, null, null, null);
                     }
                     break;
                 #endregion

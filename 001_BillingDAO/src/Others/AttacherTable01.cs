@@ -962,7 +962,7 @@ namespace BillingDAO.Others
                 FileSystem.PrintLine(iFile01, strEtatsAccessArg.szPathFileNameTgiMdbLocal01Old + "\r\n");
                 FileSystem.FileClose(iFile01);
                 if (this.ClassesDAO.Library.bTesteExisteFichierTaille(strEtatsAccessArg.szPathFileNameMsAccessExe,
-                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes))
+                                    CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog))
                 {
                     this.ClassesDAO.CopyLibraries.ShellProcessusWithFileBat(strEtatsAccessArg.szPathFileNameMsAccessExe, strEtatsAccessArg.szPathFileNameTgiMdbGlobal, true);
                     strEtatsAccessArg.bDetruireFichierTgiTxt = true;

@@ -442,7 +442,7 @@ namespace BillingDAO.Others
             // If an exception is thrown in between, the close call is never reached.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, EnumBaseOpened.BaseGI);
             LibrariesBdd.NumAutoUser01 NumAutoUser01 = new LibrariesBdd.NumAutoUser01(ArgumentsDAO, ClassesDAO);
-            NumAutoUser01.PrepareNumAutoUser(ref strMissionBudgetArg.strArg, strMissionBudgetArg.szCodeAppliForFiltreDosMisFac);
+            NumAutoUser01.PrepareNumAutoUser(ref strMissionBudgetArg.strArg, strMissionBudgetArg.szCodeAppliForFiltreDosMisFac, false);
 
             // Requête pour TableNumAutoUser.
             pNAU.vszNauUser = strMissionBudgetArg.strArg.GetUserIdCoalaFrm();
