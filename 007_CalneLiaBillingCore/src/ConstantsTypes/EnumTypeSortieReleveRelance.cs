@@ -8,6 +8,7 @@ namespace CalneLia.BillingCore.ConstantsTypes
         /// </summary>
         Releve = 1,
         Relance = 2,
-        Aucun = 3
+        Aucun = 3,
+        ReportPdf = 4
     }
 }
