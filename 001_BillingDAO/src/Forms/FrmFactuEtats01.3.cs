@@ -26,15 +26,15 @@ namespace BillingDAO.Forms
 			}
 			if (bRenvTrue)
 			{
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFD = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdFD));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdTP = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdTP));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdBU = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdBU));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdLI = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdLI));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFM = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdFM));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdKM = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdKM));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdAN = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdAN));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFOAC = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdFOAC));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFAE = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCatProdFAE));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFD = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdFD));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdTP = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdTP));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdBU = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdBU));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdLI = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdLI));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFM = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdFM));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdKM = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdKM));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdAN = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdAN));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFOAC = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdFOAC));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatProd.bSelProdFAE = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCatProdFAE));
 			}
 			else
 			{
@@ -240,8 +240,8 @@ namespace BillingDAO.Forms
 					strEtatsFactuArg.strEtatsFactuValues.viGrpEcartWhSof = 1;
 					strEtatsFactuArg.strEtatsFactuValues.vlfEcartWhSof = null;
 				}
-				strEtatsFactuArg.strEtatsFactuValues.bCalcPrixRevientNoIfLigneNonFacturableFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkCalcPrixRevientNoIfLigneNonFacturable));
-				strEtatsFactuArg.strEtatsFactuValues.bPrendreEnCompteMontantTVAPourFMFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkPrendreEnCompteMontantTVAPourFM));
+				strEtatsFactuArg.strEtatsFactuValues.bCalcPrixRevientNoIfLigneNonFacturableFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkCalcPrixRevientNoIfLigneNonFacturable));
+				strEtatsFactuArg.strEtatsFactuValues.bPrendreEnCompteMontantTVAPourFMFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkPrendreEnCompteMontantTVAPourFM));
 				// Cleared first so that an unchecked set of options can be detected below and
 				// defaulted to 1, the unit-count option. A value from an earlier call can't leak
 				// through.
@@ -295,28 +295,28 @@ namespace BillingDAO.Forms
 			}
 			if (bRenvTrue)
 			{
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFO = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFO));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactAC = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatAC));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactACFO = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatACFO));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactCO = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatCO));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRC = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRC));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRF = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRF));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactPR = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatPR));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRA = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRA));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRAFO = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRAFO));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactACBU = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatACBU));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactACLI = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatACLI));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRABU = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRABU));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRALI = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRALI));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFD = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFD));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactTP = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatTP));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactBU = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatBU));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactLI = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatLI));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFM = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFM));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactAN = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatAN));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFOAC = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFOAC));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactEXFOAC = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatEXFOAC));
-				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactEXTP = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref chkSelFactCatEXTP));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFO = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFO));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactAC = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatAC));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactACFO = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatACFO));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactCO = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatCO));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRC = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRC));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRF = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRF));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactPR = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatPR));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRA = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRA));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRAFO = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRAFO));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactACBU = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatACBU));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactACLI = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatACLI));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRABU = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRABU));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactRALI = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatRALI));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFD = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFD));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactTP = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatTP));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactBU = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatBU));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactLI = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatLI));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFM = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFM));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactAN = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatAN));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactFOAC = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatFOAC));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactEXFOAC = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatEXFOAC));
+				strEtatsFactuArg.strEtatsFactuValues.strSelProdCatFact.bSelFactEXTP = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSelFactCatEXTP));
 			}
 			else
 			{

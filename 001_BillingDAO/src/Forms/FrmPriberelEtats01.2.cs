@@ -15,51 +15,51 @@ namespace BillingDAO.Forms
         /// <summary>
         /// Copies the forty free-zone display checkboxes into strAffZoneLibre. Each checkbox goes
         /// to the field with the same number, so chkAfficherZoneLibre07 sets bAffZone07. Each value
-        /// passes through Library.bNullBoolean before it is stored. Adding a zone means adding a
+        /// passes through ClassesDAO.Library.bNullBoolean before it is stored. Adding a zone means adding a
         /// checkbox, a field and a line here.
         /// </summary>
         private void LoadZoneLibreAffCheckedFrm(ref ConstantsTypes.StruEtatsPriberel strEtatsPriberelArg)
         {
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone01 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre01));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone02 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre02));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone03 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre03));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone04 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre04));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone05 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre05));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone06 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre06));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone07 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre07));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone08 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre08));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone09 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre09));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone10 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre10));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone11 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre11));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone12 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre12));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone13 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre13));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone14 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre14));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone15 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre15));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone16 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre16));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone17 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre17));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone18 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre18));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone19 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre19));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone20 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre20));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone21 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre21));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone22 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre22));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone23 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre23));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone24 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre24));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone25 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre25));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone26 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre26));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone27 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre27));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone28 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre28));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone29 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre29));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone30 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre30));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone31 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre31));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone32 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre32));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone33 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre33));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone34 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre34));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone35 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre35));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone36 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre36));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone37 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre37));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone38 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre38));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone39 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre39));
-            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone40 = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre40));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone01 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre01));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone02 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre02));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone03 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre03));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone04 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre04));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone05 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre05));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone06 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre06));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone07 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre07));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone08 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre08));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone09 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre09));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone10 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre10));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone11 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre11));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone12 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre12));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone13 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre13));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone14 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre14));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone15 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre15));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone16 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre16));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone17 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre17));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone18 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre18));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone19 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre19));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone20 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre20));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone21 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre21));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone22 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre22));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone23 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre23));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone24 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre24));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone25 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre25));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone26 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre26));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone27 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre27));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone28 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre28));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone29 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre29));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone30 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre30));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone31 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre31));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone32 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre32));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone33 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre33));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone34 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre34));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone35 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre35));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone36 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre36));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone37 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre37));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone38 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre38));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone39 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre39));
+            strEtatsPriberelArg.strEtatsPriberelValues.strAffZoneLibre.bAffZone40 = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAfficherZoneLibre40));
         }
 
         /// <summary>
@@ -89,21 +89,21 @@ namespace BillingDAO.Forms
                 strEtatsPriberelArg.bTousDossiersConfondusEtatPriberel = this.bTousDossiersConfondusFrm();
             }
             // valeurs provenant des dboCombo
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregEntResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteSelMis), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregEntResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteSelMis), true, true);
             // Each dboCombo's selected value becomes an integer record number. The lookup block
             // below copies these numbers into its sub-structures before searching, so their names
             // must stay in step with it.
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregGrpResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcGroupeFacturationSelMis), true, true);
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregDosResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcDossierClientSelMis), true, true);
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregMicResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeLibelleMissionSelMis), true, true);
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregMimDebutResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcMillesimeSelMilDebut), true, true);
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregMimFinResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcMillesimeSelMilFin), true, true);
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregEquResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcResponsableEquipe), true, true);
-            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregColResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(Library.szRenvContenuDbComboWithSelectedValue(this.dbcCollaborateur), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregGrpResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcGroupeFacturationSelMis), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregDosResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcDossierClientSelMis), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregMicResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeLibelleMissionSelMis), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregMimDebutResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcMillesimeSelMilDebut), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregMimFinResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcMillesimeSelMilFin), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregEquResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcResponsableEquipe), true, true);
+            strEtatsPriberelArg.strEtatsPriberelValues.vlNoEnregColResFrm = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCollaborateur), true, true);
             // The signing accountant and the file manager are kept as the combo's string value,
             // without conversion to a record number.
-            strEtatsPriberelArg.strEtatsPriberelValues.vszCodeExpSignataire = Library.szRenvContenuDbComboWithSelectedValue(this.dbcDosExpertComptable);
-            strEtatsPriberelArg.strEtatsPriberelValues.vszCodeRspDossier = Library.szRenvContenuDbComboWithSelectedValue(this.dbcDosResponsableDossierOld);
+            strEtatsPriberelArg.strEtatsPriberelValues.vszCodeExpSignataire = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcDosExpertComptable);
+            strEtatsPriberelArg.strEtatsPriberelValues.vszCodeRspDossier = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcDosResponsableDossierOld);
             // valeurs provenant des radio boutons
             if (this.optStatutArchDossArchive.Checked)
             {
@@ -291,22 +291,22 @@ namespace BillingDAO.Forms
             strEtatsPriberelArg.strEtatsPriberelValues.vDateFin = this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateFin.Text, true));
             // ---
             // codeModeValorisation
-            strEtatsPriberelArg.strEtatsPriberelValues.szCodeModeValorisation = this.ClassesDAO.ImprFact02.szRenvCodeModeValorisationWithLibelle(Library.szRenvContenuDbComboWithTextBis(this.dbcModeValorPrixVente));
+            strEtatsPriberelArg.strEtatsPriberelValues.szCodeModeValorisation = this.ClassesDAO.ImprFact02.szRenvCodeModeValorisationWithLibelle(ClassesDAO.Library.szRenvContenuDbComboWithTextBis(this.dbcModeValorPrixVente));
             // ---
             // chk
-            strEtatsPriberelArg.strEtatsPriberelValues.bRuptMission = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParMission));
-            strEtatsPriberelArg.strEtatsPriberelValues.bRuptActivite = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParActivite));
-            strEtatsPriberelArg.strEtatsPriberelValues.bRuptCollabo = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParCollaborateur));
-            strEtatsPriberelArg.strEtatsPriberelValues.bRuptExpertSignataire = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParExpertSignataire));
-            strEtatsPriberelArg.strEtatsPriberelValues.bRuptRspDossier = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParRespDossier));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkValorisation = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkValorisation));
-            strEtatsPriberelArg.strEtatsPriberelValues.bImpressionDetail = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkImpressionEnDetail));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffDatasSupplOnEtat01ResFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAffDatasDescrOnEnteteDossier));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffNomCompteClientResFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAffNomCompteClient));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffCodeDossierResFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAffCodeDossier));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffRaisonSocialeDossierResFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAffRaisonSocialeDossier));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffNomRespDossierResFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAffNomRespDossier));
-            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffExpNomComptableSignResFrm = Library.bNullBoolean(Library.vbRenvCheckBoxEnBool(ref this.chkAffExpNomComptableSign));
+            strEtatsPriberelArg.strEtatsPriberelValues.bRuptMission = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParMission));
+            strEtatsPriberelArg.strEtatsPriberelValues.bRuptActivite = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParActivite));
+            strEtatsPriberelArg.strEtatsPriberelValues.bRuptCollabo = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParCollaborateur));
+            strEtatsPriberelArg.strEtatsPriberelValues.bRuptExpertSignataire = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParExpertSignataire));
+            strEtatsPriberelArg.strEtatsPriberelValues.bRuptRspDossier = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRuptureParRespDossier));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkValorisation = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkValorisation));
+            strEtatsPriberelArg.strEtatsPriberelValues.bImpressionDetail = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkImpressionEnDetail));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffDatasSupplOnEtat01ResFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAffDatasDescrOnEnteteDossier));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffNomCompteClientResFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAffNomCompteClient));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffCodeDossierResFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAffCodeDossier));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffRaisonSocialeDossierResFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAffRaisonSocialeDossier));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffNomRespDossierResFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAffNomRespDossier));
+            strEtatsPriberelArg.strEtatsPriberelValues.bChkAffExpNomComptableSignResFrm = ClassesDAO.Library.bNullBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkAffExpNomComptableSign));
             // ---
             new AppliFiltrePrcp01(this.ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR).SetValuesToStruSelStatutLigProdEnCours(ref strEtatsPriberelArg.strEtatsPriberelValues.strSelStatutLigProdEnCours, true);
             // Catégories de factures

@@ -11,30 +11,30 @@ namespace BillingDAO.Forms
 {
   public partial class FrmPriberelLettMiss01 : Form
   {
-    private readonly ClsTabControl clsTabAttributsEntite = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsDetailLettMiss = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsSignLettMiss = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsPrepaFactBudget = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsObligLegales = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsReglement = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsEcheancier = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsLibelles = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsInfoClientI = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsInfoClientII = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsOptionPrepa = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsValorisation = new ClsTabControl();
-    private readonly ClsTabControl clsTabAttributsDossier = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridActDet = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridPriberelGlob = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridFactActPrev = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridObligLegales = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridRegles = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridEltFac = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridLstFact = new ClsTabControl();
-    private readonly ClsTabControl clsTabGridLstMission = new ClsTabControl();
-    private readonly ContextMenuStrip contextMenuMission = new ContextMenuStrip();
-    private readonly ContextMenuStrip contextMenuDossier = new ContextMenuStrip();
-    private readonly ContextMenuStrip contextMenuEntite = new ContextMenuStrip();
+    private ClsTabControl clsTabAttributsEntite = new ClsTabControl();
+    private ClsTabControl clsTabAttributsDetailLettMiss = new ClsTabControl();
+    private ClsTabControl clsTabAttributsSignLettMiss = new ClsTabControl();
+    private ClsTabControl clsTabAttributsPrepaFactBudget = new ClsTabControl();
+    private ClsTabControl clsTabAttributsObligLegales = new ClsTabControl();
+    private ClsTabControl clsTabAttributsReglement = new ClsTabControl();
+    private ClsTabControl clsTabAttributsEcheancier = new ClsTabControl();
+    private ClsTabControl clsTabAttributsLibelles = new ClsTabControl();
+    private ClsTabControl clsTabAttributsInfoClientI = new ClsTabControl();
+    private ClsTabControl clsTabAttributsInfoClientII = new ClsTabControl();
+    private ClsTabControl clsTabAttributsOptionPrepa = new ClsTabControl();
+    private ClsTabControl clsTabAttributsValorisation = new ClsTabControl();
+    private ClsTabControl clsTabAttributsDossier = new ClsTabControl();
+    private ClsTabControl clsTabGridActDet = new ClsTabControl();
+    private ClsTabControl clsTabGridPriberelGlob = new ClsTabControl();
+    private ClsTabControl clsTabGridFactActPrev = new ClsTabControl();
+    private ClsTabControl clsTabGridObligLegales = new ClsTabControl();
+    private ClsTabControl clsTabGridRegles = new ClsTabControl();
+    private ClsTabControl clsTabGridEltFac = new ClsTabControl();
+    private ClsTabControl clsTabGridLstFact = new ClsTabControl();
+    private ClsTabControl clsTabGridLstMission = new ClsTabControl();
+    private ContextMenuStrip contextMenuMission = new ContextMenuStrip();
+    private ContextMenuStrip contextMenuDossier = new ContextMenuStrip();
+    private ContextMenuStrip contextMenuEntite = new ContextMenuStrip();
     private readonly ClsDatasExeCpt01 gClsDatasExeCpt01 = new ClsDatasExeCpt01();
     /// <summary>
     /// The data-access helpers and combo sources are built before InitializeComponent because they

@@ -101,7 +101,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void TransfererDatasToStruRecondPriberelFrm(
             ref BillingDAO.ConstantsTypes.StruRecondPriberel strRecondPriberelArg,
-            bool bForLoadTreeviewArg
+            bool bForLoadTreeviewArg = false
         )
         {
             BillingDAO.ConstantsTypes.StruMissionBudget strMissionBudget =
@@ -169,7 +169,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void TransfererDatasToStruMissionBudgetFrm(
             ref BillingDAO.ConstantsTypes.StruMissionBudget strMissionBudgetArg,
-            bool bRechDatasOnSqlArg
+            bool bRechDatasOnSqlArg = false
         )
         {
             strMissionBudgetArg = new BillingDAO.ConstantsTypes.StruMissionBudget(

@@ -17,7 +17,7 @@ namespace BillingDAO.Forms
         /// flags are computed and no control is touched, so the same rules can be re-evaluated
         /// without changing the screen.
         /// </summary>
-        private void SetEnableAfterSelectionMission(ref BillingDAO.ConstantsTypes.StruMissionBudget strMissionBudgetArg, ref BillingDAO.ConstantsTypes.StruGestionMissDossPriberel strGestionMissDossPriberelArg, bool bSetPropertyEnableArg)
+        private void SetEnableAfterSelectionMission(ref BillingDAO.ConstantsTypes.StruMissionBudget strMissionBudgetArg, ref BillingDAO.ConstantsTypes.StruGestionMissDossPriberel strGestionMissDossPriberelArg, bool bSetPropertyEnableArg = false)
         {
             // A locked letter freezes the annexes, the legal obligations and the budget activity
             // grids. An unlocked letter opens them.
