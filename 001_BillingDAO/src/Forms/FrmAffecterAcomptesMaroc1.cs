@@ -249,7 +249,7 @@ namespace BillingDAO.Forms
             strAffecterAcomptesMarocArg.vDateFinFacture = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateFinBudget.Text));
 
             //---Numéro d'enregistrement de la facture
-            strAffecterAcomptesMarocArg.vlNoEnregFacture = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtNoEnregFacture.Text), CheckIfIsAlpha: false);
+            strAffecterAcomptesMarocArg.vlNoEnregFacture = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtNoEnregFacture.Text));
         }
 
         /// <summary>
@@ -292,10 +292,10 @@ namespace BillingDAO.Forms
             }
 
             //---Montant minimum saisi des facutes
-            strAffecterAcomptesMarocArg.vlfxtMontantMinimum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMinimum.Text, false)), AttendNotNull: true), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
+            strAffecterAcomptesMarocArg.vlfxtMontantMinimum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMinimum.Text, false))), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
 
             //---Montant maximum saisi des factures
-            strAffecterAcomptesMarocArg.vlfxtMontantMaximum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMaximum.Text, false)), AttendNotNull: true), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
+            strAffecterAcomptesMarocArg.vlfxtMontantMaximum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMaximum.Text, false))), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
 
             //---Libellé devise en acompte
             strAffecterAcomptesMarocArg.szLibelleAcompteDevise = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtLibelleAcompteDevise.Text);

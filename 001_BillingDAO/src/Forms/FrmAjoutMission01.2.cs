@@ -182,7 +182,7 @@ public partial class FrmAjoutMission01
 		}
 
 		// The rate is shown with 2 decimals, and an empty rate shows as an empty box.
-		txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA, 2));
+		txtTauxTVAMission.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strDateDelaiRglt.vlfTauxTVA, 2, true));
 
 		gClsDatasExeCpt01.gbAffMessComptaAnalytiqueNonFrm = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strTablesMission.strDopEntite.viDopAffMessComptaAnalytiqueNon);
 
@@ -223,8 +223,8 @@ public partial class FrmAjoutMission01
 					// The budget end is counted from the mission start date, which still equals
 					// the budget start at this point.
 					DateTime? datDebMission = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateDebutMission.Text));
-					txtDateFinBudget.Text = Library.szRenvoieDatePourExportCoala(
-						ClassesDAO.CopyLibrary.vAddMonthDate(datDebMission, 1, ClassesDAO.CopyLibrary.lNullZero(objTableModPlanFact01.vlMofDureeBudgetMois)));
+					txtDateFinBudget.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(
+						ClassesDAO.CopyLibrary.vAddMonthDate(datDebMission, 1, ClassesDAO.CopyLibrary.lNullZero(objTableModPlanFact01.vlMofDureeBudgetMois), false));
 				}
 
 				ClassesDAO.Missions06.CopyTableModPlanFactToStruRecondMission(ref strRecondMissionFrm01, ref objTableModPlanFact01);

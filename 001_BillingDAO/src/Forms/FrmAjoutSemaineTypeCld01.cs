@@ -82,7 +82,7 @@ namespace BillingDAO.Forms
             }
 
             // on met à jour la saisie de la semaine type
-            myStruPlannCollPriberel.strPlannAddOnePtt.szLibellePttSaisiFrm = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtNomSemaineType.Text, keepCharacterStar: true);
+            myStruPlannCollPriberel.strPlannAddOnePtt.szLibellePttSaisiFrm = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtNomSemaineType.Text);
 
             // On crée une nouvelle semaine type
             var blnReturn = ClassesDAO.Calendriers02.bAddSemaineTypePriberelFrmAjoutSemaineTypeCld01(ref myStruPlannCollPriberel);

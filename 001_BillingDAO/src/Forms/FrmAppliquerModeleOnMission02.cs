@@ -85,7 +85,7 @@ namespace BillingDAO.Forms
         private void LoadDbComboModeleFrm(ref BillingDAO.ConstantsTypes.StruRecondPriberel strRecondPriberelArg)
         {
             SqlConnection c = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref c);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref c, 3);
             // The model list is filtered by the budget management type held in the struct passed
             // in from Load.
             clsForDataComboModeleMission.LoadDatas(c, RenvQrySelectCtrl01.szQryCtrlModPlanFact(strRecondPriberelArg.strEnregMisInMod.szTypeGestionBudgetMissionForAppliquer), "ModPlanFact");

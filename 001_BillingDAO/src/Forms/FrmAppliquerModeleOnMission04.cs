@@ -140,7 +140,7 @@ namespace BillingDAO.Forms
         {
             // A connection opened and closed for this load only.
             SqlConnection gcnLocaleSqlAppli = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref gcnLocaleSqlAppli);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref gcnLocaleSqlAppli, 3);
             clsForDataComboModeleMission.LoadDatas(gcnLocaleSqlAppli,
                 RenvQrySelectCtrl01.szQryCtrlModPlanFact(strRecondPriberelArg.strEnregMisInMod
                     .szTypeGestionBudgetMissionForAppliquer), "ModPlanFact");

@@ -12,6 +12,8 @@ namespace BillingDAO.Forms
         public bool gbValiderResFrm;
         public int? gvlYearSelectionFrm;
         public string gvszCodeCalendrierResult;
+        // Read by FrmPriberelCalend01.AffecterUnCalendrier (record number of the chosen calendar); this window asks for the code only, so it stays null.
+        public int? gvlNoEnregCalFrm;
 
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }

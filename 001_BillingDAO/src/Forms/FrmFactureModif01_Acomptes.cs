@@ -150,7 +150,7 @@ namespace BillingDAO.Forms
 
 					// Focus goes back to the failing row, on the field the check reported as
 					// wrong, so the user can correct it right away.
-					DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridAcomptes, args.RowIndex, strRecondMissionAppui.strModifyFacture.lNoZoneInError);
+					DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridAcomptes, args.RowIndex, strRecondMissionAppui.strModifyFacture.lNoZoneInError, true);
 				}
 			}
 
@@ -321,7 +321,7 @@ namespace BillingDAO.Forms
 			dtgGridLignesFact.CellParsing += dtgDataGridView_CellParsing;
 			// Validation is attached only with the right to modify the invoice data. The
 			// choice-window handlers below are attached whatever the rights.
-			if (ClassesDAO.Factures01.bDroitModifDatasOneFacture(ref strRecondMissionArg))
+			if (ClassesDAO.Factures01.bDroitModifDatasOneFacture(ref strRecondMissionArg, true))
 			{
 				dtgGridLignesFact.CellValidated += dtgViewForLstLignesFact01_CellValidated;
 				dtgGridLignesFact.RowValidating += dtgViewForLstLignesFact01_RowValidating;
@@ -389,7 +389,7 @@ namespace BillingDAO.Forms
 					args.Cancel = true;
 
 					// Puts the user back on the failing row, on the field reported in error.
-					DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridLignesFact, args.RowIndex, strRecondMissionAppui.strModifyFacture.lNoZoneInError);
+					DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridLignesFact, args.RowIndex, strRecondMissionAppui.strModifyFacture.lNoZoneInError, true);
 				}
 			}
 

@@ -300,8 +300,8 @@ namespace BillingDAO.Forms
             System.DateTime? vDateDebut = this.ClassesDAO.CopyLibrary.vRechDateDebMois(Microsoft.VisualBasic.DateAndTime.DateAdd("y", (double)-371, this.ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strMissionBudgetArg.strArg.strArgConst)));
             System.DateTime? vDateFin = this.ClassesDAO.CopyLibrary.vRechDateFinMois(Microsoft.VisualBasic.DateAndTime.DateAdd("y", (double)81, this.ClassesDAO.Library.vRenvDatePeriodeFinCoalaWithStruArgTrait(strMissionBudgetArg.strArg.strArgConst)));
             this.FiltrerDossMissFact01.LoadDbcOperateurMillesimeFrmFiltreFenFactu01(this.dbcOperateurMillesimeSel001);
-            this.FiltrerDossMissFact01.LoadDbcOperateurDateDebFinMissFrmFiltreFenFactu01(this.dbcOperDateDebutMissionMiss01);
-            this.FiltrerDossMissFact01.LoadDbcOperateurDateDebFinMissFrmFiltreFenFactu01(this.dbcOperDateFinMissionMiss01);
+            this.FiltrerDossMissFact01.LoadDbcOperateurDateDebFinMissFrmFiltreFenFactu01(this.dbcOperDateDebutMissionMiss01, "");
+            this.FiltrerDossMissFact01.LoadDbcOperateurDateDebFinMissFrmFiltreFenFactu01(this.dbcOperDateFinMissionMiss01, "");
             // The bounds are crossed: the later bound fills the start box and the earlier one
             // fills the end box. With "<=" on the start and ">=" on the end, set below, a mission
             // passes when it starts before the window closes and ends after it opens, that is,

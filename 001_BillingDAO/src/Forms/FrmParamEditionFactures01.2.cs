@@ -189,7 +189,7 @@ namespace BillingDAO.Forms
 
             // Validation handlers that save are attached only when modification is allowed.
             // Without the right, the grid stays read-only and has nothing to save.
-            if (bDroitModifDtgGridCompteurMoisAnnee(Enums.EnumSansTestObligRespectee.No))
+            if (bDroitModifDtgGridCompteurMoisAnnee(ConstantsTypes.Enums.EnumSansTestObligRespectee.No))
                 {
                 if (!gbAssociationEvenements02DtgGridNuPerMoisFrm)
                     {

@@ -200,7 +200,7 @@ namespace BillingDAO.Forms
                 }
                 if (!bTesteNoNodeLoc)
                 {
-                    _ = ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner la périodicité à supprimer.", "Sage Gestion Cabinet Experts");
+                    ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner la périodicité à supprimer.", "Sage Gestion Cabinet Experts");
                     bTesteNoNodeLoc = false;
                 }
             }
@@ -247,7 +247,7 @@ namespace BillingDAO.Forms
         {
             StruGestCollOnLoadForm strGestCollOnLoadFormLoc = new();
 
-            _ = ClassesDAO.BudgetsActivites00.LoadCollaboAndDroitUtilisateurForPriberel(ref strDatasPeriodiciteArg.strArg, ref strDatasPeriodiciteArg.strDroitsCollPriberel, ref strGestCollOnLoadFormLoc, true);
+            ClassesDAO.BudgetsActivites00.LoadCollaboAndDroitUtilisateurForPriberel(ref strDatasPeriodiciteArg.strArg, ref strDatasPeriodiciteArg.strDroitsCollPriberel, ref strGestCollOnLoadFormLoc, true);
 
             gStrDroitsCollPriberel = strDatasPeriodiciteArg.strDroitsCollPriberel;
 
@@ -523,11 +523,11 @@ namespace BillingDAO.Forms
                 {
                     // Every refusal ends with this line, so the user knows nothing was written.
                     szMessLoc += "\r\nEnregistrement non réalisé.";
-                    _ = ClassesDAO.CopyLibrary.DialogMess(true, szMessLoc, "Sage Gestion Cabinet Experts");
+                    ClassesDAO.CopyLibrary.DialogMess(true, szMessLoc, "Sage Gestion Cabinet Experts");
                 }
             }
             // Fermer Bdd
-            _ = ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasPeriodiciteLoc.strArg.strTbaSql);
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strDatasPeriodiciteLoc.strArg.strTbaSql);
 
             return bTesteControleLoc;
         }

@@ -27,15 +27,15 @@ namespace BillingDAO.Forms
             
             // szNullVide turns a null code into an empty one, so a null code takes the same branch
             // as an empty code.
-            if (Strings.Len(CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier)) > 0)
+            if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier)) > 0)
             {
                 strTabColTmp.vszColCodeCollabo = strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier;
 
-                RechEnregTables.bRechEnregTableCollaborateursWithCode(strMissionBudgetArg.strArg, strTabColTmp);
+                ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithCode(strMissionBudgetArg.strArg, strTabColTmp);
 
                 // The code is always appended in brackets, whether or not the collaborator lookup
                 // found a name.
-                txtRespDossierDossier.Text = Library.szRenvChaineWith2Chaines(CopyLibrary.szNullVide(strTabColTmp.vszColNomCollabo), CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier)) + " (" + CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier) + ")";
+                txtRespDossierDossier.Text = ClassesDAO.Library.szRenvChaineWith2Chaines(ClassesDAO.CopyLibrary.szNullVide(strTabColTmp.vszColNomCollabo), ClassesDAO.CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier)) + " (" + ClassesDAO.CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier) + ")";
             }
             else
             {
@@ -64,12 +64,12 @@ namespace BillingDAO.Forms
             // becomes "Durand (D001) (42)" when the record number is 42.
             if (strMissionBudgetArg.strArg.GetCoalaEnDevFrm())
             {
-                szLibelleAffichageTmp = szLibelleAffichageTmp + " (" + Convert.ToString(CopyLibrary.lNullZero(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vlDosNoEnreg)) + ")";
+                szLibelleAffichageTmp = szLibelleAffichageTmp + " (" + Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vlDosNoEnreg)) + ")";
             }
 
             txtNomDossierDossier.Text = szLibelleAffichageTmp;
 
-            txtRaisonSocialeDossier.Text = DossiersCoala01.szRenvRaisonSocialeDossierWithStruTablesMission(ref strGestionMissDossPriberelArg.strTablesMission, ref strMissionBudgetArg.strCiviliteDossier);
+            txtRaisonSocialeDossier.Text = ClassesDAO.DossiersCoala01.szRenvRaisonSocialeDossierWithStruTablesMission(ref strGestionMissDossPriberelArg.strTablesMission, ref strMissionBudgetArg.strCiviliteDossier);
             txtAdresse1Dossier.Text = strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosAdresse1;
             txtAdresse2Dossier.Text = strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosAdresse2;
             txtAdresse3Dossier.Text = strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosAdresse3;
@@ -85,7 +85,7 @@ namespace BillingDAO.Forms
             AffResponsableDossierFrm(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
             AffExpertComptSignFrm(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
 
-            chkDossierArchiveDossier.CheckState = Library.bChkNullFalse(CopyLibrary.bRenvBooleanWithInteger(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.viDosArchive));
+            chkDossierArchiveDossier.CheckState = ClassesDAO.Library.bChkNullFalse(ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.viDosArchive));
 
             // The connection is closed before the engagement list is loaded, so the list loader
             // does not rely on this connection.

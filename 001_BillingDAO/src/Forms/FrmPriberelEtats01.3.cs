@@ -102,7 +102,7 @@ namespace BillingDAO.Forms
 			this.clsForDataComboExpSignDos.ConnectDbComboToDatas(this.dbcDosExpertComptable, "colNomCodeCollabo0001", "colCodeCollabo", null);
 
 
-			ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection((object) pobjConnectionTba);
+			ClassesDAO.LibraryBdd.CloseBaseSqlServerObjetSqlConnection(pobjConnectionTba);
 			
 		
 			// This runs after the shared connection is closed, so it cannot use pobjConnectionTba.

@@ -48,7 +48,7 @@ namespace BillingDAO.Forms
                     args.Cancel = true;
                     // Focus goes back to the failing column reported in lNoZoneInError, so the
                     // user lands on the field to correct.
-                    DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridValor, args.RowIndex, struMissionBudget.lNoZoneInError);
+                    DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridValor, args.RowIndex, struMissionBudget.lNoZoneInError, true);
                 }
             }
 
@@ -271,7 +271,7 @@ namespace BillingDAO.Forms
                 if (!bTestDatasInLineForMissionValor && !struMissionBudget.bRechargerTableauPlanFact)
                 {
                     args.Cancel = true;
-                    DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridRegles, args.RowIndex, struMissionBudget.lNoZoneInError);
+                    DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridRegles, args.RowIndex, struMissionBudget.lNoZoneInError, true);
                 }
             }
 

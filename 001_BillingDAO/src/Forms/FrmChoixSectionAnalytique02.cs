@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Libraries;
+
+namespace BillingDAO.Forms
+{
+    /// <summary>
+    /// Picker of an analytic section. The form is not in the first commit: only the members its caller
+    /// (Others/Comptes01.cs) sets and reads stand here; the window holds no controls and its results keep
+    /// their defaults (not validated).
+    /// </summary>
+    public partial class FrmChoixSectionAnalytique02 : Form
+    {
+        public string gszCodeEntiteVpdFrm;
+        public string gszCodeSectionAnalytiqueVpdFrm;
+        public string gszLibelleSectionAnalytiqueVpdFrm;
+        public ClsDatasExeCpt01 gClsDatasExeCpt01;
+        public EnumCodeSectionAnalytiqueSaisie gEnumCodeSectionAnalytiqueSaisieVpdFrm;
+        public string gszQryForSectAnaVpdFrm;
+        public bool gbValiderResFrm;
+        public string gszCodeSectAnaResFrm;
+        public string gszLibelleSectAnaResFrm;
+
+        private ArgumentsDAO ArgumentsDAO { get; set; }
+        private ClassesDAO ClassesDAO { get; set; }
+
+        public FrmChoixSectionAnalytique02(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+        {
+            ArgumentsDAO = myArgumentsDAO;
+            ClassesDAO = myClassesDAO;
+            Text = "FrmChoixSectionAnalytique02";
+        }
+    }
+}

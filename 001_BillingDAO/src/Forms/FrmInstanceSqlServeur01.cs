@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Libraries;
+
+namespace BillingDAO.Forms
+{
+    /// <summary>
+    /// Window of the SQL Server instance settings. The form is not in the first commit: only the members its caller
+    /// (MajStruBase/MajStruBase07.cs) sets and reads stand here; the window holds no controls and its results keep
+    /// their defaults (not validated).
+    /// </summary>
+    public partial class FrmInstanceSqlServeur01 : Form
+    {
+        private ArgumentsDAO ArgumentsDAO { get; set; }
+        private ClassesDAO ClassesDAO { get; set; }
+
+        public FrmInstanceSqlServeur01(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+        {
+            ArgumentsDAO = myArgumentsDAO;
+            ClassesDAO = myClassesDAO;
+            Text = "FrmInstanceSqlServeur01";
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Libraries;
+
+namespace BillingDAO.Forms
+{
+    /// <summary>
+    /// Grid of the collaborators' workload plan. The form is not in the first commit: only the members its caller
+    /// (EtatsGI2Priberel/EtatPlanChargeColl01.cs) sets and reads stand here; the window holds no controls and its results keep
+    /// their defaults (not validated).
+    /// </summary>
+    public partial class FrmPlanChargeColl01 : Form
+    {
+        public int? gviGrpCollaborateurChoisiVpdFrm;
+        public string gvszCodeCollaborateurVpdFrm;
+        public int? gviGrpEquipeCollaboVpdFrm;
+        public int? gvlNoEnreqEquipeVpdFrm;
+        public DateTime? gvDateDebutFrm;
+        public DateTime? gvDateFinFrm;
+
+        private ArgumentsDAO ArgumentsDAO { get; set; }
+        private ClassesDAO ClassesDAO { get; set; }
+
+        public FrmPlanChargeColl01(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+        {
+            ArgumentsDAO = myArgumentsDAO;
+            ClassesDAO = myClassesDAO;
+            Text = "FrmPlanChargeColl01";
+        }
+    }
+}

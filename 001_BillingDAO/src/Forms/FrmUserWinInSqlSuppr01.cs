@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Libraries;
+
+namespace BillingDAO.Forms
+{
+    /// <summary>
+    /// Entry of the Windows user to remove from SQL Server. The form is not in the first commit: only the members its caller
+    /// (MajStruBase/MajStruBase08.cs) sets and reads stand here; the window holds no controls and its results keep
+    /// their defaults (not validated).
+    /// </summary>
+    public partial class FrmUserWinInSqlSuppr01 : Form
+    {
+        public string gszDomainNameWindowsResFrm;
+        public string gszUserNameWindowsResFrm;
+
+        private ArgumentsDAO ArgumentsDAO { get; set; }
+        private ClassesDAO ClassesDAO { get; set; }
+
+        public FrmUserWinInSqlSuppr01(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+        {
+            ArgumentsDAO = myArgumentsDAO;
+            ClassesDAO = myClassesDAO;
+            Text = "FrmUserWinInSqlSuppr01";
+        }
+    }
+}
