@@ -147,7 +147,7 @@ namespace BillingDAO.Forms
             strPrlvtSepa.Initialize();
             strPrlvtSepa.RensStruFiltrePrcp01(ArgumentsDAO.strArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepa.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepa.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             //---Recherche le numéro du cabinet 
             clTableDossiers.vszDosCodeDossier = strPrlvtSepa.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
@@ -171,7 +171,7 @@ namespace BillingDAO.Forms
             SqlConnection SqlCnn = null;
 
             //---Open connection 'SqlClient' sur la base 'GI'
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref SqlCnn, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref SqlCnn, 3);
 
             //---Liste des groupes de facturation
             clsForDataComboGrpFactSelMis.LoadDatas(SqlCnn, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(gvlNoEnregEnt, false), "Groupes");
@@ -516,7 +516,7 @@ namespace BillingDAO.Forms
             if (bDatasCoherentes(ref strAffecterAcomptesMarocArg) == true)
             {
                 //---Sélection de la base GI
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
                 //---Execute la procédure stockée avec des clauses de filtrage
                 szRequeteSql = "EXECUTE " + szRenvNameProcStockeeToExecute(ref strAffecterAcomptesMarocArg) + " ";

@@ -646,7 +646,7 @@ namespace BillingDAO.Forms
 
 			// The invoice list uses its own SQL connection, closed once the combo is bound.
 			ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref Objet_SqlConnectionLoc, 3);
-			bRetourQry01Loc = clsForDataComboFactures.LoadDatas(Objet_SqlConnectionLoc,
+			clsForDataComboFactures.LoadDatas(Objet_SqlConnectionLoc,
 			                                                    RenvQrySelectCtrl01.szQryCtrlFacturesOneEntite(strModeleCrwLoc.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm,
 			                                                                                                   vDtDateDebutLastHistoLoc,
 			                                                                                                   vDtDateFinEnCoursLoc),

@@ -280,7 +280,7 @@ namespace BillingDAO.Forms
             lblCompteur01.Text = "";
 
             System.Data.SqlClient.SqlConnection conSqlSvrCnx01 = null;
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref conSqlSvrCnx01, BaseType.StringSage1BDD);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref conSqlSvrCnx01, 3);
             
             clsForDataComboCollabo.LoadDatas(conSqlSvrCnx01, szSqlSplGlogal, "Collaborateurs");
 
@@ -380,7 +380,7 @@ namespace BillingDAO.Forms
 
             // The base is opened only to check that a schedule exists for this collaborator and
             // day. It is closed again before the dialog opens.
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberel.strArg, BaseType.StringSage1BDD,
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPlannCollPriberel.strArg, 3,
                 EnumBaseOpened.BaseGI, 0, 0);
 
 
