@@ -12,7 +12,7 @@ namespace BillingDAO.Forms
         public bool gbValiderResFrm;
         public int? gvlYearSelectionFrm;
         public string gvszCodeCalendrierResult;
-        // Read by FrmPriberelCalend01.AffecterUnCalendrier (record number of the chosen calendar); this window asks for the code only, so it stays null.
+        // Record number of the calendar whose code was entered (null when none has it), read by FrmPriberelCalend01.AffecterUnCalendrier.
         public int? gvlNoEnregCalFrm;
 
         private ArgumentsDAO ArgumentsDAO { get; set; }
@@ -45,6 +45,11 @@ namespace BillingDAO.Forms
         private void Valider()
         {
             gvszCodeCalendrierResult = txtCodeCalendrier.Text;
+            Tables.TableCalendrier tblCal = new Tables.TableCalendrier();
+            tblCal.vszCalCode = gvszCodeCalendrierResult;
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
+            gvlNoEnregCalFrm = ClassesDAO.RechEnregTables.bRechEnregTableCalendrierWithCode(ArgumentsDAO.strArg, tblCal) ? tblCal.vlCalNoEnreg : null;
+            ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(ArgumentsDAO.strArg.strTbaSql);
             gbValiderResFrm = true;
             Close();
         }
