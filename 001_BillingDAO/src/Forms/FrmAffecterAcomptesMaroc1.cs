@@ -147,7 +147,7 @@ namespace BillingDAO.Forms
             strPrlvtSepa.Initialize();
             strPrlvtSepa.RensStruFiltrePrcp01(ArgumentsDAO.strArg);
 
-            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepa.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
+            ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strPrlvtSepa.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             //---Recherche le numéro du cabinet 
             clTableDossiers.vszDosCodeDossier = strPrlvtSepa.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm;
@@ -171,7 +171,7 @@ namespace BillingDAO.Forms
             SqlConnection SqlCnn = null;
 
             //---Open connection 'SqlClient' sur la base 'GI'
-            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref SqlCnn, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI);
+            ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref SqlCnn, 3);
 
             //---Liste des groupes de facturation
             clsForDataComboGrpFactSelMis.LoadDatas(SqlCnn, RenvQrySelectCtrl01.szQryCtrlGroupeFacturationWithNoEnregEntite(gvlNoEnregEnt, false), "Groupes");
@@ -249,7 +249,7 @@ namespace BillingDAO.Forms
             strAffecterAcomptesMarocArg.vDateFinFacture = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtDateFinBudget.Text));
 
             //---Numéro d'enregistrement de la facture
-            strAffecterAcomptesMarocArg.vlNoEnregFacture = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtNoEnregFacture.Text), CheckIfIsAlpha: false);
+            strAffecterAcomptesMarocArg.vlNoEnregFacture = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtNoEnregFacture.Text));
         }
 
         /// <summary>
@@ -292,10 +292,10 @@ namespace BillingDAO.Forms
             }
 
             //---Montant minimum saisi des facutes
-            strAffecterAcomptesMarocArg.vlfxtMontantMinimum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMinimum.Text, false)), AttendNotNull: true), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
+            strAffecterAcomptesMarocArg.vlfxtMontantMinimum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMinimum.Text, false))), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
 
             //---Montant maximum saisi des factures
-            strAffecterAcomptesMarocArg.vlfxtMontantMaximum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMaximum.Text, false)), AttendNotNull: true), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
+            strAffecterAcomptesMarocArg.vlfxtMontantMaximum = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtMontantMaximum.Text, false))), strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
 
             //---Libellé devise en acompte
             strAffecterAcomptesMarocArg.szLibelleAcompteDevise = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(txtLibelleAcompteDevise.Text);
@@ -516,7 +516,7 @@ namespace BillingDAO.Forms
             if (bDatasCoherentes(ref strAffecterAcomptesMarocArg) == true)
             {
                 //---Sélection de la base GI
-                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, BillingDAO.ConstantsTypes.EnumDatabaseSqlServer.BaseGI, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(ArgumentsDAO.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
                 //---Execute la procédure stockée avec des clauses de filtrage
                 szRequeteSql = "EXECUTE " + szRenvNameProcStockeeToExecute(ref strAffecterAcomptesMarocArg) + " ";
