@@ -1118,7 +1118,7 @@ namespace CalneLia.BillingCore.FileCopier
                 return dtCalculeDate;
         }
 
-        public DateTime? vAddMonthDate(DateTime? vDateArg, int lNoJourMoisArg, int lNbreMoisArg, bool bFinDeMoisArg)
+        public DateTime? vAddMonthDate(DateTime? vDateArg, int lNoJourMoisArg, int lNbreMoisArg, bool bFinDeMoisArg = false)
         {
             Int32 lMois;
             Int32 lMoisEnPlus;
