@@ -95,5 +95,51 @@ namespace BillingDAO.ConstantsTypes
             vszCodeApplicationForTba = null;
             vszCodeApplicationForTbt = null;
         }
+
+        /// <summary>
+        /// Source table of the record AjouteCpteursPourTpiDataBrutes adds (compared with iNoTable).
+        /// The first commit holds no values for these members: they are given distinct values here, above
+        /// the ConstantsDAO.ciNoTable* numbers (7 to 43) so that none is taken for one of those tables.
+        /// </summary>
+        public enum ToiTable
+        {
+            TOI_TABLE_TAC = 101,
+            TOI_TABLE_CAP = 102,
+            TOI_TABLE_DOP = 103,
+            TOI_TABLE_TPI = 104,
+            TOI_TABLE_ACT = 105,
+            TOI_TABLE_PDVD = 106,
+            TOI_TABLE_REG = 107,
+            TOI_TABLE_JUR = 108,
+            TOI_TABLE_TPI_PDVE_COMMANDE = 109,
+            TOI_TABLE_EXA = 110,
+            TOI_TABLE_TPI_FMKM_INTERNE = 111,
+            TOI_TABLE_TPI_FMKM_EXTERNE = 112,
+            TOI_TABLE_TPI_FD_INTERNE = 113,
+            TOI_TABLE_TPI_FFO = 114,
+            TOI_TABLE_TPI_PAP = 115,
+            TOI_TABLE_TPI_PDVE_OTHER = 116,
+            TOI_TABLE_TPI_RMI_RECU = 117,
+            TOI_TABLE_TPI_RMI_EMIS = 118,
+            TOI_TABLE_TPI_PDP_REMISE = 119,
+            TOI_TABLE_TPI_PDP_FRAIS = 120,
+            TOI_TABLE_TPI_FLM_INTERNE = 121,
+            TOI_TABLE_TPI_FLM_FACTURE = 122,
+            TOI_TABLE_MMI_TRANSFERT_NB_HEURES = 123,
+            TOI_TABLE_MMI_TRANSFERT_FMKM_FANTOME = 124,
+            TOI_TABLE_MMI_TRANSFERT_FMKM_EXTERN = 125,
+            TOI_TABLE_MMI_TRANSFERT_FD = 126,
+            TOI_TABLE_MMI_TRANSFERT_NB_MIN = 127,
+            TOI_TABLE_TPI_RFR = 128,
+            TOI_TABLE_REG_RFR = 129,
+            TOI_TABLE_REG_FRAISJUDICIAIRE = 130,
+            TOI_TABLE_REG_DEBOURSLIST = 131,
+            TOI_TABLE_REG_FFO = 132,
+            TOI_TABLE_REG_PAP = 133,
+            TOI_TABLE_REG_PDVE_OTHER = 134,
+            TOI_TABLE_REG_PDP_REMISE = 135,
+            TOI_TABLE_REG_PDP_FRAIS = 136,
+            TOI_TABLE_REG_RMI = 137
+        }
     }
 }
