@@ -239,6 +239,7 @@ namespace BillingDAO.ConstantsTypes
     public class StruDatasHistoEntCol
     {
         public StruArg strArg;
+        public string szReqSql;
         public StruFiltrePrcp01 strFiltrePrcp01;
         public StruOneLineHistoCol strOneLineHistoCol;
         public StruOneLineHistoQualif strOneLineHistoQualif;

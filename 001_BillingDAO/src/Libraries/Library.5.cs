@@ -617,7 +617,7 @@ namespace BillingDAO.Libraries
             {
                 bRep = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, bRep);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No,
-                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRep;
         }
@@ -691,7 +691,7 @@ namespace BillingDAO.Libraries
             {
                 rbStopServiceNet = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbStopServiceNet);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, 
-                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return rbStopServiceNet;
         }
@@ -713,7 +713,7 @@ namespace BillingDAO.Libraries
             {
                 rbCheckServiceStartStatus = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbCheckServiceStartStatus);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No, 
-                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return rbCheckServiceStartStatus;
         }
@@ -798,7 +798,7 @@ namespace BillingDAO.Libraries
             {
                 rbStartServiceNet = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbStartServiceNet);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No, 
-                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return rbStartServiceNet;
         }

@@ -949,7 +949,7 @@ namespace BillingDAO.LibrariesBdd
             {
                 bExecuteRequetestatus = false;
 
-                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bExecuteRequeteSqlSvrADO", szReqSqlArg, enumWithArgLineCmdeArg, enumEndPrgExceptionArg, enumAffButtonContinueQuitArg, enumAffDialogExceptionArg);
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bExecuteRequeteSqlSvrADO", szReqSqlArg, enumWithArgLineCmdeArg, enumEndPrgExceptionArg, enumAffButtonContinueQuitArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
 
             return bExecuteRequetestatus;

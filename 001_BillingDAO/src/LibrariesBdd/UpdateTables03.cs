@@ -1,4 +1,5 @@
 using System;
+using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.LibrariesBdd
 {
@@ -114,7 +115,7 @@ namespace BillingDAO.LibrariesBdd
                     else if (lRecordCount > 1)
                     {
                         const string szMessage = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossierTerSqlConnection));
+                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossierTerSqlConnection), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bEnregOk = false;
                         bEnregTableDossierTerExist = true;
                     }
@@ -182,7 +183,7 @@ namespace BillingDAO.LibrariesBdd
                     else if (lRecordCount > 1)
                     {
                         const string szMessage = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossierQuatreSqlConnection));
+                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossierQuatreSqlConnection), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bEnregOk = false;
                         bEnregTableDossierQuatreExist = true;
                     }
@@ -244,7 +245,7 @@ namespace BillingDAO.LibrariesBdd
                     else if (lRecordCount > 1)
                     {
                         const string szMessage = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossierAutreSqlConnection));
+                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossierAutreSqlConnection), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bEnregOk = false;
                         bEnregTableDossierAutreExist = true;
                     }
@@ -309,7 +310,7 @@ namespace BillingDAO.LibrariesBdd
                     else if (lRecordCount > 1)
                     {
                         const string szMessage = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableJournauxSqlConnection));
+                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableJournauxSqlConnection), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bEnregOk = false;
                         bEnregTableJournauxExist = true;
                     }
@@ -370,7 +371,7 @@ namespace BillingDAO.LibrariesBdd
                     else if (lRecordCount > 1)
                     {
                         const string szMessage = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossiersSqlConnection));
+                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableDossiersSqlConnection), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bEnregOk = false;
                         bEnregTableDossiersExist = true;
                     }
@@ -434,7 +435,7 @@ namespace BillingDAO.LibrariesBdd
                     else if (lRecordCount > 1)
                     {
                         const string szMessage = "Erreur : la requête renvoie plus de un élément. Mise à jour des données impossible.";
-                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableExercicesSqlConnection));
+                        this.ClassesDAO.CopyLibraries.logErreur(szMessage, null, null, null, szQry, nameof(bUpdateInsertTableExercicesSqlConnection), EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Error);
                         bEnregOk = false;
                         bEnregTableExercicesExist = true;
                     }

@@ -1,0 +1,35 @@
+#pragma warning disable 1591
+
+namespace BillingDAO.DataSets {
+    
+    
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    /// The table "TempBudgAct25" is the one the report viewer names ("dsTempBudgAct25_00_TempBudgAct25"); it takes its columns
+    /// from the reader that ClsADONET loads into it.
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlRootAttribute("dsTempBudgAct25_00")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
+    public partial class dsTempBudgAct25_00 : global::System.Data.DataSet {
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public dsTempBudgAct25_00() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitClass() {
+            this.DataSetName = "dsTempBudgAct25_00";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/dsTempBudgAct25_00.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            base.Tables.Add(new global::System.Data.DataTable("TempBudgAct25"));
+        }
+    }
+}

@@ -1,0 +1,35 @@
+#pragma warning disable 1591
+
+namespace BillingDAO.DataSets {
+    
+    
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    /// The table "TempPlannColl01" is the one the report viewer names ("dsTempPlannColl01_TempPlannColl01"); it takes its columns
+    /// from the reader that ClsADONET loads into it.
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlRootAttribute("dsTempPlannColl01")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
+    public partial class dsTempPlannColl01 : global::System.Data.DataSet {
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public dsTempPlannColl01() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitClass() {
+            this.DataSetName = "dsTempPlannColl01";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/dsTempPlannColl01.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            base.Tables.Add(new global::System.Data.DataTable("TempPlannColl01"));
+        }
+    }
+}
