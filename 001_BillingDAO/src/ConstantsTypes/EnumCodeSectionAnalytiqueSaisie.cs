@@ -8,5 +8,7 @@ namespace BillingDAO.ConstantsTypes
         Libelle = 1,
         CodeLibelle = 2,
         NonDefini = 3,
+        // Entered mode, the default StruCatRegleMisLfa sets; the first commit holds no value for it.
+        Enum_CSA_SAISIE = 4
     }
 }

@@ -11,5 +11,7 @@ namespace BillingDAO.ConstantsTypes
         ObligationsLegales = 4,
         LettreMission = 5,
         All = 6,
+        // The mode StruEtatsFactu resets to; the first commit holds no value for it.
+        RenvoiResultatRecherche = 7
     }
 }

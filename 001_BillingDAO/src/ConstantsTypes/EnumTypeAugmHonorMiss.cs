@@ -7,6 +7,8 @@ namespace BillingDAO.ConstantsTypes
     {
         TauxAugmentation = 1,
         Montant = 2,
-        None = 3
+        None = 3,
+        // The valorisation type StruAddMissionGrid01 starts with (its comment gives 0).
+        enumAHM_VALORISATION = 0
     }
 }

@@ -6,6 +6,8 @@ namespace BillingDAO.ConstantsTypes
     public enum EnumTypeFormProduit
     {
         Ajout = 1,
-        Choix = 2
+        Choix = 2,
+        // The type Initialize sets before a category sets one; the first commit holds no value for it.
+        enumTypeFormProduitOther = 3
     }
 }

@@ -6,6 +6,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
     public enum EnumImprFact
     {
         Yes = 0,
-        No = 1
+        No = 1,
+        // Local invoice printing, the one mode ParamPaysEntiteImprFact gives the entity's country;
+        // the first commit holds no value for it.
+        preBillingImprFactLocale = 2
     }
 }

@@ -213,7 +213,7 @@ namespace BillingDAO.Libraries
 
                 // Whether an entity may override the installation country is a global parameter.
                 // It is read before the optional database opening below.
-                bEntiteFacturationSpeciale = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(Enums.EnumJalterioCodeParametre.FactureSetParamPaysEntiteImprFact, EnumCloseDatabase.Yes);
+                bEntiteFacturationSpeciale = ClassesDAO.ParametreGI03.bRechBooleanParameterWithJalterio(ConstantsTypes.Enums.EnumJalterioCodeParametre.FactureSetParamPaysEntiteImprFact, EnumCloseDatabase.Yes);
 
                 // The caller decides whether this method opens the database and, through
                 // bCloseDataBaseArg, whether it closes it afterwards. This lets the method run

@@ -8,6 +8,8 @@ namespace CalneLia.BillingCore.ConstantsTypes
         AvecAnouveaux = 1,
         SansAnouveaux = 2,
         TousJournaux = 3,
-        None = 4
+        None = 4,
+        // Added for 001's StruEtatsFactu (its reset value); 007 names it nowhere.
+        JournalGlobal = 5
     }
 }

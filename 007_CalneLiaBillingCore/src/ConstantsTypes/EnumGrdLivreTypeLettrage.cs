@@ -8,6 +8,8 @@ namespace CalneLia.BillingCore.ConstantsTypes
         AvecEcrituresLettrees = 1,
         SansEcrituresLettrees = 2,
         EcrituresNonLettrees = 3,
-        None = 4
+        None = 4,
+        // Added for 001's StruEtatsFactu (its reset value); 007 names it nowhere.
+        LettrageSage = 5
     }
 }

@@ -9,6 +9,8 @@ namespace CalneLia.BillingCore.ConstantsTypes
         RaisonSocialeDossier = 2, // Dossiers
         DateNoFacture = 3, // CorrespondanceDossier
         NoDateFacture = 4, // CorrespondanceDossier
-        None = 5
+        None = 5,
+        // Added for 001's StruEtatsFactu (its reset value); 007 names it nowhere.
+        Date = 6
     }
 }

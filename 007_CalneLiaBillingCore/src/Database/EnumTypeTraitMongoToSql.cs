@@ -9,6 +9,10 @@ namespace CalneLia.BillingCore.Database
         Update = 1,
         MajStruBaseForce = 2,
         MajStruBaseUpdate = 3,
-        None = 4
+        None = 4,
+        // Added for 001 (MajStruBase01, Library.GetEnumTypeTraitMongoToSql), which reads these; 007 names them nowhere.
+        MajStruBaseSql = 5,
+        SQLSage = 6,
+        MongoDb = 7
     }
 }
