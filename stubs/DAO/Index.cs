@@ -8,7 +8,7 @@ namespace DAO
         public bool Unique { get; set; }
         public bool Required { get; set; }
         public bool IgnoreNulls { get; set; }
-        public object Fields { get; set; } = new Fields();
+        public Fields Fields { get; set; } = new Fields();
         public Field CreateField(object Name = null, object Type = null, object Size = null) { throw Workspace.NoEngine(); }
     }
 }

@@ -391,7 +391,7 @@ namespace BillingDAO.Libraries
                 szPathFileName = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
                 szPathFileName += this.ClassesDAO.CopyLibrary.szNullVide(strMouliArg.strArg.strArgTrait.vszFileNameResultTestFrm);
 
-                this.ClassesDAO.CopyLibraries.CreerRepertoire(szPathLocalBasesTemporaryFilesArg: this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
+                this.ClassesDAO.CopyLibraries.CreerRepertoire(this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
                 if (this.ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(szPathFileName, EnumAffDialogException.Yes))
                 {
                     FileSystem.Kill(szPathFileName);

@@ -273,7 +273,7 @@ namespace BillingDAO.Libraries
                     {
                         strEpureErrTxt.szFileErr = "Open " + strEpureErrTxt.szPathFileNamePerm;
                         strEpureErrTxt.iNumFileOrig = FileSystem.FreeFile();
-                        FileSystem.FileOpen(strEpureErrTxt.iNumFileOrig, strEpureErrTxt.szPathFileNamePerm, OpenMode.Input, access: OpenAccess.Read, share: OpenShare.LockRead);
+                        FileSystem.FileOpen(strEpureErrTxt.iNumFileOrig, strEpureErrTxt.szPathFileNamePerm, OpenMode.Input, Access: OpenAccess.Read, Share: OpenShare.LockRead);
                         // The copy in ...Bis is what marks the handle as open for
                         // CloseFilesEpurerErreurTxt. It is set right after each open, so a failure
                         // on the second open still closes the first file.

@@ -198,7 +198,7 @@ namespace BillingDAO.Libraries
                 !ClassesDAO.LibraryBdd.bTesteIsNullDb(dbcComboArg.SelectedValue))
             {
                 rszRenvContenuDbComboWithSelectedValue = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
-                    Convert.ToString(dbcComboArg.SelectedValue), bApostropheStandardArg: true);
+                    Convert.ToString(dbcComboArg.SelectedValue), bNullArg: true);
             }
             return rszRenvContenuDbComboWithSelectedValue;
         }
@@ -214,7 +214,7 @@ namespace BillingDAO.Libraries
                 !ClassesDAO.LibraryBdd.bTesteIsNullDb(dbcComboArg.SelectedValue))
             {
                 rszRenvContenuDbComboWithText = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
-                    Convert.ToString(dbcComboArg.Text), bApostropheStandardArg: true);
+                    Convert.ToString(dbcComboArg.Text), bNullArg: true);
             }
             return rszRenvContenuDbComboWithText;
         }
@@ -244,7 +244,7 @@ namespace BillingDAO.Libraries
                 !ClassesDAO.LibraryBdd.bTesteIsNullDb(listBoxArg.SelectedValue))
             {
                 rszRenvContenuListBoxWithText = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
-                    Convert.ToString(listBoxArg.Text), bApostropheStandardArg: true);
+                    Convert.ToString(listBoxArg.Text), bNullArg: true);
             }
             return rszRenvContenuListBoxWithText;
         }
