@@ -491,7 +491,7 @@ namespace BillingDAO.EtatsGI2Priberel
             RemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTag(ref strTbaTbqArg, bRensTagWithTbaArg);
         }
 
-        public void LancerRemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTag(StruArg strArgArg, ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg, bool bWithStruFiltrePrcp01Arg, string szNameForFilePdfEtatPRIBERELArg, string szChoixSortieForEtatPRIBERELArg, bool? vbOpenEtatWithRDLCArg)
+        public void LancerRemplirTablesSqlEtatBudgetCalcEtatsPriberelAndCalcForTag(StruArg strArgArg, ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg, bool bWithStruFiltrePrcp01Arg, string szNameForFilePdfEtatPRIBERELArg = "", string szChoixSortieForEtatPRIBERELArg = "", bool? vbOpenEtatWithRDLCArg = null)
         {
             //rensininitialiser variables de travail (ext et global)
             StruTbaTbq strTbaTbqArg = new StruTbaTbq(this.ArgumentsDAO, this.ClassesDAO);

@@ -449,7 +449,7 @@ namespace BillingDAO.Factures
         /// bTesterFactureVerrouilleeArg decides whether a locked invoice also blocks the edit. The
         /// admin right and a loaded invoice are always required.
         /// </summary>
-        public Boolean bDroitModifDatasOneFacture(ref ConstantsTypes.StruRecondMission strRecondMissionArg, Boolean bTesterFactureVerrouilleeArg)
+        public Boolean bDroitModifDatasOneFacture(ref ConstantsTypes.StruRecondMission strRecondMissionArg, Boolean bTesterFactureVerrouilleeArg = true)
         {
             bool bDroitModifDatasOneFacture;
 

@@ -144,7 +144,7 @@ namespace BillingDAO.Libraries
             }
         }
 
-        public void AffichageFrmMain01(bool bFenetreReduiteArg)
+        public void AffichageFrmMain01(bool bFenetreReduiteArg = false)
         {
             if (CanFrmMain01BeDisplayed() == true)
             {

@@ -984,7 +984,7 @@ namespace BillingDAO.Libraries
         /// exception, including one raised when no cell is current, is swallowed, and the focus
         /// step is then skipped as well.
         /// </summary>
-        public void SetCurrentRowAndCurrentCell(ref CustomDataGridView dtgArg, int lNoRowArg, int lNoColumnArg, bool bSetFocusOnDataGridArg)
+        public void SetCurrentRowAndCurrentCell(ref CustomDataGridView dtgArg, int lNoRowArg, int lNoColumnArg, bool bSetFocusOnDataGridArg = true)
         {
             try
             {

@@ -421,7 +421,7 @@ namespace BillingDAO.LibrariesBdd
             return "Provider=SQLOLEDB.1;Persist Security Info=False;" + GetSqlConnectionString(strArgArg, strSqlSvrArg, connectionType, "master");
         }
 
-        public bool OpenConnectionSQLWithSqlConnection(ref SqlConnection sqlConnection, int lTypeConnectionArg)
+        public bool OpenConnectionSQLWithSqlConnection(ref SqlConnection sqlConnection, int lTypeConnectionArg = 3)
         {
             return OpenConnectionSQLWithSqlConnection(ref sqlConnection, lTypeConnectionArg, EnumWithQuotedId.No, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
         }

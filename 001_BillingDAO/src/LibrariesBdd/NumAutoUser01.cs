@@ -176,7 +176,7 @@ namespace BillingDAO.LibrariesBdd
         ' PURPOSE: traiter le flag nauResultatOK
         '------------------------------------------------------------------------
         */
-        public bool bGetFlagNauResultatOK(StruArg strArgArg, string vszCodeAppliArg, int lTypeBaseGIArg)
+        public bool bGetFlagNauResultatOK(StruArg strArgArg, string vszCodeAppliArg, int lTypeBaseGIArg = GenInterEntites.BaseGI)
         {
             TableNumAutoUser rstNauLocal = new TableNumAutoUser();
 
@@ -372,7 +372,7 @@ namespace BillingDAO.LibrariesBdd
         ' PURPOSE: appeler la procédure stockée
         '------------------------------------------------------------------------
         */
-        public void PrepareNumAutoUser(ref StruArg strArgArg, string vszCodeAppliArg, bool bOpenCloseDatabaseArg)
+        public void PrepareNumAutoUser(ref StruArg strArgArg, string vszCodeAppliArg, bool bOpenCloseDatabaseArg = false)
         {
             string qrySql;
 

@@ -8,6 +8,8 @@ namespace CalneLia.BillingCore.ConstantsTypes
         /// </summary>
         Releve = 1,
         Relance = 2,
-        Aucun = 3
+        Aucun = 3,
+        // Added for 001's GestionCompteClient01 (the output it sets for a PDF report); 007 names it nowhere.
+        ReportPdf = 4
     }
 }
