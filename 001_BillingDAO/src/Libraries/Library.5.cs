@@ -198,7 +198,7 @@ namespace BillingDAO.Libraries
                 !ClassesDAO.LibraryBdd.bTesteIsNullDb(dbcComboArg.SelectedValue))
             {
                 rszRenvContenuDbComboWithSelectedValue = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
-                    Convert.ToString(dbcComboArg.SelectedValue), bApostropheStandardArg: true);
+                    Convert.ToString(dbcComboArg.SelectedValue), bNullArg: true);
             }
             return rszRenvContenuDbComboWithSelectedValue;
         }
@@ -214,7 +214,7 @@ namespace BillingDAO.Libraries
                 !ClassesDAO.LibraryBdd.bTesteIsNullDb(dbcComboArg.SelectedValue))
             {
                 rszRenvContenuDbComboWithText = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
-                    Convert.ToString(dbcComboArg.Text), bApostropheStandardArg: true);
+                    Convert.ToString(dbcComboArg.Text), bNullArg: true);
             }
             return rszRenvContenuDbComboWithText;
         }
@@ -244,7 +244,7 @@ namespace BillingDAO.Libraries
                 !ClassesDAO.LibraryBdd.bTesteIsNullDb(listBoxArg.SelectedValue))
             {
                 rszRenvContenuListBoxWithText = ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(
-                    Convert.ToString(listBoxArg.Text), bApostropheStandardArg: true);
+                    Convert.ToString(listBoxArg.Text), bNullArg: true);
             }
             return rszRenvContenuListBoxWithText;
         }
@@ -617,7 +617,7 @@ namespace BillingDAO.Libraries
             {
                 bRep = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, bRep);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No,
-                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return bRep;
         }
@@ -691,7 +691,7 @@ namespace BillingDAO.Libraries
             {
                 rbStopServiceNet = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbStopServiceNet);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, 
-                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    EnumWithArgLineCmde.No, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return rbStopServiceNet;
         }
@@ -713,7 +713,7 @@ namespace BillingDAO.Libraries
             {
                 rbCheckServiceStartStatus = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbCheckServiceStartStatus);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No, 
-                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return rbCheckServiceStartStatus;
         }
@@ -798,7 +798,7 @@ namespace BillingDAO.Libraries
             {
                 rbStartServiceNet = bTraiterErrorStartAndStopService(bErrorIfServiceNoExistsArg, rbStartServiceNet);
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, szSvcNameArg, null, EnumWithArgLineCmde.No, 
-                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
+                    enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg, EnumFileNameLog.LocalBaseErreursLog);
             }
             return rbStartServiceNet;
         }
