@@ -16,6 +16,7 @@ namespace CalneLia.Kernel.Core.Gui.Forms
         TopRight = 2,
         BottomLeft = 4,
         BottomRight = 8,
-        All = 15
+        All = 15,
+        Both = All
     }
 }

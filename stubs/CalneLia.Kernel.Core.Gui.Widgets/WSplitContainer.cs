@@ -10,5 +10,7 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's split container: a SplitContainer.</summary>
     public class WSplitContainer : SplitContainer
     {
+        /// <summary>Whether the framework raises SplitterMoved while the splitter moves (kept only).</summary>
+        public bool RaiseSplitterMovedEvent { get; set; }
     }
 }

@@ -15,13 +15,10 @@ using CalneLia.MireVan.Resources;
 using CalneLia.MireVan.Services.Models;
 using CalneLia.MireVan.Services.Models.Ged;
 using CalneLia.MireVan.Services.Models.Extraction;
-using CalneLia.MireVan.Views;
-using CalneLia.MireVan.Views.Ged;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Gui;
 using CalneLia.Kernel.Core.Gui.Forms.Grid;
 using CalneLia.Kernel.Core.Gui.Widgets;
-using CalneLia.Tools.Notification;
 
 #endregion
 

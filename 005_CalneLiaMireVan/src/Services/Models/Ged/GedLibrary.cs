@@ -10,6 +10,10 @@ namespace CalneLia.MireVan.Services.Models.Ged
     /// </summary>
     public class GedLibrary
     {
+        public GedLibrary(GedExtensions gedExtensions) : this(gedExtensions, null)
+        {
+        }
+
         public GedLibrary(GedExtensions gedExtensions, GedService gedService)
         {
             GedExtensions = gedExtensions;
