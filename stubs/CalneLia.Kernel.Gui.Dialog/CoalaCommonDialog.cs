@@ -77,14 +77,8 @@ namespace CalneLia.Kernel.Gui.Dialog
             MessageBox.Show(owner, message, caption ?? "Attention", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        public static DialogResult ChoiceYesNoCancel(string message, string caption = "Question")
-        {
-            Trace("ChoiceYesNoCancel", caption, message);
-            return MessageBox.Show(message, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-        }
-
         /// <summary>Yes, No or Cancel (null); with the flag, Yes is the default button.</summary>
-        public static bool? ChoiceYesNoCancel(string message, string caption, bool defaultYes)
+        public static bool? ChoiceYesNoCancel(string message, string caption = "Question", bool defaultYes = true)
         {
             Trace("ChoiceYesNoCancel", caption, message);
             var answer = MessageBox.Show(message, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, defaultYes ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2);

@@ -62,3 +62,34 @@ namespace CalneLia.MireVan.Events.Ged
         public GedItem Item { get; }
     }
 }
+
+namespace CalneLia.MireVan.Events.Ged
+{
+    /// <summary>A folder was added to a template (to be edited when asked).</summary>
+    public class GedTemplateItemCreatedMessage : IApplicationEvent
+    {
+        public GedTemplateItemCreatedMessage(GedTemplateItem templateItem, bool edit = false)
+        {
+            TemplateItem = templateItem;
+            Edit = edit;
+        }
+
+        public GedTemplateItem TemplateItem { get; }
+        public bool Edit { get; }
+    }
+
+    /// <summary>A folder was taken out of a template; the source item is the folder it was in.</summary>
+    public class GedTemplateItemDeletedMessage : IApplicationEvent
+    {
+        public GedTemplateItemDeletedMessage(GedTemplateItem templateItem, GedTemplateItem sourceTemplateItem, bool selectParent = false)
+        {
+            TemplateItem = templateItem;
+            SourceTemplateItem = sourceTemplateItem;
+            SelectParent = selectParent;
+        }
+
+        public GedTemplateItem TemplateItem { get; }
+        public GedTemplateItem SourceTemplateItem { get; }
+        public bool SelectParent { get; }
+    }
+}

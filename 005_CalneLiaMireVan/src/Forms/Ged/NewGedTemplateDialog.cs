@@ -35,7 +35,7 @@ namespace CalneLia.MireVan.Forms.Ged
             CancelButton = Button1;
             AcceptButton = Button2;
 
-            Icon = Resources.App;
+            Icon = Properties.Resources.App;
             SetTitle("GED - Création d'un nouveau modèle");
 
             Button2.Click += SaveClick;

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using CalneLia.Core.Log;
+using CalneLia.MireVan.Services.Models;
+using CalneLia.Kernel.Core.Common;
+using CalneLia.SystemWrapper.IO;
+
+namespace CalneLia.MireVan.Services
+{
+    /// <summary>
+    /// The firm's GED templates: each is a tree of folders in the site's templates folder (GedService's);
+    /// the companies a template was applied to are listed, one code a line, in its "dossiers.txt".
+    /// </summary>
+    public class GedTemplatesManager
+    {
+        private const string CompaniesFileName = "dossiers.txt";
+        private static readonly char[] InvalidNameChars = "^\\/:*?\"<>|".ToCharArray();
+
+        public GedTemplatesManager(ILogger logger, FileSystem fileSystem, UserSettingsService userSettingsService)
+        {
+            Logger = logger;
+            FileSystem = fileSystem;
+            UserSettingsService = userSettingsService;
+        }
+
+        private ILogger Logger { get; }
+        private FileSystem FileSystem { get; }
+        private UserSettingsService UserSettingsService { get; }
+
+        private static string TemplatesPath => Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSiteLocal(), "modeles", "ged");
+
+        public List<GedTemplate> GetLocalTemplates()
+        {
+            return Directory.Exists(TemplatesPath)
+                ? Directory.GetDirectories(TemplatesPath).OrderBy(d => d).Select(ReadTemplate).ToList()
+                : new List<GedTemplate>();
+        }
+
+        /// <summary>The templates a new one may start from: every local template.</summary>
+        public List<GedTemplate> GetBaseTemplates() => GetLocalTemplates();
+
+        public bool IsValidTemplateName(string name) => !string.IsNullOrWhiteSpace(name) && name.IndexOfAny(InvalidNameChars) < 0;
+
+        public bool IsNotUsedTemplateName(string name) => !GetLocalTemplates().Any(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>Writes the template's folders (folders no longer in it are removed) and marks it saved.</summary>
+        public void SaveTemplate(GedTemplate template)
+        {
+            var folder = Path.Combine(TemplatesPath, template.Name);
+            Directory.CreateDirectory(folder);
+            var wanted = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            WriteItems(template.Root, folder, wanted);
+            foreach (var directory in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).OrderByDescending(d => d.Length))
+            {
+                if (!wanted.Contains(directory) && Directory.Exists(directory))
+                {
+                    Directory.Delete(directory, true);
+                }
+            }
+            Logger?.Info("Save GED template " + template.Name);
+            template.IsDirty = false;
+        }
+
+        public List<string> GetCompaniesCodeUsingTemplate(GedTemplate template)
+        {
+            var file = Path.Combine(TemplatesPath, template.Name, CompaniesFileName);
+            return File.Exists(file) ? File.ReadAllLines(file).Where(l => l.Trim().Length > 0).ToList() : new List<string>();
+        }
+
+        /// <summary>Builds the template's folders in the GED of every company using it; the errors by company code.</summary>
+        public Dictionary<string, string> ApplyTemplate(GedTemplate template)
+        {
+            var errors = new Dictionary<string, string>();
+            foreach (var companyCode in GetCompaniesCodeUsingTemplate(template))
+            {
+                try
+                {
+                    var documents = Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireDossiersLocal(), companyCode, "doc");
+                    WriteItems(template.Root, documents, new HashSet<string>());
+                }
+                catch (Exception e)
+                {
+                    errors[companyCode] = e.Message;
+                }
+            }
+            return errors;
+        }
+
+        public string ComputeApplyTemplateErrorsDetail(Dictionary<string, string> result)
+        {
+            var detail = new StringBuilder();
+            foreach (var error in result)
+            {
+                detail.AppendLine(error.Key + " : " + error.Value);
+            }
+            return detail.ToString();
+        }
+
+        private static void WriteItems(GedTemplateItem item, string folder, HashSet<string> written)
+        {
+            item.Items?.ForEach(i =>
+            {
+                var path = Path.Combine(folder, i.Name);
+                Directory.CreateDirectory(path);
+                written.Add(path);
+                WriteItems(i, path, written);
+            });
+        }
+
+        private static GedTemplate ReadTemplate(string folder)
+        {
+            var template = new GedTemplate(Path.GetFileName(folder));
+            ReadItems(template.Root, folder);
+            template.IsDirty = false;
+            return template;
+        }
+
+        private static void ReadItems(GedTemplateItem item, string folder)
+        {
+            foreach (var directory in Directory.GetDirectories(folder).OrderBy(d => d))
+            {
+                var child = new GedTemplateItem(item.Owner, Path.GetFileName(directory));
+                item.Add(child);
+                ReadItems(child, directory);
+            }
+        }
+    }
+}
