@@ -64,6 +64,25 @@ namespace CalneLia.MireVan.Services
             template.IsDirty = false;
         }
 
+        /// <summary>A new template holding a copy of the base template's folders (none without a base), written at once.</summary>
+        public GedTemplate CreateTemplate(string name, GedTemplate baseTemplate)
+        {
+            var template = new GedTemplate(name);
+            baseTemplate?.Root.Items?.ForEach(i => template.Root.Add(i.Clone()));
+            SaveTemplate(template);
+            return template;
+        }
+
+        public void DeleteTemplate(GedTemplate template)
+        {
+            var folder = Path.Combine(TemplatesPath, template.Name);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+            Logger?.Info("Delete GED template " + template.Name);
+        }
+
         public List<string> GetCompaniesCodeUsingTemplate(GedTemplate template)
         {
             var file = Path.Combine(TemplatesPath, template.Name, CompaniesFileName);

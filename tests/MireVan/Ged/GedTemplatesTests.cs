@@ -89,5 +89,34 @@ namespace Tests.MireVan.Ged
             Assert.True(Directory.Exists(Path.Combine(site, "dossiers", "C1", "doc", "Banque")));
             Assert.True(Directory.Exists(Path.Combine(site, "dossiers", "C1", "doc", "Comptabilite")));
         }
+
+        [Fact]
+        public void TemplatesAndTheirFoldersAreCreatedAndDeleted()
+        {
+            var (site, manager) = Site();
+            var dialogs = new GedTemplatesDialogBoxDisplayService(manager);
+            GedTemplate created = null;
+            System.Action<CalneLia.MireVan.Events.Ged.GedTemplateCreatedMessage> onCreated = m => created = m.Template;
+            CalneLia.MireVan.Events.EventAggregator.Instance.Subscribe(onCreated);
+
+            Answer("Bilan");
+            new CreateGedTemplateCommand(dialogs, manager).Execute();
+            CalneLia.MireVan.Events.EventAggregator.Instance.Unsubscribe(onCreated);
+            Assert.Equal("Bilan", created.Name);
+            Assert.True(Directory.Exists(Path.Combine(site, "modeles", "ged", "Bilan", "Comptabilite", "Factures")));
+
+            var add = new CreateGedTemplateItemCommand { TemplateItem = created.Root };
+            add.Execute();
+            add.Execute();
+            Assert.Equal(new[] { "Comptabilite", "Nouveau répertoire", "Nouveau répertoire (1)" }, created.Root.Items.Select(i => i.Text));
+            new DeleteGedTemplateItemCommand { TemplateItem = created.Root.Items[1] }.Execute();
+            Assert.Equal(new[] { "Comptabilite", "Nouveau répertoire (1)" }, created.Root.Items.Select(i => i.Text));
+            Assert.True(created.IsDirty);
+
+            Answer((string)null);
+            new DeleteGedTemplateCommand(dialogs, manager) { Template = created }.Execute();
+            Assert.False(Directory.Exists(Path.Combine(site, "modeles", "ged", "Bilan")));
+            Assert.Equal(new[] { "base" }, manager.GetLocalTemplates().Select(t => t.Name));
+        }
     }
 }

@@ -93,3 +93,28 @@ namespace CalneLia.MireVan.Events.Ged
         public bool SelectParent { get; }
     }
 }
+
+namespace CalneLia.MireVan.Events.Ged
+{
+    /// <summary>A GED template was created (to be selected).</summary>
+    public class GedTemplateCreatedMessage : IApplicationEvent
+    {
+        public GedTemplateCreatedMessage(GedTemplate template)
+        {
+            Template = template;
+        }
+
+        public GedTemplate Template { get; }
+    }
+
+    /// <summary>A GED template was deleted.</summary>
+    public class GedTemplateDeletedMessage : IApplicationEvent
+    {
+        public GedTemplateDeletedMessage(GedTemplate template)
+        {
+            Template = template;
+        }
+
+        public GedTemplate Template { get; }
+    }
+}
