@@ -89,7 +89,8 @@ namespace BillingDAO.Budgets
 		}
 
 		/// <summary>
-		/// Activity lines of the missions this workstation put in TempMissions.
+		/// Activity lines of the missions this workstation put in TempMissions (filtered on the
+		/// workstation only: the callers fill TempMissions under more than one application code).
 		/// </summary>
 		private string szRenvQryForTableauGeneriqueForModifPriberel01(ref StruArg strArgArg)
 		{
@@ -363,7 +364,7 @@ namespace BillingDAO.Budgets
 		/// <summary>
 		/// After missions were created (TempMissions of this workstation): true when they carry
 		/// activity lines to review, so the caller opens the modification grid. bAffMessArg shows
-		/// the count found.
+		/// the count found (its meaning is not told by the callers, which all pass false).
 		/// </summary>
 		public bool bRechIfModifActAnnuellePriberel01AfterCreerMissions(ref StruGridGenerForm strGridGenerFormArg, bool bAffMessArg)
 		{
