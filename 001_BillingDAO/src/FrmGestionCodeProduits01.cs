@@ -29,7 +29,7 @@ namespace BillingDAO
                 //============================================================
                 // 11/02/2021 : Nouveau école base de données Sql Server by ADO.Net de Microsoft
                 // Ouverture de la base de donnée SQL Server
-                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumBdd.SQLServer);
+                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumTypeConnectionSql.TrustedConnectionOrUserId);
 
                 // ==========================================================================
                 // 08/04/2009 : Récupération des comptes de sous Comptabilité
@@ -39,7 +39,7 @@ namespace BillingDAO
                     // Auxiliary accounts and analytic sections are loaded only when the file is an
                     // entity. For a non-entity file these combos stay empty, and
                     // AddHandlerToControlsProduitTPFD disables them too.
-                    szRequete = RenvQrySelectCtrl01.szQryCtrlCompteTiersAndOthers(szRenvCodeDossierEntiteFrm(), (int)ConstantsTypes.EnumCodeSuppAnaCptCptAna.SuppCpt, null, false);
+                    szRequete = RenvQrySelectCtrl01.szQryCtrlCompteTiersAndOthers(szRenvCodeDossierEntiteFrm(), 6, null, false); // 6: the account type Comptes01 gives the FD category
                     clsForDataComboCptAuxFD.LoadDatas(oSqlConnectionLoc, szRequete, "Comptes");
                     clsForDataComboCptAuxFD.ConnectDbComboToDatas(dbcPrdFDCompteAux, "cptLibelleCompte001", "cptCompte", null);
 
@@ -56,7 +56,7 @@ namespace BillingDAO
                 }
 
                 // Il faut récupérer les missions pour MissionCode, DataCombo
-                szRequete = RenvQrySelectCtrl01.szQryCtrlMissionCode((int)ConstantsTypes3.EnumEtatMissionCode.Afficher, true);
+                szRequete = RenvQrySelectCtrl01.szQryCtrlMissionCode(3, true); // 3: every mission code, as lettre de mission or not
                 // The same mission query text feeds four separate loads. Each load runs it again
                 // against the open connection rather than sharing one result set.
                 clsForDataComboMissionCodePrdTP.LoadDatas(oSqlConnectionLoc, szRequete, "MissionCode");
@@ -101,14 +101,14 @@ namespace BillingDAO
                 clsForDataComboPteNoEnregPrdQualification.ConnectDbComboToDatas(dbcPteNoEnregPrdQualification, "prdNomCodeProduit0001", "prdNoEnreg", null);
 
                 // Il faut récupérer les frequences pour MissionBudget,Unité, DataCombo
-                szRequete = RenvQrySelectCtrl01.szQryCtrlPeriodicitePriberelOrFacturation((int)ConstantsTypes3.EnumPeriodiciteModefacturation.Afficher, (int)ConstantsTypes3.EnumEtatPeriodicitePlanning.Afficher, true);
+                szRequete = RenvQrySelectCtrl01.szQryCtrlPeriodicitePriberelOrFacturation(1, 3, true); // as the other periodicity combos load it
                 // Frequencies are bound by "mbuNoEnreg". The value stored for the activity is that
                 // record number, not the displayed label.
                 clsForDataComboPteNoEnregMbu.LoadDatas(oSqlConnectionLoc, szRequete, "Periodicite");
                 clsForDataComboPteNoEnregMbu.ConnectDbComboToDatas(dbcPteNoEnregMbu, "mbuNomCodePeriodicite001", "mbuNoEnreg", null);
 
                 // Il faut récupérer les collaborateurs liés au Planning
-                szRequete = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, (int)ConstantsTypes3.EnumCollaborateurPlanning.Afficher, true, null, null);
+                szRequete = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, (int)EnumChoixCollaboActifInactif.ActifInactif, true, null, null);
                 // Only staff flagged for the planning display are offered here.
                 clsForDataComboPteNoEnregCol.LoadDatas(oSqlConnectionLoc, szRequete, "Collaborateurs");
                 clsForDataComboPteNoEnregCol.ConnectDbComboToDatas(dbcPteNoEnregCol, "colNomCodeCollabo0001", "colNoEnreg", null);
@@ -161,7 +161,7 @@ namespace BillingDAO
                 //============================================================
                 // 11/02/2021 : Nouveau école base de données Sql Server by ADO.Net de Microsoft
                 // Ouverture de la base de donnée SQL Server
-                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumBdd.SQLServer);
+                ClassesDAO.LibraryBdd.OpenConnectionSQLWithSqlConnection(ref oSqlConnectionLoc, (int)ConstantsTypes.EnumTypeConnectionSql.TrustedConnectionOrUserId);
 
                 // szCodeCategorieArg picks the category whose families are listed. A call for
                 // another category replaces the whole list in dbcFamilleActivite.

@@ -237,8 +237,8 @@ namespace BillingDAO.Forms
             strGestionEtatFactuArg.cmdAideEtat.Visible = strGestionEtatFactuArg.bButtonHelpVisible;
             switch (strGestionEtatFactuArg.strDatesForEtat.enumDatesForEtatListeFrm)
             {
-                case ConstantsTypes.EnumDatesForEtatListe.DatesClotures:
-                case ConstantsTypes.EnumDatesForEtatListe.DatesSaisies:
+                case ConstantsTypes.EnumDatesForEtatListe.DatesLibres:
+                case ConstantsTypes.EnumDatesForEtatListe.DatesImposees:
                     strGestionEtatFactuArg.lblTexteExplicatifForDates.Visible = true;
                     strGestionEtatFactuArg.lblTexteExplicatifForDates.Text = ClassesDAO.EtatFactu01.szRenvLibForLblExplicatifDateOnEtats(ref strGestionEtatFactuArg.strDatesForEtat);
                     break;

@@ -316,14 +316,14 @@ namespace BillingDAO.Forms
         /// </summary>
         private void LoadDatasAutreOnStruEtatsFactu(ref StruEtatsFactu strEtatsFactuArg, ref StruGestionEtatFactu strGestionEtatFactuArg)
         {
-            // The three enums are reset to Aucun before any visibility check, so a hidden tab or
-            // group always reports Aucun. Removing this reset would leak values from a previous
+            // The three enums are reset to None before any visibility check, so a hidden tab or
+            // group always reports None. Removing this reset would leak values from a previous
             // run.
-            strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.Aucun;
+            strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.None;
 
-            strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.Aucun;
+            strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.None;
 
-            strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.Aucun;
+            strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.None;
 
             if (strGestionEtatFactuArg.bOngletAutreVisible)
             {
@@ -333,25 +333,25 @@ namespace BillingDAO.Forms
                     // when this group is hidden.
                     strEtatsFactuArg.strEtatsFactuValues.bEtatCompFactuComptaDiffOnlyResFrm = Convert.ToBoolean(this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkEtatCompFactuComptaDiffOnly, false)));
 
-                    // If no sort option is checked, the sort stays at Aucun from the reset above.
+                    // If no sort option is checked, the sort stays at None from the reset above.
                     if (optEtatCompFactuComptaTriNomDossier.Checked)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.NomDuDossierComptable;
+                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.NomDossier;
                     }
 
                     if (optEtatCompFactuComptaTriRaisonSocialeDossier.Checked)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.RaisonSocialeDuDossier;
+                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.RaisonSocialeDossier;
                     }
 
                     if (optEtatCompFactuComptaTriDateNoFacture.Checked)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.DateFactureNoFacture;
+                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.DateNoFacture;
                     }
 
                     if (optEtatCompFactuComptaTriNoDateFacture.Checked)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.NoFactureDateFacture;
+                        strEtatsFactuArg.strEtatsFactuValues.enumTriEtatCompFactuComptaResFrm = EnumTriEtatCompFactuCompta.NoDateFacture;
                     }
                 }
 
@@ -364,23 +364,23 @@ namespace BillingDAO.Forms
 
                     if (temp == false)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.NePreseEnCompteCeux;
+                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.SansAnouveaux;
                     }
                     else
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.PrisenCmpteCeux;
+                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeJournalResFrm = EnumGrdLivreTypeJournal.AvecAnouveaux;
                     }
 
                     // Only two lettering options are tested. If neither is checked, the type stays
-                    // at Aucun.
+                    // at None.
                     if (optEtatCPTAGrdLivCliChoixEcrAvecEcrituresLettrees.Checked)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.AvecRetourPasOriginaux;
+                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.AvecEcrituresLettrees;
                     }
 
                     if (optEtatCPTAGrdLivCliChoixEcrSansEcrituresLettrees.Checked)
                     {
-                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.SansRetoutPasLettrage;
+                        strEtatsFactuArg.strEtatsFactuValues.enumGrdLivreTypeLettrageResFrm = EnumGrdLivreTypeLettrage.SansEcrituresLettrees;
                     }
                 }
 

@@ -335,7 +335,7 @@ namespace BillingDAO.Forms
                             break;
                         case EnumDatesForEtatListe.DatesImposees:
 
-                            var lDateDiff = ClassesDAO.Library.DateDiff(EnumIntervalDate.intervalParJour,
+                            var lDateDiff = ClassesDAO.Library.DateDiff(EnumIntervalDate.Days,
                                 strEtatsFactuArg.strEtatsFactuValues.vDateDebut01Princip,
                                 strEtatsFactuArg.strEtatsFactuValues.vDateFin01Princip);
                             // The limit depends on the same bPeriodeTrimestre flag that chose the
@@ -380,7 +380,7 @@ namespace BillingDAO.Forms
                         case EnumDatesForEtatListe.DatesLibres:
                             break;
                         case EnumDatesForEtatListe.DatesImposees:
-                            var lDateDiff = ClassesDAO.Library.DateDiff(EnumIntervalDate.intervalParJour,
+                            var lDateDiff = ClassesDAO.Library.DateDiff(EnumIntervalDate.Days,
                                 strEtatsFactuArg.strEtatsFactuValues.vDateDebutEvtAct,
                                 strEtatsFactuArg.strEtatsFactuValues.vDateFinEvtAct);
                             if (!strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre)
@@ -423,7 +423,7 @@ namespace BillingDAO.Forms
                             break;
                         case EnumDatesForEtatListe.DatesImposees:
 
-                            var lDateDiff = ClassesDAO.Library.DateDiff(EnumIntervalDate.intervalParJour,
+                            var lDateDiff = ClassesDAO.Library.DateDiff(EnumIntervalDate.Days,
                                 strEtatsFactuArg.strEtatsFactuValues.vDateDebutOlg,
                                 strEtatsFactuArg.strEtatsFactuValues.vDateFinOlg);
                             if (!strGestionEtatFactuArg.strDatesForEtat.bPeriodeTrimestre)

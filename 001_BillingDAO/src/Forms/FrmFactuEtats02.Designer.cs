@@ -79,11 +79,11 @@ namespace BillingDAO.Forms
 
             if (this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkPrendreEnCompteJournauxAN, false) == false)
             {
-                this.gEnumGrdLivreTypeJournalResFrm = CalneLia.BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.SansEcrituresDuJournalAN;
+                this.gEnumGrdLivreTypeJournalResFrm = CalneLia.BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.SansAnouveaux;
             }
             else
             {
-                this.gEnumGrdLivreTypeJournalResFrm = CalneLia.BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.AvecEcrituresDuJournalAN;
+                this.gEnumGrdLivreTypeJournalResFrm = CalneLia.BillingCore.ConstantsTypes.EnumGrdLivreTypeJournal.AvecAnouveaux;
             }
 
             // fermer la forme

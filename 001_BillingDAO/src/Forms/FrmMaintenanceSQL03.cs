@@ -741,18 +741,18 @@ namespace BillingDAO.Forms
             // connections. The new connection stays open after the method returns and is reused by
             // the combo loaders until the next load closes it.
             ObjetConnection?.Close();
-            ObjetConnection = new SqlConnection(ModBdd3.ConstantesDao.ConnectionStringCoala);
+            ObjetConnection = new SqlConnection(this.ClassesDAO.LibraryBdd.ConnectionString());
             ObjetConnection.Open();
 
             // ---------------------------------------------
             // Chargement de la combo des entites facturees
             // ---------------------------------------------
-            clsForDataComboEntiteProd.ChargerClsForDataCombo("SP_REQUETEENTITESFAC", ObjetConnection);
+            clsForDataComboEntiteProd.LoadDatas(ObjetConnection, "SP_REQUETEENTITESFAC", "EntitesFac");
             // DataSource is set before DisplayMember and ValueMember, so the first binding briefly
             // shows the default text of each row until the members are applied. The column names
             // "Code" and "NoEnreg" must match the columns returned by SP_REQUETEENTITESFAC, or the
             // list shows the type name and SelectedValue is not the record number.
-            dbcCodeEntiteSelProd.DataSource = clsForDataComboEntiteProd.ClsGetDataCombo;
+            dbcCodeEntiteSelProd.DataSource = clsForDataComboEntiteProd.ObjetDataTableDbCombo;
             dbcCodeEntiteSelProd.DisplayMember = "Code";
             dbcCodeEntiteSelProd.ValueMember = "NoEnreg";
 
@@ -774,7 +774,7 @@ namespace BillingDAO.Forms
             // Checked before building the SqlConnection so an empty or null connection string
             // gives a readable message instead of an exception from Open(). LoadCboEntiteFac has
             // no such check, so in that method an empty string reaches Open() directly.
-            if(ModBdd3.ConstantesDao.ConnectionStringCoala == null ||  ModBdd3.ConstantesDao.ConnectionStringCoala.Length == 0)
+            if(this.ClassesDAO.LibraryBdd.ConnectionString() == null ||  this.ClassesDAO.LibraryBdd.ConnectionString().Length == 0)
             {
                 MessageBox.Show("ERREUR : La propriété ConnectionStringCoala est vide.");
                 return;
@@ -785,17 +785,17 @@ namespace BillingDAO.Forms
             // entity combo was loaded with; this only works because that combo's data has already
             // been read by then.
             ObjetConnection?.Close();
-            ObjetConnection = new SqlConnection(ModBdd3.ConstantesDao.ConnectionStringCoala);
+            ObjetConnection = new SqlConnection(this.ClassesDAO.LibraryBdd.ConnectionString());
             ObjetConnection.Open();
 
             // ---------------------------------------------
             // Chargement de la combo des groupes
             // ---------------------------------------------
-            clsForDataComboGrpFactProd.ChargerClsForDataCombo("SP_REQUETEGROUPES", ObjetConnection);
+            clsForDataComboGrpFactProd.LoadDatas(ObjetConnection, "SP_REQUETEGROUPES", "Groupes");
             // The columns "Code" and "NoEnreg" must exist in the result of SP_REQUETEGROUPES.
             // SelectedValue then carries the group's record number, while the list displays its
             // code.
-            dbcGroupeFacturationSelProd.DataSource = clsForDataComboGrpFactProd.ClsGetDataCombo;
+            dbcGroupeFacturationSelProd.DataSource = clsForDataComboGrpFactProd.ObjetDataTableDbCombo;
             dbcGroupeFacturationSelProd.DisplayMember = "Code";
             dbcGroupeFacturationSelProd.ValueMember = "NoEnreg";
         }

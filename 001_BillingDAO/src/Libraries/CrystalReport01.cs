@@ -23,6 +23,25 @@ namespace BillingDAO.Libraries
         }
 
         /// <summary>
+        /// Query of the invoices the modelling tool works on (ImprFact08): with no invoice number,
+        /// the invoices staged in TempImportMP100 for this user and application (the selection
+        /// ImprFact01.RechQryForTimAndFacImpr joins to), else that invoice alone. The staging
+        /// table read is returned in szTableTemporaireArg.
+        /// </summary>
+        public string szRenvQryForFacturesModelisation(ref StruArg strArgArg, ref string szTableTemporaireArg, bool bSansNoEnregFacArg, int? vlNoEnregFacArg)
+        {
+            if (bSansNoEnregFacArg)
+            {
+                szTableTemporaireArg = "TempImportMP100";
+                return "Select * From TempImportMP100 Where timNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false)
+                    + " And timCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strArgArg.strArgConst.vszCodeAppliCptaImprFact, false)
+                    + " Order By timNoEnregFac";
+            }
+            szTableTemporaireArg = "";
+            return "Select facNoEnreg From Factures Where facNoEnreg = " + Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(vlNoEnregFacArg));
+        }
+
+        /// <summary>
         /// Writes the content of the file strImgArg.vszImgPathFileNameImage into the ImageGI row
         /// numbered strImgArg.vlImgNoEnreg.
         /// </summary>
