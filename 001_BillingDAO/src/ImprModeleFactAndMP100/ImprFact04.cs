@@ -23,10 +23,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
             ClassesDAO = myClassesDAO;
         }
 
-        // IMPR_FACTURES : impression des factures lues dans le fichier XML (hands on to ImprFact05, which prints the PDF of the invoices read from the XML)
+        // IMPR_FACTURES : imprimer les factures (the sibling entry point that prints the invoices of the argument file)
         public void LancerImpressionAndNumerotationFactures(StruArg strArgArg)
         {
-            ClassesDAO.ImprFact05.LancerGenerationPDFFacturesWithReadXml(strArgArg);
+            ClassesDAO.ImprFact01.LancerImprimerFactures(ref strArgArg);
         }
 
         // MAINTENANCE_FACTUREPDF
@@ -35,10 +35,104 @@ namespace BillingDAO.ImprModeleFactAndMP100
             ClassesDAO.ImprFact10.LancerMaintenanceFacturesPdfSqlWithReadXml(strArgArg);
         }
 
+        // CALCULER_DATAS_FACTURES et recalcul d'une facture : alimente les données calculées des factures
+        // (one invoice when vlNoEnregFacArg is given) through the invoice loop of ImprFact01.
+        public void LancerCalculDonneesCalculeesFacture(StruArg strArgArg, bool bOpenDataBaseArg, bool bCloseDataBaseArg, bool bAffCpteurArg,
+            EnumLoadFileXml enumLoadFileXmlArg, bool bWithNoEnregFacInArgsArg, int? vlNoEnregFacArg = null)
+        {
+            LancerTraitementFactures(strArgArg, bOpenDataBaseArg, bCloseDataBaseArg, bAffCpteurArg, enumLoadFileXmlArg, bWithNoEnregFacInArgsArg, vlNoEnregFacArg,
+                EnumTypeTraitementImprFactures.AlimenterDonneesCalculeesFactures, EnumAppelNumeroterFactures.AlimenterDonneesCalculees);
+        }
+
+        // Fichiers JSON d'impression d'une facture (designer de modèles)
+        public void LancerGenererFichiersJsonImpressionOneFacture(ref StruArg strArgArg, int? vlNoEnregFacArg)
+        {
+            LancerTraitementFactures(strArgArg, true, true, false, EnumLoadFileXml.Yes, true, vlNoEnregFacArg,
+                EnumTypeTraitementImprFactures.GenererFichiersJSONFactures, EnumAppelNumeroterFactures.GenererFichiersJson);
+        }
+
+        // Same pattern as ImprFact01.LancerNumeroterPdfOneFacture: load the billing settings, set the job kind, run the invoice loop
+        private bool LancerTraitementFactures(StruArg strArgArg, bool bOpenDataBaseArg, bool bCloseDataBaseArg, bool bAffCpteurArg,
+            EnumLoadFileXml enumLoadFileXmlArg, bool bWithNoEnregFacInArgsArg, int? vlNoEnregFacArg, int iTypeTraitementArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)
+        {
+            var strImprFacturesNew = new StruImprFactures(ArgumentsDAO, ClassesDAO);
+            strImprFacturesNew.Initialize();
+            strImprFacturesNew.strArg = strArgArg;
+            ClassesDAO.ImprFact01.LoadElementFacturationXmlForStruImprFactures(ref strImprFacturesNew, bOpenDataBaseArg, bCloseDataBaseArg, enumLoadFileXmlArg);
+            strImprFacturesNew.RechActivationHorodatageFactures(bOpenDataBaseArg, bCloseDataBaseArg);
+            strImprFacturesNew.iTypeTraitement = iTypeTraitementArg;
+            strImprFacturesNew.vlNoEnregFacImprFrm = vlNoEnregFacArg;
+            EnumImprFactElectro enumImprFactElectro = EnumImprFactElectro.None;
+
+            return ClassesDAO.ImprFact01.ImprimerCalculerFactures(ref strImprFacturesNew, bOpenDataBaseArg, bCloseDataBaseArg, bAffCpteurArg, bWithNoEnregFacInArgsArg, vlNoEnregFacArg,
+                enumAppelNumeroterFacturesArg, ref enumImprFactElectro, EnumEndPrgException.No);
+        }
+
+        // Met dans TempImportMP100 (poste, application de l'impression) les factures à traiter ; true si au moins une.
+        // Only the single-invoice case is written: the batch selection rule of the print job
+        // (szRenvQryWhereImprFactures) is private to ImprFact01 and cannot be told from the callers,
+        // so with no invoice number nothing is staged and the callers take their "no invoice" path.
+        public bool bLancerConstituerListeFacturesInTempImportMP100(ref StruArg strArgArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg,
+            bool bOpenDataBaseArg, bool bCloseDataBaseArg, int? vlNoEnregFacArg)
+        {
+            bool bOut = false;
+            string szQry;
+
+            if (bOpenDataBaseArg)
+            {
+                ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strArgArg, 3, EnumBaseOpened.BaseGI);
+            }
+            ClassesDAO.SupprTablesTemp01.SupprTempImportMP100(strArgArg, strArgArg.strArgConst.vszCodeAppliCptaImprFact);
+            if (ClassesDAO.CopyLibrary.lNullZero(vlNoEnregFacArg) != 0)
+            {
+                szQry = "Insert Into TempImportMP100 (timNoPoste, timCodeApplication, timNoEnregFac) Select ";
+                szQry += ClassesDAO.Library.szRenvChaineSQL(strArgArg.GetUserIdCoalaFrm(), false) + ", ";
+                szQry += ClassesDAO.Library.szRenvChaineSQL(strArgArg.strArgConst.vszCodeAppliCptaImprFact, false) + ", ";
+                szQry += "facNoEnreg From Factures Where facNoEnreg = ";
+                szQry += ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFacArg, false);
+                ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql);
+                bOut = true;
+            }
+            if (bCloseDataBaseArg)
+            {
+                ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
+            }
+            return bOut;
+        }
+
+        // Traite les factures mises dans TempImportMP100 (PDF, régénération des PDF, factures électroniques)
+        public void LancerNumerotationFactures(ref StruArg strArgArg, ref StruImprFactElectro strImprFactElectroArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)
+        {
+            var strImprFacturesNew = new StruImprFactures(ArgumentsDAO, ClassesDAO);
+            strImprFacturesNew.Initialize();
+            strImprFacturesNew.strArg = strArgArg;
+            ClassesDAO.ImprFact01.LoadElementFacturationXmlForStruImprFactures(ref strImprFacturesNew, true, false, EnumLoadFileXml.Yes);
+            strImprFacturesNew.RechActivationHorodatageFactures(false, false);
+            strImprFacturesNew.strImprFactElectro = strImprFactElectroArg;
+            EnumImprFactElectro enumImprFactElectro = EnumImprFactElectro.NotElectro;
+            switch (enumAppelNumeroterFacturesArg)
+            {
+                case EnumAppelNumeroterFactures.RegenererPDF:
+                    strImprFacturesNew.iTypeTraitement = EnumTypeTraitementImprFactures.GenererPDFRegenererFactures;
+                    break;
+                case EnumAppelNumeroterFactures.GenererFactureElectro:
+                    strImprFacturesNew.iTypeTraitement = EnumTypeTraitementImprFactures.GenererPDFFacturesElectro;
+                    enumImprFactElectro = EnumImprFactElectro.Electro;
+                    break;
+                default:
+                    strImprFacturesNew.iTypeTraitement = EnumTypeTraitementImprFactures.GenererPDFFactures;
+                    break;
+            }
+            ClassesDAO.ImprFact01.ImprimerCalculerFactures(ref strImprFacturesNew, false, true, true, false, default(int?), enumAppelNumeroterFacturesArg,
+                ref enumImprFactElectro, EnumEndPrgException.No);
+            strImprFactElectroArg = strImprFacturesNew.strImprFactElectro;
+        }
+
         // Renseigne les chemins du PDF (et du PDF électronique) puis génère le PDF par la modélisation
         public bool bRensStruAndGenererPDFFactureWithModelisation(ref StruImprFactures strImprFacturesArg, EnumEndPrgException enumEndPrgExceptionArg,
             string szPathArg, string szFileNamePdfArg, string szFileNamePdfElectroArg, int? vlNoEnregFacArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg)
         {
+            strImprFacturesArg.vlNoEnregFacImprFrm = vlNoEnregFacArg;
             strImprFacturesArg.strFacGenerPDF.szOnePdfFileNamePath = System.IO.Path.Combine(szPathArg ?? "", szFileNamePdfArg ?? "");
             if (!string.IsNullOrEmpty(szFileNamePdfElectroArg))
             {
@@ -48,10 +142,65 @@ namespace BillingDAO.ImprModeleFactAndMP100
             return clsModelisationFacture03.bGenererPDFFactureWithModelisation(ref strImprFacturesArg, enumEndPrgExceptionArg, enumAppelNumeroterFacturesArg);
         }
 
-        // Chemin du PDF de la facture électronique : même dossier que le PDF imprimé
-        public void RensPathFileNamePdfFactureElectro(ref StruImprFactures strImprFacturesArg, string szPathArg, string szFileNamePdfArg, bool bTempArg)
+        // Chemin du PDF de la facture électronique
+        public void RensPathFileNamePdfFactureElectro(ref StruImprFactures strImprFacturesArg, string szPathArg, string szFileNamePdfArg, bool bOnTempDirectoryArg)
         {
-            strImprFacturesArg.strFacGenerPDF.szOnePdfElectroFileNamePath = System.IO.Path.Combine(szPathArg ?? "", szFileNamePdfArg ?? "");
+            strImprFacturesArg.strImprFactElectro.szPathPdfElectro = szPathArg;
+            strImprFacturesArg.strImprFactElectro.szNamePdfElectro = szFileNamePdfArg;
+            strImprFacturesArg.strImprFactElectro.szPathFileNamePdfElectro = System.IO.Path.Combine(szPathArg ?? "", szFileNamePdfArg ?? "");
+            strImprFacturesArg.strImprFactElectro.bFileNamePdfElectroIsOnTempDirectory = bOnTempDirectoryArg;
+        }
+
+        // Same rule as the batch selection of electronic invoices (ImprFact01.RensQryWhereFactureElectro):
+        // state I or C, calculated data filled in.
+        public bool IsFactureCompatibleFactureElectro(ref TableFactures strFacArg)
+        {
+            string szEtat = ClassesDAO.CopyLibrary.szNullVide(strFacArg.vszFacEtat);
+            return (szEtat == "I" || szEtat == "C") && ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strFacArg.viFacDatasCalculeesRenseignees);
+        }
+
+        // Electronic invoices are the French format: the workstation's billing country must be FR
+        public bool IsPaysPosteCompatibleFactureElectro(ref StruImprFactures strImprFacturesArg)
+        {
+            return Microsoft.VisualBasic.Strings.UCase(ClassesDAO.CoalaIni.szRenvCoalaIniCodePaysFacturation()) == "FR";
+        }
+
+        // The making of the electronic invoice file itself cannot be told from its callers or siblings:
+        // not written. The invoice is reported in error, so the run lists it and goes on.
+        public void GenererOneFactureElectronique(ref StruImprFactures strImprFacturesArg, EnumEndPrgException enumEndPrgExceptionArg)
+        {
+            strImprFacturesArg.strImprFactElectro.bExisteErreursOneFacture = true;
+            strImprFacturesArg.strImprFactElectro.szDescrErreurOneFacture = "Génération de la facture électronique non disponible.";
+            strImprFacturesArg.strImprFactElectro.bExisteErreursOthers = true;
+        }
+
+        // UPDATE_HASVERSION : enregistre la version du logiciel (as MajStruBase01 does after a structure update)
+        public void UpdateHashVersion(StruArg strArgArg, EnumEndPrgException enumEndPrgExceptionArg)
+        {
+            try
+            {
+                ArgumentsDAO.billingService.AddNewVersion();
+            }
+            catch (System.Exception ex)
+            {
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "UpdateHashVersion", "", EnumWithArgLineCmde.Yes, enumEndPrgExceptionArg, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
+            }
+        }
+
+        // BILLING_CHECKER : vérifie qu'une version du logiciel est enregistrée dans la base (GetLastNoEnregScx) ;
+        // the result goes to the result file like the other checks (read from the sibling UPDATE_HASVERSION job).
+        public void LanceBillingChecker(StruArg strArgArg)
+        {
+            bool bResult = false;
+            try
+            {
+                bResult = ArgumentsDAO.billingService.GetLastNoEnregScx() != 0;
+            }
+            catch (System.Exception ex)
+            {
+                ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "LanceBillingChecker", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.No, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog);
+            }
+            ClassesDAO.ContenuRepertoire01.LanceEcrireResultTrueFalseInFileNameResultTest(strArgArg, bResult);
         }
     }
 }
