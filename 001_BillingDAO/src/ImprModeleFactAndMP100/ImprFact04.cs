@@ -69,7 +69,9 @@ namespace BillingDAO.ImprModeleFactAndMP100
         }
 
         // Met dans TempImportMP100 (poste, application de l'impression) les factures à traiter ; true si au moins une.
-        // Only the single-invoice case is written: the batch selection rule of the print job
+        // The PDF regeneration and electronic-invoice loops select by the filter and do not read
+        // TempImportMP100 (ImprFact01.OpenRecordSetFacImprAndCompta), so they go on. For the others
+        // only the single-invoice case is written: the batch selection rule of the print job
         // (szRenvQryWhereImprFactures) is private to ImprFact01 and cannot be told from the callers,
         // so with no invoice number nothing is staged and the callers take their "no invoice" path.
         public bool bLancerConstituerListeFacturesInTempImportMP100(ref StruArg strArgArg, EnumAppelNumeroterFactures enumAppelNumeroterFacturesArg,
@@ -93,6 +95,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQry, strArgArg.strTbaSql);
                 bOut = true;
             }
+            else if (enumAppelNumeroterFacturesArg == EnumAppelNumeroterFactures.RegenererPDF || enumAppelNumeroterFacturesArg == EnumAppelNumeroterFactures.GenererFactureElectro)
+            {
+                bOut = true;
+            }
             if (bCloseDataBaseArg)
             {
                 ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
@@ -108,6 +114,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             strImprFacturesNew.strArg = strArgArg;
             ClassesDAO.ImprFact01.LoadElementFacturationXmlForStruImprFactures(ref strImprFacturesNew, true, false, EnumLoadFileXml.Yes);
             strImprFacturesNew.RechActivationHorodatageFactures(false, false);
+            ClassesDAO.ImprFact01.RensNoEnregFacImprForStruImprFactures(ref strImprFacturesNew);
             strImprFacturesNew.strImprFactElectro = strImprFactElectroArg;
             EnumImprFactElectro enumImprFactElectro = EnumImprFactElectro.NotElectro;
             switch (enumAppelNumeroterFacturesArg)
