@@ -40,6 +40,7 @@ using CalneLia.SolviVan;
 using Sage.Authorisation.SolviVan.Helpers;
 using DocumentsService = CalneLia.Kernel.Core.Documents.DocumentsService;
 using CalneLia.Edi.Services;
+using CloudConnectorConfig = CalneLia.CloudConnector.Services.CloudConnectorConfig;
 
 namespace CalneLia.MireVan
 {
@@ -258,7 +259,7 @@ namespace CalneLia.MireVan
                                                                                             EndPoint = ConfigurerCoala.configurerCoalaClass.ServicesConfig.LinkupEndPoint,
                                                                                             BankinEndPoint = ConfigurerCoala.configurerCoalaClass.ServicesConfig.BankingEndPoint,
                                                                                             Environment = ConfigurerCoala.configurerCoalaClass.GetLinkUpEnv(),
-                                                                                            CloudIdStoragePartition = site.ComputeCloudIdStoragePartitionKey(OAuth2App.LinkUp),
+                                                                                            CloudIdStoragePartition = site.ComputeCloudIdStoragePartitionKey(OAuth2App.Linkup),
                                                                                           };
 
                                                                                           var linkupService = new LinkUpService(loggerInstance,

@@ -10,5 +10,6 @@ namespace CalneLia.Core.Services
         void DeleteCompanyApplication(string institutionId, Guid applicationId);
         void DeleteEntitiesApplication(string applicationId);
         List<IApplicationEntity> GetCompanyApplications(string institutionId);
+        bool CheckActivatedCompanieForAnApplication(string applicationName, string companyId);
     }
 }

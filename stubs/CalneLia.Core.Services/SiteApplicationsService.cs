@@ -12,5 +12,7 @@ namespace CalneLia.Core.Services
         public void DeleteCompanyApplication(string institutionId, Guid applicationId) { }
         public void DeleteEntitiesApplication(string applicationId) { }
         public List<IApplicationEntity> GetCompanyApplications(string institutionId) { return new List<IApplicationEntity>(); }
+        /// <summary>Whether the company has the application among its applications.</summary>
+        public bool CheckActivatedCompanieForAnApplication(string applicationName, string companyId) { return GetCompanyApplications(companyId).Exists(a => a.Name == applicationName); }
     }
 }

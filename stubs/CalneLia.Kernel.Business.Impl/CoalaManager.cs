@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Business.Impl
 {
     /// <summary>The site's key and user checks: no key is held here, so HasKey always refuses.</summary>
-    public class CoalaManager
+    public class CoalaManager : CalneLia.Core.Services.ICoalaService
     {
         public static CoalaManager Instance { get; } = new CoalaManager();
 

@@ -11,6 +11,6 @@ namespace CalneLia.Kernel.Core.Common
     public class SqlServerConfig
     {
         public string Server { get { return SiteSettings.Get("SqlServer", "127.0.0.1"); } }
-        public string Password { get { return SiteSettings.Get("SqlPassword", ""); } }
+        public System.Security.SecureString Password { get { var p = new System.Security.SecureString(); foreach (var c in SiteSettings.Get("SqlPassword", "")) p.AppendChar(c); return p; } }
     }
 }

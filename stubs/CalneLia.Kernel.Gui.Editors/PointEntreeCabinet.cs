@@ -21,6 +21,9 @@ namespace CalneLia.Kernel.Gui.Editors
             return new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(new CalneLia.Kernel.Core.CoalaType.CoalaCollection(), new CalneLia.Kernel.Core.CoalaType.CoalaCollection());
         }
 
+        /// <summary>The host's base configuration menu (not part of this suite): opens nothing.</summary>
+        public void MenuConfiguration() { }
+
         public void ComputeTraitementsEtAdministration()
         {
         }

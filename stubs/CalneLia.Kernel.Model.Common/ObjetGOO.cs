@@ -20,6 +20,11 @@ namespace CalneLia.Kernel.Model.Common
 
         public void SetTouch_(bool touched) { Touched = touched; }
 
+        public string GetCode() { return Code; }
+        /// <summary>Whether another user holds the object's lock: no lock server here, so never.</summary>
+        public bool EstLocke() { return false; }
+        public object GetValueIdFor_date_(string key, int date) { return Valeurs[key]; }
+
         /// <summary>Opens the object's editor: the host's editors are not part of this program, so none opens (null).</summary>
         public virtual CalneLia.Kernel.Gui.Editors.EditeurGOO Editeur() { return null; }
 

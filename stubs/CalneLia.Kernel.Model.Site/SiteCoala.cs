@@ -13,6 +13,14 @@ namespace CalneLia.Kernel.Model.Site
 
         public SiteEs _LeSite() => LeSite;
 
+        public PortailCollaboratif PortailCollaboratif { get; set; }
+        public PortailEdi PortailEdi { get; set; }
+
+        /// <summary>The site's special collaborators (TNI, COALA, SYSTEME): this site holds none.</summary>
+        public CollaborateurConnecte _Tni() { return null; }
+        public CollaborateurConnecte _Coala() { return null; }
+        public CollaborateurConnecte _Systeme() { return null; }
+
         /// <summary>The collaborator signed in (null before Connecter succeeds).</summary>
         public CollaborateurConnecte CollaborateurConnecte { get; set; }
 

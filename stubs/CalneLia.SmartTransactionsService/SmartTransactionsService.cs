@@ -14,6 +14,9 @@ namespace CalneLia.SmartTransactionsService
         {
         }
 
+        /// <summary>The companies activated for the invoice automation: the host service holds none here.</summary>
+        public System.Collections.Generic.List<SmartTransactionsCompany> GetSmartTransactionsCompanies() { return new System.Collections.Generic.List<SmartTransactionsCompany>(); }
+
         public SmartTransactionsService()
         {
         }

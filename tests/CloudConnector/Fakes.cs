@@ -51,6 +51,7 @@ namespace Tests.CloudConnector
         public void DeleteCompanyApplication(string institutionId, Guid applicationId) => Log.Add("delete app " + applicationId);
         public void DeleteEntitiesApplication(string applicationId) => Log.Add("delete entities app " + applicationId);
         public List<IApplicationEntity> GetCompanyApplications(string institutionId) => CompanyApplications;
+        public bool CheckActivatedCompanieForAnApplication(string applicationName, string companyId) => CompanyApplications.Exists(a => a.Name == applicationName);
         public Guid GetCompanyIdBySiren(string siren) => Guid.Empty;
         public IEnumerable<JToken> GetCountries() => new JArray();
         public string GetCompanyContainerSas(string siren) => null;

@@ -79,7 +79,7 @@ namespace CalneLia.MireVan.IoC
                     {
                         Environment = ConfigurerCoala.configurerCoalaClass.GetLinkUpEnv(),
                         CloudIdStoragePartition = SageSiteCoala.siteCoalaClass._LeSite().ComputeCloudIdStoragePartitionKey(
-                            OAuth2App.Accountant) + CommandLineArgsHelperSfaExtensions.GetUserId().ToString(),
+                            OAuth2App.SageBusinessCloud) + CommandLineArgsHelperSfaExtensions.GetUserId().ToString(),
                     };
                 })
                 .AddSolviVanAuthentication()

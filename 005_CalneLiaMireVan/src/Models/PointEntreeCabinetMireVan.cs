@@ -13,6 +13,8 @@ using CalneLia.Kernel.Database.Sos;
 using CalneLia.Kernel.Gui.Dialog;
 using CalneLia.Kernel.Gui.Editors;
 using CalneLia.Kernel.Gui.Forms.Telemetrie;
+using CalneLia.Kernel.Model.Common;
+using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.MireVan.Services;
 using CalneLia.MireVan.Events;
