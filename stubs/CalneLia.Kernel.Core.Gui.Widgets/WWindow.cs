@@ -25,6 +25,11 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
         }
 
         /// <summary>Shows the window at its normal size.</summary>
+        public void Maximize()
+        {
+            WindowState = FormWindowState.Maximized;
+        }
+
         public void Restore()
         {
             WindowState = FormWindowState.Normal;

@@ -10,7 +10,13 @@ namespace CalneLia.Kernel.Model.Common
     {
         private readonly SortedDictionary<int, object> values = new SortedDictionary<int, object>();
 
-        public CoalaCollection Dates() { var c = new CoalaCollection(); c.AddRange(values.Keys.ToList()); return c; }
+        public DateCollection Dates() { var c = new DateCollection(); c.AddRange(values.Keys.ToList()); return c; }
+
+        /// <summary>The day numbers of a dated value: a collection of ints.</summary>
+        public class DateCollection : CoalaCollection, IEnumerable<int>
+        {
+            IEnumerator<int> IEnumerable<int>.GetEnumerator() { return this.Cast<int>().GetEnumerator(); }
+        }
         public object ValeurDate_(int date) { object v; return values.TryGetValue(date, out v) ? v : null; }
         public void SetValeur_date_(object value, int date) { values[date] = value; }
         public object DerniereValeur() { return values.Count == 0 ? null : values.Last().Value; }
