@@ -21,6 +21,7 @@ namespace CopieTableSqlSvr
             ArgumentsDAO argumentsDAO = new ArgumentsDAO();
             ClassesDAO classesDAO = new ClassesDAO(argumentsDAO);
             argumentsDAO.SetClassesDAO(classesDAO);
+            classesDAO.LoadClassesDAO();
 
             if (!argumentsDAO.bChargerStruArguments(string.Join(" ", args), EnumReadFileCopieTableSqlSvrTxt.No))
             {
