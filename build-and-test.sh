@@ -29,8 +29,10 @@ python3 - <<'PY'
 import xml.etree.ElementTree as ET, sys
 try:
     a = ET.parse("tests/results.xml").getroot().find("assembly")
-    print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+    passed, failed = int(a.get('passed')), int(a.get('failed')) + int(a.get('errors', 0))
 except Exception as e:
     print("0 passed, 1 failed"); sys.exit(1)
+print(f"{passed} passed, {failed} failed")
+sys.exit(1 if failed or not passed else 0)
 PY
-[ $rc -eq 0 ]
+# The results file decides (Mono may crash on exit after the runner has written it; rc=$rc).
