@@ -47,5 +47,16 @@ namespace CalneLia.Kernel.Core.Common
             string value;
             return values.TryGetValue(key, out value) ? value : System.Configuration.ConfigurationManager.AppSettings[key] ?? defaultValue;
         }
+
+        /// <summary>Sets the setting and writes it to the settings file (its line replaced, else added).</summary>
+        public static void Set(string key, string value)
+        {
+            var file = chosenFile ?? FileName;
+            var lines = System.IO.File.Exists(file) ? System.IO.File.ReadAllLines(file).ToList() : new List<string>();
+            var i = lines.FindIndex(l => l.IndexOf('=') > 0 && l.Substring(0, l.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase));
+            if (i < 0) lines.Add(key + "=" + value); else lines[i] = key + "=" + value;
+            System.IO.File.WriteAllLines(file, lines);
+            values = null;
+        }
     }
 }

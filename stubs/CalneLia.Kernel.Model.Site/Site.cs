@@ -126,6 +126,13 @@ namespace CalneLia.Kernel.Model.Site
             return null;
         }
 
+        /// <summary>Adds a collaborator of that name and password to the site's collaborators (setting Collaborateurs).</summary>
+        public void AjouterCollaborateur_(string name, string password)
+        {
+            var collaborators = SiteSettings.Get("Collaborateurs") ?? "";
+            SiteSettings.Set("Collaborateurs", collaborators + (collaborators.Length == 0 || collaborators.EndsWith(";") ? "" : ";") + name + ":" + password);
+        }
+
         /// <summary>
         /// A company code made from the text (its letters and digits, upper case, 10 at most) that no
         /// company of the site holds yet: a number is added when needed; "0" when the text gives none.

@@ -11,10 +11,10 @@ using CalneLia.BusinessCloud.Organisation.IoC;
 using CalneLia.Core.Log;
 using CalneLia.Core.Model.Contact;
 using CalneLia.Core.Services;
+using CalneLia.Core.Model.Accounting;
 using CalneLia.Core.Services.Accounting;
 using CalneLia.CloudConnector.IoC;
 using CalneLia.SharedAccounting.Services;
-using CalneLia.SfaConnector.UserManagement;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.MireVan.Services;
@@ -23,6 +23,7 @@ using CalneLia.SfaConnector;
 using CalneLia.SfaConnector.FolderManagement;
 using CalneLia.SfaConnector.Forms;
 using CalneLia.SfaConnector.IoC;
+using CalneLia.SfaConnector.Ledger;
 using CalneLia.SfaConnector.Migration.Folder;
 using CalneLia.SfaConnector.Models;
 using CalneLia.SfaConnector.Storage;
@@ -69,7 +70,7 @@ namespace Tests.Sfa
                 .AddTransient<ISfaClientCreationPresenter, SfaClientCreationPresenter>()
                 .AddTransient<ISfaClientCreationView, ConfirmingView>()
                 .AddSingleton<ISageControlOwnerResolver, NoOwner>()
-                .AddTransient<IUserCreator, NoUserCreation>()
+                .AddSingleton<IAppCredentialResolver>(new Credentials())
                 .BuildServiceProvider();
         }
 
@@ -206,6 +207,63 @@ namespace Tests.Sfa
         }
 
         [Fact]
+        public void SfaUsersRepository_CreatesTheCollaboratorOfANewCloudUser_UnderAFreeName_LinkedToIt()
+        {
+            var userId = Guid.NewGuid();
+            using var server = new LocalServer(r => LocalServer.Ok(new
+            {
+                id = userId, email = "anne.martin@autre.fr", firstName = "Anne", lastName = "Martin", createdAt = "2024-01-02T10:00:00+00:00",
+                userAuths = new[] { new { userId, providerType = "CloudId", principalId = "auth0|xyz" } }
+            }));
+            var contacts = new Contacts();
+            using var services = Services(server, contacts);
+
+            var collaborator = services.GetRequiredService<ISfaUsersRepository>().GetOrCreateCollaboratorAsync("auth0|xyz", userId, null, None).Result;
+
+            Assert.Equal($"/v1/users/{userId}", server.Requests.Single().Url);
+            Assert.Equal("AMARTIN1", collaborator.Nom);
+            Assert.Equal("AMARTIN1", SiteCoala.siteCoalaClass._LeSite().CollaborateurDeNom_("AMARTIN1").Nom);
+            var person = contacts.UpdatedPersons.Single();
+            Assert.Equal(("AMARTIN1", "xyz", userId, "anne.martin@autre.fr", "Anne Martin"), (person.Code, person.CloudId, person.OrgServiceUserId, person.Email, person.FullName));
+        }
+
+        [Fact]
+        public void Ledger_PullsTheYearsAndSalesEntries_InjectsThem_AndArchivesTheReport()
+        {
+            Guid business = Guid.NewGuid(), tenant = Guid.NewGuid(), year = Guid.NewGuid(), nextYear = Guid.NewGuid(), month = Guid.NewGuid(), entry = Guid.NewGuid(), line1 = Guid.NewGuid(), line2 = Guid.NewGuid();
+            var fy = new { id = year, startDate = "2023-01-01T00:00:00+00:00", endDate = "2023-12-31T00:00:00+00:00", periods = new[] { new { id = month, periodPostingType = "Normal" }, new { id = Guid.NewGuid(), periodPostingType = "Closing" } } };
+            var header = new { id = entry, date = "2023-03-01T00:00:00", reference = "FA0001", journalCode = "VT" };
+            using var server = new LocalServer(r =>
+                r.Url.Contains("/product-instances") ? new LocalServer.Answer { Json = new[] { new { id = Guid.NewGuid(), businessId = business, tenantId = tenant, productCode = "eureka", productType = "Client", status = "Active", productLicenses = new[] { new { productLicenseType = "sage_active_starter_client_edition" } } } }, Headers = { ["X-Page"] = "1", ["X-Total-Pages"] = "1" } }
+                : r.Url.Contains("/ledger-entry-items") ? LocalServer.Ok(new[] { new { id = line1, ledgerEntry = header, ledgerAccountCode = "411000", description = "Client Dupont", debit = 120m, credit = 0m }, new { id = line2, ledgerEntry = header, ledgerAccountCode = "706000", description = "Client Dupont", debit = 0m, credit = 120m } })
+                : r.Url.Contains("/financial-years/" + year) ? LocalServer.Ok(fy)
+                : r.Url.Contains("/financial-years") ? LocalServer.Ok(new object[] { fy, new { id = nextYear, startDate = "2024-01-01T00:00:00+00:00", endDate = "2024-12-31T00:00:00+00:00" } })
+                : new LocalServer.Answer());
+            using var services = Services(server, new Contacts());
+            var period = new Tests.SharedAccounting.FakePeriod { CompanyCode = "LEDGER" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            period.CreateJournal("VT", "Ventes", 'V', Guid.Empty);
+            period.CreateAccount("411000", "Clients", Guid.Empty, false);
+            period.CreateAccount("706000", "Prestations", Guid.Empty, false);
+            var ledger = services.GetRequiredService<ILedgerService>();
+
+            ledger.SyncAccountingFromActiveAsync(ledger.GetSyncContextForActiveAsync(business, None).Result, period, None).Wait();
+
+            var sent = server.Requests.Select(r => r.Method + " " + r.Url).ToList();
+            Assert.Equal($"GET /v1/tenant/{tenant}/financial-years?$filter=StartDate ge 2023-01-01&$orderby=StartDate", sent[1]);
+            Assert.Equal($"GET /v1/tenant/{tenant}/financial-years/{year}", sent[2]);
+            Assert.Equal($"GET /v1/tenant/{tenant}/ledgers/c7e35751-af65-6793-9ea0-7052f30f0a6e/financial-years/{year}/periods/{month}/ledger-entry-items?$filter=Transaction.Category eq SalesInvoice&$orderby=LedgerEntry.Date&$expand=RelatedObjects", sent[3]);
+            Assert.Equal("POST /sdata/cloudconnector/imports/report/$publish", sent[4]);
+            Assert.Equal(5, sent.Count);
+            Assert.Equal(nextYear, period.GetAccounting().CreatedPeriods.Single().PeriodUuid);
+            Assert.Equal(new[] { line1.ToString(), line2.ToString() }, period.JournalList.Single().LineList.Select(l => l.Uuid));
+            Assert.Equal(new[] { 120.0, 0.0 }, period.JournalList.Single().LineList.Select(l => l.Debit()));
+            Assert.Equal(1, period.Commits);
+            var archived = JObject.Parse(server.Requests[4].Body);
+            Assert.Equal(("Active", period.CompanyCode), ((string)archived["applicationName"], (string)archived["company"]));
+            Assert.Equal(2, CalneLia.Core.CloudConnector.RefDicoCloudConnectorResults.GetDicoCloudConnectorResults().GetOneCloudConnectorResults(business).EntriesCounter.Added);
+        }
+
+        [Fact]
         public void Ledger_SyncIsEnabledOnlyForTheActiveInstanceOfTheBusiness()
         {
             var business = Guid.NewGuid();
@@ -294,10 +352,9 @@ namespace Tests.Sfa
             public static string Read() => string.Join("\n", Directory.GetFiles(folder, "*.log").Select(File.ReadAllText));
         }
 
-        /// <summary>No collaborator is created in these tests.</summary>
-        private class NoUserCreation : IUserCreator
+        private class Credentials : IAppCredentialResolver
         {
-            public System.Threading.Tasks.Task<string> CreateUserFromSfaAsync(CalneLia.BusinessCloud.Organisation.Response.SageBusinessCloudUser user, CancellationToken cancellationToken) => throw new NotSupportedException();
+            public AppCredential Resolve() => new AppCredential { UserName = "cabinet", UserPassword = "secret" };
         }
 
         private class Role : ICompanyRole

@@ -35,6 +35,7 @@ namespace CalneLia.SfaConnector.IoC
                 .AddTransient<ILedgerServiceDataConverter, LedgerServiceDataConverter>()
                 .AddTransient<ILedgerService, LedgerService>()
                 .AddTransient<IUsersRepository, UsersRepository>()
+                .AddTransient<UserManagement.IUserCreator, UserManagement.UserCreator>()
                 .AddTransient<ISfaUsersRepository, SfaUsersRepository>()
                 .AddSingleton<ISfaService, SfaService>();
         }
