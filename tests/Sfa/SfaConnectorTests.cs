@@ -23,7 +23,6 @@ using CalneLia.SfaConnector;
 using CalneLia.SfaConnector.FolderManagement;
 using CalneLia.SfaConnector.Forms;
 using CalneLia.SfaConnector.IoC;
-using CalneLia.SfaConnector.Ledger;
 using CalneLia.SfaConnector.Migration.Folder;
 using CalneLia.SfaConnector.Models;
 using CalneLia.SfaConnector.Storage;
@@ -123,6 +122,85 @@ namespace Tests.Sfa
             var sent = server.Requests.Single();
             Assert.StartsWith($"/v2/tenant/{Tenant}/clients/{clientId}?$expand=", sent.Url);
             Assert.Equal("Bearer " + LocalServer.Token, sent.Headers["Authorization"]);
+        }
+
+        [Fact]
+        public void SfaService_AWithdrawnPurchaseDisablesSfa_AnUnchangedOneTouchesNothing()
+        {
+            using var server = new LocalServer(Erm);
+            using var services = Services(server, new Contacts());
+            var storage = services.GetRequiredService<ISfaInfoStorage>();
+            storage.StoreAsync(new SfaInfo { ActivationStatus = SfaActivationStatus.Activated, IsSfaEnabled = true, ClientManagementProductInstance = new ProductInstanceInfo { Id = Guid.NewGuid(), TenantId = Tenant } }).Wait();
+            var sfa = (SfaService)services.GetRequiredService<ISfaService>();
+            var rights = SiteCoala.siteCoalaClass._LeSite().GestionDesDroits;
+            void KeyChange(bool heldBefore)
+            {
+                // The host raises both events around a product key change.
+                ((System.ComponentModel.CancelEventHandler)Field(typeof(SessionApplicationCoala), "ProductKeyChanging").GetValue(rights))(rights, new System.ComponentModel.CancelEventArgs());
+                if (heldBefore) Field(typeof(SfaService), "isSfaPurchased").SetValue(sfa, true);
+                ((EventHandler)Field(typeof(SessionApplicationCoala), "ProductKeyChanged").GetValue(rights))(rights, EventArgs.Empty);
+            }
+
+            KeyChange(heldBefore: false);
+            Assert.True(sfa.IsSfaActivated());
+            KeyChange(heldBefore: true);
+
+            Assert.False(sfa.IsSfaActivated());
+            Assert.False(storage.ReadAsync().Result.IsSfaEnabled);
+            Assert.Empty(server.Requests);
+        }
+
+        private static System.Reflection.FieldInfo Field(Type type, string name) => type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        [Fact]
+        public void SfaService_CreatesTheFolderInTheCloudOnlyOnceActivated_AndSyncsItBackInbound()
+        {
+            using var server = new LocalServer(r => r.Method == "GET" && r.Url.Contains("/clients/") ? LocalServer.Ok(new { id = NewId, name = "Dupont et Fils", updatedAt = 1700000000000 }) : Erm(r));
+            var contacts = new Contacts { Company = new Role("I1", new Person { Name = "Dupont SAS" }) };
+            using var services = Services(server, contacts, new Company { Code = "DUPONT", Name = "Dupont SAS", IdEtablissement = "I1", LegalPerson = "Personne morale" });
+            var sfa = services.GetRequiredService<ISfaService>();
+            var site = SiteCoala.siteCoalaClass._LeSite();
+            site.SetSfaService(sfa);
+            SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin");
+            try
+            {
+                Assert.False(sfa.CreateSfaFolder("DUPONT"));
+                Assert.Empty(server.Requests);
+                services.GetRequiredService<ISfaInfoStorage>().StoreAsync(new SfaInfo
+                {
+                    ActivationStatus = SfaActivationStatus.Activated, IsSfaEnabled = true,
+                    ClientManagementProductInstance = new ProductInstanceInfo { Id = Guid.NewGuid(), TenantId = Tenant }, DesktopProductInstance = new ProductInstanceInfo { ProductCode = "ge" }
+                }).Wait();
+
+                Assert.True(sfa.CreateSfaFolder("DUPONT"), LogFiles.Read());
+                Assert.Equal(new[] { "GET", "POST", "POST" }, server.Requests.Select(r => r.Method));
+                Assert.Equal("Dupont SAS", (string)JObject.Parse(server.Requests[1].Body)["name"]);
+
+                ((Role)contacts.Company).ErmId = NewId;
+                sfa.InboundSyncSfaFolder(NewId);
+                for (var i = 0; i < 100 && contacts.Updated.Count < 2; i++) Thread.Sleep(50);
+
+                Assert.StartsWith($"GET /v2/tenant/{Tenant}/clients/{NewId}?$expand=", server.Requests[3].Method + " " + server.Requests[3].Url);
+                Assert.Equal("Dupont et Fils", contacts.Updated.Last().CompanyPerson.Name);
+            }
+            finally
+            {
+                site.SetSfaService(new SfaServiceOff());
+                SiteCoala.siteCoalaClass._CollaborateurConnecte_(null);
+            }
+        }
+
+        [Theory]
+        [InlineData("12, bis rue de la Paix", 12, "Bis", "rue de la Paix", "12 Bis rue de la Paix")]
+        [InlineData("3 B avenue Foch", 3, "B", "avenue Foch", "3 B avenue Foch")]
+        [InlineData("rue Bis", null, null, "rue Bis", "rue Bis")]
+        [InlineData(" ", null, null, null, "")]
+        public void AddressLine_SplitsIntoNumberSuffixAndStreet_AndJoinsBack(string line, int? number, string bister, string street, string joined)
+        {
+            var parts = GeErmAddressConverter.TryExtractAddressValues(line);
+
+            Assert.Equal((number, bister, street), parts);
+            Assert.Equal(joined, GeErmAddressConverter.CalculateAddress(parts.number?.ToString(), parts.bister, parts.address1));
         }
 
         [Fact]
@@ -314,6 +392,7 @@ namespace Tests.Sfa
             public List<ICollaboratorPerson> UpdatedPersons = new List<ICollaboratorPerson>();
 
             public new ICompanyRole GetCompanyByInstitutionId(object institutionId) => Company?.InstitutionId == (string)institutionId ? Company : null;
+            public new ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => Company?.ErmId == ermClientId ? Company : null;
             public new void UpdateCompanyRole(ICompanyRole company) => Updated.Add(company);
             public new ICollaboratorRole GetCollaboratorByAuth0(string auth0) => null;
             public new ICollaboratorRole GetCollaboratorByEmail(string email) => Collaborator?.CollaboratorPerson.Email == email ? Collaborator : null;
@@ -365,7 +444,7 @@ namespace Tests.Sfa
             public Guid CloudConnectorId { get; set; }
             public ICompanyPerson CompanyPerson { get; }
             public bool IsEntity => false;
-            public Guid? ErmId => null;
+            public Guid? ErmId { get; set; }
             public bool LinkUpEnabled => false;
             public string DisplayName => CompanyPerson?.Name;
         }
