@@ -130,5 +130,27 @@ namespace Tests.Billing
 
             Assert.Equal("MOD", File.ReadAllText(Path.Combine(root, "local", "bases", "temporaire", "ResultTest.txt")).Trim());
         }
+
+        // ENVOI_CHGTMISSION_VERS_COOL with its two fetch steps on: the time files and the
+        // mission-change acknowledgements waiting on the Cool server (the folder Cool of the local
+        // bases) are moved into the site's temps and ChgtMission\AcRecChgtMiss folders; TRUE.
+        [Fact]
+        public void CoolExchangeFetchesTimeFilesAndAcknowledgements()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "b1start-" + Guid.NewGuid().ToString("N"));
+            string cool = Path.Combine(root, "local", "bases", "Cool", "cabinet", "local", "bases");
+            Directory.CreateDirectory(Path.Combine(cool, "temps"));
+            Directory.CreateDirectory(Path.Combine(cool, "ChgtMission", "AcRecChgtMiss"));
+            File.WriteAllText(Path.Combine(cool, "temps", "TP_ABC.xml"), "<VALBEDOR/>");
+            File.WriteAllText(Path.Combine(cool, "ChgtMission", "AcRecChgtMiss", "AcRecChgtMiss.0000042.c.xml"), "<VALBEDOR/>");
+
+            RunStart("ENVOI_CHGTMISSION_VERS_COOL", root,
+                "<bLancerRecupFileTempsXmlOnCoolFrm>1</bLancerRecupFileTempsXmlOnCoolFrm><bLancerRecupFilesArChgtMissFromCoolFrm>1</bLancerRecupFilesArChgtMissFromCoolFrm>");
+
+            Assert.Equal("TRUE", File.ReadAllText(Path.Combine(root, "local", "bases", "temporaire", "ResultTest.txt")).Trim());
+            Assert.True(File.Exists(Path.Combine(root, "local", "bases", "temps", "TP_ABC.xml")));
+            Assert.True(File.Exists(Path.Combine(root, "local", "bases", "ChgtMission", "AcRecChgtMiss", "AcRecChgtMiss.0000042.c.xml")));
+            Assert.Empty(Directory.GetFiles(cool, "*", SearchOption.AllDirectories));
+        }
     }
 }
