@@ -53,5 +53,57 @@ namespace Tests.Billing
                 Assert.Contains("jj/mm/aaaa", doc.MainDocumentPart.Document.Body.InnerText);
             }
         }
+
+        // The quote's service lines (as DevisWord01 adds a mission's services): the template row
+        // holding the bookmark takes the first service, each next service gets a copy of the row
+        // below it; column 0 holds the label, columns 1 and 2 the ticked and unticked boxes.
+        [Fact]
+        public void ServiceLinesFillTheTemplateRowThenCopiesOfIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "DevisWord-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string quote = Path.Combine(dir, "Devis.docx");
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(quote, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                doc.AddMainDocumentPart().Document = new Document(new Body(new Table(new TableRow(
+                    new TableCell(new Paragraph(new BookmarkStart { Name = "DEB_1", Id = "1" }, new BookmarkEnd { Id = "1" })),
+                    new TableCell(new Paragraph()), new TableCell(new Paragraph())))));
+            }
+            var a = new ArgumentsDAO();
+            var c = new ClassesDAO(a);
+            a.SetClassesDAO(c);
+            c.LoadClassesDAO();
+            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = Path.Combine(dir, "site");
+            var devis = new StruDatasDevisWord(a, c);
+            devis.Initialize();
+            devis.strArg = a.strArg;
+            devis.strErrConvertPdf.bOk = true;
+            devis.strErrConvertPdf.szPathForErreursLog = c.CoalaIni.szPathLocalBasesTemporaryFiles();
+            devis.szPathFileNameDocumentDocDevisPresentation = quote;
+
+            c.DevisWord01.OpenDocumentXmlOnStruDatasDevisWord(ref devis, false);
+            c.DevisWord02.RechTableRowOneLinePrestationToDocWordPresentationDevis(ref devis, "DEB_1");
+            Assert.True(devis.bNewRowExists);
+            devis.lCpteurLineInTableCell = 0;
+            foreach (var service in new[] { Tuple.Create("Bilan", false), Tuple.Create("Paie", true) })
+            {
+                devis.cell = null;
+                c.DevisWord02.AddNewRowAndRechCellOneLinePrestationDevis(ref devis);
+                c.DevisWord02.AddTableCellTextOneLinePrestationDevis(ref devis, 0, service.Item1);
+                c.DevisWord02.AddCheckBoxTrueFalseOneLinePrestationDevis(ref devis, 1, !service.Item2);
+                c.DevisWord02.AddCheckBoxTrueFalseOneLinePrestationDevis(ref devis, 2, service.Item2);
+                devis.lCpteurLineInTableCell++;
+            }
+            c.DevisWord01.CloseDocWordXmlPresentationDevisOneElement(ref devis);
+
+            Assert.True(devis.strErrConvertPdf.bOk);
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(quote, false))
+            {
+                TableRow[] rows = doc.MainDocumentPart.Document.Body.Descendants<TableRow>().ToArray();
+                Assert.Equal(new[] { "Bilan", "Paie" }, rows.Select(r => r.Elements<TableCell>().First().InnerText));
+                Assert.Equal(new[] { "F0FE", "F0A8" }, rows[0].Descendants<SymbolChar>().Select(s => s.Char.Value));
+                Assert.Equal(new[] { "F0A8", "F0FE" }, rows[1].Descendants<SymbolChar>().Select(s => s.Char.Value));
+            }
+        }
     }
 }
