@@ -10,10 +10,37 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
     /// <summary>The framework's list: a ListBox.</summary>
     public class WList : ListBox
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic BeDeselectable(params object[] args)
+        private bool deselectable;
+        private bool binding;
+
+        /// <summary>The list may stand with no item selected: its data is bound with none selected.</summary>
+        public void BeDeselectable()
         {
-            return null;
+            deselectable = true;
+        }
+
+        /// <summary>The list's items; a deselectable list shows them with none selected (and raises no selection while binding).</summary>
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                binding = deselectable;
+                try
+                {
+                    base.DataSource = value;
+                    if (deselectable) ClearSelected();
+                }
+                finally
+                {
+                    binding = false;
+                }
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            if (!binding) base.OnSelectedIndexChanged(e);
         }
     }
 }

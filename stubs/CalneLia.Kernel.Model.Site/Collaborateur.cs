@@ -41,10 +41,10 @@ namespace CalneLia.Kernel.Model.Site
             return rights.Contains("*") || rights.Contains(right);
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        /// <summary>The company groups the collaborator may reach: the site's groups.</summary>
         public dynamic GroupesAccessibles_(params object[] args)
         {
-            return null;
+            return new CalneLia.Kernel.Core.CoalaType.CoalaCollection(SiteCoala.siteCoalaClass._LeSite().GroupesDossiers);
         }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>

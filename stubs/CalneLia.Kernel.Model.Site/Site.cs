@@ -93,7 +93,9 @@ namespace CalneLia.Kernel.Model.Site
         {
             if (string.IsNullOrEmpty(code)) return null;
             var folder = System.IO.Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "dossiers", code);
-            return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
+            if (!System.IO.Directory.Exists(folder)) return null;
+            var groupe = System.Linq.Enumerable.FirstOrDefault(GroupesDossiers, g => System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<CalneLia.Kernel.Model.Dossier.Dossier>(g.Dossiers), d => d.Code == code));
+            return new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder, Groupe = groupe };
         }
 
         public AuthenticationMethod GetAuthenticationMethod()

@@ -1,0 +1,167 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalneLia.Kernel.Core.Common;
+using CalneLia.Kernel.Model.Dossier;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan;
+using CalneLia.MireVan.Forms;
+using CalneLia.MireVan.IoC;
+using CalneLia.MireVan.Models;
+using CalneLia.SfaConnector.Models;
+using CalneLia.SfaConnector.Storage;
+using Tests.BusinessCloud;
+using Xunit;
+
+namespace Tests.MireVan
+{
+    /// <summary>
+    /// The program started once for the process as Program.Run starts it (App.Start with the login window
+    /// and the main window, signed in by -login/-password), its service URLs at a local server.
+    /// DependencyManager builds its container once, with the URLs of that moment.
+    /// </summary>
+    internal sealed class StartedProgram
+    {
+        private static readonly Lazy<StartedProgram> instance = new Lazy<StartedProgram>(() => new StartedProgram());
+        /// <summary>The started program, its site's settings in use again (other tests switch them).</summary>
+        public static StartedProgram Instance
+        {
+            get
+            {
+                SiteSettings.Use(Path.Combine(instance.Value.Site, "site.settings"));
+                return instance.Value;
+            }
+        }
+
+        public static readonly Guid ClientId = Guid.NewGuid();
+        public LocalServer Erm { get; }
+        public string Site { get; }
+        public MainForm MainForm { get; }
+        public bool Started { get; }
+        public string Messages { get; }
+
+        private StartedProgram()
+        {
+            Erm = new LocalServer(r => LocalServer.Ok(new { id = ClientId, name = "Dupont SAS" }));
+            var urls = new[] { "ErmUrl", "BridgeUrl", "LedgerServiceUrl", "SageActiveUrl", "OrganisationUrl", "AccessControlUrl", "ClientManagementUrl", "HttpServerRootUrl" };
+            Site = SiteFixture.Create(urls.Select(u => u + "=" + Erm.BaseUrl.TrimEnd('/')).ToArray());
+            Directory.CreateDirectory(Path.Combine(Site, "dossiers", "ACME"));
+            var groupe = new GroupeDeDossiers { Code = "G1", Nom = "Clients" };
+            groupe.AjouterDossierDeNom_("ACME");
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            CommandLineArgsHelper.AddArgWithValueIfAbsent(Tuple.Create("-login", "ADMIN"));
+            CommandLineArgsHelper.AddArgWithValueIfAbsent(Tuple.Create("-password", "admin"));
+
+            var error = new StringWriter();
+            var stdErr = Console.Error;
+            Console.SetError(error);
+            using (ClickMessages())
+            {
+                MainForm = new MainForm(App.Instance);
+                Started = App.Instance.Start(new LoginDialog(App.Instance), MainForm);
+            }
+            Console.SetError(stdErr);
+            Messages = error.ToString();
+        }
+
+        /// <summary>Closes each message box and error window as it shows.</summary>
+        public static IDisposable ClickMessages()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    box.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+
+    [Collection("WinForms")]
+    public class StartTests
+    {
+        [Fact]
+        public void HelpModePrintsTheOptions()
+        {
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CalneLia.MireVan.exe");
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" -help") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var program = Process.Start(start))
+            {
+                var output = program.StandardOutput.ReadToEnd();
+                program.WaitForExit();
+                Assert.StartsWith("Usage: Coala.exe [OPTIONS]", output);
+                Assert.Contains("-l, --login=VALUE", output);
+                Assert.Contains("--edit", output);
+                Assert.Equal(0, program.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void StartSignsInAndStopsAtTheGEPurchaseCheck()
+        {
+            var program = StartedProgram.Instance;
+            Assert.False(program.Started);
+            Assert.Equal("ADMIN", SiteCoala.siteCoalaClass._CollaborateurConnecte().Nom);
+            Assert.Same(program.MainForm, App.LePointEntreeCabinetMireVan.Window);
+            Assert.Contains("Vous n'avez pas les droits d'ouvrir l'application MireVan.", program.Messages);
+        }
+
+        /// <summary>#16: App.Start hands the site DependencyManager's ISfaService, whose calls reach the ERM server.</summary>
+        [Fact]
+        public void TheSiteSfaServiceIsTheConnectorsAndAsksTheCloud()
+        {
+            var program = StartedProgram.Instance;
+            var tenant = Guid.NewGuid();
+            DependencyManager.GetRequiredService<ISfaInfoStorage>().StoreAsync(new SfaInfo
+            {
+                ActivationStatus = SfaActivationStatus.Activated, IsSfaEnabled = true,
+                ClientManagementProductInstance = new ProductInstanceInfo { Id = Guid.NewGuid(), TenantId = tenant }
+            }).Wait();
+            var sfa = SiteCoala.siteCoalaClass._LeSite().SfaService;
+
+            Assert.Same(DependencyManager.GetRequiredService<ISfaService>(), sfa);
+            Assert.True(sfa.IsSfaActivated());
+            Assert.True(sfa.GetUserHasAccessToClientAsync(StartedProgram.ClientId).Result);
+            Assert.StartsWith($"/v2/tenant/{tenant}/clients/{StartedProgram.ClientId}", program.Erm.Requests.Last().Url);
+        }
+
+        [Fact]
+        public void MainFormLoadsTheFavouritesAndTheTabsBehindTheCheck()
+        {
+            var program = StartedProgram.Instance;
+            App.Instance.FavoritesCompaniesService.AddFavoriteCompany("ACME");
+            var form = program.MainForm;
+            // Without the browser runtime beside the program the main window ends the program when it loads.
+            var runtime = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebView2Runtime"));
+            try
+            {
+                using (StartedProgram.ClickMessages())
+                {
+                    form.Show();
+                    runtime.Delete();
+                    // What App.Start does past the check.
+                    form.InitApplication();
+                    App.Instance.Parameters = MireVanParameter.GetInstance;
+                    App.Instance.MireVanPresenter.LoadData();
+                }
+                var presenter = App.Instance.MireVanPresenter;
+                var current = typeof(MireVanPresenter).GetField("currentModel", BindingFlags.Instance | BindingFlags.NonPublic);
+                var shown = (MireVanModel)current.GetValue(presenter);
+                Assert.Equal("dossier", shown.Name);
+                Assert.Contains(shown.Commands, c => c.Name == "Liste des dossiers");
+
+                shown.SelectModel("collaborateur");
+                Assert.Equal("collaborateur", ((MireVanModel)current.GetValue(presenter)).Name);
+                Assert.Equal(new[] { "ACME" }, presenter.GetCompanies().Select(c => c.Code));
+            }
+            finally
+            {
+                form.Hide();
+            }
+        }
+    }
+}
