@@ -9,6 +9,7 @@ using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.MireVan;
 using CalneLia.MireVan.Forms;
+using CalneLia.MireVan.Forms.Billing;
 using CalneLia.MireVan.IoC;
 using CalneLia.MireVan.Models;
 using CalneLia.SfaConnector.Models;
@@ -161,6 +162,36 @@ namespace Tests.MireVan
             finally
             {
                 form.Hide();
+            }
+        }
+
+        /// <summary>The company's outstanding tile opens its window once (a visible one is reused); an unreachable billing server is told in the window.</summary>
+        [Fact]
+        public void TheFinancialOutstandingTileOpensOneWindowThatTellsTheServerIsUnreachable()
+        {
+            StartedProgram.Instance.ToString();
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            File.AppendAllText(Path.Combine(StartedProgram.Instance.Site, "site.settings"), $"\nBillingConnectionString=Data Source=127.0.0.1,{port};Initial Catalog=Billing;User ID=sa;Password=x;Connect Timeout=2\n");
+            StartedProgram.Instance.ToString();
+            var company = new Company { Code = "ACME", Name = "Acme SA" };
+
+            CompanyModel.GetInstance().OpenFinancialOutStanding(company);
+            var form = Application.OpenForms.OfType<FinancialOutstandingForm>().Single(f => f.CompanyCode == "ACME");
+            try
+            {
+                CompanyModel.GetInstance().OpenFinancialOutStanding(company);
+                Assert.Single(Application.OpenForms.OfType<FinancialOutstandingForm>());
+                Assert.Equal("Acme SA - Facturation et encours financier", form.Text);
+                var error = form.Controls.Find("errorLabel", true).Single();
+                Assert.True(error.Visible);
+                Assert.StartsWith("Souci de connection avec le server Sql", error.Text);
+            }
+            finally
+            {
+                form.Close();
             }
         }
     }
