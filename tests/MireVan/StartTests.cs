@@ -111,6 +111,22 @@ namespace Tests.MireVan
             Assert.Contains("Vous n'avez pas les droits d'ouvrir l'application MireVan.", program.Messages);
         }
 
+        [Fact]
+        public void TheLoginWindowSignsInOnlyWithTheRightPassword()
+        {
+            StartedProgram.Instance.ToString();
+            var dialog = new LoginDialog(App.Instance) { UserName = "ADMIN ", Password = "wrong" };
+            using (StartedProgram.ClickMessages())
+            {
+                Assert.False(dialog.SignIn());
+            }
+            Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+            dialog.Password = "admin";
+            Assert.True(dialog.SignIn());
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal("ADMIN", SiteCoala.siteCoalaClass._CollaborateurConnecte().Nom);
+        }
+
         /// <summary>#16: App.Start hands the site DependencyManager's ISfaService, whose calls reach the ERM server.</summary>
         [Fact]
         public void TheSiteSfaServiceIsTheConnectorsAndAsksTheCloud()
