@@ -88,7 +88,7 @@ namespace CalneLia.Kernel.Model.Site
             return SiteSettings.Get("ConnecteurCloud", "0") == "1" ? 1L : 0L;
         }
 
-        /// <summary>The company of that code: its folder under the site's "dossiers" folder, else null.</summary>
+        /// <summary>The company of that code: its folder under the site's "dossiers" folder (in the site group that holds it), else null.</summary>
         public CalneLia.Kernel.Model.Dossier.Dossier DossierDeNom_(string code)
         {
             if (string.IsNullOrEmpty(code)) return null;
