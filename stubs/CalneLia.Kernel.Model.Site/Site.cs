@@ -88,12 +88,14 @@ namespace CalneLia.Kernel.Model.Site
             return SiteSettings.Get("ConnecteurCloud", "0") == "1" ? 1L : 0L;
         }
 
-        /// <summary>The company of that code: its folder under the site's "dossiers" folder, else null.</summary>
+        /// <summary>The company of that code: its folder under the site's "dossiers" folder (in the site group that holds it), else null.</summary>
         public CalneLia.Kernel.Model.Dossier.Dossier DossierDeNom_(string code)
         {
             if (string.IsNullOrEmpty(code)) return null;
             var folder = System.IO.Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "dossiers", code);
-            return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
+            if (!System.IO.Directory.Exists(folder)) return null;
+            var groupe = System.Linq.Enumerable.FirstOrDefault(GroupesDossiers, g => System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<CalneLia.Kernel.Model.Dossier.Dossier>(g.Dossiers), d => d.Code == code));
+            return new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder, Groupe = groupe };
         }
 
         public AuthenticationMethod GetAuthenticationMethod()
