@@ -9,7 +9,8 @@ namespace CalneLia.Kernel.Core.Gui.Widgets.Wizard
 {
     /// <summary>
     /// A wizard window: a title, the selected page, and Help, Back, Next, Finish and Cancel buttons
-    /// set by the page. Next and Back follow the page's NextPage/PreviousPage, else the order of Pages.
+    /// set by the page. Next and Back follow the page's NextPage/PreviousPage, else the order of Pages;
+    /// Next stays on a page whose ValidatePage cancels, Back stays when BeforeBack cancels.
     /// </summary>
     public class Wizard : Form, System.ComponentModel.ISupportInitialize
     {
@@ -27,6 +28,7 @@ namespace CalneLia.Kernel.Core.Gui.Widgets.Wizard
 
         public event System.ComponentModel.CancelEventHandler BeforeCancel;
         public event EventHandler Back;
+        public event System.ComponentModel.CancelEventHandler BeforeBack;
         public event EventHandler Next;
         public event System.ComponentModel.CancelEventHandler BeforeFinish;
         public event EventHandler Finish;
@@ -40,8 +42,20 @@ namespace CalneLia.Kernel.Core.Gui.Widgets.Wizard
             Controls.Add(buttonBar);
             Controls.Add(titleLabel);
             WizardHelpButton.Click += (s, e) => Help?.Invoke(this, EventArgs.Empty);
-            WizardBackButton.Click += (s, e) => { Back?.Invoke(this, EventArgs.Empty); GoTo(selectedPage?.PreviousPage ?? PageAt(-1)); };
-            WizardNextButton.Click += (s, e) => { Next?.Invoke(this, EventArgs.Empty); GoTo(selectedPage?.NextPage ?? PageAt(1)); };
+            WizardBackButton.Click += (s, e) =>
+            {
+                var args = new System.ComponentModel.CancelEventArgs();
+                BeforeBack?.Invoke(this, args);
+                if (args.Cancel) return;
+                Back?.Invoke(this, EventArgs.Empty);
+                GoTo(selectedPage?.PreviousPage ?? PageAt(-1));
+            };
+            WizardNextButton.Click += (s, e) =>
+            {
+                if (selectedPage != null && !selectedPage.OnValidatePage()) return;
+                Next?.Invoke(this, EventArgs.Empty);
+                GoTo(selectedPage?.NextPage ?? PageAt(1));
+            };
             WizardFinishButton.Click += (s, e) =>
             {
                 var args = new System.ComponentModel.CancelEventArgs();
@@ -75,6 +89,12 @@ namespace CalneLia.Kernel.Core.Gui.Widgets.Wizard
         {
             get { return selectedPage; }
             set { GoTo(value); }
+        }
+
+        /// <summary>Sets the wizard's window title.</summary>
+        public void SetTitle(string title)
+        {
+            Text = title;
         }
 
         public void BeginInit()

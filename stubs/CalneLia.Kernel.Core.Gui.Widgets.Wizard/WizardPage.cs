@@ -15,6 +15,17 @@ namespace CalneLia.Kernel.Core.Gui.Widgets.Wizard
             Dock = DockStyle.Fill;
         }
 
+        /// <summary>Raised when Next leaves the page: cancelling keeps the page.</summary>
+        public event System.ComponentModel.CancelEventHandler ValidatePage;
+
+        /// <summary>Raises ValidatePage: whether the page may be left.</summary>
+        public bool OnValidatePage()
+        {
+            var args = new System.ComponentModel.CancelEventArgs();
+            ValidatePage?.Invoke(this, args);
+            return !args.Cancel;
+        }
+
         public string Title { get; set; }
         public string Description { get; set; }
         public WizardPage NextPage { get; set; }

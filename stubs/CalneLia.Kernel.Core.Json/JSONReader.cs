@@ -8,6 +8,10 @@ namespace CalneLia.Kernel.Core.Json
     /// <summary>Reads the JSON text of its stream into the kernel's JSON model.</summary>
     public class JSONReader : JsonAbstractParser
     {
+        public JSONReader() { }
+
+        public JSONReader(CoalaStream stream) { _Stream = stream; }
+
         public CoalaStream _Stream { get; set; }
 
         public JSONAbstract Parse() { return (JSONAbstract)ParseRoot(_Stream.ReadToEnd()); }

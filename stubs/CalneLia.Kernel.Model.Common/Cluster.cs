@@ -5,5 +5,6 @@ namespace CalneLia.Kernel.Model.Common
     public class Cluster
     {
         public bool Touched { get; set; }
+        public void Touch() { Touched = true; }
     }
 }

@@ -17,6 +17,15 @@ namespace CalneLia.Kernel.Model.Common
         {
             IEnumerator<int> IEnumerable<int>.GetEnumerator() { return this.Cast<int>().GetEnumerator(); }
         }
+        private readonly List<object> raw = new List<object>();
+
+        /// <summary>Adds to the stored form: three header items (type, flags, end), then date and value pairs.</summary>
+        public void Add(object item)
+        {
+            raw.Add(item);
+            if (raw.Count > 3 && raw.Count % 2 == 1) values[System.Convert.ToInt32(raw[raw.Count - 2])] = item;
+        }
+
         public object ValeurDate_(int date) { object v; return values.TryGetValue(date, out v) ? v : null; }
         public void SetValeur_date_(object value, int date) { values[date] = value; }
         public object DerniereValeur() { return values.Count == 0 ? null : values.Last().Value; }

@@ -9,6 +9,8 @@ namespace CalneLia.Kernel.Model.Common
     {
         public class ObjetSDataClass
         {
+            public ObjetSData NewInstance() { return new ObjetSData(); }
+
             public CoalaCollection _FromJSONArray_cluster_(bool readOnly, JSONArray array, Cluster cluster)
             {
                 var list = new CoalaCollection();
@@ -23,6 +25,26 @@ namespace CalneLia.Kernel.Model.Common
         }
 
         public static readonly ObjetSDataClass objetSDataClass = new ObjetSDataClass();
+
+        /// <summary>The record's class and address (e.g. "Role", "/mongo/Role/ID").</summary>
+        public string ClassName { get; private set; }
+        public string Uri { get; private set; }
+
+        /// <summary>Makes the object a new record of that class at that address.</summary>
+        public void InitializeNew_uri_(string className, string uri)
+        {
+            ClassName = className;
+            Uri = uri;
+        }
+
+        /// <summary>Adds the record to the database: the stand-in database keeps no record.</summary>
+        public void AddIntoDatabase() { }
+
+        /// <summary>Marks the record as changed.</summary>
+        public void Touch() { SetTouch_(true); Cluster.Touch(); }
+
+        /// <summary>Writes the record: the stand-in database keeps no record, so it is no longer changed.</summary>
+        public void Commit() { SetTouch_(false); }
 
         /// <summary>Runs the class's boolean rule of that name: the stand-in has no rule, so false.</summary>
         public bool ExecuterRubriqueBoolenneDeNom_au_(string name, int date) { return false; }

@@ -109,6 +109,9 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
+        /// <summary>Reloads the company's contacts from the contacts service: the stand-in keeps none in the company.</summary>
+        public void ReloadContacts() { }
+
         /// <summary>The company's tree nodes (its applications).</summary>
         public CalneLia.Kernel.Core.CoalaType.CoalaCollection Fils { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
     }

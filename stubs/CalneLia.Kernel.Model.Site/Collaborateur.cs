@@ -41,10 +41,10 @@ namespace CalneLia.Kernel.Model.Site
             return rights.Contains("*") || rights.Contains(right);
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        /// <summary>The groups of files the collaborator may use for the activity: the site sets no rights by group, so all the site's groups.</summary>
         public dynamic GroupesAccessibles_(params object[] args)
         {
-            return null;
+            return SiteCoala.siteCoalaClass._LeSite().GroupesDossiers;
         }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>

@@ -96,6 +96,20 @@ namespace CalneLia.Kernel.Model.Site
             return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
         }
 
+        /// <summary>The site's companies, not loaded: those of its groups, then the other folders of its "dossiers" folder.</summary>
+        public System.Collections.Generic.List<CalneLia.Kernel.Model.Dossier.Dossier> DossiersSansChargement()
+        {
+            var list = new System.Collections.Generic.List<CalneLia.Kernel.Model.Dossier.Dossier>();
+            foreach (CalneLia.Kernel.Model.Dossier.GroupeDeDossiers groupe in GroupesDossiers)
+                list.AddRange(System.Linq.Enumerable.OfType<CalneLia.Kernel.Model.Dossier.Dossier>(groupe.Dossiers));
+            var folder = System.IO.Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "dossiers");
+            if (System.IO.Directory.Exists(folder))
+                foreach (var sub in System.IO.Directory.GetDirectories(folder))
+                    if (!list.Exists(d => string.Equals(d.Code, System.IO.Path.GetFileName(sub), System.StringComparison.OrdinalIgnoreCase)))
+                        list.Add(DossierDeNom_(System.IO.Path.GetFileName(sub)));
+            return list;
+        }
+
         public AuthenticationMethod GetAuthenticationMethod()
         {
             return authenticationMethod;

@@ -392,11 +392,11 @@ namespace CalneLia.MireVan.Forms.Administration
             // Get the information message from the enum
             string info = string.IsNullOrEmpty(informationMessage) ? this.rm.GetString(information.ToString()) : informationMessage;
 
-            // Only Bon opens a dialog; any other value is ignored. The message is resolved as in
+            // Only MandatoryAttributeEDI opens a dialog; any other value is ignored. The message is resolved as in
             // ShowError.
             switch (information)
             {
-                case CompanyCreationAssistantWizardInformation.Bon:
+                case CompanyCreationAssistantWizardInformation.MandatoryAttributeEDI:
                     {
                         CoalaCommonDialog.MessageInfo_(info, "Information", null);
                     }
@@ -741,7 +741,7 @@ namespace CalneLia.MireVan.Forms.Administration
             // widget is renamed this returns null and its rows are not drawn at all.
             var listContacts = GetNameList((ComboBox)sender);
             if (listContacts == null) return;
-            var attachesImage = Kernel.Core.CoalaType.CoalaImage.GetResourceFromName("boutonradioenfonce");
+            var attachesImage = Kernel.Core.Gui.CoalaImage.GetResourceFromName("boutonradioenfonce");
             Brush brush = SystemBrushes.WindowText;
             if (e.Index > -1)
             {
@@ -779,7 +779,7 @@ namespace CalneLia.MireVan.Forms.Administration
 
         private void Widget_DrawItemSie(object sender, DrawItemEventArgs e)
         {
-            var attachesImage = Kernel.Core.CoalaType.CoalaImage.GetResourceFromName("boutonradioenfonce");
+            var attachesImage = Kernel.Core.Gui.CoalaImage.GetResourceFromName("boutonradioenfonce");
             Brush brush = SystemBrushes.WindowText;
             if (e.Index > -1)
             {
@@ -813,7 +813,7 @@ namespace CalneLia.MireVan.Forms.Administration
 
         private void Widget_DrawItemOga(object sender, DrawItemEventArgs e)
         {
-            var attachesImage = Kernel.Core.CoalaType.CoalaImage.GetResourceFromName("boutonradioenfonce");
+            var attachesImage = Kernel.Core.Gui.CoalaImage.GetResourceFromName("boutonradioenfonce");
             Brush brush = SystemBrushes.WindowText;
             if (e.Index > -1)
             {
