@@ -1,6 +1,5 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System.Collections.Generic;
-using CalneLia.Kernel.CoalaScript.Type;
 
 namespace CalneLia.Kernel.Model.Common
 {

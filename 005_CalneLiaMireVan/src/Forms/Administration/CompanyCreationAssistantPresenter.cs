@@ -577,7 +577,7 @@ namespace CalneLia.MireVan.Forms.Administration
                 return;
             }
 
-            var aVariable = (CalneLia.Kernel.CoalaScript.Type.Tiroir)dosOuDp._Classe().TrouverVariableDeNom_(nomVar);
+            var aVariable = (Tiroir)dosOuDp._Classe().TrouverVariableDeNom_(nomVar);
             if (aVariable != null)
             {
                 // Only variables declared as historised get the dated entry. All others are
@@ -592,7 +592,7 @@ namespace CalneLia.MireVan.Forms.Administration
         {
             // Unlike AffecterValeur, this writes the integer even when it is zero, because there
             // is no blank check.
-            var aVariable = (CalneLia.Kernel.CoalaScript.Type.Tiroir)dosOuDp._Classe().TrouverVariableDeNom_(nomVar);
+            var aVariable = (Tiroir)dosOuDp._Classe().TrouverVariableDeNom_(nomVar);
             if (aVariable != null)
             {
                 int dte2 = aVariable._Historique() ? dte : int.MinValue;

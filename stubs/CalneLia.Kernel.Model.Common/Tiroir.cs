@@ -1,5 +1,5 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
-namespace CalneLia.Kernel.CoalaScript.Type
+namespace CalneLia.Kernel.Model.Common
 {
     /// <summary>An attribute of a kernel class: its type code and whether it is dated.</summary>
     public class Tiroir
