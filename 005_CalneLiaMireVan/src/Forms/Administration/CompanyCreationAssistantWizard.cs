@@ -392,8 +392,8 @@ namespace CalneLia.MireVan.Forms.Administration
             // Get the information message from the enum
             string info = string.IsNullOrEmpty(informationMessage) ? this.rm.GetString(information.ToString()) : informationMessage;
 
-            // Only MandatoryAttributeEDI opens a dialog; any other value is ignored. The message is resolved as in
-            // ShowError.
+            // Only MandatoryAttributeEDI opens a dialog; any other value is ignored. The message is
+            // resolved as in ShowError.
             switch (information)
             {
                 case CompanyCreationAssistantWizardInformation.MandatoryAttributeEDI:
