@@ -17,13 +17,6 @@ namespace CalneLia.MireVan.Forms
     }
 }
 
-namespace CalneLia.MireVan.Forms.Administration
-{
-    public class CompanyCreationAssistantWizard : Form
-    {
-    }
-}
-
 namespace CalneLia.MireVan.Forms.EInvoicing
 {
     public class EInvoicingEntriesForm : WWindow

@@ -42,7 +42,7 @@ namespace CalneLia.Kernel.Model.Site
         }
 
         /// <summary>The company groups the collaborator may reach: the site's groups.</summary>
-        public dynamic GroupesAccessibles_(params object[] args)
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection GroupesAccessibles_(params object[] args)
         {
             return new CalneLia.Kernel.Core.CoalaType.CoalaCollection(SiteCoala.siteCoalaClass._LeSite().GroupesDossiers);
         }
