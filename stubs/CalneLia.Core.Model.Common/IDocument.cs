@@ -13,5 +13,8 @@ namespace CalneLia.Core.Model.Common
 
         /// <summary>Frees what the document holds.</summary>
         void ClearDocument();
+
+        /// <summary>Writes the document to that file.</summary>
+        void Save(string fileName);
     }
 }

@@ -21,6 +21,11 @@ namespace CalneLia.Kernel.Core.Documents
             return pageNumber == 1 ? image : null;
         }
 
+        public void Save(string fileName)
+        {
+            image?.Save(fileName);
+        }
+
         public void ClearDocument()
         {
             image?.Dispose();

@@ -7,6 +7,7 @@ namespace CalneLia.Kernel.Model.Accounting
     {
         public System.DateTime DateDebut { get; set; }
         public System.DateTime DateFin { get; set; }
+        public object Cluster { get; set; }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Comptabilite(params object[] args)

@@ -1,0 +1,9 @@
+// Stand-in for the maker's CalneLia.Kernel.Invoices library: only the members this project calls.
+namespace CalneLia.Kernel.Invoices.Models.Entry
+{
+    public enum InvoiceEntryAlertLocationType
+    {
+        Company,
+        Line,
+    }
+}
