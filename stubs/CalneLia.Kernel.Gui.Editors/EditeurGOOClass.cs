@@ -21,6 +21,12 @@ namespace CalneLia.Kernel.Gui.Editors
             return new Bitmap(size, size);
         }
 
+        /// <summary>The framework's image of that name at its own size (16): a blank image here.</summary>
+        public Bitmap _ImageDeNom_(string name)
+        {
+            return _ImageDeNom_(name, 16);
+        }
+
         /// <summary>The framework's image of that name, size (16 when none) and background: a blank image here.</summary>
         public Bitmap _ImageDeNom_(string name, int? size, object background)
         {

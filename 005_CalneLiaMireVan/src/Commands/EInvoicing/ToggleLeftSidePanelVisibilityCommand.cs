@@ -21,7 +21,7 @@ namespace CalneLia.MireVan.Commands.EInvoicing
             bool expanded = view.ToggleLeftSidePanelVisibility();
             // The icon shows the direction the next click will move the panel, so an expanded
             // panel gets the right arrow.
-            Icon = expanded ? Resources.box_arrow_right_24 : Resources.box_arrow_left_24;
+            Icon = expanded ? Properties.Resources.box_arrow_right_24 : Properties.Resources.box_arrow_left_24;
         }
     }
 }

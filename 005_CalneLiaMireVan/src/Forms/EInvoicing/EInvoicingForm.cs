@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CalneLia.MireVan.Commands;
-using CalneLia.MireVan.Forms.PrintBase.Samples;
 using CalneLia.MireVan.Services.Models.EInvoicing;
 using CalneLia.Kernel.Core;
 using CalneLia.Kernel.Core.Gui;

@@ -59,7 +59,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                     new ReloadInvoicesCommand(base.View, this.InvoicesService.InvoicesRepository, this.Mapper)
                     {
                         IsEnabled = true,
-                        Icon = Resources.refresh_2_24,
+                        Icon = Properties.Resources.refresh_2_24,
                         ToolTip = "Recharger les factures"
                     }
                 },
@@ -68,7 +68,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                     new CreateInvoicesCommand(null, this.dialogBoxDisplayService, this.InvoicesService, base.View.GetInitialCompanies())
                     {
                         IsEnabled = true,
-                        Icon = Resources.plus_24,
+                        Icon = Properties.Resources.plus_24,
                         ToolTip = "Créer des factures"
                     }
                 },
@@ -77,7 +77,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                     new EditInvoiceCommand(base.View, this.dialogBoxDisplayService, this.InvoicesService.InvoicesRepository)
                     {
                         IsEnabled = true,
-                        Icon = Resources.edit_2_24,
+                        Icon = Properties.Resources.edit_2_24,
                         ToolTip = "Editer une facture"
                     }
                 },
@@ -86,7 +86,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                     new DeleteInvoiceCommand(base.View, this.dialogBoxDisplayService, this.InvoicesService.InvoicesRepository)
                     {
                         IsEnabled = true,
-                        Icon = Resources.cross_24,
+                        Icon = Properties.Resources.cross_24,
                         ToolTip = "Supprimer une facture"
                     }
                 },
@@ -95,7 +95,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                     new OpenInvoiceEntriesViewCommand(base.View)
                     {
                         IsEnabled = true,
-                        Icon = Resources.openReports_24_2,
+                        Icon = Properties.Resources.openReports_24_2,
                         ToolTip = "Voir les écritures"
                     }
                 }

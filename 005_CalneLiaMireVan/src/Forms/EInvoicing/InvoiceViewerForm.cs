@@ -1,14 +1,10 @@
 using CalneLia.MireVan.Commands;
 using CalneLia.MireVan.Forms.EInvoicing.InvoiceLayout;
-using CalneLia.Kernel.Core.Collection;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Common;
-using CalneLia.Kernel.Core.Documents.GridDocuments;
 using CalneLia.Kernel.Core.Gui;
 using CalneLia.Kernel.Core.Gui.Widgets;
-using CalneLia.Kernel.Core.Logging;
 using CalneLia.Core.Model.Common;
-using CalneLia.Kernel.Invoices.Settings;
 using CalneLia.Kernel.Model.Site;
 using System;
 using System.Collections.Generic;
@@ -16,7 +12,6 @@ using System.ComponentModel;
 using System.CodeDom;
 using System.Drawing;
 using System.Windows.Forms;
-using static CalneLia.MireVan.Resources.Resource;
 
 namespace CalneLia.MireVan.Forms.EInvoicing
 {
