@@ -31,6 +31,9 @@ namespace CalneLia.Kernel.Model.Common
 
         public new object GetValueIdFor_date_(string key, int date) { return ValueAt(key, date); }
         /// <summary>The file's password test: passes when the file holds no password (no password prompt here).</summary>
+        /// <summary>The object's clock (the date its dated values are read at): none here.</summary>
+        public object Horloge { get; set; }
+
         public bool TestMotDePasse() { return Valeurs["motDePasse"] == null; }
         public object GetValueLongFor_date_(string key, int date) { object v = ValueAt(key, date); return v == null ? null : (object)Convert.ToInt64(v); }
         public object GetValueDoubleFor_date_(string key, int date) { object v = ValueAt(key, date); return v == null ? null : (object)Convert.ToDouble(v); }

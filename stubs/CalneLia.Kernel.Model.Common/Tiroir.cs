@@ -4,6 +4,23 @@ namespace CalneLia.Kernel.Model.Common
     /// <summary>An attribute of a kernel class: its type code and whether it is dated.</summary>
     public class Tiroir
     {
+        /// <summary>The class object: makes drawers.</summary>
+        public static readonly TiroirClass tiroirClass = new TiroirClass();
+
+        public class TiroirClass
+        {
+            /// <summary>A new drawer of that name (in the parent drawer given, if any).</summary>
+            public Tiroir _Nom_dans_(string name, Tiroir parent)
+            {
+                var tiroir = new Tiroir { Nom = name };
+                parent?.Variables.Add(tiroir);
+                return tiroir;
+            }
+        }
+
+        /// <summary>The variables (the fields) that the drawer describes, in their order.</summary>
+        public System.Collections.Generic.List<object> Variables { get; } = new System.Collections.Generic.List<object>();
+
         public int Type { get; set; }
         public int EstHistorique { get; set; }
         public int GetEstHistorique() { return EstHistorique; }

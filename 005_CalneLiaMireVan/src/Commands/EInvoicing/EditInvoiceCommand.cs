@@ -4,7 +4,7 @@ namespace CalneLia.MireVan.Commands.EInvoicing
 
     using Core.Services;
     using Forms.EInvoicing;
-    using MireVan.Services;
+    using CalneLia.MireVan.Services;
 
     #endregion
 
