@@ -298,6 +298,8 @@ namespace CalneLia.MireVan.Forms.EInvoicing
             {
                 return;
             }
+            // The row being edited is committed before the entry's rows are replaced.
+            (this.BindingContext[table] as CurrencyManager)?.EndCurrentEdit();
             var rows = table.Rows.Cast<DataRow>().Where(r => (r["InvoiceId"] as string) == invoiceId).ToList();
             int position = rows.Count > 0 ? table.Rows.IndexOf(rows[0]) : Math.Max(0, Math.Min(rowIndex, table.Rows.Count));
             foreach (var row in rows)
@@ -336,8 +338,12 @@ namespace CalneLia.MireVan.Forms.EInvoicing
 
         public InvoiceEntryLine EditNewInvoiceEntryLineInfos(List<decimal> rates, InvoiceEntryLine excludingTaxDetail, InvoiceEntryLine taxDetail)
         {
-            var type = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = new[] { InvoiceEntryLineType.HT, InvoiceEntryLineType.TVA } };
-            var rate = new ComboBox { DataSource = rates.Select(r => r.ToString()).ToList() };
+            var type = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            type.Items.AddRange(new object[] { InvoiceEntryLineType.HT, InvoiceEntryLineType.TVA });
+            type.SelectedIndex = 0;
+            var rate = new ComboBox();
+            rate.Items.AddRange(rates.Select(r => (object)r.ToString()).ToArray());
+            rate.Text = rates.Select(r => r.ToString()).FirstOrDefault();
             var account = new TextBox { Text = excludingTaxDetail?.AccountCode };
             var amount = new TextBox { Text = "0" };
             if (!AskFields("Nouvelle ligne", ("Type", type), ("Taux de TVA", rate), ("Compte", account), ("Montant", amount)))

@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using CalneLia.Kernel.Invoices;
+using CalneLia.Kernel.Invoices.Models;
+using CalneLia.Kernel.Invoices.Models.Entry;
+using CalneLia.Kernel.Invoices.Repositories;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan;
+using CalneLia.MireVan.Forms;
+using CalneLia.MireVan.Forms.EInvoicing;
+using CalneLia.MireVan.Services.Models.EInvoicing;
+using Xunit;
+
+namespace Tests.MireVan
+{
+    /// <summary>The e-invoicing windows, created directly (behind the purchase check) on a site of their own.</summary>
+    [Collection("WinForms")]
+    public class EInvoicingTests
+    {
+        private readonly string site;
+        private readonly InvoicesService service;
+        private readonly EInvoicingCompany company = new EInvoicingCompany { Code = "C1", Name = "Dossier 1", InstitutionId = Guid.NewGuid(), Siren = "111222333" };
+
+        public EInvoicingTests()
+        {
+            site = SiteFixture.Create();
+            Directory.CreateDirectory(Path.Combine(site, "dossiers", "C1"));
+            service = new InvoicesService(null, new InvoicesServiceConfig(site), new InvoicesRepository(null));
+            SiteCoala.siteCoalaClass._LeSite().SetInvoicesService(service);
+            SiteCoala.siteCoalaClass._LeSite().SetInvoiceDocumentService(new InvoicesDocumentsService(site));
+            // The windows take the program's icon from its presenter (set at the program's start).
+            if (App.Instance.MireVanPresenter == null)
+                App.Instance.MireVanPresenter = (MireVanPresenter)FormatterServices.GetUninitializedObject(typeof(MireVanPresenter));
+        }
+
+        private Company Company => new Company { InstitutionId = company.InstitutionId, Code = company.Code, Name = company.Name, Siren = company.Siren };
+
+        /// <summary>Two invoices of the company with their entries (one TTC, one HT, one VAT line each).</summary>
+        private List<string> TwoInvoicesWithEntries()
+        {
+            var ids = service.CreateInvoicesForCompany(Company, new CreateInvoicesParameters { StartDate = new DateTime(2026, 3, 1), EndDate = new DateTime(2026, 3, 31), InvoicesPerMonth = 2 });
+            service.CreateInvoiceEntriesForCompanies(new List<Company> { Company }, ids);
+            return ids;
+        }
+
+        /// <summary>Answers the next modal dialogs in turn, each with its own action, then presses OK / Yes.</summary>
+        private static void Answer(params Action<Form>[] actions)
+        {
+            var answers = new Queue<Action<Form>>(actions);
+            Form answered = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || dialog == answered) return;
+                answered = dialog;
+                var action = answers.Dequeue();
+                if (answers.Count == 0) timer.Stop();
+                action?.Invoke(dialog);
+                var buttons = All(dialog).OfType<Button>().Where(b => b.Visible).ToList();
+                var button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? buttons.First();
+                dialog.BeginInvoke(new Action(button.PerformClick));
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        private static T Find<T>(Form form, string name) where T : Control => form.Controls.Find(name, true).OfType<T>().Single();
+
+        private static ToolStripButton Button(Form form, string name) => All(form).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == name);
+
+        private static void Close(Form form)
+        {
+            foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                other.Close();
+            form.Close();
+        }
+
+        /// <summary>The entries window opens with its presenter and lists the entries; creating invoices for a company makes their entries.</summary>
+        [Fact]
+        public void EntriesWindowListsTheEntriesOfTheInvoicesItCreates()
+        {
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                Assert.Equal(0, grid.Rows.Count);
+
+                Answer(null, dialog =>
+                {
+                    var pickers = All(dialog).OfType<DateTimePicker>().ToList();
+                    pickers[0].Value = new DateTime(2026, 1, 1);
+                    pickers[1].Value = new DateTime(2026, 2, 15);
+                    All(dialog).OfType<NumericUpDown>().Single().Value = 2;
+                });
+                Button(form, "createInvoicesButton").PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(4, service.InvoicesRepository.GetInvoicesForCompaniesByInstitutionId(new List<Guid> { company.InstitutionId }, false).Count);
+                Assert.Equal(12, grid.Rows.Count);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Rejected", ((System.Data.DataRowView)r.DataBoundItem)["Status"]));
+                Close(form);
+            }
+        }
+
+        /// <summary>An entry whose HT account is typed in becomes valid, then is recorded; the filters then show it as recorded only.</summary>
+        [Fact]
+        public void AnEntryGivenItsAccountIsRecorded()
+        {
+            var ids = TwoInvoicesWithEntries();
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)((System.Data.DataRowView)r.DataBoundItem)["LineType"] == "HT").Index;
+                string invoiceId = (string)((System.Data.DataRowView)grid.Rows[row].DataBoundItem)["InvoiceId"];
+                grid.CurrentCell = grid["AccountCode", row];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = "706000";
+                grid.EndEdit();
+                Application.DoEvents();
+                Application.DoEvents();
+
+                var entry = service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null).Single(e => e.InvoiceId == invoiceId);
+                Assert.Equal(InvoiceEntryStatus.Accepted, entry.Status);
+                Assert.Equal("Accepted", ((System.Data.DataRowView)grid.Rows[row].DataBoundItem)["Status"]);
+
+                grid.ClearSelection();
+                grid.CurrentCell = grid["Label", row];
+                grid[grid.CurrentCell.ColumnIndex, row].Selected = true;
+                Assert.True(Button(form, "recordButton").Enabled);
+                Answer((Action<Form>)null);
+                Button(form, "recordButton").PerformClick();
+                Application.DoEvents();
+
+                entry = service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null).Single(e => e.InvoiceId == invoiceId);
+                Assert.Equal(InvoiceEntryStatus.Recorded, entry.Status);
+                Button(form, "errorButton").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.NotEqual(invoiceId, ((System.Data.DataRowView)grid.Rows[0].DataBoundItem)["InvoiceId"]);
+                Close(form);
+            }
+        }
+
+        /// <summary>A line is added to an entry after the current one; the entry's only TTC line cannot be removed.</summary>
+        [Fact]
+        public void LinesAreAddedAndTheLastTtcLineIsKept()
+        {
+            TwoInvoicesWithEntries();
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                grid.CurrentCell = grid["Label", 1];
+                Answer(dialog =>
+                {
+                    var boxes = All(dialog).OfType<TextBox>().ToList();
+                    boxes[0].Text = "706100";
+                    boxes[1].Text = "10";
+                });
+                Button(form, "addLineButton").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(7, grid.Rows.Count);
+                var added = (System.Data.DataRowView)grid.Rows[2].DataBoundItem;
+                Assert.Equal("706100", added["AccountCode"]);
+                Assert.Equal(10m, added["Credit"]);
+                Assert.Equal(2, grid.CurrentCell.RowIndex);
+
+                grid.CurrentCell = grid["Label", 0];
+                Answer((Action<Form>)null);
+                Button(form, "removeLineButton").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(7, grid.Rows.Count);
+                Assert.Equal("TTC", ((System.Data.DataRowView)grid.Rows[0].DataBoundItem)["LineType"]);
+                Close(form);
+            }
+        }
+
+        /// <summary>The side panel folds and unfolds, and the company filter comes back to every company.</summary>
+        [Fact]
+        public void SidePanelTogglesAndCompanyFilterResets()
+        {
+            TwoInvoicesWithEntries();
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var split = Find<SplitContainer>(form, "splitContainer");
+                Button(form, "toggleLeftPanelButton").PerformClick();
+                Assert.True(split.Panel1Collapsed);
+                Button(form, "toggleLeftPanelButton").PerformClick();
+                Assert.False(split.Panel1Collapsed);
+
+                var companies = Find<CheckedListBox>(form, "companiesList");
+                companies.SetItemChecked(0, false);
+                Application.DoEvents();
+                Assert.Equal(0, Find<DataGridView>(form, "entriesGrid").Rows.Count);
+                Button(form, "resetCompaniesButton").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(6, Find<DataGridView>(form, "entriesGrid").Rows.Count);
+                Close(form);
+            }
+        }
+
+        /// <summary>The invoices window lists the company's invoices, edits one and deletes one with its entry.</summary>
+        [Fact]
+        public void InvoicesWindowEditsAndDeletesInvoices()
+        {
+            var ids = TwoInvoicesWithEntries();
+            using (var form = new EInvoicingForm(new List<EInvoicingCompany> { company }))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "invoicesGrid");
+                Assert.Equal(2, grid.Rows.Count);
+
+                grid.CurrentCell = grid[1, 0];
+                var id = (string)grid.CurrentRow.Cells[1].Value;
+                Answer(dialog => All(dialog).OfType<TextBox>().First().Text = "REF-1");
+                Button(form, "editButton").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("REF-1", service.InvoicesRepository.GetInvoiceById(id).Reference);
+
+                Answer((Action<Form>)null);
+                Button(form, "deleteButton").PerformClick();
+                Application.DoEvents();
+                Assert.Null(service.InvoicesRepository.GetInvoiceById(id));
+                Assert.DoesNotContain(service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null), e => e.InvoiceId == id);
+                Button(form, "reloadButton").PerformClick();
+                Assert.Equal(1, grid.Rows.Count);
+                Close(form);
+            }
+        }
+
+        /// <summary>The viewer shows the invoice's rebuilt document and switches to the original one.</summary>
+        [Fact]
+        public void ViewerShowsTheInvoiceDocument()
+        {
+            var id = TwoInvoicesWithEntries()[0];
+            using (var form = new InvoiceViewerForm(id))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.NotNull(form.Document);
+                Assert.Equal(1, form.PageNumber);
+                Assert.NotNull(Find<PictureBox>(form, "renderedDocPictureBox").Image);
+                var viewFile = Button(form, "displayFilePdfToolStripButton");
+                Assert.False(viewFile.Checked);
+                viewFile.PerformClick();
+                Assert.True(form.OriginalInvoiceView);
+                Assert.True(service.GetAssetOriginalInvoiceViewSettings());
+                Assert.True(viewFile.Checked);
+                Close(form);
+            }
+        }
+
+        /// <summary>The alerts window shows an entry's errors and alerts; the approvals given are kept on OK.</summary>
+        [Fact]
+        public void AlertsWindowKeepsTheApprovals()
+        {
+            var id = TwoInvoicesWithEntries()[0];
+            service.UpdateInvoiceEntryForCompany(Company, id, new DateTime(2026, 3, 1), null, "Type", "Undefined");
+            var date = service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null).Single(e => e.InvoiceId == id).Date;
+            int shown = 0;
+            using (var form = new EInvoicingEntryAlertsForm(Company, id, date, 0))
+            {
+                Answer(dialog =>
+                {
+                    var alerts = All(dialog).OfType<CalneLia.MireVan.Controls.EInvoicing.EInvoicingEntryAlertControl>().ToList();
+                    shown = alerts.Count;
+                    alerts.Single(a => a.Checkable).Checked = true;
+                });
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+            }
+            Assert.Equal(2, shown);
+            var entry = service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null).Single(e => e.InvoiceId == id);
+            Assert.True(entry.Alerts.Single(a => a.Type == InvoiceEntryErrorType.Alert).Checked);
+        }
+    }
+}
