@@ -83,6 +83,35 @@ namespace CalneLia.MireVan.Services
             Logger?.Info("Delete GED template " + template.Name);
         }
 
+        private const string AccountingPeriodsCountSettingName = "GedAccountingPeriodsCount";
+
+        /// <summary>The number of accounting periods the templates make folders for (the user's setting, 1 when unset).</summary>
+        public int GetAccountingPeriodsCountSetting()
+        {
+            return int.TryParse(UserSettingsService?.GetValue(AccountingPeriodsCountSettingName), out var count) ? count : 1;
+        }
+
+        public void SetAccountingPeriodsCountSetting(int count)
+        {
+            UserSettingsService?.SetValue(AccountingPeriodsCountSettingName, count.ToString());
+        }
+
+        public bool IsValidTemplateItemName(string name) => IsValidTemplateName(name);
+
+        /// <summary>Whether a folder of the parent already has that name (case aside).</summary>
+        public bool IsUsedTemplateItemName(string name, GedTemplateItem parent)
+            => parent?.Items?.Any(i => string.Equals(i.Text, name, StringComparison.OrdinalIgnoreCase)) == true;
+
+        /// <summary>The special folders are named after their type (other than a movement folder).</summary>
+        public bool IsSpecialTemplateItemName(string name)
+            => Enum.GetNames(typeof(GedTemplateItemType)).Any(n => n != nameof(GedTemplateItemType.Movement) && string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+
+        public void ChangeToSpecialTemplateItem(GedTemplateItem templateItem, string name)
+        {
+            templateItem.Type = (GedTemplateItemType)Enum.Parse(typeof(GedTemplateItemType), name, true);
+            templateItem.SetText(templateItem.Type.ToString());
+        }
+
         public List<string> GetCompaniesCodeUsingTemplate(GedTemplate template)
         {
             var file = Path.Combine(TemplatesPath, template.Name, CompaniesFileName);
