@@ -211,10 +211,9 @@ namespace CalneLia.Kernel.Invoices
         private InvoiceEntry ChangeEntry(Company company, string invoiceId, DateTime date, Action<InvoiceEntry> change)
         {
             var entries = ReadEntries(company);
-            var entry = entries.FirstOrDefault(e => e.InvoiceId == invoiceId && e.Date.Date == date.Date)
-                ?? entries.FirstOrDefault(e => e.InvoiceId == invoiceId);
+            var entry = entries.FirstOrDefault(e => e.InvoiceId == invoiceId && e.Date.Date == date.Date);
             if (entry == null)
-                throw new InvalidOperationException($"Pas d'écriture pour la facture {invoiceId}");
+                throw new InvalidOperationException($"Pas d'écriture pour la facture {invoiceId} au {date:d}");
             change(entry);
             Check(entry);
             WriteEntries(company, entries);

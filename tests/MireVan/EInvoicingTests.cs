@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Runtime.Serialization;
+using CalneLia.Core.Model.Accounting;
 using System.Windows.Forms;
 using CalneLia.Kernel.Invoices;
 using CalneLia.Kernel.Invoices.Models;
@@ -79,6 +82,42 @@ namespace Tests.MireVan
             foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                 other.Close();
             form.Close();
+        }
+
+        private static void Menu(Form form, string name) => Find<DataGridView>(form, "entriesGrid").ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == name || i.Text == name).PerformClick();
+
+        private static System.Data.DataRowView Row(DataGridView grid, int index) => (System.Data.DataRowView)grid.Rows[index].DataBoundItem;
+
+        private InvoiceEntry Entry(string invoiceId) => service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null).Single(e => e.InvoiceId == invoiceId);
+
+        /// <summary>An accounting period or account of the host, answering the members the commands call.</summary>
+        private class HostObject<T> : RealProxy
+        {
+            private readonly Func<string, object[], object> answer;
+
+            public HostObject(Func<string, object[], object> answer) : base(typeof(T))
+            {
+                this.answer = answer;
+            }
+
+            public T Object => (T)GetTransparentProxy();
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                return new ReturnMessage(answer(call.MethodName, call.Args), null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>The host's accounting: one open period, or the first open date given.</summary>
+        private class Accounting : IAccountingService
+        {
+            public IAccountingPeriod Period;
+            public Tuple<DateTime, NextOpenFollowingPeriodError> FirstOpen;
+
+            public IAccountingPeriod GetPeriodAt(string companyCode, DateTime date) => Period;
+
+            public Tuple<DateTime, NextOpenFollowingPeriodError> GetFirstOpenAccountingPeriod(string companyCode, DateTime date) => FirstOpen;
         }
 
         /// <summary>The entries window opens with its presenter and lists the entries; creating invoices for a company makes their entries.</summary>
@@ -207,6 +246,133 @@ namespace Tests.MireVan
                 Button(form, "resetCompaniesButton").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(6, Find<DataGridView>(form, "entriesGrid").Rows.Count);
+                Close(form);
+            }
+        }
+
+        /// <summary>An account asked for from an entry line is created in the period (numeric code within its length) and becomes the line's account.</summary>
+        [Fact]
+        public void AccountCreatedFromALineBecomesItsAccount()
+        {
+            var id = TwoInvoicesWithEntries()[0];
+            var created = new List<string>();
+            var account = new HostObject<IAccountingAccount>((name, args) =>
+                name == "get_Code" ? "70610000" : name == "GetStringValue" ? null : name == "get_Label" ? "Ventes" : (object)null);
+            var period = new HostObject<IAccountingPeriod>((name, args) =>
+            {
+                switch (name)
+                {
+                    case "GetAccountCodeLength": return 8;
+                    case "GetAlphanumericAccountCreation": return false;
+                    case "CreateAccount": created.Add((string)args[0] + " " + args[1]); return account.Object;
+                    case "get_IsReadOnly": case "get_IsLocked": return false;
+                    default: return null;
+                }
+            });
+            service.AccountingService = new Accounting { Period = period.Object };
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                grid.CurrentCell = grid["Label", 1];
+                Answer(d => { var boxes = All(d).OfType<TextBox>().ToList(); boxes[0].Text = "7061A"; boxes[1].Text = "Ventes"; },
+                    null,
+                    d => { var boxes = All(d).OfType<TextBox>().ToList(); boxes[0].Text = "70610000"; boxes[1].Text = "Ventes"; });
+                Menu(form, "Créer un compte...");
+                Assert.Empty(created);
+                Menu(form, "Créer un compte...");
+                Application.DoEvents();
+                Assert.Equal(new[] { "70610000 Ventes" }, created);
+                Assert.Equal("70610000", Entry(id).Lines.Single(l => l.Type == InvoiceEntryLineType.HT).AccountCode);
+                Assert.Equal("70610000", Row(grid, 1)["AccountCode"]);
+                Close(form);
+            }
+        }
+
+        /// <summary>An entry in a locked period moves to the first open day after it, with a comment, and its invoice too.</summary>
+        [Fact]
+        public void EntryInALockedPeriodMovesToTheFirstOpenDay()
+        {
+            var id = TwoInvoicesWithEntries()[0];
+            service.AccountingService = new Accounting { FirstOpen = Tuple.Create(new DateTime(2026, 4, 1), NextOpenFollowingPeriodError.LockedOpenedPeriodInCurrentProfile) };
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                grid.CurrentCell = grid["Label", 0];
+                Menu(form, "Reporter sur la période ouverte");
+                Application.DoEvents();
+                Assert.Equal(new DateTime(2026, 4, 1), Entry(id).Date);
+                Assert.StartsWith("La période correspondant", Entry(id).Comment);
+                Assert.Equal(new DateTime(2026, 4, 1), service.InvoicesRepository.GetInvoiceById(id).Date);
+                Close(form);
+            }
+        }
+
+        /// <summary>An entry's account recorded as the model of its third party updates that third party's other entries.</summary>
+        [Fact]
+        public void EntryModelAppliesToTheThirdPartysOtherEntries()
+        {
+            var ids = service.CreateInvoicesForCompany(Company, new CreateInvoicesParameters { StartDate = new DateTime(2026, 3, 1), EndDate = new DateTime(2026, 4, 30), InvoicesPerMonth = 3 });
+            service.CreateInvoiceEntriesForCompanies(new List<Company> { Company }, ids);
+            Assert.Equal(Entry(ids[0]).ThirdPartyName, Entry(ids[5]).ThirdPartyName);
+            service.UpdateInvoiceEntryForCompany(Company, ids[0], Entry(ids[0]).Date, "2", "AccountCode", "706200");
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                grid.CurrentCell = grid["Label", 1];
+                Answer(null, null);
+                Menu(form, "Enregistrer le modèle");
+                Application.DoEvents();
+                Assert.Equal("706200", Entry(ids[5]).Lines.Single(l => l.Type == InvoiceEntryLineType.HT).AccountCode);
+                Assert.Equal(InvoiceEntryStatus.Accepted, Entry(ids[5]).Status);
+                Assert.Null(Entry(ids[1]).Lines.Single(l => l.Type == InvoiceEntryLineType.HT).AccountCode);
+                Close(form);
+            }
+        }
+
+        /// <summary>Updating the selected entries builds them again from their invoices and the third parties' models.</summary>
+        [Fact]
+        public void UpdatingSelectedEntriesRebuildsThem()
+        {
+            var id = TwoInvoicesWithEntries()[0];
+            service.UpdateInvoiceEntryForCompany(Company, id, Entry(id).Date, "1", "Label", "changé");
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                grid.ClearSelection();
+                grid.CurrentCell = grid["Label", 0];
+                grid.CurrentCell.Selected = true;
+                Assert.True(Button(form, "createEntryButton").Enabled);
+                Answer((Action<Form>)null);
+                Button(form, "createEntryButton").PerformClick();
+                Application.DoEvents();
+                Assert.NotEqual("changé", Entry(id).Lines[0].Label);
+                Assert.NotEqual("changé", Row(grid, 0)["Label"]);
+                Close(form);
+            }
+        }
+
+        /// <summary>The alerts of the current entry open from the grid's menu.</summary>
+        [Fact]
+        public void AlertsOpenFromTheEntry()
+        {
+            TwoInvoicesWithEntries();
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<DataGridView>(form, "entriesGrid").CurrentCell = Find<DataGridView>(form, "entriesGrid")["Label", 0];
+                string title = null;
+                Answer(d => title = d.Text);
+                Menu(form, "Alertes et erreurs...");
+                Assert.Contains("alertes et erreurs", title);
                 Close(form);
             }
         }

@@ -298,8 +298,10 @@ namespace CalneLia.MireVan.Forms.EInvoicing
             {
                 return;
             }
-            // The row being edited is committed before the entry's rows are replaced.
+            // The row being edited is committed before the entry's rows are replaced, and the
+            // current cell is put back where it was afterwards.
             (this.BindingContext[table] as CurrencyManager)?.EndCurrentEdit();
+            int currentRow = this.CurrentRowIndex, currentColumn = this.CurrentColumnIndex;
             var rows = table.Rows.Cast<DataRow>().Where(r => (r["InvoiceId"] as string) == invoiceId).ToList();
             int position = rows.Count > 0 ? table.Rows.IndexOf(rows[0]) : Math.Max(0, Math.Min(rowIndex, table.Rows.Count));
             foreach (var row in rows)
@@ -313,6 +315,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                 table.Rows.InsertAt(newRow, position++);
             }
             this.totalLabel.Text = $"{table.Rows.Count} ligne(s)";
+            this.SelectCell(currentRow, currentColumn);
         }
 
         public void SelectCell(int rowIndex, int columnIndex)
