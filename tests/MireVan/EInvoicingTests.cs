@@ -64,8 +64,9 @@ namespace Tests.MireVan
                 var action = answers.Dequeue();
                 if (answers.Count == 0) timer.Stop();
                 action?.Invoke(dialog);
+                if (dialog.DialogResult != DialogResult.None) return;
                 var buttons = All(dialog).OfType<Button>().Where(b => b.Visible).ToList();
-                var button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? buttons.First();
+                var button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? buttons.FirstOrDefault(b => b.Text == "Save") ?? buttons.First();
                 dialog.BeginInvoke(new Action(button.PerformClick));
             };
             timer.Start();
@@ -224,7 +225,7 @@ namespace Tests.MireVan
             }
         }
 
-        /// <summary>The side panel folds and unfolds, and the company filter comes back to every company.</summary>
+        /// <summary>The side panel folds and unfolds, the view is restored, the settings are shown, and the company filter comes back to every company.</summary>
         [Fact]
         public void SidePanelTogglesAndCompanyFilterResets()
         {
@@ -238,6 +239,14 @@ namespace Tests.MireVan
                 Assert.True(split.Panel1Collapsed);
                 Button(form, "toggleLeftPanelButton").PerformClick();
                 Assert.False(split.Panel1Collapsed);
+
+                Button(form, "toggleLeftPanelButton").PerformClick();
+                Button(form, "resetViewButton").PerformClick();
+                Assert.False(split.Panel1Collapsed);
+                string settings = null;
+                Answer(d => settings = d.Text);
+                Button(form, "settingsButton").PerformClick();
+                Assert.Equal("Paramétrage", settings);
 
                 var companies = Find<CheckedListBox>(form, "companiesList");
                 companies.SetItemChecked(0, false);
@@ -377,7 +386,7 @@ namespace Tests.MireVan
             }
         }
 
-        /// <summary>The invoices window lists the company's invoices, edits one and deletes one with its entry.</summary>
+        /// <summary>The invoices window lists the company's invoices, edits one, deletes one with its entry, and opens the entries window.</summary>
         [Fact]
         public void InvoicesWindowEditsAndDeletesInvoices()
         {
@@ -403,11 +412,16 @@ namespace Tests.MireVan
                 Assert.DoesNotContain(service.GetInvoiceEntriesForCompaniesByInstitutionId(new List<Company> { Company }, null), e => e.InvoiceId == id);
                 Button(form, "reloadButton").PerformClick();
                 Assert.Equal(1, grid.Rows.Count);
+
+                Button(form, "entriesButton").PerformClick();
+                Application.DoEvents();
+                var entries = Application.OpenForms.OfType<EInvoicingEntriesForm>().Single();
+                Assert.Equal(3, Find<DataGridView>(entries, "entriesGrid").Rows.Count);
                 Close(form);
             }
         }
 
-        /// <summary>The viewer shows the invoice's rebuilt document and switches to the original one.</summary>
+        /// <summary>The viewer shows the invoice's rebuilt document, switches to the original one and saves it as a PDF.</summary>
         [Fact]
         public void ViewerShowsTheInvoiceDocument()
         {
@@ -425,6 +439,11 @@ namespace Tests.MireVan
                 Assert.True(form.OriginalInvoiceView);
                 Assert.True(service.GetAssetOriginalInvoiceViewSettings());
                 Assert.True(viewFile.Checked);
+
+                var pdf = Path.Combine(site, "facture.pdf");
+                Answer(d => All(d).OfType<ComboBox>().Single(c => c.Text == "Facture").Text = pdf, d => d.DialogResult = DialogResult.No);
+                Button(form, "saveAsToolStripButton").PerformClick();
+                Assert.StartsWith("%PDF-", File.ReadAllText(pdf));
                 Close(form);
             }
         }
