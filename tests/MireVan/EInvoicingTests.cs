@@ -66,7 +66,7 @@ namespace Tests.MireVan
                 action?.Invoke(dialog);
                 if (dialog.DialogResult != DialogResult.None) return;
                 var buttons = All(dialog).OfType<Button>().Where(b => b.Visible).ToList();
-                var button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? buttons.FirstOrDefault(b => b.Text == "Save") ?? buttons.First();
+                var button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? buttons.FirstOrDefault(b => b.Text == "Save" || b.Text == "OK") ?? buttons.First();
                 dialog.BeginInvoke(new Action(button.PerformClick));
             };
             timer.Start();
@@ -382,6 +382,37 @@ namespace Tests.MireVan
                 Answer(d => title = d.Text);
                 Menu(form, "Alertes et erreurs...");
                 Assert.Contains("alertes et erreurs", title);
+                Close(form);
+            }
+        }
+
+        /// <summary>The invoice files of a folder chosen from the entries window are taken in (016's integration) and filed away.</summary>
+        [Fact]
+        public void InvoiceFilesOfAFolderAreTakenIn()
+        {
+            var input = Path.Combine(site, "entrants");
+            Directory.CreateDirectory(input);
+            File.WriteAllText(Path.Combine(input, "a.xml"), Tests.InvoiceModel.Samples.Cii);
+            SiteCoala.siteCoalaClass._LeSite().Database.Directory = new DirectoryInfo(site);
+            using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
+            {
+                form.Show();
+                Application.DoEvents();
+                string notice = null;
+                Answer(d =>
+                {
+                    // The folder is given to the dialog as a click in its tree would (Mono's folder browser).
+                    var tree = All(d).Single(c => c.GetType().Name == "FolderBrowserTreeView");
+                    var browser = (FolderBrowserDialog)tree.GetType().GetField("parentDialog", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tree);
+                    typeof(FolderBrowserDialog).GetField("selectedPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(browser, input);
+                }, d => notice = d.Text);
+                Button(form, "integrateButton").PerformClick();
+                Application.DoEvents();
+                var invoice = service.InvoicesRepository.GetInvoicesForCompaniesByInstitutionId(new List<Guid>(), true).Single();
+                Assert.Equal("FA-CII-1", invoice.Reference);
+                Assert.Equal("FA-CII-1", service.GetInvoice(invoice.Id).Number);
+                Assert.Empty(Directory.GetFiles(input));
+                Assert.NotNull(notice);
                 Close(form);
             }
         }
