@@ -17,10 +17,6 @@ namespace CalneLia.Kernel.Invoices.Models.Invoice
 
         public DateTime? DueDate { get; set; }
 
-        /// <summary>The invoice's number and issue date, as one part.</summary>
-        [Newtonsoft.Json.JsonIgnore]
-        public InvoiceIdentification InvoiceIdentification => new InvoiceIdentification { Number = Number, IssueDate = IssueDate };
-
         public string CurrencyCode { get; set; }
 
         public string BuyerReference { get; set; }

@@ -99,10 +99,10 @@ namespace CalneLia.Kernel.Invoices
         }
 
         /// <summary>The invoice's data; null when the store has no such invoice.</summary>
-        public CalneLia.Kernel.Invoices.Models.Invoice.Invoice GetInvoice(string invoiceId)
+        public StoredInvoice GetInvoice(string invoiceId)
         {
             var file = Path.Combine(Repository.Folder, invoiceId + ".json");
-            return File.Exists(file) ? JsonConvert.DeserializeObject<CalneLia.Kernel.Invoices.Models.Invoice.Invoice>(File.ReadAllText(file)) : null;
+            return File.Exists(file) ? JsonConvert.DeserializeObject<StoredInvoice>(File.ReadAllText(file)) : null;
         }
 
         /// <summary>Generates that many sales invoices a month for the company, from the start of the year to today.</summary>

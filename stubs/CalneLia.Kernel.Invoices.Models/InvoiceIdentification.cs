@@ -1,7 +1,7 @@
 // Stand-in for the maker's CalneLia.Kernel.Invoices library: only the members this project calls.
 using System;
 
-namespace CalneLia.Kernel.Invoices.Models.Invoice
+namespace CalneLia.Kernel.Invoices.Models
 {
     /// <summary>What identifies an invoice: its number and issue date.</summary>
     public class InvoiceIdentification
