@@ -743,7 +743,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
             this.toBeAccountedCheckBox.Text = "A comptabiliser";
             this.toBeAccountedCheckBox.Name = "toBeAccountedCheckBox";
             this.toBeAccountedCheckBox.AutoSize = true;
-            this.filtersPanel.Controls.AddRange(new Control[] { this.resetCompaniesButtonHost(), this.purchaseCheckBox, this.saleCheckBox, this.noDefinedCheckBox, this.toBeAccountedCheckBox });
+            this.filtersPanel.Controls.AddRange(new Control[] { this.ResetCompaniesButtonHost(), this.purchaseCheckBox, this.saleCheckBox, this.noDefinedCheckBox, this.toBeAccountedCheckBox });
             // 
             // entriesGrid
             // 
@@ -782,7 +782,7 @@ namespace CalneLia.MireVan.Forms.EInvoicing
         }
 
         /// <summary>The "all companies" button sits in the filters' bar, in a tool strip of its own.</summary>
-        private Control resetCompaniesButtonHost()
+        private Control ResetCompaniesButtonHost()
         {
             var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = true };
             strip.Items.Add(this.resetCompaniesButton);
