@@ -16,11 +16,3 @@ namespace CalneLia.MireVan.Forms
         public CompaActForm(CompaniesDataSource dataSource) { }
     }
 }
-
-namespace CalneLia.MireVan.Forms.EInvoicing
-{
-    public class EInvoicingEntriesForm : WWindow
-    {
-        public EInvoicingEntriesForm(List<EInvoicingCompany> companies, CustomerOrAccountingFirm customerOrAccountingFirm) { }
-    }
-}
