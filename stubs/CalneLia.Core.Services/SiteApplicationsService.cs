@@ -13,6 +13,8 @@ namespace CalneLia.Core.Services
         public void DeleteEntitiesApplication(string applicationId) { }
         public List<IApplicationEntity> GetCompanyApplications(string institutionId) { return new List<IApplicationEntity>(); }
         /// <summary>Whether the company has the application among its applications.</summary>
+        /// <summary>The ids of the companies activated on the application: the stand-in site keeps none.</summary>
+        public List<string> GetActivatedCompaniesByApplicationId(string applicationId) { return new List<string>(); }
         public bool CheckActivatedCompanieForAnApplication(string applicationName, string companyId) { return GetCompanyApplications(companyId).Exists(a => a.Name == applicationName); }
     }
 }

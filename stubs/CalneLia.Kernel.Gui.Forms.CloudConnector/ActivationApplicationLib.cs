@@ -9,6 +9,16 @@ namespace CalneLia.Kernel.Gui.Forms.CloudConnector
 {
     public class ActivationApplicationLib
     {
+        /// <summary>The applications activated on the site, as the last load found them.</summary>
+        public List<CalneLia.Core.Model.CloudConnector.IApplication> Applications { get; } = new List<CalneLia.Core.Model.CloudConnector.IApplication>();
+
+        /// <summary>Loads the applications activated on the site: the stand-in site has no cloud connector, so none, and the load is fine.</summary>
+        public Activation.EnumLoadListApplications GetListApplicationActivedOnSite(Activation.EnumCompaniesTypeActivation typeActivation)
+        {
+            Applications.Clear();
+            return Activation.EnumLoadListApplications.LoadListApplicationsOk;
+        }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetMarketplaceSettingsName(params object[] args)
         {

@@ -32,7 +32,7 @@ namespace CalneLia.Kernel.Model.Site
         // The services the host hands the site at start (Set...), read back by the program. Those whose
         // type is the program's own (the sign-in authenticator, the shared accounting service) or lives
         // in a stand-in assembly of its own (the payload factories) are held as objects.
-        public CalneLia.Core.Services.IApplicationsService ApplicationsService { get; set; } = new CalneLia.Core.Services.SiteApplicationsService();
+        public CalneLia.Core.Services.SiteApplicationsService ApplicationsService { get; set; } = new CalneLia.Core.Services.SiteApplicationsService();
         public ISiteService SiteService { get; set; } = new SiteService();
         public object PayloadGeneratorFactory { get; private set; }
         public object PayloadInjectorFactory { get; private set; }

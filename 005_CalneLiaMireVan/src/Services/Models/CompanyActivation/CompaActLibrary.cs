@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using CalneLia.Core.Model.CloudConnector;
+using CalneLia.Kernel.Core.Common;
+using CalneLia.Kernel.Gui.Forms.CloudConnector.Activation;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan.Services.Models.Archiving;
+
+namespace CalneLia.MireVan.Services.Models.CompanyActivation
+{
+    /// <summary>
+    /// Activates or deactivates the selected companies on every application activated on the site,
+    /// counting them on the window's label, and writes a report of the run in the connectors' folder.
+    /// </summary>
+    public class CompaActLibrary
+    {
+        /// <summary>A company's application record, as the site's applications service keeps it.</summary>
+        private class CompanyApplicationEntity : IApplicationEntity
+        {
+            public string ApplicationId { get; set; }
+            public string InstitutionId { get; set; }
+            public string Name { get; set; }
+            public bool Private { get; set; }
+            public string Type { get; set; }
+        }
+
+        public CompaActLibrary()
+        {
+        }
+
+        public CompaActLibrary(Dictionary<Guid, Dictionary<Guid, Guid>> dicoApplicationsIdEtablisstCompanies, ArchivLibrary archivLibra, EnumCompaniesTypeActivation typeOperation, Label counterLabel)
+        {
+            DicoApplicationsIdEtablisstCompanies = dicoApplicationsIdEtablisstCompanies;
+            ArchivLibra = archivLibra;
+            TypeOperation = typeOperation;
+            CounterLabel = counterLabel;
+        }
+
+        private Dictionary<Guid, Dictionary<Guid, Guid>> DicoApplicationsIdEtablisstCompanies { get; }
+        private ArchivLibrary ArchivLibra { get; }
+        private EnumCompaniesTypeActivation TypeOperation { get; }
+        private Label CounterLabel { get; }
+
+        /// <summary>The local folder where the activation reports are written.</summary>
+        public string PathLocalConnecteurs()
+        {
+            var path = Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSiteLocal(), "Connecteurs");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        public bool ActivateCompanies(IWin32Window owner, List<CompanyActivation> companies)
+        {
+            return Treat(companies, true);
+        }
+
+        public bool DesactivateCompanies(IWin32Window owner, List<CompanyActivation> companies)
+        {
+            return Treat(companies, false);
+        }
+
+        /// <summary>
+        /// Adds (or removes) the record of each application for each company that lacks (or has) it;
+        /// companies without an institution are left aside. True when at least one record changed.
+        /// </summary>
+        private bool Treat(List<CompanyActivation> companies, bool activate)
+        {
+            var service = SiteCoala.siteCoalaClass._LeSite().ApplicationsService;
+            var report = new StringBuilder();
+            var changed = false;
+            var counter = 0;
+            foreach (var company in companies)
+            {
+                counter++;
+                if (CounterLabel != null)
+                {
+                    CounterLabel.Text = string.Format("{0} / {1}", counter, companies.Count);
+                    CounterLabel.Refresh();
+                }
+                if (company.IdEtablissement == Guid.Empty)
+                {
+                    report.AppendLine(company.Code + "\t" + company.Name + "\tdossier sans établissement, non traité");
+                    continue;
+                }
+                foreach (var application in DicoApplicationsIdEtablisstCompanies)
+                {
+                    var activated = application.Value.ContainsKey(company.IdEtablissement);
+                    if (activate && !activated)
+                    {
+                        service.CreateCompanyApplication(new CompanyApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString() });
+                        application.Value.Add(company.IdEtablissement, company.IdEtablissement);
+                    }
+                    else if (!activate && activated)
+                    {
+                        service.DeleteCompanyApplication(company.IdEtablissement.ToString(), application.Key);
+                        application.Value.Remove(company.IdEtablissement);
+                    }
+                    else
+                    {
+                        continue;
+                    }
+                    changed = true;
+                    report.AppendLine(company.Code + "\t" + company.Name + "\t" + application.Key + "\t" + (activate ? "activé" : "désactivé"));
+                }
+            }
+            var fileName = (TypeOperation == EnumCompaniesTypeActivation.ActivationCompanies ? "Activation_" : "Desactivation_")
+                + DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + (ArchivLibra ?? new ArchivLibrary()).GetCodeCollaboCurrent() + ".txt";
+            File.WriteAllText(Path.Combine(PathLocalConnecteurs(), fileName), report.ToString(), Encoding.UTF8);
+            return changed;
+        }
+    }
+}
