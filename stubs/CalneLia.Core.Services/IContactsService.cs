@@ -18,6 +18,11 @@ namespace CalneLia.Core.Services
         void UpdateCollaborator(ICollaboratorRole collaborator);
         void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change);
         IEnumerable<ICollaboratorRole> GetActiveCollaborators();
+        // the company archiving's members
+        string ErrorMessage { get; }
+        void DeleteRolesCompany(string companyId, string companyCode, string companyName);
+        Newtonsoft.Json.Linq.JArray GetCompanyRoles(string companyId, string companyCode, string companyName);
+        void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder);
         ICollaboratorRole GetCollaboratorByCode(string code);
         /// <summary>The collaborators of every firm entity.</summary>
         dynamic GetAllEntitiesCollaborators();

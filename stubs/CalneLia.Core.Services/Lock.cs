@@ -15,5 +15,7 @@ namespace CalneLia.Core.Services
 
         public dynamic Type { get; set; }
         public dynamic CollaboratorCode { get; set; }
+        /// <summary>The collaborator who holds the lock, once the caller has looked them up.</summary>
+        public dynamic Collaborator { get; set; }
     }
 }

@@ -7,9 +7,12 @@ using System.Windows.Forms;
 
 namespace CalneLia.Core.Services
 {
+    [Flags]
     public enum LockTypes
     {
-        None,
-        Undefined
+        None = 0,
+        Undefined = 1,
+        CompanyCard = 2,
+        CompanyFinancialOutstanding = 4,
     }
 }

@@ -54,6 +54,15 @@ namespace CalneLia.Core.Services
 
         public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => Names().Select(Role).ToList();
 
+        /// <summary>The error of the last call: none here.</summary>
+        public string ErrorMessage => null;
+        /// <summary>Removes the company's contact roles: the site's contacts hold no company role here.</summary>
+        public void DeleteRolesCompany(string companyId, string companyCode, string companyName) { }
+        /// <summary>The company's contact roles: none here.</summary>
+        public Newtonsoft.Json.Linq.JArray GetCompanyRoles(string companyId, string companyCode, string companyName) => new Newtonsoft.Json.Linq.JArray();
+        /// <summary>Restores the company's contact roles from its archived contacts file: the site's contacts hold no company role here.</summary>
+        public void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder) { }
+
         public ICollaboratorRole GetCollaboratorByCode(string code) =>
         Names().Where(n => string.Equals(n, code, StringComparison.OrdinalIgnoreCase)).Select(Role).FirstOrDefault();
 

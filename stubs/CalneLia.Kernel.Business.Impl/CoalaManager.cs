@@ -50,5 +50,6 @@ namespace CalneLia.Kernel.Business.Impl
 
         /// <summary>The company's contact id: no contact is stored for a company here.</summary>
         public string GetCompanyId(string companyCode) { return null; }
+        public string GetCompanyId(CalneLia.Kernel.Model.Dossier.Dossier dossier) { return dossier == null ? null : GetCompanyId(dossier.Code); }
     }
 }

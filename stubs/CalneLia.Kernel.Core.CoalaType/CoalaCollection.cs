@@ -19,6 +19,8 @@ namespace CalneLia.Kernel.Core.CoalaType
 
         /// <summary>The item at a position counted from 1.</summary>
         public object At_(int position) { return this[position - 1]; }
+        public int Size() { return Count; }
+        public bool IsEmpty() { return Count == 0; }
         public void AddAll_(ICollection items) { AddRange(items); }
         /// <summary>1-based index of the item, 0 when absent.</summary>
         public int IndexOf_(object item) { return IndexOf(item) + 1; }

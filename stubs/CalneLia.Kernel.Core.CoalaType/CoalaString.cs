@@ -51,5 +51,34 @@ namespace CalneLia.Kernel.Core.CoalaType
                 return System.IO.Path.Combine((string)disks[logical.Substring(0, colon)], logical.Substring(colon + 1).TrimStart('\\', '/'));
             return logical;
         }
+
+        /// <summary>The path without its first count parts (a leading separator is no part).</summary>
+        public static string DebutCheminEnTirant_(string path, int count)
+        {
+            if (path == null) return null;
+            var parts = path.TrimStart('\\', '/').Split('\\', '/');
+            return count >= parts.Length ? string.Empty : string.Join(System.IO.Path.DirectorySeparatorChar.ToString(), parts, count, parts.Length - count);
+        }
+
+        /// <summary>Whether the text matches the pattern, where * stands for any text and ? for any character (case ignored).</summary>
+        public static bool Match(string pattern, string text)
+        {
+            if (pattern == null || text == null) return false;
+            var regex = "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
+            return System.Text.RegularExpressions.Regex.IsMatch(text, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+
+        /// <summary>A physical path as a logical one "DISK:rest": the folder is replaced by its disk when the table (folder to disk) knows it.</summary>
+        public static string NomPhysiqueToNomLogique_(string physical, System.Collections.Hashtable logicals)
+        {
+            if (physical == null || logicals == null) return physical;
+            foreach (System.Collections.DictionaryEntry disk in logicals)
+            {
+                var folder = ((string)disk.Key).TrimEnd('\\', '/');
+                if (folder.Length > 0 && physical.StartsWith(folder, StringComparison.OrdinalIgnoreCase) && (physical.Length == folder.Length || physical[folder.Length] == '\\' || physical[folder.Length] == '/'))
+                    return disk.Value + ":" + physical.Substring(folder.Length);
+            }
+            return physical;
+        }
     }
 }

@@ -36,6 +36,8 @@ namespace CalneLia.Kernel.Core.Common
             }
 
             public static bool _EstLocal() { return SiteSettings.Get("Local", "false") == "true"; }
+            /// <summary>Whether the site spans several sites (setting "MultiSites").</summary>
+            public static bool _EstMultiSites() { return SiteSettings.Get("MultiSites", "false") == "true"; }
             public static bool _EnDev() { return SiteSettings.Get("Dev", "false") == "true"; }
             public static bool _TestCompta() { return false; }
             public static bool _NouvelleGestionDesContacts() { return true; }

@@ -5,6 +5,7 @@ namespace CalneLia.Kernel.Core.Gui.Forms.Grid
     public enum DataGridViewFilterOperator
     {
         Contains,
-        Equal
+        Equal,
+        Equals,
     }
 }

@@ -13,6 +13,11 @@ namespace CalneLia.Kernel.Core.Gui.Forms.Grid
         /// <summary>Whether the column headers offer filtering (no filter row in this grid).</summary>
         public bool AllowFiltering { get; set; }
 
+        private GridSelectionManager selectionManager;
+
+        /// <summary>Checks and unchecks the rows' selection boxes.</summary>
+        public GridSelectionManager SelectionManager { get { return selectionManager ?? (selectionManager = new GridSelectionManager(this)); } }
+
         public bool AllowSelection
         {
             get { return MultiSelect; }

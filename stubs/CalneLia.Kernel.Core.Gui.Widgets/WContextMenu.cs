@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace CalneLia.Kernel.Core.Gui.Widgets
 {
     /// <summary>The framework's context menu: a ContextMenuStrip.</summary>
-    public class WContextMenu : ContextMenuStrip
+    public class WContextMenu : ContextMenuStrip, IMenuBarItemContainer
     {
         public WContextMenu()
         {
@@ -33,9 +33,14 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
         }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic AddSeparator(params object[] args)
+        public void AddMenuItem(ToolStripItem item)
         {
-            return null;
+            Items.Add(item);
+        }
+
+        public void AddSeparator()
+        {
+            Items.Add(new ToolStripSeparator());
         }
     }
 }

@@ -60,6 +60,13 @@ namespace CalneLia.Kernel.Core.Gui.Widgets
             }
         }
 
+        /// <summary>Restores the window's saved place and size, and saves them when it closes.</summary>
+        public void SetSettings(WWindowSettings settings)
+        {
+            settings.Restore();
+            FormClosing += (s, e) => settings.Save();
+        }
+
         public void SetStatusBar(WStatusBar statusBar)
         {
             if (StatusBar != null) Controls.Remove(StatusBar);

@@ -32,6 +32,8 @@ namespace CalneLia.Kernel.Database.Sos
             return o;
         }
         public Locker _Locker { get; } = new Locker();
+        /// <summary>The database's clusters (the folders it keeps objects in) that are loaded: none here.</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection Clusters { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
 
         public void CommitAndDiscard() { }
         public void Commit() { }

@@ -46,7 +46,7 @@ namespace CalneLia.Kernel.Gui.Dialog
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        public static DialogResult Show(string message, string caption)
+        public static DialogResult Show(string message, string caption = null)
         {
             Trace("Show", caption, message);
             return MessageBox.Show(message, caption);

@@ -13,5 +13,11 @@ namespace CalneLia.Kernel.Invoices.Repositories
         public InvoicesRepository(CalneLia.Core.Log.ILogger logger)
         {
         }
+
+        /// <summary>The number of invoices of each establishment (by id) whose status is not that one: the stand-in store holds no invoice.</summary>
+        public Dictionary<string, int> GetCompaniesInvoicesCountAllExceptAStatus(string status)
+        {
+            return new Dictionary<string, int>();
+        }
     }
 }

@@ -5,5 +5,7 @@ namespace CalneLia.Kernel.Model.Common
     public class Cluster
     {
         public bool Touched { get; set; }
+        /// <summary>The cluster's name: the logical path of its folder.</summary>
+        public string Name { get; set; }
     }
 }

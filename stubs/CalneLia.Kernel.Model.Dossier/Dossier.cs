@@ -67,6 +67,9 @@ namespace CalneLia.Kernel.Model.Dossier
 
         public dynamic Comptabilite { get; set; }
 
+        /// <summary>Sets the company's SIRET.</summary>
+        public void Siret_(string siret) { Valeurs["siret"] = siret; }
+
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic Id(params object[] args)
         {

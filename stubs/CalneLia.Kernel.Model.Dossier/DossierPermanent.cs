@@ -9,5 +9,8 @@ namespace CalneLia.Kernel.Model.Dossier
     {
         public CoalaCollection Etablissements { get; } = new CoalaCollection();
         public CoalaCollection GetEtablissements() { return Etablissements; }
+
+        /// <summary>The value of the field (rubric) at the date: the stand-in keeps one value per field, its values.</summary>
+        public object GetPerformedValue(string name, int rubric, int establishment, int date) { return Valeurs[name]; }
     }
 }

@@ -1,4 +1,4 @@
-namespace CalneLia.MireVan.Forms
+namespace CalneLia.MireVan.Models
 {
     /// <summary>Where the company list is read from.</summary>
     public enum CompaniesDataSource

@@ -1,6 +1,6 @@
+using CalneLia.MireVan.Legacy.PortableMode;
 using CalneLia.Core.Log;
 using CalneLia.MireVan.Events;
-using CalneLia.MireVan.Legacy.PortableMode.AdaptateurPortableNG;
 using CalneLia.MireVan.Mappers;
 using CalneLia.MireVan.Resources;
 using CalneLia.MireVan.Services;
@@ -10,10 +10,8 @@ using CalneLia.Kernel.Business.Impl;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.CoalaType;
 using CalneLia.Kernel.Core.Gui;
-using CalneLia.Kernel.Dossier;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
-using CalneLia.Kernel.Sitcourante;
 using CalneLia.Kernel.Invoices;
 using CalneLia.Kernel.Invoices.Models.InvoiceEntity;
 using CalneLia.Kernel.Invoices.Repositories;
@@ -446,7 +444,7 @@ namespace CalneLia.MireVan.Forms
                 // The file is opened only when the report says the export succeeded.
                 if (companiesReport.ExportToExcel())
                 {
-                    View.OpenFileName(savedFileName, isExcel: true);
+                    View.OpenFileName(savedFileName, question: true);
                 }
             }
             catch (IOException)

@@ -11,9 +11,9 @@ namespace CalneLia.MireVan.Forms
     using CalneLia.MireVan.Services.Models.Extraction;
     using CalneLia.Kernel.Core.Gui.Forms;
     using CalneLia.Kernel.Core.Gui.Widgets;
-    using CalneLia.Kernel.Database.Sos.Concurency;
     using CalneLia.Kernel.Model.Dossier;
     using CalneLia.Kernel.Model.Site;
+    using CalneLia.Kernel.Database.Sos.Concurency;
 
     /// <summary>
     /// Permet de choisir les cycles de révision à extraire d'un dossier

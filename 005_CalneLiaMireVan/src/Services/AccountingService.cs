@@ -41,5 +41,52 @@ namespace CalneLia.MireVan.Services
             var closing = GetClosingDate(companyCode);
             return closing.HasValue && date <= closing.Value;
         }
+
+        private static CalneLia.Kernel.Model.Dossier.Dossier Dossier(string companyCode)
+        {
+            return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyCode);
+        }
+
+        public bool CompanyHasAccounting(string companyCode)
+        {
+            var dossier = Dossier(companyCode);
+            return dossier != null && dossier.GetComptabilitePresente() == true;
+        }
+
+        public bool CompanyHasAnalyticsAccounting(string companyCode)
+        {
+            var dossier = Dossier(companyCode);
+            return dossier != null && dossier.GetAnalytiquePresente() == true;
+        }
+
+        public bool CompanyHasImmobilization(string companyCode)
+        {
+            var dossier = Dossier(companyCode);
+            return dossier != null && dossier.GetEspaceImmosPresent() == true;
+        }
+
+        /// <summary>A company's revisions lie in its accounting: it has them when it has its accounting.</summary>
+        public bool CompanyHasRevision(string companyCode)
+        {
+            return CompanyHasAccounting(companyCode);
+        }
+
+        public bool CompanyHasAdvice(string companyCode)
+        {
+            var dossier = Dossier(companyCode);
+            return dossier != null && dossier.GetConseilsPresents() == true;
+        }
+
+        public bool CompanyHasTimeBudget(string companyCode)
+        {
+            var dossier = Dossier(companyCode);
+            return dossier != null && dossier.GetBudgetsPresents() == true;
+        }
+
+        /// <summary>The revision dates of every accounting period of the company.</summary>
+        public List<DateTime> GetRevisionDates(string companyCode)
+        {
+            return GetAccountingPeriods(companyCode).SelectMany(p => GetRevisionDatesForPeriod(companyCode, p)).ToList();
+        }
     }
 }

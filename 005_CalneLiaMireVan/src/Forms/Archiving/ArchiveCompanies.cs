@@ -1,4 +1,6 @@
 using System;
+using CalneLia.Kernel.Model.Dossier;
+using OffreGenerique;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -1,10 +1,8 @@
-using log4net;
+using static CalneLia.Kernel.Core.Common.ConfigurerCoala;
 using OffreGenerique;
+using log4net;
 using CalneLia.MireVan.Services.Models.Archiving;
 using CalneLia.Kernel.Business.Impl;
-using CalneLia.Kernel.Core.Common.ConfigurerCoala;
-using CalneLia.Kernel.Core.DataAccess.Core.Connection.SqlConnection;
-using CalneLia.Kernel.Core.Document;
 using CalneLia.Kernel.Gui.Dialog;
 using System;
 using System.Collections.Generic;
@@ -12,7 +10,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Resources;
 using System.Windows.Forms;
-using LanvaFen.Log;
 using LanvaFen.Tools;
 
 namespace CalneLia.MireVan.Forms.Archiving

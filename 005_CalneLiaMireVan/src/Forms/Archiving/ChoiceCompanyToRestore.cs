@@ -1,4 +1,5 @@
 using System;
+using CalneLia.Kernel.Model.Dossier;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;

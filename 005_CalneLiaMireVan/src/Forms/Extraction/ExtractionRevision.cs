@@ -1,12 +1,11 @@
+using static CalneLia.MireVan.Legacy.PortableMode.AdaptateurPortableNG;
+using static CalneLia.Kernel.Database.Sos.DataBaseEs;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using CalneLia.Core.Log;
-using CalneLia.MireVan.Forms.Extraction.Mt;
 using CalneLia.MireVan.Legacy.PortableMode;
-using CalneLia.MireVan.Legacy.PortableMode.AdaptateurPortableNG;
 using CalneLia.MireVan.Services.Models.Extraction;
-using CalneLia.Kernel.Database.Sos.DataBaseEs;
 using System;
 
 namespace CalneLia.MireVan.Forms.Extraction

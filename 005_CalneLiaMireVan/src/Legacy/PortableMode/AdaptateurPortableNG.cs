@@ -8,23 +8,16 @@ using System.Text.RegularExpressions;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Core.IO;
 using CalneLia.Kernel.Core.CoalaType;
-using CalneLia.Kernel.Model.Entity;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.Kernel.Model.Dossier;
-using CalneLia.Kernel.Model.Helper;
 using CalneLia.Kernel.Gui.Editors;
 using CalneLia.Kernel.Database.Sos;
 using LanvaFen.Tools;
-using CalneLia.Kernel.Core.Net;
-using CalneLia.Kernel.InteropServices;
-using CalneLia.Kernel.Database.Sos.Concurency;
-using CalneLia.Kernel.Revision.Flow;
-using CalneLia.Json.DataSource.LanvaFen.Impl.Metadata;
 using CalneLia.Kernel.Model.Common;
+using CalneLia.MireVan.Services.Interfaces;
+using CalneLia.Kernel.Database.Sos.Concurency;
 using Revision;
 using CalneLia.MireVan.Legacy;
-using CalneLia.MireVan.Services.Interfaces;
-using CalneLia.Interop;
 
 namespace CalneLia.MireVan.Legacy.PortableMode
 {

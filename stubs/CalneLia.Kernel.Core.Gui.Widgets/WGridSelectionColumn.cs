@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace CalneLia.Kernel.Core.Gui.Forms.Grid
+namespace CalneLia.Kernel.Core.Gui.Widgets
 {
     /// <summary>The framework's grid selection column: a DataGridViewCheckBoxColumn.</summary>
     public class WGridSelectionColumn : DataGridViewCheckBoxColumn
