@@ -10,11 +10,21 @@ namespace CalneLia.Kernel.Core.CoalaType
     /// <summary>A key/value pair of the framework.</summary>
     public class CoalaAssociation
     {
+        public CoalaAssociation()
+        {
+        }
+
         public CoalaAssociation(object key, object value)
         {
             Key = key;
             Value = value;
         }
+
+        /// <summary>The key (the framework's lower-case accessor).</summary>
+        public dynamic key { get { return Key; } set { Key = value; } }
+
+        /// <summary>The type of the value.</summary>
+        public Type associationType { get; set; }
 
         public dynamic Key { get; set; }
         public dynamic Value { get; set; }

@@ -20,6 +20,10 @@ namespace CalneLia.Kernel.Core.CoalaType
         /// <summary>The item at a position counted from 1.</summary>
         public object At_(int position) { return this[position - 1]; }
         public int Size() { return Count; }
+        /// <summary>The first item (the collection must not be empty).</summary>
+        public object First() { return this[0]; }
+        /// <summary>The last item (the collection must not be empty).</summary>
+        public object Last() { return this[Count - 1]; }
         public bool IsEmpty() { return Count == 0; }
         public void AddAll_(ICollection items) { AddRange(items); }
         /// <summary>1-based index of the item, 0 when absent.</summary>

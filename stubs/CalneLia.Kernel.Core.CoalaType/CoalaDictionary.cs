@@ -1,29 +1,32 @@
 // Stand-in for the maker's CalneLia.Kernel library: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using System.Collections;
 
 namespace CalneLia.Kernel.Core.CoalaType
 {
-    /// <summary>The framework's dictionary: a missing key reads as null.</summary>
-    public class CoalaDictionary : Dictionary<string, object>
+    /// <summary>The framework's dictionary: a Hashtable whose missing keys read as null.</summary>
+    public class CoalaDictionary : Hashtable
     {
-        public new object this[string key]
-        {
-            get { object value; return TryGetValue(key, out value) ? value : null; }
-            set { base[key] = value; }
-        }
-
-        public object At_(string key)
+        public object At_(object key)
         {
             return this[key];
         }
 
-        public void At_put_(string key, object value)
+        public void At_put_(object key, object value)
         {
             this[key] = value;
+        }
+
+        public void AtPut(object key, object value)
+        {
+            this[key] = value;
+        }
+
+        /// <summary>The type of the value under the key; null when there is none.</summary>
+        public Type GetTypeOf(object key)
+        {
+            var value = this[key];
+            return value == null ? null : value.GetType();
         }
     }
 }

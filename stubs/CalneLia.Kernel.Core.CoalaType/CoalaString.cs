@@ -56,8 +56,50 @@ namespace CalneLia.Kernel.Core.CoalaType
         public static string DebutCheminEnTirant_(string path, int count)
         {
             if (path == null) return null;
+            var lead = path.StartsWith("\\") || path.StartsWith("/") ? System.IO.Path.DirectorySeparatorChar.ToString() : string.Empty;
             var parts = path.TrimStart('\\', '/').Split('\\', '/');
-            return count >= parts.Length ? string.Empty : string.Join(System.IO.Path.DirectorySeparatorChar.ToString(), parts, count, parts.Length - count);
+            return count >= parts.Length ? string.Empty : lead + string.Join(System.IO.Path.DirectorySeparatorChar.ToString(), parts, count, parts.Length - count);
+        }
+
+        /// <summary>The parts of a path, in order (empty parts left out).</summary>
+        public static CoalaCollection SepareTokens(string path)
+        {
+            return new CoalaCollection((path ?? string.Empty).Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        /// <summary>
+        /// The parts of a physical path, its first parts replaced by the logical disk they are the
+        /// folder of ("DISK:"), as the tree of the disks' folders (nested dictionaries, a leaf giving
+        /// the disk) knows them; the parts as they are when no disk holds the path.
+        /// </summary>
+        public static CoalaCollection SepareTokensAndConvert_(string path, System.Collections.Hashtable tree)
+        {
+            var tokens = SepareTokens(path);
+            var node = tree;
+            for (var i = 0; node != null && i < tokens.Count; i++)
+            {
+                object next = null;
+                foreach (System.Collections.DictionaryEntry entry in node)
+                {
+                    if (string.Equals(entry.Key as string, (string)tokens[i], StringComparison.OrdinalIgnoreCase)) { next = entry.Value; break; }
+                }
+                if (next is System.Collections.Hashtable) { node = (System.Collections.Hashtable)next; continue; }
+                if (next != null)
+                {
+                    var converted = new CoalaCollection { next + ":" };
+                    for (var j = i + 1; j < tokens.Count; j++) converted.Add(tokens[j]);
+                    return converted;
+                }
+                break;
+            }
+            return tokens;
+        }
+
+        /// <summary>The characters from position "from" to position "to", both counted from 1 and included.</summary>
+        public static string CopyFromTo(string text, int from, int to)
+        {
+            if (text == null || from > to || from > text.Length) return string.Empty;
+            return text.Substring(from - 1, Math.Min(to, text.Length) - from + 1);
         }
 
         /// <summary>Whether the text matches the pattern, where * stands for any text and ? for any character (case ignored).</summary>

@@ -17,9 +17,9 @@ namespace CalneLia.Kernel.Core.Common
             get { return args ?? (args = Environment.GetCommandLineArgs().Skip(1).ToList()); }
         }
 
-        public static string[] Getargs()
+        public static CalneLia.Kernel.Core.CoalaType.CoalaCollection Getargs()
         {
-            return Args.ToArray();
+            return new CalneLia.Kernel.Core.CoalaType.CoalaCollection(Args);
         }
 
         public static bool ContainsArg(string name)

@@ -30,9 +30,38 @@ namespace CalneLia.Kernel.Core.Common
             public static string _RepertoireUtilisateursLocal { get { return Path.Combine(_RepertoireSiteLocal(), "utilisateurs"); } }
 
             /// <summary>The logical disks and their folders: only the site's own.</summary>
-            public static Hashtable _Disques()
+            public static CalneLia.Kernel.Core.CoalaType.CoalaDictionary _Disques()
             {
-                return new Hashtable { { "SITE", _RepertoireSite() } };
+                return new CalneLia.Kernel.Core.CoalaType.CoalaDictionary { { "SITE", _RepertoireSite() } };
+            }
+
+            /// <summary>The laptop's logical disks: the local site folder.</summary>
+            public static CalneLia.Kernel.Core.CoalaType.CoalaDictionary _DisquesLocal()
+            {
+                return new CalneLia.Kernel.Core.CoalaType.CoalaDictionary { { "SITE", _RepertoireSiteLocal() } };
+            }
+
+            /// <summary>The laptop's companies folders: its companies folder with its logical name (the local SITE disk's "dossiers").</summary>
+            public static CalneLia.Kernel.Core.CoalaType.CoalaCollection _DossiersLocal()
+            {
+                return CalneLia.Kernel.Core.CoalaType.CoalaCollection.Array(new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(_RepertoireDossiersLocal(), "SITE:\\dossiers"));
+            }
+
+            /// <summary>The site's logical disks by their folder (folder to disk name).</summary>
+            public static Hashtable _DisquesLogiques()
+            {
+                var names = new Hashtable();
+                foreach (DictionaryEntry disk in _Disques()) names[disk.Value] = disk.Key;
+                return names;
+            }
+
+            /// <summary>The firms (billing entities) kept on the laptop, by their configuration name (setting "EntitesLocales", names separated by ';') with their folder.</summary>
+            public static CalneLia.Kernel.Core.CoalaType.CoalaCollection _EntitesLocales()
+            {
+                var entities = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
+                foreach (var name in SiteSettings.Get("EntitesLocales", "").Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    entities.Add(new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(name.Trim(), Path.Combine(_RepertoireEntiteLocal(), name.Trim())));
+                return entities;
             }
 
             public static bool _EstLocal() { return SiteSettings.Get("Local", "false") == "true"; }

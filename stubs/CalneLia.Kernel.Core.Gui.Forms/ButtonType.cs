@@ -13,6 +13,7 @@ namespace CalneLia.Kernel.Core.Gui.Forms
         Default,
         Primary,
         Secondary,
-        Action
+        Action,
+        Normal
     }
 }

@@ -22,6 +22,12 @@ namespace CalneLia.Kernel.Core.IO
 
         public string AsString() { return name; }
 
+        /// <summary>The name of the part (a relative path) below this one.</summary>
+        public CoalaFilename Construct_(string part)
+        {
+            return new CoalaFilename(Path.Combine(name, part.Replace('\\', Path.DirectorySeparatorChar)));
+        }
+
         /// <summary>Whether a file or a folder has the name.</summary>
         public bool Exists() { return File.Exists(name) || Directory.Exists(name); }
 

@@ -9,6 +9,8 @@ namespace CalneLia.Kernel.Core.IO
         public void Write(string s) { text.Append(s); }
         public void NextPutAll_(string value) { text.Append(value); }
         public void Clear() { text.Clear(); }
+        public void NextPut_(char c) { text.Append(c); }
+        public void Reset() { text.Clear(); }
         public string Contents() { return text.ToString(); }
         public override string ReadToEnd() { return text.ToString(); }
         public override string ToString() { return text.ToString(); }

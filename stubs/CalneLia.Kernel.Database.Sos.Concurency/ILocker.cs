@@ -8,7 +8,8 @@ namespace CalneLia.Kernel.Database.Sos.Concurency
     public interface ILocker
     {
         Hashtable LogicalsNames();
-        bool Lock_for_(string path, string collaborator);
+        /// <summary>Takes the path for the collaborator; gives who holds it afterwards (another when it was held).</summary>
+        string Lock_for_(string path, string collaborator);
         void Unlock_for_(string path, string collaborator);
         /// <summary>The collaborator who holds the path; null when none does.</summary>
         string GetLockerOf_(string path);

@@ -46,6 +46,19 @@ namespace CalneLia.Kernel.Database.Sos
         /// <summary>Who locks the cluster or path: nobody here.</summary>
         public string LockerOfClusterOuPath_(object clusterOrPath) { return ""; }
 
+        /// <summary>The name of the signed-in collaborator on the site (this machine's user when none is).</summary>
+        public string UserName
+        {
+            get
+            {
+                var collaborateur = CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte();
+                return collaborateur != null ? collaborateur.Nom : Environment.UserName;
+            }
+        }
+
+        /// <summary>Locks the laptop's clusters listed in the collaborator's .loc file: the stand-in database keeps no cluster of its own.</summary>
+        public void LockLocalsClusters_(string locFileName) { }
+
         /// <summary>The name under which this machine's user locks clusters.</summary>
         public string UserNameLocal() { return Environment.UserName; }
     }

@@ -31,13 +31,13 @@ namespace CalneLia.Kernel.Database.Sos
             foreach (var path in locks.Where(l => l.Value == collaborator).Select(l => l.Key).ToList()) locks.Remove(path);
         }
 
-        /// <summary>Takes the path for the collaborator; false when another holds it.</summary>
-        public bool Lock_for_(string path, string collaborator)
+        /// <summary>Takes the path for the collaborator unless another holds it; gives who holds it afterwards.</summary>
+        public string Lock_for_(string path, string collaborator)
         {
             string owner;
-            if (locks.TryGetValue(path, out owner) && owner != collaborator) return false;
+            if (locks.TryGetValue(path, out owner) && owner != collaborator) return owner;
             locks[path] = collaborator;
-            return true;
+            return collaborator;
         }
 
         public void Unlock_for_(string path, string collaborator)

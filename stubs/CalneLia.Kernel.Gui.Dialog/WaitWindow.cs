@@ -14,5 +14,28 @@ namespace CalneLia.Kernel.Gui.Dialog
         {
             return null;
         }
+
+        private static Form window;
+        private static Label label;
+
+        /// <summary>Shows the wait window with the message, without waiting; a null message closes it.</summary>
+        public static void Dialog(string message)
+        {
+            if (message == null)
+            {
+                if (window != null) window.Close();
+                window = null;
+                return;
+            }
+            if (window == null || window.IsDisposed)
+            {
+                label = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+                window = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false, StartPosition = FormStartPosition.CenterScreen, Width = 400, Height = 120, ShowInTaskbar = false };
+                window.Controls.Add(label);
+            }
+            label.Text = message;
+            window.Show();
+            window.Refresh();
+        }
     }
 }

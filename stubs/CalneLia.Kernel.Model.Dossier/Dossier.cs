@@ -67,6 +67,15 @@ namespace CalneLia.Kernel.Model.Dossier
 
         public dynamic Comptabilite { get; set; }
 
+        /// <summary>Whether the company has its (first) payroll: 1 when its "paye" folder exists, else 0.</summary>
+        public int GetPayePresente() { return Repertoire != null && System.IO.Directory.Exists(System.IO.Path.Combine(Repertoire, "paye")) ? 1 : 0; }
+
+        /// <summary>Whether the company has its fixed assets: 1 when its "immos" folder exists, else 0.</summary>
+        public int GetImmobilisationsPresentes() { return Repertoire != null && System.IO.Directory.Exists(System.IO.Path.Combine(Repertoire, "immos")) ? 1 : 0; }
+
+        /// <summary>Reloads the company's references from its files: the stand-in keeps them in memory.</summary>
+        public void RevoirReferences() { }
+
         /// <summary>Sets the company's SIRET.</summary>
         public void Siret_(string siret) { Valeurs["siret"] = siret; }
 

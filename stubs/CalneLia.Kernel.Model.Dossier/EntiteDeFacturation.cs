@@ -14,5 +14,11 @@ namespace CalneLia.Kernel.Model.Dossier
 
         /// <summary>Reloads the firm's contacts from the contacts service: the stand-in holds none in memory.</summary>
         public void ReloadContacts() { }
+
+        /// <summary>The firm's own company: the firm itself.</summary>
+        public Dossier _Dossier { get { return this; } }
+
+        /// <summary>The firm's configuration name (value "nomcfg", else its code).</summary>
+        public string Nomcfg() { return Valeurs["nomcfg"] as string ?? Code; }
     }
 }

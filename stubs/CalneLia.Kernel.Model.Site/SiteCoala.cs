@@ -13,6 +13,9 @@ namespace CalneLia.Kernel.Model.Site
 
         public SiteEs _LeSite() => LeSite;
 
+        /// <summary>Sets the site the program works on (null leaves none).</summary>
+        public void _LeSite_(SiteEs site) { LeSite = site; }
+
         public PortailCollaboratif PortailCollaboratif { get; set; }
         public PortailEdi PortailEdi { get; set; }
 

@@ -10,5 +10,8 @@ namespace CalneLia.Kernel.Model.Site
         public SiteInfo GetSite(bool reload = true) => Site;
 
         public void SetSfaService(ISfaService service) { SfaService = service; }
+
+        /// <summary>Makes the laptop's copies of the site consistent with the server's: the stand-in site keeps no laptop copy of its own.</summary>
+        public void MettreEnCoherencePortable() { }
     }
 }

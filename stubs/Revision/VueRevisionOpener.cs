@@ -1,15 +1,22 @@
-// Stand-in for the maker's the maker's revision module: only the members this project calls.
+// Stand-in for the maker's revision module: only the members this project calls.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
+using System.IO;
 using System.Linq;
-using System.Windows.Forms;
+using System.Xml.Linq;
 
 namespace Revision
 {
-    /// <summary>Opens the revision (review) of a financial year: no revision module ships here, so there is nothing to open.</summary>
+    /// <summary>
+    /// The revision (review) of the companies' financial years. No revision window ships here, so
+    /// nothing opens; the revisions are read from the company's folder: revision\(period end)\(revision
+    /// date), the cycles of a revision from its extraction.xml (Revision element, Cycle elements with
+    /// their Code, Nom, Reviseur and file).
+    /// </summary>
     public static class VueRevisionOpener
     {
+        public const string DescriptionFileName = "extraction.xml";
+
         public static void Open(CalneLia.Kernel.Model.Accounting.ExerciceComptable exercice, object date)
         {
         }
@@ -18,13 +25,66 @@ namespace Revision
         {
         }
 
-        public static string PathForLastRevision(params object[] args)
-        {
-            return null;
-        }
-
         public static void OnTop()
         {
+        }
+
+        private static string CompanyFolder(object companyCode)
+        {
+            var dossier = CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyCode as string);
+            return dossier == null ? null : dossier.Repertoire;
+        }
+
+        /// <summary>The folders of the company's revisions, oldest first.</summary>
+        public static List<string> PathesForAllRevisions(string companyCode)
+        {
+            var folder = CompanyFolder(companyCode);
+            if (folder == null || !Directory.Exists(Path.Combine(folder, "revision")))
+                return new List<string>();
+            return Directory.GetDirectories(Path.Combine(folder, "revision"))
+                .SelectMany(Directory.GetDirectories)
+                .OrderBy(p => Path.GetFileName(Path.GetDirectoryName(p)), StringComparer.Ordinal)
+                .ThenBy(p => Path.GetFileName(p), StringComparer.Ordinal)
+                .ToList();
+        }
+
+        /// <summary>The folder of the company's last revision; null when it has none.</summary>
+        public static string PathForLastRevision(params object[] args)
+        {
+            return PathesForAllRevisions(args.Length > 0 ? args[0] as string : null).LastOrDefault();
+        }
+
+        /// <summary>The folders of the last revision of each of the company's periods.</summary>
+        public static List<string> PathForLastRevisions(string companyCode)
+        {
+            return PathesForAllRevisions(companyCode)
+                .GroupBy(p => Path.GetDirectoryName(p))
+                .Select(g => g.Last())
+                .ToList();
+        }
+
+        /// <summary>The description (extraction.xml) of the cycles of the company's last revision; empty when there is none.</summary>
+        public static string DescriptionCycles(string companyCode)
+        {
+            var last = PathForLastRevision(companyCode);
+            var file = last == null ? null : Path.Combine(last, DescriptionFileName);
+            return file != null && File.Exists(file) ? File.ReadAllText(file) : string.Empty;
+        }
+
+        /// <summary>The codes of the cycles of the revision in that folder.</summary>
+        public static List<string> CodesCyclesOneRevision(string companyCode, string pathRevision)
+        {
+            var file = Path.Combine(pathRevision ?? string.Empty, DescriptionFileName);
+            if (!File.Exists(file))
+                return new List<string>();
+            return XDocument.Load(file).Descendants("Cycle").Select(c => (string)c.Attribute("Code")).ToList();
+        }
+
+        /// <summary>The codes of the cycles of the company's last revision.</summary>
+        public static List<string> CodesCycles(string companyCode)
+        {
+            var last = PathForLastRevision(companyCode);
+            return last == null ? new List<string>() : CodesCyclesOneRevision(companyCode, last);
         }
     }
 }

@@ -47,6 +47,11 @@ namespace Tests.CloudConnector
         public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
         public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
         public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
+        // IContactsService members of the company archiving, not called here
+        public string ErrorMessage => null;
+        public void DeleteRolesCompany(string companyId, string companyCode, string companyName) { }
+        public Newtonsoft.Json.Linq.JArray GetCompanyRoles(string companyId, string companyCode, string companyName) => new Newtonsoft.Json.Linq.JArray();
+        public void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder) { }
         public void CreateCompanyApplication(IApplicationEntity application) => Log.Add("create app " + application.Name);
         public void DeleteCompanyApplication(string institutionId, Guid applicationId) => Log.Add("delete app " + applicationId);
         public void DeleteEntitiesApplication(string applicationId) => Log.Add("delete entities app " + applicationId);

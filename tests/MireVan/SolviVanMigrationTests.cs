@@ -71,6 +71,11 @@ namespace Tests.MireVan
             public void DeleteDuplicatedCollaborators(IContactsMaintenanceReport report) { }
             public bool HaveDuplicatedPersonsCollaborator(IContactsMaintenanceReport report) => false;
             public Tuple<bool, object> HaveDuplicatedContacts(object collaborators) => Tuple.Create(false, (object)null);
+            // IContactsService members of the company archiving, not called here
+            public string ErrorMessage => null;
+            public void DeleteRolesCompany(string companyId, string companyCode, string companyName) { }
+            public Newtonsoft.Json.Linq.JArray GetCompanyRoles(string companyId, string companyCode, string companyName) => new Newtonsoft.Json.Linq.JArray();
+            public void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder) { }
             IEnumerable<CalneLia.Core.Model.Collaborators.Collaborator> ICollaboratorsService.GetActiveCollaborators() => People.Select(p => new CalneLia.Core.Model.Collaborators.Collaborator { Name = p.Code.ToLower(), Profile = "Standard" });
             public void ResetCollaboratorCloudId(string code) { Changes.Add("reset " + code); People.First(p => p.Code.ToLower() == code).CloudId = null; }
             public (bool success, CollaboratorServiceErrorCode errorCode) ChangeCollaboratorEmail(string code, string email) { Changes.Add("email " + code + " " + email); return (true, CollaboratorServiceErrorCode.None); }

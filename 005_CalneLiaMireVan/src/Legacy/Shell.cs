@@ -34,6 +34,18 @@ namespace CalneLia.MireVan.Legacy
             Kernel.Gui.Editors.EditeurGOO.editeurGOOClass.ChercherEditeur("EditeurExerciceComptable", dossier, date);
         }
 
+        /// <summary>
+        /// Sends the time entries typed on the laptop to the server: the files of the laptop's time
+        /// entries folder (local\bases\majgi\temps) are copied to the server's, newer ones only.
+        /// </summary>
+        public static void SynchroGiTempsPortableServeur()
+        {
+            var local = new Kernel.Core.IO.CoalaFilename(Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSiteLocal()).Construct_(@"local\bases\majgi\temps");
+            var server = new Kernel.Core.IO.CoalaFilename(Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite()).Construct_(@"local\bases\majgi\temps");
+            if (local.Exists() && local.AsString() != server.AsString())
+                Kernel.Model.Helper.CoalaFilenameHelper.CopierVers_signalerA_controleEstampille_(local, server.AsString(), null, true);
+        }
+
         /// <summary>Asks for the code of a new company; null when the user cancels.</summary>
         public static string NouveauDossier()
         {

@@ -17,7 +17,6 @@ using CalneLia.Kernel.Model.Common;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.Tools.Telemetry;
-using FileNG = CalneLia.MireVan.Services.Models.Archiving.FileNG;
 
 namespace CalneLia.MireVan.Forms.Extraction
 {
@@ -113,7 +112,7 @@ namespace CalneLia.MireVan.Forms.Extraction
                 else
                 {
                     string pathPhysique = dossier.Repertoire;
-                    string dossierLogic = CoalaString.NomPhysiqueToNomLogique_(dossier.Repertoire, SiteCoala._LeSite().Database._Locker.LogicalsNames());
+                    string dossierLogic = CoalaString.NomPhysiqueToNomLogique_(dossier.Repertoire, SiteCoala.siteCoalaClass._LeSite().Database._Locker.LogicalsNames());
                     string dossierPortable;
                     
                     #region On informe le chemin complet d'accès des dossiers
@@ -131,7 +130,7 @@ namespace CalneLia.MireVan.Forms.Extraction
                     dos.Name = dossier.NomDossier();
                     dos.DirectoryPhysical = pathPhysique;
                     dos.DirectoryLogical = dossierLogic;
-                    dos.DirectoryLogicalPortable = CoalaString.NomPhysiqueToNomLogique_(dossierPortable, SiteCoala._LeSite().Database._Locker.LogicalsNames());
+                    dos.DirectoryLogicalPortable = CoalaString.NomPhysiqueToNomLogique_(dossierPortable, SiteCoala.siteCoalaClass._LeSite().Database._Locker.LogicalsNames());
                     dos.CompaniesGroupName = dossier.Groupe.Nom;
                     // The group code is taken from the parent directory name of the physical path,
                     // not from dossier.Groupe.

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CalneLia.Core.Log;
 using CalneLia.MireVan.Legacy.PortableMode;
 using CalneLia.MireVan.Services.Models.Extraction;
+using CalneLia.MireVan.Forms.Extraction.Mt;
 using System;
 
 namespace CalneLia.MireVan.Forms.Extraction

@@ -16,6 +16,9 @@ using LanvaFen.Tools;
 using CalneLia.Kernel.Model.Common;
 using CalneLia.MireVan.Services.Interfaces;
 using CalneLia.Kernel.Database.Sos.Concurency;
+using CalneLia.Kernel.Core.Net;
+using CalneLia.Kernel.Model.Helper;
+using CalneLia.Kernel.InteropServices;
 using Revision;
 using CalneLia.MireVan.Legacy;
 
