@@ -110,7 +110,7 @@ namespace CalneLia.Kernel.Core.CoalaType
             return System.Text.RegularExpressions.Regex.IsMatch(text, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
-        /// <summary>A physical path as a logical one "DISK:rest": the folder is replaced by its disk when the table (folder to disk) knows it.</summary>
+        /// <summary>A physical path as a logical one "DISK:\\rest" (parts separated by backslashes): the folder is replaced by its disk when the table (folder to disk) knows it.</summary>
         public static string NomPhysiqueToNomLogique_(string physical, System.Collections.Hashtable logicals)
         {
             if (physical == null || logicals == null) return physical;
@@ -118,7 +118,7 @@ namespace CalneLia.Kernel.Core.CoalaType
             {
                 var folder = ((string)disk.Key).TrimEnd('\\', '/');
                 if (folder.Length > 0 && physical.StartsWith(folder, StringComparison.OrdinalIgnoreCase) && (physical.Length == folder.Length || physical[folder.Length] == '\\' || physical[folder.Length] == '/'))
-                    return disk.Value + ":" + physical.Substring(folder.Length);
+                    return disk.Value + ":" + physical.Substring(folder.Length).Replace('/', '\\');
             }
             return physical;
         }

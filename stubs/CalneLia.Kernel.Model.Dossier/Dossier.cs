@@ -23,41 +23,23 @@ namespace CalneLia.Kernel.Model.Dossier
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetComptabilitePresente(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>Whether the company has its accounting: 1 when its "compta" folder exists, else 0.</summary>
+        public int GetComptabilitePresente(params object[] args) { return Partie("compta"); }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetAnalytiquePresente(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>Whether the company has its analytic accounting: 1 when its "analytique" folder exists, else 0.</summary>
+        public int GetAnalytiquePresente(params object[] args) { return Partie("analytique"); }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetEspaceImmosPresent(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>Whether the company has its fixed assets space: 1 when its "immos\espace" folder exists, else 0.</summary>
+        public int GetEspaceImmosPresent(params object[] args) { return Partie("immos\\espace"); }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetPaye2Presente(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>Whether the company has its second payroll: 1 when its "paye2" folder exists, else 0.</summary>
+        public int GetPaye2Presente(params object[] args) { return Partie("paye2"); }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetConseilsPresents(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>Whether the company has its advice: 1 when its "conseil" folder exists, else 0.</summary>
+        public int GetConseilsPresents(params object[] args) { return Partie("conseil"); }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetBudgetsPresents(params object[] args)
-        {
-            return null;
-        }
+        /// <summary>Whether the company has its budgets: 1 when its "budget" folder exists, else 0.</summary>
+        public int GetBudgetsPresents(params object[] args) { return Partie("budget"); }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic TestMotDePasse(params object[] args)
@@ -67,11 +49,17 @@ namespace CalneLia.Kernel.Model.Dossier
 
         public dynamic Comptabilite { get; set; }
 
-        /// <summary>Whether the company has its (first) payroll: 1 when its "paye" folder exists, else 0.</summary>
-        public int GetPayePresente() { return Repertoire != null && System.IO.Directory.Exists(System.IO.Path.Combine(Repertoire, "paye")) ? 1 : 0; }
+        /// <summary>1 when the company's folder holds that part's folder, else 0.</summary>
+        private int Partie(string folder)
+        {
+            return Repertoire != null && System.IO.Directory.Exists(System.IO.Path.Combine(Repertoire, folder.Replace('\\', System.IO.Path.DirectorySeparatorChar))) ? 1 : 0;
+        }
 
-        /// <summary>Whether the company has its fixed assets: 1 when its "immos" folder exists, else 0.</summary>
-        public int GetImmobilisationsPresentes() { return Repertoire != null && System.IO.Directory.Exists(System.IO.Path.Combine(Repertoire, "immos")) ? 1 : 0; }
+        /// <summary>Whether the company has its (first) payroll: 1 when its "paye" folder exists, else 0.</summary>
+        public int GetPayePresente() { return Partie("paye"); }
+
+        /// <summary>Whether the company has its fixed assets: 1 when its "immos\\immos" folder exists, else 0.</summary>
+        public int GetImmobilisationsPresentes() { return Partie("immos\\immos"); }
 
         /// <summary>Reloads the company's references from its files: the stand-in keeps them in memory.</summary>
         public void RevoirReferences() { }

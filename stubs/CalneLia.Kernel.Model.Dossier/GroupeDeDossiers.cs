@@ -20,7 +20,7 @@ namespace CalneLia.Kernel.Model.Dossier
         {
             var permanent = new DossierPermanent();
             permanent.Valeurs["sGuid"] = System.Guid.NewGuid().ToString();
-            var dossier = new Dossier { DossierPermanent = permanent };
+            var dossier = new Dossier { DossierPermanent = permanent, Groupe = this };
             dossier.Valeurs["code"] = code;
             dossier.Valeurs["nom"] = code;
             Dossiers.Add(dossier);

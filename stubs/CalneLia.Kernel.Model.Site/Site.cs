@@ -88,11 +88,26 @@ namespace CalneLia.Kernel.Model.Site
             return SiteSettings.Get("ConnecteurCloud", "0") == "1" ? 1L : 0L;
         }
 
-        /// <summary>The company of that code: its folder under the site's "dossiers" folder, else null.</summary>
+        /// <summary>
+        /// The company of that code: the one of the site's groups (its folder, when it has none, the
+        /// one under the site's "dossiers" folder), else the folder under the site's "dossiers" folder
+        /// when it exists, else null.
+        /// </summary>
         public CalneLia.Kernel.Model.Dossier.Dossier DossierDeNom_(string code)
         {
             if (string.IsNullOrEmpty(code)) return null;
             var folder = System.IO.Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "dossiers", code);
+            foreach (CalneLia.Kernel.Model.Dossier.GroupeDeDossiers groupe in GroupesDossiers)
+            {
+                foreach (CalneLia.Kernel.Model.Dossier.Dossier dossier in groupe.Dossiers)
+                {
+                    if (dossier.Code == code)
+                    {
+                        if (dossier.Repertoire == null) dossier.Repertoire = folder;
+                        return dossier;
+                    }
+                }
+            }
             return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
         }
 

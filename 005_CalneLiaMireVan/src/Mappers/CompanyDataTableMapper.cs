@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CalneLia.Core.Services;
-using CalneLia.MireVan.Models;
 using CalneLia.MireVan.Services.Models;
 using CalneLia.MireVan.Services.Models.Archiving;
 using CalneLia.MireVan.Services.Models.CompanyActivation;
@@ -18,7 +17,7 @@ namespace CalneLia.MireVan.Mappers
     public class CompanyDataTableMapper
     {
         public CompanyDataTableMapper(List<ApplicationActivation> applications, Dictionary<Guid, Dictionary<Guid, Guid>> dicoApplicationsIdEtablisstCompanies,
-            Dictionary<string, string> dicoGrpDossiers, ArchivLibrary archivLibra, CompaniesDataSource dataSource)
+            Dictionary<string, string> dicoGrpDossiers, ArchivLibrary archivLibra, Models.CompaniesDataSource dataSource)
         {
             Applications = applications ?? new List<ApplicationActivation>();
             DicoApplicationsIdEtablisstCompanies = dicoApplicationsIdEtablisstCompanies ?? new Dictionary<Guid, Dictionary<Guid, Guid>>();
@@ -32,7 +31,7 @@ namespace CalneLia.MireVan.Mappers
         /// <summary>Company code to its group's name, filled by CreateTable.</summary>
         private Dictionary<string, string> DicoGrpDossiers { get; }
         private ArchivLibrary ArchivLibra { get; }
-        private CompaniesDataSource DataSource { get; }
+        private Models.CompaniesDataSource DataSource { get; }
 
         public void SetDicoApplications(List<ApplicationActivation> applications, Dictionary<Guid, Dictionary<Guid, Guid>> dicoApplicationsIdEtablisstCompanies)
         {

@@ -50,19 +50,19 @@ namespace CalneLia.MireVan.Services
         public bool CompanyHasAccounting(string companyCode)
         {
             var dossier = Dossier(companyCode);
-            return dossier != null && dossier.GetComptabilitePresente() == true;
+            return dossier != null && dossier.GetComptabilitePresente() == 1;
         }
 
         public bool CompanyHasAnalyticsAccounting(string companyCode)
         {
             var dossier = Dossier(companyCode);
-            return dossier != null && dossier.GetAnalytiquePresente() == true;
+            return dossier != null && dossier.GetAnalytiquePresente() == 1;
         }
 
         public bool CompanyHasImmobilization(string companyCode)
         {
             var dossier = Dossier(companyCode);
-            return dossier != null && dossier.GetEspaceImmosPresent() == true;
+            return dossier != null && dossier.GetEspaceImmosPresent() == 1;
         }
 
         /// <summary>A company's revisions lie in its accounting: it has them when it has its accounting.</summary>
@@ -74,13 +74,13 @@ namespace CalneLia.MireVan.Services
         public bool CompanyHasAdvice(string companyCode)
         {
             var dossier = Dossier(companyCode);
-            return dossier != null && dossier.GetConseilsPresents() == true;
+            return dossier != null && dossier.GetConseilsPresents() == 1;
         }
 
         public bool CompanyHasTimeBudget(string companyCode)
         {
             var dossier = Dossier(companyCode);
-            return dossier != null && dossier.GetBudgetsPresents() == true;
+            return dossier != null && dossier.GetBudgetsPresents() == 1;
         }
 
         /// <summary>The revision dates of every accounting period of the company.</summary>

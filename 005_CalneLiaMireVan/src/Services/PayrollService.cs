@@ -9,7 +9,7 @@ namespace CalneLia.MireVan.Services
         public bool CompanyHasPayroll(string companyCode)
         {
             var dossier = SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyCode);
-            return dossier != null && dossier.GetPaye2Presente() == true;
+            return dossier != null && dossier.GetPaye2Presente() == 1;
         }
     }
 }
