@@ -52,13 +52,17 @@ namespace CalneLia.Kernel.Core.CoalaType
             return logical;
         }
 
-        /// <summary>The path without its first count parts (a leading separator is no part).</summary>
+        /// <summary>The beginning of the path: the path without its last count parts ("C:\\g\\c\\dossier", 1 gives "C:\\g\\c").</summary>
         public static string DebutCheminEnTirant_(string path, int count)
         {
             if (path == null) return null;
-            var lead = path.StartsWith("\\") || path.StartsWith("/") ? System.IO.Path.DirectorySeparatorChar.ToString() : string.Empty;
-            var parts = path.TrimStart('\\', '/').Split('\\', '/');
-            return count >= parts.Length ? string.Empty : lead + string.Join(System.IO.Path.DirectorySeparatorChar.ToString(), parts, count, parts.Length - count);
+            var end = path.TrimEnd('\\', '/').Length;
+            for (var i = 0; i < count && end > 0; i++)
+            {
+                var separator = path.LastIndexOfAny(new[] { '\\', '/' }, end - 1);
+                end = separator < 0 ? 0 : separator;
+            }
+            return path.Substring(0, end);
         }
 
         /// <summary>The parts of a path, in order (empty parts left out).</summary>

@@ -14,10 +14,10 @@ namespace CalneLia.Kernel.Database.Sos
         {
             get { return DataBaseEs.dataBaseEsClass._LaDataBase(); }
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
+        /// <summary>The name (path) of the object's cluster file; null when it has none.</summary>
         public dynamic ClusterName(params object[] args)
         {
-            return null;
+            return Cluster.Name;
         }
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic AsReference(params object[] args)

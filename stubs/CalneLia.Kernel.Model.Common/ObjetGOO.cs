@@ -13,7 +13,21 @@ namespace CalneLia.Kernel.Model.Common
         public virtual string Nom { get { return Valeurs["nom"] as string; } set { Valeurs["nom"] = value; } }
         public string Code { get { return Valeurs["code"] as string; } set { Valeurs["code"] = value; } }
         public string Repertoire { get; set; }
-        public Cluster Cluster { get; } = new Cluster();
+        private Cluster cluster;
+
+        /// <summary>The cluster (the file the database keeps the object in); its name is the object's default one until set.</summary>
+        public Cluster Cluster
+        {
+            get
+            {
+                if (cluster == null) cluster = new Cluster();
+                if (cluster.Name == null) cluster.Name = DefaultClusterName();
+                return cluster;
+            }
+        }
+
+        /// <summary>The file the object is kept in when none is named: none for a plain object.</summary>
+        protected virtual string DefaultClusterName() { return null; }
         public bool Touched { get; private set; }
         /// <summary>The object's class object (none for a plain object).</summary>
         public virtual CalneLia.Kernel.Core.CoalaType.CoalaClass ThisClass { get { return null; } }

@@ -49,6 +49,12 @@ namespace CalneLia.Kernel.Model.Dossier
 
         public dynamic Comptabilite { get; set; }
 
+        /// <summary>A company is kept in the "dossier" file of its folder.</summary>
+        protected override string DefaultClusterName()
+        {
+            return Repertoire == null ? null : System.IO.Path.Combine(Repertoire, "dossier");
+        }
+
         /// <summary>1 when the company's folder holds that part's folder, else 0.</summary>
         private int Partie(string folder)
         {
