@@ -106,12 +106,15 @@ namespace CalneLia.Kernel.Core.CoalaType
             return text.Substring(from - 1, Math.Min(to, text.Length) - from + 1);
         }
 
-        /// <summary>Whether the text matches the pattern, where * stands for any text and ? for any character (case ignored).</summary>
+        /// <summary>Whether the text matches the pattern, where * stands for any text and ? for any character (case ignored, and the path separators \\ and / alike).</summary>
         public static bool Match(string pattern, string text)
         {
             if (pattern == null || text == null) return false;
-            var regex = "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
-            return System.Text.RegularExpressions.Regex.IsMatch(text, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            var regex = new System.Text.StringBuilder("^");
+            foreach (var c in pattern)
+                regex.Append(c == '*' ? ".*" : c == '?' ? "." : c == '\\' || c == '/' ? "[\\\\/]" : System.Text.RegularExpressions.Regex.Escape(c.ToString()));
+            regex.Append('$');
+            return System.Text.RegularExpressions.Regex.IsMatch(text, regex.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         /// <summary>A physical path as a logical one "DISK:\\rest" (parts separated by backslashes): the folder is replaced by its disk when the table (folder to disk) knows it.</summary>
