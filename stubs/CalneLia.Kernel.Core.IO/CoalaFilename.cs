@@ -10,8 +10,8 @@ namespace CalneLia.Kernel.Core.IO
         public static bool FileExists(string path, bool caseSensitive) { return File.Exists(path); }
         public static bool DirectoryExists(string path, bool caseSensitive) { return Directory.Exists(path); }
 
-        /// <summary>The separator of the parts of a path.</summary>
-        public static char Separator() { return Path.DirectorySeparatorChar; }
+        /// <summary>The separator of the parts of a path as the kernel writes its names (logical names included): the backslash.</summary>
+        public static char Separator() { return '\\'; }
 
         private readonly string name;
 

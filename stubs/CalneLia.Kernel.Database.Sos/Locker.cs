@@ -9,7 +9,7 @@ using CalneLia.Kernel.Core.Common;
 
 namespace CalneLia.Kernel.Database.Sos
 {
-    /// <summary>The database's lock keeper: the site's logical disks and their folders, and the locks taken in this program (held in memory).</summary>
+    /// <summary>The database's lock keeper: the site's logical disks and their folders, and the locks taken in this program (held in memory by logical name; a lock on a folder holds all below it).</summary>
     public class Locker : Concurency.ILocker
     {
         private readonly Dictionary<string, string> locks = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -25,51 +25,64 @@ namespace CalneLia.Kernel.Database.Sos
             return names;
         }
 
+        /// <summary>A path as the locks are kept: its logical name (the disk's folder replaced by the disk), parts separated by backslashes, no final separator.</summary>
+        private string Key(string path)
+        {
+            return CalneLia.Kernel.Core.CoalaType.CoalaString.NomPhysiqueToNomLogique_(path ?? string.Empty, LogicalsNames()).Replace('/', '\\').TrimEnd('\\');
+        }
+
+        /// <summary>Whether the path is the folder or lies below it.</summary>
+        private static bool IsUnder(string path, string folder)
+        {
+            return string.Equals(path, folder, StringComparison.OrdinalIgnoreCase)
+                || path.StartsWith(folder + "\\", StringComparison.OrdinalIgnoreCase);
+        }
+
         /// <summary>Releases the locks the collaborator holds.</summary>
         public void UnlockAllFor_(string collaborator)
         {
             foreach (var path in locks.Where(l => l.Value == collaborator).Select(l => l.Key).ToList()) locks.Remove(path);
         }
 
-        /// <summary>Takes the path for the collaborator unless another holds it; gives who holds it afterwards.</summary>
+        /// <summary>Takes the path (physical or logical) for the collaborator unless another holds it; gives who holds it afterwards.</summary>
         public string Lock_for_(string path, string collaborator)
         {
+            var key = Key(path);
             string owner;
-            if (locks.TryGetValue(path, out owner) && owner != collaborator) return owner;
-            locks[path] = collaborator;
+            if (locks.TryGetValue(key, out owner) && owner != collaborator) return owner;
+            locks[key] = collaborator;
             return collaborator;
         }
 
         public void Unlock_for_(string path, string collaborator)
         {
+            var key = Key(path);
             string owner;
-            if (locks.TryGetValue(path, out owner) && owner == collaborator) locks.Remove(path);
+            if (locks.TryGetValue(key, out owner) && owner == collaborator) locks.Remove(key);
         }
 
+        /// <summary>Who holds the path: the holder of a lock on it or on a folder above it; null when none.</summary>
         public string GetLockerOf_(string path)
         {
-            string owner;
-            return locks.TryGetValue(path, out owner) ? owner : null;
+            var key = Key(path);
+            return locks.Where(l => IsUnder(key, l.Key)).OrderByDescending(l => l.Key.Length).Select(l => l.Value).FirstOrDefault();
         }
 
-        private static bool IsUnder(string path, string folder)
-        {
-            return string.Equals(path, folder, StringComparison.OrdinalIgnoreCase)
-                || path.StartsWith(folder.TrimEnd('\\', '/') + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)
-                || path.StartsWith(folder.TrimEnd('\\', '/') + "\\", StringComparison.OrdinalIgnoreCase);
-        }
-
+        /// <summary>The collaborators who hold the path, a folder above it, or a path below it.</summary>
         public CoalaCollection GetLockersOf_(string path)
         {
+            var key = Key(path);
             var lockers = new CoalaCollection();
-            foreach (var owner in locks.Where(l => IsUnder(l.Key, path)).Select(l => l.Value).Distinct()) lockers.Add(owner);
+            foreach (var owner in locks.Where(l => IsUnder(l.Key, key) || IsUnder(key, l.Key)).Select(l => l.Value).Distinct()) lockers.Add(owner);
             return lockers;
         }
 
+        /// <summary>The paths (logical names) below the folder that the collaborator holds.</summary>
         public CoalaCollection GetPathesLocked_for_under(string collaborator, string path)
         {
+            var key = Key(path);
             var paths = new CoalaCollection();
-            foreach (var locked in locks.Where(l => l.Value == collaborator && IsUnder(l.Key, path)).Select(l => l.Key)) paths.Add(locked);
+            foreach (var locked in locks.Where(l => l.Value == collaborator && IsUnder(l.Key, key)).Select(l => l.Key)) paths.Add(locked);
             return paths;
         }
     }
