@@ -108,6 +108,42 @@ namespace CalneLia.MireVan.Services
             return errors;
         }
 
+        /// <summary>Whether the results' messages are written in French (else in English).</summary>
+        public bool MessageInFrench { get; set; }
+
+        /// <summary>
+        /// Builds the template's folders in the GED of the company and lists the company among the
+        /// template's; a failure gives its message.
+        /// </summary>
+        public GedTemplateApplierResult ApplyTemplateTo(GedTemplate template, string companyCode)
+        {
+            try
+            {
+                var documents = Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireDossiersLocal(), companyCode, "doc");
+                WriteItems(template.Root, documents, new HashSet<string>());
+                var companies = GetCompaniesCodeUsingTemplate(template);
+                if (!companies.Contains(companyCode))
+                {
+                    Directory.CreateDirectory(Path.Combine(TemplatesPath, template.Name));
+                    File.AppendAllLines(Path.Combine(TemplatesPath, template.Name, CompaniesFileName), new[] { companyCode });
+                }
+                Logger?.Info("Apply GED template " + template.Name + " to " + companyCode);
+                return new GedTemplateApplierResult
+                {
+                    Status = GedTemplateApplierResultStatus.Success,
+                    Message = MessageInFrench ? "Modèle " + template.Name + " appliqué au dossier " + companyCode : "Template " + template.Name + " applied to company " + companyCode,
+                };
+            }
+            catch (Exception e)
+            {
+                return new GedTemplateApplierResult
+                {
+                    Status = GedTemplateApplierResultStatus.Failure,
+                    Message = (MessageInFrench ? "Echec de l'application du modèle " + template.Name + " au dossier " + companyCode + " : " : "Could not apply template " + template.Name + " to company " + companyCode + ": ") + e.Message,
+                };
+            }
+        }
+
         public string ComputeApplyTemplateErrorsDetail(Dictionary<string, string> result)
         {
             var detail = new StringBuilder();
