@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CalneLia.Core.Log;
 using CalneLia.Core.Model.Contact;
+using CalneLia.MireVan.Commands.EInvoicing;
 using CalneLia.MireVan.Forms.Archiving;
 using CalneLia.MireVan.Forms.EInvoicing;
 using CalneLia.MireVan.Forms.Extraction;

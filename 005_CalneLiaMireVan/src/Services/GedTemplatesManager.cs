@@ -26,6 +26,15 @@ namespace CalneLia.MireVan.Services
             UserSettingsService = userSettingsService;
         }
 
+        /// <summary>The manager of the company list and of the templates window, which know the portable mode.</summary>
+        public GedTemplatesManager(ILogger logger, FileSystem fileSystem, UserSettingsService userSettingsService, IPortableModeService portableModeService)
+            : this(logger, fileSystem, userSettingsService)
+        {
+            PortableModeService = portableModeService;
+        }
+
+        private IPortableModeService PortableModeService { get; }
+
         private ILogger Logger { get; }
         private FileSystem FileSystem { get; }
         private UserSettingsService UserSettingsService { get; }
