@@ -51,5 +51,83 @@ namespace CalneLia.Kernel.Core.CoalaType
                 return System.IO.Path.Combine((string)disks[logical.Substring(0, colon)], logical.Substring(colon + 1).TrimStart('\\', '/'));
             return logical;
         }
+
+        /// <summary>The beginning of the path: the path without its last count parts ("C:\\g\\c\\dossier", 1 gives "C:\\g\\c").</summary>
+        public static string DebutCheminEnTirant_(string path, int count)
+        {
+            if (path == null) return null;
+            var end = path.TrimEnd('\\', '/').Length;
+            for (var i = 0; i < count && end > 0; i++)
+            {
+                var separator = path.LastIndexOfAny(new[] { '\\', '/' }, end - 1);
+                end = separator < 0 ? 0 : separator;
+            }
+            return path.Substring(0, end);
+        }
+
+        /// <summary>The parts of a path, in order (empty parts left out).</summary>
+        public static CoalaCollection SepareTokens(string path)
+        {
+            return new CoalaCollection((path ?? string.Empty).Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        /// <summary>
+        /// The parts of a physical path, its first parts replaced by the logical disk they are the
+        /// folder of ("DISK:"), as the tree of the disks' folders (nested dictionaries, a leaf giving
+        /// the disk) knows them; the parts as they are when no disk holds the path.
+        /// </summary>
+        public static CoalaCollection SepareTokensAndConvert_(string path, System.Collections.Hashtable tree)
+        {
+            var tokens = SepareTokens(path);
+            var node = tree;
+            for (var i = 0; node != null && i < tokens.Count; i++)
+            {
+                object next = null;
+                foreach (System.Collections.DictionaryEntry entry in node)
+                {
+                    if (string.Equals(entry.Key as string, (string)tokens[i], StringComparison.OrdinalIgnoreCase)) { next = entry.Value; break; }
+                }
+                if (next is System.Collections.Hashtable) { node = (System.Collections.Hashtable)next; continue; }
+                if (next != null)
+                {
+                    var converted = new CoalaCollection { next + ":" };
+                    for (var j = i + 1; j < tokens.Count; j++) converted.Add(tokens[j]);
+                    return converted;
+                }
+                break;
+            }
+            return tokens;
+        }
+
+        /// <summary>The characters from position "from" to position "to", both counted from 1 and included.</summary>
+        public static string CopyFromTo(string text, int from, int to)
+        {
+            if (text == null || from > to || from > text.Length) return string.Empty;
+            return text.Substring(from - 1, Math.Min(to, text.Length) - from + 1);
+        }
+
+        /// <summary>Whether the text matches the pattern, where * stands for any text and ? for any character (case ignored, and the path separators \\ and / alike).</summary>
+        public static bool Match(string pattern, string text)
+        {
+            if (pattern == null || text == null) return false;
+            var regex = new System.Text.StringBuilder("^");
+            foreach (var c in pattern)
+                regex.Append(c == '*' ? ".*" : c == '?' ? "." : c == '\\' || c == '/' ? "[\\\\/]" : System.Text.RegularExpressions.Regex.Escape(c.ToString()));
+            regex.Append('$');
+            return System.Text.RegularExpressions.Regex.IsMatch(text, regex.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+
+        /// <summary>A physical path as a logical one "DISK:\\rest" (parts separated by backslashes): the folder is replaced by its disk when the table (folder to disk) knows it.</summary>
+        public static string NomPhysiqueToNomLogique_(string physical, System.Collections.Hashtable logicals)
+        {
+            if (physical == null || logicals == null) return physical;
+            foreach (System.Collections.DictionaryEntry disk in logicals)
+            {
+                var folder = ((string)disk.Key).TrimEnd('\\', '/');
+                if (folder.Length > 0 && physical.StartsWith(folder, StringComparison.OrdinalIgnoreCase) && (physical.Length == folder.Length || physical[folder.Length] == '\\' || physical[folder.Length] == '/'))
+                    return disk.Value + ":" + physical.Substring(folder.Length).Replace('/', '\\');
+            }
+            return physical;
+        }
     }
 }

@@ -6,7 +6,7 @@ using CalneLia.Kernel.Invoices.Models;
 namespace CalneLia.Kernel.Invoices
 {
     /// <summary>Plain stand-in: the host's accounting files are not read here, so no period is known.</summary>
-    public class AccountingService : IAccountingService
+    internal class AccountingService : IAccountingService
     {
         public IAccountingPeriod GetPeriodAt(string companyCode, DateTime date)
         {

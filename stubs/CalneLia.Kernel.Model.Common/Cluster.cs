@@ -6,5 +6,7 @@ namespace CalneLia.Kernel.Model.Common
     {
         public bool Touched { get; set; }
         public void Touch() { Touched = true; }
+        /// <summary>The cluster's name: the logical path of its folder.</summary>
+        public string Name { get; set; }
     }
 }

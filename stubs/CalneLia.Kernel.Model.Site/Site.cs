@@ -32,7 +32,7 @@ namespace CalneLia.Kernel.Model.Site
         // The services the host hands the site at start (Set...), read back by the program. Those whose
         // type is the program's own (the sign-in authenticator, the shared accounting service) or lives
         // in a stand-in assembly of its own (the payload factories) are held as objects.
-        public CalneLia.Core.Services.IApplicationsService ApplicationsService { get; set; } = new CalneLia.Core.Services.SiteApplicationsService();
+        public CalneLia.Core.Services.SiteApplicationsService ApplicationsService { get; set; } = new CalneLia.Core.Services.SiteApplicationsService();
         public ISiteService SiteService { get; set; } = new SiteService();
         public object PayloadGeneratorFactory { get; private set; }
         public object PayloadInjectorFactory { get; private set; }
@@ -88,14 +88,28 @@ namespace CalneLia.Kernel.Model.Site
             return SiteSettings.Get("ConnecteurCloud", "0") == "1" ? 1L : 0L;
         }
 
-        /// <summary>The company of that code: its folder under the site's "dossiers" folder (in the site group that holds it), else null.</summary>
+        /// <summary>
+        /// The company of that code: the one of the site's groups (its folder, when it has none, the
+        /// one under the site's "dossiers" folder), else the folder under the site's "dossiers" folder
+        /// when it exists, else null.
+        /// </summary>
         public CalneLia.Kernel.Model.Dossier.Dossier DossierDeNom_(string code)
         {
             if (string.IsNullOrEmpty(code)) return null;
             var folder = System.IO.Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "dossiers", code);
-            if (!System.IO.Directory.Exists(folder)) return null;
-            var groupe = System.Linq.Enumerable.FirstOrDefault(GroupesDossiers, g => System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<CalneLia.Kernel.Model.Dossier.Dossier>(g.Dossiers), d => d.Code == code));
-            return new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder, Groupe = groupe };
+            foreach (CalneLia.Kernel.Model.Dossier.GroupeDeDossiers groupe in GroupesDossiers)
+            {
+                foreach (CalneLia.Kernel.Model.Dossier.Dossier dossier in groupe.Dossiers)
+                {
+                    if (dossier.Code == code)
+                    {
+                        if (dossier.Repertoire == null) dossier.Repertoire = folder;
+                        if (dossier.Groupe == null) dossier.Groupe = groupe;
+                        return dossier;
+                    }
+                }
+            }
+            return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
         }
 
         /// <summary>The site's companies, not loaded: those of its groups, then the other folders of its "dossiers" folder.</summary>

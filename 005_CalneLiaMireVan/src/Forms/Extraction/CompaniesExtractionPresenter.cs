@@ -2,44 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using CalneLia.AppLauncher;
 using CalneLia.Core.Log;
-using CalneLia.CoalaScript.Compiler.DoScript.Core;
-using CalneLia.Communicator.Sage.Tools;
-using CalneLia.DaoConnector.NG.Core;
 using CalneLia.MireVan.Forms.Archiving;
-using CalneLia.MireVan.Forms.Dataset;
-using CalneLia.MireVan.Forms.Extraction.Core;
-using CalneLia.MireVan.Forms.Extraction.Core.DependencyInjection;
-using CalneLia.MireVan.Legacy.Core.Diagnostic.Timing;
 using CalneLia.MireVan.Legacy.PortableMode;
 using CalneLia.MireVan.Mappers;
 using CalneLia.MireVan.Resources;
 using CalneLia.MireVan.Services.Models.Archiving;
 using CalneLia.MireVan.Services.Models.Extraction;
-using CalneLia.MireVan.Services.Models.Files;
-using CalneLia.MireVan.Services.Services.Archiving;
 using CalneLia.Json.ExporterBySchema;
-using CalneLia.Json.ExporterBySchema.Extension;
-using CalneLia.Json.ExporterBySchema.Model;
 using CalneLia.Kernel.Core.CoalaType;
-using CalneLia.Kernel.Core.Excompta;
 using CalneLia.Kernel.Core.Gui;
 using CalneLia.Kernel.Database.Sos;
-using CalneLia.Kernel.Invoices.Util;
 using CalneLia.Kernel.Model.Common;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
-using CalneLia.Offline.Service.Models.Records;
-using CalneLia.PlateFormServices.SStarter;
-using CalneLia.Sage.Common.Exceptions;
-using CalneLia.Sage.IntuiScripts.DataAccess.EsCollectors;
-using CalneLia.Shared.Services.Files;
-using CalneLia.TechFlowFile;
 using CalneLia.Tools.Telemetry;
-using LanvaFen.Kernel;
-using LanvaFen.Tools.Files;
-using FileNG = CalneLia.MireVan.Services.Models.Archiving.FileNG;
 
 namespace CalneLia.MireVan.Forms.Extraction
 {
@@ -135,7 +112,7 @@ namespace CalneLia.MireVan.Forms.Extraction
                 else
                 {
                     string pathPhysique = dossier.Repertoire;
-                    string dossierLogic = CoalaString.NomPhysiqueToNomLogique_(dossier.Repertoire, SiteCoala._LeSite().Database._Locker.LogicalsNames());
+                    string dossierLogic = CoalaString.NomPhysiqueToNomLogique_(dossier.Repertoire, SiteCoala.siteCoalaClass._LeSite().Database._Locker.LogicalsNames());
                     string dossierPortable;
                     
                     #region On informe le chemin complet d'accès des dossiers
@@ -153,7 +130,7 @@ namespace CalneLia.MireVan.Forms.Extraction
                     dos.Name = dossier.NomDossier();
                     dos.DirectoryPhysical = pathPhysique;
                     dos.DirectoryLogical = dossierLogic;
-                    dos.DirectoryLogicalPortable = CoalaString.NomPhysiqueToNomLogique_(dossierPortable, SiteCoala._LeSite().Database._Locker.LogicalsNames());
+                    dos.DirectoryLogicalPortable = CoalaString.NomPhysiqueToNomLogique_(dossierPortable, SiteCoala.siteCoalaClass._LeSite().Database._Locker.LogicalsNames());
                     dos.CompaniesGroupName = dossier.Groupe.Nom;
                     // The group code is taken from the parent directory name of the physical path,
                     // not from dossier.Groupe.

@@ -1,0 +1,67 @@
+// Runs once App (START) and the e-invoicing and GED types CompaniesForm calls (EINVOICING) are merged: rename this file to CompaniesListWindowTests.cs.
+// Runs once App (START) is merged: rename this file to CompaniesWindowsTests.cs (it needs App, MainForm and the company windows, which compile only with App).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalneLia.Kernel.Core.Gui;
+using CalneLia.Kernel.Core.Xls;
+using CalneLia.Kernel.Model.Dossier;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan;
+using CalneLia.MireVan.Forms;
+using CalneLia.MireVan.Forms.Archiving;
+using CalneLia.MireVan.Forms.Extraction;
+using CalneLia.MireVan.Legacy.PortableMode;
+using CalneLia.MireVan.Models;
+using CalneLia.MireVan.Services.Models.Archiving;
+using CalneLia.MireVan.Services.Models.CompanyActivation;
+using CalneLia.MireVan.Services.Models.Extraction;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+
+namespace Tests.MireVan
+{
+    /// <summary>The company list window (CompaniesForm), on a site the test makes.</summary>
+    [Collection("WinForms")]
+    public class CompaniesListWindowTests
+    {
+        /// <summary>A site with one group holding the company of that code (its folder made), the app's main window created (it gives the windows their icon).</summary>
+        private static (string site, Dossier company) Site(string code, params string[] settings)
+        {
+            var site = SiteFixture.Create(settings);
+            var groupe = new GroupeDeDossiers { Code = "G" + code, Nom = "Groupe " + code, Repertoire = Path.Combine(site, "dossiers") };
+            var company = groupe.AjouterDossierDeNom_(code);
+            company.Repertoire = Path.Combine(site, "dossiers", code);
+            company.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            Directory.CreateDirectory(company.Repertoire);
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            if (App.Instance.MireVanPresenter == null)
+                new MainForm(App.Instance);
+            return (site, company);
+        }
+
+        [Fact]
+        public void TheCompanyListWindowOpensOnTheSitesCompanies()
+        {
+            Site("LSW1", "Collaborateurs=ADMIN:admin");
+            SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin");
+            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
+                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
+            if (App.Instance.UserSettingsService == null)
+            {
+                // App.Start loads the user's settings after sign-in; the window reads them.
+                var settings = new CalneLia.MireVan.Settings.SettingsManager();
+                settings.Load();
+                typeof(App).GetProperty("UserSettingsService").SetValue(App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
+            }
+            var form = new CompaniesForm(CompaniesDataSource.Sos);
+            form.Show();
+            Application.DoEvents();
+            Assert.Contains(form.GetCompanies().Rows.Cast<DataRow>(), r => (string)r["Code"] == "LSW1");
+            form.Close();
+        }
+    }
+}

@@ -1,0 +1,233 @@
+// Runs once App (START) is merged: rename this file to CompaniesWindowsTests.cs (it needs App, MainForm and the company windows, which compile only with App).
+// Runs once App (START) is merged: rename this file to CompaniesWindowsTests.cs (it needs App, MainForm and the company windows, which compile only with App).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalneLia.Kernel.Core.Gui;
+using CalneLia.Kernel.Core.Xls;
+using CalneLia.Kernel.Model.Dossier;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan;
+using CalneLia.MireVan.Forms;
+using CalneLia.MireVan.Forms.Archiving;
+using CalneLia.MireVan.Forms.Extraction;
+using CalneLia.MireVan.Legacy.PortableMode;
+using CalneLia.MireVan.Models;
+using CalneLia.MireVan.Services.Models.Archiving;
+using CalneLia.MireVan.Services.Models.CompanyActivation;
+using CalneLia.MireVan.Services.Models.Extraction;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+
+namespace Tests.MireVan
+{
+    /// <summary>The company list, archiving, extraction and portable-mode windows and logic, on a site the test makes.</summary>
+    [Collection("WinForms")]
+    public class CompaniesWindowsTests
+    {
+        /// <summary>A site with one group holding the company of that code (its folder made), the app's main window created (it gives the windows their icon).</summary>
+        private static (string site, Dossier company) Site(string code, params string[] settings)
+        {
+            var site = SiteFixture.Create(settings);
+            var groupe = new GroupeDeDossiers { Code = "G" + code, Nom = "Groupe " + code, Repertoire = Path.Combine(site, "dossiers") };
+            var company = groupe.AjouterDossierDeNom_(code);
+            company.Repertoire = Path.Combine(site, "dossiers", code);
+            company.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            Directory.CreateDirectory(company.Repertoire);
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            if (App.Instance.MireVanPresenter == null)
+                new MainForm(App.Instance);
+            return (site, company);
+        }
+
+        private class CompaniesView : ICompaniesView
+        {
+            public event EventHandler Load;
+            public event KeyEventHandler KeyDown;
+            public event KeyEventHandler KeyUp;
+            public void BringToFront() { }
+            public CompaniesDataSource DataSource => CompaniesDataSource.Sos;
+            public DataTable Companies;
+            public void SetCompanies(DataTable companies) => Companies = companies;
+            public DataTable GetCompanies() => Companies;
+            public Dictionary<Guid, Dictionary<Guid, Guid>> DicoApplicationsIdEtablisstCompanies { get; set; } = new Dictionary<Guid, Dictionary<Guid, Guid>>();
+            public List<ApplicationActivation> Applications { get; } = new List<ApplicationActivation>();
+            public Dictionary<string, string> DicoGrpDossiers { get; set; } = new Dictionary<string, string>();
+            public Dictionary<string, string> DicoCodeTitleExportXls { get; set; } = new Dictionary<string, string> { { "Code", "Code" }, { "Name", "Nom" }, { "LockedBy", "Pris par" } };
+            public ArchivLibrary ArchivLibra { get; set; } = new ArchivLibrary();
+            public string SavedFileName, Opened;
+            public string GetSavedFileName() => SavedFileName;
+            public void OpenFileName(string filename, bool question) => Opened = filename;
+            public void NotifyDataSourceNotSupported() => throw new NotSupportedException();
+            public void NotifyErrorOnExcelExport(Exception ex) => throw ex;
+            public void NotifyIOExceptionOnExcelExport() => throw new IOException();
+            public void NotifyErrorInPortableMode() { }
+            public void NotifyImportInvoicesExternal(int invoicesCount) { }
+            public void NotifyNoImportInvoicesExternal() { }
+            public void SetSettingsLoad() { }
+        }
+
+        [Fact]
+        public void TheCompanyListShowsWhoHoldsACompanyAndExportsToExcel()
+        {
+            var (site, company) = Site("LST1", "Collaborateurs=ADMIN:admin;BOB:bob");
+            File.WriteAllText(Path.Combine(company.Repertoire, ".lock"), "BOB");
+            var view = new CompaniesView();
+            var presenter = new CompaniesPresenter(view);
+
+            presenter.LoadData();
+            var row = view.Companies.Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "LST1");
+            Assert.Equal(1, row["Locked"]);
+            Assert.Equal("BOB", row["LockedBy"]);
+            Assert.Equal("Groupe LST1", row["Group"]);
+
+            view.SavedFileName = Path.Combine(site, "dossiers.xlsx");
+            presenter.ExportToExcel();
+            Assert.Equal(view.SavedFileName, view.Opened);
+            Assert.Equal(1, new Workbook(view.SavedFileName).WorksheetCount);
+
+            var form = new CompaActForm(CompaniesDataSource.Sos);
+            form.Show();
+            Application.DoEvents();
+            Assert.Contains(form.GetCompanies().Rows.Cast<DataRow>(), r => (string)r["Code"] == "LST1");
+            form.Close();
+        }
+
+        [Fact]
+        public void TheRestoreChoiceListsTheCompaniesArchivedWhole()
+        {
+            var (site, _) = Site("ARC1");
+            var archives = Path.Combine(site, "archives");
+            Directory.CreateDirectory(archives);
+            Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
+            File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Configuration]\r\nPATH_ARCHIVAGE_SUPPR=" + archives + "\r\n");
+            var library = new ArchivLibrary();
+            File.WriteAllLines(Path.Combine(archives, ArchivLibrary.FileNameDossiersSupprimes), new[]
+            {
+                "1\tOLD1\tAncienne\tGARC1\tGroupe ARC1\tSITE:\\dossiers\\GARC1\\OLD1\t20240131\t101500\t" + library.RenvTypeArchivageDossierTotal() + "\tArchivage\tDossier\tADMIN\tarchives \t",
+                "2\tOLD2\tPartielle\tGARC1\tGroupe ARC1\tSITE:\\dossiers\\GARC1\\OLD2\t20240131\t101600\t" + library.RenvTypeArchivageDossierPartiel() + "\tArchivage\tDossier\tADMIN\tarchives \t",
+            }, System.Text.Encoding.GetEncoding("iso-8859-1"));
+
+            var form = new ChoiceCompanyToRestore(TypeArchiving.TotalDossier);
+            form.Show();
+            Application.DoEvents();
+            var companies = (ComboBox)form.Controls.Find("dbcChoixDossier", true).Single();
+            Assert.Equal(new[] { "Ancienne | Groupe ARC1 | 20240131 | Archivage total | OLD1" }, companies.Items.Cast<DataRowView>().Select(r => (string)r["collArchLibelleAffiche"]));
+            var groups = (ComboBox)form.Controls.Find("dbcGroupeDossier", true).Single();
+            Assert.Contains(groups.Items.Cast<DataRowView>(), r => (string)r["collArchCodeGroupeDossier"] == "garc1");
+            form.Close();
+        }
+
+        [Fact]
+        public void TheExtractionListShowsTheSelectedCompanyAndTheRevisionCyclesItsAuditorMayTake()
+        {
+            var (site, company) = Site("EXT1", "Collaborateurs=ADMIN:admin");
+            SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin");
+            var form = new CompaniesExtractionForm(CompaniesTypeExtraction.Extraction, new List<CompanyExtraction> { new CompanyExtraction { Code = "EXT1" } }, new ArchivLibrary());
+            form.Show();
+            Application.DoEvents();
+            var row = form.GetCompanies().Rows.Cast<DataRow>().Single();
+            Assert.Equal("EXT1", row["Code"]);
+            Assert.False((bool)row["CompanyExtractedOrLocked"]);
+            form.Close();
+
+            var revision = Path.Combine(company.Repertoire, "revision", "20231231", "20240115");
+            Directory.CreateDirectory(revision);
+            File.WriteAllText(Path.Combine(revision, "extraction.xml"),
+                "<Extraction><Revision Superviseur=\"SUP\" Signataire=\"SIG\"/>" +
+                "<Cycle Code=\"A\" Nom=\"Trésorerie\" Reviseur=\"ADMIN\">a.xlsx</Cycle>" +
+                "<Cycle Code=\"B\" Nom=\"Stocks\" Reviseur=\"BOB\">b.xlsx</Cycle></Extraction>");
+            var cycles = new FormRevisionChoixCycles(new CompanyExtraction { Code = "EXT1" }, "ADMIN", new CalneLia.Kernel.Database.Sos.Locker());
+            cycles.Show();
+            Application.DoEvents();
+            var tree = (TreeView)cycles.Controls.Find("trvCycles", true).Single();
+            var nodes = tree.Nodes[0].Nodes.Cast<TreeNode>().ToList();
+            Assert.Equal(new[] { true, false }, nodes.Select(n => n.Checked));
+            Assert.Equal("Trésorerie - A (réviseur : ADMIN)", nodes[0].Text);
+            cycles.Close();
+        }
+
+        [Fact]
+        public void ThePortableModeReadsTheCompaniesExtractedFromTheCollaboratorsRecords()
+        {
+            var (site, company) = Site("POR1");
+            var users = Path.Combine(site, "utilisateurs");
+            Directory.CreateDirectory(users);
+            var portable = AdaptateurPortableNG.LAdaptateur;
+            var serial = portable.GetTextualSerialNumber();
+            var compta = new FichierExtraitNG { NomCentral = @"SITE:\dossiers\POR1\compta", NomLocal = @"SITE:\dossiers\POR1\compta", SerialNumber = serial, MachineName = "PC", DateExtraction = "05/03/24-14:30:00" };
+            using (var writer = new StreamWriter(Path.Combine(users, "BOB.loc")))
+                compta.WriteTo(writer);
+
+            portable.Initialiser(users, Path.Combine(site, "local", "utilisateurs"));
+            Assert.Contains("POR1", portable.GetExtractedCompaniesCode());
+            Assert.True(portable.FichierEstExtraitPar(Path.Combine(company.Repertoire, "compta"), "BOB"));
+            Assert.False(portable.FichierEstExtraitPar(Path.Combine(company.Repertoire, "paye"), "BOB"));
+        }
+
+        [Fact]
+        public void ArchivingACompanyWhollyMovesItsFolderToTheArchivesAndLogsIt()
+        {
+            var (site, company) = Site("TOT1", "SqlServer=");
+            var archives = Path.Combine(site, "archives");
+            Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
+            File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Configuration]\r\nPATH_ARCHIVAGE_SUPPR=" + archives + "\r\n");
+            File.WriteAllText(Path.Combine(company.Repertoire, "dossier"), "TOT1");
+            var entity = new CompanyArchiving { CompanyCode = "TOT1", CompanyName = "Société TOT1", CodeCompanyGroup = "GTOT1", NameCompanyGroup = "Groupe TOT1" };
+
+            var archiving = new ArchiveCompanies(new List<CompanyArchiving> { entity }, new Label(), ArchiveRestore.Archivage);
+            Assert.True(archiving.SupprimerDossiersDeCoala());
+
+            Assert.Equal(1, archiving.NumberOfCompaniesTreated);
+            Assert.False(Directory.Exists(company.Repertoire));
+            Assert.Equal("TOT1", File.ReadAllText(Path.Combine(archives, "dossiers", "TOT1", "dossier")));
+            var line = File.ReadAllLines(Path.Combine(archives, ArchivLibrary.FileNameDossiersSupprimes)).Single().Split('\t');
+            Assert.Equal(new[] { "TOT1", "Archivage total", "Archivage" }, new[] { line[1], line[8], line[9] });
+        }
+
+        [Fact]
+        public void TheCompanyListTakesTheSirenFromTheSiretOfThePermanentFile()
+        {
+            var (_, company) = Site("SIR1");
+            company.DossierPermanent.Valeurs["Siret"] = "12345678900011";
+            var view = new CompaniesView();
+            new CompaniesPresenter(view).LoadData();
+            var row = view.Companies.Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "SIR1");
+            Assert.Equal("123456789", row["Siren"]);
+            Assert.Equal("12345678900011", row["Siret"]);
+            Assert.Equal("12345678900011", company.Valeurs["siret"]);
+        }
+
+        [Fact]
+        public void ThePortableModeExtractsAWholeCompanyToTheLaptopAndBringsItBack()
+        {
+            var (site, company) = Site("PEX1", "Collaborateurs=ADMIN:admin", "LocalSiteFolder=LOCAL");
+            var local = Path.Combine(site, "laptop");
+            File.AppendAllText(Path.Combine(site, "site.settings"), "LocalSiteFolder=" + local + "\n");
+            CalneLia.Kernel.Core.Common.SiteSettings.Use(Path.Combine(site, "site.settings"));
+            Directory.CreateDirectory(Path.Combine(site, "utilisateurs"));
+            Directory.CreateDirectory(Path.Combine(local, "utilisateurs"));
+            Directory.CreateDirectory(Path.Combine(company.Repertoire, "compta"));
+            File.WriteAllText(Path.Combine(company.Repertoire, "dossier"), "PEX1");
+            File.WriteAllText(Path.Combine(company.Repertoire, "compta", "compta"), "journal");
+            SiteCoala.siteCoalaClass._CollaborateurConnecte_(SiteCoala.siteCoalaClass._LeSite().CollaborateurDeNom_("ADMIN"));
+            var portable = AdaptateurPortableNG.LAdaptateur;
+            portable.Initialiser(Path.Combine(site, "utilisateurs"), Path.Combine(local, "utilisateurs"));
+
+            var report = portable.ExtraireDossierEntier(company);
+            Assert.DoesNotContain(report.ErrorList, e => e.Fatal);
+            Assert.Equal("journal", File.ReadAllText(Path.Combine(local, "dossiers", "PEX1", "compta", "compta")));
+            Assert.Contains("PEX1", portable.GetExtractedCompaniesCode());
+            Assert.True(portable.IsRapatrierDossierEntier(company));
+
+            File.WriteAllText(Path.Combine(local, "dossiers", "PEX1", "compta", "compta"), "journal modifié");
+            report = portable.RapatrierDossierEntier(company);
+            Assert.DoesNotContain(report.ErrorList, e => e.Fatal);
+            Assert.Equal("journal modifié", File.ReadAllText(Path.Combine(company.Repertoire, "compta", "compta")));
+            Assert.DoesNotContain("PEX1", portable.GetExtractedCompaniesCode());
+        }
+    }
+}
