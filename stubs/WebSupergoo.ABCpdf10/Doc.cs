@@ -1,17 +1,25 @@
 // Stand-in for ABCpdf (WebSupergoo): a small working replacement, only the members this project calls.
+// Word (.docx) and HTML sources are a plain stand-in for ABCpdf's renderer: text only, no layout.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Packaging;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
+using PdfSharp.Snippets.Font;
 using WebSupergoo.ABCpdf10.Objects;
 
 namespace WebSupergoo.ABCpdf10
 {
     /// <summary>
-    /// A PDF document: read from a PDF file (its objects, and its pages), pages appended from other
-    /// documents, saved as a PDF file through PDFsharp.
+    /// A PDF document: read from a PDF file (its objects, and its pages) or from the text of a Word
+    /// (.docx) or HTML file, pages appended from other documents, saved as a PDF file through PDFsharp.
     /// </summary>
     public class Doc : IDisposable
     {
@@ -26,17 +34,101 @@ namespace WebSupergoo.ABCpdf10
             this.Read(path, null);
         }
 
-        /// <summary>Replaces the document by the PDF file read (the file is not held open). Only PDF files are read.</summary>
+        /// <summary>Replaces the document by the file read (the file is not held open): a PDF file, or
+        /// a .docx or .htm/.html file whose text becomes plain pages.</summary>
         public void Read(string path, XReadOptions options)
         {
             byte[] bytes = File.ReadAllBytes(path);
             if (bytes.Length < 5 || Encoding.ASCII.GetString(bytes, 0, 5) != "%PDF-")
             {
-                throw new NotSupportedException("Unable to read file '" + path + "': no reader for this file type.");
+                bytes = TextToPdf(ReadText(path));
             }
 
             this.ObjectSoup = new ObjectSoup(bytes);
             this.sources = new List<byte[]> { bytes };
+        }
+
+        /// <summary>The text of a Word file (its paragraphs) or of an HTML file (tags stripped, entities decoded).</summary>
+        private static string ReadText(string path)
+        {
+            string extension = Path.GetExtension(path).ToLowerInvariant();
+            if (extension == ".docx")
+            {
+                using (WordprocessingDocument word = WordprocessingDocument.Open(path, false))
+                {
+                    return string.Join("\n", word.MainDocumentPart.Document.Body.Descendants<DocumentFormat.OpenXml.Wordprocessing.Paragraph>().Select(p => p.InnerText));
+                }
+            }
+
+            if (extension == ".htm" || extension == ".html")
+            {
+                string html = Regex.Replace(File.ReadAllText(path), @"<(head|script|style)\b.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                html = Regex.Replace(html, @"\s+", " ");
+                html = Regex.Replace(html, @"<(br|/p|/div|/tr|/li|/h\d)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
+                return WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", ""));
+            }
+
+            throw new NotSupportedException("Unable to read file '" + path + "': no reader for this file type.");
+        }
+
+        /// <summary>Writes text as plain A4 PDF pages: one standard font, lines wrapped to the page, a new page when full.</summary>
+        private static byte[] TextToPdf(string text)
+        {
+            // PDFsharp finds no system fonts under Mono/Linux: its fail-safe resolver serves the font it ships.
+            if (GlobalFontSettings.FontResolver == null && GlobalFontSettings.FallbackFontResolver == null)
+            {
+                GlobalFontSettings.FallbackFontResolver = new FailsafeFontResolver();
+            }
+
+            const double margin = 50, pageWidth = 595, pageHeight = 842; // A4, in points
+            // Western (WinAnsi) encoding: the text stays readable in the page content.
+            var font = new XFont("Arial", 10, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+            var lines = new List<string>();
+            using (XGraphics measure = XGraphics.CreateMeasureContext(new XSize(pageWidth, pageHeight), XGraphicsUnit.Point, XPageDirection.Downwards))
+            {
+                foreach (string paragraph in text.Split('\n'))
+                {
+                    string line = "";
+                    foreach (string word in paragraph.Split(new[] { ' ', '\t', '\r' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        if (line != "" && measure.MeasureString(line + " " + word, font).Width > pageWidth - 2 * margin)
+                        {
+                            lines.Add(line);
+                            line = "";
+                        }
+
+                        line = line == "" ? word : line + " " + word;
+                    }
+
+                    lines.Add(line);
+                }
+            }
+
+            var pdf = new PdfDocument();
+            XGraphics gfx = null;
+            double y = 0;
+            foreach (string line in lines)
+            {
+                if (gfx == null || y + font.GetHeight() > pageHeight - margin)
+                {
+                    gfx?.Dispose();
+                    PdfPage page = pdf.AddPage();
+                    page.Width = XUnit.FromPoint(pageWidth);
+                    page.Height = XUnit.FromPoint(pageHeight);
+                    gfx = XGraphics.FromPdfPage(page);
+                    y = margin;
+                }
+
+                gfx.DrawString(line, font, XBrushes.Black, margin, y, XStringFormats.TopLeft);
+                y += font.GetHeight();
+            }
+
+            gfx.Dispose();
+            using (var stream = new MemoryStream())
+            {
+                pdf.Save(stream);
+                return stream.ToArray();
+            }
         }
 
         /// <summary>Adds the pages of another document after this one's.</summary>

@@ -5,6 +5,10 @@ using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace Tests.Billing
@@ -104,6 +108,42 @@ namespace Tests.Billing
                 Assert.Equal(new[] { "F0FE", "F0A8" }, rows[0].Descendants<SymbolChar>().Select(s => s.Char.Value));
                 Assert.Equal(new[] { "F0A8", "F0FE" }, rows[1].Descendants<SymbolChar>().Select(s => s.Char.Value));
             }
+        }
+
+        // The Word quote's PDF (DevisWord01 through PdfConverter): the PDF is written beside the
+        // quote, then copied to the quote's PDF path; its page holds the quote's text.
+        [Fact]
+        public void WordQuoteIsConvertedToItsPdf()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "DevisWord-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string quote = Path.Combine(dir, "Devis.docx");
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(quote, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                doc.AddMainDocumentPart().Document = new Document(new Body(new Paragraph(new Run(new Text("Lettre de mission")),
+                    new Run(new Text(" : honoraires annuels") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }))));
+            }
+            var a = new ArgumentsDAO();
+            var c = new ClassesDAO(a);
+            a.SetClassesDAO(c);
+            c.LoadClassesDAO();
+            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = Path.Combine(dir, "site");
+            var devis = new StruDatasDevisWord(a, c);
+            devis.Initialize();
+            devis.strArg = a.strArg;
+            devis.strErrConvertPdf.bOk = true;
+            devis.strErrConvertPdf.szPathForErreursLog = c.CoalaIni.szPathLocalBasesTemporaryFiles();
+            devis.szPathFileNameDocumentDocDevisPresentation = quote;
+            devis.szPathFileNameDocumentPdfDevisPresentation = Path.Combine(dir, "DevisClient.pdf");
+
+            c.DevisWord01.ConvertDocWordToPdfPresentationDevisWithABCPdf(ref devis);
+
+            Assert.True(devis.strErrConvertPdf.bOk);
+            Assert.True(File.Exists(Path.Combine(dir, "Devis.pdf")));
+            PdfDocument pdf = PdfReader.Open(devis.szPathFileNameDocumentPdfDevisPresentation, PdfDocumentOpenMode.Import);
+            string text = string.Concat(ContentReader.ReadContent(pdf.Pages[0]).OfType<COperator>()
+                .Where(o => o.OpCode.Name == "Tj").Select(o => ((CString)o.Operands[0]).Value));
+            Assert.Contains("honoraires annuels", text);
         }
     }
 }
