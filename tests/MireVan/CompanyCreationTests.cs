@@ -64,7 +64,13 @@ namespace Tests.MireVan
         public void TheWizardValidatesEachPageThenCreatesTheCompanyAndOpensIt()
         {
             var site = NewSite("FR");
-            typeof(App).GetProperty("MainForm").SetValue(App.Instance, new Form());
+            var mainForm = typeof(App).GetProperty("MainForm");
+            var startedMainForm = mainForm.GetValue(App.Instance);
+            mainForm.SetValue(App.Instance, new Form());
+            // Only this test's handler hears the opening (a main window another test started would open the company).
+            var openingField = typeof(App).GetField("OpeningCompany", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var otherHandlers = openingField.GetValue(App.Instance);
+            openingField.SetValue(App.Instance, null);
             string opened = null;
             System.EventHandler<CalneLia.MireVan.Events.OpeningFormEventArgs> onOpening = (s, e) => opened = e.Code;
             App.Instance.OpeningCompany += onOpening;
@@ -111,6 +117,8 @@ namespace Tests.MireVan
             finally
             {
                 App.Instance.OpeningCompany -= onOpening;
+                openingField.SetValue(App.Instance, otherHandlers);
+                mainForm.SetValue(App.Instance, startedMainForm);
             }
 
             var company = site.GroupesDossiers.Cast<GroupeDeDossiers>().Single().Dossiers.Cast<Dossier>().Single();

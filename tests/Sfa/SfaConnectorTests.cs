@@ -230,6 +230,7 @@ namespace Tests.Sfa
             using var services = Services(server, contacts);
             var clients = new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers();
             clients.Valeurs["nom"] = "Clients";
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear(); // groups other tests left on the site
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers());
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(clients);
             var clientId = Guid.NewGuid();
