@@ -15,6 +15,8 @@ namespace Tests.MireVan
             File.WriteAllLines(settings, new[] { "RepertoireSite=" + folder, "Collaborateurs=ADMIN:admin" });
             File.AppendAllLines(settings, extraSettings);
             SiteSettings.Use(settings);
+            // the site object lives for the process: a new site starts without the groups of earlier tests
+            CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear();
             return folder;
         }
     }
