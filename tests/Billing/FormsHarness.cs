@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Libraries;
+using Xunit;
+
+namespace Tests.Billing
+{
+    /// <summary>One window seen open: its type, title and the names of all its controls.</summary>
+    internal sealed class SeenForm
+    {
+        public string Type;
+        public string Text;
+        public HashSet<string> Controls = new HashSet<string>();
+    }
+
+    /// <summary>
+    /// Starts the billing module as CopieTableSqlSvr does (no SQL Server on 127.0.0.1), runs a caller
+    /// and records then closes, topmost first, every window that opens meanwhile.
+    /// </summary>
+    internal static class FormsHarness
+    {
+        public static ArgumentsDAO Start(string action, out ClassesDAO classes, string moreXml = "")
+        {
+            string root = Path.Combine(Path.GetTempPath(), "bf-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "temp"));
+            string arg = Path.Combine(root, "arg.xml");
+            File.WriteAllText(arg, "<?xml version=\"1.0\" encoding=\"utf-8\"?><VALBEDOR><VERSION>1</VERSION>"
+                + "<szTypeActionFrm>" + action + "</szTypeActionFrm><szServerNameSqlSvr>127.0.0.1</szServerNameSqlSvr>"
+                + "<szDatabaseNameSqlSvr>GI</szDatabaseNameSqlSvr><szUserIdSqlSvr>sa</szUserIdSqlSvr><szPasswordSqlSvr></szPasswordSqlSvr>"
+                + moreXml + "<szPathCoalaRacine>" + root + "</szPathCoalaRacine><szPathCoalaTemp>" + Path.Combine(root, "temp") + "</szPathCoalaTemp></VALBEDOR>");
+            ArgumentsDAO arguments = new ArgumentsDAO();
+            classes = new ClassesDAO(arguments);
+            arguments.SetClassesDAO(classes);
+            classes.LoadClassesDAO();
+            if (!arguments.bChargerStruArguments("/PATH_FILE_NAME_ARG_XML:" + arg, EnumReadFileCopieTableSqlSvrTxt.No))
+                throw new InvalidOperationException("arguments not loaded");
+            arguments.PostInitialize();
+            return arguments;
+        }
+
+        /// <summary>Errors that reached Application.ThreadException (e.g. thrown in a form's Load), as type: message.</summary>
+        public static List<string> Errors = new List<string>();
+
+        public static List<SeenForm> Run(Action caller)
+        {
+            List<SeenForm> seen = new List<SeenForm>();
+            Errors.Clear();
+            System.Threading.ThreadExceptionEventHandler onError = (sender, e) => Errors.Add(e.Exception.GetType().Name + ": " + e.Exception.Message + " @ " + e.Exception.StackTrace);
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> recorded = new HashSet<Form>();
+            Dictionary<Form, int> asked = new Dictionary<Form, int>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && !f.IsDisposed);
+                if (top == null) return;
+                if (recorded.Add(top))
+                {
+                    SeenForm one = new SeenForm { Type = top.GetType().Name, Text = top.Text };
+                    Collect(top, one.Controls);
+                    seen.Add(one);
+                }
+                // Closed from the message loop, not inside Tick, so that the timer still ticks for
+                // dialogs the window's closing handlers show; asked again if it stays open. A modal
+                // window ends its loop on a dialog result without validating its active control.
+                int ticks;
+                asked.TryGetValue(top, out ticks);
+                asked[top] = ticks + 1;
+                if (ticks % 40 == 0)
+                    top.BeginInvoke((MethodInvoker)(() => { if (top.Modal) top.DialogResult = DialogResult.Cancel; else top.Close(); }));
+            };
+            timer.Start();
+            Application.ThreadException += onError;
+            try
+            {
+                caller();
+                // Windows shown without waiting (Show) are closed on the next ticks.
+                DateTime end = DateTime.Now.AddSeconds(2);
+                while (DateTime.Now < end && Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible))
+                    Application.DoEvents();
+            }
+            finally
+            {
+                timer.Dispose();
+                Application.ThreadException -= onError;
+            }
+            return seen;
+        }
+
+        /// <summary>
+        /// Starts the module, runs the caller and checks that the window formType opened with the
+        /// named control and a title starting with text; returns what was seen of it.
+        /// </summary>
+        public static SeenForm Opens(string formType, string control, string text, Action<ArgumentsDAO, ClassesDAO> caller, string action = "FORMS")
+        {
+            ClassesDAO classes;
+            ArgumentsDAO arguments = Start(action, out classes, "<bDroitsEtatsAccessFrm>1</bDroitsEtatsAccessFrm>");
+            List<SeenForm> seen = Run(() => caller(arguments, classes));
+            SeenForm form = seen.LastOrDefault(s => s.Type == formType);
+            Assert.True(form != null, formType + " did not open; seen: " + string.Join(", ", seen.Select(s => s.Type)) + "; errors: " + string.Join(" | ", Errors));
+            Assert.StartsWith(text, form.Text);
+            if (control != null) Assert.Contains(control, form.Controls);
+            return form;
+        }
+
+        private static void Collect(Control parent, HashSet<string> names)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (!string.IsNullOrEmpty(c.Name)) names.Add(c.Name);
+                Collect(c, names);
+            }
+        }
+    }
+}
