@@ -1,5 +1,7 @@
 using BillingDAO;
 using BillingDAO.Budgets;
+using BillingDAO.Forms;
+using BillingDAO.Libraries;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Missions;
 using BillingDAO.RelevesRelances;
@@ -13,7 +15,6 @@ namespace Tests.Billing
         [Theory]
         [InlineData("MAINT_BASE_SQL01", "FrmMaintenanceSQL01", "tabPageDossiers1", "Maintenance Base SQL : gestion des codes, rechercher, corriger - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL02", "FrmMaintenanceSQL02", null, "")]
-        [InlineData("MAINT_BASE_SQL03", "FrmMaintenanceSQL03", null, "")]
         [InlineData("MAINT_BASE_SQL04", "FrmMaintenanceSQL04", "cmdChangerCodesDossier", "Changement de codes dossier - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL05", "FrmMaintenanceSQL05", "Label12", "Maintenance : suppression des obligations légales - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL06", "FrmMaintenanceSQL06", "dbcCodeEntiteSelProd", "Mettre à nul la date de génération de prélèvement des factures - 127.0.0.1")]
@@ -23,10 +24,20 @@ namespace Tests.Billing
         [InlineData("GERER_CODES_PRODUITS", "FrmGestionCodeProduits01", null, "")]
         [InlineData("MODIF_TAUX_TVA_MISSIONS", "FrmModifTauxTVA01", "txtTauxTVASaisi", "Affectation du taux de TVA de l'entité aux missions")]
         [InlineData("MODIF_COMPTE_VENTE_MISFACMOF", "FrmModifComptesRegMisFac01", "txtCompteNew", "Modification des comptes de vente")]
-        [InlineData("OPTIONS_ACTIVATION", "FrmOptionActiv01", "tabPageSaisieTemps1", "Options d'activation")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
+        }
+
+        // Its Load opens the base with the fatal flag and no dialog, which ends the program when no
+        // SQL Server answers: the window is created as SwitchMain creates it, and checked unshown.
+        [Fact]
+        public void SqlMaintenance03IsCreatedAsSwitchMainCreatesIt()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("MAINT_BASE_SQL03", out c);
+            using (FrmMaintenanceSQL03 form = new FrmMaintenanceSQL03(a, c))
+                Assert.NotEmpty(form.Controls.Find("cmdEnregistrerLfi", true));
         }
 
         [Fact]

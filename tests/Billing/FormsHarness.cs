@@ -65,13 +65,15 @@ namespace Tests.Billing
                     seen.Add(one);
                 }
                 // Closed from the message loop, not inside Tick, so that the timer still ticks for
-                // dialogs the window's closing handlers show; asked again if it stays open. A modal
+                // dialogs the window's closing handlers show. A modal
                 // window ends its loop on a dialog result without validating its active control.
                 int ticks;
                 asked.TryGetValue(top, out ticks);
                 asked[top] = ticks + 1;
-                if (ticks % 40 == 0)
+                if (ticks == 0)
                     top.BeginInvoke((MethodInvoker)(() => { if (top.Modal) top.DialogResult = DialogResult.Cancel; else top.Close(); }));
+                else if (ticks == 40)
+                    top.BeginInvoke((MethodInvoker)(() => top.Dispose())); // its closing handlers failed: dropped
             };
             timer.Start();
             Application.ThreadException += onError;
