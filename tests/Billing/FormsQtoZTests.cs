@@ -1,5 +1,7 @@
 using BillingDAO;
 using BillingDAO.Budgets;
+using BillingDAO.Forms;
+using BillingDAO.Libraries;
 using BillingDAO.SaisieTemps;
 using BillingDAO.TgiEtats;
 using Xunit;
@@ -16,14 +18,53 @@ namespace Tests.Billing
         [InlineData("RECH_COLL_INEXISTANTS_IN_COALA", "FrmRechCollabosInexist01", "chkArchiverCollabos", "Rechercher les collaborateurs inexistants dans Sage Production Experts")]
         [InlineData("VERR_DEVERR_MISSIONS", "FrmVerrDeverrMiss01", "panelGrid01", "Missions à déverrouiller pour le groupe")]
         [InlineData("SAISIE_IDENTIF_MP100", "FrmSage100UidPwd01", "txtUserNameMP100", "Logiciels Sage 100")]
-        [InlineData("FORM_RELEVES_RELANCES", "FrmRelevesRelances01", null, "")]
-        [InlineData("ALIMENTER_BASES_MDB_TORSANIA", "FrmTorsania01", null, "")]
         [InlineData("RECUP_HISTO_COLL_EXCEL", "FrmRecupHistoColl01", null, "FrmRecupHistoColl01")]
-        [InlineData("RECUP_TPS_EXCEL", "FrmRecupTempsExcel01", null, "")]
-        [InlineData("RECUP_FACTURES_EXCEL", "FrmRecupFactureExcel01", null, "")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
+        }
+
+        // Shown from FORM_RELEVES_RELANCES it opens, but its FormClosed saves every control's value
+        // in the base and, with no SQL Server, its modal loop never ends: checked unshown here.
+        [Fact]
+        public void StatementsAndRemindersWindowIsCreatedAsSwitchMainCreatesIt()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("FORM_RELEVES_RELANCES", out c);
+            using (FrmRelevesRelances01 form = new FrmRelevesRelances01(a, c))
+            {
+                Assert.Equal("Relevés et relances", form.Text);
+                Assert.NotEmpty(form.Controls.Find("cmdEnvoiParMail", true));
+            }
+        }
+
+        // Closing it ends the program (its FormClosed calls Environment.Exit): checked unshown.
+        [Fact]
+        public void TorsaniaWindowIsCreatedAsSwitchMainCreatesIt()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("ALIMENTER_BASES_MDB_TORSANIA", out c);
+            using (FrmTorsania01 form = new FrmTorsania01(a, c))
+            {
+                Assert.Equal("Mettre à jour les bases Access : TORSANIA", form.Text);
+                Assert.NotEmpty(form.Controls.Find("cmdChoixBaseMdb", true));
+            }
+        }
+
+        // Shown from RECUP_TPS_EXCEL / RECUP_FACTURES_EXCEL they open, but with no SQL Server their
+        // closing handlers fail and the modal loop never ends: created as SwitchMain does, unshown.
+        [Fact]
+        public void ExcelImportWindowsAreCreatedAsSwitchMainCreatesThem()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("RECUP_TPS_EXCEL", out c);
+            using (FrmRecupTempsExcel01 form = new FrmRecupTempsExcel01(a, c))
+            {
+                Assert.Equal("Import des temps depuis un fichier Excel", form.Text);
+                Assert.NotEmpty(form.Controls.Find("cmdAideFormat7", true));
+            }
+            using (FrmRecupFactureExcel01 form = new FrmRecupFactureExcel01(a, c))
+                Assert.NotEmpty(form.Controls.Find("cmdChoixFileExcel", true));
         }
 
         [Fact]
