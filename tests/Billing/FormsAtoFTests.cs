@@ -25,6 +25,9 @@ namespace Tests.Billing
         [InlineData("EXPORT_DATAS_DOSSIERS_XLS", "FrmExportExcelDossiers01", "TabControl1", "Export des données dossiers / contacts / collaborateurs vers Excel")]
         [InlineData("EXPORT_DATAS_PROFACMIS_XLS", "FrmExportExcelProFacReg01", "cmdExporterProduction", "Exporter vers Excel les temps, factures, missions")]
         [InlineData("AFFECTER_ACOMPTES_MAROC", "FrmAffecterAcomptesMaroc", "txtMontantMaximum", "Sage Maroc - factures - acompte et devise étrangère")]
+        [InlineData("CHOISIR_ONE_DOSSIER", "FrmChoixDossier01", null, "")]
+        [InlineData("CHOISIR_ONE_COLLABO", "FrmChoixCollabo02", null, "")]
+        [InlineData("CHOISIR_ONE_DEVISE", "FrmChoixDevise01", null, "Choix d'une devise")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
