@@ -89,10 +89,17 @@ namespace Tests.Billing
             });
         }
 
+        // FrmMaintenanceSQL01 sets the title, data set name and query before Tgi34 shows the grid.
         [Fact]
         public void QueryGridWindowOpensFromTgi34()
         {
-            FormsHarness.Opens("FrmQueryDtg01", "dataGrid02", "", (a, c) => new Tgi34(a, c).AfficherQueryInFrmQueryDtg01(false));
+            FormsHarness.Opens("FrmQueryDtg01", "dataGrid02", "Dossiers présents dans plusieurs groupes", (a, c) =>
+            {
+                a.StruFrmQueryDtg01.szTitleFenetre = "Dossiers présents dans plusieurs groupes";
+                a.StruFrmQueryDtg01.szNameDataSet = "TempEntGrpDos";
+                a.StruFrmQueryDtg01.szQrySql = "Select * From TempEntGrpDos";
+                new Tgi34(a, c).AfficherQueryInFrmQueryDtg01(true);
+            });
         }
     }
 }
