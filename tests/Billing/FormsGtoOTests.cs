@@ -20,7 +20,7 @@ namespace Tests.Billing
         [InlineData("MAINT_BASE_SQL06", "FrmMaintenanceSQL06", "dbcCodeEntiteSelProd", "Mettre à nul la date de génération de prélèvement des factures - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL07", "FrmMaintenanceSQL07", "txtTableName", "Export sous format SQL - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL08", "FrmMaintenanceSQL08", "grpSupprDatasExo", "Suppression des exercices comptables - 127.0.0.1")]
-        [InlineData("MAINT_BASE_SQL09", "FrmMaintenanceSQL09", null, "")]
+        [InlineData("MAINT_BASE_SQL09", "FrmMaintenanceSQL09", "cmdLancerSupprExos", "Suppression des données indicateurs sociaux")]
         [InlineData("GERER_CODES_PRODUITS", "FrmGestionCodeProduits01", null, "")]
         [InlineData("MODIF_TAUX_TVA_MISSIONS", "FrmModifTauxTVA01", "txtTauxTVASaisi", "Affectation du taux de TVA de l'entité aux missions")]
         [InlineData("MODIF_COMPTE_VENTE_MISFACMOF", "FrmModifComptesRegMisFac01", "txtCompteNew", "Modification des comptes de vente")]

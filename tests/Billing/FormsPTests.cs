@@ -1,5 +1,7 @@
 using BillingDAO;
 using BillingDAO.Budgets;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.EtatsGI2Priberel;
 using BillingDAO.PrelvtSEPA;
 using Xunit;
 
@@ -17,8 +19,8 @@ namespace Tests.Billing
 
         [Theory]
         [InlineData("FrmPriberelEtats01", "TabControlAttributs", "FrmPriberelEtats01")]
-        [InlineData("FrmPriberelLettMiss01", null, "")]
-        [InlineData("FrmPriberelDossier01", null, "")]
+        [InlineData("FrmPriberelLettMiss01", "cmdAideSeuilFacturation", "")]
+        [InlineData("FrmPriberelDossier01", "TabPageMission", "Sage Budgets des temps Experts")]
         public void BudgetWindowsOpenFromModelesBudgets01(string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) =>
@@ -36,7 +38,7 @@ namespace Tests.Billing
         [InlineData("FrmPriberelCalend01", "cmdYearSvt", "FrmPriberelCalend01")]
         [InlineData("FrmParamEditionDevis01", "chkCreerPriberelOnTransfFact", "Paramètres : devis - lettre de mission")]
         [InlineData("FrmParamEditionLettMissOld01", "cmdModifierModele", "Paramètre d'édition des lettres de mission simplifiée")]
-        [InlineData("FrmPeriodicitePriberel01", null, "")]
+        [InlineData("FrmPeriodicitePriberel01", "cmdRazAllLinesPeriodicite", "")]
         public void PlanningWindowsOpenFromBudgetsActivites03(string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) =>
@@ -51,6 +53,16 @@ namespace Tests.Billing
                     case "FrmParamEditionLettMissOld01": caller.LancerOuvrirParametresEditionLettMissOld(a.strArg); break;
                     default: caller.LancerOuvrirPeriodicitePriberel(a.strArg); break;
                 }
+            });
+        }
+
+        [Fact]
+        public void CollaboratorReportsWindowOpensFromEtatPriberel03()
+        {
+            FormsHarness.Opens("FrmPriberelEtats02", "tabPageAttributs01", "FrmPriberelEtats02", (a, c) =>
+            {
+                StruArg arg = a.strArg;
+                new EtatPriberel03(a, c).LancerOpenEtatsAccessForPriberelOnReportViewerWithStruArg(ref arg, 2024, "ABC");
             });
         }
 
