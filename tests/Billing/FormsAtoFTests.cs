@@ -2,6 +2,7 @@ using System;
 using BillingDAO;
 using BillingDAO.Budgets;
 using BillingDAO.ElementsFacturation;
+using BillingDAO.Factures;
 using BillingDAO.Forms;
 using BillingDAO.Missions;
 using Xunit;
@@ -38,6 +39,16 @@ namespace Tests.Billing
         {
             FormsHarness.Opens("FrmFactuEtats01", "TabControlAttributs", "Sage Gestion Cabinet Experts",
                 (a, c) => new EtatFactu01(a, c).LancerOuvrirNewEtatsAccessVBNetWithStruArg(a.strArg));
+        }
+
+        // The argument file names the kind of invoice to add; "all missions of the entity" picks the second window.
+        [Theory]
+        [InlineData("FrmAjoutFactureMan01", "")]
+        [InlineData("FrmAjoutFactureMan02", "<bAllMissEntiteForAddFactureManuelleFrm>1</bAllMissEntiteForAddFactureManuelleFrm>")]
+        public void ManualInvoiceWindowsOpenFromFactureManuelle02(string form, string allMissions)
+        {
+            FormsHarness.Opens(form, "cmdValider", "Ajouter une facture manuelle", (a, c) => new FactureManuelle02(a, c).LancerOuvrirFormAjoutFactureManuelle(a.strArg),
+                "FORMS", "<bAddFactureManuelleForFactureFrm>1</bAddFactureManuelleForFactureFrm>" + allMissions);
         }
 
         [Fact]

@@ -97,10 +97,10 @@ namespace Tests.Billing
         /// Starts the module, runs the caller and checks that the window formType opened with the
         /// named control and a title starting with text; returns what was seen of it.
         /// </summary>
-        public static SeenForm Opens(string formType, string control, string text, Action<ArgumentsDAO, ClassesDAO> caller, string action = "FORMS")
+        public static SeenForm Opens(string formType, string control, string text, Action<ArgumentsDAO, ClassesDAO> caller, string action = "FORMS", string moreXml = "")
         {
             ClassesDAO classes;
-            ArgumentsDAO arguments = Start(action, out classes, "<bDroitsEtatsAccessFrm>1</bDroitsEtatsAccessFrm>");
+            ArgumentsDAO arguments = Start(action, out classes, "<bDroitsEtatsAccessFrm>1</bDroitsEtatsAccessFrm>" + moreXml);
             List<SeenForm> seen = Run(() => caller(arguments, classes));
             SeenForm form = seen.LastOrDefault(s => s.Type == formType);
             Assert.True(form != null, formType + " did not open; seen: " + string.Join(", ", seen.Select(s => s.Type)) + "; errors: " + string.Join(" | ", Errors));
