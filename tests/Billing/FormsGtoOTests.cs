@@ -40,6 +40,25 @@ namespace Tests.Billing
                 Assert.NotEmpty(form.Controls.Find("cmdEnregistrerLfi", true));
         }
 
+        // Shown from their callers they open, but closing them saves every control in the base,
+        // one connection timeout each with no SQL Server: created as their callers create them.
+        [Fact]
+        public void ClassManagerAndOldLetterPrintWindowsAreCreatedAsTheirCallersCreateThem()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("FORMS", out c);
+            using (FrmGestionClasses01 form = new FrmGestionClasses01(a, c))
+            {
+                Assert.Equal("Gestionnaire de version - Sage Gestion Cabinet Experts", form.Text);
+                Assert.NotEmpty(form.Controls.Find("cmdAjoutListeClassesFichiers", true));
+            }
+            using (FrmImprLettMissOld01 form = new FrmImprLettMissOld01(a, c))
+            {
+                Assert.Equal("Imprimer la lettre de mission", form.Text);
+                Assert.NotEmpty(form.Controls.Find("cmdValider", true));
+            }
+        }
+
         [Fact]
         public void BudgetModelWindowOpensFromModelesBudgets01()
         {
