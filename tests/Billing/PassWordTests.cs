@@ -24,13 +24,15 @@ namespace Tests.Billing
             c.LoadClassesDAO();
             a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
             var seen = new List<string>();
+            // windows other tests left open are not this dialog's message
+            var before = Application.OpenForms.Cast<Form>().ToList();
             int step = 0;
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
                 Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
                 Form dialog = forms.OfType<FrmPassWord01>().FirstOrDefault();
-                Form message = forms.FirstOrDefault(f => !(f is FrmPassWord01));
+                Form message = forms.FirstOrDefault(f => !(f is FrmPassWord01) && !before.Contains(f));
                 if (message != null)
                 {
                     seen.Add(message.Text);
