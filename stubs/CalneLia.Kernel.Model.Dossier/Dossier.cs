@@ -89,7 +89,28 @@ namespace CalneLia.Kernel.Model.Dossier
         public dynamic Paye2 { get; set; }
         public dynamic Conseil { get; set; }
         public dynamic Budget { get; set; }
-        public DossierPermanent DossierPermanent { get; set; }
+        private DossierPermanent dossierPermanent;
+
+        /// <summary>
+        /// The company's permanent file: the one set, else the one kept in the "dp" file of its folder
+        /// (a JSON object of its values: sGuid, raisonSociale, Siret...), read once; null when there is none.
+        /// </summary>
+        public DossierPermanent DossierPermanent
+        {
+            get
+            {
+                var file = Repertoire == null ? null : System.IO.Path.Combine(Repertoire, "dp");
+                if (dossierPermanent == null && file != null && System.IO.File.Exists(file))
+                {
+                    dossierPermanent = new DossierPermanent();
+                    dossierPermanent.Cluster.Name = file;
+                    foreach (var pair in Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(file)))
+                        dossierPermanent.Valeurs[pair.Key] = (pair.Value as Newtonsoft.Json.Linq.JValue)?.Value;
+                }
+                return dossierPermanent;
+            }
+            set { dossierPermanent = value; }
+        }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>
         public dynamic GetSiren(params object[] args)

@@ -53,10 +53,10 @@ namespace CalneLia.Kernel.Model.Site
             return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetDroitComptabiliteAutoFactureElectronique(params object[] args)
+        /// <summary>The collaborator's e-invoicing right: 1 with the right "ComptabiliteAutoFactureElectronique" (setting Droits.NAME), else 0.</summary>
+        public long GetDroitComptabiliteAutoFactureElectronique()
         {
-            return null;
+            return ADroit_("ComptabiliteAutoFactureElectronique") ? 1L : 0L;
         }
 
         /// <summary>Framework member this project calls; it has nothing to do here.</summary>

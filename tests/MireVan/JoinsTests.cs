@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalneLia.Kernel.Invoices;
+using CalneLia.Kernel.Invoices.Repositories;
+using CalneLia.Kernel.Model.Dossier;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan;
+using CalneLia.MireVan.Forms;
+using CalneLia.MireVan.Forms.EInvoicing;
+using CalneLia.MireVan.Forms.Ged;
+using CalneLia.MireVan.Models;
+using Xunit;
+
+namespace Tests.MireVan
+{
+    /// <summary>The windows of e-invoicing and GED reached from their callers: the company list's button, the opener, the company's tile.</summary>
+    [Collection("WinForms")]
+    public class JoinsTests
+    {
+        /// <summary>
+        /// A site whose ADMIN holds the e-invoicing and GED rights, signed in, with the company of that
+        /// code in its "dossiers" folder, its permanent file ("dp") holding those values.
+        /// </summary>
+        private static string Site(string code, string permanentJson)
+        {
+            var site = SiteFixture.Create("Droits.ADMIN=ComptabiliteAutoFactureElectronique,CompanyGed");
+            Directory.CreateDirectory(Path.Combine(site, "dossiers", code));
+            File.WriteAllText(Path.Combine(site, "dossiers", code, "dp"), permanentJson);
+            Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
+            SiteCoala.siteCoalaClass._LeSite().SetInvoicesService(new InvoicesService(null, new InvoicesServiceConfig(site), new InvoicesRepository(null)));
+            SiteCoala.siteCoalaClass._LeSite().SetInvoiceDocumentService(new InvoicesDocumentsService(site));
+            if (App.Instance.MireVanPresenter == null)
+                new MainForm(App.Instance);
+            return site;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>The opener takes the company's names and id from its permanent file and opens the entries window on it.</summary>
+        [Fact]
+        public void TheOpenerOpensTheEntriesWindowOnTheCompanysPermanentFile()
+        {
+            var guid = Guid.NewGuid();
+            Site("JOP1", "{\"sGuid\":\"" + guid + "\",\"raisonSociale\":\"Jop SARL\"}");
+
+            EInvoicingEntriesOpener.OpeningEInvoicingForm("JOP1");
+            var form = Application.OpenForms.OfType<EInvoicingEntriesForm>().Single();
+            try
+            {
+                var company = form.GetInitialCompanies().Single();
+                Assert.Equal(new object[] { "JOP1", "Jop SARL", guid }, new object[] { company.Code, company.CorporateName, company.InstitutionId });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>The company list's e-invoicing button opens the entries window on the selected company, its SIREN taken from its SIRET.</summary>
+        [Fact]
+        public void TheCompanyListsEInvoicingButtonOpensTheEntriesOfTheSelectedCompany()
+        {
+            Site("JEI1", "{}");
+            var groupe = new GroupeDeDossiers { Code = "GJEI1", Nom = "Groupe JEI1" };
+            var dossier = groupe.AjouterDossierDeNom_("JEI1");
+            dossier.DossierPermanent.Valeurs["Siret"] = "12345678900011";
+            dossier.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
+                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
+            if (App.Instance.UserSettingsService == null)
+            {
+                var settings = new CalneLia.MireVan.Settings.SettingsManager();
+                settings.Load();
+                typeof(App).GetProperty("UserSettingsService").SetValue(App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
+            }
+            var list = new CompaniesForm(CompaniesDataSource.Sos);
+            try
+            {
+                list.Show();
+                Application.DoEvents();
+                list.GetCompanies().Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "JEI1")["SelectionBy"] = true;
+                All(list).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "einvoicingButton").PerformClick();
+                var form = Application.OpenForms.OfType<EInvoicingEntriesForm>().Single();
+                var company = form.GetInitialCompanies().Single();
+                form.Close();
+                Assert.Equal(new[] { "JEI1", "123456789", "12345678900011" }, new[] { company.Code, company.Siren, company.Siret });
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+    }
+}
