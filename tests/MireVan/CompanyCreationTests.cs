@@ -103,7 +103,9 @@ namespace Tests.MireVan
                     Assert.Single(wizard.LstUrssaf);
                     ((ComboBox)Field(wizard, "URSSAF")).SelectedItem = wizard.LstUrssaf[0];
                     wizard.WizardNextButton.PerformClick();
-                    wizard.WizardFinishButton.PerformClick();
+                    // A main window made by an earlier test opens the new company too: its messages are closed.
+                    using (StartedProgram.ClickMessages())
+                        wizard.WizardFinishButton.PerformClick();
 
                     Assert.Equal(DialogResult.OK, wizard.DialogResult);
                 }

@@ -94,5 +94,28 @@ namespace Tests.MireVan
                 list.Close();
             }
         }
+
+        /// <summary>The company's GED tile opens the GED window of the current company once: a visible one is brought back.</summary>
+        [Fact]
+        public void TheGedTileOpensOneGedWindowOnTheCurrentCompany()
+        {
+            Site("JGED1", "{}");
+            SiteCoala.siteCoalaClass._CollaborateurConnecte().Valeurs["sGuid"] = "g1";
+            var model = CompanyModel.GetInstance();
+            model.SetCurrentCompanyOrEntity(new Company { Code = "JGED1", Name = "Ged SA", Tag = SiteCoala.siteCoalaClass._LeSite().DossierDeNom_("JGED1") }, true);
+
+            model.OpenGed(true);
+            var form = Application.OpenForms.OfType<GedForm>().Single(f => f.CompanyCode == "JGED1");
+            try
+            {
+                model.OpenGed(true);
+                Assert.Single(Application.OpenForms.OfType<GedForm>());
+                Assert.Equal("Ged du dossier Ged SA ( JGED1 ) ", form.Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
