@@ -14,6 +14,6 @@ namespace CalneLia.Core.CloudConnector.LinkUp
         {
         }
 
-        public dynamic Error { get; set; }
+        public LinkUpServiceError Error { get; set; }
     }
 }

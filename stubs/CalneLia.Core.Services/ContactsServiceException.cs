@@ -14,6 +14,6 @@ namespace CalneLia.Core.Services
         {
         }
 
-        public dynamic Error { get; set; }
+        public ContactsServiceError Error { get; set; }
     }
 }

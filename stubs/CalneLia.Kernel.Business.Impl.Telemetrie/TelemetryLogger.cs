@@ -9,10 +9,9 @@ namespace CalneLia.Kernel.Business.Impl.Telemetrie
 {
     public class TelemetryLogger
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Initialize(params object[] args)
+        /// <summary>Sets the log file of the telemetry: the stand-in sends no telemetry, so it writes nothing there.</summary>
+        public void Initialize(string logPath)
         {
-            return null;
         }
     }
 }

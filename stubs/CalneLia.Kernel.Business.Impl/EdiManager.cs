@@ -18,15 +18,15 @@ namespace CalneLia.Kernel.Business.Impl
         {
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ExistsTasksSendToEdiPortalOrReceiveFromEdiPortal(params object[] args)
+        /// <summary>Whether tasks wait to be sent to or received from the EDI portal: the stand-in site has no EDI portal, so none.</summary>
+        public bool ExistsTasksSendToEdiPortalOrReceiveFromEdiPortal()
         {
-            return null;
+            return false;
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetCheckServiceEDI(params object[] args)
+        /// <summary>Whether the EDI service answers: the stand-in site has no EDI portal, so it does not.</summary>
+        public bool GetCheckServiceEDI()
         {
-            return null;
+            return false;
         }
     }
 }

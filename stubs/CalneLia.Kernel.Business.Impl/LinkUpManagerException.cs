@@ -14,6 +14,6 @@ namespace CalneLia.Kernel.Business.Impl
         {
         }
 
-        public dynamic Error { get; set; }
+        public LinkUpManagerError Error { get; set; }
     }
 }

@@ -9,15 +9,15 @@ namespace CalneLia.Kernel.Core.CoalaType
 {
     public class ValueStack : System.Collections.ArrayList
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic PushString(params object[] args)
+        /// <summary>Pushes a text argument.</summary>
+        public void PushString(string value)
         {
-            return null;
+            Add(value);
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic PushBool(params object[] args)
+        /// <summary>Pushes a true/false argument.</summary>
+        public void PushBool(bool value)
         {
-            return null;
+            Add(value);
         }
     }
 }

@@ -9,10 +9,10 @@ namespace CalneLia.Kernel.Core.Common
 {
     public static class DateHelper
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic Aujourdhui(params object[] args)
+        /// <summary>Today as the framework's day number (as CoalaDateTime.Aujourdhui).</summary>
+        public static int Aujourdhui()
         {
-            return null;
+            return CalneLia.Kernel.Core.CoalaType.CoalaDateTime.Aujourdhui();
         }
     }
 }

@@ -9,10 +9,10 @@ namespace CalneLia.Kernel.Gui.Dialog
 {
     public static class WaitWindow
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic DialogModal(params object[] args)
+        /// <summary>Shows the wait window with the message; a null message closes it (as Dialog).</summary>
+        public static void DialogModal(string message)
         {
-            return null;
+            Dialog(message);
         }
 
         private static Form window;

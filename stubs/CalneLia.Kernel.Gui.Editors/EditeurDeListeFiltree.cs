@@ -10,7 +10,7 @@ namespace CalneLia.Kernel.Gui.Editors
     public class EditeurDeListeFiltree : EditeurGOO
     {
         /// <summary>The class object: makes the instances.</summary>
-        public static readonly dynamic editeurDeListeFiltreeClass = new EditeurDeListeFiltreeClass();
+        public static readonly EditeurDeListeFiltreeClass editeurDeListeFiltreeClass = new EditeurDeListeFiltreeClass();
 
         public class EditeurDeListeFiltreeClass : CalneLia.Kernel.Core.CoalaType.CoalaClassOf<EditeurDeListeFiltree>
         {

@@ -28,48 +28,43 @@ namespace CalneLia.Kernel.Gui.Editors
             Window?.Close();
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Cr(params object[] args)
+        /// <summary>Starts a new line in the message window: the stand-in editor keeps no text.</summary>
+        public void Cr()
         {
-            return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Show_(params object[] args)
+        /// <summary>Adds the text to the message window: the stand-in editor keeps no text.</summary>
+        public void Show_(string text)
         {
-            return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic OpenEditorFrom_(params object[] args)
+        /// <summary>Opens the editor from the one given: the stand-in host opens no framework editor window.</summary>
+        public void OpenEditorFrom_(object from)
         {
-            return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic CloseEditor(params object[] args)
+        /// <summary>Closes the editor's window.</summary>
+        public void CloseEditor()
         {
-            return null;
+            Fermer();
         }
         /// <summary>The object the editor shows.</summary>
         public object ObjetCourant { get; set; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic SetInfos_(params object[] args)
+        /// <summary>Shows the text in the editor's information bar: the stand-in editor has none.</summary>
+        public void SetInfos_(string info)
         {
-            return null;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Surgir(params object[] args)
+        /// <summary>Brings the editor's window to the front.</summary>
+        public void Surgir()
         {
-            return null;
+            Window?.Activate();
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic OpenEditorGOOFromWithForRoot(params object[] args)
+        /// <summary>Opens the editor on the object inside the root control: the stand-in host opens no framework editor window.</summary>
+        public void OpenEditorGOOFromWithForRoot(Editor from, System.Windows.Forms.Control root, CalneLia.Kernel.Model.Common.ObjetGOO objet)
         {
-            return null;
         }
 
         /// <summary>Adds a status bar to the window.</summary>

@@ -48,13 +48,13 @@ namespace CalneLia.Kernel.Gui.Editors
             }
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic _EditeurDe_(params object[] args)
+        /// <summary>The open editor of the object: the stand-in host keeps no list of open editors, so null (none open).</summary>
+        public Editor _EditeurDe_(object objet)
         {
             return null;
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ChercherEditeur(params object[] args)
+        /// <summary>The open editor that matches: the stand-in host keeps no list of open editors, so null (none open).</summary>
+        public EditeurGOO ChercherEditeur(params object[] args)
         {
             return null;
         }

@@ -19,20 +19,19 @@ namespace CalneLia.Kernel.Gui.Forms.CloudConnector
             return Activation.EnumLoadListApplications.LoadListApplicationsOk;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetMarketplaceSettingsName(params object[] args)
+        /// <summary>The label of the marketplace settings command: the framework's text is not known here, so null (the caller builds that command only behind the licence check, which refuses).</summary>
+        public string GetMarketplaceSettingsName()
         {
             return null;
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic HandleCompanyModelException(params object[] args)
+        /// <summary>Shows the company model's error to the user.</summary>
+        public void HandleCompanyModelException(CalneLia.Core.Services.CompanyModelException ex)
         {
-            return null;
+            MessageBox.Show(ex.Message);
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic OpenCloudConnectorWindows(params object[] args)
+        /// <summary>Opens the cloud connector's windows: the stand-in site has no cloud connector, so none opens.</summary>
+        public void OpenCloudConnectorWindows(EnumActivationApplication application, IWin32Window owner, bool modal)
         {
-            return null;
         }
     }
 }

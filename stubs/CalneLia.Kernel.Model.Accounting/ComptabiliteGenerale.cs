@@ -9,10 +9,5 @@ namespace CalneLia.Kernel.Model.Accounting
 {
     public class ComptabiliteGenerale : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic EstLocke(params object[] args)
-        {
-            return null;
-        }
     }
 }

@@ -9,16 +9,18 @@ namespace CalneLia.Kernel.Model.Accounting
 {
     public class TagRevision
     {
-        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
-        public TagRevision(params object[] args)
+        /// <summary>The menu item's date and whether it is for the company (else the entity).</summary>
+        public TagRevision(DateTime dte, bool isCompany)
         {
+            this.dte = dte;
+            this.isCompany = isCompany;
         }
 
         public TagRevision()
         {
         }
 
-        public dynamic dte { get; set; }
-        public dynamic isCompany { get; set; }
+        public DateTime dte { get; set; }
+        public bool isCompany { get; set; }
     }
 }

@@ -10,6 +10,6 @@ namespace CalneLia.Kernel.Model.Site
     public class PortailEdi
     {
         /// <summary>The class object: makes the instances.</summary>
-        public static readonly dynamic portailEdiClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<PortailEdi>();
+        public static readonly CalneLia.Kernel.Core.CoalaType.CoalaClassOf<PortailEdi> portailEdiClass = new CalneLia.Kernel.Core.CoalaType.CoalaClassOf<PortailEdi>();
     }
 }

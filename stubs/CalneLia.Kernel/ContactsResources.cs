@@ -9,8 +9,8 @@ namespace CalneLia.Kernel
 {
     public static class ContactsResources
     {
-        public static dynamic ContactNotFound { get; set; }
-        public static dynamic ContactConflict { get; set; }
-        public static dynamic DuplicatedContactConflict { get; set; }
+        public static string ContactNotFound { get { return "Le contact est introuvable."; } }
+        public static string ContactConflict { get { return "Le contact est en conflit avec un contact existant."; } }
+        public static string DuplicatedContactConflict { get { return "Le contact existe en double."; } }
     }
 }

@@ -15,7 +15,7 @@ namespace CalneLia.Kernel
             get { return "Le composant Microsoft Edge WebView2 Runtime n'est pas installé sur ce poste. L'affichage de l'accueil est indisponible."; }
         }
 
-        public static dynamic EDI_UserCannotAccessToServer { get; set; }
-        public static dynamic EDI_UserCanAccessToServer { get; set; }
+        public static string EDI_UserCannotAccessToServer { get { return "Le poste ne peut pas accéder au serveur du portail EDI."; } }
+        public static string EDI_UserCanAccessToServer { get { return "Le poste accède au serveur du portail EDI."; } }
     }
 }

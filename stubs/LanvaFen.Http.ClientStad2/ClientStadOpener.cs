@@ -9,10 +9,9 @@ namespace LanvaFen.Http.ClientStad2
 {
     public static class ClientStadOpener
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic Open(params object[] args)
+        /// <summary>Opens the remote client with the collaborator's name and password: no such client ships here, so nothing opens.</summary>
+        public static void Open(string name, string password)
         {
-            return null;
         }
     }
 }

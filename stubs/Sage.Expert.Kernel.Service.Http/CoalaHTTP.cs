@@ -9,10 +9,9 @@ namespace Sage.Expert.Kernel.Service.Http
 {
     public static class CoalaHTTP
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic RegisterCommandHandlerProcessor(params object[] args)
+        /// <summary>Registers the processor of the HTTP service's commands: the stand-in host runs no HTTP service, so it is not kept.</summary>
+        public static void RegisterCommandHandlerProcessor(object processor)
         {
-            return null;
         }
     }
 }
