@@ -25,7 +25,7 @@ namespace CalneLia.Core.Services
         void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder);
         ICollaboratorRole GetCollaboratorByCode(string code);
         /// <summary>The collaborators of every firm entity.</summary>
-        dynamic GetAllEntitiesCollaborators();
+        List<ICollaboratorRole> GetAllEntitiesCollaborators();
         ICompanyRole GetCompanyByInstitutionId(object institutionId);
         ICompanyRole GetCompanyByErmClientId(Guid ermClientId);
         IEntityRole GetEntityByBusinessId(Guid businessId);

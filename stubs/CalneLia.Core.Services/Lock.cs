@@ -13,9 +13,9 @@ namespace CalneLia.Core.Services
         public string Owner { get; set; }
         public bool IsLocked { get { return !string.IsNullOrEmpty(Owner); } }
 
-        public dynamic Type { get; set; }
-        public dynamic CollaboratorCode { get; set; }
-        /// <summary>The collaborator who holds the lock, once the caller has looked them up.</summary>
-        public dynamic Collaborator { get; set; }
+        public LockTypes Type { get; set; }
+        public string CollaboratorCode { get; set; }
+        /// <summary>The collaborator who holds the lock, once the caller has looked them up: object, as it holds the program's own Collaborator (005's type, which the stand-ins cannot name); callers cast it.</summary>
+        public object Collaborator { get; set; }
     }
 }

@@ -9,8 +9,8 @@ namespace CalneLia.Core.Services
 {
     public static class NotesService
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic GetNotes(params object[] args)
+        /// <summary>The company's notes: the stand-in notes service holds none, so null (no notes file).</summary>
+        public static CalneLia.Kernel.Model.Dossier.NotesDossier GetNotes(CalneLia.Kernel.Model.Dossier.Dossier dossier, bool create)
         {
             return null;
         }

@@ -67,7 +67,7 @@ namespace CalneLia.Core.Services
         Names().Where(n => string.Equals(n, code, StringComparison.OrdinalIgnoreCase)).Select(Role).FirstOrDefault();
 
         public void UpdateCollaborator(ICollaboratorRole collaborator) { }
-        public dynamic GetAllEntitiesCollaborators() => new List<ICollaboratorRole>();
+        public List<ICollaboratorRole> GetAllEntitiesCollaborators() => GetActiveCollaborators().ToList();
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
         public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
         public IEntityRole GetEntityByBusinessId(Guid businessId) => null;

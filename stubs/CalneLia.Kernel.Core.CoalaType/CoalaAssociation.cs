@@ -21,11 +21,12 @@ namespace CalneLia.Kernel.Core.CoalaType
         }
 
         /// <summary>The key (the framework's lower-case accessor).</summary>
-        public dynamic key { get { return Key; } set { Key = value; } }
+        public object key { get { return Key; } set { Key = value; } }
 
         /// <summary>The type of the value.</summary>
         public Type associationType { get; set; }
 
+        // dynamic: callers read the key and value back as the type they stored (string, int, ...) without a cast, as the framework's late-bound association allows.
         public dynamic Key { get; set; }
         public dynamic Value { get; set; }
     }

@@ -9,10 +9,10 @@ namespace CalneLia.Kernel.Core.Common
 {
     public static class CoalaIniHelper
     {
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public static dynamic CheminCoalaIni(params object[] args)
+        /// <summary>The site's Coala.ini: local\bin\Coala.ini under the site folder.</summary>
+        public static string CheminCoalaIni()
         {
-            return null;
+            return System.IO.Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "local", "bin", "Coala.ini");
         }
     }
 }

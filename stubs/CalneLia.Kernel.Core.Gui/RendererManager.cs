@@ -9,6 +9,7 @@ namespace CalneLia.Kernel.Core.Gui
 {
     public static class RendererManager
     {
-        public static dynamic Renderer { get; set; }
+        /// <summary>The host's renderer, of whichever kind (callers test the kind with is/as): the stand-in host sets none, so null.</summary>
+        public static object Renderer { get; set; }
     }
 }

@@ -15,14 +15,14 @@ namespace CalneLia.Kernel.Database.Sos
             get { return DataBaseEs.dataBaseEsClass._LaDataBase(); }
         }
         /// <summary>The name (path) of the object's cluster file; null when it has none.</summary>
-        public dynamic ClusterName(params object[] args)
+        public string ClusterName()
         {
             return Cluster.Name;
         }
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic AsReference(params object[] args)
+        /// <summary>The object as a reference to pass on: the object itself.</summary>
+        public object AsReference()
         {
-            return null;
+            return this;
         }
     }
 }

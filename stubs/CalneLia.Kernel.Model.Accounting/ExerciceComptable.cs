@@ -9,8 +9,8 @@ namespace CalneLia.Kernel.Model.Accounting
         public System.DateTime DateFin { get; set; }
         public object Cluster { get; set; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Comptabilite(params object[] args)
+        /// <summary>The accounting the period belongs to: the stand-in period is linked to none, so null.</summary>
+        public ComptabiliteGenerale Comptabilite()
         {
             return null;
         }

@@ -15,12 +15,12 @@ namespace CalneLia.Kernel.Model.Dossier
 
         public void NomDossier_(string name) { Valeurs["nom"] = name; }
 
-        public dynamic Groupe { get; set; }
+        public GroupeDeDossiers Groupe { get; set; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Id_(params object[] args)
+        /// <summary>Sets the company's id.</summary>
+        public void Id_(string id)
         {
-            return null;
+            Valeurs["id"] = id;
         }
 
         /// <summary>Whether the company has its accounting: 1 when its "compta" folder exists, else 0.</summary>
@@ -41,13 +41,13 @@ namespace CalneLia.Kernel.Model.Dossier
         /// <summary>Whether the company has its budgets: 1 when its "budget" folder exists, else 0.</summary>
         public int GetBudgetsPresents(params object[] args) { return Partie("budget"); }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic TestMotDePasse(params object[] args)
+        /// <summary>Whether the user passes the company's password: the stand-in site sets no company password, so it passes.</summary>
+        public bool TestMotDePasse()
         {
-            return null;
+            return true;
         }
 
-        public dynamic Comptabilite { get; set; }
+        public CalneLia.Kernel.Model.Accounting.ComptabiliteGenerale Comptabilite { get; set; }
 
         /// <summary>A company is kept in the "dossier" file of its folder.</summary>
         protected override string DefaultClusterName()
@@ -73,10 +73,10 @@ namespace CalneLia.Kernel.Model.Dossier
         /// <summary>Sets the company's SIRET.</summary>
         public void Siret_(string siret) { Valeurs["siret"] = siret; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Id(params object[] args)
+        /// <summary>The company's id (value "id").</summary>
+        public string Id()
         {
-            return null;
+            return Valeurs["id"] as string;
         }
 
         /// <summary>Posts the company's e-invoice entries into its accounts: none are waiting here, so an empty result.</summary>
@@ -84,35 +84,36 @@ namespace CalneLia.Kernel.Model.Dossier
         {
             return new List<IntegrationResult>();
         }
-        public dynamic ComptabiliteAnalytique { get; set; }
-        public dynamic EspaceImmos { get; set; }
-        public dynamic Paye2 { get; set; }
-        public dynamic Conseil { get; set; }
-        public dynamic Budget { get; set; }
+        public Analytique ComptabiliteAnalytique { get; set; }
+        public EspaceImmos EspaceImmos { get; set; }
+        public Paye2 Paye2 { get; set; }
+        public CalneLia.Kernel.Database.Sos.ObjectEs Conseil { get; set; }
+        public CalneLia.Kernel.Database.Sos.ObjectEs Budget { get; set; }
         public DossierPermanent DossierPermanent { get; set; }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetSiren(params object[] args)
+        /// <summary>The company's SIREN (value "siren"); the date is not used, the stand-in keeps one value.</summary>
+        public string GetSiren(int date = int.MinValue)
         {
-            return null;
+            return Valeurs["siren"] as string;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Siret(params object[] args)
+        /// <summary>The company's SIRET (value "siret").</summary>
+        public string Siret()
         {
-            return null;
+            return Valeurs["siret"] as string;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic ComptabiliteExistante(params object[] args)
+        /// <summary>Whether the company has its accounting (its "compta" folder exists).</summary>
+        public bool ComptabiliteExistante()
         {
-            return null;
+            return GetComptabilitePresente() == 1;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic EstProspect(params object[] args)
+        /// <summary>Whether the company is a prospect (value "prospect" set to 1 or true).</summary>
+        public bool EstProspect()
         {
-            return null;
+            object v = Valeurs["prospect"];
+            return v != null && Convert.ToBoolean(v);
         }
 
         /// <summary>Reloads the company's contacts from the contacts service: the stand-in keeps none in the company.</summary>

@@ -10,7 +10,7 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>A billing entity (firm) of the site: a folder of its own.</summary>
     public class EntiteDeFacturation : CalneLia.Kernel.Model.Dossier.Dossier
     {
-        public dynamic Facturation2 { get; set; }
+        public Facturation2 Facturation2 { get; set; }
 
         /// <summary>Reloads the firm's contacts from the contacts service: the stand-in holds none in memory.</summary>
         public void ReloadContacts() { }

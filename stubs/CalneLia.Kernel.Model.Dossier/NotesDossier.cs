@@ -9,7 +9,8 @@ namespace CalneLia.Kernel.Model.Dossier
 {
     public class NotesDossier : CalneLia.Kernel.Database.Sos.ObjectEs
     {
-        public dynamic Notes { get; set; }
-        public dynamic Dossier { get; set; }
+        public List<object> Notes { get; } = new List<object>();
+        /// <summary>The company the notes belong to.</summary>
+        public Dossier Dossier { get; set; }
     }
 }

@@ -47,34 +47,38 @@ namespace CalneLia.Kernel.Model.Site
             return new CalneLia.Kernel.Core.CoalaType.CoalaCollection(SiteCoala.siteCoalaClass._LeSite().GroupesDossiers);
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic _ProfilUtilisateur(params object[] args)
+        private readonly CalneLia.Kernel.Model.Common.ObjetLangageGOO profil = new CalneLia.Kernel.Model.Common.ObjetLangageGOO();
+
+        /// <summary>The collaborator's user profile (its rights as values): the stand-in profile holds none.</summary>
+        // dynamic: the caller compares the profile's GetValueLongFor_date_ with a long, and the stand-in's ObjetLangageGOO gives that value as object.
+        public dynamic _ProfilUtilisateur()
         {
-            return null;
+            return profil;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic GetDroitComptabiliteAutoFactureElectronique(params object[] args)
+        /// <summary>The collaborator's right to the e-invoice automatic accounting: 1 when the site settings give it (ADroit_), else 0.</summary>
+        public long GetDroitComptabiliteAutoFactureElectronique()
         {
-            return null;
+            return ADroit_("ComptabiliteAutoFactureElectronique") ? 1L : 0L;
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Touch(params object[] args)
+        /// <summary>Marks the collaborator changed, to be saved.</summary>
+        public void Touch()
         {
-            return null;
+            SetTouch_(true);
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic Commit(params object[] args)
+        /// <summary>Saves the collaborator: the stand-in writes no site database, it clears the changed mark.</summary>
+        public void Commit()
         {
-            return null;
+            SetTouch_(false);
         }
 
-        /// <summary>Framework member this project calls; it has nothing to do here.</summary>
-        public dynamic DossiersSansChargement(params object[] args)
+        /// <summary>The companies the collaborator can open, as name/code pairs: the site's companies.</summary>
+        public CalneLia.Kernel.Core.CoalaType.CoalaCollection DossiersSansChargement()
         {
-            return null;
+            return new CalneLia.Kernel.Core.CoalaType.CoalaCollection(SiteCoala.siteCoalaClass._LeSite().DossiersSansChargement()
+                .Select(d => new CalneLia.Kernel.Core.CoalaType.CoalaAssociation(d.NomDossier(), d.Code)).ToList());
         }
 
         /// <summary>The companies the collaborator has used: none is recorded here.</summary>

@@ -34,7 +34,7 @@ namespace Tests.CloudConnector
         public void WriteLogAdminCabinetReferenceLog(string source, string code, string person, string collaboratorId, string change) { }
         public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => new List<ICollaboratorRole>();
         public ICollaboratorRole GetCollaboratorByCode(string code) => null;
-        public dynamic GetAllEntitiesCollaborators() => null;
+        public List<ICollaboratorRole> GetAllEntitiesCollaborators() => null;
         public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
         // IContactsService members of the SFA connector, not called here
         public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;

@@ -51,7 +51,7 @@ namespace Tests.MireVan
             public IEnumerable<ICollaboratorRole> GetActiveCollaborators() => People.Select(p => new Role { CollaboratorPerson = p });
             public ICollaboratorRole GetCollaboratorByCode(string code) => null;
             public void UpdateCollaborator(ICollaboratorRole collaborator) { }
-            public dynamic GetAllEntitiesCollaborators() => null;
+            public List<ICollaboratorRole> GetAllEntitiesCollaborators() => null;
             public ICompanyRole GetCompanyByInstitutionId(object institutionId) => null;
             // IContactsService members of the SFA connector, not called here
             public ICompanyRole GetCompanyByErmClientId(Guid ermClientId) => null;
