@@ -26,8 +26,8 @@ namespace CalneLia.Kernel.Core.CoalaType
         /// <summary>The type of the value.</summary>
         public Type associationType { get; set; }
 
-        // dynamic: callers read the key and value back as the type they stored (string, int, ...) without a cast, as the framework's late-bound association allows.
+        // dynamic: 005's CompanyModel.OpenCompanyDialog reads the key back as a string without a cast (a => a.Key in a Func<CoalaAssociation, string>).
         public dynamic Key { get; set; }
-        public dynamic Value { get; set; }
+        public object Value { get; set; }
     }
 }

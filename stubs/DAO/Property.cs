@@ -4,6 +4,6 @@ namespace DAO
     public class Property
     {
         public string Name { get; set; }
-        public dynamic Value { get; set; }
+        public object Value { get; set; }
     }
 }
