@@ -21,12 +21,13 @@ namespace CalneLia.Kernel.Core.CoalaType
         }
 
         /// <summary>The key (the framework's lower-case accessor).</summary>
-        public dynamic key { get { return Key; } set { Key = value; } }
+        public object key { get { return Key; } set { Key = value; } }
 
         /// <summary>The type of the value.</summary>
         public Type associationType { get; set; }
 
+        // dynamic: 005's CompanyModel.OpenCompanyDialog reads the key back as a string without a cast (a => a.Key in a Func<CoalaAssociation, string>).
         public dynamic Key { get; set; }
-        public dynamic Value { get; set; }
+        public object Value { get; set; }
     }
 }
