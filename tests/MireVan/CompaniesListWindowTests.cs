@@ -28,20 +28,7 @@ namespace Tests.MireVan
     [Collection("WinForms")]
     public class CompaniesListWindowTests
     {
-        /// <summary>A site with one group holding the company of that code (its folder made), the app's main window created (it gives the windows their icon).</summary>
-        private static (string site, Dossier company) Site(string code, params string[] settings)
-        {
-            var site = SiteFixture.Create(settings);
-            var groupe = new GroupeDeDossiers { Code = "G" + code, Nom = "Groupe " + code, Repertoire = Path.Combine(site, "dossiers") };
-            var company = groupe.AjouterDossierDeNom_(code);
-            company.Repertoire = Path.Combine(site, "dossiers", code);
-            company.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
-            Directory.CreateDirectory(company.Repertoire);
-            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
-            if (App.Instance.MireVanPresenter == null)
-                new MainForm(App.Instance);
-            return (site, company);
-        }
+        private static (string site, Dossier company) Site(string code, params string[] settings) => SiteFixture.WithCompany(code, settings);
 
         [Fact]
         public void TheCompanyListWindowOpensOnTheSitesCompanies()

@@ -19,5 +19,20 @@ namespace Tests.MireVan
             CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear();
             return folder;
         }
+
+        /// <summary>A site with one group holding the company of that code (its folder made), the app's main window created (it gives the windows their icon).</summary>
+        public static (string site, CalneLia.Kernel.Model.Dossier.Dossier company) WithCompany(string code, params string[] settings)
+        {
+            var site = Create(settings);
+            var groupe = new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers { Code = "G" + code, Nom = "Groupe " + code, Repertoire = Path.Combine(site, "dossiers") };
+            var company = groupe.AjouterDossierDeNom_(code);
+            company.Repertoire = Path.Combine(site, "dossiers", code);
+            company.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            Directory.CreateDirectory(company.Repertoire);
+            CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            if (CalneLia.MireVan.App.Instance.MireVanPresenter == null)
+                new CalneLia.MireVan.Forms.MainForm(CalneLia.MireVan.App.Instance);
+            return (site, company);
+        }
     }
 }
