@@ -14,7 +14,7 @@ namespace Tests.MireVan.Ged
     public class GedTemplatesTests
     {
         /// <summary>Answers the next modal dialogs in turn: types the text (if any) and presses OK / Yes.</summary>
-        private static void Answer(params string[] texts)
+        internal static void Answer(params string[] texts)
         {
             var answers = new Queue<string>(texts);
             Form answered = null;

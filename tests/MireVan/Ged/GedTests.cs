@@ -45,28 +45,6 @@ namespace Tests.MireVan.Ged
             }
         }
 
-        /// <summary>Answers the next modal dialogs in turn: types the text (if any) and presses OK / Yes.</summary>
-        private static void Answer(params string[] texts)
-        {
-            var answers = new Queue<string>(texts);
-            Form answered = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != answered && f.Visible);
-                if (dialog == null) return;
-                answered = dialog;
-                var text = answers.Dequeue();
-                if (answers.Count == 0) timer.Stop();
-                var box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
-                if (box != null && text != null) box.Text = text;
-                var buttons = dialog.Controls.OfType<Button>().OrderBy(b => b.Left).ToList();
-                var button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? buttons.First();
-                button.PerformClick();
-            };
-            timer.Start();
-        }
-
         private static (View view, GedDetailsPresenter presenter, EventAggregator events, string docs) Open()
         {
             var site = SiteFixture.Create();
@@ -101,20 +79,20 @@ namespace Tests.MireVan.Ged
             view.Select(added);
             var rename = view.Commands[GedCommandName.Rename];
             Assert.True(rename.IsEnabled);
-            Answer("bilan.txt");
+            GedTemplatesTests.Answer("bilan.txt");
             rename.Execute();
             Assert.True(File.Exists(Path.Combine(docs, "bilan.txt")));
             Assert.False(File.Exists(Path.Combine(docs, added)));
             Assert.Contains(view.Root.Items, i => i.Text == "bilan.txt");
 
-            Answer("Factures");
+            GedTemplatesTests.Answer("Factures");
             view.Commands[GedCommandName.AddDirectory].Execute();
             Assert.True(Directory.Exists(Path.Combine(docs, "Factures")));
 
             view.Select("bilan.txt");
             var delete = view.Commands[GedCommandName.Delete];
             Assert.True(delete.IsEnabled);
-            Answer((string)null);
+            GedTemplatesTests.Answer((string)null);
             delete.Execute();
             Assert.False(File.Exists(Path.Combine(docs, "bilan.txt")));
             Assert.DoesNotContain(view.Root.Items, i => i.Text == "bilan.txt");
@@ -148,7 +126,7 @@ namespace Tests.MireVan.Ged
             events.Publish(new GedItemChangedMessage(presenter.GedService.InitializeItem(view.Root, GedLoadItemUpdate.Always)));
 
             view.Select("a.txt");
-            Answer("b.txt", null);
+            GedTemplatesTests.Answer("b.txt", null);
             view.Commands[GedCommandName.Rename].Execute();
 
             Assert.Equal("a", File.ReadAllText(Path.Combine(docs, "a.txt")));
