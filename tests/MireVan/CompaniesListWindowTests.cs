@@ -1,5 +1,3 @@
-// Runs once App (START) and the e-invoicing and GED types CompaniesForm calls (EINVOICING) are merged: rename this file to CompaniesListWindowTests.cs.
-// Runs once App (START) is merged: rename this file to CompaniesWindowsTests.cs (it needs App, MainForm and the company windows, which compile only with App).
 using System;
 using System.Collections.Generic;
 using System.Data;

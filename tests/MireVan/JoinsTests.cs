@@ -24,9 +24,9 @@ namespace Tests.MireVan
         /// A site whose ADMIN holds the e-invoicing and GED rights, signed in, with the company of that
         /// code in its "dossiers" folder, its permanent file ("dp") holding those values.
         /// </summary>
-        private static string Site(string code, string permanentJson)
+        private static string Site(string code, string permanentJson, params string[] settings)
         {
-            var site = SiteFixture.Create("Droits.ADMIN=ComptabiliteAutoFactureElectronique,CompanyGed");
+            var site = SiteFixture.Create(new[] { "Droits.ADMIN=ComptabiliteAutoFactureElectronique,CompanyGed" }.Concat(settings).ToArray());
             Directory.CreateDirectory(Path.Combine(site, "dossiers", code));
             File.WriteAllText(Path.Combine(site, "dossiers", code, "dp"), permanentJson);
             Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
@@ -38,6 +38,31 @@ namespace Tests.MireVan
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>The company list window opened on the site, the company of that code (its SIRET filled) added to the site and selected.</summary>
+        private static CompaniesForm CompanyList(string code)
+        {
+            var groupe = new GroupeDeDossiers { Code = "G" + code, Nom = "Groupe " + code };
+            var dossier = groupe.AjouterDossierDeNom_(code);
+            dossier.DossierPermanent.Valeurs["Siret"] = "12345678900011";
+            dossier.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
+                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
+            if (App.Instance.UserSettingsService == null)
+            {
+                var settings = new CalneLia.MireVan.Settings.SettingsManager();
+                settings.Load();
+                typeof(App).GetProperty("UserSettingsService").SetValue(App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
+            }
+            var list = new CompaniesForm(CompaniesDataSource.Sos);
+            list.Show();
+            Application.DoEvents();
+            list.GetCompanies().Rows.Cast<DataRow>().Single(r => (string)r["Code"] == code)["SelectionBy"] = true;
+            return list;
+        }
+
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem menu ? Items(menu.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         /// <summary>The opener takes the company's names and id from its permanent file and opens the entries window on it.</summary>
         [Fact]
@@ -64,30 +89,34 @@ namespace Tests.MireVan
         public void TheCompanyListsEInvoicingButtonOpensTheEntriesOfTheSelectedCompany()
         {
             Site("JEI1", "{}");
-            var groupe = new GroupeDeDossiers { Code = "GJEI1", Nom = "Groupe JEI1" };
-            var dossier = groupe.AjouterDossierDeNom_("JEI1");
-            dossier.DossierPermanent.Valeurs["Siret"] = "12345678900011";
-            dossier.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
-            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
-            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
-                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
-            if (App.Instance.UserSettingsService == null)
-            {
-                var settings = new CalneLia.MireVan.Settings.SettingsManager();
-                settings.Load();
-                typeof(App).GetProperty("UserSettingsService").SetValue(App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
-            }
-            var list = new CompaniesForm(CompaniesDataSource.Sos);
+            var list = CompanyList("JEI1");
             try
             {
-                list.Show();
-                Application.DoEvents();
-                list.GetCompanies().Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "JEI1")["SelectionBy"] = true;
                 All(list).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "einvoicingButton").PerformClick();
                 var form = Application.OpenForms.OfType<EInvoicingEntriesForm>().Single();
                 var company = form.GetInitialCompanies().Single();
                 form.Close();
                 Assert.Equal(new[] { "JEI1", "123456789", "12345678900011" }, new[] { company.Code, company.Siren, company.Siret });
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
+        /// <summary>In development mode, the company list's menu creates for each selected company the number of invoices a month the user gives, since January.</summary>
+        [Fact]
+        public void TheCompanyListsDevelopmentMenuCreatesInvoicesForTheSelectedCompanies()
+        {
+            Site("JCI1", "{}", "Dev=true");
+            var list = CompanyList("JCI1");
+            try
+            {
+                Ged.GedTemplatesTests.Answer("2");
+                All(list).OfType<ToolStrip>().SelectMany(t => Items(t.Items)).Single(i => i.Name == "CreatingCompaniesInvoicesToolStripMenuItem").PerformClick();
+                var invoices = new InvoicesRepository(null).ReadAll();
+                Assert.Equal(2 * DateTime.Today.Month, invoices.Count);
+                Assert.All(invoices, i => Assert.Equal("123456789", i.SupplierSiren));
             }
             finally
             {

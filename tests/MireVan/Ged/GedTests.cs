@@ -118,6 +118,25 @@ namespace Tests.MireVan.Ged
         }
 
         [Fact]
+        public void CutThenPasteMovesTheFileToAnotherFolder()
+        {
+            var (view, presenter, events, docs) = Open();
+            File.WriteAllText(Path.Combine(docs, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(docs, "Sous"));
+            events.Publish(new GedItemChangedMessage(presenter.GedService.InitializeItem(view.Root, GedLoadItemUpdate.Always)));
+
+            view.Select("a.txt");
+            view.Commands[GedCommandName.Cut].Execute();
+            var folder = view.Root.Items.Single(i => i.Text == "Sous");
+            events.Publish(new GedFolderOpenedMessage(presenter.GedService.InitializeItem(folder), GedFolderOpenedMessage.MessageSource.Tree));
+            view.Commands[GedCommandName.Paste].Execute();
+            var moved = Path.Combine(docs, "Sous", "a.txt");
+            Assert.Equal("a", File.ReadAllText(moved));
+            Assert.False(File.Exists(Path.Combine(docs, "a.txt")));
+            Assert.Contains(view.Root.Items, i => i.Text == "a.txt");
+        }
+
+        [Fact]
         public void RenamingOntoAnExistingFileKeepsBothAndTellsTheUser()
         {
             var (view, presenter, events, docs) = Open();
