@@ -63,6 +63,14 @@ namespace Tests.Billing
             Assert.Contains("GenerXmlCmi01.TransfertLignesCmiInFileXml", log);
         }
 
+        // OPTIONS_ACTIVATION opens the options window, filled from the site's settings and XML files.
+        [Fact]
+        public void OptionsWindowOpensFromItsActionCode()
+        {
+            FormsHarness.Opens("FrmOptionActiv01", "chkSaisieDirecteTempsSqlServer", "Options d'activation",
+                (a, c) => new BillingDAO.TypeActionDAO(a, c).SwitchMain(), "OPTIONS_ACTIVATION");
+        }
+
         // BILLING_CHECKER asks the billing service for its last version record: FALSE in the result
         // file while none is recorded, TRUE once UPDATE_HASVERSION has recorded the version.
         [Fact]
