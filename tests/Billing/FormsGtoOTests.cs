@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Windows.Forms;
 using BillingDAO;
 using BillingDAO.Budgets;
 using BillingDAO.Forms;
@@ -24,9 +26,101 @@ namespace Tests.Billing
         [InlineData("GERER_CODES_PRODUITS", "FrmGestionCodeProduits01", null, "")]
         [InlineData("MODIF_TAUX_TVA_MISSIONS", "FrmModifTauxTVA01", "txtTauxTVASaisi", "Affectation du taux de TVA de l'entité aux missions")]
         [InlineData("MODIF_COMPTE_VENTE_MISFACMOF", "FrmModifComptesRegMisFac01", "txtCompteNew", "Modification des comptes de vente")]
+        [InlineData("GESTION_MISSIONCODE", "FrmGridGener05", "cmdEnregDataGridView", "Libellés et codes mission")]
+        [InlineData("GESTION_MISSIONMILLESIME", "FrmGridGener06", "cmdEnregDataGridView", "Millésimes des missions")]
+        [InlineData("RAZ_CHGTMISSION_GITEMPSMDB", "FrmGridGener02", "panelGrid01", "Suppression de l'historique des transferts de mission")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
+        }
+
+        // These jobs run only on a fully installed site (the flag abNewLifeFlagMajStruBaseOthDatFrm).
+        [Theory]
+        [InlineData("INSTALL_AUTRE_INSTANCE_SQL_PORTABLE", "FrmInstanceSqlPortable01", "grpDefinitionInstance", "Installation de l'instance Sql Server du portable")]
+        [InlineData("MAJ_INSTALL_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur01", null, "FrmInstanceSqlServeur01")]
+        [InlineData("MAJ_MODIFY_IDENTIF_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur02", null, "FrmInstanceSqlServeur02")]
+        [InlineData("MAINTENANCE_BASESQL_SERVEUR", "FrmMaintenanceBaseSql", null, "FrmMaintenanceBaseSql")]
+        public void SqlServerWindowsOpenFromTheirActionCodesOnAnInstalledSite(string action, string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action,
+                "<abNewLifeFlagMajStruBaseOthDatFrm>1</abNewLifeFlagMajStruBaseOthDatFrm>");
+        }
+
+        // The class manager is created as ClassesAppli01 creates it and never shown (closing it saves in the base).
+        [Theory]
+        [InlineData("mnuAppliquerUnFiltreToolStripMenuItem", "FrmGestionClasses02", "txtClaRangClassement", "Choix du filtre : gestionnaire de classes")]
+        [InlineData("ConfigurerLesRepertoiresToolStripMenuItem", "FrmGestionClasses03", "txtPathSauverVersionParc", "Configuration")]
+        public void ClassManagerMenusOpenTheirWindows(string item, string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, (a, c) =>
+            {
+                using (FrmGestionClasses01 parent = new FrmGestionClasses01(a, c))
+                    Click(parent, item);
+            });
+        }
+
+        // Adding services asks for the deletion options only of a system user.
+        [Theory]
+        [InlineData("mnuMajDatasModelesDevisAjoutPrestToolStripMenuItem", "FrmModeleDevis02", "chkSupprPrestations", "Mettre à jour les données des modèles de devis")]
+        [InlineData("mnuMajDatasModelesDevisMajPrestToolStripMenuItem", "FrmModeleDevis03", "cmdSelectPrestation", "Mettre à jour les données des modèles de devis")]
+        [InlineData("mnuMajDatasModelesDevisSupprPrestToolStripMenuItem", "FrmModeleDevis04", "chkSupprInPrestations", "Modèles de devis : supprimer une prestation")]
+        public void QuoteModelMenusOpenTheirWindows(string item, string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, (a, c) =>
+            {
+                FrmModeleDevis01 parent = new FrmModeleDevis01(a, c);
+                parent.Show();
+                Click(parent, item);
+            }, "FORMS", "<szUserIdCoala>SYSTEME</szUserIdCoala>");
+        }
+
+        // With no SQL Server their callers stop before them (the tree, grid or combo that holds the
+        // chosen row is empty; the planning report's caller builds an OleDb connection, which Mono
+        // lacks): each is created with the fields its caller sets and shown as it shows it.
+        [Theory]
+        [InlineData("FrmGridGener01", "panelGrid01", "Supprimer les activités")]
+        [InlineData("FrmGridGener03", "cmdAddOneLineInDataGrid", "Budget des temps détaillés : modification des activités ponctuelles/annuelles")]
+        [InlineData("FrmGridGener04", "cmdEnregDataGridView", "Planning collaborateur : envoi de l'activité vers la saisie des temps")]
+        [InlineData("FrmGestionClasses04", "optCoaVersionParc", "Choix de la version Sage Production Experts")]
+        [InlineData("FrmMissionAugmentRegles02", "panelDataGridRegles", "Missions : augmentation des honoraires")]
+        [InlineData("FrmModeleBudget02", "chkMettreNumeroLibelleRegles", "Propagation des règles")]
+        [InlineData("FrmImprPlanningMoisColl01", "optSortieExportExcel", "Imprimer le planning de la semaine")]
+        public void WindowsOpenAsTheirCallersOpenThem(string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, (a, c) =>
+            {
+                switch (form)
+                {
+                    case "FrmGridGener01": // FrmGestionCodeProduits01's "supprimerProduits"
+                        new FrmGridGener01(a, c) { gszCategorieProduit = "TP", gbNiveauSuperieurArbre = true, gszTypeTraitement = "SUPPR_PRODUITS" }.ShowDialog(); break;
+                    case "FrmGridGener03": // FrmModifActAnnuellePriberel01.cmdLancer
+                        new FrmGridGener03(a, c) { gszTypeTraitement = "MODIF_ACT_ANNUELLE_PRIBEREL01" }.ShowDialog(); break;
+                    case "FrmGridGener04": // GestionBudgets05, a planning alert's time entry
+                        new FrmGridGener04(a, c) { gszTypeTraitement = "TACHE_COLL_SAISIE_TEMPS" }.ShowDialog(); break;
+                    case "FrmGestionClasses04": // FrmGestionClasses01.cmdOuvrirFichierSource
+                        new FrmGestionClasses04(a, c).ShowDialog(); break;
+                    case "FrmMissionAugmentRegles02": // FrmMissionAugmentRegles01.cmdValider
+                        new FrmMissionAugmentRegles02(a, c) { gClsAugmentHonorVpdFrm = new ClsAugmentHonor() }.ShowDialog(); break;
+                    case "FrmModeleBudget02": // ModelesBudgets05, a click on a rule's amount
+                        new FrmModeleBudget02(a, c) { gszCodeCategorieFrm = "TP" }.ShowDialog(); break;
+                    default: // EtatPriberelPlannCollMois01.LancerRemplitTempPlannColl01ForPlannCollMoisDetaille
+                        new FrmImprPlanningMoisColl01(a, c) { gbPlanningSemaine = true }.ShowDialog(); break;
+                }
+            });
+        }
+
+        // Its Load reads options through an OleDb connection, which Mono does not implement (the
+        // half-built connection's finalizer ends the process): created as SwitchMain creates it.
+        [Fact]
+        public void OptionsWindowIsCreatedAsSwitchMainCreatesIt()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("OPTIONS_ACTIVATION", out c);
+            using (FrmOptionActiv01 form = new FrmOptionActiv01(a, c))
+            {
+                Assert.Equal("Options d'activation", form.Text);
+                Assert.NotEmpty(form.Controls.Find("chkFactureSaisieDeviseEtrangere", true));
+            }
         }
 
         // Its Load opens the base with the fatal flag and no dialog, which ends the program when no
@@ -113,6 +207,25 @@ namespace Tests.Billing
         {
             FormsHarness.Opens("FrmImprLettMissOld02", "optTraitModLocalRenommer", "Lettre de mission : modifier un modèle d'impression",
                 (a, c) => new BudgetsActivites03(a, c).LancerModifierModelesLettreMissionOld(a.strArg));
+        }
+
+        /// <summary>Clicks a menu item of a parent window, as the user does.</summary>
+        private static void Click(Form parent, string name)
+        {
+            ToolStripItem item = parent.Controls.OfType<ToolStrip>().Select(strip => Item(strip.Items, name)).FirstOrDefault(found => found != null);
+            Assert.True(item != null, "no menu item " + name);
+            item.PerformClick();
+        }
+
+        private static ToolStripItem Item(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripDropDownItem menu = item as ToolStripDropDownItem;
+                ToolStripItem found = item.Name == name ? item : menu == null ? null : Item(menu.DropDownItems, name);
+                if (found != null) return found;
+            }
+            return null;
         }
     }
 }
