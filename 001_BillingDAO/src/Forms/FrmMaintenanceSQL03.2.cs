@@ -149,6 +149,7 @@ namespace BillingDAO.Forms
             cmdChoixLibelleFactureFli.Click += new System.EventHandler(this.cmdChoixLibelleFactureFli_Click);
             cmdChoixPiedFactureFli.Click += new System.EventHandler(this.cmdChoixPiedFactureFli_Click);
             cmdChoixTitreFactureFli.Click += new System.EventHandler(this.cmdChoixTitreFactureFli_Click);
+            cmdChoixAcompteLibelle.Click += new System.EventHandler(this.cmdChoixAcompteLibelle_Click);
 
             /*Onglet Ligne de Facturation Manuelle détails*/
             cmdEnregistrerLfi.Click += new System.EventHandler(this.cmdEnregistrerLfi_Click);

@@ -293,6 +293,7 @@ namespace BillingDAO.Forms
             this.cmdDelOneLineActivitesPriberel.MouseHover += cmdDelOneLineActivitesPriberel_MouseHover;
             this.cmdRazActivitesPriberel.MouseHover += cmdRazActivitesPriberel_MouseHover;
             this.cmdRazActivitesPriberel.Click += cmdRazActivitesPriberel_Click;
+            this.cmdReafficherActivitesPriberel.Click += cmdReafficherActivitesPriberel_Click;
             this.cmdAjoutOneLineFactActPrev.Click += cmdAjoutOneLineFactActPrev_Click;
             this.cmdAjoutOneLineFactActPrev.MouseHover += cmdAjoutOneLineFactActPrev_MouseHover;
             this.cmdDelOneLineFactActPrev.Click += cmdDelOneLineFactActPrev_Click;
