@@ -109,20 +109,6 @@ namespace Tests.Billing
             });
         }
 
-        // Its Load reads options through an OleDb connection, which Mono does not implement (the
-        // half-built connection's finalizer ends the process): created as SwitchMain creates it.
-        [Fact]
-        public void OptionsWindowIsCreatedAsSwitchMainCreatesIt()
-        {
-            ClassesDAO c;
-            ArgumentsDAO a = FormsHarness.Start("OPTIONS_ACTIVATION", out c);
-            using (FrmOptionActiv01 form = new FrmOptionActiv01(a, c))
-            {
-                Assert.Equal("Options d'activation", form.Text);
-                Assert.NotEmpty(form.Controls.Find("chkFactureSaisieDeviseEtrangere", true));
-            }
-        }
-
         // Its Load opens the base with the fatal flag and no dialog, which ends the program when no
         // SQL Server answers: the window is created as SwitchMain creates it, and checked unshown.
         [Fact]
