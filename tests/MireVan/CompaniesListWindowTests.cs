@@ -33,15 +33,7 @@ namespace Tests.MireVan
         {
             Site("LSW1", "Collaborateurs=ADMIN:admin");
             SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin");
-            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
-                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
-            if (App.Instance.UserSettingsService == null)
-            {
-                // App.Start loads the user's settings after sign-in; the window reads them.
-                var settings = new CalneLia.MireVan.Settings.SettingsManager();
-                settings.Load();
-                typeof(App).GetProperty("UserSettingsService").SetValue(App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
-            }
+            SiteFixture.PrepareCompanyList();
             var form = new CompaniesForm(CompaniesDataSource.Sos);
             form.Show();
             Application.DoEvents();

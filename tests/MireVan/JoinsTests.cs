@@ -47,14 +47,7 @@ namespace Tests.MireVan
             dossier.DossierPermanent.Valeurs["Siret"] = "12345678900011";
             dossier.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
-            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
-                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
-            if (App.Instance.UserSettingsService == null)
-            {
-                var settings = new CalneLia.MireVan.Settings.SettingsManager();
-                settings.Load();
-                typeof(App).GetProperty("UserSettingsService").SetValue(App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
-            }
+            SiteFixture.PrepareCompanyList();
             var list = new CompaniesForm(CompaniesDataSource.Sos);
             list.Show();
             Application.DoEvents();

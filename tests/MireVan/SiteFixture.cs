@@ -34,5 +34,18 @@ namespace Tests.MireVan
                 new CalneLia.MireVan.Forms.MainForm(CalneLia.MireVan.App.Instance);
             return (site, company);
         }
+
+        /// <summary>What App.Start sets before the company list window can open: the firm's entry point and the user's settings.</summary>
+        public static void PrepareCompanyList()
+        {
+            if (CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet == null)
+                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = new CalneLia.Kernel.Gui.Editors.PointEntreeCabinet();
+            if (CalneLia.MireVan.App.Instance.UserSettingsService == null)
+            {
+                var settings = new CalneLia.MireVan.Settings.SettingsManager();
+                settings.Load();
+                typeof(CalneLia.MireVan.App).GetProperty("UserSettingsService").SetValue(CalneLia.MireVan.App.Instance, new CalneLia.MireVan.Services.UserSettingsService(settings));
+            }
+        }
     }
 }

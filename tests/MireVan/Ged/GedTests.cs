@@ -98,8 +98,10 @@ namespace Tests.MireVan.Ged
             Assert.DoesNotContain(view.Root.Items, i => i.Text == "bilan.txt");
         }
 
-        [Fact]
-        public void CopyThenPasteDuplicatesTheFileInAnotherFolder()
+        [Theory]
+        [InlineData(GedCommandName.Copy, true)]
+        [InlineData(GedCommandName.Cut, false)]
+        public void PastePutsTheCopiedOrCutFileInAnotherFolder(GedCommandName command, bool sourceKept)
         {
             var (view, presenter, events, docs) = Open();
             File.WriteAllText(Path.Combine(docs, "a.txt"), "a");
@@ -107,32 +109,13 @@ namespace Tests.MireVan.Ged
             events.Publish(new GedItemChangedMessage(presenter.GedService.InitializeItem(view.Root, GedLoadItemUpdate.Always)));
 
             view.Select("a.txt");
-            view.Commands[GedCommandName.Copy].Execute();
+            view.Commands[command].Execute();
             var folder = view.Root.Items.Single(i => i.Text == "Sous");
             events.Publish(new GedFolderOpenedMessage(presenter.GedService.InitializeItem(folder), GedFolderOpenedMessage.MessageSource.Tree));
             view.Commands[GedCommandName.Paste].Execute();
 
             Assert.Equal("a", File.ReadAllText(Path.Combine(docs, "Sous", "a.txt")));
-            Assert.True(File.Exists(Path.Combine(docs, "a.txt")));
-            Assert.Contains(view.Root.Items, i => i.Text == "a.txt");
-        }
-
-        [Fact]
-        public void CutThenPasteMovesTheFileToAnotherFolder()
-        {
-            var (view, presenter, events, docs) = Open();
-            File.WriteAllText(Path.Combine(docs, "a.txt"), "a");
-            Directory.CreateDirectory(Path.Combine(docs, "Sous"));
-            events.Publish(new GedItemChangedMessage(presenter.GedService.InitializeItem(view.Root, GedLoadItemUpdate.Always)));
-
-            view.Select("a.txt");
-            view.Commands[GedCommandName.Cut].Execute();
-            var folder = view.Root.Items.Single(i => i.Text == "Sous");
-            events.Publish(new GedFolderOpenedMessage(presenter.GedService.InitializeItem(folder), GedFolderOpenedMessage.MessageSource.Tree));
-            view.Commands[GedCommandName.Paste].Execute();
-            var moved = Path.Combine(docs, "Sous", "a.txt");
-            Assert.Equal("a", File.ReadAllText(moved));
-            Assert.False(File.Exists(Path.Combine(docs, "a.txt")));
+            Assert.Equal(sourceKept, File.Exists(Path.Combine(docs, "a.txt")));
             Assert.Contains(view.Root.Items, i => i.Text == "a.txt");
         }
 
