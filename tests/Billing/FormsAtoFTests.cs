@@ -1,10 +1,18 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BillingDAO;
 using BillingDAO.Budgets;
+using BillingDAO.ConstantsTypes;
 using BillingDAO.ElementsFacturation;
 using BillingDAO.Factures;
 using BillingDAO.Forms;
+using BillingDAO.Libraries;
 using BillingDAO.Missions;
+using BillingDAO.ProduitsCategorie;
 using Xunit;
 
 namespace Tests.Billing
@@ -29,6 +37,11 @@ namespace Tests.Billing
         [InlineData("CHOISIR_ONE_DOSSIER", "FrmChoixDossier01", null, "")]
         [InlineData("CHOISIR_ONE_COLLABO", "FrmChoixCollabo02", null, "")]
         [InlineData("CHOISIR_ONE_DEVISE", "FrmChoixDevise01", null, "Choix d'une devise")]
+        [InlineData("DOSSIERS_MAJ_EXO_SELECT", "FrmDossiersMajExo01", "panelCompteur01", "Export des données comptables en base SQL")]
+        [InlineData("ATTACH_DB_SQL", "FrmChoixServeurInstanceSql01", "cmdAideTxtPassWordSaSql", "Choix serveur / instance Sql")]
+        [InlineData("FILTRER_DOSS_MISS_FACTU", "FrmFiltreFenFactu01", "chkMasquerFacturesImprimees", "Filtrer les dossiers, missions et factures")]
+        [InlineData("CREER_MISSIONS_WITH_MODELE", "FrmChoixModeleMission01", null, "Choix d'un modèle de mission")]
+        [InlineData("IMPR_LSTMISS_PRIBEREL_ONE_DOSS", "FrmChoixEtatSortie01", null, "Choix de la sortie")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
@@ -68,6 +81,149 @@ namespace Tests.Billing
                 FrmFactureModif01 form = new FrmFactureModif01(a, c);
                 form.gvlNoEnregFacFrm = 1;
                 form.gvDatePeriodeFinVpdFrm = new DateTime(2024, 1, 31);
+                form.ShowDialog();
+            });
+        }
+
+        // The print mode comes from the local Coala.Ini: only CHOIX asks the user in a window.
+        [Fact]
+        public void PrintModeWindowOpensWhenCoalaIniSaysChoix()
+        {
+            FormsHarness.Opens("FrmChoixImprFactures01", null, "Impression des factures", (a, c) =>
+            {
+                string dir = c.CoalaIni.szPathCoalaIniLocalBin().Replace('\\', '/');
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "Coala.Ini"), "[GI]\r\nIMPRESSIONFACTURE=CHOIX\r\n");
+                new TypeActionDAO(a, c).SwitchMain();
+            }, "CHOIX_MODE_IMPR_FACTURES");
+        }
+
+        // Handlers of the module that open the window first (grid header menus get an empty grid).
+        private static readonly Dictionary<string, Action<ArgumentsDAO, ClassesDAO>> Handlers = new Dictionary<string, Action<ArgumentsDAO, ClassesDAO>>
+        {
+            { "FrmAideContextuelle01", (a, c) => c.Library.AppelFenetreAideContextuelle("Aide") },
+            { "FrmChoixProduit01", (a, c) => new ClsFrmChoixProduit01(a, c).ShowDialog() },
+            { "FrmChoixProduit03", (a, c) => new ClsFrmChoixProduit03(a, c).ShowDialog() },
+            { "FrmChoixCategorie02", (a, c) => new ClsChoixCategorie02(a, c).AppelFormForListeCategorie() },
+            { "FrmChoixTypeBudgetMission01", (a, c) => { var g = new StruGridGenerForm(a, c); c.GestionMissions03.RenseignerTypeBudgMissTableauGeneriqueHeaderColumnForForm(ref g); } },
+            { "FrmChoixInfoBancaires01", (a, c) => { var g = new StruGridGenerForm(a, c); c.GestionMissions03.RenseignerInfoBancairesMissTableauGeneriqueHeaderColumnForForm(ref g); } },
+            { "FrmDialog01", (a, c) => { var g = new StruGridGenerForm(a, c); c.GestionMissions04.RensRefFactActPrevDateActivationHeaderColumnForForm(ref g); } },
+            { "FrmChoixDatesDebutFin01", (a, c) => { var g = new StruGridGenerForm(a, c); c.Missions10.SelectNewDatesBudgetForMissionsWithStruGridGenerForm(ref g); } },
+            { "FrmAjoutSemaineTypeCld01", (a, c) => { var p = new StruPlannCollPriberel(a, c); c.Calendriers02.bAddOneSemaineTypePriberelFrmPriberelCalend03(ref p); } },
+            { "FrmAjoutCalendrierCld01", (a, c) => { var p = new StruPlannCollPriberel(a, c); p.Initialize(); c.Calendriers01.bAddOneCalendarCldPriberelFrmPriberelCalend02(ref p); } },
+            { "FrmCreerBudgetRafale02", (a, c) => { var m = new StruModeleBudget(a, c); var g = new StruGestionModele(); c.ModelesBudgets02.LancerCreerPriberelRafaleFromModeleWithStruModeleBudget(ref m, ref g); } },
+        };
+
+        [Theory]
+        [InlineData("FrmAideContextuelle01", "cmdCopyClipboard", "FrmAideContextuelle01")]
+        [InlineData("FrmChoixProduit01", "dbcActiviteSelectCode", "Choix du produit")]
+        [InlineData("FrmChoixProduit03", "dbcActiviteSelectCode", "Sage Gestion Cabinet Experts - Choix d'un produit")]
+        [InlineData("FrmChoixCategorie02", null, "Choix d'une catégorie")]
+        [InlineData("FrmChoixTypeBudgetMission01", null, "Type de budget de la mission")]
+        [InlineData("FrmChoixInfoBancaires01", null, "Informations bancaires")]
+        [InlineData("FrmDialog01", null, "Mise à jour de la date d'activation")]
+        [InlineData("FrmChoixDatesDebutFin01", null, "Dates de début et de fin")]
+        [InlineData("FrmAjoutSemaineTypeCld01", "cmdValider", "Paramètres d'une nouvelle semaine type")]
+        [InlineData("FrmAjoutCalendrierCld01", "dbcSemaineType", "Paramètres d'un nouveau calendrier")]
+        [InlineData("FrmCreerBudgetRafale02", "dbcAnneeReconduction", "Création des budgets en rafale")]
+        public void OpensFromItsHandler(string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, Handlers[form]);
+        }
+
+        // The parent window is shown and its handler run; what follows the child window works on
+        // the parent's rows, which no SQL Server filled, so its errors are not this test's.
+        [Theory]
+        [InlineData("FrmFiltreFenFactu01", "cmdSelectChoixLibelleMission_Click", "FrmChoixMissionCode01", null, "Choix d'une mission")]
+        [InlineData("FrmFiltreFenFactu01", "cmdSelectChoixCodeMillesime_Click", "FrmChoixMissionMillesime01", null, "Choix d'un millésime")]
+        [InlineData("FrmGridGener05", "cmdAddOneLineInDataGrid_Click", "FrmAjoutMissionCode01", "cmdAideCodeProduit", "Création d'un libellé de mission")]
+        [InlineData("FrmGridGener06", "cmdAddOneLineInDataGrid_Click", "FrmAjoutMissionMillesime01", "lblLibelleActivite", "Création d'un millésime")]
+        [InlineData("FrmModeleBudget01", "AddOneModeleFrm", "FrmAjoutModelePriberelMiss01", "dbcTypeBudgetMission", "Création d'un modèle de mission / budget")]
+        [InlineData("FrmModeleBudget01", "mnuChoixDesCouleursToolStripMenuItem_Click", "FrmChoiceColorsGrid01", "chkColorsGridSetDefaultFromWindows", "Choix des couleurs pour les tableaux de saisie")]
+        [InlineData("FrmPeriodicitePriberel01", "mnuAddPeriodiciteToolStripMenuItem_Click", "FrmAjoutPeriodicitePriberel01", "cmdValider", "Nouvelle périodicité / saisonnalité de budget des temps")]
+        [InlineData("FrmDatasHistoEntCol01", "mnuAddQualificationToolStripMenuItem_Click", "FrmAjoutProduit01", "cmdAideCodeProduit", "Sage Gestion Cabinet Experts - Création d'une qualification")]
+        [InlineData("FrmFactureModif02", "FiltrerDatasFrm", "FrmFactureModif03", "dbcCodeEntiteSelMis", "Filtrer les lignes de production")]
+        [InlineData("FrmAjoutMission01", "cmdChoixCompteClient_Click", "FrmChoixCompte01", null, "Choix d'un compte")]
+        [InlineData("FrmVerrDeverrMiss01", "bFixerTauxAugmentationPlanFactFrm", "FrmFixerTxAugment01", null, "Fixer l'augmentation du plan de facturation")]
+        public void OpensFromItsParentForm(string parent, string handler, string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, (a, c) =>
+            {
+                Form p = (Form)Activator.CreateInstance(typeof(FrmFactureModif01).Assembly.GetType("BillingDAO.Forms." + parent), a, c);
+                p.Show();
+                MethodInfo m = p.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                object[] args = m.GetParameters().Select(x => x.ParameterType == typeof(EventArgs) ? EventArgs.Empty
+                    : x.ParameterType.GetElementType() == typeof(StruGridGenerForm) ? new StruGridGenerForm(a, c) : x.ParameterType == typeof(bool) ? (object)false : null).ToArray();
+                try { m.Invoke(p, args); } catch (TargetInvocationException) { }
+            });
+        }
+
+        // Their callers stop before them with no SQL Server (the record, mission or month they
+        // check is read first), or call them from a grid cell of rows read from the base; ImprFact01
+        // shows FrmChoixEtatForImprFac01 only for a count of statements it never raises. Each is
+        // created as its caller creates it, and shown.
+        [Theory]
+        [InlineData("FrmAppliquerModeleOnMission01", "chkAvecAttributsDuBudget", "FrmAppliquerModeleOnMission01")]
+        [InlineData("FrmAppliquerModeleOnMission02", "chkAvecPlanFacturation", "FrmAppliquerModeleOnMission02")]
+        [InlineData("FrmAppliquerModeleOnMission03", "chkAvecListeActivitesPrevues", "FrmAppliquerModeleOnMission03")]
+        [InlineData("FrmAppliquerModeleOnMission04", "chkAvecAttributsFacturation", "FrmAppliquerModeleOnMission04")]
+        [InlineData("FrmEnregMissionOnModele01", "chkAvecAttributsDuBudget", "Enregistrement comme modèle de la mission")]
+        [InlineData("FrmEnregMissionOnModele02", "chkAvecPlanFacturation", "FrmEnregMissionOnModele02")]
+        [InlineData("FrmEnregMissionOnModele03", "chkAvecListeActivitesPrevues", "Enregistrement comme modèle de la mission")]
+        [InlineData("FrmEnregMissionOnModele04", "chkAvecAttributsFacturation", "FrmEnregMissionOnModele04")]
+        [InlineData("FrmChoixAcompte01", null, "Choix d'un acompte")]
+        [InlineData("FrmFactureModif02", "cmdFiltrerDatas", "Détail de la ligne de facture")]
+        [InlineData("FrmChoixTypeFacture01", null, "Type de facture")]
+        [InlineData("FrmCreerBudgetRafale01", "panelCompteur01", "Création des budgets des temps - Sélection des dossiers")]
+        [InlineData("FrmCreerMissionsRafale01", "chkAjoutMissAvecActivitesBudgetModele", "Création des missions avec le modèle")]
+        [InlineData("FrmChoixGroupeDossier01", null, "FrmChoixGroupeDossier01")]
+        [InlineData("FrmFactuEtats02", "chkPrendreEnCompteJournauxAN", "Grand livre client")]
+        [InlineData("FrmFacturationAnp01", "panelCompteur01", "Saisie des temps : état des activités non prévues/exceptionnelles")]
+        [InlineData("FrmAttachDatabase01", "cmdEmplacementBase", "Emplacement des fichiers de la base de données")]
+        [InlineData("FrmChoixEtatForImprFac01", null, "FrmChoixEtatForImprFac01")]
+        [InlineData("FrmChoixCategorie01", null, "Choix d'une catégorie")]
+        [InlineData("FrmChoixCollabo01", null, "Choix d'un collaborateur")]
+        [InlineData("FrmChoixCollabo03", null, "Choix d'un collaborateur")]
+        [InlineData("FrmChoixCommentaire01", "dbcChoix", "Choix du libellé")]
+        [InlineData("FrmChoixCompte02", null, "FrmChoixCompte02")]
+        [InlineData("FrmChoixDocxForFiliere01", null, "Choix du document de la filière")]
+        [InlineData("FrmChoixDossier02", null, "FrmChoixDossier02")]
+        [InlineData("FrmChoixGroupeFacturation01", "dbcChoix", "Choix du groupe de facturation")]
+        [InlineData("FrmChoixGroupeFacturation02", "dbcChoix", "Choix du groupe de facturation")]
+        [InlineData("FrmChoixJourCalendrier01", "calJour", "Choix du jour")]
+        [InlineData("FrmChoixMillesime01", null, "Choix d'un millésime")]
+        [InlineData("FrmChoixMission01", "dbcChoix", "Choix de la mission")]
+        [InlineData("FrmChoixMission02", null, "Choix d'une mission")]
+        [InlineData("FrmChoixPeriodicitePRIBEREL01", null, "Choix d'une périodicité")]
+        [InlineData("FrmChoixProduit02", "dbcActiviteSelectCode", "Choix du produit")]
+        [InlineData("FrmChoixProduit04", "ListView1", "Choix du produit")]
+        [InlineData("FrmChoixProduit05", null, "Choix d'un produit")]
+        [InlineData("FrmChoixSectionAnalytique02", null, "FrmChoixSectionAnalytique02")]
+        [InlineData("FrmChoixSemaineType01", "dbcSemaineType", "Choix de la semaine type")]
+        [InlineData("FrmChoixCalendrierPriberel01", null, "Choix d'un calendrier")]
+        public void OpensAsItsCallerCreatesIt(string form, string control, string text)
+        {
+            FormsHarness.Opens(form, control, text, (a, c) =>
+            {
+                using (Form f = (Form)Activator.CreateInstance(typeof(FrmFactureModif01).Assembly.GetType("BillingDAO.Forms." + form), a, c))
+                    f.ShowDialog();
+            });
+        }
+
+        // FactureManuelle02.LancerOuvrirFormAjoutAvoirFacture reads the sold invoice first; the
+        // window gets the credit-note structure it builds.
+        [Fact]
+        public void CreditNoteWindowOpensAsFactureManuelle02OpensIt()
+        {
+            FormsHarness.Opens("FrmAjoutFactureMan03", "cmdValider", "Créer un avoir", (a, c) =>
+            {
+                StruFactureMan man = new StruFactureMan(a, c);
+                man.Initialize();
+                StruArg arg = a.strArg;
+                man.RensStruFiltrePrcp01(ref arg);
+                man.CopyAttributes(false, EnumTypeFactureForAdd.Avoir, null);
+                FrmAjoutFactureMan03 form = new FrmAjoutFactureMan03(a, c);
+                form.gStrFactureMan = man;
                 form.ShowDialog();
             });
         }
