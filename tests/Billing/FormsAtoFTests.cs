@@ -158,6 +158,21 @@ namespace Tests.Billing
             });
         }
 
+        // The "..." button beside the dossier/group file field opens the file picker (its Click was not wired).
+        [Fact]
+        public void GroupFileButtonOpensThePicker()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("FORMS", out c);
+            List<SeenForm> seen = FormsHarness.Run(() =>
+            {
+                FrmChgtMisGrp01 f = new FrmChgtMisGrp01(a, c);
+                f.Show();
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.cmdChoixFichierDossierGroupe, new object[] { EventArgs.Empty });
+            });
+            Assert.Contains(seen, s => s.Type == "DialogForm"); // Mono's window of the OpenFileDialog
+        }
+
         // Their callers stop before them with no SQL Server (the record, mission or month they
         // check is read first), or call them from a grid cell of rows read from the base; ImprFact01
         // shows FrmChoixEtatForImprFac01 only for a count of statements it never raises. Each is

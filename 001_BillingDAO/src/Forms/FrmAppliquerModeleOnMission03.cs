@@ -61,6 +61,7 @@ namespace BillingDAO.Forms
             cmdValider.Click += cmdValider_Click; 
             cmdValider.KeyDown += cmdValider_KeyDown;
             dbcModeleMission.KeyDown += dbcModeleMission_KeyDown; 
+            dbcModeleMission.SelectedValueChanged += dbcModeleMission_SelectedValueChanged;
             txtDureeModele.KeyDown += txtDureeModele_KeyDown;
             chkAvecListeActivitesPrevues.KeyDown += chkAvecListeActivitesPrevues_KeyDown;
             txtDateDebutBudget.KeyDown += txtDateDebutBudget_KeyDown;

@@ -229,6 +229,7 @@ namespace BillingDAO.Forms
 			cmdRemplirEnsembleMissionsTmg.Click += cmdRemplirEnsembleMissionsTmg_Click;
 			cmdTraiterEnsembleMissionsTmg.Click += cmdTraiterEnsembleMissionsTmg_Click;
 			cmdChoixFichierDossier.Click += cmdChoixFichierDossier_Click;
+			cmdChoixFichierDossierGroupe.Click += cmdChoixFichierDossierGroupe_Click;
 			cmdTraiterFileDossierGroupe.Click += cmdTraiterFileDossierGroupe_Click;
 			cmdTraiterFileDossier.Click += cmdTraiterFileDossier_Click;
 			cmdTraiterMissTransferees.Click += cmdTraiterMissTransferees_Click;
