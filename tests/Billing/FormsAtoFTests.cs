@@ -145,6 +145,7 @@ namespace Tests.Billing
         [InlineData("FrmFactureModif02", "FiltrerDatasFrm", "FrmFactureModif03", "dbcCodeEntiteSelMis", "Filtrer les lignes de production")]
         [InlineData("FrmAjoutMission01", "cmdChoixCompteClient_Click", "FrmChoixCompte01", null, "Choix d'un compte")]
         [InlineData("FrmVerrDeverrMiss01", "bFixerTauxAugmentationPlanFactFrm", "FrmFixerTxAugment01", null, "Fixer l'augmentation du plan de facturation")]
+        [InlineData("FrmPriberelCalend01", "AffecterUnCalendrier", "FrmChoixCalendrierPriberel01", null, "Choix d'un calendrier")]
         public void OpensFromItsParentForm(string parent, string handler, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) =>
@@ -215,7 +216,6 @@ namespace Tests.Billing
         [InlineData("FrmChoixProduit05", null, "Choix d'un produit")]
         [InlineData("FrmChoixSectionAnalytique02", null, "FrmChoixSectionAnalytique02")]
         [InlineData("FrmChoixSemaineType01", "dbcSemaineType", "Choix de la semaine type")]
-        [InlineData("FrmChoixCalendrierPriberel01", null, "Choix d'un calendrier")]
         public void OpensAsItsCallerCreatesIt(string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) =>
