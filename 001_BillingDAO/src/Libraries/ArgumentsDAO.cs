@@ -303,6 +303,8 @@ namespace BillingDAO.Libraries
             {
                 this.billingService = null;
             }
+            // The connection holder the unique-instance setting (Yes above) hands every ADO.NET query to.
+            BillingDAO.LibrariesBdd.UniqueInstanceVALBEDOR.Initialize(this, this.ClassesDAO);
         }
         #endregion
 
