@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using BillingDAO;
 using BillingDAO.ConstantsTypes;
+using BillingDAO.Factures;
 using BillingDAO.ImprModeleFactAndMP100;
 using BillingDAO.Libraries;
 using CalneLia.BillingCore.Database;
@@ -72,6 +73,30 @@ namespace Tests.Billing
 
             string log = File.ReadAllText(Bases(root, "erreurs.log"));
             Assert.Contains("Erreur", log);
+        }
+
+        // SQL steps the forms call on the job classes: the numbering counters of the month and of
+        // the year (print settings window) and the invoice export to XML (Excel export window)
+        // send their query to 127.0.0.1; the failed query is in the error log.
+        [Theory]
+        [InlineData("NuPerCpteurMois01", "procGIDeFaAddEnregInCompteur_MoisBoucle")]
+        [InlineData("NuPerCpteurAnnee01", "procGIDeFaAddEnregInCompteur_AnneeBoucle")]
+        [InlineData("ClsExportFactureXml01", "From Factures As Fac01")]
+        public void SqlStepCalledByItsFormReachesItsErrorPath(string handler, string query)
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("FORMS", out c);
+            var crw = new StruModeleCrw(a, c);
+            crw.RensStruFiltrePrcp01(a.strArg);
+
+            FormsHarness.Run(() =>
+            {
+                if (handler == "NuPerCpteurMois01") c.NuPerCpteurMois01.MajDatasInCompteur_Mois(ref crw);
+                else if (handler == "NuPerCpteurAnnee01") c.NuPerCpteurAnnee01.MajDatasInCompteur_Annee(ref crw);
+                else new ClsExportFactureXml01(a, c) { gszPathFileNameXmlVpdFrm = Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "Factures.xml") }.LancerExporterDatasFacturesToXml();
+            });
+
+            Assert.Contains(query, File.ReadAllText(Bases(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "erreurs.log")));
         }
 
         // The accounting imports read into the Access base of the ARF tables (Jet): with no base
