@@ -67,6 +67,11 @@ namespace Tests.Billing
         [InlineData("CALC_RUM_SEPA")]
         [InlineData("TIERS_MP100")]
         [InlineData("CHOISIR_ONE_ACOMPTE")]
+        // the EBICS files, the invoice lists' reports
+        [InlineData("READ_XML_EBICS")]
+        [InlineData("SUPPR_XML_EBICS")]
+        [InlineData("EDITER_LISTE_FACTURES01")]
+        [InlineData("EDITER_ELTS_FACTU_TPFMFD")]
         public void SqlJobReachesItsErrorPath(string action)
         {
             string root = RunJob(action);
@@ -125,6 +130,22 @@ namespace Tests.Billing
             string converted = Directory.GetFiles(Bases(root, "temporaire"), "*MAC-ROMAN_UTF-8.Txt").Single();
             Assert.Equal("Café;Ä1", File.ReadAllText(converted, Encoding.UTF8));
             Assert.Equal("FALSE", File.ReadAllText(Bases(root, "temporaire", "ResultTest.txt")).Trim());
+        }
+
+        // Yooz import: no OLE DB provider reads the workbook here, so the job falls back on the
+        // workbook reader, which takes a one-sheet workbook and writes its sheet's name in the
+        // result file the arguments name.
+        [Fact]
+        public void YoozImportReadsTheSheetOfAOneSheetWorkbook()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "yooz-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            new CalneLia.Kernel.Core.Xls.Workbook().Save(input);
+
+            string result = input + ".txt";
+
+            RunJob("ARFCOMPTA_READ_WORKSHEET_YOOZ", "<szPathNameXlsYoozFrm>" + input + "</szPathNameXlsYoozFrm><avszPathFileNameResultTestOthDatFrm>" + result + "</avszPathFileNameResultTestOthDatFrm>");
+
+            Assert.Equal("Sheet1", File.ReadAllText(result).Trim());
         }
 
         // Windows of the jobs: the filter of files and missions to bill, the credit note on an
