@@ -1,5 +1,7 @@
 using System.IO;
 using BillingDAO;
+using BillingDAO.ConstantsTypes;
+using BillingDAO.Forms;
 using BillingDAO.Libraries;
 using Xunit;
 
@@ -30,11 +32,42 @@ namespace Tests.Billing
         [InlineData("CORRECTION_CHGT_MISSION", "EXECUTE procGICorrigerCmiAndAmiOnSiteOrigineAndAllCollabosSites")]
         [InlineData("XML_WRITE_CMI", "Select Max(cmiNoEnreg) As maxNoEnreg From ChgtMission")]
         [InlineData("SAISIETP", "Select prdCodeProduit, famCodeFamille, prdLibelleProduit")]
-        [InlineData("SYNCHRO_BASES_GITEMPS", "StockageJustificatifFMInBddSql.Activation")]
         [InlineData("MODIF_JUSTIF_FM_LIGNE_PROD", "Select * From Production  Where proNoEnreg")]
         public void TimeEntryJobLogsItsQuery(string action, string sql)
         {
             Assert.Contains(sql, RunJob(action));
+        }
+
+        // SYNCHRO_BASES_GITEMPS with no Access engine and no SQL Server: the bases stay closed, then
+        // the time files listed for sending elsewhere go to the Cool folder and are deleted here,
+        // and the supporting documents of the server and the laptop folders are merged both ways.
+        [Fact]
+        public void TimeSynchronisationSendsListedFilesAndMergesSupportingDocuments()
+        {
+            string justifs = Path.Combine(Path.GetTempPath(), "j7-" + Path.GetRandomFileName());
+            string server = Path.Combine(justifs, "serveur"), laptop = Path.Combine(justifs, "portable");
+            Directory.CreateDirectory(Path.Combine(laptop, "2026"));
+            Directory.CreateDirectory(server);
+            File.WriteAllText(Path.Combine(server, "note.pdf"), "s");
+            File.WriteAllText(Path.Combine(laptop, "2026", "taxi.pdf"), "p");
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("SYNCHRO_BASES_GITEMPS", out c, "<szFileNameGenerXmlTP>XmlTP.txt</szFileNameGenerXmlTP>"
+                + "<szPathDocJustifsServeurFrm>" + server + "</szPathDocJustifsServeurFrm><szPathDocJustifsPortableFrm>" + laptop + "</szPathDocJustifsPortableFrm>");
+            string bases = Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "local", "bases");
+            string temps = Path.Combine(bases, "temps_coll", "ABC");
+            Directory.CreateDirectory(temps);
+            Directory.CreateDirectory(Path.Combine(bases, "temporaire"));
+            File.WriteAllText(Path.Combine(temps, "TP_ABC.xml"), "<VALBEDOR/>");
+            string list = Path.Combine(bases, "temporaire", "XmlTP.txt");
+            File.WriteAllText(list, temps + "\tTP_ABC.xml\tABC\ttemps_coll\r\n");
+
+            FormsHarness.Run(() => new TypeActionDAO(a, c).SwitchMain());
+
+            Assert.True(File.Exists(Path.Combine(laptop, "note.pdf")));
+            Assert.True(File.Exists(Path.Combine(server, "2026", "taxi.pdf")));
+            Assert.True(File.Exists(Path.Combine(bases, "Cool", "cabinet", "local", "bases", "temps_coll", "ABC", "TP_ABC.xml")));
+            Assert.False(File.Exists(Path.Combine(temps, "TP_ABC.xml")));
+            Assert.False(File.Exists(list));
         }
 
         // Time budgets and planning.
@@ -87,6 +120,44 @@ namespace Tests.Billing
         public void JobOpensItsWindow(string action, string form, string text)
         {
             FormsHarness.Opens(form, null, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
+        }
+
+        // Shown from RECOND_PRIBEREL_DOSSALLDOSS it opens, but its FormClosed saves every control's
+        // value in the base and, with no SQL Server, its modal loop never ends: created as
+        // RecondBudgets01.LancerReconduireBudgetDossAllDoss creates it, unshown.
+        [Fact]
+        public void AllFoldersBudgetRenewalWindowIsCreatedAsItsJobCreatesIt()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("RECOND_PRIBEREL_DOSSALLDOSS", out c);
+            using (FrmRecondBudget06 form = new FrmRecondBudget06(a, c))
+            {
+                Assert.Equal("Reconduction des budgets : tous dossiers confondus", form.Text);
+                Assert.NotEmpty(form.Controls.Find("cmdAideOnReconduction", true));
+            }
+        }
+
+        // Collaborator codes changed from a file (FrmMaintenanceSQL01's button): each line is
+        // "old<TAB>new"; a line without both codes is recorded in the error table, a full one
+        // looks the old code up before renaming it.
+        [Fact]
+        public void CollaboratorCodesFileIsReadLineByLine()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("MAINT_BASE_SQL01", out c);
+            string file = Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "codes.txt");
+            File.WriteAllText(file, "ABC\r\nOLD\tNEW\r\n");
+            StruChgtMis chgtMis = new StruChgtMis(a, c);
+            chgtMis.Initialize();
+            chgtMis.RensStruFiltrePrcp01(a.strArg);
+            chgtMis.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeCollaboWithFileFrm = file;
+            chgtMis.strMaintSql.strSupprOneData.bDialogBoxForSuppr = false;
+
+            FormsHarness.Run(() => Record.Exception(() => c.Collabo03.LancerChangementMultiCodesCollaborateurWithFile(ref chgtMis)));
+
+            string log = File.ReadAllText(Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "local", "bases", "erreurs.log"));
+            int error = log.IndexOf("AjoutEnregErreurADOWithRecordSet");
+            Assert.True(error > 0 && error < log.IndexOf("Select * From Collaborateurs  Where colCodeCollabo = 'OLD'"));
         }
     }
 }
