@@ -159,5 +159,26 @@ namespace Tests.Billing
             int error = log.IndexOf("AjoutEnregErreurADOWithRecordSet");
             Assert.True(error > 0 && error < log.IndexOf("Select * From Collaborateurs  Where colCodeCollabo = 'OLD'"));
         }
+        // Missions moved between client files from a file (FrmChgtMisGrp01's button): each line is
+        // "source<TAB>destination", a line without a tab is skipped; the destination file is
+        // looked up (to be created when missing) before the source.
+        [Fact]
+        public void MissionFolderChangesFileIsReadLineByLine()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("TRANSFERT_MISSIONS_COMPLET", out c);
+            string file = Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "dossiers.txt");
+            File.WriteAllText(file, "NOTAB\r\nA12\tB34\r\n");
+            StruChgtMis chgtMis = new StruChgtMis(a, c);
+            chgtMis.Initialize();
+            chgtMis.strArg = a.strArg;
+            chgtMis.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierWithFileFrm = file;
+
+            FormsHarness.Run(() => Record.Exception(() => c.TransfertMissions01.LancerChangerCodeDossierMissionWithFileWithStruChgtMis(ref chgtMis)));
+
+            string log = File.ReadAllText(Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "local", "bases", "erreurs.log"));
+            Assert.Contains("'B34'", log);
+            Assert.DoesNotContain("NOTAB", log);
+        }
     }
 }
