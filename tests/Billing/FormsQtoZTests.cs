@@ -22,7 +22,7 @@ namespace Tests.Billing
         [InlineData("RECH_COLL_INEXISTANTS_IN_COALA", "FrmRechCollabosInexist01", "chkArchiverCollabos", "Rechercher les collaborateurs inexistants dans Sage Production Experts")]
         [InlineData("VERR_DEVERR_MISSIONS", "FrmVerrDeverrMiss01", "panelGrid01", "Missions à déverrouiller pour le groupe")]
         [InlineData("SAISIE_IDENTIF_MP100", "FrmSage100UidPwd01", "txtUserNameMP100", "Logiciels Sage 100")]
-        [InlineData("RECUP_HISTO_COLL_EXCEL", "FrmRecupHistoColl01", null, "FrmRecupHistoColl01")]
+        [InlineData("RECUP_HISTO_COLL_EXCEL", "FrmRecupHistoColl01", "txtPathFileNameExcel", "Import de l'historique des collaborateurs")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
@@ -97,11 +97,11 @@ namespace Tests.Billing
         [InlineData("FrmSaisieTemps02", "optTraitAjouter", "Justificatifs")]
         [InlineData("FrmSaisieTemps03", "panelDataGridSaisieTemps", "Saisie décentralisée des frais et débours")]
         [InlineData("FrmSaisieTemps05", "dbcJustificatifsFM", "Justificatifs")]
-        [InlineData("FrmSauvegarderBaseSQL01", null, "FrmSauvegarderBaseSQL01")]
+        [InlineData("FrmSauvegarderBaseSQL01", "txtPathSauvegardeSQL", "Sauvegarder la base SQL")]
         [InlineData("FrmSiteGeo01", "panelGridSiteGeo001", "Sites géographiques")]
         [InlineData("FrmSupprProduit01", "cmdSupprimer", "Supprimer un produit")]
-        [InlineData("FrmUserWinInSqlEnreg01", null, "FrmUserWinInSqlEnreg01")]
-        [InlineData("FrmUserWinInSqlSuppr01", null, "FrmUserWinInSqlSuppr01")]
+        [InlineData("FrmUserWinInSqlEnreg01", "txtUserNameWindows", "Enregistrer un utilisateur Windows")]
+        [InlineData("FrmUserWinInSqlSuppr01", "txtUserNameWindows", "Supprimer un utilisateur Windows")]
         [InlineData("FrmValidationDevisLM03", "dbcChoixLibelle", "Libellé de la règle de facturation")]
         [InlineData("FrmValidationDevisLM04", null, "Compte et section analytique")]
         [InlineData("FrmValidationDevisLM05", "grpChoixTraitement", "Choix du code statistique")]

@@ -6,9 +6,8 @@ using BillingDAO.Libraries;
 namespace BillingDAO.Forms
 {
     /// <summary>
-    /// Entry of the Windows user to register in SQL Server. The form is not in the first commit: only the members its caller
-    /// (MajStruBase/MajStruBase08.cs) sets and reads stand here; the window holds no controls and its results keep
-    /// their defaults (not validated).
+    /// Entry of the Windows user to register in SQL Server. The form is not in the first commit: written from its caller
+    /// (MajStruBase/MajStruBase08.cs), it asks for the Windows domain and user name its caller reads.
     /// </summary>
     public partial class FrmUserWinInSqlEnreg01 : Form
     {
@@ -18,12 +17,26 @@ namespace BillingDAO.Forms
 
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }
+        private readonly TextBox txtDomainNameWindows = new TextBox { Name = "txtDomainNameWindows", Width = 250 };
+        private readonly TextBox txtUserNameWindows = new TextBox { Name = "txtUserNameWindows", Width = 250 };
+        private readonly FlowLayoutPanel pnlSaisie = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+        private readonly Button cmdValider = new Button { Name = "cmdValider", Text = "&Valider", Dock = DockStyle.Bottom };
+        private readonly Button cmdAnnuler = new Button { Name = "cmdAnnuler", Text = "&Annuler", Dock = DockStyle.Bottom };
 
         public FrmUserWinInSqlEnreg01(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
         {
             ArgumentsDAO = myArgumentsDAO;
             ClassesDAO = myClassesDAO;
-            Text = "FrmUserWinInSqlEnreg01";
+            Text = "Enregistrer un utilisateur Windows sur SQL Server";
+            Controls.Add(pnlSaisie);
+            Controls.Add(cmdAnnuler);
+            Controls.Add(cmdValider);
+            pnlSaisie.Controls.Add(new Label { Text = "Domaine Windows", AutoSize = true });
+            pnlSaisie.Controls.Add(txtDomainNameWindows);
+            pnlSaisie.Controls.Add(new Label { Text = "Utilisateur Windows", AutoSize = true });
+            pnlSaisie.Controls.Add(txtUserNameWindows);
+            cmdValider.Click += (s, e) => { gszDomainNameWindowsResFrm = txtDomainNameWindows.Text; gszUserNameWindowsResFrm = txtUserNameWindows.Text; gbValiderResFrm = true; Close(); };
+            cmdAnnuler.Click += (s, e) => Close();
         }
     }
 }
