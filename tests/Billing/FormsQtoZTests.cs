@@ -53,7 +53,7 @@ namespace Tests.Billing
             }
         }
 
-        // Windows whose caller asks for them before any query.
+        // Its caller asks for it before any query.
         [Fact]
         public void MissionBudgetRenewalChoiceOpensFromRecondBudgets01()
         {
