@@ -19,6 +19,7 @@ namespace Tests.Billing
         [InlineData("PARAM_EDITER_FACTURE", "FrmParamEditionFactures01", "tabPagePaysMode", "Paramètres d'édition de la facture")]
         [InlineData("PREIMPRSEPA_PARAMETRES_EDITION", "FrmPrelvtSEPA02", "cmdEditerSignetsDocWord", "Paramètres d'édition des pré-imprimés SEPA")]
         [InlineData("REPORT_HEURES_PRIBEREL_GLOB_MISS", "FrmPriberelReportHeures01", "dbcCollaboReportSoldeHeuresOne", "Reporter les heures")]
+        [InlineData("OPEN_PLAN_CHARGE_COLL", "FrmPlanChargeColl02", "dtpDateDebut", "Plan de charge des collaborateurs")]
         [InlineData("OPEN_PRIBEREL_PLANN_ONECOLLAB", "FrmPriberelPlanning08", "cmdPlanningMultiColl", "Sage Budgets des temps Experts - Planning collaborateur")]
         public void OpensFromItsActionCode(string action, string form, string control, string text)
         {
@@ -85,6 +86,7 @@ namespace Tests.Billing
         [InlineData("FrmPrelvtSEPA03", "txtFileNameModeleLocal", "Pré-imprimé SEPA : modifier un modèle")]
         [InlineData("FrmPriberelReportHeures02", "panelForGrid333", "Report du budget de la mission")]
         [InlineData("FrmPriberelAbsences02", "cmdEffacer", "Saisie des motifs d'absences")]
+        [InlineData("FrmPrelvtSEPA10", "dbcTypeSequence", "Modifier la date d'échéance")]
         public void OpensFromItsHandler(string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) =>
@@ -98,6 +100,12 @@ namespace Tests.Billing
                     case "FrmPriberelReportHeures02":
                         plann.strPlannReportHeures.iTraitement = 2;
                         c.ReporterHeures01.LancerReporterHeuresBudgetGlobalMissionFromForm(ref plann);
+                        break;
+                    case "FrmPrelvtSEPA10":
+                        StruPrlvtSepa sepa = new StruPrlvtSepa(a, c);
+                        sepa.Initialize();
+                        sepa.grdGridFilesPrlvtEnCours = new CustomDataGridView(a, c); // the parent's grid of files being prepared, empty
+                        c.PrelvtSEPA02.LancerModifDateEcheanceOnGridPrlvtSepa(ref sepa);
                         break;
                     default:
                         new ClsFrmPriberelAbsences02(a, c) { gvszCodeCollaboVpdFrm = "ABC", gvszOrigDataVpdFrm = "PTC_PTN" }.ShowDialog();

@@ -6,9 +6,9 @@ using BillingDAO.Libraries;
 namespace BillingDAO.Forms
 {
     /// <summary>
-    /// Filter (start date) of the collaborators' workload plan. The form is not in the first commit: only the members its caller
-    /// (EtatsGI2Priberel/EtatPlanChargeColl01.cs) sets and reads stand here; the window holds no controls and its results keep
-    /// their defaults (not validated).
+    /// Filter (start date) of the collaborators' workload plan (EtatsGI2Priberel/EtatPlanChargeColl01.cs reads it after Valider).
+    /// The form is not in the first commit: it asks for the value its caller reads, preset on January of
+    /// gvlYearForVpdDateDebutFrm when given, else on the current month.
     /// </summary>
     public partial class FrmPlanChargeColl02 : Form
     {
@@ -18,12 +18,24 @@ namespace BillingDAO.Forms
 
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }
+        private readonly DateTimePicker dtpDateDebut = new DateTimePicker { Name = "dtpDateDebut" };
+        private readonly FlowLayoutPanel pnlSaisie = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+        private readonly Button cmdValider = new Button { Name = "cmdValider", Text = "Valider", Dock = DockStyle.Bottom };
+        private readonly Button cmdAnnuler = new Button { Name = "cmdAnnuler", Text = "Annuler", Dock = DockStyle.Bottom };
 
         public FrmPlanChargeColl02(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
         {
             ArgumentsDAO = myArgumentsDAO;
             ClassesDAO = myClassesDAO;
-            Text = "FrmPlanChargeColl02";
+            Text = "Plan de charge des collaborateurs";
+            Controls.Add(pnlSaisie);
+            Controls.Add(cmdAnnuler);
+            Controls.Add(cmdValider);
+            pnlSaisie.Controls.Add(new Label { Text = "Date de début", AutoSize = true });
+            pnlSaisie.Controls.Add(dtpDateDebut);
+            Load += (s, e) => dtpDateDebut.Value = gvlYearForVpdDateDebutFrm.HasValue ? new DateTime(gvlYearForVpdDateDebutFrm.Value, 1, 1) : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            cmdValider.Click += (s, e) => { gvDateDebutResFrm = dtpDateDebut.Value.Date; gbValiderFrm = true; Close(); };
+            cmdAnnuler.Click += (s, e) => { gbValiderFrm = false; Close(); };
         }
     }
 }
