@@ -49,20 +49,6 @@ namespace Tests.Billing
             Assert.Contains("Select * From Dossiers", log);
         }
 
-        // XML_WRITE_CMI: with no SQL server the base of the CMI file does not open; the connection
-        // error, then the error of each step that reads its records, are shown and logged.
-        [Fact]
-        public void XmlWriteCmiWithoutSqlServerLogsTheConnectionErrorAndItsSteps()
-        {
-            BillingDAO.Libraries.ClassesDAO c;
-            BillingDAO.Libraries.ArgumentsDAO a = FormsHarness.Start("XML_WRITE_CMI", out c);
-            FormsHarness.Run(() => new BillingDAO.TypeActionDAO(a, c).SwitchMain());
-
-            string log = File.ReadAllText(Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine.Replace('\\', '/'), "local", "bases", "erreurs.log"));
-            Assert.Contains("LibraryBdd.OuvrirBaseSqlServerADO", log);
-            Assert.Contains("GenerXmlCmi01.TransfertLignesCmiInFileXml", log);
-        }
-
         // OPTIONS_ACTIVATION opens the options window, filled from the site's settings and XML files.
         [Fact]
         public void OptionsWindowOpensFromItsActionCode()

@@ -38,6 +38,37 @@ namespace Tests.Billing
             Assert.Contains(sql, RunJob(action));
         }
 
+        // Disconnected entry through GiTemps.Mdb and its XML exchanges: the Access bases do not open
+        // (no Jet engine) nor does the SQL one; each job logs its errors and ends.
+        [Theory]
+        [InlineData("TRANSF_PMD_XML_TP")]
+        [InlineData("MAJ_BASE_GITEMPSMDB")]
+        [InlineData("GENER_COLL_XML_TP")]
+        [InlineData("RECUP_XML_TP")]
+        [InlineData("ENVOI_ACRECCHGTMISS_VERS_COOL")]
+        [InlineData("CHGT_MISSION")]
+        [InlineData("CHGT_VERSION_GITEMPS_MDB")]
+        [InlineData("GITEMPS.MDB")]
+        public void DisconnectedEntryJobLogsItsErrors(string action)
+        {
+            Assert.Contains("\tErreur\t", RunJob(action));
+        }
+
+        // ENVOI_SAISIE_DECONNECTEE_XML writes the disconnected entry settings of the site in
+        // valbedor.SaisieDeconnectee.Xml of the local bases.
+        [Fact]
+        public void DisconnectedEntrySettingsAreWrittenInTheirXmlFile()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("ENVOI_SAISIE_DECONNECTEE_XML", out c);
+            FormsHarness.Run(() => Record.Exception(() => new TypeActionDAO(a, c).SwitchMain()));
+
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "local", "bases", "valbedor.SaisieDeconnectee.Xml"));
+            Assert.Equal(System.DateTime.Today.ToString("dd/MM/yyyy"), xml.DocumentElement["DATE_TRAITEMENT"].InnerText);
+            Assert.Equal("FALSE", xml.DocumentElement["SAISIEDECONNECTEE"].InnerText);
+        }
+
         // SYNCHRO_BASES_GITEMPS with no Access engine and no SQL Server: the bases stay closed, then
         // the time files listed for sending elsewhere go to the Cool folder and are deleted here,
         // and the supporting documents of the server and the laptop folders are merged both ways.
