@@ -143,7 +143,6 @@ namespace Tests.Billing
         [InlineData("ARCH_DESARCH_DOSS_GRPDOSS", "Snix_Connect")]
         [InlineData("MAJ_NO_ORDRE_REGLES_MIS_MOD", "Snix_Connect")]
         [InlineData("DEVIS_PRESENTATION_WORD", "Snix_Connect")]
-        [InlineData("DELETE_FILES_INUTILES", "Snix_Connect")]
         [InlineData("CORR_GUID_WITH_BASESQLSVRBIS", "Snix_Connect")]
         [InlineData("CORR_LIGNES_PRODUCTION", "Snix_Connect")]
         [InlineData("TRANSFERT_ERREUR_FILE_TXT", "Snix_Connect")]
@@ -249,9 +248,32 @@ namespace Tests.Billing
                 File.SetLastWriteTime(file, Path.GetFileName(file) == "old.xml" ? DateTime.Now.AddDays(-200) : DateTime.Now.AddDays(-100));
             }
 
-            new TypeActionDAO(a, c).SwitchMain();
-
+            Assert.Empty(FormsHarness.Run(() => new TypeActionDAO(a, c).SwitchMain()));
             Assert.Equal(new[] { false, true, false, true }, files.Select(File.Exists));
+        }
+
+        // Deleting the useless temporary files: with no base to forbid it (the master base does
+        // not open), the site's temporary, collaborator-time and saved-time files older than a
+        // week go, subfolders of the saved times included; recent ones stay.
+        [Fact]
+        public void UselessTemporaryFilesAreDeleted()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("DELETE_FILES_INUTILES", out c);
+            string bases = Path.Combine(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine, "local", "bases");
+            string[] files = { Path.Combine(bases, "temporaire", "old.txt"), Path.Combine(bases, "temporaire", "new.txt"),
+                Path.Combine(bases, "temps_coll", "old.xml"), Path.Combine(bases, "temps_coll", "new.xml"),
+                Path.Combine(bases, "SauveTemps", "ABC", "old.xml") };
+            foreach (string file in files)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, "x");
+                File.SetLastWriteTime(file, file.Contains("old.") ? DateTime.Now.AddDays(-10) : DateTime.Now);
+            }
+
+            FormsHarness.Run(() => new TypeActionDAO(a, c).SwitchMain());
+
+            Assert.Equal(new[] { false, true, false, true, false }, files.Select(File.Exists));
         }
     }
 }

@@ -190,7 +190,7 @@ namespace BillingDAO.Libraries
                         szJoker = szJokerArg;
                     }
                     MyFilesAsRetour = Directory.GetFiles(szPathArg, szJoker, SearchOption.TopDirectoryOnly);
-                    bFirstDir = false;
+                    bFirstDir = true;
                     foreach (string strFileName in MyFilesAsRetour)
                     {
                         FileInfo MyfileInfo = new FileInfo(strFileName);
@@ -200,7 +200,12 @@ namespace BillingDAO.Libraries
                             a = strListerFichierArg.lNombreDirectories;
                             StruListeFichierOneDir strListeFichierOneDir = new StruListeFichierOneDir();
                             strListeFichierOneDir.szPathDirectory = szPathArg;
+                            // Both lists are read from index 1 (VB arrays): index 0 is left empty.
+                            if (strListerFichierArg.strListeFichierOneDir.Count == 0) strListerFichierArg.strListeFichierOneDir.Add(null);
+                            strListeFichierOneDir.Initialize();
+                            strListeFichierOneDir.strListeFichierOneFile.Add(null);
                             strListerFichierArg.strListeFichierOneDir.Add(strListeFichierOneDir);
+                            bFirstDir = false;
                         }
                         else
                         {
