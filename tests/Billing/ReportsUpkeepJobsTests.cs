@@ -33,7 +33,7 @@ namespace Tests.Billing
 
         /// <summary>The job reached the server, its failure is logged, and anything it threw after
         /// came from going on with the closed base (ADODB's closed-object errors).</summary>
-        public static void EndsInTheErrorLog(string action, string logged = "Snix_Connect", string moreXml = "")
+        public static void EndsInTheErrorLog(string action, string logged = "System.Data.SqlClient", string moreXml = "")
         {
             Exception error;
             List<SeenForm> seen;
@@ -94,7 +94,7 @@ namespace Tests.Billing
         [InlineData("CALCULER_ELTS_EXCO39", "<viGrpEtatSortieFrm>1</viGrpEtatSortieFrm>")]
         public void FilteredReportReachesTheServerAndLogsItsFailure(string action, string filter)
         {
-            UpkeepJob.EndsInTheErrorLog(action, "Snix_Connect", filter);
+            UpkeepJob.EndsInTheErrorLog(action, "System.Data.SqlClient", filter);
         }
 
         // The prospects list opens the base with the fatal flag: with no server the program ends
@@ -114,7 +114,7 @@ namespace Tests.Billing
             using (Process process = Process.Start(psi))
                 Assert.True(process.WaitForExit(120000));
 
-            Assert.Contains("Snix_Connect", UpkeepJob.Log(root));
+            Assert.Contains("System.Data.SqlClient", UpkeepJob.Log(root));
         }
 
         // The mission lists ask first where the report goes.
@@ -140,17 +140,17 @@ namespace Tests.Billing
         // Client files, quotes, GUID repairs, base comparison and upkeep: their SQL steps end in
         // the error log (the SQL service checks in Mono's ServiceController, which has none).
         [Theory]
-        [InlineData("ARCH_DESARCH_DOSS_GRPDOSS", "Snix_Connect")]
-        [InlineData("MAJ_NO_ORDRE_REGLES_MIS_MOD", "Snix_Connect")]
-        [InlineData("DEVIS_PRESENTATION_WORD", "Snix_Connect")]
-        [InlineData("CORR_GUID_WITH_BASESQLSVRBIS", "Snix_Connect")]
-        [InlineData("CORR_LIGNES_PRODUCTION", "Snix_Connect")]
-        [InlineData("TRANSFERT_ERREUR_FILE_TXT", "Snix_Connect")]
-        [InlineData("COMPARER_BASESSQL_FORFUSION", "Snix_Connect")]
-        [InlineData("FUSIONNER_BASESSQL", "Snix_Connect")]
-        [InlineData("EMPLACEMENT_DATAS_SQL", "Snix_Connect")]
-        [InlineData("SYNCHRO_BASE_SERVEUR_VERS_PORTABLE", "Snix_Connect")]
-        [InlineData("SYNCHRO_BASE_PORTABLE_VERS_SERVEUR", "Snix_Connect")]
+        [InlineData("ARCH_DESARCH_DOSS_GRPDOSS", "System.Data.SqlClient")]
+        [InlineData("MAJ_NO_ORDRE_REGLES_MIS_MOD", "System.Data.SqlClient")]
+        [InlineData("DEVIS_PRESENTATION_WORD", "System.Data.SqlClient")]
+        [InlineData("CORR_GUID_WITH_BASESQLSVRBIS", "System.Data.SqlClient")]
+        [InlineData("CORR_LIGNES_PRODUCTION", "System.Data.SqlClient")]
+        [InlineData("TRANSFERT_ERREUR_FILE_TXT", "System.Data.SqlClient")]
+        [InlineData("COMPARER_BASESSQL_FORFUSION", "System.Data.SqlClient")]
+        [InlineData("FUSIONNER_BASESSQL", "System.Data.SqlClient")]
+        [InlineData("EMPLACEMENT_DATAS_SQL", "System.Data.SqlClient")]
+        [InlineData("SYNCHRO_BASE_SERVEUR_VERS_PORTABLE", "System.Data.SqlClient")]
+        [InlineData("SYNCHRO_BASE_PORTABLE_VERS_SERVEUR", "System.Data.SqlClient")]
         [InlineData("RECONSTRUCT_INDEXES_DATABASE_GI", "ServiceController")]
         [InlineData("UPDATE_STATISTICS_DATABASE_GI", "ServiceController")]
         [InlineData("TRUNCATE_TEMPORARIES_TABLES_DATABASE_GI", "ServiceController")]
@@ -228,7 +228,7 @@ namespace Tests.Billing
             string root = UpkeepJob.Run(action, out error, out seen);
             Assert.Null(error);
             Assert.StartsWith(title, seen.First().Text);
-            Assert.DoesNotContain("Snix_Connect", UpkeepJob.Log(root));
+            Assert.DoesNotContain("System.Data.SqlClient", UpkeepJob.Log(root));
         }
 
         // Closing the disconnected time entry: in disconnected mode the time files older than 150
