@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using BillingDAO;
 using BillingDAO.Libraries;
 using Xunit;
@@ -229,6 +230,47 @@ namespace Tests.Billing
             Assert.Null(error);
             Assert.StartsWith(title, seen.First().Text);
             Assert.DoesNotContain("System.Data.SqlClient", UpkeepJob.Log(root));
+        }
+
+        // Confirmed (every message box answered yes), they check the SQL service (which Mono's
+        // ServiceController cannot list: logged) and go to the server.
+        [Theory]
+        [InlineData("ACTIVE_AUTOSHRINK_DATABASE_GI")]
+        [InlineData("DESACTIVE_AUTOSHRINK_DATABASE_GI")]
+        [InlineData("DESACTIVE_AUTOCLOSE_DATABASE_GI")]
+        [InlineData("DESACTIVE_ACCESS_SINGLE_USER_DATABASE_GI")]
+        [InlineData("ACTIVE_OPENROWSET_OPENDATASOURCE_DATABASE_GI")]
+        [InlineData("UPDATE_COMPATIBILITY_LEVEL")]
+        [InlineData("OPTIMIZE_LENGHT_FILE_LOG_DATABASE_GI")]
+        public void BaseSettingsConfirmedReachTheServer(string action)
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start(action, out c, "<szUserIdCoala>USR</szUserIdCoala>");
+            var answered = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null || !answered.Add(box)) return;
+                Button button = Controls(box).OfType<Button>().FirstOrDefault(b => new[] { "Yes", "Oui", "OK" }.Contains(b.Text.Replace("&", "")));
+                box.BeginInvoke((MethodInvoker)(() => { if (button != null) button.PerformClick(); else box.Close(); }));
+            };
+            timer.Start();
+            try { new TypeActionDAO(a, c).SwitchMain(); }
+            finally { timer.Dispose(); }
+
+            string log = UpkeepJob.Log(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine);
+            Assert.Contains("ServiceController", log);
+            Assert.Contains("System.Data.SqlClient", log);
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child)) yield return grandChild;
+            }
         }
 
         // Closing the disconnected time entry: in disconnected mode the time files older than 150
