@@ -23,13 +23,28 @@ namespace Tests.Billing
     /// </summary>
     internal static class FormsHarness
     {
+        /// <summary>
+        /// The SQL server setting: a port of this machine that closes each connection at once, as a
+        /// machine with no SQL Server refuses it (Mono's client otherwise retries a refused port until
+        /// its 15 s timeout).
+        /// </summary>
+        public static readonly string SqlServer = "127.0.0.1," + RefusingPort();
+
+        private static int RefusingPort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            new System.Threading.Thread(() => { while (true) listener.AcceptTcpClient().Close(); }) { IsBackground = true }.Start();
+            return ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
         public static ArgumentsDAO Start(string action, out ClassesDAO classes, string moreXml = "")
         {
             string root = Path.Combine(Path.GetTempPath(), "bf-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "temp"));
             string arg = Path.Combine(root, "arg.xml");
             File.WriteAllText(arg, "<?xml version=\"1.0\" encoding=\"utf-8\"?><VALBEDOR><VERSION>1</VERSION>"
-                + "<szTypeActionFrm>" + action + "</szTypeActionFrm><szServerNameSqlSvr>127.0.0.1</szServerNameSqlSvr>"
+                + "<szTypeActionFrm>" + action + "</szTypeActionFrm><szServerNameSqlSvr>" + SqlServer + "</szServerNameSqlSvr>"
                 + "<szDatabaseNameSqlSvr>GI</szDatabaseNameSqlSvr><szUserIdSqlSvr>sa</szUserIdSqlSvr><szPasswordSqlSvr></szPasswordSqlSvr>"
                 + moreXml + "<szPathCoalaRacine>" + root + "</szPathCoalaRacine><szPathCoalaTemp>" + Path.Combine(root, "temp") + "</szPathCoalaTemp></VALBEDOR>");
             ArgumentsDAO arguments = new ArgumentsDAO();

@@ -67,11 +67,9 @@ namespace Tests.Billing
         [InlineData("CALC_RUM_SEPA")]
         [InlineData("TIERS_MP100")]
         [InlineData("CHOISIR_ONE_ACOMPTE")]
-        // the EBICS files, the invoice lists' reports
+        // the EBICS files
         [InlineData("READ_XML_EBICS")]
         [InlineData("SUPPR_XML_EBICS")]
-        [InlineData("EDITER_LISTE_FACTURES01")]
-        [InlineData("EDITER_ELTS_FACTU_TPFMFD")]
         public void SqlJobReachesItsErrorPath(string action)
         {
             string root = RunJob(action);

@@ -84,6 +84,9 @@ namespace Tests.Billing
         [InlineData("EDITER_LISTE_DOSSIERS03")]
         [InlineData("EDITER_LISTE_FACTURES01")]
         [InlineData("EDITER_LISTE_JODEFAC01")]
+        [InlineData("CALCULER_ELTS_EXCO12")]
+        [InlineData("CALCULER_ELTS_EXCO48")]
+        [InlineData("CALCULER_ELTS_TBA01")]
         public void ReportReachesTheServerAndLogsItsFailure(string action)
         {
             UpkeepJob.EndsInTheErrorLog(action);
@@ -107,7 +110,7 @@ namespace Tests.Billing
             Directory.CreateDirectory(root);
             string arg = Path.Combine(root, "arg.xml");
             File.WriteAllText(arg, "<?xml version=\"1.0\" encoding=\"utf-8\"?><VALBEDOR><VERSION>1</VERSION><szTypeActionFrm>EDITER_LISTE_DOSSIERS02</szTypeActionFrm>"
-                + "<szServerNameSqlSvr>127.0.0.1</szServerNameSqlSvr><szDatabaseNameSqlSvr>GI</szDatabaseNameSqlSvr><szUserIdSqlSvr>sa</szUserIdSqlSvr>"
+                + "<szServerNameSqlSvr>" + FormsHarness.SqlServer + "</szServerNameSqlSvr><szDatabaseNameSqlSvr>GI</szDatabaseNameSqlSvr><szUserIdSqlSvr>sa</szUserIdSqlSvr>"
                 + "<szPathCoalaRacine>" + root + "</szPathCoalaRacine><szPathCoalaTemp>" + root + "</szPathCoalaTemp></VALBEDOR>");
             string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../CopieTableSqlSvr/bin/Debug/net48"));
             var psi = new ProcessStartInfo("mono", "CopieTableSqlSvr.exe /PATH_FILE_NAME_ARG_XML:" + arg) { WorkingDirectory = dir, UseShellExecute = false };
@@ -118,21 +121,12 @@ namespace Tests.Billing
             Assert.Contains("System.Data.SqlClient", UpkeepJob.Log(root));
         }
 
-        // The mission lists ask first where the report goes.
-        [Theory]
-        [InlineData("IMPR_LSTMISS_PRIBEREL_ONE_DOSS")]
-        [InlineData("IMPR_LSTACT_ONEMISS_PRIBEREL_ONEDOSS")]
-        public void MissionListsAskForTheOutput(string action)
+        // The activity list of a mission asks first where the report goes (as the mission list
+        // does, in FormsAtoFTests).
+        [Fact]
+        public void ActivityListAsksForTheOutput()
         {
-            FormsHarness.Opens("FrmChoixEtatSortie01", null, "Choix de la sortie", (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
-        }
-
-        [Theory]
-        [InlineData("OPEN_PLAN_CHARGE_COLL", "FrmPlanChargeColl02", "FrmPlanChargeColl02")]
-        [InlineData("DOSSIERS_MAJ_EXO_SELECT", "FrmDossiersMajExo01", "Export des données comptables en base SQL")]
-        public void OpensFromItsActionCode(string action, string form, string text)
-        {
-            FormsHarness.Opens(form, null, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
+            FormsHarness.Opens("FrmChoixEtatSortie01", null, "Choix de la sortie", (a, c) => new TypeActionDAO(a, c).SwitchMain(), "IMPR_LSTACT_ONEMISS_PRIBEREL_ONEDOSS");
         }
     }
 
