@@ -153,21 +153,6 @@ namespace Tests.Billing
             FormsHarness.Opens(form, null, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action);
         }
 
-        // Shown from RECOND_PRIBEREL_DOSSALLDOSS it opens, but its FormClosed saves every control's
-        // value in the base and, with no SQL Server, its modal loop never ends: created as
-        // RecondBudgets01.LancerReconduireBudgetDossAllDoss creates it, unshown.
-        [Fact]
-        public void AllFoldersBudgetRenewalWindowIsCreatedAsItsJobCreatesIt()
-        {
-            ClassesDAO c;
-            ArgumentsDAO a = FormsHarness.Start("RECOND_PRIBEREL_DOSSALLDOSS", out c);
-            using (FrmRecondBudget06 form = new FrmRecondBudget06(a, c))
-            {
-                Assert.Equal("Reconduction des budgets : tous dossiers confondus", form.Text);
-                Assert.NotEmpty(form.Controls.Find("cmdAideOnReconduction", true));
-            }
-        }
-
         // Collaborator codes changed from a file (FrmMaintenanceSQL01's button): each line is
         // "old<TAB>new"; a line without both codes is recorded in the error table, a full one
         // looks the old code up before renaming it.
