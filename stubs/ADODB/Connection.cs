@@ -17,7 +17,6 @@ namespace ADODB
         public int CommandTimeout { get; set; } = 30;
         public int ConnectionTimeout { get; set; } = 15;
         internal DbConnection DbConnection { get; private set; }
-        internal DbTransaction Transaction { get; private set; }
 
         public int State
         {
@@ -43,7 +42,6 @@ namespace ADODB
             if (DbConnection == null) throw new InvalidOperationException("Operation is not allowed when the object is closed.");
             DbConnection.Close();
             DbConnection = null;
-            Transaction = null;
         }
 
         public Recordset Execute(string CommandText, out object RecordsAffected, int Options = -1)
@@ -76,33 +74,11 @@ namespace ADODB
             return Execute(CommandText, out affected);
         }
 
-        public int BeginTrans()
-        {
-            RequireOpen();
-            Transaction = DbConnection.BeginTransaction();
-            return 1;
-        }
-
-        public void CommitTrans()
-        {
-            if (Transaction == null) throw new InvalidOperationException("No transaction is active.");
-            Transaction.Commit();
-            Transaction = null;
-        }
-
-        public void RollbackTrans()
-        {
-            if (Transaction == null) throw new InvalidOperationException("No transaction is active.");
-            Transaction.Rollback();
-            Transaction = null;
-        }
-
         internal DbCommand CreateCommand(string text)
         {
             DbCommand cmd = DbConnection.CreateCommand();
             cmd.CommandText = text;
             cmd.CommandTimeout = CommandTimeout;
-            cmd.Transaction = Transaction;
             return cmd;
         }
 

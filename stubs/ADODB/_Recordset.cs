@@ -96,8 +96,6 @@ namespace ADODB
                     da.InsertCommand = builder.GetInsertCommand();
                     da.UpdateCommand = builder.GetUpdateCommand();
                     da.DeleteCommand = builder.GetDeleteCommand();
-                    foreach (DbCommand c in new DbCommand[] { da.InsertCommand, da.UpdateCommand, da.DeleteCommand })
-                        c.Transaction = cnn.Transaction;
                 }
                 catch (InvalidOperationException)
                 {
@@ -205,12 +203,6 @@ namespace ADODB
                 newRow = null;
             }
             Save();
-        }
-
-        public void CancelUpdate()
-        {
-            if (newRow != null) newRow = null;
-            else if (position >= 0 && position < rows.Count) rows[position].RejectChanges();
         }
 
         public void Delete(AffectEnum AffectRecords = AffectEnum.adAffectCurrent)

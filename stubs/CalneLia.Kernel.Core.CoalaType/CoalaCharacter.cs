@@ -11,7 +11,6 @@ namespace CalneLia.Kernel.Core.CoalaType
     public static class CoalaCharacter
     {
         public const char Cr = '\r';
-        public const char Lf = '\n';
         public const char Tab = '\t';
     }
 }

@@ -12,11 +12,6 @@ namespace CalneLia.Kernel.Core.CoalaType
             return this[key];
         }
 
-        public void At_put_(object key, object value)
-        {
-            this[key] = value;
-        }
-
         public void AtPut(object key, object value)
         {
             this[key] = value;

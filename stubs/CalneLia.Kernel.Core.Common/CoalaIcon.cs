@@ -18,11 +18,5 @@ namespace CalneLia.Kernel.Core.Common
         {
             icons[name] = icon;
         }
-
-        public static Icon ResourceWithName(string name)
-        {
-            Icon icon;
-            return icons.TryGetValue(name, out icon) ? icon : null;
-        }
     }
 }

@@ -7,7 +7,6 @@ namespace CalneLia.Kernel.Model.Common
     public class Valeurs : Hashtable
     {
         public object At_(string key) { return this[key]; }
-        public void At_put_(string key, object value) { this[key] = value; }
         public void AtPut(string key, object value) { this[key] = value; }
 
         public Association AssociationAt(string key)

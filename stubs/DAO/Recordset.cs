@@ -7,7 +7,6 @@ namespace DAO
         public bool EOF { get { return true; } }
         public bool BOF { get { return true; } }
         public int RecordCount { get { return 0; } }
-        public bool NoMatch { get; set; }
         public string Name { get; set; }
         public object Parent { get; set; }
 
@@ -19,8 +18,6 @@ namespace DAO
         public void Edit() { throw Workspace.NoEngine(); }
         public void Update(int UpdateType = 1, bool Force = false) { throw Workspace.NoEngine(); }
         public void Delete() { throw Workspace.NoEngine(); }
-        public void FindFirst(string Criteria) { throw Workspace.NoEngine(); }
-        public void FindNext(string Criteria) { throw Workspace.NoEngine(); }
         public void Close() { }
     }
 }

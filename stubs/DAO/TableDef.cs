@@ -15,6 +15,5 @@ namespace DAO
         public Field CreateField(object Name = null, object Type = null, object Size = null) { throw Workspace.NoEngine(); }
         public Index CreateIndex(object Name = null) { throw Workspace.NoEngine(); }
         public Recordset OpenRecordset(object Type = null, object Options = null) { throw Workspace.NoEngine(); }
-        public void RefreshLink() { throw Workspace.NoEngine(); }
     }
 }

@@ -12,11 +12,6 @@ namespace DAO
             throw NoEngine();
         }
 
-        public Database CreateDatabase(string Name, string Connect, object Option = null)
-        {
-            throw NoEngine();
-        }
-
         public void Close()
         {
         }

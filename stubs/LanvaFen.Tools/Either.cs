@@ -7,7 +7,6 @@ namespace LanvaFen.Tools
         public TLeft Left { get; private set; }
         public TRight Right { get; private set; }
         public bool IsRight { get; private set; }
-        public bool IsLeft { get { return !IsRight; } }
 
         public static Either<TLeft, TRight> CreateLeft(TLeft value) { return new Either<TLeft, TRight> { Left = value }; }
         public static Either<TLeft, TRight> CreateRight(TRight value) { return new Either<TLeft, TRight> { Right = value, IsRight = true }; }

@@ -30,11 +30,7 @@ namespace Tests.Billing
                     new Run(new Text("Le ") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }),
                     new BookmarkStart { Name = "DATE_JOUR", Id = "0" }, new Run(new Text("jj/mm/aaaa")), new BookmarkEnd { Id = "0" })));
             }
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             var devis = new StruDatasDevisWord(a, c);
             devis.Initialize();
             devis.strArg = a.strArg;
@@ -73,11 +69,7 @@ namespace Tests.Billing
                     new TableCell(new Paragraph(new BookmarkStart { Name = "DEB_1", Id = "1" }, new BookmarkEnd { Id = "1" })),
                     new TableCell(new Paragraph()), new TableCell(new Paragraph())))));
             }
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = Path.Combine(dir, "site");
+            var (a, c) = FormsHarness.OnSite(Path.Combine(dir, "site"));
             var devis = new StruDatasDevisWord(a, c);
             devis.Initialize();
             devis.strArg = a.strArg;
@@ -123,11 +115,7 @@ namespace Tests.Billing
                 doc.AddMainDocumentPart().Document = new Document(new Body(new Paragraph(new Run(new Text("Lettre de mission")),
                     new Run(new Text(" : honoraires annuels") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }))));
             }
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = Path.Combine(dir, "site");
+            var (a, c) = FormsHarness.OnSite(Path.Combine(dir, "site"));
             var devis = new StruDatasDevisWord(a, c);
             devis.Initialize();
             devis.strArg = a.strArg;

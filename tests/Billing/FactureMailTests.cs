@@ -15,12 +15,7 @@ namespace Tests.Billing
         public void MailJobFileCarriesTheMailAndItsOptions()
         {
             string site = Path.Combine(Path.GetTempPath(), "FactureMail-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             var mail = new ClsEnvoiFactMail01(a, c)
             {
                 gszAdresseMail = "client@example.org", gszObjet = "Facture F0012", gszCorps = "Bonjour,",

@@ -57,6 +57,18 @@ namespace Tests.Billing
             return arguments;
         }
 
+        /// <summary>The module's classes built as its start builds them, on that site folder (no argument file).</summary>
+        public static (ArgumentsDAO a, ClassesDAO c) OnSite(string site)
+        {
+            Directory.CreateDirectory(site);
+            ArgumentsDAO arguments = new ArgumentsDAO();
+            ClassesDAO classes = new ClassesDAO(arguments);
+            arguments.SetClassesDAO(classes);
+            classes.LoadClassesDAO();
+            arguments.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            return (arguments, classes);
+        }
+
         /// <summary>Errors that reached Application.ThreadException (e.g. thrown in a form's Load), as type: message.</summary>
         public static List<string> Errors = new List<string>();
 

@@ -18,12 +18,7 @@ namespace Tests.Billing
         public void MissionChangeAcknowledgementIsWrittenAndListedForSending()
         {
             string site = Path.Combine(Path.GetTempPath(), "GenerXmlCmi-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             a.strArg.strArgTrait.vszFileNameGenerXmlTPFrm = "00000000.Coa";
             // The parts the acknowledgement reads (StruXmlReadCmi.Initialize also builds the Zentera
             // OleDb connection, which Mono does not implement).

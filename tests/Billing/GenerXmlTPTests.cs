@@ -11,12 +11,7 @@ namespace Tests.Billing
         public void MultisiteCommandFileListsTheExchangedXmlFiles()
         {
             string site = Path.Combine(Path.GetTempPath(), "GenerXmlTP-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             StruArg arg = a.strArg;
             arg.strArgTrait.vszFileNameGenerXmlTPFrm = "00000000.Coa";
             var multisite = new StruXMLTPModeDeconnecte

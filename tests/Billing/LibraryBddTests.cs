@@ -12,12 +12,7 @@ namespace Tests.Billing
         public void OpeningTheBillingBaseWithNoServerAnsweringFailsWithoutDialog()
         {
             string site = Path.Combine(Path.GetTempPath(), "LibraryBdd-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             StruArg arg = a.strArg;
             // No SQL server on this machine: a closed local port.
             arg.strTbaSql.strSqlSvr.vszServeurSvrFrm = "127.0.0.1,1";

@@ -17,12 +17,7 @@ namespace Tests.Billing
         public void TemplateListPrefersLocalTemplatesAndSkipsEmptyFiles()
         {
             string site = Path.Combine(Path.GetTempPath(), "ModelesFacture-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             string local = c.CoalaIni.szPathLocalModelesGi2Factures();
             string global = c.CoalaIni.szPathGlobalModelesGi2Factures();
             Directory.CreateDirectory(local);

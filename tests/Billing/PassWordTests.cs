@@ -17,12 +17,7 @@ namespace Tests.Billing
         public void DailyPasswordDialogRefusesAWrongPasswordThenCancel()
         {
             string site = Path.Combine(Path.GetTempPath(), "PassWord-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             var seen = new List<string>();
             // windows other tests left open are not this dialog's message
             var before = Application.OpenForms.Cast<Form>().ToList();

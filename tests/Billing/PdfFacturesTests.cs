@@ -28,11 +28,7 @@ namespace Tests.Billing
         {
             string dir = Path.Combine(Path.GetTempPath(), "PdfFactures-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = Path.Combine(dir, "site");
+            var (a, c) = FormsHarness.OnSite(Path.Combine(dir, "site"));
             string run = Path.Combine(dir, "Factures.pdf");
             string invoice = Path.Combine(dir, "F0012.pdf");
             WritePdf(run, 2);

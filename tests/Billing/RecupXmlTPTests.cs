@@ -16,12 +16,7 @@ namespace Tests.Billing
         public void ReceivedTimeFileGetsItsAcknowledgementFile()
         {
             string site = Path.Combine(Path.GetTempPath(), "RecupXmlTP-" + Path.GetRandomFileName(), "site");
-            Directory.CreateDirectory(site);
-            var a = new ArgumentsDAO();
-            var c = new ClassesDAO(a);
-            a.SetClassesDAO(c);
-            c.LoadClassesDAO();
-            a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine = site;
+            var (a, c) = FormsHarness.OnSite(site);
             // The parts the acknowledgement reads (StruXmlReadCmi.Initialize also builds the Zentera
             // OleDb connection, which Mono does not implement).
             var read = new StruXmlReadCmi(a, c)
