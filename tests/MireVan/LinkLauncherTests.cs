@@ -1,24 +1,34 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
-using SmartClient.GeSfa;
+using CalneLia.MireVan.Services.Sfa;
 using Xunit;
 
 namespace Tests.MireVan
 {
+    /// <summary>The link launcher (SmartClient.exe) started on a link, as the link scheme starts it.</summary>
     public class LinkLauncherTests
     {
-        [Fact]
-        public void ALinkIsParsedAndItsCommandIsSentToTheRunningProgram()
+        private static string Launcher(string link)
         {
-            var query = new GeSfaQuery("calnelia-ge://", "calnelia-ge://tenant/T-1/clients/C-9/open?auth0=auth0%7Cabc&userID=42");
-            Assert.Equal("T-1", query.TenantId);
-            Assert.Equal("C-9", query.ClientId);
-            Assert.Equal("auth0|abc", query.Auth0);
-            Assert.Equal("42", query.OrgUserId);
-            Assert.False(query.IsWakeUpAction);
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartClient.exe");
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + link + "\"") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
+            using (var launcher = Process.Start(start))
+            {
+                var output = launcher.StandardOutput.ReadToEnd();
+                launcher.WaitForExit();
+                return output;
+            }
+        }
 
+        [Fact]
+        public void ALinkForTheRunningProgramSendsItsCommandToTheProgramsPort()
+        {
+            var auth0 = "auth0|" + Guid.NewGuid().ToString("N");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -27,6 +37,8 @@ namespace Tests.MireVan
             {
                 listener.Prefixes.Add($"http://127.0.0.1:{port}/");
                 listener.Start();
+                // this process stands for the running program: its session file, as the program writes it
+                new SfaSessionFile { HttpPort = port }.StoreProcessInfo(auth0);
                 var received = Task.Run(() =>
                 {
                     var context = listener.GetContext();
@@ -37,21 +49,20 @@ namespace Tests.MireVan
                     return path + " " + body;
                 });
 
-                Assert.Equal("ok", new ProgramDriver().SendCommand(port, query).Result);
+                var output = Launcher("sagege://tenant/T-1/clients/C-9/open?auth0=" + Uri.EscapeDataString(auth0) + "&userID=42");
+                Assert.StartsWith("La requête a été traitée avec succès.", output);
                 var request = received.Result;
                 Assert.StartsWith("/ui-command ", request);
-                Assert.Contains("\"ClientId\":\"C-9\"", request);
+                Assert.Contains("\"TenantId\":\"T-1\",\"ClientId\":\"C-9\",\"Auth0\":\"" + auth0 + "\",\"UserId\":\"42\"", request);
                 Assert.Contains("OpenCompanyCommand", request);
             }
         }
 
         [Fact]
-        public void AWakeUpLinkCarriesItsTenantAndBusinessInTheQuery()
+        public void AWakeUpLinkWithoutItsBusinessShowsTheLaunchersMessage()
         {
-            var query = new GeSfaQuery("calnelia-ge://", "calnelia-ge://wakeup?auth0=a&userID=7&tenantId=T-2&businessId=B-3");
-            Assert.True(query.IsWakeUpAction);
-            Assert.Equal("T-2", query.TenantId);
-            Assert.Equal("B-3", query.BusinessId);
+            var output = Launcher("sagege://wakeup?auth0=auth0%7C" + Guid.NewGuid().ToString("N") + "&userID=7&tenantId=T-2");
+            Assert.Equal("Impossible de lancer le programme.\n\nAucune société Client Management n'est spécifiée.\n", output);
         }
     }
 }

@@ -88,7 +88,7 @@ namespace Tests.MireVan
         [Fact]
         public void HelpModePrintsTheOptions()
         {
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CalneLia.MireVan.exe");
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MireVan.exe");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\" -help") { UseShellExecute = false, RedirectStandardOutput = true };
             using (var program = Process.Start(start))
             {
