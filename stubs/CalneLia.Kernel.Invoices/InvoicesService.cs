@@ -63,15 +63,55 @@ namespace CalneLia.Kernel.Invoices
 
         #region Invoices
 
-        /// <summary>Stores the invoice (its data, and its PDF when given) and marks the report as a success.</summary>
+        /// <summary>
+        /// Stores the invoice (its data, and its PDF when given) and marks the report as a success.
+        /// The invoice belongs to the site's company that is its own party (the seller of a sale,
+        /// the buyer of a purchase), whose entry is then built; an invoice of no known company
+        /// stays unattached, and its report says so.
+        /// </summary>
         public bool CreateInvoice(CalneLia.Kernel.Invoices.Models.Invoice.Invoice invoice, ref InvoiceIntegrationReport report, string pdfFile)
         {
-            var entity = StoreInvoice(invoice, Guid.Empty, pdfFile);
+            var companies = SiteCompanies();
+            var company = companies.FirstOrDefault(c => IsParty(c, invoice.SupplierParty)) ?? companies.FirstOrDefault(c => IsParty(c, invoice.CustomerParty));
+            var entity = StoreInvoice(invoice, company?.InstitutionId ?? Guid.Empty, pdfFile);
             this.Invoices.Add(invoice);
             report.Status = InvoiceIntegrationStatus.SUCCESS;
             report.ProcessedDate = DateTime.Now;
             report.FormatedReport = $"Facture {invoice.Number} créée ({entity.Id})";
+            if (company == null)
+            {
+                report.FormatedReport += " : aucun dossier du site n'a le SIREN/SIRET de son vendeur ou de son acheteur, elle n'est rattachée à aucun dossier";
+                return true;
+            }
+            var result = CreateInvoiceEntriesForCompanies(new List<Company> { company }, new List<string> { entity.Id }).Single();
+            report.FormatedReport += $" pour le dossier {company.Code}" + (result.IsSuccess ? ", écriture créée" : " : " + result.Message);
             return true;
+        }
+
+        /// <summary>
+        /// The site's companies with their SIREN and SIRET (the SIREN being the SIRET's first nine
+        /// digits when only the SIRET is known) and their id: their establishment's (as the company list
+        /// gives it), else the sGuid of their permanent file (as a company's e-invoicing tile gives it).
+        /// </summary>
+        private static List<Company> SiteCompanies()
+        {
+            var today = CalneLia.Kernel.Core.CoalaType.CoalaDateTime.Aujourdhui();
+            return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossiersSansChargement().Select(d =>
+            {
+                var siret = d.Siret() ?? d.DossierPermanent?.GetPerformedValue("Siret", -30007, int.MinValue, today) as string;
+                var siren = d.GetSiren() ?? d.DossierPermanent?.GetPerformedValue("Siren", -30007, int.MinValue, today) as string;
+                if (!Guid.TryParse(d.Valeurs["idEtablissement"] as string, out var id))
+                    Guid.TryParse(d.DossierPermanent?.Valeurs["sGuid"]?.ToString(), out id);
+                return new Company { Code = d.Code, Name = d.Nom, InstitutionId = id, Siret = siret, Siren = string.IsNullOrEmpty(siren) && siret?.Length >= 9 ? siret.Substring(0, 9) : siren };
+            }).ToList();
+        }
+
+        private static string SirenOf(CalneLia.Kernel.Invoices.Models.Invoice.Party party) => party?.PartyIdentification?.Siren ?? (party?.PartyIdentification?.Siret?.Length >= 9 ? party.PartyIdentification.Siret.Substring(0, 9) : null);
+
+        private static bool IsParty(Company company, CalneLia.Kernel.Invoices.Models.Invoice.Party party)
+        {
+            return (!string.IsNullOrEmpty(company.Siren) && company.Siren == SirenOf(party))
+                || (!string.IsNullOrEmpty(company.Siret) && company.Siret == party?.PartyIdentification?.Siret);
         }
 
         private InvoiceEntity StoreInvoice(CalneLia.Kernel.Invoices.Models.Invoice.Invoice invoice, Guid institutionId, string pdfFile)
@@ -84,8 +124,8 @@ namespace CalneLia.Kernel.Invoices
                 Reference = invoice.Number,
                 Status = "Reçue",
                 InternalStatus = InvoiceInternalStatus.InvoiceReceived.ToString(),
-                SupplierSiren = invoice.SupplierParty?.PartyIdentification?.Siren,
-                CustomerSiren = invoice.CustomerParty?.PartyIdentification?.Siren,
+                SupplierSiren = SirenOf(invoice.SupplierParty),
+                CustomerSiren = SirenOf(invoice.CustomerParty),
             };
             Directory.CreateDirectory(Repository.Folder);
             File.WriteAllText(Path.Combine(Repository.Folder, entity.Id + ".json"), JsonConvert.SerializeObject(invoice, Formatting.Indented));
@@ -224,6 +264,10 @@ namespace CalneLia.Kernel.Invoices
         public List<RecordResult> CreateInvoiceEntriesForCompanies(List<Company> companies, List<string> invoiceIds)
         {
             var results = new List<RecordResult>();
+            // A company given without its SIREN (the window gives none) has the one the site holds.
+            var site = SiteCompanies();
+            foreach (var c in (companies ?? new List<Company>()).Where(c => string.IsNullOrEmpty(c.Siren)))
+                c.Siren = site.FirstOrDefault(s => s.Code == c.Code)?.Siren;
             foreach (var invoiceId in invoiceIds)
             {
                 var entity = Repository.GetInvoiceById(invoiceId) as InvoiceEntity;

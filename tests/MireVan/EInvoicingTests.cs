@@ -386,33 +386,65 @@ namespace Tests.MireVan
             }
         }
 
-        /// <summary>The invoice files of a folder chosen from the entries window are taken in (016's integration) and filed away.</summary>
+        /// <summary>
+        /// The invoice files of a folder chosen from the entries window are taken in (016's integration) and filed away;
+        /// an invoice sold or bought by a company of the site (its SIREN or SIRET) gets its entry, listed and built again
+        /// from the window; one of no company stays unattached, and its log says so.
+        /// </summary>
         [Fact]
         public void InvoiceFilesOfAFolderAreTakenIn()
         {
+            var groupe = new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers { Code = "G1", Nom = "Groupe 1", Repertoire = Path.Combine(site, "dossiers") };
+            var dossier = groupe.AjouterDossierDeNom_("C1");
+            dossier.Repertoire = Path.Combine(site, "dossiers", "C1");
+            dossier.Siret_("12345678900011");
+            dossier.Valeurs["idEtablissement"] = company.InstitutionId.ToString();
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
             var input = Path.Combine(site, "entrants");
             Directory.CreateDirectory(input);
-            File.WriteAllText(Path.Combine(input, "a.xml"), Tests.InvoiceModel.Samples.Cii);
+            var cii = Tests.InvoiceModel.Samples.Cii.Replace("<ram:InvoiceCurrencyCode>EUR</ram:InvoiceCurrencyCode>", "<ram:InvoiceCurrencyCode>EUR</ram:InvoiceCurrencyCode><ram:ApplicableTradeTax>"
+                + "<ram:CalculatedAmount>120.00</ram:CalculatedAmount><ram:BasisAmount>600.00</ram:BasisAmount><ram:CategoryCode>S</ram:CategoryCode><ram:RateApplicablePercent>20</ram:RateApplicablePercent></ram:ApplicableTradeTax>");
+            File.WriteAllText(Path.Combine(input, "a.xml"), cii);
+            File.WriteAllText(Path.Combine(input, "b.xml"), cii.Replace("FA-CII-1", "FA-CII-2").Replace("123456789", "999888777").Replace("<ram:Name>Client Dupont</ram:Name>", "<ram:Name>Client Dupont</ram:Name><ram:GlobalID schemeID=\"0009\">12345678900011</ram:GlobalID>"));
+            File.WriteAllText(Path.Combine(input, "c.xml"), cii.Replace("FA-CII-1", "FA-CII-3").Replace("123456789", "999888777"));
             SiteCoala.siteCoalaClass._LeSite().Database.Directory = new DirectoryInfo(site);
             using (var form = new EInvoicingEntriesForm(new List<EInvoicingCompany> { company }, CustomerOrAccountingFirm.Customer))
             {
                 form.Show();
                 Application.DoEvents();
-                string notice = null;
+                var messages = new StringWriter();
+                var stdErr = Console.Error;
+                Console.SetError(messages);
                 Answer(d =>
                 {
                     // The folder is given to the dialog as a click in its tree would (Mono's folder browser).
                     var tree = All(d).Single(c => c.GetType().Name == "FolderBrowserTreeView");
                     var browser = (FolderBrowserDialog)tree.GetType().GetField("parentDialog", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tree);
                     typeof(FolderBrowserDialog).GetField("selectedPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(browser, input);
-                }, d => notice = d.Text);
+                }, null);
                 Button(form, "integrateButton").PerformClick();
                 Application.DoEvents();
-                var invoice = service.InvoicesRepository.GetInvoicesForCompaniesByInstitutionId(new List<Guid>(), true).Single();
-                Assert.Equal("FA-CII-1", invoice.Reference);
-                Assert.Equal("FA-CII-1", service.GetInvoice(invoice.Id).Number);
+                Console.SetError(stdErr);
+                Assert.Contains("3 facture(s) externe(s) importée(s).", messages.ToString());
                 Assert.Empty(Directory.GetFiles(input));
-                Assert.NotNull(notice);
+                var unattached = service.InvoicesRepository.GetInvoicesForCompaniesByInstitutionId(new List<Guid>(), true).Single();
+                Assert.Equal("FA-CII-3", unattached.Reference);
+                Assert.Contains("rattachée à aucun dossier", File.ReadAllText(Path.Combine(site, "local", "bases", "factures", "imports", "Traites", "c.log")));
+
+                var grid = Find<DataGridView>(form, "entriesGrid");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (System.Data.DataRowView)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "", "", "401000", "411000", "445660", "445710" }, rows.Select(r => r["AccountCode"] as string ?? "").OrderBy(a => a));
+                int purchase = rows.FindIndex(r => r["AccountCode"] as string == "401000");
+                grid.ClearSelection();
+                grid.CurrentCell = grid["Label", purchase];
+                grid.CurrentCell.Selected = true;
+                Answer((Action<Form>)null);
+                Console.SetError(messages);
+                Button(form, "createEntryButton").PerformClick();
+                Application.DoEvents();
+                Console.SetError(stdErr);
+                Assert.Contains("Ecriture(s) créée(s) avec succès", messages.ToString());
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((System.Data.DataRowView)r.DataBoundItem)["AccountCode"] as string == "401000");
                 Close(form);
             }
         }

@@ -181,16 +181,31 @@ namespace Tests.MireVan
             }
         }
 
-        /// <summary>The company's outstanding tile opens its window once (a visible one is reused); an unreachable billing server is told in the window.</summary>
+        /// <summary>
+        /// The company's outstanding tile opens its window once (a visible one is reused); it signs in to the billing base
+        /// that App.Start gives the billing service (the site's SQL server and database), and a server that
+        /// fails the sign-in is told in the window.
+        /// </summary>
         [Fact]
         public void TheFinancialOutstandingTileOpensOneWindowThatTellsTheServerIsUnreachable()
         {
             StartedProgram.Instance.ToString();
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            File.AppendAllText(Path.Combine(StartedProgram.Instance.Site, "site.settings"), $"\nBillingConnectionString=Data Source=127.0.0.1,{port};Initial Catalog=Billing;User ID=sa;Password=x;Connect Timeout=2\n");
+            // A server that answers the pre-login (no encryption) and closes on the login, which it keeps.
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var login = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = server.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    var buffer = new byte[8192];
+                    stream.Read(buffer, 0, buffer.Length);
+                    var preLogin = new byte[] { 4, 1, 0, 26, 0, 0, 1, 0, 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 14, 0, 13, 0xC0, 0, 0, 2 };
+                    stream.Write(preLogin, 0, preLogin.Length);
+                    return System.Text.Encoding.Unicode.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                }
+            });
+            File.AppendAllText(Path.Combine(StartedProgram.Instance.Site, "site.settings"), $"\nSqlServer=127.0.0.1,{((System.Net.IPEndPoint)server.LocalEndpoint).Port}\nSqlDataBase=BASEGI\n");
             StartedProgram.Instance.ToString();
             var company = new Company { Code = "ACME", Name = "Acme SA" };
 
@@ -204,10 +219,13 @@ namespace Tests.MireVan
                 var error = form.Controls.Find("errorLabel", true).Single();
                 Assert.True(error.Visible);
                 Assert.StartsWith("Souci de connection avec le server Sql", error.Text);
+                Assert.True(login.Wait(5000));
+                Assert.Contains("BASEGI", login.Result);
             }
             finally
             {
                 form.Close();
+                server.Stop();
             }
         }
     }

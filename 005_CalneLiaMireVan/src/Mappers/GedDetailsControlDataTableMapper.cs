@@ -8,7 +8,10 @@ using CalneLia.Kernel.Core.Gui;
 
 namespace CalneLia.MireVan.Mappers
 {
-    /// <summary>The items of a GED folder as the details grid's table (columns named as the grid's data properties).</summary>
+    /// <summary>
+    /// The items of a GED folder as the details grid's table (columns named as the grid's data properties).
+    /// The lock column shows the closed or open lock of the read-only commands.
+    /// </summary>
     public class GedDetailsControlDataTableMapper
     {
         public GedDetailsControlDataTableMapper(GedLibrary gedLibrary)
@@ -32,7 +35,7 @@ namespace CalneLia.MireVan.Mappers
             {
                 var isFolder = GedLibrary.IsFolderSubType(item.Type);
                 table.Rows.Add(
-                    item.ReadOnly ? CoalaImage.GetResourceFromName("lock_16") : null,
+                    CoalaImage.GetResourceFromName(item.ReadOnly ? "lockc_24" : "locko_24"),
                     CoalaImage.GetResourceFromName(isFolder ? "folder_16" : "document_16"),
                     item.Text,
                     isFolder ? string.Empty : (item.Size + 1023) / 1024 + " Ko",

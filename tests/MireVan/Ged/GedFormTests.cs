@@ -11,11 +11,13 @@ namespace Tests.MireVan.Ged
     [Collection("WinForms")]
     public class GedFormTests
     {
-        /// <summary>Behind the purchase check: the GED window of a company opens on its folder with its three controls.</summary>
+        /// <summary>Behind the purchase check: the GED window of a company opens on its folder with its three controls, and a folder opened from the tree shows its items.</summary>
         [Fact]
         public void GedFormOpensOnTheCompanyFolder()
         {
-            SiteFixture.Create();
+            var site = SiteFixture.Create();
+            Directory.CreateDirectory(Path.Combine(site, "dossiers", "C1", "doc", "Factures"));
+            File.WriteAllText(Path.Combine(site, "dossiers", "C1", "doc", "Factures", "f1.txt"), "facture");
             Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
             SiteCoala.siteCoalaClass._CollaborateurConnecte().Valeurs["sGuid"] = "g1";
 
@@ -28,6 +30,15 @@ namespace Tests.MireVan.Ged
                 Assert.NotEmpty(nodes);
                 Assert.Contains(nodes.Cast<TreeNode>(), n => ((CalneLia.MireVan.Services.Models.GedItem)n.Tag).Path.Contains("C1"));
                 Assert.NotNull(form.Controls.Find("gedDetailsControl1", true).SingleOrDefault());
+
+                var folder = nodes.Cast<TreeNode>().First(n => ((CalneLia.MireVan.Services.Models.GedItem)n.Tag).Path.Contains("C1"));
+                folder.Expand();
+                tree.Controls.Find("treeView1", true).OfType<TreeView>().Single().SelectedNode = folder.Nodes.Cast<TreeNode>().Single(n => n.Text == "Factures");
+                Application.DoEvents();
+                var grid = form.Controls.Find("gedDetailsControl1", true).Single().Controls.Find("wGrid1", true).OfType<DataGridView>().Single();
+                Assert.Equal("f1.txt", grid.Rows[0].Cells["FileNameGedColumn"].Value);
+                using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                    grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
                 form.Close();
             }
         }
