@@ -36,11 +36,10 @@ namespace Tests.BusinessCloud
         }
 
         private readonly HttpListener listener = new HttpListener();
-        private readonly Func<Request, Answer> handler;
 
         public LocalServer(Func<Request, Answer> handler)
         {
-            this.handler = handler;
+            Handler = handler;
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -52,6 +51,9 @@ namespace Tests.BusinessCloud
         }
 
         public string BaseUrl { get; }
+
+        /// <summary>Answers the requests; a test of a server started once gives its own answers.</summary>
+        public Func<Request, Answer> Handler { get; set; }
 
         public List<Request> Requests { get; } = new List<Request>();
 
@@ -83,7 +85,7 @@ namespace Tests.BusinessCloud
                     Requests.Add(request);
                 }
 
-                var answer = handler(request);
+                var answer = Handler(request);
                 context.Response.StatusCode = answer.Status;
                 foreach (var header in answer.Headers)
                 {

@@ -27,17 +27,20 @@ namespace Tests.MireVan
     internal sealed class StartedProgram
     {
         private static readonly Lazy<StartedProgram> instance = new Lazy<StartedProgram>(() => new StartedProgram());
-        /// <summary>The started program, its site's settings in use again (other tests switch them).</summary>
+        /// <summary>The started program, its site's settings and companies in use again (other tests switch them).</summary>
         public static StartedProgram Instance
         {
             get
             {
                 SiteSettings.Use(Path.Combine(instance.Value.Site, "site.settings"));
+                SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear();
+                SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(instance.Value.groupe);
                 return instance.Value;
             }
         }
 
         public static readonly Guid ClientId = Guid.NewGuid();
+        private readonly GroupeDeDossiers groupe;
         public LocalServer Erm { get; }
         public string Site { get; }
         public MainForm MainForm { get; }
@@ -50,7 +53,7 @@ namespace Tests.MireVan
             var urls = new[] { "ErmUrl", "BridgeUrl", "LedgerServiceUrl", "SageActiveUrl", "OrganisationUrl", "AccessControlUrl", "ClientManagementUrl", "HttpServerRootUrl" };
             Site = SiteFixture.Create(urls.Select(u => u + "=" + Erm.BaseUrl.TrimEnd('/')).ToArray());
             Directory.CreateDirectory(Path.Combine(Site, "dossiers", "ACME"));
-            var groupe = new GroupeDeDossiers { Code = "G1", Nom = "Clients" };
+            groupe = new GroupeDeDossiers { Code = "G1", Nom = "Clients" };
             groupe.AjouterDossierDeNom_("ACME");
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
             CommandLineArgsHelper.AddArgWithValueIfAbsent(Tuple.Create("-login", "ADMIN"));

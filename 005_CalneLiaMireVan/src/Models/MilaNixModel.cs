@@ -53,7 +53,10 @@ namespace CalneLia.MireVan.Models
                     // failures in an AggregateException, which is why the handler reads
                     // InnerException.
                     if (p.IsTheConnectedCollaboratorTheOwner(default).Result && p.CheckNoOtherGeServerHasMigratedAsync(default).Result)
+                    {
                         p.View.OpenDialog(App.Instance.MainForm);
+                        RefreshModel();
+                    }
                 }
                 catch (Exception exception)
                 {

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalneLia.Kernel.Model.Dossier;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan.IoC;
+using CalneLia.SfaConnector.Forms;
+using CalneLia.SfaConnector.Models;
+using CalneLia.SfaConnector.Storage;
+using Newtonsoft.Json.Linq;
+using Tests.BusinessCloud;
+using Tests.MireVan;
+using Xunit;
+
+namespace Tests.Sfa
+{
+    /// <summary>#29: the registration and activation wizards as MilaNixModel opens them, from the started program's container, its cloud at the local server.</summary>
+    [Collection("WinForms")]
+    public class SfaRegistrationTests
+    {
+        private static readonly Guid Business = Guid.NewGuid(), Tenant = Guid.NewGuid(), ClientManagement = Guid.NewGuid(), Desktop = Guid.NewGuid();
+
+        private static LocalServer.Answer Paged(object items) => new LocalServer.Answer { Json = items, Headers = { ["X-Page"] = "1", ["X-Total-Pages"] = "1" } };
+
+        private static object Instance(Guid id, Guid tenant, string code, string status) => new { id, businessId = Business, tenantId = tenant, productCode = code, name = code, productType = "Business", status };
+
+        private static Exception failure;
+
+        /// <summary>Once the wizard shows, does what the user does (by the controls' names; a failure kept for after), then closes it if it is still open.</summary>
+        private static void WhenShown(object view, Action<Func<string, Control>, Action<string>> user)
+        {
+            var wizard = (Form)view;
+            Control Find(string name) => wizard.Controls.Find(name, true).Single();
+            wizard.Shown += (s, e) =>
+            {
+                try { user(Find, name => ((Button)Find(name)).PerformClick()); } catch (Exception ex) { failure = ex; }
+                if (wizard.DialogResult == DialogResult.None) wizard.DialogResult = DialogResult.Cancel;
+            };
+        }
+
+        [Fact]
+        public void RegistrationStoresTheChosenInstances_ActivationRefusedByTheCloudLeavesItRegistered()
+        {
+            var program = StartedProgram.Instance;
+            File.Delete(SfaInfoFileStorage.FilePath);
+            var groupe = new GroupeDeDossiers { Code = "SFA", Nom = "Clients SFA" };
+            groupe.AjouterDossierDeNom_("MARTIN").Valeurs["personneJuridique"] = "Personne morale";
+            groupe.AjouterDossierDeNom_("DURAND").Valeurs["personneJuridique"] = "Personne physique";
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear();
+            SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
+            var programAnswers = program.Erm.Handler;
+            program.Erm.Handler = r =>
+                r.Url.Contains($"/v2/businesses/{Business}/product-instances") ? Paged(new[] { Instance(ClientManagement, Tenant, "clientmanagement", "Active"), Instance(Desktop, Guid.NewGuid(), "desktop", "Active"), Instance(Guid.NewGuid(), Tenant, "old", "Cancelled") })
+                : r.Url.Contains("/product-instances") ? new LocalServer.Answer { Status = 404 }
+                : r.Url.Contains("/address-locales") ? Paged(new[] { new { id = Guid.NewGuid(), name = "FR" } })
+                : new LocalServer.Answer { Status = 500 };
+            try
+            {
+                var sfa = DependencyManager.GetRequiredService<CalneLia.Kernel.Model.Site.ISfaService>();
+                var registration = DependencyManager.GetRequiredService<SfaRegistrationPresenter>();
+                string unknown = null, unchosen = null;
+                int offered = 0;
+                WhenShown(registration.View, (find, click) =>
+                {
+                    find("businessId").Text = Guid.NewGuid().ToString();
+                    click("search");
+                    unknown = find("error").Text;
+                    find("businessId").Text = Business.ToString();
+                    click("search");
+                    click("ok");
+                    unchosen = find("error").Text;
+                    var clientManagement = (ComboBox)find("clientManagement");
+                    offered = clientManagement.Items.Count;
+                    clientManagement.SelectedIndex = 0;
+                    ((ComboBox)find("desktop")).SelectedIndex = 1;
+                    click("ok");
+                });
+
+                var signedIn = SiteCoala.siteCoalaClass._CollaborateurConnecte();
+                SiteCoala.siteCoalaClass._CollaborateurConnecte_(null);
+                // Signed out, the owner check refuses as its caller reads it: the inner exception of the result.
+                Assert.StartsWith("Seul l'administrateur", Assert.Throws<AggregateException>(() => registration.IsTheConnectedCollaboratorTheOwner(default).Result).InnerException.Message);
+                SiteCoala.siteCoalaClass._CollaborateurConnecte_(signedIn);
+                Assert.True(registration.CheckNoOtherGeServerHasMigratedAsync(default).Result);
+                registration.View.OpenDialog(null);
+                Assert.Null(failure);
+
+                Assert.StartsWith("Les produits du cabinet n'ont pas pu être lus", unknown);
+                Assert.Equal("Choisissez le produit de gestion des clients et celui de ce poste.", unchosen);
+                Assert.Equal(2, offered);
+                var info = DependencyManager.GetRequiredService<ISfaInfoStorage>().ReadAsync().Result;
+                Assert.Equal((ClientManagement, Tenant, "clientmanagement"), (info.ClientManagementProductInstance.Id, info.ClientManagementProductInstance.TenantId, info.ClientManagementProductInstance.ProductCode));
+                Assert.Equal((Desktop, "desktop"), (info.DesktopProductInstance.Id, info.DesktopProductInstance.ProductCode));
+                Assert.True(sfa.IsSfaRegistered());
+                Assert.False(sfa.IsSfaActivated());
+                Assert.Contains("déjà inscrit", Assert.Throws<AggregateException>(() => registration.CheckNoOtherGeServerHasMigratedAsync(default).Result).InnerException.Message);
+
+                program.Erm.Requests.Clear();
+                var activation = DependencyManager.GetRequiredService<SfaActivationPresenter>();
+                bool? told = null;
+                string refused = null;
+                activation.OnSfaActivatedAction = activated => told = activated;
+                WhenShown(activation.View, (find, click) =>
+                {
+                    click("ok");
+                    refused = find("error").Text;
+                });
+
+                activation.View.OpenDialog(null);
+                Assert.Null(failure);
+
+                var posted = program.Erm.Requests.Where(r => r.Method == "POST").ToList();
+                Assert.Equal(new[] { $"/v2/tenant/{Tenant}/clients", $"/v2/tenant/{Tenant}/clients" }, posted.Select(r => r.Url));
+                Assert.Equal(new[] { "MARTIN", "DURAND" }, posted.Select(r => (string)JObject.Parse(r.Body)["name"]));
+                Assert.False(told);
+                Assert.EndsWith("relancez l'activation.", refused);
+                Assert.True(sfa.IsSfaRegistered());
+                Assert.False(sfa.IsSfaActivated());
+            }
+            finally
+            {
+                program.Erm.Handler = programAnswers;
+            }
+        }
+    }
+}
