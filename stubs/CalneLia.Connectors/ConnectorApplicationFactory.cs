@@ -1,30 +1,41 @@
 // Stand-in for the maker's CalneLia.Connectors library: only the members this project calls.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using System.IO;
+using CalneLia.Core.CloudConnector;
+using CalneLia.Core.Log;
+using CalneLia.Core.Services;
 
 namespace CalneLia.Connectors
 {
-    public class ConnectorApplicationFactory : CalneLia.Core.CloudConnector.IConnectorApplicationFactory
+    /// <summary>
+    /// Builds the connector applications that exchange with a partner rather than through the cloud
+    /// connector's own application types. Here the partner is a folder of the site: an application is
+    /// built for a name whose folder local/connecteurs/NAME exists (the name as its definition file is
+    /// named: spaces as '_', lower case); for any other name the caller's own types apply (null).
+    /// </summary>
+    public class ConnectorApplicationFactory : IConnectorApplicationFactory
     {
-        public CalneLia.Core.CloudConnector.IPayloadGeneratorFactory PayloadGeneratorFactory { get; private set; }
-        public CalneLia.Core.CloudConnector.IPayloadInjectorFactory PayloadInjectorFactory { get; private set; }
+        private readonly ICloudConnectorConfig config;
 
-        /// <summary>The connector's applications are the host's (not part of this suite): none.</summary>
-        public CalneLia.Core.CloudConnector.IConnectorApplication CreateApplication(CalneLia.Core.Log.ILogger logger, Guid companyId, Guid organizationId, Guid applicationId, string applicationName,
-            Tuple<string, CalneLia.Core.CloudConnector.IPayloadFormat> generatorConfig, Tuple<string, CalneLia.Core.CloudConnector.IPayloadFormat> injectorConfig) { return null; }
-
-        /// <summary>Takes the services and settings the callers hand over; it keeps none.</summary>
-        public ConnectorApplicationFactory(params object[] args)
+        public ConnectorApplicationFactory(object payloadGeneratorFactory, object payloadInjectorFactory, ICloudConnectorConfig config)
         {
-            PayloadGeneratorFactory = args.OfType<CalneLia.Core.CloudConnector.IPayloadGeneratorFactory>().FirstOrDefault();
-            PayloadInjectorFactory = args.OfType<CalneLia.Core.CloudConnector.IPayloadInjectorFactory>().FirstOrDefault();
+            PayloadGeneratorFactory = (IPayloadGeneratorFactory)payloadGeneratorFactory;
+            PayloadInjectorFactory = (IPayloadInjectorFactory)payloadInjectorFactory;
+            this.config = config;
         }
 
-        public ConnectorApplicationFactory()
+        public IPayloadGeneratorFactory PayloadGeneratorFactory { get; }
+        public IPayloadInjectorFactory PayloadInjectorFactory { get; }
+
+        public IConnectorApplication CreateApplication(ILogger logger, Guid companyId, Guid organizationId, Guid applicationId, string applicationName,
+            Tuple<string, IPayloadFormat> generatorConfig, Tuple<string, IPayloadFormat> injectorConfig)
         {
+            var folder = Path.Combine(config.RootDirectory, "local", "connecteurs", applicationName.Replace(" ", "_").ToLowerInvariant());
+            if (!Directory.Exists(folder)) return null;
+
+            var generator = generatorConfig == null ? null : PayloadGeneratorFactory.Create(logger, generatorConfig.Item1, "main", generatorConfig.Item2, config);
+            var injector = injectorConfig == null ? null : PayloadInjectorFactory.Create(logger, injectorConfig.Item1, injectorConfig.Item2, config);
+            return new ConnectorApplication(companyId, organizationId, applicationId, applicationName, folder, generator, injector) { Logger = logger };
         }
     }
 }

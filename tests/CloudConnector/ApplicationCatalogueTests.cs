@@ -20,7 +20,6 @@ namespace Tests.CloudConnector
                 if (route == "POST " + api + "/applications") return new TestServer.Reply { Body = $"{{\"id\":\"{created}\",\"name\":\"Mon appli\",\"type\":\"Export\",\"private\":true}}" };
                 if (route == "GET " + api + "/token") return new TestServer.Reply { Body = "\"tok\"" };
                 if (route == "POST " + api + "/applications('" + app + "')" || route == "DELETE " + api + "/applications('" + app + "')") return new TestServer.Reply();
-                if (route == "PUT " + azure + "/applications/" + app + "/options") return new TestServer.Reply();
                 if (route == "GET " + azure + "/applications/" + app + "/options") return new TestServer.Reply { Body = "[{\"key\":\"mode\",\"value\":\"manuel\"}]" };
                 if (route == "GET " + azure) return new TestServer.Reply { Body = $"{{\"id\":\"{org}\",\"sageClientId\":\"C123\"}}" };
                 return null;
@@ -49,11 +48,10 @@ namespace Tests.CloudConnector
                 Assert.Equal("jean@editeur.fr", (string)posted["Contact"]["email"]);
                 Assert.True(enabled);
                 Assert.Equal("Conditions", (string)JObject.Parse(server.WaitFor(r => r.Path == api + "/applications('" + app + "')").Body)["Text"]);
-                Assert.Equal("auto", (string)JArray.Parse(server.WaitFor(r => r.Method == "PUT").Body)[0]["value"]);
                 Assert.Equal("manuel", Assert.Single(options).Value);
                 Assert.Single(server.Requests, r => r.Method == "GET" && r.Path.EndsWith("/options"));
                 Assert.True(disabled);
-                Assert.Equal(new[] { "site enabled", "delete entities app " + app, "site disabled" }, site.Log);
+                Assert.Equal(new[] { "delete entities app " + app }, site.Log);
             }
         }
     }

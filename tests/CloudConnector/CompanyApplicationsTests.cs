@@ -31,7 +31,10 @@ namespace Tests.CloudConnector
             }.ToString());
             File.WriteAllText(Path.Combine(root, "global", "connecteurs", "export_compta.json"), "{\"context\":\"Export\",\"ui\":{},\"generator\":{\"name\":\"gen\"}}");
             File.WriteAllText(Path.Combine(root, "global", "connecteurs", "custom.json"), "{\"context\":\"Accounting\",\"ui\":{}}");
+            Directory.CreateDirectory(Path.Combine(root, "local", "connecteurs", "custom"));
         }
+
+        private const string Batch = "{\"lignes\":[{\"compte\":\"411000\",\"debit\":120.0},{\"compte\":\"706000\",\"credit\":120.0}]}";
 
         private static TestServer NewServer(Guid org, Guid company, Guid import, Guid batch)
         {
@@ -42,7 +45,7 @@ namespace Tests.CloudConnector
                 if (route == $"GET /sdata/cloudconnector/organizations('{org}')/token") return new TestServer.Reply { Body = "\"tok\"" };
                 if (r.Method == "GET" && r.Path.EndsWith("/options")) return new TestServer.Reply { Body = "[]" };
                 if (route == "GET " + queue + "/queues/out/batches/next")
-                    return new TestServer.Reply { Body = "{\"lines\":2}", Headers = { ["Batch-Id"] = batch.ToString(), ["Batch-Type"] = "AccountingPeriod", ["Content-Disposition"] = "attachment; filename=batch.json" } };
+                    return new TestServer.Reply { Body = Batch, Headers = { ["Batch-Id"] = batch.ToString(), ["Batch-Type"] = "AccountingPeriod", ["Content-Disposition"] = "attachment; filename=batch.json" } };
                 if (route == $"PUT {queue}/queues/out/batches/{batch}/acknowledge") return new TestServer.Reply { Status = 204 };
                 if (route == $"PUT {queue}/batches/{batch}/status") return new TestServer.Reply();
                 if (route == "POST /sdata/cloudconnector/imports/report/$publish") return new TestServer.Reply();
@@ -80,7 +83,7 @@ namespace Tests.CloudConnector
                 service.InitializeCompany(company).GetAwaiter().GetResult();
                 var menu = Assert.Single(service.GetCompanyApplicationsMenusForEditor(companyId, "Saisie"));
                 service.SetCompanyApplicationsContext(companyId, "Accounting", () => new PeriodContext { ContextName = "Accounting", AbsolutePath = root });
-                service.SetCompanyApplicationsContext(companyId, "Export", () => new Context { ContextName = "Export" });
+                service.SetCompanyApplicationsContext(companyId, "Export", () => new WrapperContext("Export", company));
                 service.ExecuteCompanyApplicationsInjectsThenGenerates(companyId, "Accounting");
 
                 Assert.Equal(new[] { "Compta Import", "Export Compta", "Custom" }, service.GetLocalApplications(companyId).Select(a => a.Name));
@@ -89,11 +92,12 @@ namespace Tests.CloudConnector
                 Assert.Equal("Compta Import", menu.Application.Name);
                 var archived = JObject.Parse(server.WaitFor(r => r.Path.EndsWith("/$publish")).Body);
                 Assert.Equal(batch, (Guid)archived["batchId"]);
-                Assert.Equal("{\"lines\":2}", (string)JObject.Parse((string)archived["report"])["injected"]);
-                Assert.Equal("{\"lines\":2}", (string)JObject.Parse(server.WaitFor(r => r.Path.EndsWith("/status")).Body)["injected"]);
+                Assert.True(JToken.DeepEquals(JObject.Parse(Batch), JObject.Parse((string)archived["report"])["read"]));
+                Assert.True(JToken.DeepEquals(JObject.Parse(Batch), JObject.Parse(server.WaitFor(r => r.Path.EndsWith("/status")).Body)["read"]));
                 server.WaitFor(r => r.Path.EndsWith("/acknowledge"));
                 var published = server.WaitFor(r => r.Path.EndsWith("/accounting/periods") && r.Path.Contains(export.ToString()));
-                Assert.Contains("generated for Export", published.Body);
+                Assert.Contains("{\"context\":\"Export\",", published.Body);
+                Assert.Contains("\"Id\":\"D1\"", published.Body);
                 server.WaitFor(r => r.Path.EndsWith("/accounting/periods") && r.Path.Contains(import.ToString()));
             }
         }
@@ -120,7 +124,7 @@ namespace Tests.CloudConnector
                 var contract = JObject.Parse(server.WaitFor(r => r.Path.EndsWith("/contracts")).Body);
                 Assert.Equal(import, (Guid)contract["applicationId"]);
                 Assert.Equal(company.CloudConnectorId, (Guid)contract["companyId"]);
-                Assert.Equal(new[] { "company D2", "create app Compta Import", "company enabled" }, site.Log);
+                Assert.Equal(new[] { "company D2", "create app Compta Import" }, site.Log);
                 Assert.Equal("Compta Import", Assert.Single(service.GetLocalApplications(company.CloudConnectorId)).Name);
                 Assert.True(service.IsCompanyApplicationActivated(company.CloudConnectorId, "Import"));
             }

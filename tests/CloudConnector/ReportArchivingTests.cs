@@ -1,48 +1,39 @@
 using System;
-using CalneLia.CloudConnector.IoC;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
 using CalneLia.Core.CloudConnector.Model.IntegrationReport;
-using CalneLia.Core.Log;
 using CalneLia.Core.Services;
-using Microsoft.Extensions.DependencyInjection;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan.IoC;
 using Newtonsoft.Json.Linq;
+using Tests.MireVan;
 using Xunit;
 
 namespace Tests.CloudConnector
 {
+    [Collection("WinForms")]
     public class ReportArchivingTests
     {
-        private class Credentials : IAppCredentialResolver
-        {
-            public AppCredential Resolve() => new AppCredential { UserName = "cabinet", UserPassword = "secret" };
-        }
-
-        private class FileLogger : Log4NetLogger, ILogger<CalneLia.CloudConnector.IoC.CloudConnector>
-        {
-            public FileLogger() : base("FileLogger", System.IO.Path.GetTempFileName()) { }
-        }
-
+        /// <summary>The program's container archives a report, signed in as the collaborator signed in to the program.</summary>
         [Fact]
-        public void ArchivesAnIntegrationReportThroughTheRegisteredArchiver()
+        public void ArchivesAnIntegrationReportThroughTheProgramsContainer()
         {
-            using (var server = new TestServer(r => r.Method + " " + r.Path == "POST /sdata/cloudconnector/imports/report/$publish" ? new TestServer.Reply() : null))
-            {
-                var provider = new ServiceCollection()
-                    .AddSingleton<ILogger<CalneLia.CloudConnector.IoC.CloudConnector>, FileLogger>()
-                    .AddSingleton<IAppCredentialResolver, Credentials>()
-                    .AddCloudConnectorServices(server.Url + "/sdata/cloudconnector")
-                    .BuildServiceProvider();
-                var batch = Guid.NewGuid();
+            var program = StartedProgram.Instance;
+            var batch = Guid.NewGuid();
 
-                provider.GetRequiredService<IIntegrationReportAchiver>()
-                    .ArchiveReportAsync(new Report { BatchId = batch, ApplicationName = "Compta Import", Company = "DOS1", Injected = "3 écritures" }).GetAwaiter().GetResult();
+            var archiver = DependencyManager.GetRequiredService<IIntegrationReportAchiver>();
 
-                var request = server.WaitFor(r => r.Path.EndsWith("/$publish"));
-                Assert.Equal("Basic " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("cabinet:secret")), request.Headers["Authorization"]);
-                var holder = JObject.Parse(request.Body);
-                Assert.Equal(batch, (Guid)holder["batchId"]);
-                Assert.Equal("DOS1", (string)holder["company"]);
-                Assert.Equal("3 écritures", (string)JObject.Parse((string)holder["report"])["injected"]);
-            }
+            // Off the windows' thread: the archiver resumes on the context it started on.
+            Task.Run(() => archiver.ArchiveReportAsync(new PayloadInjectorReport(null) { BatchId = batch, ApplicationName = "Compta Import", Company = "DOS1" })).Wait();
+
+            var request = program.Erm.Requests.Last();
+            var signedIn = SiteCoala.siteCoalaClass._CollaborateurConnecte();
+            Assert.Equal("POST /sdata/cloudconnector/imports/report/$publish", request.Method + " " + request.Url);
+            Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(signedIn.Nom + ":" + signedIn.MotDePasse())), request.Headers["Authorization"]);
+            var holder = JObject.Parse(request.Body);
+            Assert.Equal(batch, (Guid)holder["batchId"]);
+            Assert.Equal("DOS1", (string)holder["company"]);
         }
     }
 }

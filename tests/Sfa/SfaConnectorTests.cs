@@ -69,7 +69,7 @@ namespace Tests.Sfa
                 .AddTransient<ISfaClientCreationPresenter, SfaClientCreationPresenter>()
                 .AddTransient<ISfaClientCreationView, ConfirmingView>()
                 .AddSingleton<ISageControlOwnerResolver, NoOwner>()
-                .AddSingleton<IAppCredentialResolver>(new Credentials())
+                .AddTransient<IAppCredentialResolver, CalneLia.MireVan.IoC.AppCredentialResolver>()
                 .BuildServiceProvider();
         }
 
@@ -319,6 +319,7 @@ namespace Tests.Sfa
                 : r.Url.Contains("/financial-years") ? LocalServer.Ok(new object[] { fy, new { id = nextYear, startDate = "2024-01-01T00:00:00+00:00", endDate = "2024-12-31T00:00:00+00:00" } })
                 : new LocalServer.Answer());
             using var services = Services(server, new Contacts());
+            SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin");
             var period = new Tests.SharedAccounting.FakePeriod { CompanyCode = "LEDGER" + Guid.NewGuid().ToString("N").Substring(0, 6) };
             period.CreateJournal("VT", "Ventes", 'V', Guid.Empty);
             period.CreateAccount("411000", "Clients", Guid.Empty, false);
@@ -430,11 +431,6 @@ namespace Tests.Sfa
             public LogFiles(string site) { folder = site; }
             public string Resolve(string category) => Path.Combine(folder, category + ".log");
             public static string Read() => string.Join("\n", Directory.GetFiles(folder, "*.log").Select(File.ReadAllText));
-        }
-
-        private class Credentials : IAppCredentialResolver
-        {
-            public AppCredential Resolve() => new AppCredential { UserName = "cabinet", UserPassword = "secret" };
         }
 
         private class Role : ICompanyRole

@@ -2,6 +2,7 @@ using FluentValidation;
 using Microsoft.Extensions.DependencyInjection;
 using CalneLia.Core.CloudId;
 using CalneLia.Core.Log;
+using CalneLia.Core.Services;
 using CalneLia.Core.Services.Accounting;
 using CalneLia.MireVan.Controls.Ready;
 using CalneLia.MireVan.Forms.Network;
@@ -95,6 +96,7 @@ namespace CalneLia.MireVan.IoC
                 .AddClientManagementClient(ConfigurerCoala.configurerCoalaClass.ServicesConfig.ClientManagementUrl)
                 .AddNetworkServices()
                 .AddCalneLiaKernelServices()
+                .AddTransient<IAppCredentialResolver, AppCredentialResolver>()
                 .AddCloudConnectorServices(ConfigurerCoala.configurerCoalaClass.GetHttpServerRootUrl() + "/sdata/cloudconnector")
                 .AddCommandHandlers()
                 .AddSolviVanMigrationService();
@@ -183,6 +185,19 @@ namespace CalneLia.MireVan.IoC
         public string Resolve(string category)
         {
             return Path.Combine(EnvironmentHelper.NomRepertoireTemp(), category + ".log");
+        }
+    }
+
+    /// <summary>
+    /// The cloud connector clients sign in as the signed-in collaborator, with the name and password
+    /// App.Start gives CloudConnectorConfig.
+    /// </summary>
+    class AppCredentialResolver : IAppCredentialResolver
+    {
+        public AppCredential Resolve()
+        {
+            var collaborateur = SageSiteCoala.siteCoalaClass._CollaborateurConnecte();
+            return new AppCredential { UserName = collaborateur.Nom, UserPassword = collaborateur.MotDePasse() };
         }
     }
 }
