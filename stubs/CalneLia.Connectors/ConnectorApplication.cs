@@ -109,7 +109,7 @@ namespace CalneLia.Connectors
                 if (report.Status == IntegrationStatus.WaitingForAnotherIntegration) break;
                 report.ApplicationName = name;
                 Directory.CreateDirectory(Path.Combine(folder, "rapports"));
-                File.WriteAllText(Path.Combine(folder, "rapports", Path.GetFileName(file) + ".json"), report.ToJson());
+                File.WriteAllText(Path.Combine(folder, "rapports", Path.ChangeExtension(Path.GetFileName(file), ".json")), report.ToJson());
                 File.Delete(file);
                 Logger?.Info($"{name}: {Path.GetFileName(file)} injected, {report.Status}");
             }
