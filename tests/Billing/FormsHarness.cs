@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 using Xunit;
 
@@ -18,8 +17,9 @@ namespace Tests.Billing
     }
 
     /// <summary>
-    /// Starts the billing module as CopieTableSqlSvr does (no SQL Server on 127.0.0.1), runs a caller
-    /// and records then closes, topmost first, every window that opens meanwhile.
+    /// Starts the billing module through CopieTableSqlSvr's start (no SQL Server on 127.0.0.1), runs a
+    /// caller and records then closes, topmost first, every window that opens meanwhile (the start's
+    /// error box of a window's failed Load among them: closed, the window goes on).
     /// </summary>
     internal static class FormsHarness
     {
@@ -47,13 +47,9 @@ namespace Tests.Billing
                 + "<szTypeActionFrm>" + action + "</szTypeActionFrm><szServerNameSqlSvr>" + SqlServer + "</szServerNameSqlSvr>"
                 + "<szDatabaseNameSqlSvr>GI</szDatabaseNameSqlSvr><szUserIdSqlSvr>sa</szUserIdSqlSvr><szPasswordSqlSvr></szPasswordSqlSvr>"
                 + moreXml + "<szPathCoalaRacine>" + root + "</szPathCoalaRacine><szPathCoalaTemp>" + Path.Combine(root, "temp") + "</szPathCoalaTemp></VALBEDOR>");
-            ArgumentsDAO arguments = new ArgumentsDAO();
-            classes = new ClassesDAO(arguments);
-            arguments.SetClassesDAO(classes);
-            classes.LoadClassesDAO();
-            if (!arguments.bChargerStruArguments("/PATH_FILE_NAME_ARG_XML:" + arg, EnumReadFileCopieTableSqlSvrTxt.No))
+            ArgumentsDAO arguments = CopieTableSqlSvr.Program.Demarrer("/PATH_FILE_NAME_ARG_XML:" + arg, out classes);
+            if (arguments == null)
                 throw new InvalidOperationException("arguments not loaded");
-            arguments.PostInitialize();
             return arguments;
         }
 
@@ -69,14 +65,9 @@ namespace Tests.Billing
             return (arguments, classes);
         }
 
-        /// <summary>Errors that reached Application.ThreadException (e.g. thrown in a form's Load), as type: message.</summary>
-        public static List<string> Errors = new List<string>();
-
         public static List<SeenForm> Run(Action caller)
         {
             List<SeenForm> seen = new List<SeenForm>();
-            Errors.Clear();
-            System.Threading.ThreadExceptionEventHandler onError = (sender, e) => Errors.Add(e.Exception.GetType().Name + ": " + e.Exception.Message + " @ " + e.Exception.StackTrace);
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             HashSet<Form> recorded = new HashSet<Form>();
             Dictionary<Form, int> asked = new Dictionary<Form, int>();
@@ -103,7 +94,6 @@ namespace Tests.Billing
                     top.BeginInvoke((MethodInvoker)(() => top.Dispose())); // its closing handlers failed: dropped
             };
             timer.Start();
-            Application.ThreadException += onError;
             try
             {
                 caller();
@@ -115,7 +105,6 @@ namespace Tests.Billing
             finally
             {
                 timer.Dispose();
-                Application.ThreadException -= onError;
             }
             return seen;
         }
@@ -130,7 +119,7 @@ namespace Tests.Billing
             ArgumentsDAO arguments = Start(action, out classes, "<bDroitsEtatsAccessFrm>1</bDroitsEtatsAccessFrm>" + moreXml);
             List<SeenForm> seen = Run(() => caller(arguments, classes));
             SeenForm form = seen.LastOrDefault(s => s.Type == formType);
-            Assert.True(form != null, formType + " did not open; seen: " + string.Join(", ", seen.Select(s => s.Type)) + "; errors: " + string.Join(" | ", Errors));
+            Assert.True(form != null, formType + " did not open; seen: " + string.Join(", ", seen.Select(s => s.Type)));
             Assert.StartsWith(text, form.Text);
             if (control != null) Assert.Contains(control, form.Controls);
             return form;
