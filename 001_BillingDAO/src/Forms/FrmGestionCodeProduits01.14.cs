@@ -22,6 +22,46 @@ namespace BillingDAO.Forms
             TransfererDatasToStruGestProdLoadFormForProduitTPOrFD(ref strGestProdLoadForm, ref strGestionProduitArg);
 
             LoadDatasForProduitTPAndFD(ref strGestProdLoadForm, ref strGestionProduitArg, true, true);
+            AfficherTabsProduitFrm(strGestionProduitArg.strCaf.vszCafCodeCategorie);
+        }
+
+        /// <summary>
+        /// Shows the product's tabs, which the selection hid: its activity tab, then the tabs of its
+        /// category (the quote tabs only under the PM quote options, as their helpers check).
+        /// </summary>
+        private void AfficherTabsProduitFrm(string szCodeCategorieArg)
+        {
+            AfficherTabPageFrm(ref clsTabActivite01);
+            switch (szCodeCategorieArg)
+            {
+                case "TP":
+                    AfficherTabPageFrm(ref clsTabActivite02);
+                    AfficherTabActivite03Frm();
+                    AfficherTabActivite04Frm();
+                    AfficherTabActivite05Frm();
+                    break;
+                case "FD":
+                    AfficherTabPageFrm(ref clsTabFD02);
+                    break;
+                case "PACKNAM":
+                    AfficherTabPageFrm(ref clsTabPackNam02);
+                    break;
+                case "QUALITATIFNAM":
+                    AfficherTabPageFrm(ref clsTabQualitat02);
+                    break;
+                case "COEFFQUALITATNAM":
+                case "RC":
+                case "RF":
+                    AfficherTabPageFrm(ref clsTabRemise02);
+                    break;
+                case "ECRITURENAM":
+                case "FACTURENAM":
+                case "BU":
+                case "LI":
+                    AfficherTabBULI02Frm();
+                    break;
+            }
+            onglet01.SelectTab(clsTabActivite01.tabPage);
         }
 
         /// <summary>

@@ -1,13 +1,17 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
+using BillingDAO.Libraries;
 
 namespace BillingDAO.Forms
 {
     public partial class FrmMaintenanceSQL02 : Form
     {
         /// <summary>
-        /// The designer's InitializeComponent of this form is not in the first commit, so its
-        /// layout is unknown: this only creates the declared controls that the code sets and wires,
-        /// without placing them.
+        /// The designer's InitializeComponent of this form is not in the first commit: this creates
+        /// the declared controls and lays them out plainly (DispositionFrm01), one tab per task as
+        /// the names of its panels and controls give it, Quitter below. The captions whose text
+        /// the code does not give are not placed.
         /// </summary>
         private void InitializeComponent()
         {
@@ -253,6 +257,240 @@ namespace BillingDAO.Forms
             label74 = new System.Windows.Forms.Label();
             label71 = new System.Windows.Forms.Label();
             label75 = new System.Windows.Forms.Label();
+
+            DispositionFrm01.Nommer(this);
+            SuspendLayout();
+
+            // Lien production / facturation
+            TabPage1.Text = "Production / facturation";
+            Label1.Text = "Date début";
+            Label2.Text = "Date fin";
+            grpLancerProd.Text = "Traitement";
+            optAfficherLignesFacturesProd.Text = "Afficher les lignes de factures sans ligne de production identique";
+            optAfficherLignesProductionProd.Text = "Afficher les lignes de production sans ligne de facture identique";
+            optCorrigerLignesProdNonRefacturables1Prod.Text = "Corriger les lignes de production non refacturables";
+            optCorrigerLignesProductionRefacturables2Prod.Text = "Corriger les lignes de production refacturables (2)";
+            optCorrigerLignesProductionRefacturables3Prod.Text = "Corriger les lignes de production refacturables (3)";
+            DispositionFrm01.Empiler(grpLancerProd, 18, optAfficherLignesFacturesProd, optAfficherLignesProductionProd, optCorrigerLignesProdNonRefacturables1Prod, optCorrigerLignesProductionRefacturables2Prod, optCorrigerLignesProductionRefacturables3Prod);
+            cmdLancerLienProLfa.Text = "Lancer";
+            DispositionFrm01.Empiler(Panel1, 8, Label1, txtDateDebutProd, Label2, txtDateFinProd, grpLancerProd, cmdLancerLienProLfa);
+            DispositionFrm01.Empiler(TabPage1, 8, Panel1);
+
+            // Facturation: the missions chosen, then the test of their invoice generation
+            TabPage2.Text = "Facturation";
+            Label20.Text = "Entité";
+            Label19.Text = "Groupe de facturation";
+            Label18.Text = "Dossier";
+            Label14.Text = "Mission";
+            Label15.Text = "Millésime";
+            Label42.Text = "Date début de mission";
+            Label16.Text = "Date fin de mission";
+            grpStatutMission1Fact.Text = "Verrouillée";
+            optStatutMissVerrouillee1Fact.Text = "Oui";
+            optStatutMissNonVerrouillee2Fact.Text = "Non";
+            optStatutMissVerrouilleeOuPas3Fact.Text = "Oui ou non";
+            DispositionFrm01.Empiler(grpStatutMission1Fact, 18, optStatutMissVerrouillee1Fact, optStatutMissNonVerrouillee2Fact, optStatutMissVerrouilleeOuPas3Fact);
+            grpStatutMission2Fact.Text = "Transférée";
+            optStatutMissTransferee1Fact.Text = "Oui";
+            optStatutMissNonTransferee2Fact.Text = "Non";
+            optStatutMissTransfereeOuPas3Fact.Text = "Oui ou non";
+            DispositionFrm01.Empiler(grpStatutMission2Fact, 18, optStatutMissTransferee1Fact, optStatutMissNonTransferee2Fact, optStatutMissTransfereeOuPas3Fact);
+            grpStatutMission3Fact.Text = "Clôturée";
+            optStatutMissCloturee1Fact.Text = "Oui";
+            optStatutMissNonCloturee2Fact.Text = "Non";
+            optStatutMissClotureeOuPas3Fact.Text = "Oui ou non";
+            DispositionFrm01.Empiler(grpStatutMission3Fact, 18, optStatutMissCloturee1Fact, optStatutMissNonCloturee2Fact, optStatutMissClotureeOuPas3Fact);
+            grpStatutMission2Fact.Left = grpStatutMission1Fact.Right + 8;
+            grpStatutMission3Fact.Left = grpStatutMission2Fact.Right + 8;
+            DispositionFrm01.Empiler(Panel2, 8, Label20, dbcCodeEntiteFact, Label19, dbcGroupeFacturationFact, Label18, dbcDossierClientFact, Label14, dbcCodeLibelleMissionFact, Label15, dbcMillesimeFact,
+                Label42, txtDateDebutMissionFact, Label16, txtDateFinMissionFact);
+            int yStatutsFact = Panel2.Height;
+            foreach (GroupBox groupBox in new[] { grpStatutMission1Fact, grpStatutMission2Fact, grpStatutMission3Fact })
+            {
+                groupBox.Top = yStatutsFact;
+                Panel2.Controls.Add(groupBox);
+            }
+            Panel2.Size = new Size(Math.Max(Panel2.Width, grpStatutMission3Fact.Right + 8), grpStatutMission1Fact.Bottom + 8);
+            cmdEditerMissionsFact.Text = "Éditer les missions";
+            DispositionFrm01.Empiler(Panel3, 4, cmdEditerMissionsFact);
+            Label11.Text = "Date début de période";
+            Label12.Text = "Date fin de période";
+            chkComparerToutesReglesFact.Text = "Comparer toutes les règles";
+            lblTesterGenerationFactures.Text = "Tester la génération des factures";
+            cmdTesterGenerFact.Text = "Tester";
+            DispositionFrm01.Empiler(Panel4, 4, Label11, txtDateDebutPeriodeFact, Label12, txtDateFinPeriodeFact, chkComparerToutesReglesFact, cmdAideComparerToutesReglesFact, lblTesterGenerationFactures, cmdTesterGenerFact);
+            DispositionFrm01.Empiler(TabPage2, 8, Panel2, Panel3, Panel4);
+
+            // Missions: the missions chosen, then the test or correction to run on them
+            TabPage3.Text = "Missions";
+            Label27.Text = "Entité";
+            Label26.Text = "Groupe de facturation";
+            Label24.Text = "Dossier";
+            Label23.Text = "Mission";
+            Label22.Text = "Millésime";
+            Label21.Text = "Catégorie de règle";
+            Label41.Text = "Date début de mission";
+            Label33.Text = "Date fin de mission";
+            grpStatutMission1Miss01.Text = "Verrouillée";
+            optStatutMissVerrouillee1Miss01.Text = "Oui";
+            optStatutMissNonVerrouillee2Miss01.Text = "Non";
+            optStatutMissVerrouilleeOuPas3Miss01.Text = "Oui ou non";
+            DispositionFrm01.Empiler(grpStatutMission1Miss01, 18, optStatutMissVerrouillee1Miss01, optStatutMissNonVerrouillee2Miss01, optStatutMissVerrouilleeOuPas3Miss01);
+            grpStatutMission2Miss01.Text = "Transférée";
+            optStatutMissTransferee1Miss01.Text = "Oui";
+            optStatutMissNonTransferee2Miss01.Text = "Non";
+            optStatutMissTransfereeouPas3Miss01.Text = "Oui ou non";
+            DispositionFrm01.Empiler(grpStatutMission2Miss01, 18, optStatutMissTransferee1Miss01, optStatutMissNonTransferee2Miss01, optStatutMissTransfereeouPas3Miss01);
+            grpStatutMission3Miss01.Text = "Clôturée";
+            optStatutMissCloturee1Miss01.Text = "Oui";
+            optStatutMissNonCloturee2Miss01.Text = "Non";
+            optStatutMissClotureeOuPas3Miss01.Text = "Oui ou non";
+            DispositionFrm01.Empiler(grpStatutMission3Miss01, 18, optStatutMissCloturee1Miss01, optStatutMissNonCloturee2Miss01, optStatutMissClotureeOuPas3Miss01);
+            optMissTesterDateDebFinMission.Text = "Tester les dates début et fin de mission";
+            optMissCorrigerDateDebFinMission.Text = "Corriger les dates début et fin de mission";
+            lblTxtDateDebMissNbreAnneesMaxAvantMill.Text = "Nombre d'années maximum avant le millésime";
+            lblTxtDateFinMissNbreAnneesMaxApresMill.Text = "Nombre d'années maximum après le millésime";
+            lblTxtDureeMaxPeriodeMission.Text = "Durée maximum de la mission";
+            optMissTesterDateDebFinBudget.Text = "Tester les dates début et fin de budget";
+            optMissCorrigerDateDebFinBudget.Text = "Corriger les dates début et fin de budget";
+            lblTxtNbreMoisAvantDateDebutMission.Text = "Nombre de mois avant la date début de mission";
+            lblTxtNbreMoisApresDateFinMission.Text = "Nombre de mois après la date fin de mission";
+            optMissTesterReglesEnDouble.Text = "Tester les règles en double";
+            optMissSupprimerReglesEnDouble.Text = "Supprimer les règles en double";
+            optMissTesterReconductionMissions.Text = "Tester la reconduction des missions";
+            optMissTesterMissionsTransfNonVerr.Text = "Tester les missions transférées non verrouillées";
+            optMissEditerMissionsEtat.Text = "Éditer les missions (état)";
+            optMissEditerMissionsGrille.Text = "Éditer les missions (grille)";
+            optMissSupprimerMissions.Text = "Supprimer les missions";
+            cmdMissLancer.Text = "Lancer";
+            DispositionFrm01.Empiler(Panel5, 8, Label27, dbcCodeEntiteMiss01, Label26, dbcGroupeFacturationMiss01, Label24, dbcDossierClientMiss01, Label23, dbcCodeLibelleMissionMiss01, Label22, dbcMillesimeMiss01,
+                Label21, txtCategorieRegleMiss01, Label41, txtDateDebutMissionMiss01, Label33, txtDateFinMissionMiss01);
+            int yStatutsMiss = Panel5.Height;
+            foreach (GroupBox groupBox in new[] { grpStatutMission1Miss01, grpStatutMission2Miss01, grpStatutMission3Miss01 })
+            {
+                groupBox.Top = yStatutsMiss;
+                Panel5.Controls.Add(groupBox);
+            }
+            grpStatutMission2Miss01.Left = grpStatutMission1Miss01.Right + 8;
+            grpStatutMission3Miss01.Left = grpStatutMission2Miss01.Right + 8;
+            DispositionFrm01.Empiler(Panel5, grpStatutMission1Miss01.Bottom + 8, optMissTesterDateDebFinMission, cmdAideTesterDatesMission, optMissCorrigerDateDebFinMission, cmdAideCorrigerDatesMission,
+                lblTxtDateDebMissNbreAnneesMaxAvantMill, txtDateDebMissNbreAnneesMaxAvantMill, lblTxtDateFinMissNbreAnneesMaxApresMill, txtDateFinMissNbreAnneesMaxApresMill, lblTxtDureeMaxPeriodeMission, txtDureeMaxPeriodeMission,
+                optMissTesterDateDebFinBudget, cmdAideTesterDatesBudget, optMissCorrigerDateDebFinBudget, cmdAideCorrigerDatesBudget,
+                lblTxtNbreMoisAvantDateDebutMission, txtNbreMoisAvantDateDebutMission, lblTxtNbreMoisApresDateFinMission, txtNbreMoisApresDateFinMission,
+                optMissTesterReglesEnDouble, cmdAideTesterReglesDoubleMiss01, optMissSupprimerReglesEnDouble, cmdAideSupprimerReglesDoubleMiss01, optMissTesterReconductionMissions, cmdAideTesterRecondMiss01,
+                optMissTesterMissionsTransfNonVerr, cmdAideTesterMissTransfMiss01, optMissEditerMissionsEtat, cmdAideMissEditerMissionsEtat, optMissEditerMissionsGrille, cmdAideMissEditerMissionsGrille,
+                optMissSupprimerMissions, cmdAideMissSupprimerMissions, cmdMissLancer);
+            Panel5.Width = Math.Max(Panel5.Width, grpStatutMission3Miss01.Right + 8);
+            DispositionFrm01.Empiler(TabPage3, 8, Panel5);
+
+            // Effacer les données d'une entité ou d'un groupe
+            TabPage4.Text = "Effacer";
+            Label35.Text = "Entité";
+            Label34.Text = "Groupe de facturation";
+            chkRazGestionCabinet.Text = "Effacer les données de gestion cabinet";
+            chkRazBudgetsPlannings.Text = "Effacer les budgets et plannings";
+            chkRazLettreMissionSimplifiee.Text = "Effacer les lettres de mission simplifiées";
+            chkRazMissions.Text = "Effacer les missions";
+            chkRazGroupesFacturation.Text = "Effacer les groupes de facturation";
+            chkRazLibellesMissionNonUtilises.Text = "Effacer les libellés de mission non utilisés";
+            chkRazMillesimesMissionNonUtilises.Text = "Effacer les millésimes de mission non utilisés";
+            chkRazARTempsChgtMission.Text = "Effacer les accusés de réception des changements de mission";
+            chkRazLibellesCommentaires.Text = "Effacer les libellés commentaires";
+            chkRazExercicesComptables.Text = "Effacer les exercices comptables";
+            chkRazSemCldTypeCldColl.Text = "Effacer les semaines types des calendriers des collaborateurs";
+            cmdEffacerRaz.Text = "Effacer";
+            DispositionFrm01.Empiler(Panel9, 8, Label35, dbcCodeEntiteEffacer, Label34, dbcCodeGroupeEffacer, chkRazGestionCabinet, chkRazBudgetsPlannings, chkRazLettreMissionSimplifiee,
+                chkRazLettreMissionDevisPMDossiers, chkRazModeleMissionDevisPM, chkRazMissions, chkRazGroupesFacturation, chkRazLibellesMissionNonUtilises, chkRazMillesimesMissionNonUtilises,
+                chkRazARTempsChgtMission, chkRazLibellesCommentaires, chkRazExercicesComptables, cmdAideRazExercicesComptables, chkRazSemCldTypeCldColl, cmdAideChkRazSemCldTypeCldColl, cmdEffacerRaz);
+            // Their captions come with the Load (longest of the list)
+            chkRazLettreMissionDevisPMDossiers.Width = chkRazModeleMissionDevisPM.Width = 420;
+            DispositionFrm01.Empiler(TabPage4, 8, Panel9);
+
+            // MP100
+            TabPage5.Text = "MP100";
+            Label45.Text = "Entité";
+            cmdDegriserMP100.Text = "Dégriser";
+            DispositionFrm01.Empiler(Panel10, 8, Label45, dbcCodeEntiteMP100, cmdDegriserMP100);
+            DispositionFrm01.Empiler(TabPage5, 8, Panel10);
+
+            // RUM des mandats SEPA
+            tabPageSepaRUM.Text = "SEPA RUM";
+            Label32.Text = "Entité";
+            cmdEffacerSepaRUM.Text = "Effacer les données RUM";
+            DispositionFrm01.Empiler(Panel6, 8, Label32, dbcCodeEntiteSepaRUM, cmdEffacerSepaRUM);
+            DispositionFrm01.Empiler(tabPageSepaRUM, 8, Panel6);
+
+            // Statut des lignes de production: the lines chosen, then their new statuses
+            TabPage6.Text = "Statut production";
+            Label56.Text = "Entité";
+            Label55.Text = "Groupe de facturation";
+            Label54.Text = "Dossier";
+            Label53.Text = "Mission";
+            Label52.Text = "Millésime";
+            Label48.Text = "Collaborateur";
+            Label49.Text = "Date début";
+            Label51.Text = "Date fin";
+            Label57.Text = "Catégorie";
+            Label61.Text = "Code type de produit";
+            Label60.Text = "Libellé type de produit";
+            Label59.Text = "Code produit";
+            Label58.Text = "Libellé produit";
+            cmdChoixProduitStatProd.Text = "Choisir le produit";
+            DispositionFrm01.Empiler(Panel12, 4, Label61, txtProPrdCodeTypeProduit, Label60, txtProPrdLibelleTypeProduit, Label59, txtProPrdCodeProduit, Label58, txtProPrdLibelleProduit, cmdChoixProduitStatProd);
+            grpStatProd01Facturation.Text = "Facturation";
+            optStatProd01SansChangement.Text = "Sans changement";
+            optStatProd01LigneAFacturer.Text = "Ligne à facturer";
+            optStatProd01LigneAFacturerUlterieurement.Text = "Ligne à facturer ultérieurement";
+            lblTxtProDateFacturationUlterieure.Text = "Date de facturation ultérieure";
+            optStatProd01LigneFacturee.Text = "Ligne facturée";
+            optStatProd01LigneNonFacturable.Text = "Ligne non facturable";
+            DispositionFrm01.Empiler(grpStatProd01Facturation, 18, optStatProd01SansChangement, optStatProd01LigneAFacturer, optStatProd01LigneAFacturerUlterieurement, lblTxtProDateFacturationUlterieure,
+                txtProDateFacturationUlterieure, optStatProd01LigneFacturee, optStatProd01LigneNonFacturable);
+            grpStatProd02Valorisation.Text = "Valorisation";
+            optStatProd02SansChangement.Text = "Sans changement";
+            optStatProd02LigneValorisable.Text = "Ligne valorisable";
+            optStatProd02LigneNonValorisable.Text = "Ligne non valorisable";
+            DispositionFrm01.Empiler(grpStatProd02Valorisation, 18, optStatProd02SansChangement, optStatProd02LigneValorisable, optStatProd02LigneNonValorisable);
+            cmdLancerModifStatutProduction.Text = "Modifier le statut";
+            DispositionFrm01.Empiler(Panel11, 8, Label56, dbcCodeEntiteSelProd, Label55, dbcGroupeFacturationSelProd, Label54, dbcDossierClientSelProd, Label53, dbcCodeLibelleMissionSelProd, Label52, dbcMillesimeSelProd,
+                Label48, dbcCodeCollaboSelProd, Label49, txtDateDebutSelProd, Label51, txtDateFinSelProd, Label57, dbcProCafChoixCategorie, Panel12, grpStatProd01Facturation, grpStatProd02Valorisation, cmdLancerModifStatutProduction);
+            DispositionFrm01.Empiler(TabPage6, 8, Panel11);
+
+            // Requête SQL
+            tabPageRequeteSQL.Text = "Requête SQL";
+            Label64.Text = "Requête SQL";
+            txtRequeteSQL.Multiline = true;
+            txtRequeteSQL.ScrollBars = ScrollBars.Both;
+            txtRequeteSQL.Size = new Size(520, 300);
+            cmdExecuteReqSQL.Text = "Exécuter";
+            DispositionFrm01.Empiler(tabPageRequeteSQL, 8, Label64, txtRequeteSQL, cmdExecuteReqSQL);
+
+            // Clôture définitive
+            tabPageClotureDefinitive.Text = "Clôture définitive";
+            label65.Text = "Clôturer les groupes de facturation";
+            cmdCloturerGroupesFacturation.Text = "Clôturer";
+            DispositionFrm01.Empiler(panel7, 4, label65, cmdCloturerGroupesFacturation);
+            LblTxtDateMaximumCloture.Text = "Date maximum de clôture";
+            cmdClotureDefinitiveFacturation.Text = "Clôture définitive";
+            DispositionFrm01.Empiler(panel8, 4, LblTxtDateMaximumCloture, TxtDateMaximumCloture, cmdClotureDefinitiveFacturation);
+            DispositionFrm01.Empiler(tabPageClotureDefinitive, 8, panel7, panel8);
+
+            foreach (TabPage tabPage in new TabPage[] { TabPage1, TabPage2, TabPage3, TabPage4, TabPage5, tabPageSepaRUM, TabPage6, tabPageRequeteSQL, tabPageClotureDefinitive })
+            {
+                tabPage.AutoScroll = true;
+                TabStripControl.TabPages.Add(tabPage);
+            }
+            TabStripControl.SetBounds(4, 4, 812, 600);
+            TabStripControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            cmdQuitter.Text = "&Quitter";
+            cmdQuitter.SetBounds(701, 610, 115, 29);
+            cmdQuitter.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            ClientSize = new Size(820, 645);
+            Controls.Add(TabStripControl);
+            Controls.Add(cmdQuitter);
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "Maintenance Base SQL : production, facturation, missions";
+            ResumeLayout(false);
         }
     }
 }
