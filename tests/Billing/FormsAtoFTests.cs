@@ -192,18 +192,18 @@ namespace Tests.Billing
         [InlineData("FrmChoixTypeFacture01", null, "Type de facture")]
         [InlineData("FrmCreerBudgetRafale01", "panelCompteur01", "Création des budgets des temps - Sélection des dossiers")]
         [InlineData("FrmCreerMissionsRafale01", "chkAjoutMissAvecActivitesBudgetModele", "Création des missions avec le modèle")]
-        [InlineData("FrmChoixGroupeDossier01", null, "FrmChoixGroupeDossier01")]
+        [InlineData("FrmChoixGroupeDossier01", "dbcChoix", "Choix du groupe de dossiers")]
         [InlineData("FrmFactuEtats02", "chkPrendreEnCompteJournauxAN", "Grand livre client")]
         [InlineData("FrmFacturationAnp01", "panelCompteur01", "Saisie des temps : état des activités non prévues/exceptionnelles")]
         [InlineData("FrmAttachDatabase01", "cmdEmplacementBase", "Emplacement des fichiers de la base de données")]
-        [InlineData("FrmChoixEtatForImprFac01", null, "FrmChoixEtatForImprFac01")]
+        [InlineData("FrmChoixEtatForImprFac01", "chkFactureDocumentPrincipal", "Choix des documents de la facture à imprimer")]
         [InlineData("FrmChoixCategorie01", null, "Choix d'une catégorie")]
         [InlineData("FrmChoixCollabo01", null, "Choix d'un collaborateur")]
         [InlineData("FrmChoixCollabo03", null, "Choix d'un collaborateur")]
         [InlineData("FrmChoixCommentaire01", "dbcChoix", "Choix du libellé")]
-        [InlineData("FrmChoixCompte02", null, "FrmChoixCompte02")]
+        [InlineData("FrmChoixCompte02", "dbcChoix", "Choix du compte")]
         [InlineData("FrmChoixDocxForFiliere01", null, "Choix du document de la filière")]
-        [InlineData("FrmChoixDossier02", null, "FrmChoixDossier02")]
+        [InlineData("FrmChoixDossier02", "dbcChoix", "Choix du dossier")]
         [InlineData("FrmChoixGroupeFacturation01", "dbcChoix", "Choix du groupe de facturation")]
         [InlineData("FrmChoixGroupeFacturation02", "dbcChoix", "Choix du groupe de facturation")]
         [InlineData("FrmChoixJourCalendrier01", "calJour", "Choix du jour")]
@@ -214,7 +214,7 @@ namespace Tests.Billing
         [InlineData("FrmChoixProduit02", "dbcActiviteSelectCode", "Choix du produit")]
         [InlineData("FrmChoixProduit04", "ListView1", "Choix du produit")]
         [InlineData("FrmChoixProduit05", null, "Choix d'un produit")]
-        [InlineData("FrmChoixSectionAnalytique02", null, "FrmChoixSectionAnalytique02")]
+        [InlineData("FrmChoixSectionAnalytique02", "dbcChoix", "Choix de la section analytique")]
         [InlineData("FrmChoixSemaineType01", "dbcSemaineType", "Choix de la semaine type")]
         public void OpensAsItsCallerCreatesIt(string form, string control, string text)
         {
@@ -223,6 +223,23 @@ namespace Tests.Billing
                 using (Form f = (Form)Activator.CreateInstance(typeof(FrmFactureModif01).Assembly.GetType("BillingDAO.Forms." + form), a, c))
                     f.ShowDialog();
             });
+        }
+
+        // ARCH_DESARCH_DOSS_GRPDOSS: the group picker offers the groups of the client Coala.ini
+        // (plain entries), without the inactive files' group for a user who is not a system user.
+        [Fact]
+        public void GroupPickerOffersTheClientCoalaIniGroups()
+        {
+            string client = Path.Combine(Path.GetTempPath(), "bgrp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(client);
+            File.WriteAllText(Path.Combine(client, "Coala.Ini"), "[Configuration]\r\nDISQUES=L1 " + client + "\r\nDOSSIERS=\"GRP1\":L1\\GRP1;\"DOSSIERS INACTIFS\":L1\\INACTIFS\r\n");
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("ARCH_DESARCH_DOSS_GRPDOSS", out c, "<szPathRacineCoalaExe>" + client + "</szPathRacineCoalaExe>");
+            using (FrmChoixGroupeDossier01 form = new FrmChoixGroupeDossier01(a, c) { gbWithoutDossiersInactifs = true })
+            {
+                form.Show();
+                Assert.Equal(new[] { "GRP1" }, ((ComboBox)form.Controls.Find("dbcChoix", true)[0]).Items.Cast<string>());
+            }
         }
 
         // FactureManuelle02.LancerOuvrirFormAjoutAvoirFacture reads the sold invoice first; the

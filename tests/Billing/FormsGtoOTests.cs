@@ -37,9 +37,9 @@ namespace Tests.Billing
         // These jobs run only on a fully installed site (the flag abNewLifeFlagMajStruBaseOthDatFrm).
         [Theory]
         [InlineData("INSTALL_AUTRE_INSTANCE_SQL_PORTABLE", "FrmInstanceSqlPortable01", "grpDefinitionInstance", "Installation de l'instance Sql Server du portable")]
-        [InlineData("MAJ_INSTALL_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur01", null, "FrmInstanceSqlServeur01")]
-        [InlineData("MAJ_MODIFY_IDENTIF_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur02", null, "FrmInstanceSqlServeur02")]
-        [InlineData("MAINTENANCE_BASESQL_SERVEUR", "FrmMaintenanceBaseSql", null, "FrmMaintenanceBaseSql")]
+        [InlineData("MAJ_INSTALL_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur01", "txtPathDatabaseGI", "Installation de l'instance Sql Server du serveur")]
+        [InlineData("MAJ_MODIFY_IDENTIF_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur02", "txtPassWordSaSql", "Modifier les identifiants Sql Server du serveur")]
+        [InlineData("MAINTENANCE_BASESQL_SERVEUR", "FrmMaintenanceBaseSql", "optActiveAutoShrink", "Maintenance de la base SQL")]
         public void SqlServerWindowsOpenFromTheirActionCodesOnAnInstalledSite(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action,

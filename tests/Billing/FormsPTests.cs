@@ -124,6 +124,7 @@ namespace Tests.Billing
         [InlineData("FrmPrelvtSEPA06", "panelGrid01", "Impression du mandat SEPA")]
         [InlineData("FrmPrelvtSEPA07", "cmdAnnuler", "Affecter une date de signature")]
         [InlineData("FrmPrelvtSEPA08", "cmdAnnuler", "Corriger les mandats SEPA")]
+        [InlineData("FrmPrelvtSEPA09", "dtgCorrMandatsSepa", "Corriger les mandats SEPA")]
         [InlineData("FrmPriberelCalend02", "cmdYearSvt", "FrmPriberelCalend02")]
         [InlineData("FrmPriberelCalend03", "cmdAffecterHeuresSemaine", "FrmPriberelCalend03")]
         [InlineData("FrmPriberelEquipes01", "cmdPlanningCollabo", "")]
@@ -140,6 +141,7 @@ namespace Tests.Billing
         [InlineData("FrmPriberelLettMiss04", "dbcCommentaire", "")]
         [InlineData("FrmPriberelLettMiss05", "dbcCodeEntiteSelMis", "Liste des factures")]
         [InlineData("FrmPeriodeChevFOAC01", "cmdValider", "Chevauchement de périodes")]
+        [InlineData("FrmPlanChargeColl01", "dtgPlanChargeColl", "Plan de charge des collaborateurs")]
         public void OpensAsItsCallerCreatesIt(string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => Create(form, a, c).Show());
@@ -155,6 +157,7 @@ namespace Tests.Billing
                 case "FrmPrelvtSEPA06": return new FrmPrelvtSEPA06(a, c) { gszCodeEntiteFrm = "ENT1", gvlYearPrlvtFrm = 2024 };
                 case "FrmPrelvtSEPA07": return new FrmPrelvtSEPA07(a, c) { gszCodeEntiteFrm = "ENT1", gvlYearPrlvtFrm = 2024 };
                 case "FrmPrelvtSEPA08": return new FrmPrelvtSEPA08(a, c) { gszCodeEntiteFrm = "ENT1", gvlYearPrlvtFrm = 2024 };
+                case "FrmPrelvtSEPA09": return new FrmPrelvtSEPA09(a, c) { gszCodeEntiteFrm = "ENT1", gvlNoEnregDosEntiteFrm = 1, gvlYearPrlvtFrm = 2024 };
                 case "FrmPriberelCalend02": return new FrmPriberelCalend02(a, c) { gvMoisSelectionneFrm = month, gszTypeTraitement = "CALENDRIERS_TYPE_PRIBEREL" };
                 case "FrmPriberelCalend03": return new FrmPriberelCalend03(a, c) { gszTypeTraitement = "SEMAINES_TYPE_PRIBEREL" };
                 case "FrmPriberelEquipes01": return new FrmPriberelEquipes01(a, c) { gvMoisSelectionneFrm = month };
@@ -170,6 +173,7 @@ namespace Tests.Billing
                 case "FrmPriberelLettMiss03": return new FrmPriberelLettMiss03(a, c) { gbLigneAFacturerVpdFrm = true };
                 case "FrmPriberelLettMiss04": return new FrmPriberelLettMiss04(a, c) { gEnumCommentairesFactVpdFrm = EnumCommentairesFact.CommentaireFacturationProduction, gbControlsEnabledVpdFrm = true, gszLibelleCommentaireVpdFrm = "texte" };
                 case "FrmPriberelLettMiss05": return new FrmPriberelLettMiss05(a, c) { gszCodeDossierVpdFrm = "DOS1", gszNomDossierVpdFrm = "Dossier", gbOneDossierVpdFrm = true, gvlYearCurrentVpdFrm = 2024 };
+                case "FrmPlanChargeColl01": return new FrmPlanChargeColl01(a, c) { gvDateDebutFrm = new DateTime(2024, 1, 1), gvDateFinFrm = month.AddMonths(11) };
                 default: return new FrmPeriodeChevFOAC01(a, c);
             }
         }

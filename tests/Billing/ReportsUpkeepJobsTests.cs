@@ -195,18 +195,6 @@ namespace Tests.Billing
             Assert.Contains("Traitement impossible", UpkeepJob.Log(root));
         }
 
-        // With it, the instance jobs open their windows.
-        [Theory]
-        [InlineData("MAJ_MODIFY_IDENTIF_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur02")]
-        [InlineData("MAINTENANCE_BASESQL_SERVEUR", "FrmMaintenanceBaseSql")]
-        [InlineData("MAJ_INSTALL_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur01")]
-        [InlineData("INSTALL_AUTRE_INSTANCE_SQL_PORTABLE", "FrmInstanceSqlPortable01")]
-        public void InstanceJobsOpenTheirWindow(string action, string form)
-        {
-            FormsHarness.Opens(form, null, "", (a, c) => new TypeActionDAO(a, c).SwitchMain(), action,
-                "<abNewLifeFlagMajStruBaseOthDatFrm>1</abNewLifeFlagMajStruBaseOthDatFrm>");
-        }
-
         // The base settings ask for confirmation first; refused, nothing reaches the server.
         [Theory]
         [InlineData("ACTIVE_AUTOSHRINK_DATABASE_GI", "Activer la réduction automatique")]

@@ -1,16 +1,12 @@
-using System;
-using System.Windows.Forms;
-using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 
 namespace BillingDAO.Forms
 {
     /// <summary>
-    /// Picker of an account. The form is not in the first commit: only the members its caller
-    /// (Others/Comptes01.cs) sets and reads stand here; the window holds no controls and its results keep
-    /// their defaults (not validated).
+    /// Picker of an account (Others/Comptes01.cs): the accounts of the query its caller hands (gszQryForComptesVpdFrm),
+    /// with the analytic section it was entered with; the caller reads gbValiderResFrm and the account in gszCompteResFrm.
     /// </summary>
-    public partial class FrmChoixCompte02 : Form
+    public partial class FrmChoixCompte02 : FrmChoixListe01
     {
         public string gszCodeEntiteVpdFrm;
         public string gszCodeSectionAnalytiqueVpdFrm;
@@ -21,14 +17,33 @@ namespace BillingDAO.Forms
         public bool gbValiderResFrm;
         public string gszCompteResFrm;
 
-        private ArgumentsDAO ArgumentsDAO { get; set; }
-        private ClassesDAO ClassesDAO { get; set; }
-
         public FrmChoixCompte02(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+            : base(myArgumentsDAO, myClassesDAO, "Choix du compte", "Compte")
         {
-            ArgumentsDAO = myArgumentsDAO;
-            ClassesDAO = myClassesDAO;
-            Text = "FrmChoixCompte02";
+        }
+
+        protected override void LoadChoixFrm()
+        {
+            gbValiderResFrm = false;
+            gszCompteResFrm = null;
+            if (ClassesDAO.CopyLibrary.szNullVide(gszCodeSectionAnalytiqueVpdFrm).Length > 0)
+            {
+                lblListe.Text = "Compte (section analytique " + ClassesDAO.Library.szRenvChaineWith2Chaines(ClassesDAO.CopyLibrary.szNullVide(gszLibelleSectionAnalytiqueVpdFrm), gszCodeSectionAnalytiqueVpdFrm) + ")";
+            }
+            LoadListeWithQry(gszQryForComptesVpdFrm, "Comptes", "cptLibelleCompte001", "cptCompte");
+        }
+
+        protected override bool bValiderChoixFrm()
+        {
+            string szCompte = szValeurChoisie();
+            if (szCompte.Length == 0)
+            {
+                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un compte", this.Text);
+                return false;
+            }
+            gszCompteResFrm = szCompte;
+            gbValiderResFrm = true;
+            return true;
         }
     }
 }

@@ -1,30 +1,41 @@
-using System;
-using System.Windows.Forms;
-using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 
 namespace BillingDAO.Forms
 {
     /// <summary>
-    /// Picker of a file (dossier). The form is not in the first commit: only the members its caller
-    /// (Dossiers/ClsChoixDossier02.cs) sets and reads stand here; the window holds no controls and its results keep
-    /// their defaults (not validated).
+    /// Picker of a file (Dossiers/ClsChoixDossier02.cs), as FrmChoixDossier01: the files of the query its caller
+    /// hands (gszQryForDossiersVpdFrm); the caller reads gbValiderResFrm and the chosen code in gvszCodeDossierResFrm.
     /// </summary>
-    public partial class FrmChoixDossier02 : Form
+    public partial class FrmChoixDossier02 : FrmChoixListe01
     {
         public bool gbDossierObligatoireVpdFrm;
         public string gszQryForDossiersVpdFrm;
         public bool gbValiderResFrm;
         public string gvszCodeDossierResFrm;
 
-        private ArgumentsDAO ArgumentsDAO { get; set; }
-        private ClassesDAO ClassesDAO { get; set; }
-
         public FrmChoixDossier02(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+            : base(myArgumentsDAO, myClassesDAO, "Choix du dossier", "Dossier")
         {
-            ArgumentsDAO = myArgumentsDAO;
-            ClassesDAO = myClassesDAO;
-            Text = "FrmChoixDossier02";
+        }
+
+        protected override void LoadChoixFrm()
+        {
+            gbValiderResFrm = false;
+            gvszCodeDossierResFrm = null;
+            LoadListeWithQry(gszQryForDossiersVpdFrm, "Dossiers", "dosNomCodeDossier001", "dosCodeDossier");
+        }
+
+        protected override bool bValiderChoixFrm()
+        {
+            string szCode = szValeurChoisie();
+            if (szCode.Length == 0 && gbDossierObligatoireVpdFrm)
+            {
+                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner un dossier", this.Text);
+                return false;
+            }
+            gvszCodeDossierResFrm = szCode.Length == 0 ? null : szCode;
+            gbValiderResFrm = true;
+            return true;
         }
     }
 }

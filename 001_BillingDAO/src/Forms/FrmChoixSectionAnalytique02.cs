@@ -1,16 +1,15 @@
-using System;
-using System.Windows.Forms;
+using System.Data;
 using BillingDAO.ConstantsTypes;
 using BillingDAO.Libraries;
 
 namespace BillingDAO.Forms
 {
     /// <summary>
-    /// Picker of an analytic section. The form is not in the first commit: only the members its caller
-    /// (Others/Comptes01.cs) sets and reads stand here; the window holds no controls and its results keep
-    /// their defaults (not validated).
+    /// Picker of an analytic section (Others/Comptes01.cs): the sections of the query its caller hands
+    /// (gszQryForSectAnaVpdFrm), shown by label or by code as gEnumCodeSectionAnalytiqueSaisieVpdFrm says; the caller
+    /// reads gbValiderResFrm and the section's code and label in gszCodeSectAnaResFrm and gszLibelleSectAnaResFrm.
     /// </summary>
-    public partial class FrmChoixSectionAnalytique02 : Form
+    public partial class FrmChoixSectionAnalytique02 : FrmChoixListe01
     {
         public string gszCodeEntiteVpdFrm;
         public string gszCodeSectionAnalytiqueVpdFrm;
@@ -22,14 +21,31 @@ namespace BillingDAO.Forms
         public string gszCodeSectAnaResFrm;
         public string gszLibelleSectAnaResFrm;
 
-        private ArgumentsDAO ArgumentsDAO { get; set; }
-        private ClassesDAO ClassesDAO { get; set; }
-
         public FrmChoixSectionAnalytique02(ArgumentsDAO myArgumentsDAO, ClassesDAO myClassesDAO)
+            : base(myArgumentsDAO, myClassesDAO, "Choix de la section analytique", "Section analytique")
         {
-            ArgumentsDAO = myArgumentsDAO;
-            ClassesDAO = myClassesDAO;
-            Text = "FrmChoixSectionAnalytique02";
+        }
+
+        protected override void LoadChoixFrm()
+        {
+            gbValiderResFrm = false;
+            gszCodeSectAnaResFrm = null;
+            gszLibelleSectAnaResFrm = null;
+            LoadListeWithQry(gszQryForSectAnaVpdFrm, "SectionsAnalytiques", RenvQrySelectCtrl01.szRenvFieldNameTypeForSelectSectionAnalytique(gEnumCodeSectionAnalytiqueSaisieVpdFrm), "seaCodeSection");
+        }
+
+        protected override bool bValiderChoixFrm()
+        {
+            DataRowView row = RowChoisie();
+            if (row == null || row["seaCodeSection"] is System.DBNull)
+            {
+                ClassesDAO.CopyLibrary.DialogMess(true, "Sélectionner une section analytique", this.Text);
+                return false;
+            }
+            gszCodeSectAnaResFrm = row["seaCodeSection"].ToString();
+            gszLibelleSectAnaResFrm = row["seaLibelleSection"] as string;
+            gbValiderResFrm = true;
+            return true;
         }
     }
 }
