@@ -16,14 +16,14 @@ namespace Tests.Billing
     {
         [Theory]
         [InlineData("MAINT_BASE_SQL01", "FrmMaintenanceSQL01", "tabPageDossiers1", "Maintenance Base SQL : gestion des codes, rechercher, corriger - 127.0.0.1")]
-        [InlineData("MAINT_BASE_SQL02", "FrmMaintenanceSQL02", null, "")]
+        [InlineData("MAINT_BASE_SQL02", "FrmMaintenanceSQL02", "cmdMissLancer", "Maintenance Base SQL : production, facturation, missions - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL04", "FrmMaintenanceSQL04", "cmdChangerCodesDossier", "Changement de codes dossier - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL05", "FrmMaintenanceSQL05", "Label12", "Maintenance : suppression des obligations légales - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL06", "FrmMaintenanceSQL06", "dbcCodeEntiteSelProd", "Mettre à nul la date de génération de prélèvement des factures - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL07", "FrmMaintenanceSQL07", "txtTableName", "Export sous format SQL - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL08", "FrmMaintenanceSQL08", "grpSupprDatasExo", "Suppression des exercices comptables - 127.0.0.1")]
         [InlineData("MAINT_BASE_SQL09", "FrmMaintenanceSQL09", "cmdLancerSupprExos", "Suppression des données indicateurs sociaux")]
-        [InlineData("GERER_CODES_PRODUITS", "FrmGestionCodeProduits01", null, "")]
+        [InlineData("GERER_CODES_PRODUITS", "FrmGestionCodeProduits01", "trvActivites", "Gestion des codes produits")]
         [InlineData("MODIF_TAUX_TVA_MISSIONS", "FrmModifTauxTVA01", "txtTauxTVASaisi", "Affectation du taux de TVA de l'entité aux missions")]
         [InlineData("MODIF_COMPTE_VENTE_MISFACMOF", "FrmModifComptesRegMisFac01", "txtCompteNew", "Modification des comptes de vente")]
         [InlineData("GESTION_MISSIONCODE", "FrmGridGener05", "cmdEnregDataGridView", "Libellés et codes mission")]
@@ -37,9 +37,9 @@ namespace Tests.Billing
         // These jobs run only on a fully installed site (the flag abNewLifeFlagMajStruBaseOthDatFrm).
         [Theory]
         [InlineData("INSTALL_AUTRE_INSTANCE_SQL_PORTABLE", "FrmInstanceSqlPortable01", "grpDefinitionInstance", "Installation de l'instance Sql Server du portable")]
-        [InlineData("MAJ_INSTALL_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur01", null, "FrmInstanceSqlServeur01")]
-        [InlineData("MAJ_MODIFY_IDENTIF_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur02", null, "FrmInstanceSqlServeur02")]
-        [InlineData("MAINTENANCE_BASESQL_SERVEUR", "FrmMaintenanceBaseSql", null, "FrmMaintenanceBaseSql")]
+        [InlineData("MAJ_INSTALL_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur01", "txtPathDatabaseGI", "Installation de l'instance Sql Server du serveur")]
+        [InlineData("MAJ_MODIFY_IDENTIF_SQL_FOR_SERVEUR", "FrmInstanceSqlServeur02", "txtPassWordSaSql", "Modifier les identifiants Sql Server du serveur")]
+        [InlineData("MAINTENANCE_BASESQL_SERVEUR", "FrmMaintenanceBaseSql", "optActiveAutoShrink", "Maintenance de la base SQL")]
         public void SqlServerWindowsOpenFromTheirActionCodesOnAnInstalledSite(string action, string form, string control, string text)
         {
             FormsHarness.Opens(form, control, text, (a, c) => new TypeActionDAO(a, c).SwitchMain(), action,
