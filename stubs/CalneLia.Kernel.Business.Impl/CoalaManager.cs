@@ -37,8 +37,12 @@ namespace CalneLia.Kernel.Business.Impl
             return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()?.DroitAdministration() == 2;
         }
 
-        /// <summary>The company's cloud id: none, the cloud connector is off.</summary>
-        public Guid? GetCompanyCloudId(string companyCode) { return null; }
+        /// <summary>The company's cloud connector id (its value "cloudConnectorId"), else null.</summary>
+        public Guid? GetCompanyCloudId(string companyCode)
+        {
+            Guid id;
+            return Guid.TryParse(CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyCode)?.Valeurs["cloudConnectorId"] as string, out id) ? id : (Guid?)null;
+        }
         /// <summary>Whether the signed-in collaborator has the manager profile: no profile is held here.</summary>
         public bool CurrentUserHasManagerProfil() { return false; }
         /// <summary>The collaborators of each firm entity: the site has no entity here.</summary>
@@ -48,8 +52,8 @@ namespace CalneLia.Kernel.Business.Impl
         {
         }
 
-        /// <summary>The company's contact id: no contact is stored for a company here.</summary>
-        public string GetCompanyId(string companyCode) { return null; }
+        /// <summary>The company's establishment id (its permanent file's sGuid), else null when the site has no company of that code.</summary>
+        public string GetCompanyId(string companyCode) { return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyCode)?.Valeurs["idEtablissement"] as string; }
         public string GetCompanyId(CalneLia.Kernel.Model.Dossier.Dossier dossier) { return dossier == null ? null : GetCompanyId(dossier.Code); }
     }
 }

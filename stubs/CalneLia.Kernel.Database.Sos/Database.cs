@@ -35,9 +35,14 @@ namespace CalneLia.Kernel.Database.Sos
         /// <summary>The database's clusters (the folders it keeps objects in) that are loaded: none here.</summary>
         public CalneLia.Kernel.Core.CoalaType.CoalaCollection Clusters { get; } = new CalneLia.Kernel.Core.CoalaType.CoalaCollection();
 
-        public void CommitAndDiscard() { }
-        public void Commit() { }
-        public void End(bool commit) { }
+        public void CommitAndDiscard() { Commit(); }
+        /// <summary>Writes what changed on the open site (its companies, groups and contacts).</summary>
+        public void Commit()
+        {
+            CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()?.Enregistrer();
+        }
+        /// <summary>Ends the session on the database, writing what changed when asked.</summary>
+        public void End(bool commit) { if (commit) Commit(); }
         public void Dispose() { }
 
         /// <summary>The state of the cluster at that path: no cluster is locked here, "libre".</summary>

@@ -7,6 +7,15 @@ namespace CalneLia.Kernel.Model.Common
     public class GroupeDeClasses
     {
         public Dictionary<string, Tiroir> Variables { get; } = new Dictionary<string, Tiroir>();
-        public Tiroir TrouverVariableDeNom_(string name) { Tiroir t; return Variables.TryGetValue(name, out t) ? t : null; }
+
+        /// <summary>Whether the class takes any attribute: a name it lacks becomes a plain (not dated) attribute.</summary>
+        public bool Ouverte { get; set; }
+
+        public Tiroir TrouverVariableDeNom_(string name)
+        {
+            Tiroir t;
+            if (!Variables.TryGetValue(name, out t) && Ouverte) Variables[name] = t = new Tiroir { Nom = name };
+            return t;
+        }
     }
 }

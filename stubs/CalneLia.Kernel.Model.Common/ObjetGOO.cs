@@ -43,7 +43,7 @@ namespace CalneLia.Kernel.Model.Common
         public virtual CalneLia.Kernel.Gui.Editors.EditeurGOO Editeur() { return null; }
 
         /// <summary>Runs the rule of that name: the stand-in has no rule, so nothing.</summary>
-        public object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
+        public virtual object ExecuterRubriqueDeNom_au_(string name, int date) { return null; }
 
         /// <summary>The text the script rule of that name gives at the date: the stand-in has no script rule, so none.</summary>
         public string ExecuterRubriqueChaineDeNom_au_(string name, int date) { return null; }

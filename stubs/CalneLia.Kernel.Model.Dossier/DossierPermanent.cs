@@ -7,6 +7,9 @@ namespace CalneLia.Kernel.Model.Dossier
     /// <summary>The permanent file of a client folder and its establishments.</summary>
     public class DossierPermanent : ObjetSData
     {
+        /// <summary>A permanent file keeps every field set on it: its class takes any attribute.</summary>
+        public DossierPermanent() { _Classe().Ouverte = true; }
+
         public CoalaCollection Etablissements { get; } = new CoalaCollection();
         public CoalaCollection GetEtablissements() { return Etablissements; }
 

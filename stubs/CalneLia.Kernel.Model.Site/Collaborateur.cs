@@ -25,10 +25,14 @@ namespace CalneLia.Kernel.Model.Site
         }
 
         public string MotDePasse() { return motDePasse; }
-        public int DroitAdministration() { return 0; }
-        public int DroitFacturation() { return 0; }
-        public bool DroitCreationDossier() { return false; }
-        public bool EstAdministrateurCabinet() { return false; }
+        /// <summary>The administration level: 2 (administrator) with the right "Administration" (setting Droits.NAME), else 0.</summary>
+        public int DroitAdministration() { return ADroit_("Administration") ? 2 : 0; }
+        /// <summary>The billing level: 1 with the right "Facturation", else 0.</summary>
+        public int DroitFacturation() { return ADroit_("Facturation") ? 1 : 0; }
+        /// <summary>Whether the collaborator may create companies: the right "CreationDossier".</summary>
+        public bool DroitCreationDossier() { return ADroit_("CreationDossier"); }
+        /// <summary>Whether the collaborator administers the firm: the right "AdministrateurCabinet".</summary>
+        public bool EstAdministrateurCabinet() { return ADroit_("AdministrateurCabinet"); }
         public int GetEstDeconnecte() { return 0; }
 
         /// <summary>

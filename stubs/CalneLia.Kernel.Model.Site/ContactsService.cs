@@ -11,18 +11,48 @@ namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>
     /// The site's contacts service (the settings' collaborators): its admin log goes to standard error.
-    /// Its contact records (persons, companies, activities, towns) are held in memory, empty at start.
+    /// Its contact records (persons, companies, activities, towns) are kept in the site's
+    /// "local\contacts\contacts.json" (a JSON object of four arrays: personnes, societes, activites, villes),
+    /// read when the site is first used and written at each commit.
     /// </summary>
     public class ContactsService : CalneLia.Core.Services.SiteContactsService, IContactsService
     {
+        private readonly Dictionary<string, List<JObject>> listes = new[] { "personnes", "societes", "activites", "villes" }.ToDictionary(n => n, n => new List<JObject>());
+        private string fichierLu;
+
+        private string Fichier => System.IO.Path.Combine(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "local", "contacts", "contacts.json");
+
+        private List<JObject> Liste(string nom)
+        {
+            if (fichierLu != Fichier)
+            {
+                fichierLu = Fichier;
+                var json = System.IO.File.Exists(fichierLu) ? JObject.Parse(System.IO.File.ReadAllText(fichierLu)) : new JObject();
+                foreach (var liste in listes)
+                {
+                    liste.Value.Clear();
+                    liste.Value.AddRange(((json[liste.Key] as JArray) ?? new JArray()).OfType<JObject>());
+                }
+            }
+            return listes[nom];
+        }
+
+        /// <summary>Writes the site's contact records.</summary>
+        internal void Enregistrer()
+        {
+            Liste("personnes");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fichierLu));
+            System.IO.File.WriteAllText(fichierLu, new JObject(listes.Select(l => new JProperty(l.Key, new JArray(l.Value)))).ToString());
+        }
+
         /// <summary>Contact persons: _id, fullName, raisonSociale, codePostal, ville, rolesPredefinis, ...</summary>
-        public List<JObject> Personnes { get; } = new List<JObject>();
+        public List<JObject> Personnes => Liste("personnes");
         /// <summary>Companies: _id, sGuid (of their permanent file) and personne (their person record).</summary>
-        public List<JObject> Societes { get; } = new List<JObject>();
+        public List<JObject> Societes => Liste("societes");
         /// <summary>Activities: Ape, Activite.</summary>
-        public List<JObject> Activites { get; } = new List<JObject>();
+        public List<JObject> Activites => Liste("activites");
         /// <summary>Towns: codePostal, ville, codeInsee.</summary>
-        public List<JObject> Villes { get; } = new List<JObject>();
+        public List<JObject> Villes => Liste("villes");
 
         public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborateur, string name, string code, string change)
         {

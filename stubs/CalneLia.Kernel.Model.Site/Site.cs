@@ -20,10 +20,47 @@ namespace CalneLia.Kernel.Model.Site
         }
 
         public SessionApplicationCoala GestionDesDroits { get; } = new SessionApplicationCoala();
-        public GroupesDeDossiers GroupesDossiers { get; } = new GroupesDeDossiers();
+        private readonly GroupesDeDossiers groupesDossiers = new GroupesDeDossiers();
+        private readonly EntitesDeFacturation cabinets = new EntitesDeFacturation();
+        private string siteCharge;
 
-        /// <summary>The billing entities (firms) of the site.</summary>
-        public EntitesDeFacturation Cabinets { get; } = new EntitesDeFacturation();
+        /// <summary>The site's groups of companies, as its setting GroupesDossiers gives them (read when the site is first used).</summary>
+        public GroupesDeDossiers GroupesDossiers { get { Charger(); return groupesDossiers; } }
+
+        /// <summary>The billing entities (firms) of the site: the sub-folders of its "entites" folder (read when the site is first used).</summary>
+        public EntitesDeFacturation Cabinets { get { Charger(); return cabinets; } }
+
+        /// <summary>Reads the site's groups and firms when the site folder is not the one they were read from.</summary>
+        private void Charger()
+        {
+            var site = ConfigurerCoala.configurerCoalaClass._RepertoireSite();
+            if (site == siteCharge) return;
+            siteCharge = site;
+            groupesDossiers.Clear();
+            foreach (var entry in (SiteSettings.Get("GroupesDossiers") ?? "").Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+                groupesDossiers.Add(CalneLia.Kernel.Model.Dossier.GroupeDeDossiers.Charger(entry));
+            cabinets.Clear();
+            var entites = System.IO.Path.Combine(site, "entites");
+            if (System.IO.Directory.Exists(entites))
+                foreach (var folder in System.IO.Directory.GetDirectories(entites))
+                    cabinets.Add(CalneLia.Kernel.Model.Dossier.Dossier.Charger<CalneLia.Kernel.Model.Dossier.EntiteDeFacturation>(System.IO.Path.GetFileName(folder), folder, null));
+        }
+
+        /// <summary>Writes what changed on the site: its changed companies, its groups (setting GroupesDossiers) when one changed, its contacts.</summary>
+        internal void Enregistrer()
+        {
+            var groupesChanges = false;
+            foreach (CalneLia.Kernel.Model.Dossier.GroupeDeDossiers groupe in GroupesDossiers)
+            {
+                foreach (CalneLia.Kernel.Model.Dossier.Dossier dossier in groupe.Dossiers) dossier.Enregistrer();
+                groupesChanges |= groupe.Touched;
+                groupe.SetTouch_(false);
+            }
+            if (groupesChanges)
+                SiteSettings.Set("GroupesDossiers", string.Join(";", System.Linq.Enumerable.Select(GroupesDossiers, g => g.Entree())));
+            ContactsService.Enregistrer();
+        }
+
         public GestionnaireDesProfils _GestionnaireDesProfils { get; } = new GestionnaireDesProfils();
         public ContactsService ContactsService { get; } = new ContactsService();
         public CalneLia.Core.Services.ICollaboratorsService CollaboratorsService { get; set; } = new CalneLia.Core.Services.SiteContactsService();
@@ -109,7 +146,7 @@ namespace CalneLia.Kernel.Model.Site
                     }
                 }
             }
-            return System.IO.Directory.Exists(folder) ? new CalneLia.Kernel.Model.Dossier.Dossier { Code = code, Nom = code, Repertoire = folder } : null;
+            return System.IO.Directory.Exists(folder) ? CalneLia.Kernel.Model.Dossier.Dossier.Charger<CalneLia.Kernel.Model.Dossier.Dossier>(code, folder, null) : null;
         }
 
         /// <summary>The site's companies, not loaded: those of its groups, then the other folders of its "dossiers" folder.</summary>

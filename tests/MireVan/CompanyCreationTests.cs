@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CalneLia.Kernel.Business.Impl;
 using CalneLia.Kernel.Core.Gui.Widgets;
 using CalneLia.Kernel.Core.Gui.Widgets.Wizard;
 using CalneLia.Kernel.Model.Dossier;
@@ -7,6 +9,7 @@ using CalneLia.Kernel.Model.Site;
 using CalneLia.MireVan;
 using CalneLia.MireVan.Forms.Administration;
 using CalneLia.MireVan.Forms.Administration.Contact;
+using CalneLia.MireVan.Services;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -20,15 +23,18 @@ namespace Tests.MireVan
     [Collection("Company creation site")]
     public class CompanyCreationTests
     {
-        /// <summary>A site with one group of files, one activity, one town and one URSSAF contact.</summary>
+        /// <summary>A site with one group of files (its setting), one activity, one town and one URSSAF contact (its contacts file).</summary>
         private static SiteEs NewSite(string localisation)
         {
-            SiteFixture.Create("Localisation=" + localisation);
+            var folder = SiteFixture.Create("Localisation=" + localisation, "GroupesDossiers=CLI:Clients:");
+            Directory.CreateDirectory(Path.Combine(folder, "local", "contacts"));
+            File.WriteAllText(Path.Combine(folder, "local", "contacts", "contacts.json"), new JObject
+            {
+                { "activites", new JArray(new JObject { { "Ape", "6920Z" }, { "Activite", "Activités comptables" } }) },
+                { "villes", new JArray(new JObject { { "codePostal", "75001" }, { "ville", "Paris" }, { "codeInsee", "75101" } }) },
+                { "personnes", new JArray(new JObject { { "_id", "urssaf75" }, { "fullName", "URSSAF Paris" }, { "codePostal", "75001" }, { "ville", "Paris" }, { "rolesPredefinis", "URSSAF" }, { "codeCaisse", "117" } }) },
+            }.ToString());
             var site = new SiteEs();
-            site.GroupesDossiers.Add(new GroupeDeDossiers { Nom = "Clients" });
-            site.ContactsService.Activites.Add(new JObject { { "Ape", "6920Z" }, { "Activite", "Activités comptables" } });
-            site.ContactsService.Villes.Add(new JObject { { "codePostal", "75001" }, { "ville", "Paris" }, { "codeInsee", "75101" } });
-            site.ContactsService.Personnes.Add(new JObject { { "_id", "urssaf75" }, { "fullName", "URSSAF Paris" }, { "codePostal", "75001" }, { "ville", "Paris" }, { "rolesPredefinis", "URSSAF" }, { "codeCaisse", "117" } });
             SiteCoala.siteCoalaClass.LeSite = site;
             SiteCoala.siteCoalaClass.CollaborateurConnecte = new CollaborateurConnecte("ADMIN", "admin");
             return site;
@@ -63,7 +69,7 @@ namespace Tests.MireVan
         [Fact]
         public void TheWizardValidatesEachPageThenCreatesTheCompanyAndOpensIt()
         {
-            var site = NewSite("FR");
+            NewSite("FR");
             var mainForm = typeof(App).GetProperty("MainForm");
             var startedMainForm = mainForm.GetValue(App.Instance);
             mainForm.SetValue(App.Instance, new Form());
@@ -109,9 +115,7 @@ namespace Tests.MireVan
                     Assert.Single(wizard.LstUrssaf);
                     ((ComboBox)Field(wizard, "URSSAF")).SelectedItem = wizard.LstUrssaf[0];
                     wizard.WizardNextButton.PerformClick();
-                    // A main window made by an earlier test opens the new company too: its messages are closed.
-                    using (StartedProgram.ClickMessages())
-                        wizard.WizardFinishButton.PerformClick();
+                    wizard.WizardFinishButton.PerformClick();
 
                     Assert.Equal(DialogResult.OK, wizard.DialogResult);
                 }
@@ -122,12 +126,17 @@ namespace Tests.MireVan
                 openingField.SetValue(App.Instance, otherHandlers);
                 mainForm.SetValue(App.Instance, startedMainForm);
             }
-
-            var company = site.GroupesDossiers.Cast<GroupeDeDossiers>().Single().Dossiers.Cast<Dossier>().Single();
-            Assert.Equal("MARTIN", company.Code);
-            Assert.Equal("Martin & Fils", company.Nom);
             Assert.Equal("MARTIN", opened);
-            var person = site.ContactsService.GetPerson(site.ContactsService.GetCompany((string)company.DossierPermanent.Valeurs["sGuid"]));
+
+            // The company is on the site: the site opened again finds it in its group, with its folder, values and person, and lists it.
+            var again = new SiteEs();
+            SiteCoala.siteCoalaClass.LeSite = again;
+            var company = again.DossierDeNom_("MARTIN");
+            Assert.True(Directory.Exists(company.Repertoire));
+            Assert.Equal(("Martin & Fils", "Clients"), (company.Nom, company.Groupe.Nom));
+            Assert.Equal(("12345678900012", "Réel Normal"), ((string)company.DossierPermanent.Valeurs["Siret"], (string)company.DossierPermanent.Valeurs["RegimeTVA"]));
+            Assert.Contains(new CompaniesService().GetCompanies(), c => c.Code == "MARTIN" && c.IdEtablissement == CoalaManager.Instance.GetCompanyId("MARTIN"));
+            var person = again.ContactsService.GetPerson(again.ContactsService.GetCompany((string)company.DossierPermanent.Valeurs["sGuid"]));
             Assert.Equal("Martin et Fils SARL", (string)person["raisonSociale"]);
             Assert.Equal("12345678900012", (string)person["siret"]);
             Assert.Equal("75101", (string)person["codeInseeCommune"]);

@@ -139,5 +139,42 @@ namespace Tests.MireVan
                 form.Close();
             }
         }
+
+        /// <summary>The GED window's send by mail, on the role of the company of its code, writes the draft with the chosen files once the user sends.</summary>
+        [Fact]
+        public void TheGedWindowSendsTheChosenFilesOfTheCompanyByMail()
+        {
+            var doc = Path.Combine(Site("JGM1", "{}"), "dossiers", "JGM1", "doc");
+            Directory.CreateDirectory(doc);
+            File.WriteAllText(Path.Combine(doc, "facture.txt"), "facture");
+            var drafts = Directory.GetFiles(Path.GetTempPath(), "mail_*.eml");
+            using (var form = new GedForm("JGM1"))
+            using (var send = new Timer { Interval = 100 })
+            {
+                send.Tick += (s, e) => Application.OpenForms.OfType<GedSendMailForm>().ToList().ForEach(f => All(f).OfType<Button>().Single(b => b.Name == "wSendButton").PerformClick());
+                send.Start();
+                form.Show();
+                Application.DoEvents();
+                var details = form.Controls.Find("gedDetailsControl1", true).Single();
+                var presenter = details.GetType().GetProperty("Presenter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(details);
+                var commands = (System.Collections.IDictionary)presenter.GetType().GetProperty("CommandsGed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(presenter);
+                var command = (CalneLia.MireVan.Commands.Ged.GedItemsCommand)commands[CalneLia.MireVan.Controls.GedCommandName.SendByEmail];
+                var tree = form.Controls.Find("treeView1", true).OfType<TreeView>().Single();
+                tree.SelectedNode = tree.Nodes[0];
+                Application.DoEvents();
+                command.Items = ((CalneLia.MireVan.Services.Models.GedItem)tree.Nodes[0].Tag).Items;
+                try
+                {
+                    command.Execute();
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // no mail program opens the draft here
+                }
+                form.Close();
+            }
+            var draft = File.ReadAllText(Directory.GetFiles(Path.GetTempPath(), "mail_*.eml").Except(drafts).Single());
+            Assert.Contains("filename=\"=?utf-8?B?" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("facture.txt")), draft);
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace Tests.Sfa
         private static readonly CancellationToken None = CancellationToken.None;
 
         /// <summary>The registrations as DependencyManager joins them, all clients pointed at the local server; the site in a folder of its own.</summary>
-        private static ServiceProvider Services(LocalServer server, Contacts contacts, params Company[] companies)
+        private static ServiceProvider Services(LocalServer server, IContactsService contacts, params Company[] companies)
         {
             var site = Path.Combine(Path.GetTempPath(), "sfa-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
@@ -223,11 +223,10 @@ namespace Tests.Sfa
         }
 
         [Fact]
-        public void FoldersRepository_CreatesTheLocalFolderOfANewCloudClient_InTheGroupChosen()
+        public void FoldersRepository_CreatesTheLocalFolderOfANewCloudClient_InTheGroupChosen_AndFindsItAgain()
         {
             using var server = new LocalServer(Erm);
-            var contacts = new Contacts();
-            using var services = Services(server, contacts);
+            using var services = Services(server, SiteCoala.siteCoalaClass._LeSite().ContactsService);
             var clients = new CalneLia.Kernel.Model.Dossier.GroupeDeDossiers();
             clients.Valeurs["nom"] = "Clients";
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear(); // groups other tests left on the site
@@ -235,14 +234,18 @@ namespace Tests.Sfa
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(clients);
             var clientId = Guid.NewGuid();
 
-            var company = services.GetRequiredService<ISfaFoldersRepository>().GetOrCreateFolderByErmClientIdAsync(Tenant, clientId, None).Result;
+            var repository = services.GetRequiredService<ISfaFoldersRepository>();
+            var company = repository.GetOrCreateFolderByErmClientIdAsync(Tenant, clientId, None).Result;
 
             Assert.StartsWith($"/v2/tenant/{Tenant}/clients/{clientId}?$expand=", server.Requests.Single().Url);
             var folder = clients.Dossiers.Cast<CalneLia.Kernel.Model.Dossier.Dossier>().Single();
             Assert.Equal(("DUPONTSAS", "Dupont SAS"), (folder.Code, folder.Nom));
             Assert.Equal(folder.DossierPermanent.Valeurs["sGuid"], company.InstitutionId);
             Assert.Equal(clientId, company.ErmId);
-            Assert.Equal("Dupont SAS", contacts.Updated.Single().CompanyPerson.Name);
+            Assert.Equal("Dupont SAS", company.CompanyPerson.Name);
+            // a second link of the same client finds that folder
+            Assert.Equal(company.InstitutionId, repository.GetOrCreateFolderByErmClientIdAsync(Tenant, clientId, None).Result.InstitutionId);
+            Assert.Single(clients.Dossiers);
         }
 
         [Fact]
