@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.MireVan.IoC;
+using CalneLia.MireVan.Services;
 using CalneLia.SfaConnector.Forms;
 using CalneLia.SfaConnector.Models;
 using CalneLia.SfaConnector.Storage;
@@ -40,7 +41,7 @@ namespace Tests.Sfa
         }
 
         [Fact]
-        public void RegistrationStoresTheChosenInstances_ActivationRefusedByTheCloudLeavesItRegistered()
+        public void RegistrationStoresTheChosenInstances_ActivationActivatesOnceTheCloudMakesEveryCompany_ThenANewCompanyIsMadeThere()
         {
             var program = StartedProgram.Instance;
             File.Delete(SfaInfoFileStorage.FilePath);
@@ -50,11 +51,12 @@ namespace Tests.Sfa
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Clear();
             SiteCoala.siteCoalaClass._LeSite().GroupesDossiers.Add(groupe);
             var programAnswers = program.Erm.Handler;
-            program.Erm.Handler = r =>
+            Func<LocalServer.Request, LocalServer.Answer> refusing = r =>
                 r.Url.Contains($"/v2/businesses/{Business}/product-instances") ? Paged(new[] { Instance(ClientManagement, Tenant, "clientmanagement", "Active"), Instance(Desktop, Guid.NewGuid(), "desktop", "Active"), Instance(Guid.NewGuid(), Tenant, "old", "Cancelled") })
                 : r.Url.Contains("/product-instances") ? new LocalServer.Answer { Status = 404 }
                 : r.Url.Contains("/address-locales") ? Paged(new[] { new { id = Guid.NewGuid(), name = "FR" } })
                 : new LocalServer.Answer { Status = 500 };
+            program.Erm.Handler = refusing;
             try
             {
                 var sfa = DependencyManager.GetRequiredService<CalneLia.Kernel.Model.Site.ISfaService>();
@@ -94,29 +96,44 @@ namespace Tests.Sfa
                 Assert.Equal((Desktop, "desktop"), (info.DesktopProductInstance.Id, info.DesktopProductInstance.ProductCode));
                 Assert.True(sfa.IsSfaRegistered());
                 Assert.False(sfa.IsSfaActivated());
+                // the start checks the tenant it is given (-tenantID) against the registered one
+                Assert.Equal(Tenant.ToString(), DependencyManager.GetRequiredService<CalneLia.MireVan.Services.Sfa.MilaNixsStartup>().ConfiguredTenantId);
+                Assert.False(sfa.CreateSfaFolder("MARTIN")); // not activated yet: no cloud client is made
                 Assert.Contains("déjà inscrit", Assert.Throws<AggregateException>(() => registration.CheckNoOtherGeServerHasMigratedAsync(default).Result).InnerException.Message);
 
                 program.Erm.Requests.Clear();
                 var activation = DependencyManager.GetRequiredService<SfaActivationPresenter>();
-                bool? told = null;
+                var told = new System.Collections.Generic.List<bool>();
                 string refused = null;
-                activation.OnSfaActivatedAction = activated => told = activated;
+                activation.OnSfaActivatedAction = told.Add;
                 WhenShown(activation.View, (find, click) =>
                 {
                     click("ok");
                     refused = find("error").Text;
+                    Assert.False(sfa.IsSfaActivated());
+                    // the cloud now makes the clients: the activation confirmed again succeeds
+                    program.Erm.Handler = r => r.Method == "POST" ? (r.Url.EndsWith("/connect") ? new LocalServer.Answer { Status = 204 } : LocalServer.Ok(new { id = Guid.NewGuid() }, 201)) : refusing(r);
+                    click("ok");
                 });
 
                 activation.View.OpenDialog(null);
                 Assert.Null(failure);
 
-                var posted = program.Erm.Requests.Where(r => r.Method == "POST").ToList();
-                Assert.Equal(new[] { $"/v2/tenant/{Tenant}/clients", $"/v2/tenant/{Tenant}/clients" }, posted.Select(r => r.Url));
-                Assert.Equal(new[] { "MARTIN", "DURAND" }, posted.Select(r => (string)JObject.Parse(r.Body)["name"]));
-                Assert.False(told);
+                var posted = program.Erm.Requests.Where(r => r.Method == "POST").Select(r => r.Url.EndsWith("/connect") ? "connect" : (string)JObject.Parse(r.Body)["name"]).ToList();
+                Assert.Equal(new[] { "MARTIN", "DURAND", "MARTIN", "connect", "DURAND" }, posted);
+                Assert.Equal(new[] { false, true }, told);
                 Assert.EndsWith("relancez l'activation.", refused);
-                Assert.True(sfa.IsSfaRegistered());
-                Assert.False(sfa.IsSfaActivated());
+                Assert.True(sfa.IsSfaActivated());
+                info = DependencyManager.GetRequiredService<ISfaInfoStorage>().ReadAsync().Result;
+                Assert.Equal((ClientManagement, Tenant, Desktop), (info.ClientManagementProductInstance.Id, info.ClientManagementProductInstance.TenantId, info.DesktopProductInstance.Id));
+                Assert.All(DependencyManager.GetRequiredService<ICompaniesService>().GetCompanies(), c => Assert.NotEqual(Guid.Empty, c.ErmId));
+
+                // Activated, a company created on the site becomes a cloud client.
+                groupe.AjouterDossierDeNom_("NOUVEAU").Valeurs["personneJuridique"] = "Personne morale";
+                program.Erm.Requests.Clear();
+                Assert.True(sfa.CreateSfaFolder("NOUVEAU"));
+                Assert.Equal($"/v2/tenant/{Tenant}/clients", program.Erm.Requests.First(r => r.Method == "POST").Url);
+                Assert.NotEqual(Guid.Empty, DependencyManager.GetRequiredService<ICompaniesService>().GetCompanyByCode("NOUVEAU").ErmId);
             }
             finally
             {

@@ -3,16 +3,25 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Model.Site;
+using CalneLia.SfaConnector.Storage;
 
 namespace CalneLia.MireVan.Services.Sfa
 {
     /// <summary>
     /// The SFA steps of the start: checks the tenant the program was started for against the
-    /// site's one (setting SfaTenantId), then brings in the client it was started on.
+    /// site's one (its client management tenant, stored at the SFA registration), then brings in
+    /// the client it was started on.
     /// </summary>
-    public class MilaNixsStartup
+    internal class MilaNixsStartup
     {
-        public string ConfiguredTenantId => SiteSettings.Get("SfaTenantId");
+        private readonly ISfaInfoStorage storage;
+
+        public MilaNixsStartup(ISfaInfoStorage storage)
+        {
+            this.storage = storage;
+        }
+
+        public string ConfiguredTenantId => storage.ReadAsync().GetAwaiter().GetResult()?.ClientManagementProductInstance?.TenantId.ToString();
 
         public bool IsTenantIdConfigured()
         {
