@@ -1,5 +1,6 @@
 // Stand-in for the maker's CalneLia.Core library: only the members this project calls.
 using System.Collections.Generic;
+using System.Linq;
 using CalneLia.Core.Model.Contact;
 
 namespace CalneLia.Core.Services
@@ -19,10 +20,22 @@ namespace CalneLia.Core.Services
             return null;
         }
 
-        /// <summary>The company's contacts who may receive its documents: the site holds none here.</summary>
+        private class Recipient : ICompanyRecipients
+        {
+            public string Name { get; set; }
+            public string Role { get; set; }
+            public string Email { get; set; }
+        }
+
+        /// <summary>The company's contacts who may receive its documents: the person of each of its roles, with the role's type and the person's e-mail.</summary>
         public static List<ICompanyRecipients> GetEmailsContactCompanyByInstitutionId(this IContactsService contacts, string institutionId)
         {
-            return new List<ICompanyRecipients>();
+            var personnes = CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().ContactsService.Personnes;
+            return contacts.GetCompanyRoles(institutionId, null, null)
+                .Select(r => new { role = (string)r["type"], p = personnes.FirstOrDefault(p => (string)p["_id"] == (string)r["personne"]) })
+                .Where(r => r.p != null)
+                .Select(r => (ICompanyRecipients)new Recipient { Name = (string)r.p["fullName"] ?? (string)r.p["raisonSociale"], Role = r.role, Email = (string)r.p["email"] })
+                .ToList();
         }
     }
 }

@@ -150,10 +150,16 @@ namespace CalneLia.Core.Services
 
         /// <summary>The error of the last call: none here.</summary>
         public string ErrorMessage => null;
-        /// <summary>Removes the company's contact roles: the site's contacts hold no company role here.</summary>
-        public void DeleteRolesCompany(string companyId, string companyCode, string companyName) { }
-        /// <summary>The company's contact roles: none here.</summary>
-        public Newtonsoft.Json.Linq.JArray GetCompanyRoles(string companyId, string companyCode, string companyName) => new Newtonsoft.Json.Linq.JArray();
+        /// <summary>Removes the company's contact roles (those of its establishment id) from the site's contacts.</summary>
+        public void DeleteRolesCompany(string companyId, string companyCode, string companyName)
+        {
+            var contacts = SiteCoala.siteCoalaClass._LeSite().ContactsService;
+            contacts.Roles.RemoveAll(r => (string)r["idEtablissement"] == companyId);
+            contacts.Enregistrer();
+        }
+        /// <summary>The company's contact roles: the site's contacts' roles of its establishment id.</summary>
+        public JArray GetCompanyRoles(string companyId, string companyCode, string companyName) =>
+        new JArray(SiteCoala.siteCoalaClass._LeSite().ContactsService.Roles.Where(r => companyId != null && (string)r["idEtablissement"] == companyId));
         /// <summary>Restores the company's contact roles from its archived contacts file: the site's contacts hold no company role here.</summary>
         public void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder) { }
 

@@ -9,7 +9,7 @@ namespace CalneLia.Kernel.Database.Sos
 {
     /// <summary>
     /// The kernel's object database, in the site folder (setting "RepertoireSite"). It is local when the
-    /// site's setting Local=true; it holds no binary object, so no cluster is locked.
+    /// site's setting Local=true; it holds no binary object, its lock keeper the locks on clusters and paths.
     /// </summary>
     public class Database : IDisposable
     {
@@ -45,11 +45,14 @@ namespace CalneLia.Kernel.Database.Sos
         public void End(bool commit) { if (commit) Commit(); }
         public void Dispose() { }
 
-        /// <summary>The state of the cluster at that path: no cluster is locked here, "libre".</summary>
-        public string EtatCluster_(string path) { return "libre"; }
+        /// <summary>The state of the cluster at that path: "libre" when nobody holds it, else "verrouille".</summary>
+        public string EtatCluster_(string path) { return _Locker.GetLockerOf_(path) == null ? "libre" : "verrouille"; }
 
-        /// <summary>Who locks the cluster or path: nobody here.</summary>
-        public string LockerOfClusterOuPath_(object clusterOrPath) { return ""; }
+        /// <summary>Who holds the cluster (its file) or the path; empty when nobody does.</summary>
+        public string LockerOfClusterOuPath_(object clusterOrPath)
+        {
+            return _Locker.GetLockerOf_((clusterOrPath as Cluster)?.Name ?? clusterOrPath as string) ?? "";
+        }
 
         /// <summary>The name of the signed-in collaborator on the site (this machine's user when none is).</summary>
         public string UserName
@@ -61,10 +64,13 @@ namespace CalneLia.Kernel.Database.Sos
             }
         }
 
-        /// <summary>Locks the laptop's clusters listed in the collaborator's .loc file: the stand-in database keeps no cluster of its own.</summary>
-        public void LockLocalsClusters_(string locFileName) { }
+        /// <summary>Locks what the .loc file of that name in the site's users folder lists, for its collaborator and "_loc".</summary>
+        public void LockLocalsClusters_(string locFileName)
+        {
+            _Locker.LockLocals(Path.Combine(ConfigurerCoala.configurerCoalaClass._RepertoireUtilisateurs, locFileName));
+        }
 
-        /// <summary>The name under which this machine's user locks clusters.</summary>
-        public string UserNameLocal() { return Environment.UserName; }
+        /// <summary>The name under which the signed-in collaborator holds what it extracted to this laptop: its name and "_loc".</summary>
+        public string UserNameLocal() { return UserName + "_loc"; }
     }
 }

@@ -9,10 +9,43 @@ using CalneLia.Kernel.Core.Common;
 
 namespace CalneLia.Kernel.Database.Sos
 {
-    /// <summary>The database's lock keeper: the site's logical disks and their folders, and the locks taken in this program (held in memory by logical name; a lock on a folder holds all below it).</summary>
+    /// <summary>
+    /// The database's lock keeper: the site's logical disks and their folders, and the locks (held in memory by logical
+    /// name; a lock on a folder holds all below it). Opening the site, it takes the locks its users' .loc files keep.
+    /// </summary>
     public class Locker : Concurency.ILocker
     {
-        private readonly Dictionary<string, string> locks = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, string> dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private string siteCharge;
+
+        /// <summary>The locks; when the site folder is not the one they were taken on, those of the users' .loc files (not clusters.loc).</summary>
+        private Dictionary<string, string> Locks
+        {
+            get
+            {
+                var site = ConfigurerCoala.configurerCoalaClass._RepertoireSite();
+                if (site == siteCharge) return dictionary;
+                siteCharge = site;
+                dictionary.Clear();
+                var users = ConfigurerCoala.configurerCoalaClass._RepertoireUtilisateurs;
+                if (Directory.Exists(users))
+                    foreach (var file in Directory.GetFiles(users, "*.loc"))
+                        if (Path.GetFileName(file).IndexOf("clusters.loc", StringComparison.OrdinalIgnoreCase) < 0) LockLocals(file);
+                return dictionary;
+            }
+        }
+
+        /// <summary>Locks, for the collaborator of the .loc file (its name, then "_loc"), the central path that each line (five fields separated by '|') begins with.</summary>
+        internal void LockLocals(string file)
+        {
+            if (!File.Exists(file)) return;
+            var collaborator = Path.GetFileNameWithoutExtension(file) + "_loc";
+            foreach (var line in File.ReadAllLines(file, System.Text.Encoding.GetEncoding("iso-8859-1")))
+            {
+                var fields = line.Split('|');
+                if (fields.Length == 5) Lock_for_(fields[0], collaborator);
+            }
+        }
 
         /// <summary>Logical disk name to physical folder.</summary>
         public Hashtable PhysicalsNames() { return ConfigurerCoala.configurerCoalaClass._Disques(); }
@@ -41,7 +74,7 @@ namespace CalneLia.Kernel.Database.Sos
         /// <summary>Releases the locks the collaborator holds.</summary>
         public void UnlockAllFor_(string collaborator)
         {
-            foreach (var path in locks.Where(l => l.Value == collaborator).Select(l => l.Key).ToList()) locks.Remove(path);
+            foreach (var path in Locks.Where(l => l.Value == collaborator).Select(l => l.Key).ToList()) Locks.Remove(path);
         }
 
         /// <summary>Takes the path (physical or logical) for the collaborator unless another holds it; gives who holds it afterwards.</summary>
@@ -49,8 +82,8 @@ namespace CalneLia.Kernel.Database.Sos
         {
             var key = Key(path);
             string owner;
-            if (locks.TryGetValue(key, out owner) && owner != collaborator) return owner;
-            locks[key] = collaborator;
+            if (Locks.TryGetValue(key, out owner) && owner != collaborator) return owner;
+            Locks[key] = collaborator;
             return collaborator;
         }
 
@@ -58,14 +91,14 @@ namespace CalneLia.Kernel.Database.Sos
         {
             var key = Key(path);
             string owner;
-            if (locks.TryGetValue(key, out owner) && owner == collaborator) locks.Remove(key);
+            if (Locks.TryGetValue(key, out owner) && owner == collaborator) Locks.Remove(key);
         }
 
         /// <summary>Who holds the path: the holder of a lock on it or on a folder above it; null when none.</summary>
         public string GetLockerOf_(string path)
         {
             var key = Key(path);
-            return locks.Where(l => IsUnder(key, l.Key)).OrderByDescending(l => l.Key.Length).Select(l => l.Value).FirstOrDefault();
+            return Locks.Where(l => IsUnder(key, l.Key)).OrderByDescending(l => l.Key.Length).Select(l => l.Value).FirstOrDefault();
         }
 
         /// <summary>The collaborators who hold the path, a folder above it, or a path below it.</summary>
@@ -73,7 +106,7 @@ namespace CalneLia.Kernel.Database.Sos
         {
             var key = Key(path);
             var lockers = new CoalaCollection();
-            foreach (var owner in locks.Where(l => IsUnder(l.Key, key) || IsUnder(key, l.Key)).Select(l => l.Value).Distinct()) lockers.Add(owner);
+            foreach (var owner in Locks.Where(l => IsUnder(l.Key, key) || IsUnder(key, l.Key)).Select(l => l.Value).Distinct()) lockers.Add(owner);
             return lockers;
         }
 
@@ -82,7 +115,7 @@ namespace CalneLia.Kernel.Database.Sos
         {
             var key = Key(path);
             var paths = new CoalaCollection();
-            foreach (var locked in locks.Where(l => l.Value == collaborator && IsUnder(l.Key, key)).Select(l => l.Key)) paths.Add(locked);
+            foreach (var locked in Locks.Where(l => l.Value == collaborator && IsUnder(l.Key, key)).Select(l => l.Key)) paths.Add(locked);
             return paths;
         }
     }

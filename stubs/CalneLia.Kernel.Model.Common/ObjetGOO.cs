@@ -35,8 +35,13 @@ namespace CalneLia.Kernel.Model.Common
         public void SetTouch_(bool touched) { Touched = touched; }
 
         public string GetCode() { return Code; }
-        /// <summary>Whether another user holds the object's lock: no lock server here, so never.</summary>
-        public bool EstLocke() { return false; }
+        /// <summary>Whether a user other than the signed-in collaborator holds the object's cluster (as the lock keeper gives it).</summary>
+        public bool EstLocke()
+        {
+            var database = CalneLia.Kernel.Database.Sos.DataBaseEs.dataBaseEsClass._LaDataBase();
+            var locker = Cluster.Name == null ? null : database._Locker.GetLockerOf_(Cluster.Name);
+            return locker != null && locker != database.UserName;
+        }
         public object GetValueIdFor_date_(string key, int date) { return Valeurs[key]; }
 
         /// <summary>Opens the object's editor: the host's editors are not part of this program, so none opens (null).</summary>

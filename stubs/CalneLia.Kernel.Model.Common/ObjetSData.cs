@@ -43,8 +43,22 @@ namespace CalneLia.Kernel.Model.Common
         /// <summary>Marks the record as changed.</summary>
         public void Touch() { SetTouch_(true); Cluster.Touch(); }
 
-        /// <summary>Writes the record: the stand-in database keeps no record, so it is no longer changed.</summary>
-        public void Commit() { SetTouch_(false); }
+        /// <summary>Writes the record: a changed role ("Role") joins the site's contacts with its id, company, type and the id of its person (its dated value's last).</summary>
+        public void Commit()
+        {
+            if (ClassName == "Role" && Touched)
+            {
+                var contacts = CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().ContactsService;
+                var personne = ((Valeurs["personne"] as Historique)?.DerniereValeur() as ObjetSData)?.Uri;
+                contacts.Roles.RemoveAll(r => (string)r["_id"] == Id(Uri));
+                contacts.Roles.Add(new Newtonsoft.Json.Linq.JObject { { "_id", Id(Uri) }, { "idEtablissement", Valeurs["idEtablissement"] as string }, { "type", Valeurs["type"] as string }, { "personne", Id(personne) } });
+                contacts.Enregistrer();
+            }
+            SetTouch_(false);
+        }
+
+        /// <summary>The record's id: the last part of its address.</summary>
+        private static string Id(string uri) { return uri?.Substring(uri.LastIndexOf('/') + 1); }
 
         /// <summary>Runs the class's boolean rule of that name: the stand-in has no rule, so false.</summary>
         public bool ExecuterRubriqueBoolenneDeNom_au_(string name, int date) { return false; }

@@ -59,13 +59,13 @@ namespace CalneLia.Kernel.Model.Dossier
             System.IO.File.WriteAllText(file, json.ToString());
         }
 
-        /// <summary>Writes the company when it or its permanent file changed: its folder, its values ("dossier") and its permanent file ("dp").</summary>
+        /// <summary>Writes the company when it or its permanent file changed: its folder, its values ("dossier") and its permanent file ("dp\dp").</summary>
         internal void Enregistrer()
         {
             if (!Touched && !(dossierPermanent?.Touched ?? false)) return;
-            System.IO.Directory.CreateDirectory(Repertoire);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Repertoire, "dp"));
             EcrireValeurs(this, System.IO.Path.Combine(Repertoire, "dossier"));
-            EcrireValeurs(DossierPermanent, System.IO.Path.Combine(Repertoire, "dp"));
+            EcrireValeurs(DossierPermanent, System.IO.Path.Combine(Repertoire, "dp", "dp"));
             SetTouch_(false);
             DossierPermanent.SetTouch_(false);
         }
@@ -174,7 +174,7 @@ namespace CalneLia.Kernel.Model.Dossier
         private DossierPermanent dossierPermanent;
 
         /// <summary>
-        /// The company's permanent file: the one set, else the one kept in the "dp" file of its folder
+        /// The company's permanent file: the one set, else the one kept in the "dp\dp" file of its folder
         /// (a JSON object of its values: sGuid, raisonSociale, Siret...), read once. A company without
         /// one gets a new one (a new sGuid), written at once when its folder stands.
         /// </summary>
@@ -184,14 +184,18 @@ namespace CalneLia.Kernel.Model.Dossier
             {
                 if (dossierPermanent == null && Repertoire != null)
                 {
-                    var file = System.IO.Path.Combine(Repertoire, "dp");
+                    var file = System.IO.Path.Combine(Repertoire, "dp", "dp");
                     dossierPermanent = new DossierPermanent();
                     dossierPermanent.Cluster.Name = file;
                     LireValeurs(dossierPermanent, file);
                     if (dossierPermanent.Valeurs["sGuid"] == null)
                     {
                         dossierPermanent.Valeurs["sGuid"] = Guid.NewGuid().ToString();
-                        if (System.IO.Directory.Exists(Repertoire)) EcrireValeurs(dossierPermanent, file);
+                        if (System.IO.Directory.Exists(Repertoire))
+                        {
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+                            EcrireValeurs(dossierPermanent, file);
+                        }
                     }
                 }
                 return dossierPermanent;

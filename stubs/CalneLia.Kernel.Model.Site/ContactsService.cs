@@ -11,13 +11,13 @@ namespace CalneLia.Kernel.Model.Site
 {
     /// <summary>
     /// The site's contacts service (the settings' collaborators): its admin log goes to standard error.
-    /// Its contact records (persons, companies, activities, towns) are kept in the site's
-    /// "local\contacts\contacts.json" (a JSON object of four arrays: personnes, societes, activites, villes),
+    /// Its contact records (persons, companies, activities, towns, roles) are kept in the site's
+    /// "local\contacts\contacts.json" (a JSON object of five arrays: personnes, societes, activites, villes, roles),
     /// read when the site is first used and written at each commit.
     /// </summary>
     public class ContactsService : CalneLia.Core.Services.SiteContactsService, IContactsService
     {
-        private readonly Dictionary<string, List<JObject>> listes = new[] { "personnes", "societes", "activites", "villes" }.ToDictionary(n => n, n => new List<JObject>());
+        private readonly Dictionary<string, List<JObject>> listes = new[] { "personnes", "societes", "activites", "villes", "roles" }.ToDictionary(n => n, n => new List<JObject>());
         private string fichierLu;
 
         private string Fichier => System.IO.Path.Combine(CalneLia.Kernel.Core.Common.ConfigurerCoala.configurerCoalaClass._RepertoireSite(), "local", "contacts", "contacts.json");
@@ -53,6 +53,8 @@ namespace CalneLia.Kernel.Model.Site
         public List<JObject> Activites => Liste("activites");
         /// <summary>Towns: codePostal, ville, codeInsee.</summary>
         public List<JObject> Villes => Liste("villes");
+        /// <summary>The persons' roles in companies: _id, idEtablissement (the company's), type (URSSAF, SIE...), personne (the person's _id).</summary>
+        public List<JObject> Roles => Liste("roles");
 
         public void WriteLogAdminCabinetReferenceLog(string user, string source, string collaborateur, string name, string code, string change)
         {

@@ -14,9 +14,12 @@ namespace CalneLia.Kernel.Model.Site
     {
         private AuthenticationMethod authenticationMethod;
 
+        private readonly CalneLia.Kernel.Database.Sos.DataBaseEs database = new CalneLia.Kernel.Database.Sos.DataBaseEs();
+
+        /// <summary>The site's database, opened with the site.</summary>
         public override CalneLia.Kernel.Database.Sos.Database Database
         {
-            get { return CalneLia.Kernel.Database.Sos.DataBaseEs.dataBaseEsClass._LaDataBase(); }
+            get { return database; }
         }
 
         public SessionApplicationCoala GestionDesDroits { get; } = new SessionApplicationCoala();

@@ -140,6 +140,9 @@ namespace Tests.MireVan
             Assert.Equal("Martin et Fils SARL", (string)person["raisonSociale"]);
             Assert.Equal("12345678900012", (string)person["siret"]);
             Assert.Equal("75101", (string)person["codeInseeCommune"]);
+            // the URSSAF chosen is the company's contact: its role is kept in the site's contacts
+            var role = (JObject)again.ContactsService.GetCompanyRoles((string)company.DossierPermanent.Valeurs["sGuid"], "MARTIN", "Martin & Fils").Single();
+            Assert.Equal(("URSSAF", "urssaf75"), ((string)role["type"], (string)role["personne"]));
         }
 
         [Theory]

@@ -22,13 +22,13 @@ namespace Tests.MireVan
     {
         /// <summary>
         /// A site whose ADMIN holds the e-invoicing and GED rights, signed in, with the company of that
-        /// code in its "dossiers" folder, its permanent file ("dp") holding those values.
+        /// code in its "dossiers" folder, its permanent file ("dp\dp") holding those values.
         /// </summary>
         private static string Site(string code, string permanentJson, params string[] settings)
         {
             var site = SiteFixture.Create(new[] { "Droits.ADMIN=ComptabiliteAutoFactureElectronique,CompanyGed" }.Concat(settings).ToArray());
-            Directory.CreateDirectory(Path.Combine(site, "dossiers", code));
-            File.WriteAllText(Path.Combine(site, "dossiers", code, "dp"), permanentJson);
+            Directory.CreateDirectory(Path.Combine(site, "dossiers", code, "dp"));
+            File.WriteAllText(Path.Combine(site, "dossiers", code, "dp", "dp"), permanentJson);
             Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
             SiteCoala.siteCoalaClass._LeSite().SetInvoicesService(new InvoicesService(null, new InvoicesServiceConfig(site), new InvoicesRepository(null)));
             SiteCoala.siteCoalaClass._LeSite().SetInvoiceDocumentService(new InvoicesDocumentsService(site));
@@ -140,18 +140,33 @@ namespace Tests.MireVan
             }
         }
 
-        /// <summary>The GED window's send by mail, on the role of the company of its code, writes the draft with the chosen files once the user sends.</summary>
+        /// <summary>
+        /// The GED window's send by mail, on the role of the company of its code, lists the company's contacts (its
+        /// contacts' roles) and writes the draft to the chosen one with the chosen files once the user sends.
+        /// </summary>
         [Fact]
         public void TheGedWindowSendsTheChosenFilesOfTheCompanyByMail()
         {
-            var doc = Path.Combine(Site("JGM1", "{}"), "dossiers", "JGM1", "doc");
+            var guid = Guid.NewGuid().ToString();
+            var site = Site("JGM1", "{\"sGuid\":\"" + guid + "\"}");
+            Directory.CreateDirectory(Path.Combine(site, "local", "contacts"));
+            File.WriteAllText(Path.Combine(site, "local", "contacts", "contacts.json"), "{\"personnes\":[{\"_id\":\"p1\",\"fullName\":\"SIE Paris\",\"email\":\"sie@impots.fr\"}],"
+                + "\"roles\":[{\"_id\":\"r1\",\"idEtablissement\":\"" + guid + "\",\"type\":\"SIE\",\"personne\":\"p1\"}]}");
+            var doc = Path.Combine(site, "dossiers", "JGM1", "doc");
             Directory.CreateDirectory(doc);
             File.WriteAllText(Path.Combine(doc, "facture.txt"), "facture");
             var drafts = Directory.GetFiles(Path.GetTempPath(), "mail_*.eml");
+            System.Collections.Generic.List<CalneLia.Core.Model.Contact.ICompanyRecipients> recipients = null;
             using (var form = new GedForm("JGM1"))
             using (var send = new Timer { Interval = 100 })
             {
-                send.Tick += (s, e) => Application.OpenForms.OfType<GedSendMailForm>().ToList().ForEach(f => All(f).OfType<Button>().Single(b => b.Name == "wSendButton").PerformClick());
+                send.Tick += (s, e) => Application.OpenForms.OfType<GedSendMailForm>().ToList().ForEach(f =>
+                {
+                    recipients = f.LstRecipients;
+                    f.Controls.Find("wRecipientsChoice", true).OfType<CheckBox>().Single().Checked = true;
+                    f.Controls.Find("wGrid1", true).OfType<DataGridView>().Single().Rows[0].Cells["SelectionRecipient"].Value = true;
+                    All(f).OfType<Button>().Single(b => b.Name == "wSendButton").PerformClick();
+                });
                 send.Start();
                 form.Show();
                 Application.DoEvents();
@@ -173,7 +188,9 @@ namespace Tests.MireVan
                 }
                 form.Close();
             }
+            Assert.Equal(("SIE Paris", "SIE", "sie@impots.fr"), (recipients.Single().Name, recipients.Single().Role, recipients.Single().Email));
             var draft = File.ReadAllText(Directory.GetFiles(Path.GetTempPath(), "mail_*.eml").Except(drafts).Single());
+            Assert.Contains("To: sie@impots.fr\r\n", draft);
             Assert.Contains("filename=\"=?utf-8?B?" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("facture.txt")), draft);
         }
     }
