@@ -188,6 +188,17 @@ namespace Tests.MireVan
             Assert.Equal("12345678900011", company.Valeurs["siret"]);
         }
 
+        /// <summary>
+        /// Posts to the window's thread (Mono's WindowsFormsSynchronizationContext posts to the thread that first
+        /// created one, which may be another test's).
+        /// </summary>
+        private sealed class WindowContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control window;
+            public WindowContext(Control window) { this.window = window; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { window.BeginInvoke(d, new[] { state }); }
+        }
+
         /// <summary>Runs the extraction window's button on all its companies (select all), answering its question and its end message (Yes, OK); waits for its work to end.</summary>
         private static CompaniesExtractionForm RunExtractionForm(CompaniesTypeExtraction type, List<CompanyExtraction> companies, string button)
         {
@@ -199,7 +210,7 @@ namespace Tests.MireVan
             var answered = new HashSet<Form>();
             var context = System.Threading.SynchronizationContext.Current;
             // the window's workers report to this thread, as to the program's one under its message loop
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowContext(form));
             using (var answer = new Timer { Interval = 100 })
             {
                 answer.Tick += (s, e) =>
