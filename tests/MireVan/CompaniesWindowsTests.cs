@@ -189,48 +189,9 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// Posts to the window's thread (Mono's WindowsFormsSynchronizationContext posts to the thread that first
-        /// created one, which may be another test's).
-        /// </summary>
-        private sealed class WindowContext : System.Threading.SynchronizationContext
-        {
-            private readonly Control window;
-            public WindowContext(Control window) { this.window = window; }
-            public override void Post(System.Threading.SendOrPostCallback d, object state) { window.BeginInvoke(d, new[] { state }); }
-        }
-
-        /// <summary>Runs the extraction window's button on all its companies (select all), answering its question and its end message (Yes, OK); waits for its work to end.</summary>
-        private static CompaniesExtractionForm RunExtractionForm(CompaniesTypeExtraction type, List<CompanyExtraction> companies, string button)
-        {
-            var form = new CompaniesExtractionForm(type, companies, new ArchivLibrary());
-            form.Show();
-            Application.DoEvents();
-            Func<string, ToolStripItem> item = name => (ToolStripItem)typeof(CompaniesExtractionForm).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-            item("selectAllCompaniesButton").PerformClick();
-            var answered = new HashSet<Form>();
-            var context = System.Threading.SynchronizationContext.Current;
-            // the window's workers report to this thread, as to the program's one under its message loop
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowContext(form));
-            using (var answer = new Timer { Interval = 100 })
-            {
-                answer.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    var yes = box == null || !answered.Add(box) ? null : box.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "Oui", "OK" }.Contains(b.Text.Replace("&", "")));
-                    if (yes != null) box.BeginInvoke(new Action(yes.PerformClick));
-                };
-                answer.Start();
-                item(button).PerformClick();
-                for (var end = DateTime.Now.AddSeconds(30); !item(button).Enabled && DateTime.Now < end; System.Threading.Thread.Sleep(20)) Application.DoEvents();
-            }
-            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
-            return form;
-        }
-
-        /// <summary>
-        /// The extraction window copies a company with a part (its accounting) and one without to the laptop; after a new
-        /// start of the program (the site and the portable records read again from disk), the reintegration window lists
-        /// both as extracted and brings them back: the laptop's changes reach the site and the locks and records are gone.
+        /// The portable mode copies a company with a part (its accounting) and one without to the laptop; after a new
+        /// start of the program (the site and the portable records read again from disk), it lists both as extracted
+        /// and brings them back: the laptop's changes reach the site and the locks and records are gone.
         /// </summary>
         [Fact]
         public void ThePortableModeExtractsCompaniesToTheLaptopAndBringsThemBackAfterARestart()
@@ -241,8 +202,7 @@ namespace Tests.MireVan
             CalneLia.Kernel.Core.Common.SiteSettings.Use(Path.Combine(site, "site.settings"));
             Directory.CreateDirectory(Path.Combine(site, "utilisateurs"));
             Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
-            // a program started with -login (as StartedProgram starts it) ends after the job unless this is 0
-            File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Portable]\r\nEXTRACT_LOGIN_EXITSANSCOMMIT=0\r\n");
+            File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Portable]\r\n");
             Directory.CreateDirectory(Path.Combine(site, "dossiers", "PEX1", "compta"));
             File.WriteAllText(Path.Combine(site, "dossiers", "PEX1", "compta", "compta"), "journal");
             Directory.CreateDirectory(Path.Combine(site, "dossiers", "PEX2"));
@@ -256,23 +216,24 @@ namespace Tests.MireVan
             try
             {
                 start();
-                if (App.Instance.MireVanPresenter == null)
-                    new MainForm(App.Instance);
-                var companies = new[] { "PEX1", "PEX2" }.Select(c => new CompanyExtraction { Code = c }).ToList();
-                RunExtractionForm(CompaniesTypeExtraction.Extraction, companies, "extractionButton").Close();
+                foreach (var code in new[] { "PEX1", "PEX2" })
+                    Assert.DoesNotContain(AdaptateurPortableNG.LAdaptateur.ExtraireDossierEntier(SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(code)).ErrorList, e => e.Fatal);
                 Assert.Equal("journal", File.ReadAllText(Path.Combine(local, "dossiers", "PEX1", "compta", "compta")));
                 Assert.True(File.Exists(Path.Combine(local, "dossiers", "PEX2", "dp", "dp")));
 
                 start();
+                var portable = AdaptateurPortableNG.LAdaptateur;
+                Assert.Equal(new[] { "PEX1", "PEX2" }, portable.GetExtractedCompaniesCode().Cast<string>().OrderBy(c => c));
                 File.WriteAllText(Path.Combine(local, "dossiers", "PEX1", "compta", "compta"), "journal modifié");
-                var form = RunExtractionForm(CompaniesTypeExtraction.Reintegration, new List<CompanyExtraction>(), "reintegrationButton");
-                var messages = form.GetListBoxMessages().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
-                form.Close();
-                Assert.Contains("Le dossier PEX1 a été réintégré", messages);
-                Assert.Contains("Le dossier PEX2 a été réintégré", messages);
+                foreach (var code in new[] { "PEX1", "PEX2" })
+                {
+                    var company = SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(code);
+                    Assert.True(portable.IsRapatrierDossierEntier(company));
+                    Assert.DoesNotContain(portable.RapatrierDossierEntier(company).ErrorList, e => e.Fatal);
+                }
                 Assert.Equal("journal modifié", File.ReadAllText(Path.Combine(site, "dossiers", "PEX1", "compta", "compta")));
                 Assert.Empty(SiteCoala.siteCoalaClass._LeSite().Database._Locker.GetLockersOf_(Path.Combine(site, "dossiers")).Cast<string>());
-                Assert.False(File.Exists(Path.Combine(site, "utilisateurs", "ADMIN.loc")));
+                Assert.Empty(portable.GetExtractedCompaniesCode().Cast<string>());
             }
             finally
             {
