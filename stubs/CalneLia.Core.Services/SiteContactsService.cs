@@ -160,7 +160,7 @@ namespace CalneLia.Core.Services
         /// <summary>The company's contact roles: the site's contacts' roles of its establishment id.</summary>
         public JArray GetCompanyRoles(string companyId, string companyCode, string companyName) =>
         new JArray(SiteCoala.siteCoalaClass._LeSite().ContactsService.Roles.Where(r => companyId != null && (string)r["idEtablissement"] == companyId));
-        /// <summary>Restores the company's contact roles from its archived contacts file: the site's contacts hold no company role here.</summary>
+        /// <summary>Restores the company's contact roles from its archived contacts file: no part of this program writes that file, so none is restored.</summary>
         public void RestoreContactsRoleCompany(string companyCode, string companyName, string contactsFolder) { }
 
         public ICollaboratorRole GetCollaboratorByCode(string code) =>

@@ -43,9 +43,9 @@ namespace CalneLia.Kernel.Business.Impl
             Guid id;
             return Guid.TryParse(CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyCode)?.Valeurs["cloudConnectorId"] as string, out id) ? id : (Guid?)null;
         }
-        /// <summary>Whether the signed-in collaborator has the manager profile: no profile is held here.</summary>
-        public bool CurrentUserHasManagerProfil() { return false; }
-        /// <summary>The collaborators of each firm entity: the site has no entity here.</summary>
+        /// <summary>Whether the signed-in collaborator has the manager profile: the right "ProfilGestionnaire" (setting Droits.NAME).</summary>
+        public bool CurrentUserHasManagerProfil() { return CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()?.ADroit_("ProfilGestionnaire") ?? false; }
+        /// <summary>The collaborators of each firm entity: the site keeps no collaborator's firm, so none.</summary>
         public Dictionary<string, List<string>> GetEntitiesCollaborators() { return new Dictionary<string, List<string>>(); }
         /// <summary>The host's consultation of an account (its own window, not part of this suite): the stand-in opens nothing.</summary>
         public void OpenAccountView(string entityCode, string accountCode, string companyCode)
