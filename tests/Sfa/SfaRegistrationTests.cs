@@ -24,7 +24,7 @@ namespace Tests.Sfa
 
         private static LocalServer.Answer Paged(object items) => new LocalServer.Answer { Json = items, Headers = { ["X-Page"] = "1", ["X-Total-Pages"] = "1" } };
 
-        private static object Instance(Guid id, Guid tenant, string code, string status) => new { id, businessId = Business, tenantId = tenant, productCode = code, name = code, productType = "Business", status };
+        private static object Instance(Guid id, Guid tenant, string code, string status) => new { id, businessId = Business, tenantId = tenant, productCode = code, name = "Produit " + code, productType = "Business", status };
 
         private static Exception failure;
 
@@ -63,6 +63,7 @@ namespace Tests.Sfa
                 var registration = DependencyManager.GetRequiredService<SfaRegistrationPresenter>();
                 string unknown = null, unchosen = null;
                 int offered = 0;
+                string shown = null;
                 WhenShown(registration.View, (find, click) =>
                 {
                     find("businessId").Text = Guid.NewGuid().ToString();
@@ -75,6 +76,7 @@ namespace Tests.Sfa
                     var clientManagement = (ComboBox)find("clientManagement");
                     offered = clientManagement.Items.Count;
                     clientManagement.SelectedIndex = 0;
+                    shown = clientManagement.Text;
                     ((ComboBox)find("desktop")).SelectedIndex = 1;
                     click("ok");
                 });
@@ -91,6 +93,7 @@ namespace Tests.Sfa
                 Assert.StartsWith("Les produits du cabinet n'ont pas pu être lus", unknown);
                 Assert.Equal("Choisissez le produit de gestion des clients et celui de ce poste.", unchosen);
                 Assert.Equal(2, offered);
+                Assert.Equal("Produit clientmanagement (clientmanagement)", shown);
                 var info = DependencyManager.GetRequiredService<ISfaInfoStorage>().ReadAsync().Result;
                 Assert.Equal((ClientManagement, Tenant, "clientmanagement"), (info.ClientManagementProductInstance.Id, info.ClientManagementProductInstance.TenantId, info.ClientManagementProductInstance.ProductCode));
                 Assert.Equal((Desktop, "desktop"), (info.DesktopProductInstance.Id, info.DesktopProductInstance.ProductCode));

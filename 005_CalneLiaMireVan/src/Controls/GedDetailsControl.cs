@@ -751,7 +751,7 @@ namespace CalneLia.MireVan.Controls
 
         private void WGrid1_SelectionChanged(object sender, EventArgs e)
         {
-            if (this.LoadDataGridViewOnDataSource == false)
+            if (this.LoadDataGridViewOnDataSource == false && this.IsHandleCreated)
             {
                 this.BeginInvoke((MethodInvoker)(() =>
                 {

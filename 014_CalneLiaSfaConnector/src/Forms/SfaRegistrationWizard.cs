@@ -14,8 +14,8 @@ namespace CalneLia.SfaConnector.Forms
     internal class SfaRegistrationWizard : Form, ISfaRegistrationView
     {
         private readonly TextBox businessId = new TextBox { Name = "businessId", Left = 170, Top = 15, Width = 220 };
-        private readonly ComboBox clientManagement = new ComboBox { Name = "clientManagement", Left = 170, Top = 50, Width = 310, DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly ComboBox desktop = new ComboBox { Name = "desktop", Left = 170, Top = 80, Width = 310, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox clientManagement = new ComboBox { Name = "clientManagement", Left = 170, Top = 50, Width = 310, DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
+        private readonly ComboBox desktop = new ComboBox { Name = "desktop", Left = 170, Top = 80, Width = 310, DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
         private readonly Label error = new Label { Name = "error", Left = 10, Top = 112, Width = 470, ForeColor = System.Drawing.Color.Red };
 
         public event EventHandler ProductInstancesRequested;

@@ -11,13 +11,14 @@ namespace Tests.MireVan.Ged
     [Collection("WinForms")]
     public class GedFormTests
     {
-        /// <summary>Behind the purchase check: the GED window of a company opens on its folder with its three controls, and a folder opened from the tree shows its items.</summary>
+        /// <summary>Behind the purchase check: the GED window of a company opens on its folder with its three controls, and a folder opened from the tree shows its items; closed with a file selected, only the window ends.</summary>
         [Fact]
         public void GedFormOpensOnTheCompanyFolder()
         {
             var site = SiteFixture.Create();
             Directory.CreateDirectory(Path.Combine(site, "dossiers", "C1", "doc", "Factures"));
             File.WriteAllText(Path.Combine(site, "dossiers", "C1", "doc", "Factures", "f1.txt"), "facture");
+            File.WriteAllText(Path.Combine(site, "dossiers", "C1", "doc", "Factures", "f2.txt"), "avoir");
             Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
             SiteCoala.siteCoalaClass._CollaborateurConnecte().Valeurs["sGuid"] = "g1";
 
@@ -39,7 +40,16 @@ namespace Tests.MireVan.Ged
                 Assert.Equal("f1.txt", grid.Rows[0].Cells["FileNameGedColumn"].Value);
                 using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
                     grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-                form.Close();
+                // #34: closed with a file selected, the window ends with no error for the program's handler (Program.CatchException ends the program).
+                grid.Rows[1].Selected = true;
+                Application.DoEvents();
+                System.Exception error = null;
+                System.Threading.ThreadExceptionEventHandler caught = (s, e) => error = e.Exception;
+                Application.ThreadException += caught;
+                try { form.Close(); Application.DoEvents(); }
+                finally { Application.ThreadException -= caught; }
+                Assert.Null(error);
+                Assert.True(form.IsDisposed);
             }
         }
     }
