@@ -4,6 +4,8 @@ namespace CalneLia.Core.Model.CloudConnector
     public interface IApplicationEntity
     {
         string ApplicationId { get; }
+        /// <summary>The company's institution id (the site keeps the record under it).</summary>
+        string InstitutionId { get; }
         string Name { get; }
         bool Private { get; }
         string Type { get; }

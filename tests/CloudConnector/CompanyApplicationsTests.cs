@@ -4,7 +4,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using CalneLia.Core.CloudConnector;
 using CalneLia.Core.Model.Accounting;
+using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Model.Accounting;
+using CalneLia.Kernel.Model.Site;
+using CalneLia.CloudConnector.Services;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -52,6 +55,8 @@ namespace Tests.CloudConnector
                 if (r.Method == "POST" && r.Path.EndsWith("/accounting/periods")) return new TestServer.Reply();
                 if (r.Method == "POST" && r.Path.StartsWith($"/azure/v1/accountancypractices/{org}/companies/")) return new TestServer.Reply();
                 if (route == $"POST /azure/v1/accountancypractices/{org}/contracts") return new TestServer.Reply();
+                if (r.Method == "GET" && r.Path.EndsWith("/contract")) return new TestServer.Reply { Body = "{\"id\":\"" + Guid.NewGuid() + "\"}" };
+                if (r.Method == "DELETE" && r.Path.StartsWith($"/azure/v1/accountancypractices/{org}/contracts/")) return new TestServer.Reply { Status = 204 };
                 return null;
             });
         }
@@ -127,6 +132,44 @@ namespace Tests.CloudConnector
                 Assert.Equal(new[] { "company D2", "create app Compta Import" }, site.Log);
                 Assert.Equal("Compta Import", Assert.Single(service.GetLocalApplications(company.CloudConnectorId)).Name);
                 Assert.True(service.IsCompanyApplicationActivated(company.CloudConnectorId, "Import"));
+            }
+        }
+
+        /// <summary>
+        /// #33: an application enabled for a company stays on the site: after a new start (a new site's applications
+        /// service and a new connector) the company finds its application and menu again and reads as activated;
+        /// disabled for the company, it is gone after the next start.
+        /// </summary>
+        [Fact]
+        public async Task TheSiteKeepsACompanysApplicationsAcrossANewStart()
+        {
+            Guid org = Guid.NewGuid(), import = Guid.NewGuid();
+            using (var server = NewServer(org, Guid.Empty, import, Guid.Empty))
+            {
+                var root = Setup.NewSite();
+                File.WriteAllText(Path.Combine(root, "site.settings"), "RepertoireSite=" + root);
+                SiteSettings.Use(Path.Combine(root, "site.settings"));
+                WriteDefinitions(root);
+                var site = NewSite(org, import, Guid.NewGuid());
+                Func<CloudConnectorService> start = () => Setup.NewService(server, root, site, new SiteEs().ApplicationsService);
+                var company = new Entity { Id = "D4", InstitutionId = Guid.NewGuid().ToString(), IsEntity = false, Siren = "987654321" };
+                var service = start();
+                var application = service.NewApplication("Compta Import", "", "", "", "Import");
+                application.Id = import;
+                Assert.True(await service.EnableCompanyApplication(site.Entity, company, application,
+                    new AppEntity { ApplicationId = import.ToString(), InstitutionId = company.InstitutionId, Name = "Compta Import", Type = "Import" }, null, null));
+
+                service = start();
+                await service.InitializeCompany(company);
+                Assert.Equal("Compta Import", Assert.Single(service.GetLocalApplications(company.CloudConnectorId)).Name);
+                Assert.Equal("Importer", Assert.Single(service.GetCompanyApplicationsMenusForEditor(company.CloudConnectorId, "Saisie")).Text);
+                Assert.True(service.IsCompanyApplicationActivated(company.CloudConnectorId, "Import"));
+                Assert.True(await service.DisableCompanyApplication(org, company.CloudConnectorId, import, company.InstitutionId));
+
+                service = start();
+                await service.InitializeCompany(company);
+                Assert.Empty(service.GetLocalApplications(company.CloudConnectorId));
+                Assert.False(service.IsCompanyApplicationActivated(company.CloudConnectorId, "Import"));
             }
         }
     }

@@ -106,6 +106,7 @@ namespace Tests.CloudConnector
     internal class AppEntity : IApplicationEntity
     {
         public string ApplicationId { get; set; }
+        public string InstitutionId { get; set; }
         public string Name { get; set; }
         public bool Private { get; set; }
         public string Type { get; set; }
@@ -121,7 +122,7 @@ namespace Tests.CloudConnector
             return root;
         }
 
-        public static CloudConnectorService NewService(TestServer server, string root, Site site)
+        public static CloudConnectorService NewService(TestServer server, string root, Site site, IApplicationsService applications = null)
         {
             var config = new CloudConnectorConfig
             {
@@ -133,7 +134,7 @@ namespace Tests.CloudConnector
                 MaxWaitingBatches = 5
             };
             return new CloudConnectorService(new Log4NetLogger("FileLogger", Path.Combine(root, "CloudConnector.log")), config,
-                site, site, site, new FileSystem(), new ConnectorApplicationFactory(new PayloadGeneratorFactory(), new PayloadInjectorFactory(), config), new ApplicationActivatorFactory(), false);
+                site, applications ?? site, site, new FileSystem(), new ConnectorApplicationFactory(new PayloadGeneratorFactory(), new PayloadInjectorFactory(), config), new ApplicationActivatorFactory(), false);
         }
     }
 }
