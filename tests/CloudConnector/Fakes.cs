@@ -122,7 +122,10 @@ namespace Tests.CloudConnector
             return root;
         }
 
-        public static CloudConnectorService NewService(TestServer server, string root, Site site, IApplicationsService applications = null)
+        public static CloudConnectorService NewService(TestServer server, string root, Site site, IApplicationsService applications = null) => NewService(server, root, site, applications ?? site, site);
+
+        /// <summary>The connector as App.Start builds it, on these contacts, applications and link-up records.</summary>
+        public static CloudConnectorService NewService(TestServer server, string root, IContactsService contacts, IApplicationsService applications, ILocalLinkUpService linkUp)
         {
             var config = new CloudConnectorConfig
             {
@@ -134,7 +137,7 @@ namespace Tests.CloudConnector
                 MaxWaitingBatches = 5
             };
             return new CloudConnectorService(new Log4NetLogger("FileLogger", Path.Combine(root, "CloudConnector.log")), config,
-                site, applications ?? site, site, new FileSystem(), new ConnectorApplicationFactory(new PayloadGeneratorFactory(), new PayloadInjectorFactory(), config), new ApplicationActivatorFactory(), false);
+                contacts, applications, linkUp, new FileSystem(), new ConnectorApplicationFactory(new PayloadGeneratorFactory(), new PayloadInjectorFactory(), config), new ApplicationActivatorFactory(), false);
         }
     }
 }

@@ -83,6 +83,55 @@ namespace Tests.MireVan
             form.Close();
         }
 
+        /// <summary>
+        /// #33: the activation window shows a column for each application enabled on the site's practice (as its cloud
+        /// connector lists them); a company activated through the window reads as activated after a new start.
+        /// </summary>
+        [Fact]
+        public void TheActivationWindowShowsTheSiteApplicationsAndKeepsACompanyActivated()
+        {
+            Guid org = Guid.NewGuid(), app = Guid.NewGuid();
+            var (site, company) = Site("ACT1");
+            var other = company.Groupe.AjouterDossierDeNom_("ACT2");
+            other.Repertoire = Directory.CreateDirectory(Path.Combine(site, "dossiers", "ACT2")).FullName;
+            other.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            var firm = new EntiteDeFacturation { Code = "CAB" };
+            firm.Valeurs["cloudConnectorServiceEnabled"] = true;
+            firm.Valeurs["cloudConnectorId"] = org.ToString();
+            SiteCoala.siteCoalaClass._LeSite().Cabinets.Add(firm);
+            var started = SiteCoala.siteCoalaClass._LeSite().CloudConnectorService;
+            using (var server = new Tests.CloudConnector.TestServer(r => r.Path == $"/sdata/cloudconnector/organizations('{org}')/applications" ? new Tests.CloudConnector.TestServer.Reply
+                { Body = $"[{{\"id\":\"{app}\",\"name\":\"Compta Import\",\"type\":\"Import\",\"enabled\":true}},{{\"id\":\"{Guid.NewGuid()}\",\"name\":\"Autre\",\"type\":\"Export\"}}]" } : null))
+            try
+            {
+                Func<CompaActForm> start = () =>
+                {
+                    var s = SiteCoala.siteCoalaClass._LeSite();
+                    s.ApplicationsService = new CalneLia.Core.Services.SiteApplicationsService();
+                    s.SetCloudConnectorService(Tests.CloudConnector.Setup.NewService(server, site, s.ContactsService, s.ApplicationsService, new CalneLia.LinkUp.Services.LinkUpLocalService()));
+                    var window = new CompaActForm(CompaniesDataSource.Sos);
+                    window.Show();
+                    Application.DoEvents();
+                    return window;
+                };
+                var form = start();
+                Assert.Equal("Compta Import", Assert.Single(form.Applications).Application.Name);
+                Assert.Equal("Compta Import", form.Controls.Find("WGridCompaActForm", true).OfType<DataGridView>().Single().Columns["Application0"].HeaderText);
+                form.GetCompanies().Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "ACT1")["SelectionBy"] = true;
+                EInvoicingTests.Answer((Action<Form>)null);
+                ((ToolStrip)form.Controls.Find("wToolBar1", true).Single()).Items["ActivationDossiersButton"].PerformClick();
+                form.Close();
+
+                form = start();
+                Assert.Equal(new[] { "ACT1:Oui", "ACT2:Non" }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Application0"]).OrderBy(c => c));
+                form.Close();
+            }
+            finally
+            {
+                SiteCoala.siteCoalaClass._LeSite().SetCloudConnectorService(started);
+            }
+        }
+
         [Fact]
         public void TheRestoreChoiceListsTheCompaniesArchivedWhole()
         {

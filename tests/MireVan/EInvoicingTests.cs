@@ -51,7 +51,7 @@ namespace Tests.MireVan
         }
 
         /// <summary>Answers the next modal dialogs in turn, each with its own action, then presses OK / Yes.</summary>
-        private static void Answer(params Action<Form>[] actions)
+        internal static void Answer(params Action<Form>[] actions)
         {
             var answers = new Queue<Action<Form>>(actions);
             Form answered = null;
