@@ -12,9 +12,7 @@ namespace CalneLia.Core.Services
     /// <summary>
     /// The cloud applications of the site's companies: one record per company (its institution id) and
     /// application, kept in the site's "local\applications\applications.json" (a JSON list), read when the
-    /// site is first used and written at each change. Ids are compared whatever their case. A record given
-    /// without its application's name (the companies' activation window gives only the ids) takes the name,
-    /// type and privacy of another record of that application.
+    /// site is first used and written at each change. Ids are compared whatever their case.
     /// </summary>
     public class SiteApplicationsService : IApplicationsService
     {
@@ -53,9 +51,8 @@ namespace CalneLia.Core.Services
 
         public void CreateCompanyApplication(IApplicationEntity application)
         {
-            var source = application.Name != null ? application : Records().FirstOrDefault(r => Same(r.ApplicationId, application.ApplicationId) && r.Name != null) ?? application;
             Records().RemoveAll(r => Same(r.InstitutionId, application.InstitutionId) && Same(r.ApplicationId, application.ApplicationId));
-            records.Add(new ApplicationEntity { ApplicationId = application.ApplicationId, InstitutionId = application.InstitutionId, Name = source.Name, Private = source.Private, Type = source.Type });
+            records.Add(new ApplicationEntity { ApplicationId = application.ApplicationId, InstitutionId = application.InstitutionId, Name = application.Name, Private = application.Private, Type = application.Type });
             Enregistrer();
         }
 

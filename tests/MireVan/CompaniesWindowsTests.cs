@@ -124,6 +124,7 @@ namespace Tests.MireVan
 
                 form = start();
                 Assert.Equal(new[] { "ACT1:Oui", "ACT2:Non" }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Application0"]).OrderBy(c => c));
+                Assert.True(SiteCoala.siteCoalaClass._LeSite().ApplicationsService.CheckActivatedCompanieForAnApplication("Compta Import", company.Valeurs["idEtablissement"].ToString()));
                 form.Close();
             }
             finally

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using CalneLia.Core.Model.CloudConnector;
 using CalneLia.Kernel.Core.Common;
+using CalneLia.Kernel.Gui.Forms.CloudConnector;
 using CalneLia.Kernel.Gui.Forms.CloudConnector.Activation;
 using CalneLia.Kernel.Model.Site;
 using CalneLia.MireVan.Services.Models.Archiving;
@@ -69,6 +70,9 @@ namespace CalneLia.MireVan.Services.Models.CompanyActivation
         private bool Treat(List<CompanyActivation> companies, bool activate)
         {
             var service = SiteCoala.siteCoalaClass._LeSite().ApplicationsService;
+            // The applications activated on the site give the records their name, type and privacy.
+            var siteApplications = new ActivationApplicationLib();
+            if (activate) siteApplications.GetListApplicationActivedOnSite(TypeOperation);
             var report = new StringBuilder();
             var changed = false;
             var counter = 0;
@@ -90,7 +94,8 @@ namespace CalneLia.MireVan.Services.Models.CompanyActivation
                     var activated = application.Value.ContainsKey(company.IdEtablissement);
                     if (activate && !activated)
                     {
-                        service.CreateCompanyApplication(new CompanyApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString() });
+                        var known = siteApplications.Applications.Find(a => a.Id == application.Key);
+                        service.CreateCompanyApplication(new CompanyApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString(), Name = known?.Name, Private = known?.Private ?? false, Type = known?.Type });
                         application.Value.Add(company.IdEtablissement, company.IdEtablissement);
                     }
                     else if (!activate && activated)
