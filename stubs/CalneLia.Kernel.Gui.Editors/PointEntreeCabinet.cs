@@ -12,7 +12,8 @@ namespace CalneLia.Kernel.Gui.Editors
     {
         public static readonly PointEntreeCabinetClass pointEntreeCabinetClass = new PointEntreeCabinetClass();
 
-        public bool _avecPortable;
+        /// <summary>Whether the site works with laptops (extraction, reintegration): the site setting AvecPortable=true, read when the entry point is made.</summary>
+        public bool _avecPortable = CalneLia.Kernel.Core.Common.SiteSettings.Get("AvecPortable", "false") == "true";
 
         public virtual CalneLia.Kernel.Model.Common.NoeudArbre NoeudCourant { get { return null; } }
 

@@ -33,11 +33,24 @@ namespace CalneLia.Kernel.Model.Dossier
 
         public void InitialiserDossiers() { InitialiserDossiers(true); }
 
-        /// <summary>Builds the group's companies again from their folders: a company whose folder is gone leaves the group.</summary>
+        /// <summary>
+        /// Builds the group's companies again from their folders: a company whose folder is gone leaves the group; a
+        /// company folder (one holding its "dossier" file) of the group's folder that no group of the site holds (a
+        /// company restored) joins it, and the site's groups are written at once.
+        /// </summary>
         public void InitialiserDossiers(bool fromFolder)
         {
             foreach (var dossier in Dossiers.Cast<Dossier>().Where(d => d.Repertoire != null && !Directory.Exists(d.Repertoire)).ToList())
                 Dossiers.Remove(dossier);
+            if (Repertoire == null || !Directory.Exists(Repertoire)) return;
+            var site = CalneLia.Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite();
+            foreach (var folder in Directory.GetDirectories(Repertoire).Where(f => File.Exists(Path.Combine(f, "dossier"))))
+                if (!site.GroupesDossiers.Cast<GroupeDeDossiers>().Any(g => g.Dossiers.Cast<Dossier>().Any(d => string.Equals(d.Code, Path.GetFileName(folder), System.StringComparison.OrdinalIgnoreCase))))
+                {
+                    Dossiers.Add(Dossier.Charger<Dossier>(Path.GetFileName(folder), folder, this));
+                    Touch();
+                    site.EnregistrerGroupes();
+                }
         }
         /// <summary>Forgets the group's cached company list: the stand-in keeps none.</summary>
         public void ResetFichierCache() { }

@@ -12,8 +12,6 @@ namespace CalneLia.Kernel.Model.Site
     /// </summary>
     public class Site : ObjetLangageGOO
     {
-        private AuthenticationMethod authenticationMethod;
-
         private readonly CalneLia.Kernel.Database.Sos.DataBaseEs database = new CalneLia.Kernel.Database.Sos.DataBaseEs();
 
         /// <summary>The site's database, opened with the site.</summary>
@@ -59,9 +57,14 @@ namespace CalneLia.Kernel.Model.Site
                 groupesChanges |= groupe.Touched;
                 groupe.SetTouch_(false);
             }
-            if (groupesChanges)
-                SiteSettings.Set("GroupesDossiers", string.Join(";", System.Linq.Enumerable.Select(GroupesDossiers, g => g.Entree())));
+            if (groupesChanges) EnregistrerGroupes();
             ContactsService.Enregistrer();
+        }
+
+        /// <summary>Writes the site's groups and their companies (setting GroupesDossiers).</summary>
+        internal void EnregistrerGroupes()
+        {
+            SiteSettings.Set("GroupesDossiers", string.Join(";", System.Linq.Enumerable.Select(GroupesDossiers, g => g.Entree())));
         }
 
         public GestionnaireDesProfils _GestionnaireDesProfils { get; } = new GestionnaireDesProfils();
@@ -166,14 +169,16 @@ namespace CalneLia.Kernel.Model.Site
             return list;
         }
 
+        /// <summary>How the site's collaborators sign in (setting AuthenticationMethod: Sage, SolviVan or Occid; Sage when unset).</summary>
         public AuthenticationMethod GetAuthenticationMethod()
         {
-            return authenticationMethod;
+            return (AuthenticationMethod)System.Enum.Parse(typeof(AuthenticationMethod), SiteSettings.Get("AuthenticationMethod", "Sage"), true);
         }
 
+        /// <summary>Sets how the site's collaborators sign in (written to the setting AuthenticationMethod).</summary>
         public void SetAuthenticationMethod(AuthenticationMethod method)
         {
-            authenticationMethod = method;
+            SiteSettings.Set("AuthenticationMethod", method.ToString());
         }
 
         /// <summary>Leaves the program.</summary>

@@ -155,8 +155,36 @@ namespace Tests.MireVan
             Assert.False(portable.FichierEstExtraitPar(Path.Combine(company.Repertoire, "paye"), "BOB"));
         }
 
+        /// <summary>A site of the setting AvecPortable=true works with laptops: the entry point made at sign-in says so, and the company list offers extraction and reintegration.</summary>
         [Fact]
-        public void ArchivingACompanyWhollyMovesItsFolderToTheArchivesAndLogsIt()
+        public void ALaptopSiteShowsTheExtractionAndReintegrationButtons()
+        {
+            Site("POR2", "AvecPortable=true");
+            var entry = CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet;
+            CalneLia.Kernel.Core.Common.CommandLineArgsHelper.AddArgWithValueIfAbsent(Tuple.Create("-login", "ADMIN"));
+            CalneLia.Kernel.Core.Common.CommandLineArgsHelper.AddArgWithValueIfAbsent(Tuple.Create("-password", "admin"));
+            try
+            {
+                Assert.True(PointEntreeCabinetMireVan.pointEntreeCabinetMireVanClass.Start(null, null));
+                Assert.True(new CalneLia.MireVan.Services.PortableModeService(AdaptateurPortableNG.LAdaptateur).IsInConnectedPortableMode());
+                SiteFixture.PrepareCompanyList();
+                using (var form = new CompaniesForm(CompaniesDataSource.Sos))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var buttons = AllControls(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Name == "extractionButton" || i.Name == "reintegrationButton");
+                    Assert.Equal(new[] { true, true }, buttons.Select(b => b.Visible));
+                }
+            }
+            finally
+            {
+                CalneLia.Kernel.Gui.Editors.PointEntreeCabinetInstance.LePointEntreeCabinet = entry;
+            }
+        }
+
+        /// <summary>Archived whole, then restored (the restore window's choice and questions answered), the company is in its group again, also after a new start.</summary>
+        [Fact]
+        public void ArchivingACompanyWhollyMovesItsFolderToTheArchivesAndLogsItAndRestoringPutsItBackInItsGroup()
         {
             var (site, company) = Site("TOT1", "SqlServer=");
             var archives = Path.Combine(site, "archives");
@@ -173,7 +201,35 @@ namespace Tests.MireVan
             Assert.Equal("TOT1", File.ReadAllText(Path.Combine(archives, "dossiers", "TOT1", "dossier")));
             var line = File.ReadAllLines(Path.Combine(archives, ArchivLibrary.FileNameDossiersSupprimes)).Single().Split('\t');
             Assert.Equal(new[] { "TOT1", "Archivage total", "Archivage" }, new[] { line[1], line[8], line[9] });
+
+            var started = SiteCoala.siteCoalaClass.LeSite;
+            var answer = new Timer { Interval = 100 };
+            var answered = new HashSet<Form>();
+            answer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
+                    dialog.BeginInvoke(new Action(() => ((Button)(dialog is ChoiceCompanyToRestore ? dialog.Controls.Find("cmdValider", true)[0] : AllControls(dialog).OfType<Button>().First())).PerformClick()));
+            };
+            try
+            {
+                answer.Start();
+                Assert.True(new RestoreCompany(new Label(), TypeArchiving.TotalDossier).LancerRestaurerUnDossier());
+                answer.Stop();
+                Assert.Equal("TOT1", File.ReadAllText(Path.Combine(company.Repertoire, "dossier")));
+                Assert.Equal("GTOT1:Groupe TOT1:TOT1", CalneLia.Kernel.Core.Common.SiteSettings.Get("GroupesDossiers"));
+                SiteCoala.siteCoalaClass.LeSite = new SiteEs();
+                var view = new CompaniesView();
+                new CompaniesPresenter(view).LoadData();
+                Assert.Equal("Groupe TOT1", view.Companies.Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "TOT1")["Group"]);
+            }
+            finally
+            {
+                answer.Dispose();
+                SiteCoala.siteCoalaClass.LeSite = started;
+            }
         }
+
+        private static IEnumerable<Control> AllControls(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
         [Fact]
         public void TheCompanyListTakesTheSirenFromTheSiretOfThePermanentFile()

@@ -74,5 +74,23 @@ namespace Tests.MireVan
             DataTable table = new SolviVanUserDataTableMapper().CreateTable(service.GetCollaborators());
             Assert.Equal(new[] { "ReadyToMigrate", "ReadyToMigrate" }, table.Rows.Cast<DataRow>().Select(r => (string)r["MigrationStatus"]));
         }
+
+        [Fact]
+        public void TheSolviVanSignInIsKeptAcrossANewStart()
+        {
+            var service = Service("Email.ADMIN=admin@cabinet.fr");
+            var started = SiteCoala.siteCoalaClass.LeSite;
+            try
+            {
+                Assert.Equal(AuthenticationMethod.Sage, started.GetAuthenticationMethod());
+                service.EnableSolviVanAuthentication();
+                SiteCoala.siteCoalaClass.LeSite = new SiteEs();
+                Assert.Equal(AuthenticationMethod.SolviVan, SiteCoala.siteCoalaClass._LeSite().GetAuthenticationMethod());
+            }
+            finally
+            {
+                SiteCoala.siteCoalaClass.LeSite = started;
+            }
+        }
     }
 }
