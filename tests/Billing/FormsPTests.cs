@@ -28,7 +28,7 @@ namespace Tests.Billing
 
         [Theory]
         [InlineData("FrmPriberelEtats01", "TabControlAttributs", "FrmPriberelEtats01")]
-        [InlineData("FrmPriberelLettMiss01", "cmdAideSeuilFacturation", "")]
+        [InlineData("FrmPriberelLettMiss01", "cmdAideSeuilFacturation", "Contoso - Lettre de mission du dossier")]
         [InlineData("FrmPriberelDossier01", "TabPageMission", "Sage Budgets des temps Experts")]
         public void BudgetWindowsOpenFromModelesBudgets01(string form, string control, string text)
         {

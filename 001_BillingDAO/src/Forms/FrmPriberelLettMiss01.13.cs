@@ -2952,6 +2952,7 @@ namespace BillingDAO.Forms
             this.Controls.Add(this.MenuStrip1);
             this.Name = "FrmPriberelLettMiss01";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            DisposerFrm(); // the layout of the .resx, which is not in the first commit
             this.TabControlGrids.ResumeLayout(false);
             this.TabPageGridActDet.ResumeLayout(false);
             this.panelButtonDatasActDet.ResumeLayout(false);

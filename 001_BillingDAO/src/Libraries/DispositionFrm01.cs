@@ -7,10 +7,10 @@ namespace BillingDAO.Libraries
 {
     /// <summary>
     /// The plain layout of the forms whose designer layout is not in the first commit
-    /// (FrmGestionCodeProduits01, FrmMaintenanceSQL02): the controls stacked in rows from the top
-    /// of their container, a label with its field beside it, a help button "?" beside what it
-    /// explains, and the buttons of a grid in a column at its left, with the images the sibling
-    /// forms give them.
+    /// (FrmGestionCodeProduits01, FrmMaintenanceSQL02, FrmPriberelLettMiss01): the controls stacked
+    /// in rows from the top of their container, a label with its field beside it, a help button "?"
+    /// or a choice button "..." beside what it serves, and the buttons of a grid in a column at its
+    /// left, with the images the sibling forms give them.
     /// </summary>
     internal static class DispositionFrm01
     {
@@ -44,10 +44,11 @@ namespace BillingDAO.Libraries
             foreach (Control control in controls)
             {
                 bool bAide = control.Name.StartsWith("cmdAide");
-                if (bAide)
+                bool bChoix = control.Text == "...";
+                if (bAide || bChoix)
                 {
                     control.Size = new Size(24, 22);
-                    control.Text = "?";
+                    control.Text = bAide ? "?" : control.Text;
                 }
                 else if (control is CheckBox || control is RadioButton)
                 {
@@ -62,7 +63,7 @@ namespace BillingDAO.Libraries
                     control.Size = new Size(xChamp - 12, 20);
                 }
 
-                if (precedent is Label || bAide)
+                if (precedent is Label || bAide || bChoix)
                 {
                     control.Location = new Point(precedent is Label ? xChamp : precedent.Right + 4, yLigne);
                 }
@@ -112,7 +113,13 @@ namespace BillingDAO.Libraries
         private static Image Image(string szNomBoutonArg)
         {
             if (szNomBoutonArg.StartsWith("cmdAjout")) return EnumResources.Ajouter;
-            if (szNomBoutonArg.StartsWith("cmdSuppr")) return EnumResources.Supprimer;
+            if (szNomBoutonArg.StartsWith("cmdSuppr") || szNomBoutonArg.StartsWith("cmdDelOneLine")) return EnumResources.Supprimer;
+            if (szNomBoutonArg.StartsWith("cmdExportExcel")) return EnumResources.ExcelSmall;
+            if (szNomBoutonArg.StartsWith("cmdImprimer")) return EnumResources.imprimante;
+            if (szNomBoutonArg.StartsWith("cmdCalcValor")) return EnumResources.Monnaie;
+            if (szNomBoutonArg.StartsWith("cmdVerrou")) return EnumResources.Cadena;
+            if (szNomBoutonArg.StartsWith("cmdDeverrou")) return EnumResources.CadenaOuvert;
+            if (szNomBoutonArg.StartsWith("cmdAide")) return null;
             if (szNomBoutonArg.StartsWith("cmdSauver")) return EnumResources.save;
             if (szNomBoutonArg.StartsWith("cmdReafficher")) return EnumResources.ReinialiserCalendar;
             if (szNomBoutonArg.StartsWith("cmdRaz")) return EnumResources.SupprCroixRouge;
