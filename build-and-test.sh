@@ -22,9 +22,11 @@ for i in $(seq 50); do grep -q listening stubs/MongoServer/bin/mongoserver.log 2
 for i in $(seq 50); do [ -z "$az_pid" ] && break; (exec 3<>/dev/tcp/127.0.0.1/10000) 2>/dev/null && break; sleep 0.2; done
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rm -f tests/results.xml
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/results.xml > tests/run.log 2>&1
+# Bounded, so that a test left waiting on a window nobody answers ends the run, naming that test.
+xvfb-run -a timeout 2700 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -verbose -xml tests/results.xml > tests/run.log 2>&1
 rc=$?
-tail -30 tests/run.log
+grep -vE "\[(STARTING|FINISHED)\]" tests/run.log | tail -30
+[ $rc -eq 124 ] && echo "timed out in: $(grep -oP '^\s+\K.*(?= \[STARTING\])' tests/run.log | tail -1)"
 python3 - <<'PY'
 import xml.etree.ElementTree as ET, sys
 try:

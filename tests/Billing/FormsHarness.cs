@@ -105,6 +105,10 @@ namespace Tests.Billing
             finally
             {
                 timer.Dispose();
+                // A window whose closing failed (e.g. FrmDatasHistoEntCol01 validating its unloaded fields) is
+                // dropped, so that no later test's focus change validates it and raises the module's error box.
+                foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                    left.Dispose();
             }
             return seen;
         }

@@ -227,7 +227,8 @@ namespace Tests.MireVan
             }
             finally
             {
-                form.Close();
+                // Disposed, not closed: the window disables itself on the SQL error, and a disabled window ignores Close.
+                form.Dispose();
                 server.Stop();
             }
         }
