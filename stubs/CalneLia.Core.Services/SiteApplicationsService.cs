@@ -16,15 +16,6 @@ namespace CalneLia.Core.Services
     /// </summary>
     public class SiteApplicationsService : IApplicationsService
     {
-        private class ApplicationEntity : IApplicationEntity
-        {
-            public string ApplicationId { get; set; }
-            public string InstitutionId { get; set; }
-            public string Name { get; set; }
-            public bool Private { get; set; }
-            public string Type { get; set; }
-        }
-
         private readonly List<ApplicationEntity> records = new List<ApplicationEntity>();
         private string fichierLu;
 

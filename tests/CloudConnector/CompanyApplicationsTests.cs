@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using CalneLia.Core.CloudConnector;
 using CalneLia.Core.Model.Accounting;
+using CalneLia.Core.Model.CloudConnector;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Model.Accounting;
 using CalneLia.Kernel.Model.Site;
@@ -67,9 +68,9 @@ namespace Tests.CloudConnector
             site.Entity.CloudConnectorId = org;
             site.Entity.CloudConnectorServiceEnabled = true;
             site.Activated = site.Entity;
-            site.CompanyApplications.Add(new AppEntity { ApplicationId = import.ToString(), Name = "Compta Import", Type = "Import" });
-            site.CompanyApplications.Add(new AppEntity { ApplicationId = export.ToString(), Name = "Export Compta", Type = "Export" });
-            site.CompanyApplications.Add(new AppEntity { ApplicationId = Guid.NewGuid().ToString(), Name = "Custom", Type = "custom" });
+            site.CompanyApplications.Add(new ApplicationEntity { ApplicationId = import.ToString(), Name = "Compta Import", Type = "Import" });
+            site.CompanyApplications.Add(new ApplicationEntity { ApplicationId = export.ToString(), Name = "Export Compta", Type = "Export" });
+            site.CompanyApplications.Add(new ApplicationEntity { ApplicationId = Guid.NewGuid().ToString(), Name = "Custom", Type = "custom" });
             return site;
         }
 
@@ -157,7 +158,7 @@ namespace Tests.CloudConnector
                 var application = service.NewApplication("Compta Import", "", "", "", "Import");
                 application.Id = import;
                 Assert.True(await service.EnableCompanyApplication(site.Entity, company, application,
-                    new AppEntity { ApplicationId = import.ToString(), InstitutionId = company.InstitutionId, Name = "Compta Import", Type = "Import" }, null, null));
+                    new ApplicationEntity { ApplicationId = import.ToString(), InstitutionId = company.InstitutionId, Name = "Compta Import", Type = "Import" }, null, null));
 
                 service = start();
                 await service.InitializeCompany(company);

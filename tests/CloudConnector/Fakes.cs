@@ -103,15 +103,6 @@ namespace Tests.CloudConnector
         public ICompanyAddress RegisteredAddress => null;
     }
 
-    internal class AppEntity : IApplicationEntity
-    {
-        public string ApplicationId { get; set; }
-        public string InstitutionId { get; set; }
-        public string Name { get; set; }
-        public bool Private { get; set; }
-        public string Type { get; set; }
-    }
-
     internal static class Setup
     {
         public static string NewSite()

@@ -18,16 +18,6 @@ namespace CalneLia.MireVan.Services.Models.CompanyActivation
     /// </summary>
     public class CompaActLibrary
     {
-        /// <summary>A company's application record, as the site's applications service keeps it.</summary>
-        private class CompanyApplicationEntity : IApplicationEntity
-        {
-            public string ApplicationId { get; set; }
-            public string InstitutionId { get; set; }
-            public string Name { get; set; }
-            public bool Private { get; set; }
-            public string Type { get; set; }
-        }
-
         public CompaActLibrary()
         {
         }
@@ -95,7 +85,7 @@ namespace CalneLia.MireVan.Services.Models.CompanyActivation
                     if (activate && !activated)
                     {
                         var known = siteApplications.Applications.Find(a => a.Id == application.Key);
-                        service.CreateCompanyApplication(new CompanyApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString(), Name = known?.Name, Private = known?.Private ?? false, Type = known?.Type });
+                        service.CreateCompanyApplication(new ApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString(), Name = known?.Name, Private = known?.Private ?? false, Type = known?.Type });
                         application.Value.Add(company.IdEtablissement, company.IdEtablissement);
                     }
                     else if (!activate && activated)
