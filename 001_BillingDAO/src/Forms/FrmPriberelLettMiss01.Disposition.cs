@@ -26,9 +26,12 @@ namespace BillingDAO.Forms
             mnuModelesMissionToolStripMenuItem1.Text = "Modèles de mission";
             mnuPlanDeChargeCollaborateurToolStripMenuItem.Text = "Plan de charge collaborateur";
             mnuImprimerListeFacturesToolStripMenuItem.Text = "Imprimer la liste des factures du dossier";
+            mnuEtatsLettreMissionToolStripMenuItem.Text = "Etats lettre de mission";
+            mnuEtatsAccessFacturationToolStripMenuItem.Text = "Etats accès facturation";
             mnuOuvrirBudgetsDesTempsToolStripMenuItem.Text = "Ouvrir les budgets des temps du dossier";
             ParamètresToolStripMenuItem.Text = "Paramètres";
             mnuChoixDesCouleursToolStripMenuItem.Text = "Choix des couleurs";
+            mnuAfficherLstFactBeforeLstMissToolStripMenuItem.Text = "Afficher la liste des factures avant toutes les missions";
 
             // The file bar: the file, its help, the planning buttons, the month and its arrows
             Label19.Text = "Dossier";
