@@ -10,5 +10,7 @@ namespace CalneLia.Core.Services
         System.Threading.Tasks.Task<CalneLia.Core.Model.Contact.IEntityRole> GetActivatedOrganization();
         System.Threading.Tasks.Task<IEnumerable<CalneLia.Core.Model.CloudConnector.IApplication>> GetApplicationsAsync(Guid entityId);
         IEnumerable<ILocalApplication> GetLocalApplications(Guid companyId);
+        System.Threading.Tasks.Task<bool> EnableCompanyApplication(CalneLia.Core.Model.Contact.IEntityRole accountancyPractice, CalneLia.Core.Model.Contact.ICompanyRole company, CalneLia.Core.Model.CloudConnector.IApplication application, CalneLia.Core.Model.CloudConnector.IApplicationEntity applicationEntity, string textCgu, string versionCgu);
+        System.Threading.Tasks.Task<bool> DisableCompanyApplication(Guid accountancyPracticeId, Guid companyId, Guid applicationId, string institutionId);
     }
 }

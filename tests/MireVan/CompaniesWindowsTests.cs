@@ -84,24 +84,31 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// #33: the activation window shows a column for each application enabled on the site's practice (as its cloud
-        /// connector lists them); a company activated through the window reads as activated after a new start.
+        /// #33, #38: the activation window shows a column for each application enabled on the site's practice (as its cloud
+        /// connector lists them). Activating two companies hands them on to the connector (the cloud company and the contract
+        /// posted), their cells show the dot, and they read as activated after a new start; an extracted company is left
+        /// aside with its line in the report. Deactivating one deletes its contract; it is gone after a new start.
         /// </summary>
         [Fact]
-        public void TheActivationWindowShowsTheSiteApplicationsAndKeepsACompanyActivated()
+        public void TheActivationWindowHandsTheCompaniesOnToTheCloudAndTheyStayAfterANewStart()
         {
-            Guid org = Guid.NewGuid(), app = Guid.NewGuid();
+            Guid org = Guid.NewGuid(), app = Guid.NewGuid(), contract = Guid.NewGuid();
             var (site, company) = Site("ACT1");
-            var other = company.Groupe.AjouterDossierDeNom_("ACT2");
-            other.Repertoire = Directory.CreateDirectory(Path.Combine(site, "dossiers", "ACT2")).FullName;
-            other.Valeurs["idEtablissement"] = Guid.NewGuid().ToString();
+            foreach (var code in new[] { "ACT2", "ACT3" })
+                Directory.CreateDirectory(company.Groupe.AjouterDossierDeNom_(code).Repertoire);
+            SiteCoala.siteCoalaClass._LeSite().Database._Locker.Lock_for_(Path.Combine(site, "dossiers", "ACT3"), "BOB_loc");
             var firm = new EntiteDeFacturation { Code = "CAB" };
             firm.Valeurs["cloudConnectorServiceEnabled"] = true;
             firm.Valeurs["cloudConnectorId"] = org.ToString();
             SiteCoala.siteCoalaClass._LeSite().Cabinets.Add(firm);
             var started = SiteCoala.siteCoalaClass._LeSite().CloudConnectorService;
-            using (var server = new Tests.CloudConnector.TestServer(r => r.Path == $"/sdata/cloudconnector/organizations('{org}')/applications" ? new Tests.CloudConnector.TestServer.Reply
-                { Body = $"[{{\"id\":\"{app}\",\"name\":\"Compta Import\",\"type\":\"Import\",\"enabled\":true}},{{\"id\":\"{Guid.NewGuid()}\",\"name\":\"Autre\",\"type\":\"Export\"}}]" } : null))
+            using (var server = new Tests.CloudConnector.TestServer(r =>
+                r.Path == $"/sdata/cloudconnector/organizations('{org}')/applications" ? new Tests.CloudConnector.TestServer.Reply
+                    { Body = $"[{{\"id\":\"{app}\",\"name\":\"Compta Import\",\"type\":\"Import\",\"enabled\":true}},{{\"id\":\"{Guid.NewGuid()}\",\"name\":\"Autre\",\"type\":\"Export\"}}]" }
+                : r.Path.EndsWith("/token") ? new Tests.CloudConnector.TestServer.Reply { Body = "\"tok\"" }
+                : r.Path.EndsWith("/options") ? new Tests.CloudConnector.TestServer.Reply { Body = "[]" }
+                : r.Path.EndsWith("/contract") ? new Tests.CloudConnector.TestServer.Reply { Body = $"{{\"id\":\"{contract}\"}}" }
+                : r.Method == "POST" || r.Method == "DELETE" ? new Tests.CloudConnector.TestServer.Reply() : null))
             try
             {
                 Func<CompaActForm> start = () =>
@@ -109,23 +116,49 @@ namespace Tests.MireVan
                     var s = SiteCoala.siteCoalaClass._LeSite();
                     s.ApplicationsService = new CalneLia.Core.Services.SiteApplicationsService();
                     s.SetCloudConnectorService(Tests.CloudConnector.Setup.NewService(server, site, s.ContactsService, s.ApplicationsService, new CalneLia.LinkUp.Services.LinkUpLocalService()));
-                    var window = new CompaActForm(CompaniesDataSource.Sos);
+                    var window = new CompaActForm(CompaniesDataSource.Mongo);
                     window.Show();
                     Application.DoEvents();
                     return window;
                 };
-                var form = start();
-                Assert.Equal("Compta Import", Assert.Single(form.Applications).Application.Name);
-                Assert.Equal("Compta Import", form.Controls.Find("WGridCompaActForm", true).OfType<DataGridView>().Single().Columns["Application0"].HeaderText);
-                form.GetCompanies().Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "ACT1")["SelectionBy"] = true;
-                EInvoicingTests.Answer((Action<Form>)null);
-                ((ToolStrip)form.Controls.Find("wToolBar1", true).Single()).Items["ActivationDossiersButton"].PerformClick();
-                form.Close();
+                Func<CompaActForm, string, string[], string[]> treat = (window, button, codes) =>
+                {
+                    foreach (DataRow row in window.GetCompanies().Rows) row["SelectionBy"] = codes.Contains((string)row["Code"]);
+                    ((ToolStrip)window.Controls.Find("wToolBar1", true).Single()).Items[button].PerformClick();
+                    return window.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Application0"]).OrderBy(c => c).ToArray();
+                };
+                using (var form = start())
+                {
+                    Assert.Equal("Compta Import", Assert.Single(form.Applications).Application.Name);
+                    var grid = form.Controls.Find("WGridCompaActForm", true).OfType<DataGridView>().Single();
+                    Assert.Equal("Compta Import", grid.Columns["Application0"].HeaderText);
+                    EInvoicingTests.Answer((Action<Form>)null);
+                    Assert.Equal(new[] { "ACT1:Activé", "ACT2:Activé", "ACT3:Non activé" }, treat(form, "ActivationDossiersButton", new[] { "ACT1", "ACT2", "ACT3" }));
+                    var posted = server.Requests.Where(r => r.Method == "POST").Select(r => r.Path).ToList();
+                    Assert.Equal(2, posted.Count(p => p.StartsWith($"/azure/v1/accountancypractices/{org}/companies/")));
+                    Assert.Equal(2, posted.Count(p => p == $"/azure/v1/accountancypractices/{org}/contracts"));
+                    Assert.Contains(posted, p => p.EndsWith("/companies/" + company.Valeurs["cloudConnectorId"]));
+                    var report = Directory.GetFiles(Path.Combine(site, "Connecteurs"), "Activation_*").Single();
+                    Assert.Contains("ACT3\tACT3\tdossier ouvert ou extrait, non traité", File.ReadAllText(report));
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns["Application0"].Index, 0, false);
+                    using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                        Assert.Equal(System.Drawing.Color.FromArgb(0, 220, 0).ToArgb(), bitmap.GetPixel(cell.Left + cell.Width / 2, cell.Top + 9).ToArgb());
+                    }
+                }
 
-                form = start();
-                Assert.Equal(new[] { "ACT1:Oui", "ACT2:Non" }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Application0"]).OrderBy(c => c));
-                Assert.True(SiteCoala.siteCoalaClass._LeSite().ApplicationsService.CheckActivatedCompanieForAnApplication("Compta Import", company.Valeurs["idEtablissement"].ToString()));
-                form.Close();
+                using (var form = start())
+                {
+                    Assert.Equal(new[] { "ACT1:Activé", "ACT2:Non activé", "ACT3:Non activé" }, treat(form, "DesactivationDossiersButton", new[] { "ACT2" }));
+                    server.WaitFor(r => r.Method == "DELETE" && r.Path == $"/azure/v1/accountancypractices/{org}/contracts/{contract}");
+                }
+
+                using (var form = start())
+                {
+                    Assert.Equal(new[] { "ACT1:Activé", "ACT2:Non activé", "ACT3:Non activé" }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Application0"]).OrderBy(c => c));
+                    Assert.True(SiteCoala.siteCoalaClass._LeSite().ApplicationsService.CheckActivatedCompanieForAnApplication("Compta Import", company.Valeurs["idEtablissement"].ToString()));
+                }
             }
             finally
             {

@@ -11,8 +11,8 @@ namespace CalneLia.MireVan.Mappers
 {
     /// <summary>
     /// Builds the company list's table: one row per company with its selection box, its lock (0 free,
-    /// 1 taken), who holds it, its card fields, and one column per cloud application ("Oui" when the
-    /// company is activated on it).
+    /// 1 taken), who holds it, its card fields, and one column per cloud application ("Activé", drawn
+    /// as a dot, when the company is activated on it, else "Non activé").
     /// </summary>
     public class CompanyDataTableMapper
     {
@@ -93,7 +93,7 @@ namespace CalneLia.MireVan.Mappers
                 foreach (var application in Applications)
                 {
                     Dictionary<Guid, Guid> activated;
-                    row[application.DataPropertyName] = DicoApplicationsIdEtablisstCompanies.TryGetValue(application.Application.Id, out activated) && activated.ContainsKey(idEtablissement) ? "Oui" : "Non";
+                    row[application.DataPropertyName] = DicoApplicationsIdEtablisstCompanies.TryGetValue(application.Application.Id, out activated) && activated.ContainsKey(idEtablissement) ? "Activé" : "Non activé";
                 }
                 table.Rows.Add(row);
                 if (DicoGrpDossiers != null && company.Code != null)

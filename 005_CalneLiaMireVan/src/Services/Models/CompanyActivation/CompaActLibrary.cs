@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using CalneLia.Core.Exceptions.CloudConnectorService;
 using CalneLia.Core.Model.CloudConnector;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Gui.Forms.CloudConnector;
@@ -54,12 +55,16 @@ namespace CalneLia.MireVan.Services.Models.CompanyActivation
         }
 
         /// <summary>
-        /// Adds (or removes) the record of each application for each company that lacks (or has) it;
-        /// companies without an institution are left aside. True when at least one record changed.
+        /// Hands each application of each company that lacks (or has) it on to the site's cloud connector, which
+        /// creates the company in the cloud when it has none and its contract (or deletes the contract) and writes
+        /// the site's record. Companies without an institution, and those open or extracted (someone holds their
+        /// folder or a part of it), are left aside. Each outcome goes in the report. True when at least one record changed.
         /// </summary>
         private bool Treat(List<CompanyActivation> companies, bool activate)
         {
-            var service = SiteCoala.siteCoalaClass._LeSite().ApplicationsService;
+            var site = SiteCoala.siteCoalaClass._LeSite();
+            var connector = site.CloudConnectorService;
+            var practice = connector?.GetActivatedOrganization().GetAwaiter().GetResult();
             // The applications activated on the site give the records their name, type and privacy.
             var siteApplications = new ActivationApplicationLib();
             if (activate) siteApplications.GetListApplicationActivedOnSite(TypeOperation);
@@ -79,26 +84,42 @@ namespace CalneLia.MireVan.Services.Models.CompanyActivation
                     report.AppendLine(company.Code + "\t" + company.Name + "\tdossier sans établissement, non traité");
                     continue;
                 }
+                var dossier = site.DossierDeNom_(company.Code);
+                if (dossier != null && site.Database._Locker.GetLockersOf_(dossier.Repertoire).Count > 0)
+                {
+                    report.AppendLine(company.Code + "\t" + company.Name + "\tdossier ouvert ou extrait, non traité");
+                    continue;
+                }
+                var role = site.ContactsService.GetCompanyByInstitutionId(company.IdEtablissement.ToString());
                 foreach (var application in DicoApplicationsIdEtablisstCompanies)
                 {
                     var activated = application.Value.ContainsKey(company.IdEtablissement);
+                    bool done;
                     if (activate && !activated)
                     {
                         var known = siteApplications.Applications.Find(a => a.Id == application.Key);
-                        service.CreateCompanyApplication(new ApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString(), Name = known?.Name, Private = known?.Private ?? false, Type = known?.Type });
-                        application.Value.Add(company.IdEtablissement, company.IdEtablissement);
+                        var record = new ApplicationEntity { ApplicationId = application.Key.ToString(), InstitutionId = company.IdEtablissement.ToString(), Name = known?.Name, Private = known?.Private ?? false, Type = known?.Type };
+                        try
+                        {
+                            done = connector.EnableCompanyApplication(practice, role, known, record, null, null).GetAwaiter().GetResult();
+                        }
+                        catch (CloudConnectorCompanyCreationException)
+                        {
+                            done = false;
+                        }
+                        if (done) application.Value.Add(company.IdEtablissement, company.IdEtablissement);
                     }
                     else if (!activate && activated)
                     {
-                        service.DeleteCompanyApplication(company.IdEtablissement.ToString(), application.Key);
-                        application.Value.Remove(company.IdEtablissement);
+                        done = connector.DisableCompanyApplication(practice.CloudConnectorId, role?.CloudConnectorId ?? company.CloudConnectorId, application.Key, company.IdEtablissement.ToString()).GetAwaiter().GetResult();
+                        if (done) application.Value.Remove(company.IdEtablissement);
                     }
                     else
                     {
                         continue;
                     }
-                    changed = true;
-                    report.AppendLine(company.Code + "\t" + company.Name + "\t" + application.Key + "\t" + (activate ? "activé" : "désactivé"));
+                    changed |= done;
+                    report.AppendLine(company.Code + "\t" + company.Name + "\t" + application.Key + "\t" + (done ? "" : "non ") + (activate ? "activé" : "désactivé"));
                 }
             }
             var fileName = (TypeOperation == EnumCompaniesTypeActivation.ActivationCompanies ? "Activation_" : "Desactivation_")
