@@ -133,6 +133,39 @@ namespace Tests.MireVan
             }
         }
 
+        /// <summary>
+        /// #38: the activation window, created and opened as the company model opens it, lays its grid under its toolbar down to its
+        /// bottom, and its Excel export heads the columns with the grid's French headers.
+        /// </summary>
+        [Fact]
+        public void TheActivationWindowShowsItsGridUnderTheToolbarAndExportsItsFrenchHeaders()
+        {
+            var (site, _) = Site("XLS1");
+            var file = Path.Combine(site, "activation.xlsx");
+            var form = new CompaActForm(CompaniesDataSource.Mongo);
+            try
+            {
+                form.Open();
+                Application.DoEvents();
+                var grid = form.Controls.Find("WGridCompaActForm", true).OfType<DataGridView>().Single();
+                var toolBar = (ToolStrip)form.Controls.Find("wToolBar1", true).Single();
+                Assert.True(grid.Top > toolBar.Bottom && grid.Bottom == form.ClientSize.Height && grid.Width == form.ClientSize.Width);
+                EInvoicingTests.Answer(dialog => AllControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file,
+                    question => question.DialogResult = DialogResult.No);
+                toolBar.Items["excelButton"].PerformClick();
+                using (var xlsx = System.IO.Compression.ZipFile.OpenRead(file))
+                using (var sheet = xlsx.GetEntry("xl/worksheets/sheet1.xml").Open())
+                {
+                    var header = System.Xml.Linq.XDocument.Load(sheet).Descendants().First(e => e.Name.LocalName == "row");
+                    Assert.Equal(new[] { "Code", "Nom", "Groupe", "SIREN" }, header.Descendants().Where(e => e.Name.LocalName == "t").Select(t => t.Value));
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Fact]
         public void TheRestoreChoiceListsTheCompaniesArchivedWhole()
         {
