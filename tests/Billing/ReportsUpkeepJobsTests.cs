@@ -234,7 +234,7 @@ namespace Tests.Billing
             {
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
                 if (box == null || !answered.Add(box)) return;
-                Button button = Controls(box).OfType<Button>().FirstOrDefault(b => new[] { "Yes", "Oui", "OK" }.Contains(b.Text.Replace("&", "")));
+                Button button = MireVan.EInvoicingTests.All(box).OfType<Button>().FirstOrDefault(b => new[] { "Yes", "Oui", "OK" }.Contains(b.Text.Replace("&", "")));
                 box.BeginInvoke((MethodInvoker)(() => { if (button != null) button.PerformClick(); else box.Close(); }));
             };
             timer.Start();
@@ -244,15 +244,6 @@ namespace Tests.Billing
             string log = UpkeepJob.Log(a.DatasCopyFilesOdbcVALBEDOR.PathCoalaRacine);
             Assert.Contains("ServiceController", log);
             Assert.Contains("System.Data.SqlClient", log);
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Controls(child)) yield return grandChild;
-            }
         }
 
         // Closing the disconnected time entry: in disconnected mode the time files older than 150

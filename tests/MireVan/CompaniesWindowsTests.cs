@@ -183,7 +183,7 @@ namespace Tests.MireVan
                 var grid = form.Controls.Find("WGridCompaActForm", true).OfType<DataGridView>().Single();
                 var toolBar = (ToolStrip)form.Controls.Find("wToolBar1", true).Single();
                 Assert.True(grid.Top > toolBar.Bottom && grid.Bottom == form.ClientSize.Height && grid.Width == form.ClientSize.Width);
-                EInvoicingTests.Answer(dialog => AllControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file,
+                EInvoicingTests.Answer(dialog => EInvoicingTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file,
                     question => question.DialogResult = DialogResult.No);
                 toolBar.Items["excelButton"].PerformClick();
                 using (var xlsx = System.IO.Compression.ZipFile.OpenRead(file))
@@ -288,7 +288,7 @@ namespace Tests.MireVan
                 {
                     form.Show();
                     Application.DoEvents();
-                    var buttons = AllControls(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Name == "extractionButton" || i.Name == "reintegrationButton");
+                    var buttons = EInvoicingTests.All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.Name == "extractionButton" || i.Name == "reintegrationButton");
                     Assert.Equal(new[] { true, true }, buttons.Select(b => b.Visible));
                 }
             }
@@ -324,7 +324,7 @@ namespace Tests.MireVan
             answer.Tick += (s, e) =>
             {
                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
-                    dialog.BeginInvoke(new Action(() => ((Button)(dialog is ChoiceCompanyToRestore ? dialog.Controls.Find("cmdValider", true)[0] : AllControls(dialog).OfType<Button>().First())).PerformClick()));
+                    dialog.BeginInvoke(new Action(() => ((Button)(dialog is ChoiceCompanyToRestore ? dialog.Controls.Find("cmdValider", true)[0] : EInvoicingTests.All(dialog).OfType<Button>().First())).PerformClick()));
             };
             try
             {
@@ -345,7 +345,6 @@ namespace Tests.MireVan
             }
         }
 
-        private static IEnumerable<Control> AllControls(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
         [Fact]
         public void TheCompanyListTakesTheSirenFromTheSiretOfThePermanentFile()

@@ -43,14 +43,10 @@ namespace Tests.MireVan
         /// <summary>The widget of the wizard's line that bears that label.</summary>
         private static Control Field(Wizard wizard, string label)
         {
-            return wizard.Pages.SelectMany(All).OfType<WLabel>().Single(l => l.Text == label)
+            return wizard.Pages.SelectMany(EInvoicingTests.All).OfType<WLabel>().Single(l => l.Text == label)
                 .Parent.Controls.Cast<Control>().Single(c => !(c is WLabel));
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
 
         /// <summary>Opens the wizard on the informations page with a valid company entered.</summary>
         private static CompanyCreationAssistantWizard OpenOnInformations()

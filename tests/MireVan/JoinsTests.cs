@@ -37,7 +37,6 @@ namespace Tests.MireVan
             return site;
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         /// <summary>The company list window opened on the site, the company of that code (its SIRET filled) added to the site and selected.</summary>
         private static CompaniesForm CompanyList(string code)
@@ -85,7 +84,7 @@ namespace Tests.MireVan
             var list = CompanyList("JEI1");
             try
             {
-                All(list).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "einvoicingButton").PerformClick();
+                EInvoicingTests.All(list).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "einvoicingButton").PerformClick();
                 var form = Application.OpenForms.OfType<EInvoicingEntriesForm>().Single();
                 var company = form.GetInitialCompanies().Single();
                 form.Close();
@@ -106,7 +105,7 @@ namespace Tests.MireVan
             try
             {
                 Ged.GedTemplatesTests.Answer("2");
-                All(list).OfType<ToolStrip>().SelectMany(t => Items(t.Items)).Single(i => i.Name == "CreatingCompaniesInvoicesToolStripMenuItem").PerformClick();
+                EInvoicingTests.All(list).OfType<ToolStrip>().SelectMany(t => Items(t.Items)).Single(i => i.Name == "CreatingCompaniesInvoicesToolStripMenuItem").PerformClick();
                 var invoices = new InvoicesRepository(null).ReadAll();
                 Assert.Equal(2 * DateTime.Today.Month, invoices.Count);
                 Assert.All(invoices, i => Assert.Equal("123456789", i.SupplierSiren));
@@ -165,7 +164,7 @@ namespace Tests.MireVan
                     recipients = f.LstRecipients;
                     f.Controls.Find("wRecipientsChoice", true).OfType<CheckBox>().Single().Checked = true;
                     f.Controls.Find("wGrid1", true).OfType<DataGridView>().Single().Rows[0].Cells["SelectionRecipient"].Value = true;
-                    All(f).OfType<Button>().Single(b => b.Name == "wSendButton").PerformClick();
+                    EInvoicingTests.All(f).OfType<Button>().Single(b => b.Name == "wSendButton").PerformClick();
                 });
                 send.Start();
                 form.Show();
