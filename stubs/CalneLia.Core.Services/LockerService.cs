@@ -7,19 +7,18 @@ using System.Windows.Forms;
 
 namespace CalneLia.Core.Services
 {
-    /// <summary>The locks on the companies' folders: a lock is a file named .lock in the folder, holding the owner's name.</summary>
+    /// <summary>The locks on the companies' folders, as the open site's lock keeper holds them (see Database._Locker).</summary>
     public class LockerService
     {
         public Lock GetClusterLock(string path)
         {
-            var file = System.IO.Path.Combine(path, ".lock");
-            return new Lock { Owner = System.IO.File.Exists(file) ? System.IO.File.ReadAllText(file).Trim() : null };
+            return new Lock { Owner = CalneLia.Kernel.Database.Sos.DataBaseEs.dataBaseEsClass._LaDataBase()._Locker.GetLockerOf_(path) };
         }
 
         /// <summary>
         /// The locks on the companies' folders under the groups' folders, by company code (the
-        /// folder's name). A company's locks of the asked types are its card lock (the .lock file of
-        /// its folder) and its financial outstanding lock (the .lock file of its "encours" folder).
+        /// folder's name). A company's locks of the asked types are its card lock (the lock on its
+        /// folder) and its financial outstanding lock (the lock on its "encours" folder).
         /// </summary>
         public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Lock>> GetAllLockedCompaniesClusters(LockTypes lockTypes, System.Collections.Generic.List<string> groupsPaths)
         {

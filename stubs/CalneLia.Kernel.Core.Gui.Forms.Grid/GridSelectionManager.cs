@@ -25,11 +25,12 @@ namespace CalneLia.Kernel.Core.Gui.Forms.Grid
         {
             var column = SelectionColumn;
             if (column == null) return;
+            // The cell in edit is ended first: ended after the writes, it would write its old value back over the new one.
+            grid.EndEdit();
             foreach (var row in rows.Where(r => !r.IsNewRow))
             {
                 row.Cells[column.Index].Value = selected;
             }
-            grid.EndEdit();
             grid.Invalidate();
         }
 

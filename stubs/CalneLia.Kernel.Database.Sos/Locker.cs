@@ -11,14 +11,15 @@ namespace CalneLia.Kernel.Database.Sos
 {
     /// <summary>
     /// The database's lock keeper: the site's logical disks and their folders, and the locks (held in memory by logical
-    /// name; a lock on a folder holds all below it). Opening the site, it takes the locks its users' .loc files keep.
+    /// name; a lock on a folder holds all below it). Opening the site, it takes the locks its users' .loc files keep, and
+    /// the folders under its "dossiers" that another collaborator has open: each holds a .lock file naming them.
     /// </summary>
     public class Locker : Concurency.ILocker
     {
         private readonly Dictionary<string, string> dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private string siteCharge;
 
-        /// <summary>The locks; when the site folder is not the one they were taken on, those of the users' .loc files (not clusters.loc).</summary>
+        /// <summary>The locks; when the site folder is not the one they were taken on, those of the users' .loc files (not clusters.loc) and of the .lock files.</summary>
         private Dictionary<string, string> Locks
         {
             get
@@ -31,6 +32,13 @@ namespace CalneLia.Kernel.Database.Sos
                 if (Directory.Exists(users))
                     foreach (var file in Directory.GetFiles(users, "*.loc"))
                         if (Path.GetFileName(file).IndexOf("clusters.loc", StringComparison.OrdinalIgnoreCase) < 0) LockLocals(file);
+                var companies = Path.Combine(site, "dossiers");
+                if (Directory.Exists(companies))
+                    foreach (var file in Directory.GetFiles(companies, ".lock", SearchOption.AllDirectories))
+                    {
+                        var owner = File.ReadAllText(file).Trim();
+                        if (owner.Length > 0) Lock_for_(Path.GetDirectoryName(file), owner);
+                    }
                 return dictionary;
             }
         }

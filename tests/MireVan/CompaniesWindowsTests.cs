@@ -85,9 +85,10 @@ namespace Tests.MireVan
 
         /// <summary>
         /// #33, #38: the activation window shows a column for each application enabled on the site's practice (as its cloud
-        /// connector lists them). Activating two companies hands them on to the connector (the cloud company and the contract
-        /// posted), their cells show the dot, and they read as activated after a new start; an extracted company is left
-        /// aside with its line in the report. Deactivating one deletes its contract; it is gone after a new start.
+        /// connector lists them). Activating the companies, all ticked by the toolbar, hands two on to the connector (the cloud
+        /// company and the contract posted), their cells show the dot, and they read as activated after a new start; a company
+        /// that another collaborator has open, shown locked, is left aside with its line in the report. Deactivating one
+        /// deletes its contract; it is gone after a new start.
         /// </summary>
         [Fact]
         public void TheActivationWindowHandsTheCompaniesOnToTheCloudAndTheyStayAfterANewStart()
@@ -96,7 +97,7 @@ namespace Tests.MireVan
             var (site, company) = Site("ACT1");
             foreach (var code in new[] { "ACT2", "ACT3" })
                 Directory.CreateDirectory(company.Groupe.AjouterDossierDeNom_(code).Repertoire);
-            SiteCoala.siteCoalaClass._LeSite().Database._Locker.Lock_for_(Path.Combine(site, "dossiers", "ACT3"), "BOB_loc");
+            File.WriteAllText(Path.Combine(site, "dossiers", "ACT3", ".lock"), "BOB");
             var firm = new EntiteDeFacturation { Code = "CAB" };
             firm.Valeurs["cloudConnectorServiceEnabled"] = true;
             firm.Valeurs["cloudConnectorId"] = org.ToString();
@@ -123,8 +124,10 @@ namespace Tests.MireVan
                 };
                 Func<CompaActForm, string, string[], string[]> treat = (window, button, codes) =>
                 {
-                    foreach (DataRow row in window.GetCompanies().Rows) row["SelectionBy"] = codes.Contains((string)row["Code"]);
-                    ((ToolStrip)window.Controls.Find("wToolBar1", true).Single()).Items[button].PerformClick();
+                    var toolBar = (ToolStrip)window.Controls.Find("wToolBar1", true).Single();
+                    if (codes == null) toolBar.Items["selectAllCompaniesButton"].PerformClick();
+                    else foreach (DataRow row in window.GetCompanies().Rows) row["SelectionBy"] = codes.Contains((string)row["Code"]);
+                    toolBar.Items[button].PerformClick();
                     return window.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Application0"]).OrderBy(c => c).ToArray();
                 };
                 using (var form = start())
@@ -132,8 +135,9 @@ namespace Tests.MireVan
                     Assert.Equal("Compta Import", Assert.Single(form.Applications).Application.Name);
                     var grid = form.Controls.Find("WGridCompaActForm", true).OfType<DataGridView>().Single();
                     Assert.Equal("Compta Import", grid.Columns["Application0"].HeaderText);
+                    Assert.Equal(new[] { "ACT1:0", "ACT2:0", "ACT3:1" }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Locked"]).OrderBy(c => c));
                     EInvoicingTests.Answer((Action<Form>)null);
-                    Assert.Equal(new[] { "ACT1:Activé", "ACT2:Activé", "ACT3:Non activé" }, treat(form, "ActivationDossiersButton", new[] { "ACT1", "ACT2", "ACT3" }));
+                    Assert.Equal(new[] { "ACT1:Activé", "ACT2:Activé", "ACT3:Non activé" }, treat(form, "ActivationDossiersButton", null));
                     var posted = server.Requests.Where(r => r.Method == "POST").Select(r => r.Path).ToList();
                     Assert.Equal(2, posted.Count(p => p.StartsWith($"/azure/v1/accountancypractices/{org}/companies/")));
                     Assert.Equal(2, posted.Count(p => p == $"/azure/v1/accountancypractices/{org}/contracts"));
@@ -360,14 +364,16 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// The portable mode copies a company with a part (its accounting) and one without to the laptop; after a new
-        /// start of the program (the site and the portable records read again from disk), it lists both as extracted
-        /// and brings them back: the laptop's changes reach the site and the locks and records are gone.
+        /// The portable mode copies a company with a part (its accounting) and one without to the laptop; the company list
+        /// shows both locked by their extraction, also after a new start of the program (the site and the portable records
+        /// read again from disk). There, ticked by the toolbar with the free company, the e-invoicing leaves them out with
+        /// the "Dossiers extraits" warning. It lists both as extracted and brings them back: the laptop's changes reach the
+        /// site and the locks and records are gone.
         /// </summary>
         [Fact]
         public void ThePortableModeExtractsCompaniesToTheLaptopAndBringsThemBackAfterARestart()
         {
-            var site = SiteFixture.Create("SqlServer=", "GroupesDossiers=GPEX:Portables:PEX1,PEX2");
+            var site = SiteFixture.Create("SqlServer=", "Droits.ADMIN=*", "GroupesDossiers=GPEX:Portables:PEX1,PEX2,PEX3");
             var local = Path.Combine(site, "laptop");
             File.AppendAllText(Path.Combine(site, "site.settings"), "LocalSiteFolder=" + local + "\n");
             CalneLia.Kernel.Core.Common.SiteSettings.Use(Path.Combine(site, "site.settings"));
@@ -376,13 +382,22 @@ namespace Tests.MireVan
             File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Portable]\r\n");
             Directory.CreateDirectory(Path.Combine(site, "dossiers", "PEX1", "compta"));
             File.WriteAllText(Path.Combine(site, "dossiers", "PEX1", "compta", "compta"), "journal");
-            Directory.CreateDirectory(Path.Combine(site, "dossiers", "PEX2"));
+            foreach (var code in new[] { "PEX2", "PEX3" })
+                Directory.CreateDirectory(Path.Combine(site, "dossiers", code));
+            foreach (var code in new[] { "PEX1", "PEX2", "PEX3" })
+                File.WriteAllText(Path.Combine(site, "dossiers", code, "dossier"), "{\"nom\":\"Société " + code + "\"" + (code == "PEX3" ? ",\"siret\":\"12345678900011\"}" : "}"));
             var started = SiteCoala.siteCoalaClass.LeSite;
             Action start = () =>
             {
                 SiteCoala.siteCoalaClass.LeSite = new SiteEs();
                 Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
                 typeof(AdaptateurPortableNG).GetField("lAdaptateur", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            };
+            Func<IEnumerable<string>> locks = () =>
+            {
+                var view = new CompaniesView();
+                new CompaniesPresenter(view).LoadData();
+                return view.Companies.Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Locked"] + ":" + r["LockedBy"]).OrderBy(c => c);
             };
             try
             {
@@ -391,8 +406,36 @@ namespace Tests.MireVan
                     Assert.DoesNotContain(AdaptateurPortableNG.LAdaptateur.ExtraireDossierEntier(SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(code)).ErrorList, e => e.Fatal);
                 Assert.Equal("journal", File.ReadAllText(Path.Combine(local, "dossiers", "PEX1", "compta", "compta")));
                 Assert.True(File.Exists(Path.Combine(local, "dossiers", "PEX2", "dp", "dp")));
+                Assert.Equal(new[] { "PEX1:1:ADMIN_loc", "PEX2:1:ADMIN_loc", "PEX3:0:" }, locks());
 
                 start();
+                Assert.Equal(new[] { "PEX1:1:ADMIN_loc", "PEX2:1:ADMIN_loc", "PEX3:0:" }, locks());
+                // the e-invoicing services that App.Start gives the site
+                SiteCoala.siteCoalaClass._LeSite().SetInvoicesService(new CalneLia.Kernel.Invoices.InvoicesService(null, new CalneLia.Kernel.Invoices.InvoicesServiceConfig(site), new CalneLia.Kernel.Invoices.Repositories.InvoicesRepository(null)));
+                SiteCoala.siteCoalaClass._LeSite().SetInvoiceDocumentService(new CalneLia.Kernel.Invoices.InvoicesDocumentsService(site));
+                if (App.Instance.MireVanPresenter == null)
+                    new MainForm(App.Instance);
+                SiteFixture.PrepareCompanyList();
+                using (var form = new CompaniesForm(CompaniesDataSource.Sos))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var toolBar = EInvoicingTests.All(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToList();
+                    toolBar.Single(i => i.Name == "selectAllCompaniesButton").PerformClick();
+                    Assert.Equal(new[] { true, true, true }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => (bool)r["SelectionBy"]));
+                    var messages = new StringWriter();
+                    var stdErr = Console.Error;
+                    Console.SetError(messages);
+                    EInvoicingTests.Answer((Action<Form>)null);
+                    toolBar.Single(i => i.Name == "einvoicingButton").PerformClick();
+                    Console.SetError(stdErr);
+                    Assert.Contains("Dossiers extraits :" + Environment.NewLine + "Société PEX1, Société PEX2", messages.ToString());
+                    var entries = Application.OpenForms.OfType<CalneLia.MireVan.Forms.EInvoicing.EInvoicingEntriesForm>().Single();
+                    entries.Close();
+                    Assert.Equal("PEX3", entries.GetInitialCompanies().Single().Code);
+                    toolBar.Single(i => i.Name == "deselectAllCompaniesButton").PerformClick();
+                    Assert.Equal(new[] { false, false, false }, form.GetCompanies().Rows.Cast<DataRow>().Select(r => (bool)r["SelectionBy"]));
+                }
                 var portable = AdaptateurPortableNG.LAdaptateur;
                 Assert.Equal(new[] { "PEX1", "PEX2" }, portable.GetExtractedCompaniesCode().Cast<string>().OrderBy(c => c));
                 File.WriteAllText(Path.Combine(local, "dossiers", "PEX1", "compta", "compta"), "journal modifié");

@@ -327,6 +327,8 @@ namespace CalneLia.MireVan.Forms
 
             this.DesactivationDossiersButton.Click += new System.EventHandler(this.DesactivationDossiersButton_Click);
             this.ActivationDossiersButton.Click += new System.EventHandler(this.ActivationDossiersButton_Click);
+            this.selectAllCompaniesButton.Click += new System.EventHandler(this.SelectCompanies_Click);
+            this.deselectAllCompaniesButton.Click += new System.EventHandler(this.DeselectCompanies_Click);
 
             // add image on wtoolBar
             foreach (ToolStripItem item in this.wToolBar1.Items)
@@ -625,6 +627,16 @@ namespace CalneLia.MireVan.Forms
         private void ActivationDossiersButton_Click(object sender, EventArgs e)
         {
             TreatSelectedCompanies(EnumCompaniesTypeActivation.ActivationCompanies, ListCompaniesSelectedForActivation());
+        }
+
+        private void SelectCompanies_Click(object sender, EventArgs e)
+        {
+            this.CompanyOnGrid.CheckUncheckCompanies("Cocher toutes les lignes");
+        }
+
+        private void DeselectCompanies_Click(object sender, EventArgs e)
+        {
+            this.CompanyOnGrid.CheckUncheckCompanies("Décocher toutes les lignes");
         }
 
         //EXCEL

@@ -1064,6 +1064,8 @@ namespace CalneLia.MireVan.Forms
             excelButton.Click += this.ExcelButton_Click;
             reintegrationButton.Click += this.ReintegrationButton_Click;
             extractionButton.Click += this.ExtractionButton_Click;
+            selectAllCompaniesButton.Click += this.SelectCompanies_Click;
+            deselectAllCompaniesButton.Click += this.DeselectCompanies_Click;
             // Without portable mode the extraction and reintegration buttons and their separator
             // are hidden. The matching menu entries are also absent.
             if(!PointEntreeCabinetInstance.LePointEntreeCabinet._avecPortable)
@@ -1405,6 +1407,16 @@ namespace CalneLia.MireVan.Forms
         private void EInvoicingButton_Click(object sender, EventArgs e)
         {
             this.OpenEInvoicingForm();
+        }
+
+        private void SelectCompanies_Click(object sender, EventArgs e)
+        {
+            CompanyOnGrid.CheckUncheckCompanies("Cocher toutes les lignes");
+        }
+
+        private void DeselectCompanies_Click(object sender, EventArgs e)
+        {
+            CompanyOnGrid.CheckUncheckCompanies("Décocher toutes les lignes");
         }
 
         private void EInvoicingIntegrationButton_Click(object sender, EventArgs e)
