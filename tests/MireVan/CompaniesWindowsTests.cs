@@ -410,11 +410,7 @@ namespace Tests.MireVan
 
                 start();
                 Assert.Equal(new[] { "PEX1:1:ADMIN_loc", "PEX2:1:ADMIN_loc", "PEX3:0:" }, locks());
-                // the e-invoicing services that App.Start gives the site
-                SiteCoala.siteCoalaClass._LeSite().SetInvoicesService(new CalneLia.Kernel.Invoices.InvoicesService(null, new CalneLia.Kernel.Invoices.InvoicesServiceConfig(site), new CalneLia.Kernel.Invoices.Repositories.InvoicesRepository(null)));
-                SiteCoala.siteCoalaClass._LeSite().SetInvoiceDocumentService(new CalneLia.Kernel.Invoices.InvoicesDocumentsService(site));
-                if (App.Instance.MireVanPresenter == null)
-                    new MainForm(App.Instance);
+                JoinsTests.GiveEInvoicingServices(site);
                 SiteFixture.PrepareCompanyList();
                 using (var form = new CompaniesForm(CompaniesDataSource.Sos))
                 {

@@ -30,11 +30,17 @@ namespace Tests.MireVan
             Directory.CreateDirectory(Path.Combine(site, "dossiers", code, "dp"));
             File.WriteAllText(Path.Combine(site, "dossiers", code, "dp", "dp"), permanentJson);
             Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
+            GiveEInvoicingServices(site);
+            return site;
+        }
+
+        /// <summary>The e-invoicing services that App.Start gives the site, and the main window's presenter.</summary>
+        internal static void GiveEInvoicingServices(string site)
+        {
             SiteCoala.siteCoalaClass._LeSite().SetInvoicesService(new InvoicesService(null, new InvoicesServiceConfig(site), new InvoicesRepository(null)));
             SiteCoala.siteCoalaClass._LeSite().SetInvoiceDocumentService(new InvoicesDocumentsService(site));
             if (App.Instance.MireVanPresenter == null)
                 new MainForm(App.Instance);
-            return site;
         }
 
 
