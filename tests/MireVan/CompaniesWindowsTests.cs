@@ -302,22 +302,36 @@ namespace Tests.MireVan
             }
         }
 
-        /// <summary>Archived whole, then restored (the restore window's choice and questions answered), the company is in its group again, also after a new start.</summary>
+        /// <summary>
+        /// Archived whole, then restored (the restore window's choice and questions answered), the company is in its group
+        /// again, also after a new start. A company that another collaborator holds (its folder's .lock), ticked with it, is
+        /// left in its folder and group, its line in the archiving journal.
+        /// </summary>
         [Fact]
         public void ArchivingACompanyWhollyMovesItsFolderToTheArchivesAndLogsItAndRestoringPutsItBackInItsGroup()
         {
             var (site, company) = Site("TOT1", "SqlServer=");
+            var held = company.Groupe.AjouterDossierDeNom_("TOT2");
+            held.Repertoire = Path.Combine(site, "dossiers", "TOT2");
+            Directory.CreateDirectory(held.Repertoire);
+            File.WriteAllText(Path.Combine(held.Repertoire, ".lock"), "BOB");
             var archives = Path.Combine(site, "archives");
             Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
             File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Configuration]\r\nPATH_ARCHIVAGE_SUPPR=" + archives + "\r\n");
             File.WriteAllText(Path.Combine(company.Repertoire, "dossier"), "TOT1");
             var entity = new CompanyArchiving { CompanyCode = "TOT1", CompanyName = "Société TOT1", CodeCompanyGroup = "GTOT1", NameCompanyGroup = "Groupe TOT1" };
 
-            var archiving = new ArchiveCompanies(new List<CompanyArchiving> { entity }, new Label(), ArchiveRestore.Archivage);
+            var heldEntity = new CompanyArchiving { CompanyCode = "TOT2", CompanyName = "Société TOT2", CodeCompanyGroup = "GTOT1", NameCompanyGroup = "Groupe TOT1" };
+            var journals = Directory.GetFiles(CalneLia.Kernel.Core.Common.EnvironementHelper.NomRepertoireTemp(), "archivage_*.txt");
+
+            var archiving = new ArchiveCompanies(new List<CompanyArchiving> { heldEntity, entity }, new Label(), ArchiveRestore.Archivage);
             Assert.True(archiving.SupprimerDossiersDeCoala());
 
             Assert.Equal(1, archiving.NumberOfCompaniesTreated);
             Assert.False(Directory.Exists(company.Repertoire));
+            Assert.True(Directory.Exists(held.Repertoire));
+            var journal = File.ReadAllText(Directory.GetFiles(CalneLia.Kernel.Core.Common.EnvironementHelper.NomRepertoireTemp(), "archivage_*.txt").Except(journals).Single(), System.Text.Encoding.GetEncoding("iso-8859-1"));
+            Assert.Contains("Dossier Société TOT2 (TOT2), groupe de dossier 'Groupe TOT1'. BOB", journal);
             Assert.Equal("TOT1", File.ReadAllText(Path.Combine(archives, "dossiers", "TOT1", "dossier")));
             var line = File.ReadAllLines(Path.Combine(archives, ArchivLibrary.FileNameDossiersSupprimes)).Single().Split('\t');
             Assert.Equal(new[] { "TOT1", "Archivage total", "Archivage" }, new[] { line[1], line[8], line[9] });
@@ -336,11 +350,11 @@ namespace Tests.MireVan
                 Assert.True(new RestoreCompany(new Label(), TypeArchiving.TotalDossier).LancerRestaurerUnDossier());
                 answer.Stop();
                 Assert.Equal("TOT1", File.ReadAllText(Path.Combine(company.Repertoire, "dossier")));
-                Assert.Equal("GTOT1:Groupe TOT1:TOT1", CalneLia.Kernel.Core.Common.SiteSettings.Get("GroupesDossiers"));
+                Assert.Equal("GTOT1:Groupe TOT1:TOT2,TOT1", CalneLia.Kernel.Core.Common.SiteSettings.Get("GroupesDossiers"));
                 SiteCoala.siteCoalaClass.LeSite = new SiteEs();
                 var view = new CompaniesView();
                 new CompaniesPresenter(view).LoadData();
-                Assert.Equal("Groupe TOT1", view.Companies.Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "TOT1")["Group"]);
+                Assert.Equal(new[] { "TOT1:Groupe TOT1:0", "TOT2:Groupe TOT1:1" }, view.Companies.Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + r["Group"] + ":" + r["Locked"]).OrderBy(c => c));
             }
             finally
             {
