@@ -364,6 +364,31 @@ namespace Tests.MireVan
         }
 
 
+        /// <summary>Archiving, from the company list, the accounting periods of a company that has none writes why in the journal.</summary>
+        [Fact]
+        public void ArchivingThePeriodsOfACompanyThatHasNoneWritesWhyInTheJournal()
+        {
+            var (site, company) = Site("CHARLIE", "Droits.ADMIN=*");
+            Directory.CreateDirectory(Path.Combine(company.Repertoire, "compta"));
+            Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
+            File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Configuration]\r\nPATH_ARCHIVAGE_SUPPR=" + Path.Combine(site, "archives") + "\r\n");
+            Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
+            SiteFixture.PrepareCompanyList();
+            using (var form = new CompaniesForm(CompaniesDataSource.Sos))
+            {
+                form.Show();
+                Application.DoEvents();
+                form.GetCompanies().Rows.Cast<DataRow>().Single()["SelectionBy"] = true;
+                EInvoicingTests.Answer((Action<Form>)null);
+                EInvoicingTests.All(form).OfType<ToolStrip>().SelectMany(t => JoinsTests.Items(t.Items)).Single(i => i.Name == "ArchivingAccountingsPeriodsSelectedCompaniesToolStripMenuItem").PerformClick();
+            }
+            // the journal written last (a run in the same second under the same collaborator adds to its file), deleted so that the other archiving test gets its own
+            var path = Directory.GetFiles(CalneLia.Kernel.Core.Common.EnvironementHelper.NomRepertoireTemp(), "archivage_*.txt").OrderBy(File.GetLastWriteTimeUtc).Last();
+            var journal = File.ReadAllLines(path, System.Text.Encoding.GetEncoding("iso-8859-1"));
+            File.Delete(path);
+            Assert.Contains("Dossier CHARLIE (CHARLIE), groupe de dossier 'Groupe CHARLIE'. Ce dossier n'a aucun exercice comptable.", journal);
+        }
+
         [Fact]
         public void TheCompanyListTakesTheSirenFromTheSiretOfThePermanentFile()
         {

@@ -60,7 +60,7 @@ namespace Tests.MireVan
             return list;
         }
 
-        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem menu ? Items(menu.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+        internal static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem menu ? Items(menu.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         /// <summary>The opener takes the company's names and id from its permanent file and opens the entries window on it.</summary>
         [Fact]
