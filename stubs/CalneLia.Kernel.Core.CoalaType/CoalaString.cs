@@ -17,10 +17,10 @@ namespace CalneLia.Kernel.Core.CoalaType
                 return CoalaDateTime.FromDayMonthYear(d.Day, d.Month, d.Year);
             return 0;
         }
-        /// <summary>A financial year folder name: 8 digits, a valid date yyyyMMdd.</summary>
+        /// <summary>A revision folder name under its period: 8 digits, a valid date DDMMYYYY.</summary>
         public static bool EstNomExerciceValide(string name)
         {
-            return name != null && name.Length == 8 && DateTime.TryParseExact(name, "yyyyMMdd", null, DateTimeStyles.None, out _);
+            return name != null && name.Length == 8 && DateTime.TryParseExact(name, "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out _);
         }
 
         /// <summary>The text without its trailing blanks.</summary>

@@ -9,9 +9,10 @@ namespace Revision
 {
     /// <summary>
     /// The revision (review) of the companies' financial years. No revision window ships here, so
-    /// nothing opens; the revisions are read from the company's folder: revision\(period end)\(revision
-    /// date), the cycles of a revision from its extraction.xml (Revision element, Cycle elements with
-    /// their Code, Nom, Reviseur and file).
+    /// nothing opens; the revisions are read from the company's folder: revision\(period, MMYYMMYY: the
+    /// month and year of its first and of its last month)\(revision date, DDMMYYYY), the cycles of a
+    /// revision from its extraction.xml (Revision element, Cycle elements with their Code, Nom,
+    /// Reviseur and file).
     /// </summary>
     public static class VueRevisionOpener
     {
@@ -35,7 +36,22 @@ namespace Revision
             return dossier == null ? null : dossier.Repertoire;
         }
 
-        /// <summary>The folders of the company's revisions, oldest first.</summary>
+        /// <summary>The date a revision folder (DDMMYYYY) is named after; the least date when its name is none.</summary>
+        private static DateTime DateRevision(string path)
+        {
+            DateTime date;
+            return DateTime.TryParseExact(Path.GetFileName(path), "ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+        }
+
+        /// <summary>The end of the period a period folder (MMYYMMYY) is named after; the least date when its name is none.</summary>
+        private static DateTime FinExercice(string path)
+        {
+            DateTime debut, fin;
+            CalneLia.Kernel.Model.Accounting.ComptabiliteGenerale.Periode(Path.GetFileName(path), out debut, out fin);
+            return fin;
+        }
+
+        /// <summary>The folders of the company's revisions, oldest first (by the end of their period, then by their date).</summary>
         public static List<string> PathesForAllRevisions(string companyCode)
         {
             var folder = CompanyFolder(companyCode);
@@ -43,8 +59,8 @@ namespace Revision
                 return new List<string>();
             return Directory.GetDirectories(Path.Combine(folder, "revision"))
                 .SelectMany(Directory.GetDirectories)
-                .OrderBy(p => Path.GetFileName(Path.GetDirectoryName(p)), StringComparer.Ordinal)
-                .ThenBy(p => Path.GetFileName(p), StringComparer.Ordinal)
+                .OrderBy(p => FinExercice(Path.GetDirectoryName(p)))
+                .ThenBy(DateRevision)
                 .ToList();
         }
 

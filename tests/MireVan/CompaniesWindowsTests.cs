@@ -83,6 +83,33 @@ namespace Tests.MireVan
             form.Close();
         }
 
+        /// <summary>#51: right-clicked in the company list, a company shows its accounting's periods (its period folders), newest first, and its revision dates.</summary>
+        [Fact]
+        public void TheCompanyListsMenuListsTheCompanysPeriodsAndRevisionDates()
+        {
+            var (_, company) = Site("ECHO", "Droits.ADMIN=Accounting,Revision");
+            foreach (var folder in new[] { new[] { "compta", "01151215" }, new[] { "compta", "doc", "01151215" }, new[] { "revision", "01151215", "31122015" }, new[] { "compta", "01251225" } })
+                Directory.CreateDirectory(Path.Combine(company.Repertoire, Path.Combine(folder)));
+            Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
+            SiteFixture.PrepareCompanyList();
+            using (var form = new CompaniesForm(CompaniesDataSource.Sos))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = (DataGridView)form.Controls.Find("WGridCompaniesForm", true).Single();
+                var cell = grid.GetCellDisplayRectangle(grid.Columns["CodeColumn"].Index, 0, false);
+                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 1, cell.Y + 1, 0) });
+                // the menu shown (the toolstrips Mono's ToolStripManager keeps)
+                var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                using (var menu = strips.Select(w => w.Target).OfType<ContextMenuStrip>().Single(m => m.Visible))
+                {
+                    Func<string, IEnumerable<string>> submenu = text => menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == text).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text);
+                    Assert.Equal(new[] { "01/2025 à 12/2025...", "01/2015 à 12/2015..." }, submenu("Comptabilité"));
+                    Assert.Equal(new[] { "au 31/12/2015..." }, submenu("Révision"));
+                }
+            }
+        }
+
         /// <summary>
         /// #33, #38: the activation window shows a column for each application enabled on the site's practice (as its cloud
         /// connector lists them). Activating the companies, all ticked by the toolbar, hands two on to the connector (the cloud
@@ -241,7 +268,7 @@ namespace Tests.MireVan
             Assert.False((bool)row["CompanyExtractedOrLocked"]);
             form.Close();
 
-            var revision = Path.Combine(company.Repertoire, "revision", "20231231", "20240115");
+            var revision = Path.Combine(company.Repertoire, "revision", "01231223", "15012024");
             Directory.CreateDirectory(revision);
             File.WriteAllText(Path.Combine(revision, "extraction.xml"),
                 "<Extraction><Revision Superviseur=\"SUP\" Signataire=\"SIG\"/>" +
@@ -370,6 +397,29 @@ namespace Tests.MireVan
         {
             var (site, company) = Site("CHARLIE", "Droits.ADMIN=*");
             Directory.CreateDirectory(Path.Combine(company.Repertoire, "compta"));
+            Assert.Contains("Dossier CHARLIE (CHARLIE), groupe de dossier 'Groupe CHARLIE'. Ce dossier n'a aucun exercice comptable.", ArchiveThePeriodsFromTheList(site));
+        }
+
+        /// <summary>
+        /// #51: archiving, from the company list, the accounting periods of a company moves the folders of the period ended
+        /// before the limit date (its accounting, documents and revision) to the archive folder, with its line in the
+        /// journal, and keeps the recent period.
+        /// </summary>
+        [Fact]
+        public void ArchivingThePeriodsOfACompanyMovesTheOldPeriodToTheArchivesAndKeepsTheRecentOne()
+        {
+            var (site, company) = Site("DELTA", "Droits.ADMIN=*");
+            var old = new[] { new[] { "compta", "01151215" }, new[] { "compta", "doc", "01151215" }, new[] { "revision", "01151215", "31122015" } };
+            foreach (var folder in old.Append(new[] { "compta", "01251225" }))
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(company.Repertoire, Path.Combine(folder))).FullName, "data"), "");
+            Assert.Contains("Dossier DELTA (DELTA), groupe de dossier 'Groupe DELTA'. Archivage de l'exercice 01/01/2015 / 31/12/2015", ArchiveThePeriodsFromTheList(site));
+            Assert.All(old, f => Assert.True(File.Exists(Path.Combine(site, "archives", "dossiers", "DELTA", Path.Combine(f), "data")) && !Directory.Exists(Path.Combine(company.Repertoire, Path.Combine(f)))));
+            Assert.True(File.Exists(Path.Combine(company.Repertoire, "compta", "01251225", "data")));
+        }
+
+        /// <summary>Ticks the site's only company in the company list and archives its accounting periods from the list's menu (its archive folder the site's "archives"); the lines of the journal.</summary>
+        private static string[] ArchiveThePeriodsFromTheList(string site)
+        {
             Directory.CreateDirectory(Path.Combine(site, "local", "bin"));
             File.WriteAllText(Path.Combine(site, "local", "bin", "Coala.ini"), "[Configuration]\r\nPATH_ARCHIVAGE_SUPPR=" + Path.Combine(site, "archives") + "\r\n");
             Assert.True(SiteCoala.siteCoalaClass.Connecter("ADMIN", "admin"));
@@ -386,7 +436,7 @@ namespace Tests.MireVan
             var path = Directory.GetFiles(CalneLia.Kernel.Core.Common.EnvironementHelper.NomRepertoireTemp(), "archivage_*.txt").OrderBy(File.GetLastWriteTimeUtc).Last();
             var journal = File.ReadAllLines(path, System.Text.Encoding.GetEncoding("iso-8859-1"));
             File.Delete(path);
-            Assert.Contains("Dossier CHARLIE (CHARLIE), groupe de dossier 'Groupe CHARLIE'. Ce dossier n'a aucun exercice comptable.", journal);
+            return journal;
         }
 
         [Fact]

@@ -170,8 +170,7 @@ namespace CalneLia.MireVan.Models
             {
                string dirName = dir.Name;
                // Subfolders are read as DDMMYYYY, so "15062023" becomes 15 June 2023. Names that
-               // are not 8 characters or fail the name check are skipped; a name that passes but
-               // is not a real calendar date makes the DateTime constructor throw.
+               // are not 8 characters or fail the name check (a real date DDMMYYYY) are skipped.
                if (dirName.Length == 8 && CoalaString.EstNomExerciceValide(dirName))
                {
                   int jour = int.Parse(dirName.Substring(0, 2));

@@ -6,12 +6,15 @@ using System.Windows.Forms;
 
 namespace CalneLia.MireVan.Services
 {
-    /// <summary>The companies' accounts: their periods, closings and totals (no accounting file is read here: none known).</summary>
+    /// <summary>The companies' accounts: their periods (their accounting's) and revision dates (their folders'); closings and totals (no file says where they are kept, so none).</summary>
     public class AccountingService
     {
+        /// <summary>The company's accounting's periods as [start, end], oldest first; none when the company has no accounting.</summary>
         public List<DateTime[]> GetAccountingPeriods(string companyCode)
         {
-            return new List<DateTime[]>();
+            var accounting = Dossier(companyCode)?.Comptabilite;
+            return accounting == null ? new List<DateTime[]>()
+                : accounting.BasicExercices().Cast<CalneLia.Kernel.Model.Accounting.ExerciceComptable>().Select(e => new[] { e.DateDebut, e.DateFin }).ToList();
         }
 
         public DateTime? GetClosingDate(string companyCode)
@@ -19,9 +22,11 @@ namespace CalneLia.MireVan.Services
             return null;
         }
 
+        /// <summary>The revision dates of the company's period, read from its revision folder; none when it has no such folder.</summary>
         public List<DateTime> GetRevisionDatesForPeriod(string companyCode, DateTime[] period)
         {
-            return new List<DateTime>();
+            var company = new CalneLia.MireVan.Models.Company { Code = companyCode, Tag = Dossier(companyCode) };
+            return company.GetRevisionsDates(company, period) ?? new List<DateTime>();
         }
 
         /// <summary>The format the amounts are shown in.</summary>

@@ -54,22 +54,24 @@ namespace CalneLia.MireVan.Services.Models.Extraction
             return date.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The end of the accounting period a revision's parent folder is named after (yyyyMMdd).</summary>
+        /// <summary>The end of the accounting period a revision's parent folder is named after (MMYYMMYY: the last day of its second month).</summary>
         public DateTime ConvertDateExerciceRevision(string folderName)
         {
-            return ParseFolderDate(folderName);
+            DateTime start = folderName != null && folderName.Length == 8 ? ParseFolderDate(folderName.Substring(0, 4), "MMyy") : DateTime.MinValue;
+            DateTime end = start == DateTime.MinValue ? start : ParseFolderDate(folderName.Substring(4), "MMyy");
+            return end == DateTime.MinValue ? end : end.AddMonths(1).AddDays(-1);
         }
 
-        /// <summary>The date of the revision its folder is named after (yyyyMMdd).</summary>
+        /// <summary>The date of the revision its folder is named after (DDMMYYYY).</summary>
         public DateTime ConvertDateRevision(string folderName)
         {
-            return ParseFolderDate(folderName);
+            return ParseFolderDate(folderName, "ddMMyyyy");
         }
 
-        private static DateTime ParseFolderDate(string folderName)
+        private static DateTime ParseFolderDate(string folderName, string format)
         {
             DateTime date;
-            return DateTime.TryParseExact(folderName, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+            return DateTime.TryParseExact(folderName, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.MinValue;
         }
 
         private static string[] PathParts(string path)
