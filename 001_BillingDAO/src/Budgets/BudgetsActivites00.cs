@@ -1439,7 +1439,7 @@ namespace BillingDAO.Budgets
 
         /// <summary>
         /// The last argument is the PAM number set by ReporterActiviteBeforeAffecterActivite. It
-        /// may be the line's own number or that of a new report row.
+        /// may be the line's own number or that of the new or existing report row.
         /// </summary>
         private void AddOneActiviteOnTachesCollaborateurs(ref StruPlannCollPriberel strPlannCollPriberelArg)
         {
@@ -1477,9 +1477,18 @@ namespace BillingDAO.Budgets
                     UpdatePamForReport(ref strPlannCollPriberelArg, "R", strPlannCollPriberelArg.strPlannForAffecter.szCodeCollaboForAffecter,
                         ClassesDAO.CopyLibrary.vRechDateFinMois(strPlannCollPriberelArg.strPlannForAffecter.vJourForAffecter),
                         strPlannCollPriberelArg.strPlannForAffecter.vlDureeMinutesForAffecter, strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlTbmPamNoEnregPam);
-                    // The existing report row keeps the line's own PAM number, so that number is
-                    // the one passed on.
-                    strPlannCollPriberelArg.strPlannForAffecter.vlNoEnregPamForAffecter = strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlNoEnregPam;
+                    // The existing report row received the minutes, so its number is read back
+                    // with the same key and passed on.
+                    Recordset AdoRsTemp01 = new Recordset();
+                    string szSqlTemp = "SELECT pamNoEnreg FROM PlanningActiviteModif ";
+                    szSqlTemp += szWherePamForReport(ref strPlannCollPriberelArg, "R", strPlannCollPriberelArg.strPlannForAffecter.szCodeCollaboForAffecter,
+                        ClassesDAO.CopyLibrary.vRechDateFinMois(strPlannCollPriberelArg.strPlannForAffecter.vJourForAffecter), strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlTbmPamNoEnregPam);
+                    ClassesDAO.LibraryBdd.OpenRecordSetADODB(AdoRsTemp01, szSqlTemp, strPlannCollPriberelArg.strArg);
+                    if (AdoRsTemp01.RecordCount > 0)
+                    {
+                        strPlannCollPriberelArg.strPlannForAffecter.vlNoEnregPamForAffecter = ClassesDAO.LibraryBdd.vlNullValueDbADODB(AdoRsTemp01, "pamNoEnreg");
+                    }
+                    AdoRsTemp01.Close();
                 }
                 else
                 {
