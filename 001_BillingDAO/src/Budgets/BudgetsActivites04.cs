@@ -401,7 +401,7 @@ namespace BillingDAO.Budgets
                         else
                         {
                             strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut = strPlannCollPriberelArg.vDateDebutBua;
-                            strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin = strPlannCollPriberelArg.vDateDebutBua;
+                            strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin = strPlannCollPriberelArg.vDateFinBua;
                         }
 
                         strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur = strPlannCollPriberelArg.szCodeCollaboBua;
