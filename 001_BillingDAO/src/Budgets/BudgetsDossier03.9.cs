@@ -331,7 +331,7 @@ namespace BillingDAO.Budgets
 					TransfertOneLineOnStruOneLineMissBudgPriberelDataGrid(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg, strMissionBudgetArg.lNoEnregLigne);
 					// A line refused here is logged to the error table and left untouched. The
 					// loop then goes on with the next row instead of stopping.
-					if (ClassesDAO.BudgetsActivites00.bModifActiviteCollaboPeriodicitePossible(ref strMissionBudgetArg.strArg, szNomTable, strMissionBudgetArg.lNoEnregLigne, strMissionBudgetArg.strOneLineMissBudgDet.vlNoEnregBua, ConstantsTypes.EnumModifEnregInBua.ModifCollabor, ConstantsTypes.EnumSortieMess.TableErreur))
+					if (ClassesDAO.BudgetsActivites00.bModifActiviteCollaboPeriodicitePossible(ref strMissionBudgetArg.strArg, szNomTable, strMissionBudgetArg.lNoEnregLigne, strMissionBudgetArg.strOneLineMissBudgGlob.vlNoEnregBua, ConstantsTypes.EnumModifEnregInBua.ModifCollabor, ConstantsTypes.EnumSortieMess.TableErreur))
 					{
 						strMissionBudgetArg.strOneLineMissBudgGlob.szNomCollaboNew = frmFrmChoixCollabo.clsChoixCollaborateur01Frm.strCol.vszColNomCollabo;
 						strMissionBudgetArg.strOneLineMissBudgGlob.szCodeCollaboNew = frmFrmChoixCollabo.clsChoixCollaborateur01Frm.strCol.vszColCodeCollabo;
