@@ -132,7 +132,7 @@ namespace BillingDAO.Budgets
 
             // The connection must be open before the recordset is opened on it.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, 0, 0);
-            ClassesDAO.LibraryBdd.OpenRecordSetADODB(strMissionBudgetArg.rcdMiss, strMissionBudgetArg.szQryForTreeView, strRecondPriberelArg.strArg);
+            ClassesDAO.LibraryBdd.OpenRecordSetADODB(strMissionBudgetArg.rcdMiss, strMissionBudgetArg.szQryForTreeView, strMissionBudgetArg.strArg);
 
             // With no records, the grid keeps its columns and no rows, and the recordset and
             // connection are still closed below.
