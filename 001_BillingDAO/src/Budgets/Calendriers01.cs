@@ -739,6 +739,7 @@ namespace BillingDAO.Budgets
 
 			int? isNbrPtaPtt;
 			isNbrPtaPtt = null;
+			int? isNoEnregPttMax = null;
 
 			bRetReconduireCalend = true;
 
@@ -828,8 +829,9 @@ namespace BillingDAO.Budgets
 				if(rqTemp.RecordCount > 0)
 				{
 
-					// Only the count column of the first row is kept.
+					// The count and the template week of the first row are kept.
 					isNbrPtaPtt = ClassesDAO.LibraryBdd.vlNullValueDbADODB(rqTemp, "NbrPtaPtt");
+					isNoEnregPttMax = ClassesDAO.LibraryBdd.vlNullValueDbADODB(rqTemp, "ptaNoEnregPtt");
 
 				}
 
@@ -859,7 +861,7 @@ namespace BillingDAO.Budgets
 
 				szReq = "EXECUTE procGIReconduireCalendrierGeneral ";
 				szReq += (ClassesDAO.Library.szRenvChaineSQL((strPlannCollPriberelArg.strArg.GetUserIdCoalaFrm() ), true));
-				szReq += (ClassesDAO.Library.szRenvNbreSQLInteger(isNbrPtaPtt, true));
+				szReq += (ClassesDAO.Library.szRenvNbreSQLInteger(isNoEnregPttMax, true));
 				szReq += (ClassesDAO.Library.szRenvNbreSQLInteger(strPlannCollPriberelArg.strRecondCldOneCld.vlNewYear, true));
 				szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strCalOld.vszCalCode, true));
 				szReq += (ClassesDAO.Library.szRenvChaineSQL(strPlannCollPriberelArg.strCalOld.vszCalLibelle, false));
