@@ -337,6 +337,7 @@ namespace BillingDAO.Budgets
                                 EnumEndPrgException.No,
                                 EnumQUOTED_IDENTIFIER.No);
             }
+            bRet = strChgtMisLoc.strMaintSql.strSupprOneData.bOkSupprPrd;
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strChgtMisLoc.strArg.strTbaSql);
             return bRet;
