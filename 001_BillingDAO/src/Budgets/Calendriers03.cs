@@ -642,13 +642,14 @@ namespace BillingDAO.Budgets
                         boolRenvBoolean = true;
                     }
 
-                    // Counted as an ordinary reason only while no flag has been seen.
+                    // Counted as an ordinary reason only when this reason carries neither flag.
                     if (!boolRenvBoolean)
                         ++lNbWhereIsNoJournee;
                 }
 
                 if (ClassesDAO.CopyLibrary.szNullVide(strPlannCollPriberelArg.strPlannMotifAbsence.vszCodeDeuxAbs) != "")
                 {
+                    boolRenvBoolean = false;
                     strPlannCollPriberelArg.strPrd.vszPrdCodeProduit = strPlannCollPriberelArg.strPlannMotifAbsence.vszCodeDeuxAbs;
                     strPlannCollPriberelArg.strPrd.vlPrdNoEnregCaf = strPlannCollPriberelArg.strCaf.vlCafNoEnreg;
                     if (!ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithCodeAndNoEnregCaf(strPlannCollPriberelArg.strArg, strPlannCollPriberelArg.strPrd, strPlannCollPriberelArg.strPte, strPlannCollPriberelArg.strPra))
@@ -671,6 +672,7 @@ namespace BillingDAO.Budgets
 
                 if (ClassesDAO.CopyLibrary.szNullVide(strPlannCollPriberelArg.strPlannMotifAbsence.vszCodeTroisAbs) != "")
                 {
+                    boolRenvBoolean = false;
                     strPlannCollPriberelArg.strPrd.vszPrdCodeProduit = strPlannCollPriberelArg.strPlannMotifAbsence.vszCodeTroisAbs;
                     strPlannCollPriberelArg.strPrd.vlPrdNoEnregCaf = strPlannCollPriberelArg.strCaf.vlCafNoEnreg;
                     if (!ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithCodeAndNoEnregCaf(strPlannCollPriberelArg.strArg, strPlannCollPriberelArg.strPrd, strPlannCollPriberelArg.strPte, strPlannCollPriberelArg.strPra))
