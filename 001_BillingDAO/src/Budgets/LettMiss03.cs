@@ -248,8 +248,8 @@ namespace BillingDAO.Budgets
                     if (bCheckedBoxFaitParClient) { bNonApplicable = false; }
                     break;
 
-                // Unticking not-applicable is not treated as a row change, so the row keeps all
-                // three boxes empty until firm or client is ticked.
+                // Unticking not-applicable restores firm, or keeps client when it is already
+                // ticked, so that the row is written back.
                 case (5):
                     bNonApplicable = bCheckedBoxNonApplicable;
                     if (bCheckedBoxNonApplicable)
@@ -257,6 +257,12 @@ namespace BillingDAO.Budgets
                         bChgtCeLigne = true;
                         bFaitParClient = false;
                         bFaitParCabinet = false;
+                    }
+                    else
+                    {
+                        bChgtCeLigne = true;
+                        bFaitParClient = bCheckedBoxFaitParClient;
+                        bFaitParCabinet = !bCheckedBoxFaitParClient;
                     }
                     break;
             }
