@@ -1200,7 +1200,7 @@ namespace BillingDAO.Budgets
         private void RechNoLineWithNoEnregProOnGridEltFac(ref StruMissionBudget strMissionBudgetArg, ref StruGestionMissDossPriberel strGestionMissDossPriberelArg)
         {
             // ***** PROCEDURE
-            strMissionBudgetArg.lNoLineRechOnGrid = 0;
+            strMissionBudgetArg.lNoLineRechOnGrid = -1;
             for (int lCompteurUn = 0; lCompteurUn <= strMissionBudgetArg.grdDataGridEltsFact.Rows.Count - 1; lCompteurUn++)
             {
                 strMissionBudgetArg.lNoEnregLigne = lCompteurUn;
@@ -1637,7 +1637,7 @@ namespace BillingDAO.Budgets
                         RechNoLineWithNoEnregProOnGridEltFac(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
                         strMissionBudgetArg.strOneLineLettMissEltFac.Initialize();
                         // * 
-                        if (strMissionBudgetArg.lNoLineRechOnGrid != 0)
+                        if (strMissionBudgetArg.lNoLineRechOnGrid != -1)
                         {
                             strMissionBudgetArg.lIndiceLigne = strMissionBudgetArg.lNoLineRechOnGrid;
                             TransfertOneEnregRcdOnStruOneLineDossLettMissEltFact(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
