@@ -190,7 +190,7 @@ namespace BillingDAO.Budgets
                         break;
 
                     case EnumTypeGridForModele.clGrdBudgetGlobalLettMiss:
-                        szRequete = "EXECUTE procGILancerAfterModifHeuresCumulActPrevGlobalModeleBudget";
+                        szRequete = "EXECUTE procGILancerAfterModifHeuresCumulActPrevGlobalModeleBudget ";
                         break;
 
                     default:
