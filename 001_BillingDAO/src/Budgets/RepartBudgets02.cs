@@ -681,10 +681,13 @@ namespace BillingDAO.Budgets
             {
                 strGridGenerFormArg.vlNoEnregLigne = nBcl;
                 TransfertOneLineOnStruOneLineRepartPriberelDetDataGrid(ref strGridGenerFormArg, ref strRecondPriberelArg, ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne));
-                // vlNbreMinutesTotalesRepartitionMission must hold a value here, because .Value is
-                // read directly. The casts to double keep the division from truncating: 600/2400
+                // The percentage is only computed when vlNbreMinutesTotalesRepartitionMission holds
+                // a non-zero value. The casts to double keep the division from truncating: 600/2400
                 // is 0.25, not 0.
-                strRecondPriberelArg.strOneLineRepartPriberelDet.vlfPourcentageNew = 100 * ((double)ClassesDAO.CopyLibrary.lNullZero(strRecondPriberelArg.strOneLineRepartPriberelDet.vlNbreMinutesCumulNew) / (double)strRecondPriberelArg.vlNbreMinutesTotalesRepartitionMission.Value);
+                if (ClassesDAO.CopyLibrary.lNullZero(strRecondPriberelArg.vlNbreMinutesTotalesRepartitionMission) != 0)
+                {
+                    strRecondPriberelArg.strOneLineRepartPriberelDet.vlfPourcentageNew = 100 * ((double)ClassesDAO.CopyLibrary.lNullZero(strRecondPriberelArg.strOneLineRepartPriberelDet.vlNbreMinutesCumulNew) / (double)strRecondPriberelArg.vlNbreMinutesTotalesRepartitionMission.Value);
+                }
                 strRecondPriberelArg.strOneLineRepartPriberelDet.vlfPourcentageOld = strRecondPriberelArg.strOneLineRepartPriberelDet.vlfPourcentageNew;
                 TransfertStruOneLineRepartPriberelDetOnOneLineDataGrid(ref strGridGenerFormArg, ref strRecondPriberelArg, ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne));
             }
