@@ -270,11 +270,11 @@ namespace BillingDAO.Budgets
                 for (int i = 0; i <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; i++)
                 {
                     strGridGenerFormArg.vlNoEnregLigne = i;
-                    // The staff name is written into a combo column whose value member is the
+                    // The staff code is written into a combo column whose value member is the
                     // staff code, so it must match a value in its list.
                     strGridGenerFormArg.grdDataGrid[3,
                         ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)].Value =
-                            frmSelectCollaboReporter.clsChoixCollaborateur01Frm.strCol.vszColNomCollabo;
+                            frmSelectCollaboReporter.clsChoixCollaborateur01Frm.strCol.vszColCodeCollabo;
                     ClassesDAO.GestionCodeProduit11.AffCompteurLblCompteurTxt(ref strGridGenerFormArg,
                         "Traitement en cours " + Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)));
                 }
@@ -330,9 +330,9 @@ namespace BillingDAO.Budgets
                     vlValeurColonneActivite =
                         ClassesDAO.Library.DateDiff(EnumIntervalDate.Months, strPlannCollPriberelArg.strPlannReportHeures.vMoisCourantForReport, vDateMoisOrigine);
 
-                    // A gap of 0 or 1, or a negative one, keeps the base column; a gap of 3 with
+                    // A gap of 0, or a negative one, keeps the base column; a gap of 3 with
                     // base 5 gives column 8.
-                    if (vlValeurColonneActivite <= 1)
+                    if (vlValeurColonneActivite <= 0)
                     {
                         vlValeurColonneActivite =
                             strPlannCollPriberelArg.strPlannReportHeures.vlNoColonneForReportHeuresFrm;
