@@ -102,7 +102,7 @@ namespace BillingDAO.Compta
             // Only one value is not 0
             //arlMontantDebitTra
             //arlMontantCreditTra
-            if (ClassesDAO.CopyLibrary.lfNullZero(strSynchroOlgArg.LigneComptableTRA.vlfArlMontantCreditTra) > 0)
+            if (ClassesDAO.CopyLibrary.lfNullZero(strSynchroOlgArg.LigneComptableTRA.vlfArlMontantCreditTra) != 0)
             {
                 lfAmountGoal = ClassesDAO.CopyLibrary.lfNullZero(strSynchroOlgArg.LigneComptableTRA.vlfArlMontantCreditTra);
             }
