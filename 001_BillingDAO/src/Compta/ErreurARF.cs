@@ -47,8 +47,8 @@ namespace BillingDAO.Compta
                 CommandText = "Insert Into ErreurARF ([eraNumeroLigneImport], [eraLibelle], eraCodeDossier) values (?, ?, ?)"
             };
             // Use Parameters.AddWithValue to add parameters and values.
-            CommandInsert.Parameters.AddWithValue("@eraNumeroLigneImport", vlEraNumeroLigneImport);
-            CommandInsert.Parameters.AddWithValue("@eraLibelle", vszEraLibelle);
+            CommandInsert.Parameters.AddWithValue("@eraNumeroLigneImport", (object)vlEraNumeroLigneImport ?? System.DBNull.Value);
+            CommandInsert.Parameters.AddWithValue("@eraLibelle", (object)vszEraLibelle ?? System.DBNull.Value);
             CommandInsert.Parameters.AddWithValue("@eraCodeDossier", ClassesDAO.CopyLibrary.GetValueFieldStringForParameter(vszEraCodeDossier, 255));
             // use the command object's connection property to assign the connection object
             CommandInsert.Connection = MyConnection;
