@@ -66,6 +66,8 @@ namespace BillingDAO.Compta
                 vExaDateFin = reader.IsDBNull(2) ? (DateTime?)null : reader.GetDateTime(2);
                 vszExaCodeDossier = reader.IsDBNull(3) ? null : reader.GetString(3);
 
+                reader.Close();
+                CommandRead.Dispose();
                 return true;
             }
             reader.Close();
