@@ -68,6 +68,8 @@ namespace BillingDAO.Compta
                 vlPrfTailleNumeroPiece = VDR.IsDBNull(9) ? (int?)null : VDR.GetInt32(9);
                 // This replaces the lookup key with the stored value.
                 vszPrfCodeDossier = VDR.IsDBNull(10) ? (string)null : VDR.GetString(10);
+                VDR.Close();
+                vCommand.Dispose();
                 return true;
             }
             VDR.Close();
