@@ -581,7 +581,9 @@ namespace BillingDAO.Compta
 
 			int ctrBOM = 0;
 
-			bool withbom2 = withBOM;
+			// Only with the BOM setting on does withbom2 start equal to withBOM, so only then are
+			// the first two source bytes dropped as a byte-order mark.
+			bool withbom2 = true;
 			foreach (var item in memoryStreamIn.ToArray())
 			{
 				bool write = true;
