@@ -36,8 +36,8 @@ namespace BillingDAO.Compta
                 if (row[columnName].ToString().EndsWith("$") || row[columnName].ToString().EndsWith("$'"))
                 {
                     string LastWorkSheet = row[columnName].ToString();
-                    // Drops exactly one trailing character, so "Sheet1$" becomes "Sheet1".
-                    LastWorkSheet = LastWorkSheet.Substring(0, LastWorkSheet.Length - 1);
+                    // Drops the trailing "$", so "Sheet1$" becomes "Sheet1", and unquotes "'My Sheet$'" to "My Sheet".
+                    LastWorkSheet = LastWorkSheet.EndsWith("$'") && LastWorkSheet.StartsWith("'") ? LastWorkSheet.Substring(1, LastWorkSheet.Length - 3) : LastWorkSheet.Substring(0, LastWorkSheet.Length - (LastWorkSheet.EndsWith("$'") ? 2 : 1));
                     // The schema doubles apostrophes inside names, so "''" goes back to a single
                     // "'".
                     LastWorkSheet = LastWorkSheet.Replace("''", "'");
@@ -223,6 +223,9 @@ namespace BillingDAO.Compta
                                 break;
                             case ".xlsx":
                                 bRes = TryToReadFileExcelWithOleDb(".xls");
+                                break;
+                            default:
+                                bRes = false;
                                 break;
                         }
                     }
