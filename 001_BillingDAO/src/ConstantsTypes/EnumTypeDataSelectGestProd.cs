@@ -27,9 +27,9 @@ namespace BillingDAO.ConstantsTypes
         FamilleRF = 19, // reglements frais
         ProduitRF = 20,
         /// <summary>
-        /// none shares 20 with ProduitRF, so the two compare equal and a switch cannot hold both as
-        /// case labels.
+        /// none is the default value and is distinct from every family and product, so a switch can
+        /// hold it as its own case label.
         /// </summary>
-        none = 20
+        none = 0
     }
 }
