@@ -73,6 +73,7 @@ namespace BillingDAO.ConstantsTypes
             strPrd = new TableProduits();
             strPte = new TableProduitTer();
             strPra = new TableProduitAutre();
+            strColCollabo = new TableCollaborateurs();
             //
             strOneMissionDebut = new StruOneMission();
             strOneMissionFin = new StruOneMission();
