@@ -164,6 +164,7 @@ namespace BillingDAO.ConstantsTypes
             strOneLineDistKmSiteDoss = new StruOneLineDistKmSiteDoss();
             strCaf = new TableCategorieFamille();
             strFamNew = new TableFamille();
+            strPrdNew = new TableProduits();
             strFam = new TableFamille();
             strSgc = new TableSiteGeoDossier();
             // The three destination holders are told apart only by the key each is initialised
