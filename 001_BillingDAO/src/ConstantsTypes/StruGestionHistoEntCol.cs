@@ -105,6 +105,7 @@ namespace BillingDAO.ConstantsTypes
             bEstEntite = false;
             bEstEntiteInconnue = false;
             bEstCollabo = false;
+            bEstGroupe = false;
             bDatasLoaded = false;
         }
     }
