@@ -51,7 +51,7 @@ namespace BillingDAO.ConstantsTypes
             strOneLineAnnexeFact02 = new List<StruOneLineAnnexeFact>();
 
             // Both flags start false so the first call to RensStruImprFacturesForDecimalisation
-            // does its lookup. Initialize does not reset them.
+            // does its lookup. Initialize resets only the first of them.
             IsRensStruImprFacturesForDecimalisation = false;
             IsRcdLfaADOOpened = false;
         }
@@ -263,6 +263,7 @@ namespace BillingDAO.ConstantsTypes
             strImprFactParRuptureSql.Initialize();
             strCiviliteDossier.Initialize();
             strDecimalisation.Initialize();
+            IsRensStruImprFacturesForDecimalisation = false;
             strRcdDestTim.Initialize("tim");
             strRcdDestTir.Initialize("tir");
             strFiltrePrcp01.Initialize();
@@ -341,8 +342,8 @@ namespace BillingDAO.ConstantsTypes
 
         /// <summary>
         /// Loads the entity's currency name and its decimal counts for amounts and for unit prices
-        /// only once per instance. Later calls do nothing, even if iTypeTraitement or the entity
-        /// filter has changed since.
+        /// only once per call to Initialize. Later calls do nothing, even if iTypeTraitement or the
+        /// entity filter has changed since.
         /// </summary>
         public void RensStruImprFacturesForDecimalisation(bool bOpenDataBaseArg, bool bCloseDataBaseArg)
         {
