@@ -87,8 +87,13 @@ namespace BillingDAO.ConstantsTypes
             vszDbcTypeSEPAOld = null;
             vszIBANNonFormate = null;
             vszMotifPrelevementPrlvt = null;
+            vlfMontantAvoirsDossier = null;
+            vlfMontantImputationsAvoirDossier = null;
 
             vlNoEnregFac = null;
+            vszRefGuidFac = null;
+            vlNoEnregFae = null;
+            vszRefGuidFae = null;
             vlNoEnregTim = null;
             vszNumeroMandatSEPA = null;
             vDateSignatureSEPA = null;
@@ -97,6 +102,8 @@ namespace BillingDAO.ConstantsTypes
             vDateFacture = null;
 
             viAmdmntInd = null;
+            viAmdmntIndPrvtId = null;
+            viFirstSendingForEntite = null;
             viFirstSendingForCustomer = null;
             viFirstSendingForMandat = null;
             vszOrgnlMndtId = null;
