@@ -402,11 +402,12 @@ namespace BillingDAO.DatasDevisLM
             string szSubQryWhArg;
 
             //Construction du Select
-            string szQrySqlGenArg = "Select Dos01.*, Doq01.*, Mim01.*, Ddl01.*, Cac01.*, Dop01.*, Dot01.* ";
+            string szQrySqlGenArg = "Select Dos01.*, Doq01.*, Mim01.*, Ddl01.*, Cac01.*, Dop01.*, Dot01.*, Dod01.* ";
             szQrySqlGenArg = szQrySqlGenArg + " From Dossiers As Dos01 ";
             szQrySqlGenArg = szQrySqlGenArg + " Left Join DossierQuatre As Doq01 On (Doq01.doqNoEnregDos = Dos01.dosNoEnreg) ";
             szQrySqlGenArg = szQrySqlGenArg + " Left Join DossierSuppl As Dop01 On (Dop01.dopNoEnregDos = Dos01.dosNoEnreg) ";
             szQrySqlGenArg = szQrySqlGenArg + " Left Join DossierTer As Dot01 On (Dot01.dotNoEnregDos = Dos01.dosNoEnreg) ";
+            szQrySqlGenArg = szQrySqlGenArg + " Left Join DossierAutre As Dod01 On (Dod01.dodNoEnregDos = Dos01.dosNoEnreg) ";
             // One row per quote: a client file with several DevisDateLM rows appears once for
             // each, and each quote gets its own node.
             szQrySqlGenArg = szQrySqlGenArg + " Inner Join DevisDateLM As Ddl01 On (Ddl01.ddlNoEnregDosDossier = Dos01.dosNoEnreg) ";
