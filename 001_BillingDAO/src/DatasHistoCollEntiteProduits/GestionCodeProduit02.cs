@@ -362,7 +362,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             rsPeriodes.Close();
 
             //Pour les Datas des tarifs forfaitaires, on contrôle la superposition des périodes avec les Datas déjà existantes dans la table VPE
-            if (lTypeDataArg == 2 || lTypeDataArg == 1)
+            if (bTesterContenuTableauHistoriquePeriodeVapOrFOACRet && (lTypeDataArg == 2 || lTypeDataArg == 1))
                 if (!bTesterChevauchementPeriodesWithTempFOAC(ref strGestProdLoadFormArg))
                 {
                     FrmPeriodeChevFOAC01 frmPeriodeChevFunc01 = new FrmPeriodeChevFOAC01(ArgumentsDAO, ClassesDAO);
