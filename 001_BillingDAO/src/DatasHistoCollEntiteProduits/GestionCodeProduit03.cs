@@ -674,6 +674,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
                 // Adding a row marks the grid as modified even if the new row is never filled in.
                 strGestProdLoadFormArg.bModifDataGridActiviteEntDos = true;
+                bAddOneLineDataGridHistoEntDos = true;
             }
 
             return bAddOneLineDataGridHistoEntDos;
