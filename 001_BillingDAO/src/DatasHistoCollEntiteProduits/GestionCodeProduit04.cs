@@ -838,7 +838,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
         }
 
         /// <summary>
-        /// Writes the flag of the column lNoColCocherDecocher to Produits for every row, checked or
+        /// Writes the flag of the column lNoColCocherDecocher to Produits (ProduitTer for column 6)
+        /// for every row, checked or
         /// not. A checked box becomes 1 and an unchecked box becomes 0, so unchanged rows are
         /// rewritten with their current value.
         /// </summary>
@@ -855,12 +856,16 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             string szNomColonnePrd;
             string szQry;
             string szQueryTemp;
+            string szNomTablePrd = "Produits";
+            string szNomClePrd = "prdNoEnreg";
             // Only columns 3, 6, 9, 10 and 11 map to a database column. The grid index must stay
             // in step with this switch and with the column order built in
             // CreeColonnesTableauGeneriqueForProduits.
             switch (strGridGenerFormArg.lNoColCocherDecocher)
             {
                 case (int)EnumLinesNumbers.Six:
+                    szNomTablePrd = "ProduitTer";
+                    szNomClePrd = "pteNoEnregPrd";
                     szNomColonnePrd = "ptePrestationProduitRegroupement"; break;
                 case (int)EnumLinesNumbers.Three:
                     szNomColonnePrd = "prdLettreDeMission"; break;
@@ -874,8 +879,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     szNomColonnePrd = ""; break;
             }
 
-            szQueryTemp = "Update Produits Set " + szNomColonnePrd + " " + "=" + " ";
-            // One UPDATE runs per row, keyed on prdNoEnreg from column 15. The base stays open for
+            szQueryTemp = "Update " + szNomTablePrd + " Set " + szNomColonnePrd + " " + "=" + " ";
+            // One UPDATE runs per row, keyed on the product number from column 15. The base stays open for
             // the whole loop and is closed once after it.
             for (int lNoEnregTdg = 0; lNoEnregTdg <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; lNoEnregTdg++)
             {
@@ -889,7 +894,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
                 szQry = szQueryTemp + ClassesDAO.Library.szRenvNbreSQLInteger(
                     ClassesDAO.Library.iRenvIntegerWithBoolean(bCheckOrUncheck), false);
-                szQry = szQry + " " + "Where" + " " + "prdNoEnreg = ";
+                szQry = szQry + " " + "Where" + " " + szNomClePrd + " = ";
                 szQry = szQry + ClassesDAO.Library.szRenvNbreSQLInteger(
                     ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(szValeurComparaison, true, true), false);
 
