@@ -511,6 +511,9 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 // Récupérer la valeur saisie dans la fenêtre.
                 if (clsFrmChoixProduit01.gbOkChoixProdResFrm && ClassesDAO.CopyLibrary.lNullZero(clsFrmChoixProduit01.clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg) != 0)
                 {
+                    // Transférer la ligne en cours du tableau vers la structure.
+                    TransfertOneLineOnStruOneLinePrestaQualitatDataGrid(ref strGestProdLoadFormArg, ref strGestProdLoadFormArg.strOneLinePrestaQualitat, lRowIndexArg);
+
                     // Renseigner la structure.
                     strGestProdLoadFormArg.strOneLinePrestaQualitat.vlNoEnregPrdNew = clsFrmChoixProduit01.clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg;
                     strGestProdLoadFormArg.strOneLinePrestaQualitat.vlNoEnregPteNew = clsFrmChoixProduit01.clsChoixProduit01Frm.clsStruTableProduit01Prd.strPte.vlPteNoEnregPrd;
