@@ -240,6 +240,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             // This resets the row index that both load passes append from.
             strGestProdLoadFormArg.lIndiceLigne = 0;
             CreeColonnesTableauProduitCategComptable(ref strGestProdLoadFormArg);
+            strGestProdLoadFormArg.grdDataGridProduitCategComptable.Rows.Clear();
 
             // The base is opened once for both queries and closed after the sort. Any return
             // before the close would leave it open.
