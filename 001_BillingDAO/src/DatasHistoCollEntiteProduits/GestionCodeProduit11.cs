@@ -168,7 +168,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             Rectangle r = strGridGenerFormArg.grdDataGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);     //detect loc of mouse cliked data cell
             int x = r.X;
             int y = r.Y;
-            strGridGenerFormArg.contextMenuChkBoxGridDeverrouiller.Show(x + e.Location.X
+            strGridGenerFormArg.contextMenuChkBoxGridDeverrouiller.Show(strGridGenerFormArg.grdDataGrid, x + e.Location.X
                , y + e.Location.Y
                );
         }   //public void AppelMenuContextuelFromStruGridGenerForm
