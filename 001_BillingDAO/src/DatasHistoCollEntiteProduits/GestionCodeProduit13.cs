@@ -245,8 +245,9 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
         public void ChargerTableauDatasHistoriquePeriodeTarifOneProduit(ref StruGestProdLoadForm strGestProdLoadFormArg)
         {
             // Builds the columns only once, guarded by bTableauPeriodeConstruit; later reloads
-            // keep the existing columns and append rows to them.
+            // keep the existing columns and replace their rows.
             CreeColonnesTableauHistoriquePeriodeTarif(ref strGestProdLoadFormArg);
+            strGestProdLoadFormArg.grdDataGridPeriode.Rows.Clear();
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strGestProdLoadFormArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No);
 
             string strQuery = szRenvQryForVpfAndVpe(ref strGestProdLoadFormArg);
