@@ -759,6 +759,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             // The columns must exist before any row is added, because every transfer below writes
             // cells by fixed column index (0 to 30).
             CreeColonnesTableauActiviteAllEntAllDos(ref strGestProdLoadFormArg);
+            strGestProdLoadFormArg.grdDataGridAllEntAllDos.Rows.Clear();
 
             // The connection opened here is closed at the end of this method in every path,
             // because the recordset close and base close do not depend on whether any row was
@@ -1019,7 +1020,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szCommandParametree, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
                 // Remettre l'attribut false de modif dans le dataGrid
-                strGestProdLoadFormArg.bModifDataGridActiviteEntDos = false;
+                strGestProdLoadFormArg.bModifDataGridActiviteAllEntAllDos = false;
 
                 // P5. Initialiser les anciennes valeurs avec les nouvelles valeurs pour le tableau des tarifs.
                 SetNewValuesToOldValuesAllLinesDataGridAllEntAllDos(ref strGestProdLoadFormArg);
@@ -1698,6 +1699,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     // Adding a row marks the grid as modified even though its values match their
                     // old copies.
                     strGestProdLoadFormArg.bModifDataGridActiviteAllEntAllDos = true;
+                    bResult = true;
                 }
             }
 
