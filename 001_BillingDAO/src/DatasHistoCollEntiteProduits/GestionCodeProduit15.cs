@@ -332,6 +332,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 strGestProdLoadFormArg.strSgc.vlSgcNoEnregDos = strGestProdLoadFormArg.strOneLineDistKmSiteDoss.vlNoEnregDos;
                 strGestProdLoadFormArg.strSgc.vlSgcNoEnregPrd = strGestProdLoadFormArg.strOneLineDistKmSiteDoss.vlNoEnregPrd;
                 strGestProdLoadFormArg.strSgc.vszSgcGuid = ClassesDAO.CopyLibrary.szCreateGUID(true);
+                strGestProdLoadFormArg.strSgc.vlfSgcNombreKilometres = strGestProdLoadFormArg.strOneLineDistKmSiteDoss.vlfNbreKmNew;
 
                 ReecritAjoutEnreg01.AddEnregInTableSiteGeoDossier(ref strGestProdLoadFormArg.strArg, ref strGestProdLoadFormArg.strSgc);
                 ClassesDAO.RechEnregTables.bRechEnregTableSiteGeoDossierWithGuid(strGestProdLoadFormArg.strArg, strGestProdLoadFormArg.strSgc);
