@@ -222,7 +222,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
         {
             // The rows left by an earlier save for this application code, client file and product
             // are removed first, so each save reinserts the whole grid and never adds to old rows.
-            ClassesDAO.SupprTablesTemp01.SupprTempHistoQualification(strDatasHistoEntColArg.strArg, "HPF_SAISIE", strDatasHistoEntColArg.szCodeEntite, strDatasHistoEntColArg.vlNoEnregPrdQual);
+            ClassesDAO.SupprTablesTemp01.SupprTempHistoQualification(strDatasHistoEntColArg.strArg, "HPF_SAISIE", strDatasHistoEntColArg.szCodeEntite, strDatasHistoEntColArg.vlNoEnregPrdPuissFiscaleVehic);
             ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strDatasHistoEntColArg.strRcdDestTqa, strDatasHistoEntColArg.strArg);
             for (int lLigne = 0; lLigne < strDatasHistoEntColArg.grdDataGridHistoPuissFiscaleVehic.Rows.Count; lLigne++)
             {
