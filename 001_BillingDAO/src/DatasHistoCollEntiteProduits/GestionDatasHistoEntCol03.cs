@@ -311,11 +311,11 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
             strOneLineHistoColArg.vszNumeroPosteCohstNew =
                 ClassesDAO.LibraryBdd.vszNullValueDbADODB(strDatasHistoEntColArg.rcdRef, "hcoNumeroPoste");
 
-            // The fiscal power cell is filled from the joined product's label; the product join is
+            // The fiscal power cell is filled from the joined product's code; the product join is
             // a left join, so a history row without a product still loads and this field goes
             // through the null-tolerant reader.
             strOneLineHistoColArg.vszPuissanceFiscaleCohstNew =
-                ClassesDAO.LibraryBdd.vszNullValueDbADODB(strDatasHistoEntColArg.rcdRef, "prdLibelleProduit");
+                ClassesDAO.LibraryBdd.vszNullValueDbADODB(strDatasHistoEntColArg.rcdRef, "prdCodeProduit");
             strOneLineHistoColArg.vlfPrixRevientKilometriqueCohstNew =
                 ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strDatasHistoEntColArg.rcdRef, "hcoPrixRevientKilometrique");
             strOneLineHistoColArg.vlfPrixVenteHoraireCohstNew =
