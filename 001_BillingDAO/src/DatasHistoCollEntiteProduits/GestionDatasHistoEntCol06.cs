@@ -354,6 +354,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 
             CreeColonnesDatasHistoOneEntite(ref strDatasHistoEntColArg);
 
+            strDatasHistoEntColArg.grdDataGridHistoEnt.Rows.Clear();
+
             // The connection is opened here and closed at the end of the method. Every path
             // between those two points reaches the close.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasHistoEntColArg.strArg, 3, EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
