@@ -288,7 +288,7 @@ namespace BillingDAO.DevisWord
                                                                                                         .vszDopPeriodiciteTenueComplete);
                 if (strDatasDevisWordArg.strErrConvertPdf.bOk == true)
                     ClassesDAO.DevisWord02.RensOneBookMarkToDocWordPresentationDevis(ref strDatasDevisWordArg,
-                                                                                     "PORTEF_CLIENT_PERIODICITE_TENUE_COMPLETE_CLIENT",
+                                                                                     "PORTEF_CLIENT_PERIODICITE_CHARGES_SOCIALES_CLIENT",
                                                                                      strDatasDevisWordArg
                                                                                          .strTablesMission
                                                                                          .strDopDossier
