@@ -168,13 +168,11 @@ namespace BillingDAO.DevisWord
                     this.ClassesDAO.CopyLibraries.CreerRepertoire(strDatasDevisWordArg.szPathDestinationPdfOrDoc);
                     string szPathDocXmlForCliFou;
                     szPathDocXmlForCliFou = szRenvFileNameForDevisPresentation(ref strDatasDevisWordArg, strDatasDevisWordArg.strTablesMission.strDosDossier.vszDosCodeDossier, strDatasDevisWordArg.strDfe.vszDfeDocPdfConcatExtensionInFileName, strDatasDevisWordArg.strDfe.vszDfeDocPdfConcatPrefixeInFileName, strDatasDevisWordArg.strDfe.viDfeDocPdfConcatNoEnregDllInFileName) + ".pdf";
-                    szPathFileNamePdfUpdateDocProperties = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(strDatasDevisWordArg.szPathDestinationPdfOrDoc);
+                    szPathFileNamePdfUpdateDocProperties = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(strDatasDevisWordArg.szPathDestinationPdfOrDoc) + szPathDocXmlForCliFou;
                     this.ClassesDAO.CopyLibraries.DetruireFichier(szPathFileNamePdfUpdateDocProperties);
 
-                    // The merged return file is copied to the destination folder path with only a
-                    // trailing backslash added; the name computed just above is not used for the
-                    // target, so the copy goes to the folder path itself, and DetruireFichier
-                    // clears that same path first.
+                    // The merged return file is copied to the destination folder under the name
+                    // computed just above, and DetruireFichier clears that same file first.
                     if (this.ClassesDAO.CopyLibraries.bCopyFileWithFSO(strDatasDevisWordArg.strFiltrePrcp01.strFiltreDevisLM.szPathFileNamePdfForRetour, szPathFileNamePdfUpdateDocProperties, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog, strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction) == false)
                     {
                         this.ClassesDAO.DevisWord02.EcrireLigneInErreursDevisLMLog(null, ref strDatasDevisWordArg.strArg, ref strDatasDevisWordArg.strErrConvertPdf, "Erreur", strDatasDevisWordArg.strErrConvertPdf.szErrorInFunction, true);
