@@ -115,6 +115,11 @@ namespace BillingDAO.DevisWord
             }
             catch
             {
+                if (bErreurStopTraitementArg)
+                {
+                    strErrConvertPdfArg.szErrorInFunction = szTypeErreurArg + Strings.Space(1) + szErreurArg;
+                    strErrConvertPdfArg.bOk = false;
+                }
             }
         }
 
