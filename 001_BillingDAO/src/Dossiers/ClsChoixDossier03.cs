@@ -196,10 +196,11 @@ namespace BillingDAO.Dossiers
         // ******************************************************************
         private void ConcatCtrlDossiersQryWhereEntGrp(ref string szQryWhArg, bool bWithParentheseFermanteArg)
         {
-            // Here the entity number is appended without a leading AND. The verrou/cloture
+            // Here the entity number is appended with a leading AND when needed. The verrou/cloture
             // subquery helper then adds to the same string.
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(this.gvlNoEnregEntVpdFrm))
             {
+                ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhArg);
                 szQryWhArg = szQryWhArg + " Mis01.grpNoEnregDos = " + ClassesDAO.Library.szRenvNbreSQLInteger(this.gvlNoEnregEntVpdFrm, false);
             }
 
