@@ -249,12 +249,20 @@ namespace BillingDAO.Dossiers
                         int iPosTab;
                         string Ancien;
                         string Nouveau;
-                        // InStr is 1-based and gives 0 when there is no tab. Then Mid(s,1,-1)
-                        // throws, so every non-empty line needs a tab. Example "A12\tB34": tab at
+                        // InStr is 1-based and gives 0 when there is no tab; such a line gets empty
+                        // codes and is logged below. Example "A12\tB34": tab at
                         // 4, old "A12", new "B34".
                         iPosTab = Microsoft.VisualBasic.Strings.InStr(1, szLigne, "\t", Microsoft.VisualBasic.CompareMethod.Binary);
-                        Ancien = Microsoft.VisualBasic.Strings.Mid(szLigne, 1, iPosTab - 1);
-                        Nouveau = Microsoft.VisualBasic.Strings.Mid(szLigne, iPosTab + 1);
+                        if (iPosTab > 0)
+                        {
+                            Ancien = Microsoft.VisualBasic.Strings.Mid(szLigne, 1, iPosTab - 1);
+                            Nouveau = Microsoft.VisualBasic.Strings.Mid(szLigne, iPosTab + 1);
+                        }
+                        else
+                        {
+                            Ancien = "";
+                            Nouveau = "";
+                        }
                         strChgtMisArg.strMaintSql.vszCodeDossierNewChange = Nouveau;
                         strChgtMisArg.strMaintSql.vszCodeDossierOldChange = Ancien;
                         // Codes made only of spaces count as missing; the untrimmed values are
