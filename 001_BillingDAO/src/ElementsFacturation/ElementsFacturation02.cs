@@ -697,7 +697,14 @@ namespace BillingDAO.ElementsFacturation
                 if (strEleFactArg.strForTru.szCat == "FM")
                 {
                     strEleFactArg.strForTru.lfMtVAff = strEleFactArg.strForTru.lfMtAff - (ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEleFactArg.JeuCmaOrig, "proMontantTVA_FM")));
-                    strEleFactArg.strForTru.lfPuVAff = strEleFactArg.strForTru.lfMtAff - (ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strEleFactArg.JeuCmaOrig, "proMontantTVA_FM")));
+                    if (strEleFactArg.strForTru.lfProFacNombre != 0)
+                    {
+                        strEleFactArg.strForTru.lfPuVAff = strEleFactArg.strForTru.lfMtVAff / strEleFactArg.strForTru.lfProFacNombre;
+                    }
+                    else
+                    {
+                        strEleFactArg.strForTru.lfPuVAff = 0;
+                    }
                 }
                 // This label applies only when no document number was read. For Production-table
                 // rows, szFacNumeroPiece is null, not "".
