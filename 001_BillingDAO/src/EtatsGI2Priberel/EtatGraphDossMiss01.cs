@@ -336,6 +336,8 @@ namespace BillingDAO.EtatsGI2Priberel
                         vlMois = ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strMissionBudgetArg.strDossMissGraphique.rcdBag, "MonthBagDateActivite"));
                         vlAnnee = ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strMissionBudgetArg.strDossMissGraphique.rcdBag, "YearBagDateActivite"));
 
+                        strMissionBudgetArg.strDossMissGraphique.vlfNbreHeuresTot = strMissionBudgetArg.strDossMissGraphique.vlfNbreHeuresTot + (double)vlNombreMinutes / 60.0;
+
                         // Same numbering rule as the activity fill: the row number is raised
                         // before each added row.
                         strMissionBudgetArg.strDossMissGraphique.lNoEnregTbl = strMissionBudgetArg.strDossMissGraphique.lNoEnregTbl + 1;
@@ -403,8 +405,8 @@ namespace BillingDAO.EtatsGI2Priberel
 
             ClassesDAO.LibraryBdd.CloseRecordSetRcdDest(strMissionBudgetArg.strDossMissGraphique.strRcdDestTbl, strMissionBudgetArg.strArg);
 
-            // The percentage step divides by vlfNbreHeuresTot, which the monthly fill does not
-            // change. The value used is whatever the structure already holds.
+            // The percentage step divides by vlfNbreHeuresTot, which the monthly fill adds up
+            // while it writes the rows.
             RensFieldTblTempsBudgetePourcentage(ref strMissionBudgetArg);
 
             vstrRptv.gszChoixSortieFrm = "E";
