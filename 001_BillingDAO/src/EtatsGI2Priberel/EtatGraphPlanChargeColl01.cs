@@ -296,7 +296,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // end. When it returns a negative value the loop ends, so a period shorter than
                 // one month still yields the month of its start date when the comparison allows
                 // it.
-                if ((ClassesDAO.CopyLibrary.iCompDate(strTbaTbqArg.strForTbl.vFinMoisCourant, strTbaTbqArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) >= 0))
+                if ((ClassesDAO.CopyLibrary.iCompDate(ClassesDAO.CopyLibrary.vRechDateDebMois(strTbaTbqArg.strForTbl.vFinMoisCourant), strTbaTbqArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) >= 0))
                 {
                     // The lock record is looked up or created for each month before the time
                     // queries run. RechTempsForTbl reads viCvrAffichePlanningMissionBudgetGlobal
@@ -725,6 +725,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // end.
                         ClassesDAO.BudgetsActivites01.RechOrAddInCollaborateurVerrou(ref strTbaTbqArg.strArg, ref strTbaTbqArg.strPlannMultiColl.strCvr, ref strTbaTbqArg.strPlannMultiColl.strCol
                 , ref strTbaTbqArg.vDateFinFrm);
+                        RemplirTempBudgAct25JoursMoisWithEquRensEnregOneCollOneEqu(ref strTbaTbqArg);
                         strTbaTbqArg.JeuEquOrigADO.MoveNext();
                     }
                     else
@@ -871,8 +872,8 @@ namespace BillingDAO.EtatsGI2Priberel
             // All daily rows for every team are created first.
             RemplirTempBudgAct25JoursMoisWithEquAddEnreg(ref strTbaTbqArg);
             ClassesDAO.LibraryBdd.CloseRecordSetRcdDest(strTbaTbqArg.strRcdDestTbl, strTbaTbqArg.strArg);
-            // This pass reads the teams again, but it only refreshes the locks. It does not update
-            // the hours of any row.
+            // This pass reads the teams again, refreshes the locks and updates the daily hours
+            // of each team member's rows.
             RemplirTempBudgAct25JoursMoisWithEquRensEnreg(ref strTbaTbqArg);
             //'Pour gestion champs JourMois.
             RensFieldTblJourMoisCourant(ref strTbaTbqArg);
