@@ -307,12 +307,11 @@ namespace BillingDAO.EtatsGI2Priberel
                     {
                         DevDecimalTemp = iCalcDifMoisBase / (decimal)3;
                         // The divisor is decimal, so the quotient keeps its fraction and
-                        // Convert.ToInt32 rounds it to nearest with ties to even. Start month 1
-                        // gives: month 4 is 3/3 = 1, so quarter 2; month 7 is 6/3 = 2, so quarter
-                        // 3; month 10 is 9/3 = 3, so quarter 4. Month 5 is 4/3 = 1.33, which
-                        // rounds to 1, so quarter 2. Month 6 is 5/3 = 1.67, which rounds to 2, so
-                        // quarter 3.
-                        tRenvIntArgRet = System.Convert.ToInt32(DevDecimalTemp) + 1;
+                        // decimal.Truncate drops it. Start month 1 gives: month 4 is 3/3 = 1, so
+                        // quarter 2; month 7 is 6/3 = 2, so quarter 3; month 10 is 9/3 = 3, so
+                        // quarter 4. Month 5 is 4/3 = 1.33, truncated to 1, so quarter 2. Month 6
+                        // is 5/3 = 1.67, truncated to 1, so quarter 2.
+                        tRenvIntArgRet = System.Convert.ToInt32(decimal.Truncate(DevDecimalTemp)) + 1;
                     }
                     else
                     {
@@ -323,21 +322,20 @@ namespace BillingDAO.EtatsGI2Priberel
                 else
                 {
                     // Months that come before the start month belong to the following calendar
-                    // year. With start month 4 and current month 2 the count is 12 - 4 + 1 + 2 =
-                    // 11, and 11/3 = 3.67 rounds to 4, plus 1 gives 5. That value matches no case
-                    // in the quarter switch statements of the callers.
-                    iCalcDifMoisBase = 12 - strNameTrimArg.iMoisTrimDateDebut + 1 + iMoisCourantArg;
-                    if (iCalcDifMoisBase > 3)
+                    // year. With start month 4 and current month 2 the count is 12 - 4 + 2 =
+                    // 10, and 10/3 = 3.33 truncated to 3, plus 1 gives quarter 4.
+                    iCalcDifMoisBase = 12 - strNameTrimArg.iMoisTrimDateDebut + iMoisCourantArg;
+                    if (iCalcDifMoisBase >= 3)
                     {
                         DevDecimalTemp = iCalcDifMoisBase / (decimal)3;
-                        tRenvIntArgRet = System.Convert.ToInt32(DevDecimalTemp) + 1;
+                        tRenvIntArgRet = System.Convert.ToInt32(decimal.Truncate(DevDecimalTemp)) + 1;
                     }
                     else
                     {
-                        // When the wrapped count is 3 or less, the month falls in the last
-                        // quarter. Start month 11 and current month 1 give 12 - 11 + 1 + 1 = 3, so
-                        // quarter 4.
-                        tRenvIntArgRet = 4;
+                        // When the wrapped count is less than 3, the month falls in the first
+                        // quarter. Start month 11 and current month 1 give 12 - 11 + 1 = 2, so
+                        // quarter 1.
+                        tRenvIntArgRet = 1;
                     }
                 }
             }
