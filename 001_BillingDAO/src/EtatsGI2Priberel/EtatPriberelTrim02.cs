@@ -584,9 +584,8 @@ namespace BillingDAO.EtatsGI2Priberel
 
             RemplirEnregInTgaTgbTgrTgd(ref strTbaTbqArg);
 
-            // With lNbreTpiRupt at 0 the loop is skipped entirely, and the rows keep only their
-            // keys, with no totals.
-            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt > 0)
+            // With lNbreTpiRupt at 0 only level 0, the overall total, is filled.
+            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt >= 0)
             {
                 bFin = false;
                 // Starts at -1 so that the first increment gives level 0.
