@@ -936,7 +936,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         if (!this.ClassesDAO.CopyLibrary.bTesteIsNull( vDate))
                         {
                             this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strEtatBudgetArg.strRcdDestTnc.rcdDest, "tncDescrNameJourJJMMAAAA",
-                            this.ClassesDAO.Library.szRenvoieJourSemaine(this.ClassesDAO.Library.vRechDateDebSemaine( vDate))
+                            this.ClassesDAO.Library.szRenvoieJourSemaine(vDate)
                             + Microsoft.VisualBasic.Strings.Space(1) + this.ClassesDAO.Library.szRenvoieDatePourExportCoala(vDate));
 
                             // tncMois
