@@ -149,9 +149,8 @@ namespace BillingDAO.EtatsGI2Priberel
             strEtatBudgetArg.strRuptTba01.vszLibelleProduit = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaLibelleProduit");
             strEtatBudgetArg.strRuptTba01.vszLibelleDossier = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaLibelleDossier");
             strEtatBudgetArg.strRuptTba01.vszLibelleGroupe = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaLibelleGroupe");
-            // Assigned a second time with the same column, so the value is the same as the earlier
-            // one.
-            strEtatBudgetArg.strRuptTba01.vszLibelleMission = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaLibelleMission");
+            // Periodicity code, read alongside its label.
+            strEtatBudgetArg.strRuptTba01.vszCodePeriodicite = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaCodePeriodicite");
             strEtatBudgetArg.strRuptTba01.vszLibellePeriodicite = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaLibellePeriodicite");
 
             strEtatBudgetArg.strRuptTba01.vlQuantiemeBua = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEtatBudgetArg.rcdTbaTbtOrg, "tbaQuantiemeBua");
