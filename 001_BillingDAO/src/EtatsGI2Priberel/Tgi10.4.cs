@@ -346,6 +346,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 vszSql = vszSql + Strings.Space(1) + "Where" + Strings.Space(1);
                 vszSql = vszSql + vszSqlWhere;
             }
+            vszSql += " Order By Col01.colCodeCollabo ";
             // ouverture du recordset
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(
                         strEtatBudgetArg.rcdTbaTbtOrg,
