@@ -563,14 +563,14 @@ namespace BillingDAO.EtatsGI2Priberel
 
 			strSqlSrvr = "Select ";
 			strSqlSrvr = strSqlSrvr + "tncCodeDossier, tncCodeProduit, tncCodeCollabo, ";
-			strSqlSrvr = strSqlSrvr + "tncLibelleMission, tncLibelleProduit, tncDate, ";
+			strSqlSrvr = strSqlSrvr + "tncLibelleMission, tncLibelleProduit, dbo.vGIDateJJMMAAAAWithDateTime(tncDate) as tncDate, ";
 			strSqlSrvr = strSqlSrvr + "Sum(tncDureeMinutes) as SomMin ";
 			strSqlSrvr = strSqlSrvr + "From TempPlannColl01";
 			strSqlSrvr = strSqlSrvr + " " + "Where" + " ";
 			strSqlSrvr = strSqlSrvr + "TempPlannColl01.tncNoPoste = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strArg.GetUserIdCoalaFrm(), false);
 			strSqlSrvr = strSqlSrvr + " And TempPlannColl01.tncCodeApplication = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.vszCodeApplicationForTbt, false);
 			strSqlSrvr = strSqlSrvr + " Group By tncCodeDossier, tncCodeProduit, tncCodeCollabo, ";
-			strSqlSrvr = strSqlSrvr + "tncLibelleMission, tncLibelleProduit, tncDate";
+			strSqlSrvr = strSqlSrvr + "tncLibelleMission, tncLibelleProduit, dbo.vGIDateJJMMAAAAWithDateTime(tncDate)";
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdrset, strSqlSrvr, strEtatBudgetArg.strArg);
 			iNoUltimeCompteurCpt = -100000;
 			iCpt = 0;
