@@ -775,6 +775,7 @@ namespace BillingDAO.Factures
                                                                                 (clsUpdateProduction01.strCafPrd));
             //---
             clsUpdateProduction01.strTablesMission.strDosEntite = strGridGenerFormArg.strFacturerAnp.strTablesMission.strDosEntite;
+            clsUpdateProduction01.strTablesMission.strMis = strGridGenerFormArg.strFacturerAnp.strTablesMission.strMis;
             clsUpdateProduction01.strTablesMission.strDosDossier = strGridGenerFormArg.strFacturerAnp.strTablesMission.strDosDossier;
             clsUpdateProduction01.strTablesMission.strGrp = strGridGenerFormArg.strFacturerAnp.strTablesMission.strGrp;
             clsUpdateProduction01.strTablesMission.strMic = strGridGenerFormArg.strFacturerAnp.strTablesMission.strMic;
@@ -784,7 +785,9 @@ namespace BillingDAO.Factures
             //---
             clsUpdateProduction01.strPro.vProDate = strGridGenerFormArg.strOneLineFacturerAnp.vDateNew;
             clsUpdateProduction01.strPro.vProDateFacturationUlterieure = strGridGenerFormArg.strOneLineFacturerAnp.vDateFacturationUlterieureNew;
-            clsUpdateProduction01.strPro.vszProLibelle = strGridGenerFormArg.strOneLineFacturerAnp.vszLibelleActiviteNonPrevueNew;
+            clsUpdateProduction01.strPro.vszProLibelle = strGridGenerFormArg.strOneLineFacturerAnp.vszCodeCategorie == "TP"
+                                                            ? strGridGenerFormArg.strOneLineFacturerAnp.vszLibelleLigneDeTempsNew
+                                                            : strGridGenerFormArg.strOneLineFacturerAnp.vszLibelleActiviteNonPrevueNew;
             // For FOAC rows the stored quantity is the FOAC count. For TP rows it is the hours.
             // Any other category stores 0.
             clsUpdateProduction01.strPro.vlfProNombre = lfRenvProNombreFromStruOneLineFacturerAnp(ref strGridGenerFormArg);
@@ -1687,14 +1690,13 @@ namespace BillingDAO.Factures
 
         /// <summary>
         /// Finds the grid row whose production key matches the current record. When several rows
-        /// match, the last one wins. A return of 0 is the same as no match, so a match in row 0 is
-        /// never reported.
+        /// match, the last one wins. A return of -1 means no match.
         /// </summary>
         private void RechNoLineWithNoEnregProOnGrid(ref BillingDAO.ConstantsTypes.StruGridGenerForm strGridGenerFormArg)
         {
             int lWhileCounter;
 
-            strGridGenerFormArg.strFacturerAnp.lNoLineRechOnGrid = 0;
+            strGridGenerFormArg.strFacturerAnp.lNoLineRechOnGrid = -1;
             for (lWhileCounter = 0; lWhileCounter <= strGridGenerFormArg.grdDataGrid.Rows.Count - 1; lWhileCounter++)
             {
                 strGridGenerFormArg.vlNoEnregLigne = lWhileCounter;
@@ -1708,7 +1710,7 @@ namespace BillingDAO.Factures
         }
 
         /// <summary>
-        /// Scans lNoEnregProTab from index 0 to lNbreEnreg inclusive, looking for the current row's
+        /// Scans lNoEnregProTab from index 0 to lNbreEnreg exclusive, looking for the current row's
         /// production key.
         /// </summary>
         private Boolean bRechLineForDeleteLinesNoRefreshedOnGrid(ref BillingDAO.ConstantsTypes.StruGridGenerForm strGridGenerFormArg)
@@ -1723,7 +1725,7 @@ namespace BillingDAO.Factures
                 lWhileCounter = 0;
                 while (!bFin)
                 {
-                    if (lWhileCounter <= strGridGenerFormArg.strFacturerAnp.lNbreEnreg)
+                    if (lWhileCounter < strGridGenerFormArg.strFacturerAnp.lNbreEnreg)
                     {
                         if (strGridGenerFormArg.strOneLineFacturerAnp.vlNoEnregPro == strGridGenerFormArg.strFacturerAnp.lNoEnregProTab[lWhileCounter])
                         {
@@ -1791,6 +1793,7 @@ namespace BillingDAO.Factures
                                                                     true, false, true, false);
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strGridGenerFormArg.strFacturerAnp.rcdRef, szQry, strGridGenerFormArg.strArg);
             strGridGenerFormArg.strFacturerAnp.lNbreEnreg = strGridGenerFormArg.strFacturerAnp.rcdRef.RecordCount;
+            strGridGenerFormArg.strFacturerAnp.lNoEnregProTab.Clear();
             //---
             if (strGridGenerFormArg.strFacturerAnp.lNbreEnreg > 0)
             {
@@ -1803,12 +1806,12 @@ namespace BillingDAO.Factures
                 {
                     if (!strGridGenerFormArg.strFacturerAnp.rcdRef.EOF)
                     {
-                        // Keys are appended to lNoEnregProTab and never cleared here, so keys from
-                        // earlier refreshes stay in the list.
+                        // Keys are appended to lNoEnregProTab, which is cleared before each
+                        // refresh.
                         strGridGenerFormArg.strFacturerAnp.lNoEnregProTab.Add(ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strGridGenerFormArg.strFacturerAnp.rcdRef, "proNoEnreg")));
                         RechNoLineWithNoEnregProOnGrid(ref strGridGenerFormArg);
                         strGridGenerFormArg.strOneLineFacturerAnp.Initialize();
-                        if (strGridGenerFormArg.strFacturerAnp.lNoLineRechOnGrid != 0)
+                        if (strGridGenerFormArg.strFacturerAnp.lNoLineRechOnGrid >= 0)
                         {
                             bLigneTrouvee = true;
                             strGridGenerFormArg.lIndiceLigne = strGridGenerFormArg.strFacturerAnp.lNoLineRechOnGrid;
