@@ -147,6 +147,7 @@ namespace BillingDAO.Factures
 			if (clsChoixCommentaire01.gbValiderResFrm)
 			{
 				strRecondMissionArg.strModifyFacture.strOneLineLigFact.vszLibelleLigneNew = clsChoixCommentaire01.gszLibelleCommentaireResFrm;
+				TransfertStruOneLineLigFactDataGridOnOneLineDataGrid(ref strRecondMissionArg, ref strRecondMissionArg.strModifyFacture.strOneLineLigFact, true, lRowIndexArg);
 				//Test Ligne
 				bTesterOneLineForForLstLigneFact(ref strRecondMissionArg, lRowIndexArg, false);
 			}
