@@ -384,7 +384,7 @@ namespace BillingDAO.Factures
             if (strRecondMissionArg.strModifyFacture.strFac.vszFacEtat == "H" && ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlfPrixTotalNew) < 0)
             {
                 StruOneLineLigFact strOneLineLigFact = strRecondMissionArg.strModifyFacture.strOneLineLigFact;
-                strOneLineLigFact.vlfPrixTotalNew = strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlfPrixTotalNew * -1;
+                strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlfPrixTotalNew = strOneLineLigFact.vlfPrixTotalNew * -1;
                 strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlfPrixUnitaireNew = null;
                 strRecondMissionArg.strModifyFacture.strOneLineLigFact.vlfNbreNew = null;
             }
@@ -501,8 +501,8 @@ namespace BillingDAO.Factures
         /// </summary>
         public void dtgViewForLstLignesFact01CellFormatting(ref StruRecondMission strRecondMissionArg, int lRowIndexArg, int lColumnIndexArg)
         {
-            // The position must be read before the line is loaded, because the tooltip is written
-            // to the current cell and not to lRowIndexArg.
+            // The position must be read before the line is loaded; the tooltip is written to the
+            // formatted cell at lRowIndexArg and lColumnIndexArg.
             GetCurrentRowAndCurrentColumnModifyFacture(ref strRecondMissionArg, ref strRecondMissionArg.strModifyFacture.grdDataGridLigFact);
             TransfertOneLineOnStruOneLineLigFactDataGrid(ref strRecondMissionArg, ref strRecondMissionArg.strModifyFacture.strOneLineLigFact, lRowIndexArg);
             // A line with a comment shows its code and text. The column's help text is added only
@@ -515,14 +515,14 @@ namespace BillingDAO.Factures
                 // text depends on them.
                 if (ClassesDAO.Factures01.bDroitModifDatasOneFacture(ref strRecondMissionArg, true))
                 {
-                    strToolTipText = strToolTipText + "\r\n\r\n" + strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText;
+                    strToolTipText = strToolTipText + "\r\n\r\n" + strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[lColumnIndexArg].ToolTipText;
                 }
-                strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[strRecondMissionArg.strModifyFacture.lRowIndexCurrentCell].Cells[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText = strToolTipText;
+                strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[lColumnIndexArg].ToolTipText = strToolTipText;
             }
             else if (ClassesDAO.Factures01.bDroitModifDatasOneFacture(ref strRecondMissionArg, true))
-                strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[strRecondMissionArg.strModifyFacture.lRowIndexCurrentCell].Cells[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText = strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText;
+                strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[lColumnIndexArg].ToolTipText = strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Columns[lColumnIndexArg].ToolTipText;
             else
-                strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[strRecondMissionArg.strModifyFacture.lRowIndexCurrentCell].Cells[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText = "Aucun commentaire n'a été affecté à cette ligne de facture";
+                strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[lColumnIndexArg].ToolTipText = "Aucun commentaire n'a été affecté à cette ligne de facture";
         }
 
         #endregion
