@@ -924,7 +924,7 @@ namespace BillingDAO.Factures {
 		}
 
 		/// <summary>
-		/// Deletes one instalment after confirmation. The row is read from grdDataGridLigFact's
+		/// Deletes one instalment after confirmation. The row is read from grdDataGridEcheancier's
 		/// current row. When it is the invoice's only instalment, a second confirmation warns that
 		/// the whole schedule will be cleared, and SetDatasEcheancierOnFactureToNull is used
 		/// instead of a single delete.
@@ -938,8 +938,8 @@ namespace BillingDAO.Factures {
 			bool bMontantEcheanceIsZero = false;
 
 			szConfirmation = @"Confirmez-vous la suppression de cette ligne ?";
-			if (! ClassesDAO.CopyLibrary.bTesteIsNull(strRecondMissionArg.strModifyFacture.grdDataGridLigFact.CurrentRow)) {
-				TransfertOneLineOnStruOneLineEcheancierDataGrid(ref strRecondMissionArg, ref strRecondMissionArg.strModifyFacture.strOneLineEcheancier, strRecondMissionArg.strModifyFacture.grdDataGridLigFact.CurrentRow.Index, true);
+			if (! ClassesDAO.CopyLibrary.bTesteIsNull(strRecondMissionArg.strModifyFacture.grdDataGridEcheancier.CurrentRow)) {
+				TransfertOneLineOnStruOneLineEcheancierDataGrid(ref strRecondMissionArg, ref strRecondMissionArg.strModifyFacture.strOneLineEcheancier, strRecondMissionArg.strModifyFacture.grdDataGridEcheancier.CurrentRow.Index, true);
 				if (! ClassesDAO.Library.bDialogMess(true, szConfirmation, "Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo.Yes)) {
 					bConfirmationOk = false;
 				}
@@ -978,7 +978,7 @@ namespace BillingDAO.Factures {
 						RecalculDerniereEcheanceOnEcheancierFacture(ref strRecondMissionArg);
 					}
 					strRecondMissionArg.strModifyFacture.bRechargerTableauEcheancier = true;
-					strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows.RemoveAt(strRecondMissionArg.strModifyFacture.grdDataGridLigFact.CurrentRow.Index);
+					strRecondMissionArg.strModifyFacture.grdDataGridEcheancier.Rows.RemoveAt(strRecondMissionArg.strModifyFacture.grdDataGridEcheancier.CurrentRow.Index);
 				}
 			}
 		}
