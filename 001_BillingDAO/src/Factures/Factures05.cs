@@ -690,6 +690,7 @@ namespace BillingDAO.Factures
             // reads by name, and the comment text is aliased as proCommentaireFacturation for that
             // purpose. Because CategorieFamille is an inner join, lines with no category are left
             // out. The ordering fixes the order of the rows in the grid.
+            string szQryWhere = szRenvQryWhereProLfa(ref strGridGenerFormArg);
             return "Select Col01.colCodeCollabo, Col01.colNomCollabo, Pro01.*, Mis01.misCodeDossier, "
                           + "Mis01.micCodeMission, Mis01.micLibelleMission, Mis01.misCodeMillesime, "
                           + "Prd01.prdLibelleProduit, Caf01.cafCodeCategorie, Mis01.grpNoEnregDos, "
@@ -707,7 +708,7 @@ namespace BillingDAO.Factures
                           + " Left Join LignesFactures As Lfa01 On (Pro01.proNoEnregLfa = Lfa01.lfaNoEnreg) "
                           + " Left Join Factures As Fac01 On (Lfa01.lfaNoEnregFac = Fac01.facNoEnreg) "
                           + " LEFT JOIN CommentaireTache As Coa01 ON (Coa01.coaNoEnreg = Pro01.proNoEnregCoa) "
-                          + Strings.Chr(32) + "Where" + Strings.Chr(32) + szRenvQryWhereProLfa(ref strGridGenerFormArg)
+                          + (szQryWhere != "" ? Strings.Chr(32) + "Where" + Strings.Chr(32) + szQryWhere : "")
                           + " Order By Pro01.proDate, Mis01.micCodeMission, Mis01.misCodeMillesime, "
                           + "Pro01.proNoEnreg";
         }
