@@ -233,7 +233,7 @@ namespace BillingDAO.Factures
         /// </summary>
         public bool bTesterOneLineForForLstAcomptes(ref StruRecondMission strRecondMissionArg, int lRowIndexArg, bool bDialogMessArg)
         {
-            bool bTesterOneLineForForLstAcomptes = false;
+            bool bTesterOneLineForForLstAcomptes = true;
             bool bEnregOneLine;
             string szRequeteSql;
             TableNumAutoUser rcdNumAutoUserTemp = new TableNumAutoUser();
@@ -298,6 +298,7 @@ namespace BillingDAO.Factures
                         // Old is set to New so the cleared row is not saved again on the next
                         // validation.
                         strRecondMissionArg.strModifyFacture.lNoZoneInError = 5;
+                        bTesterOneLineForForLstAcomptes = false;
                         strRecondMissionArg.strModifyFacture.strOneLineAcompte.vlfMontantAcompteDeduitNew = null;
                         strRecondMissionArg.strModifyFacture.strOneLineAcompte.vlfMontantAcompteDeduitEnDeviseEtrangere = null;
                         SetNewValuesToOldValuesOnStruOneLineAcomptes(ref strRecondMissionArg.strModifyFacture.strOneLineAcompte);
