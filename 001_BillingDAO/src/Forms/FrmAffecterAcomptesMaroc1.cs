@@ -527,7 +527,7 @@ namespace BillingDAO.Forms
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvChaineSQL(strAffecterAcomptesMarocArg.szCodeDossier);
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLInteger(strAffecterAcomptesMarocArg.vlNoEnregFacture);
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strAffecterAcomptesMarocArg.vDateDebutFacture);
-                szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strAffecterAcomptesMarocArg.vDateFinFacture, false);
+                szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvDateJJMMAAAASQLForProcStockee(strAffecterAcomptesMarocArg.vDateFinFacture);
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLDouble(strAffecterAcomptesMarocArg.vlfxtMontantMinimum, strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvNbreSQLDouble(strAffecterAcomptesMarocArg.vlfxtMontantMaximum, strAffecterAcomptesMarocArg.lNbDecimalesMontantMinMax);
                 szRequeteSql = szRequeteSql + ClassesDAO.Library.szRenvChaineSQL(strAffecterAcomptesMarocArg.szLibelleAcompteDevise, false);
