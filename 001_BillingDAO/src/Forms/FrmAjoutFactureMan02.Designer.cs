@@ -99,7 +99,7 @@ namespace BillingDAO.Forms
             this.grpDatasPHFAddFactMan.Controls.Add(this.lblMontantEcheanceAcomptePHF);
             this.grpDatasPHFAddFactMan.Location = new System.Drawing.Point(12, 298);
             this.grpDatasPHFAddFactMan.Name = "grpDatasPHFAddFactMan";
-            this.grpDatasPHFAddFactMan.Size = new System.Drawing.Size(513, 70);
+            this.grpDatasPHFAddFactMan.Size = new System.Drawing.Size(513, 92);
             this.grpDatasPHFAddFactMan.TabIndex = 6;
             this.grpDatasPHFAddFactMan.TabStop = false;
             this.grpDatasPHFAddFactMan.Text = "Prélèvement hors facture";
@@ -198,7 +198,7 @@ namespace BillingDAO.Forms
             // 
             this.panelButtonsValiderAnnulerAddFactMan.Controls.Add(this.cmdAnnuler);
             this.panelButtonsValiderAnnulerAddFactMan.Controls.Add(this.cmdValider);
-            this.panelButtonsValiderAnnulerAddFactMan.Location = new System.Drawing.Point(12, 374);
+            this.panelButtonsValiderAnnulerAddFactMan.Location = new System.Drawing.Point(12, 396);
             this.panelButtonsValiderAnnulerAddFactMan.Name = "panelButtonsValiderAnnulerAddFactMan";
             this.panelButtonsValiderAnnulerAddFactMan.Size = new System.Drawing.Size(513, 36);
             this.panelButtonsValiderAnnulerAddFactMan.TabIndex = 7;
@@ -362,7 +362,7 @@ namespace BillingDAO.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(537, 423);
+            this.ClientSize = new System.Drawing.Size(537, 445);
             this.Controls.Add(this.grpDatasPHFAddFactMan);
             this.Controls.Add(this.panelButtonsValiderAnnulerAddFactMan);
             this.Controls.Add(this.GroupBox1);
