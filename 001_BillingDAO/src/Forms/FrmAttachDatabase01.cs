@@ -109,6 +109,7 @@ namespace BillingDAO.Forms
                 {
                     ClassesDAO.CopyLibrary.DialogMess(true, ClassesDAO.MajStruBase05.szMessErreurChoixPathDatabaseSQL(gszPathDataBaseSQLResFrm,
                         "Attacher la base de données"), "Northwind Gestion Cabinet Experts");
+                    gszPathDataBaseSQLResFrm = "";
                     // Return without Close keeps the dialog open so another folder can be picked
                     // after the error message.
                     return;
