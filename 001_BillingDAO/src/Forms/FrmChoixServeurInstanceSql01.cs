@@ -314,6 +314,7 @@ namespace BillingDAO.Forms
 			this.txtPassWordSaSql.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.txtPassWordSaSql.Size = new System.Drawing.Size(165, 20);
 			this.txtPassWordSaSql.TabIndex = 17;
+			this.txtPassWordSaSql.UseSystemPasswordChar = true;
 			// 
 			// Label2
 			// 
