@@ -124,7 +124,7 @@ namespace BillingDAO.Forms
         {
             string szTexteBtnChoixStatutLigProd;
 
-            if (ClassesDAO.ElementsFacturation01.bAllSelStatutLineProdUnselectedWithStruSelStatutLigProdEnCours(ref strEtatsFactuArg.strEtatsFactuValues.strSelStatutLigProdEnCours) == true)
+            if (ClassesDAO.ElementsFacturation01.bAllSelStatutLineProdUnselectedWithStruSelStatutLigProdEnCours(ref strEtatsFactuArg.strEtatsFactuValues.strSelStatutLigProdEnCours) == false)
             {
                 szTexteBtnChoixStatutLigProd = "Tout désélectionner";
                 this.gbSelectionnerStatutLigProdEnCoursFrm = false;
