@@ -343,10 +343,13 @@ namespace BillingDAO.Forms
 
         /// <summary>
         /// Records the current cell so ReloadGridFactAnpAfterRecordFrm can put the cursor back
-        /// after reloading. It needs a current cell, which is read here without a null check.
+        /// after reloading. Without a current cell it records nothing.
         /// </summary>
         private void GetCurrentRowAndCurrentColumnFrm(ref StruGridGenerForm strGridGenerFormArg)
         {
+            if (strGridGenerFormArg.grdDataGrid.CurrentCell == null)
+                return;
+
             strGridGenerFormArg.strFacturerAnp.lColumnIndexCurrentCell = strGridGenerFormArg.grdDataGrid.CurrentCell.ColumnIndex;
             strGridGenerFormArg.strFacturerAnp.lRowIndexCurrentCell = strGridGenerFormArg.grdDataGrid.CurrentCell.RowIndex;
         }
@@ -453,7 +456,7 @@ namespace BillingDAO.Forms
                         }
                     }
 
-                    ClassesDAO.FacturationAnp01.bTesterOneLineForForFacturerAnp01(ref strGridGenerFormArg, ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne), false);
+                    ClassesDAO.FacturationAnp01.bTesterOneLineForForFacturerAnp01(ref strGridGenerFormArg, strGridGenerFormArg.grdDataGrid.SelectedRows[ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)].Index, false);
                 }
             }
             else if (strGridGenerFormArg.grdDataGrid.Rows.Count > 0)
