@@ -133,11 +133,13 @@ namespace BillingDAO.Forms
 
                 case ConstantsTypes.EnumZoneModifOnFacture.MajChkFacAvoir:
                     // The credit-note test runs only when the box goes from unticked to ticked. If
-                    // the test refuses it, the box is unticked again, but the flag stays true, so
-                    // the save still goes ahead with viFacAvoir as read from the form.
+                    // the test refuses it, the box is unticked again, viFacAvoir is cleared and
+                    // the flag is set to false, so nothing is saved.
                     if (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir) && (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir) != ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFacBefore.viFacAvoir)) && !this.bTesterApresModifFacAvoir(ref strRecondMissionArg))
                     {
                         this.chkFacAvoir.Checked = false;
+                        strRecondMissionArg.strModifyFacture.strFac.viFacAvoir = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        flag = false;
                     }
                     break;
 
