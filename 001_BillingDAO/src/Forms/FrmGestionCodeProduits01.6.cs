@@ -667,8 +667,8 @@ namespace BillingDAO.Forms
                        }
 
             }
-            // Rows.Count is tested first so that CurrentRow is only read when the grid has rows.
-            if (strGestProdLoadFormArg.grdDataGridPeriode.Rows.Count > 0 && strGestProdLoadFormArg.grdDataGridPeriode.CurrentRow.Index >= 0)
+            // Rows.Count and CurrentRow are tested first so that the index is only read when the grid has a current row.
+            if (strGestProdLoadFormArg.grdDataGridPeriode.Rows.Count > 0 && strGestProdLoadFormArg.grdDataGridPeriode.CurrentRow != null && strGestProdLoadFormArg.grdDataGridPeriode.CurrentRow.Index >= 0)
             {
                 int vlLigneCurrentSelect = strGestProdLoadFormArg.grdDataGridPeriode.CurrentRow.Index;
                 // Copies the selected period row into strOneLinePeriodeFOAC, which the pricing
