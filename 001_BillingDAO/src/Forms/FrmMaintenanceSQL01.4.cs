@@ -393,7 +393,7 @@ namespace BillingDAO.Forms
                 case 4:
                     {
                         bChoixOkInVb6 = true;
-                        if (ClassesDAO.Collabo02.bRechCollabosInexistantsForSuppressionCollabos(ref strSupprMaintSqlLoc, false, false))
+                        if (ClassesDAO.Collabo02.bRechCollabosInexistantsForSuppressionCollabos(ref strSupprMaintSqlLoc, true, false))
                         {
                             ClassesDAO.Collabo02.LancerSupprimerCollabosWithTcrAndAffTjo(ref strSupprMaintSqlLoc, true);
                         }
