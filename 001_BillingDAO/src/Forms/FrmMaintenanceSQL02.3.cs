@@ -328,12 +328,12 @@ namespace BillingDAO.Forms
                 szClauseWhere = szClauseWhere + "proNoEnregCaf = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(szProNoEnregCaf, true, true), false);
             }
 
-            // The product filter is added only when the lookup produced a non-zero id. A missing
-            // or unknown product is treated as 0, so no product filter is applied.
-            if (ClassesDAO.CopyLibrary.lNullZero(TableProduitsLoc.vlPrdNoEnreg) != 0)
+            // The product filter is added when a product code was typed or the lookup produced a
+            // non-zero id. An unknown product is treated as 0, so the filter then matches no line.
+            if (!ClassesDAO.CopyLibrary.bTesteIsNull(TableProduitsLoc.vszPrdCodeProduit) || ClassesDAO.CopyLibrary.lNullZero(TableProduitsLoc.vlPrdNoEnreg) != 0)
             {
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szClauseWhere);
-                szClauseWhere = szClauseWhere + "proNoEnregPrd = " + ClassesDAO.Library.szRenvNbreSQLInteger(TableProduitsLoc.vlPrdNoEnreg, false);
+                szClauseWhere = szClauseWhere + "proNoEnregPrd = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.CopyLibrary.lNullZero(TableProduitsLoc.vlPrdNoEnreg), false);
             }
 
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
