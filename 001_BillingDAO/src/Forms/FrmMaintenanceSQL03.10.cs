@@ -494,7 +494,7 @@ namespace BillingDAO.Forms
 					// ON ENREGISTRE LA MODIF 
 					// MODIF D'UN ENREGISTREMENT
 					this.ReecritAjoutEnreg01.bUpdateEnregTableLigneFactureImpr(this.ArgumentsDAO.strArg, ref withBlock);
-					this.AfterUpdateEnregFaaOrSupprEnregFaa();
+					this.AfterUpdateEnregLfiOrSupprEnregLfi();
 				}
 			}
 		}
