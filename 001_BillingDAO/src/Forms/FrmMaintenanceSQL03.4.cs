@@ -205,6 +205,10 @@ namespace BillingDAO.Forms
             txtProNombre.Text = null;
             txtProPrixRevientTotal.Text = null;
             txtProPrixVenteTotal.Text = null;
+            txtProForfaitActivite.Text = null;
+            txtProQuantiteForfaitActivite.Text = null;
+            txtProNoEnregCaf.Text = null;
+            txtProNoEnregCol.Text = null;
             // The combos are cleared by text only; SelectedValue is not reset.
             dbcProCafChoixCategorie.Text = null;
             dbcProColChoixCollabo.Text = null;
