@@ -30,8 +30,9 @@ namespace BillingDAO.Forms
       TableDeviseMonnaie tblDeviseMonnaieLocal;
 
       tblDeviseMonnaieLocal = new TableDeviseMonnaie();
-      // The foreign-currency table is looked up from txtFacNoEnregDmo before this row sets that
-      // box further down. So it uses the value left by the previous load.
+      // The foreign-currency table is looked up from txtFacNoEnregDmo, which is set from this row
+      // first.
+      txtFacNoEnregDmo.Text = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdFacArg, "facNoEnregDmo")));
       tblDeviseMonnaieLocal = Devise01.GetTableDeviseMonnaieFromFactures(ArgumentsDAO.strArg, GetNoEnregFacDmoFrm(), false);
 
       //18/03/2008
