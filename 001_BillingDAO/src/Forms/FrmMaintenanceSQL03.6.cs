@@ -184,7 +184,10 @@ namespace BillingDAO.Forms
                 szSQL = szSQL + " facNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(StruRecond.strModifyFacture.vlNoEnregFacFrm, false);
 
                 ClassesDAO.LibraryBdd.OpenRecordSetADODB(rst_Recordset, szSQL, ArgumentsDAO.strArg);
-                rst_Recordset.MoveFirst();
+                if (!rst_Recordset.EOF)
+                {
+                    rst_Recordset.MoveFirst();
+                }
 
                 // When no row matches the record number, no field is written. The recordset is
                 // still closed and the recalculation tests below still run.
