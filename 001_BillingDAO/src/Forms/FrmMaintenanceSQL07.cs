@@ -178,12 +178,14 @@ namespace BillingDAO.Forms
             KeyDownOnListAndValider(e);
         }
         /// <summary>
-        /// Pressing Enter in the multiline query box also runs validation, so the export can start
-        /// while the query is being typed.
+        /// Pressing Enter in the multiline query box starts a new line and does not run validation.
         /// </summary>
         private void txtRequeteSQL_KeyDown(Object sender, KeyEventArgs e)
         {
-            KeyDownOnListAndValider(e);
+            if (e.KeyCode != Keys.Return)
+            {
+                KeyDownOnListAndValider(e);
+            }
         }
         private void cmdAideExportSQL_KeyDown(Object sender, KeyEventArgs e)
         {
