@@ -175,7 +175,7 @@ namespace BillingDAO.Forms
                 // Free space is divided by 1024 and then compared directly with the size from
                 // lRechDataBaseSizeGIOnSqlServerOnKB below, so both values must be in the same
                 // unit. A negative result is taken to mean the free space could not be read.
-                int iDiskPlace = System.Convert.ToInt32((ClassesDAO.Library.lGetDiskSpaceAvailable(szPathFileNameBaseSqlGI) / 1024));
+                int iDiskPlace = System.Convert.ToInt32(Math.Min(ClassesDAO.Library.lGetDiskSpaceAvailable(szPathFileNameBaseSqlGI) / 1024, int.MaxValue));
                 if (iDiskPlace < 0)
                 {
                     szMessage = szMessage + "Il n'a pas été possible de déterminer la place disponible sur le chemin sélectionné :\r\n";
