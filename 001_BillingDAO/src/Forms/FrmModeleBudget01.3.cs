@@ -393,7 +393,7 @@ namespace BillingDAO.Forms
 
 		private void LoadGridFactActPrevFrm(ref ConstantsTypes.StruModeleBudget strModeleBudgetArg, ref ConstantsTypes.StruGestionModele strGestionModeleArg)
 		{
-			gbLeaveDtgGridFactActPrevFrm = true;
+			gbLoadDtgGridFactActPrevFrm = true;
 			ClassesDAO.ModelesBudgets06.ChargerTableauGeneriqueForModeleFactActPrevForForm(ref strModeleBudgetArg, ref strGestionModeleArg);
 			gbLoadDtgGridFactActPrevFrm = false;
 		}
