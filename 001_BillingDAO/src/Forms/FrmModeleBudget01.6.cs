@@ -198,10 +198,9 @@ namespace BillingDAO.Forms
                         // the column the test reported in lNoZoneInError.
                         args.Cancel = true;
 
-                        // This passes dtgGridBudgetGlobalPriberel, while the row being validated
-                        // belongs to dtgGridBudgetGlobalLettMiss. The error cell is therefore
-                        // selected in that other grid.
-                        DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridBudgetGlobalPriberel, args.RowIndex,
+                        // The error cell is selected in dtgGridBudgetGlobalLettMiss, the grid
+                        // whose row is being validated.
+                        DataGridView01.SetCurrentRowAndCurrentCell(ref dtgGridBudgetGlobalLettMiss, args.RowIndex,
                             strModeleBudget.lNoZoneInError, true);
                     }
                 }
