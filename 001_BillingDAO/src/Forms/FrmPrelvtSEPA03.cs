@@ -191,6 +191,7 @@ namespace BillingDAO.Forms
 
             if (strDatasDevisWordVar.strDatasForPreImprSepa.lChoixModeleFrm == 0)
             {
+                bOk = false;
                 ClassesDAO.CopyLibrary.DialogMess(true, szMessage, "Sage Gestion Cabinet Experts");
             }
             else if (strDatasDevisWordVar.strDatasForPreImprSepa.lChoixModeleFrm == 1)
