@@ -232,6 +232,10 @@ namespace BillingDAO.Forms
         private void dtgGridAlertesPriberel_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             CustomDataGridView argsender = (CustomDataGridView)sender;
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             switch (e.ColumnIndex)
             {
                 case GenerEnums.gcIndGridColAnpCommentaire:
