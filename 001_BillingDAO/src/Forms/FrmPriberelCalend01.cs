@@ -288,6 +288,8 @@ namespace BillingDAO.Forms
 
         private void txtTempsAdministratifMensuel_Validating(object sender, CancelEventArgs e)
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             // Saves the administrative time as soon as the box is left. The text is then rewritten
             // from the saved minute value. e.Cancel is never set, so focus always leaves the box.
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
@@ -385,6 +387,8 @@ namespace BillingDAO.Forms
         /// </summary>
         private void appelFenetresChoixCalendCollPriberelFrm(int lRowIndexArg, int iColumnIndexArg)
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var strGridGenerForm = new StruGridGenerForm(ArgumentsDAO, ClassesDAO);
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
 
@@ -489,7 +493,7 @@ namespace BillingDAO.Forms
             dtgGrid = new CustomDataGridView(ArgumentsDAO, ClassesDAO);
 
             // Read-only rights lock the whole grid. Double-click and right-click still reach
-            // appelFenetresChoixCalendCollPriberelFrm.
+            // appelFenetresChoixCalendCollPriberelFrm, which then returns at once.
             if (gbDroitsLectureSeuleFrm)
             {
                 dtgGrid.ReadOnly = true;
@@ -710,6 +714,8 @@ namespace BillingDAO.Forms
         /// </summary>
         private void AffecterDesCalendriers()
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var frmVerrDeverrMissToolsProcmt = new FrmVerrDeverrMiss01(ArgumentsDAO, ClassesDAO);
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
 
@@ -724,6 +730,8 @@ namespace BillingDAO.Forms
 
         private void AffecterUnCalendrier()
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
             var frmChoixCalendrierPriberel = new FrmChoixCalendrierPriberel01(ArgumentsDAO, ClassesDAO);
             TransfDatasToStruPlannCollPriberel(ref strPlannCollPriberel);
@@ -741,6 +749,8 @@ namespace BillingDAO.Forms
 
         private void ReconduireDesCalendriers()
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var frmVerrDeverrMissToolsProcmt = new FrmVerrDeverrMiss01(ArgumentsDAO, ClassesDAO);
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
 
@@ -755,6 +765,8 @@ namespace BillingDAO.Forms
         /// </summary>
         private void ReconduireUnCalendrier()
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
 
             TransfDatasToStruPlannCollPriberel(ref strPlannCollPriberel);
@@ -764,6 +776,8 @@ namespace BillingDAO.Forms
 
         private void EffacerLesCalendriers()
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var frmVerrDeverrMissToolsProcmt = new FrmVerrDeverrMiss01(ArgumentsDAO, ClassesDAO);
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
 
@@ -778,6 +792,8 @@ namespace BillingDAO.Forms
         /// </summary>
         private void EffacerLeCalendrier()
         {
+            if (gbDroitsLectureSeuleFrm)
+                return;
             var strPlannCollPriberel = new StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
 
             TransfDatasToStruPlannCollPriberel(ref strPlannCollPriberel);
