@@ -379,7 +379,7 @@ namespace BillingDAO.Forms
             CustomDataGridView gridObj = (CustomDataGridView)sender;
 
             // ' Dispo annuels
-            if (e.ColumnIndex == 5)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 5)
             {
                 gridObj.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = gridObj.Columns[e.ColumnIndex].ToolTipText;
             }
