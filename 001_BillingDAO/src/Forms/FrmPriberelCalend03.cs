@@ -249,7 +249,7 @@ namespace BillingDAO.Forms
 
             CustomDataGridView dtgCellFormat = (CustomDataGridView)sender;
 
-            if ((e.ColumnIndex == 3))
+            if ((e.RowIndex >= 0) && (e.ColumnIndex == 3))
             {
                 // Copies the column tooltip onto each cell as it is formatted, because the cells
                 // of this column have no tooltip of their own.
@@ -356,6 +356,7 @@ namespace BillingDAO.Forms
             // -----------------------
 
             gbTestZonesRgltFrm = true;
+            this.AfficherCalendrierCollaboFrm();
             // Set only at the end of Load; grid events raised while the form is being built are
             // ignored by CellValidated.
             gbEvtValidatedActivateFrm = true;
