@@ -1598,7 +1598,7 @@ namespace BillingDAO.Forms
         {
             // Column 10 is the button column handled in dtgGridActivitesBua_CellClick. Each of its
             // cells takes the column's tooltip text.
-            if (e.ColumnIndex == 10)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 10)
             {
                 this.dtgGridActivitesBua.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = dtgGridActivitesBua.Columns[e.ColumnIndex].ToolTipText;
             }
