@@ -427,7 +427,7 @@ namespace BillingDAO.Forms
             // While this flag is set, the date Validating handlers do nothing, so filling the
             // boxes below does not trigger month snapping in the middle of loading.
             gbLoadControlsFrm = true;
-            dbcCollaborateur.Enabled = strGestionEtatPriberelArg.bDbcCollaboEnable;
+            dbcCollaborateur.Enabled = strGestionEtatPriberelArg.bDbcCollaboEnable && bTousCollabosConfondusFrm();
             dbcResponsableEquipe.Enabled = strGestionEtatPriberelArg.bDbcRspEquipeEnable;
             cmdAideEtatPriberel.Visible = strGestionEtatPriberelArg.bButtonHelpVisible;
             dbcModeValorPrixVente.Enabled = strGestionEtatPriberelArg.bDbcValorisationEnable;
@@ -472,7 +472,9 @@ namespace BillingDAO.Forms
             // what the saved values just loaded.
             TransfererDatasToStruEtatsPriberelFrm(ref strEtatsPriberelArg, false, false);
             if (ClassesDAO.CopyLibrary.szNullVide(
-                strGestionEtatPriberelArg.szModeValorisationVpd) == "")
+                strGestionEtatPriberelArg.szModeValorisationVpd) != "" &&
+                ClassesDAO.CopyLibrary.szNullVide(
+                strEtatsPriberelArg.strEtatsPriberelValues.szCodeModeValorisation) == "")
             {
                 dbcModeValorPrixVente.Text = strGestionEtatPriberelArg.szModeValorisationVpd;
             }
