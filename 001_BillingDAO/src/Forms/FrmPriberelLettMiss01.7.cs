@@ -268,7 +268,7 @@ namespace BillingDAO.Forms
 
 		private void LoadGridFactActPrevFrm(ref StruMissionBudget strMissionBudgetArg, ref StruGestionMissDossPriberel strGestionMissDossPriberelArg)
 		{
-			gbLeaveDtgGridFactActPrevFrm = true;
+			gbLoadDataGridFactActPrevFrm = true;
 			ClassesDAO.LettMiss09.ChargerTableauGeneriqueForDossLettMissFactActPrevForForm(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg);
 			gbLoadDataGridFactActPrevFrm = false;
 		}
