@@ -227,11 +227,10 @@ namespace BillingDAO.Forms
             ClassesDAO.RechEnregTables.bRechEnregTableCollaborateursWithNoEnreg(strMissionBudgetArg.strArg, strCollabo);
             // A zero or null collaborator number after the lookup means no signing expert is set
             // (or none was found), and the box is cleared rather than left with the previous
-            // file's text. The code shown in brackets is the file's responsible accountant, not
-            // the expert's own code.
+            // file's text. The code shown in brackets is the expert's own code.
             if (ClassesDAO.CopyLibrary.lNullZero(strCollabo.vlColNoEnreg) != 0)
-                txtExpComptSignDossier.Text = ClassesDAO.Library.szRenvChaineWith2Chaines(ClassesDAO.CopyLibrary.szNullVide(strCollabo.vszColNomCollabo), ClassesDAO.CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier)) +
-                                              Strings.Space(1) + "(" + ClassesDAO.CopyLibrary.szNullVide(strGestionMissDossPriberelArg.strTablesMission.strDosDossier.vszDosResponsableDossier) + ")";
+                txtExpComptSignDossier.Text = ClassesDAO.Library.szRenvChaineWith2Chaines(ClassesDAO.CopyLibrary.szNullVide(strCollabo.vszColNomCollabo), ClassesDAO.CopyLibrary.szNullVide(strCollabo.vszColCodeCollabo)) +
+                                              Strings.Space(1) + "(" + ClassesDAO.CopyLibrary.szNullVide(strCollabo.vszColCodeCollabo) + ")";
             else
                 txtExpComptSignDossier.Text = "";
         }
