@@ -372,8 +372,9 @@ namespace BillingDAO.Forms
                 if (ClassesDAO.RechEnregTables.bRechEnregTableProduitsWithNoEnreg(ArgumentsDAO.strArg,
                     tabProduits, tabProduitTer, tabProduitAutre))
                 {
-                    if (ClassesDAO.CopyLibrary.lNullZero(tabProduits.vlPrdNoEnreg) !=
-                        ClassesDAO.CopyLibrary.lNullZero(tabCollaborateurs.vlColNoEnregPrd))
+                    if ((ClassesDAO.CopyLibrary.lNullZero(tabCollaborateurs.vlColNoEnregPrd) != 0)
+                        && (ClassesDAO.CopyLibrary.lNullZero(tabProduits.vlPrdNoEnreg) !=
+                        ClassesDAO.CopyLibrary.lNullZero(tabCollaborateurs.vlColNoEnregPrd)))
                     {
                         ClassesDAO.CopyLibrary.DialogMess(true, "La qualification choisie ne correspond pas à celle du collaborateur", this.Text);
                         gbValider = false;
