@@ -137,6 +137,11 @@ namespace BillingDAO.Forms
                 {
                 gszMessOptReportOnAnotherColl = "Supprimer et reporter la tache sur un autre collaborateur.";
                 ActiveOnlyOptReportOnAnotherCollFrm();
+
+                if (!vbDroitsForReport)
+                    {
+                    Close();
+                    }
                 }
             else
                 {
@@ -164,8 +169,8 @@ namespace BillingDAO.Forms
                 optTousLesXjoursDuMois.Text = "Tous les " + Convert.ToString(ClassesDAO.CopyLibrary.lJourDate(gvDateTacFrm)) + " du mois";
 
                 // Gives the rank of the weekday within the month from the day number. Day 3 gives
-                // 3/7 ≈ 0.43, converted to 0, plus 1 = 1, shown as "1ers".
-                vlRepeat = ClassesDAO.Library.lNombreDoubleToInt(ClassesDAO.CopyLibrary.lJourDate(gvDateTacFrm) / 7d) + 1;
+                // (3-1)/7 ≈ 0.29, converted to 0, plus 1 = 1, shown as "1ers".
+                vlRepeat = ClassesDAO.Library.lNombreDoubleToInt((ClassesDAO.CopyLibrary.lJourDate(gvDateTacFrm) - 1) / 7d) + 1;
 
                 vszRenvNumberOrdinaly = vlRepeat == 1 ? "1ers" : Convert.ToString(vlRepeat) + "èmes";
 
