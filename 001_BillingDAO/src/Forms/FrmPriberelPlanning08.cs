@@ -848,7 +848,7 @@ namespace BillingDAO.Forms
 
         private void dtgGridActivitesBua_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == (int)EnumColonnesStruPlannCollabPriberelBua.clCPriberelBuaPlanning) {
+            if (e.RowIndex >= 0 && e.ColumnIndex == (int)EnumColonnesStruPlannCollabPriberelBua.clCPriberelBuaPlanning) {
                 // Copies the column tooltip onto each cell of the planning column as it is
                 // formatted, so hovering any cell shows it.
                 dtgGridActivitesBua.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = dtgGridActivitesBua.Columns[e.ColumnIndex].ToolTipText;
