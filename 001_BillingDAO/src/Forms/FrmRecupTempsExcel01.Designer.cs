@@ -108,7 +108,7 @@ namespace BillingDAO.Forms
         {
             this.optFormatExcel01.Checked = true;
             this.txtDescriptifFileExcel.Text = this.szRenvDescriptifFormatExcel01Frm();
-            this.txtNameFeuilleExcel.Text = "Feuill1";
+            this.txtNameFeuilleExcel.Text = "Feuil1";
             // Appliquer les valeurs du dictionnaire du formulaire aux contrôles du formulaire
             this.LibEnregCtrlInFrm01.LancerAppliquerDicoValOnControlsOnForm(this.ArgumentsDAO.strArg, this, this.Name, string.Empty);
         }
