@@ -185,6 +185,9 @@ namespace BillingDAO.Forms
         /// </summary>
         void dtgGridRelRel_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 case 3:
