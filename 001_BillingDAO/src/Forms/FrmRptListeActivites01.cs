@@ -121,6 +121,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_ValeursProduits01.EnforceConstraints = false;
             clsConnTemp.ds_ValeursProduits01.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_ValeursProduits01.Tables[0];
         }
@@ -144,6 +146,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_ViewVpeVpfVplForRdlc01.EnforceConstraints = false;
             clsConnTemp.ds_ViewVpeVpfVplForRdlc01.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_ViewVpeVpfVplForRdlc01.Tables[0];
         }
@@ -168,6 +172,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_ViewVpeVpfVplForRdlc03.EnforceConstraints = false;
             clsConnTemp.ds_ViewVpeVpfVplForRdlc03.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_ViewVpeVpfVplForRdlc03.Tables[0];
         }
@@ -191,6 +197,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_ViewVpeVpfVplForRdlc05.EnforceConstraints = false;
             clsConnTemp.ds_ViewVpeVpfVplForRdlc05.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_ViewVpeVpfVplForRdlc05.Tables[0];
         }
@@ -214,6 +222,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_ViewVpeVpfVplForRdlc07.EnforceConstraints = false;
             clsConnTemp.ds_ViewVpeVpfVplForRdlc07.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_ViewVpeVpfVplForRdlc07.Tables[0];
         }
@@ -237,6 +247,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_ViewVpeVpfVplForRdlc08.EnforceConstraints = false;
             clsConnTemp.ds_ViewVpeVpfVplForRdlc08.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_ViewVpeVpfVplForRdlc08.Tables[0];
         }
