@@ -238,7 +238,7 @@ namespace BillingDAO.Forms
             // Skips while the grid or tree is loading, while the time grid is entering a row, and
             // while this grid is already entering or adding a row, so programmatic moves never
             // trigger an automatic add.
-            if (gbLoadDtgGridSaisieFDFrm || gbRowEnterDtgGridSaisieTempsFrm || gbRowEnterDtgGridSaisieFDFrm || gbAddNewAfterRowEnterDtgGridSaisieFDFrm) return;
+            if (gbLoadDtgGridSaisieFDFrm || gbLoadTreeViewFrm || gbRowEnterDtgGridSaisieTempsFrm || gbRowEnterDtgGridSaisieFDFrm || gbAddNewAfterRowEnterDtgGridSaisieFDFrm) return;
 
             // No automatic line is added unless gbTestZonesRgltFrm is set.
             if (!gbTestZonesRgltFrm) return;
