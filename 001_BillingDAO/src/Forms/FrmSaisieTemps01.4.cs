@@ -400,7 +400,7 @@ namespace BillingDAO.Forms
 
             if (dtgGridTP.Rows.Count > 0)
             {
-                if (!(ClassesDAO.CopyLibrary.bTesteIsNull(dtgGridTP.CurrentRow.Index)))
+                if (!(ClassesDAO.CopyLibrary.bTesteIsNull(dtgGridTP.CurrentRow)))
                 {
                     bRenvTest = true;
                     strPlannCollPriberelArg.strSaisieTemps.vlRowIndexTPCurrent = dtgGridTP.CurrentRow.Index;
