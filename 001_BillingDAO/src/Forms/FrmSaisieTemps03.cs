@@ -642,7 +642,7 @@ namespace BillingDAO.Forms
 
                 ClassesDAO.SaisieTemps02.dtgViewForSaisieTempsTouchePlus01(
                     ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg,
-                    EnumCategForLigFactSaisTps.Temps,
+                    EnumCategForLigFactSaisTps.FraisDebours,
                     dtgGridTP.CurrentCell.RowIndex, dtgGridTP.CurrentCell.ColumnIndex);
             }
         }
@@ -667,7 +667,7 @@ namespace BillingDAO.Forms
 
                 ClassesDAO.SaisieTemps02.dtgViewForSaisieTempsToucheEnter01(
                     ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg,
-                    EnumCategForLigFactSaisTps.Temps, dtgGridTP.CurrentCell.RowIndex, dtgGridTP.CurrentCell.ColumnIndex);
+                    EnumCategForLigFactSaisTps.FraisDebours, dtgGridTP.CurrentCell.RowIndex, dtgGridTP.CurrentCell.ColumnIndex);
             }
         }
 
@@ -690,7 +690,7 @@ namespace BillingDAO.Forms
 
                 ClassesDAO.SaisieTemps02.dtgViewForSaisieTempsToucheRight01(
                     ref strPlannCollPriberelArg, ref strGestionSaisieTempsArg,
-                    EnumCategForLigFactSaisTps.Temps, dtgGridTP.CurrentCell.RowIndex, dtgGridTP.CurrentCell.ColumnIndex);
+                    EnumCategForLigFactSaisTps.FraisDebours, dtgGridTP.CurrentCell.RowIndex, dtgGridTP.CurrentCell.ColumnIndex);
             }
         }
 
