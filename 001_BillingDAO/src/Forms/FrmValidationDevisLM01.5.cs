@@ -226,8 +226,8 @@ namespace BillingDAO.Forms
             // R/ on charge la combo du Groupe comme dans la table
             dbcGroupeFacturationMission.SelectedValue = strDatasValidDevisArg.strDevisOneMission.strGrp.vszGrpCodeGroupe;
             dbcGroupeFacturationMission.Enabled = false;
-            txtCodeMissionMission.Text = strGestionDevisArg.strTablesMission.strMic.vszMicLibelleMission;
-            txtLibelleMissionMission.Text = strGestionDevisArg.strTablesMission.strMic.vszMicCodeMission;
+            txtCodeMissionMission.Text = strGestionDevisArg.strTablesMission.strMic.vszMicCodeMission;
+            txtLibelleMissionMission.Text = strGestionDevisArg.strTablesMission.strMic.vszMicLibelleMission;
             txtCodeMillesimeMission.Text = strGestionDevisArg.strTablesMission.strMim.vszMimCodeMillesime;
             txtDateDebutMission.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(strGestionDevisArg.strTablesMission.strMis.vMisDateDebut);
             txtDateFinMission.Text = ClassesDAO.Library.szRenvoieDatePourExportCoala(strGestionDevisArg.strTablesMission.strMis.vMisDateFin);
