@@ -37,7 +37,8 @@ namespace BillingDAO.Forms
         private bool gbLeaveDtgGridFrm;
         private CustomDataGridView dtgGrid;
         /// <summary>
-        /// The display filter is kept between menu actions. These fields are null at load.
+        /// The display filter is kept between menu actions. These fields are reset at load and then
+        /// hold the load filter.
         /// </summary>
         private int? gvlNoEnregDosEntiteSelectFrm;
         private int? gvlNoEnregDosDossierSelectFrm;
@@ -411,6 +412,7 @@ namespace BillingDAO.Forms
             gbLeaveDtgGridFrm = false;
 
             RensVpdForChoixAffDevisFrm(ref strPlannCollPriberelLocal, true);
+            TransfAffVpdForDevisToFormFrm(ref strPlannCollPriberelLocal);
             LancerChargerTreeViewForValidationDevisPriberelFrm(ref strPlannCollPriberelLocal);
         }
 
