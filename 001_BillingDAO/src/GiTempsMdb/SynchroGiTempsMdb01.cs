@@ -391,7 +391,7 @@ namespace BillingDAO.GiTempsMdb
                             if (strSynchroMdbArg.strArg.GetCoalaEnDevFrm())
                             {
                                 string szCtrlQry = "Delete From ProdModif Where pmdRefGuidPro";
-                                szCtrlQry += szRenvOneGuidEgalInForSqlSynchro(ref strSynchroMdbArg, ClassesDAO.LibraryBdd.vszNullValueDbDAO(strSynchroMdbArg.rcdDAOOrig, "pmdRefGuidPro"));
+                                szCtrlQry += szRenvOneGuidEgalInForSqlSynchro(ref strSynchroMdbArg, szProGuidForValue);
                                 AddOneLigneInErreursLogSynchro(ref strSynchroMdbArg, ref szCtrlQry, bBaseMdbServeurArg);
                             }
                         }
