@@ -22,9 +22,13 @@ namespace BillingDAO.GiTempsMdb
         {
             try
             {
-                // Overwrite is true, so an existing file of the same name in the target is
-                // replaced whatever its date or size.
-                fiArg.CopyTo(Path.Combine(targetArg.ToString(), fiArg.Name), true);
+                // An existing file of the same name in the target is replaced unless the
+                // target copy was written more recently than the source.
+                string szTargetFile = Path.Combine(targetArg.ToString(), fiArg.Name);
+                if (!File.Exists(szTargetFile) || File.GetLastWriteTimeUtc(szTargetFile) <= fiArg.LastWriteTimeUtc)
+                {
+                    fiArg.CopyTo(szTargetFile, true);
+                }
             }
             catch (Exception eError)
             {
@@ -98,7 +102,7 @@ namespace BillingDAO.GiTempsMdb
             {
                 // Server to laptop runs first, then laptop to server, so after both passes each
                 // side holds the union of files; a file present on both sides ends up as the
-                // laptop's version, since the second pass overwrites with no date check.
+                // most recently written version, since a newer target file is never overwritten.
                 SynchroJustifsDocOneCollabo(ref strSynchroMdbArg, strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathDocJustifsServeurFrm,
                     strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathDocJustifsPortableFrm); // Serveur -> Portable
                 SynchroJustifsDocOneCollabo(ref strSynchroMdbArg, strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathDocJustifsPortableFrm,
