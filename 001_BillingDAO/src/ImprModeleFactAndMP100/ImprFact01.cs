@@ -1418,7 +1418,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
                                 if (ClassesDAO.CopyLibrary.iCompDate(strImprFacturesArg.strFac.vFacDate, DateSerial(2004, 1, 1)) > 0)
                                 {
                                     x = Len(strImprFacturesArg.strFac.vszFacNumeroPiece);
-                                    szChLastDigits = Mid(strImprFacturesArg.strFac.vszFacNumeroPiece, x - 2);
+                                    szChLastDigits = Mid(strImprFacturesArg.strFac.vszFacNumeroPiece, Math.Max(x - 2, 1));
                                     if (IsNumeric(szChLastDigits))
                                     {
                                         lTmpNumeroFacture = System.Convert.ToInt32(szChLastDigits);
