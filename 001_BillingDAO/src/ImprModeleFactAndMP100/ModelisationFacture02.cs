@@ -157,6 +157,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 						struGestionHistoEntCol.strDot = tableDossierTer.Clone();
 						struGestionHistoEntCol.strDoq = tableDossierQuatre.Clone();
 						struGestionHistoEntCol.strImgDot = tableImageGI;
+						tableImageGI = new Tables.TableImageGI();
 						// Only entities with no password are marked as loaded. Entities protected
 						// by a password keep bDatasLoaded false.
 						if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(tableDossierTer.vszDotPasswordDossier), "", TextCompare: false) == 0)
@@ -249,6 +250,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 							struGestionHistoEntCol.strDot = tableDossierTer.Clone();
 							struGestionHistoEntCol.strDoq = tableDossierQuatre.Clone();
 							struGestionHistoEntCol.strImgGra = tableImageGI;
+							tableImageGI = new Tables.TableImageGI();
 							treeNode2.Tag = struGestionHistoEntCol;
 						}
 						recordset.MoveNext();
