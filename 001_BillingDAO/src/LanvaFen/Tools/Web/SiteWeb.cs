@@ -276,9 +276,9 @@ namespace LanvaFen.Tools.Web
                 using (WebResponse response = (HttpWebResponse)request.GetResponse())
                 {
                     result.StatusCode = Convert.ToInt32(((HttpWebResponse)response).StatusCode);
-                    // ContentLength is -1 when the server sends no length. Then no file is
-                    // written, yet Result still holds outputFile.
-                    if (response.ContentLength > 0)
+                    // ContentLength is -1 when the server sends no length. The body is then
+                    // read until the stream ends.
+                    if (response.ContentLength != 0)
                     {
                         using (Stream readStream = response.GetResponseStream())
                         {
@@ -439,9 +439,8 @@ namespace LanvaFen.Tools.Web
         private string FormatUrl(string url, MimeType mimeType)
         {
             var ret = url;
-            // When the scheme has to be added, the URL is returned at once and the page-name swap
-            // below is not applied.
-            if (!ret.StartsWith("http://") && !ret.StartsWith("https://")) return "http://" + ret;
+            // When the scheme is missing, it is added before the page-name swap below.
+            if (!ret.StartsWith("http://") && !ret.StartsWith("https://")) ret = "http://" + ret;
             // Replace changes every occurrence. For example, "host/indexXml.asp" becomes
             // "host/index.asp" for Text, and Xml does the reverse.
             if (mimeType == MimeType.Text) ret = ret.Replace("indexXml.asp", "index.asp");
