@@ -1245,8 +1245,8 @@ namespace BillingDAO.Libraries {
                         break;
                     case "RptTempRptProdUser_02":
                         // This report takes only three parameters: the fees-and-disbursements flag
-                        // as text, the subtitle and the period. They are built but not passed to
-                        // SetParameters in this case.
+                        // as text, the subtitle and the period. They are passed to SetParameters
+                        // once the definition is loaded.
                         var gParam_32 = new ReportParameter[3];
                         gParam_32[0] = new ReportParameter("ParamFraisEtDebours", Convert.ToString(ClassesDAO.Library.szRenvTrueFalseWithBoolean(gbFraisEtDeboursFrm)));
                         gParam_32[1] = new ReportParameter("paramSousTitreEtat", gszSousTitreEtat);
@@ -1257,13 +1257,14 @@ namespace BillingDAO.Libraries {
                         clsConn.ds_TempRptProdUser.Tables[0].Load(clsConn.sDataReader);
                         ReportViewer1.ProcessingMode = ProcessingMode.Local;
                         ReportViewer1.LocalReport.LoadReportDefinition(ClassesDAO.Library.GetStreamReportRdlc(ClassesDAO.Library.szRenvReportEmbeddedResource("RptTempRptProdUser_02.rdlc")));
+                        ReportViewer1.LocalReport.SetParameters(gParam_32);
                         sReportDataSource.Name = "dsTempRptProdUser_TempRptProdUser";
                         sReportDataSource.Value = clsConn.ds_TempRptProdUser.Tables[0];
                         gszTitreWindowsForm = "Saisie des temps";
                         break;
                     case "RptTempRptProdUser_03":
-                        // This is the same three-parameter set as in RptTempRptProdUser_02. Again
-                        // they are built but not passed to SetParameters here.
+                        // This is the same three-parameter set as in RptTempRptProdUser_02, and it
+                        // is passed to SetParameters the same way.
                         var gParam_33 = new ReportParameter[3];
                         gParam_33[0] = new ReportParameter("ParamFraisEtDebours", Convert.ToString(ClassesDAO.Library.szRenvTrueFalseWithBoolean(gbFraisEtDeboursFrm)));
                         gParam_33[1] = new ReportParameter("paramSousTitreEtat", gszSousTitreEtat);
@@ -1274,6 +1275,7 @@ namespace BillingDAO.Libraries {
                         clsConn.ds_TempRptProdUser.Tables[0].Load(clsConn.sDataReader);
                         ReportViewer1.ProcessingMode = ProcessingMode.Local;
                         ReportViewer1.LocalReport.LoadReportDefinition(ClassesDAO.Library.GetStreamReportRdlc(ClassesDAO.Library.szRenvReportEmbeddedResource("RptTempRptProdUser_03.rdlc")));
+                        ReportViewer1.LocalReport.SetParameters(gParam_33);
                         sReportDataSource.Name = "dsTempRptProdUser_TempRptProdUser";
                         sReportDataSource.Value = clsConn.ds_TempRptProdUser.Tables[0];
                         gszTitreWindowsForm = "Saisie des temps";
