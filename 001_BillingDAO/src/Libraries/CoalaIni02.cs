@@ -232,9 +232,9 @@ namespace BillingDAO.Libraries
 						// space.
 						if (Information.UBound(Tab3, 1) > 0)
 						{
-							// The count follows the loop index, not the number of items added. A
-							// skipped item in the middle still counts toward lNbreDisques.
-							strRcPathEntsArg.lNbreDisques = nInd + 1;
+							// The count follows the number of items in the list, including the one
+							// added below. A skipped item does not count toward lNbreDisques.
+							strRcPathEntsArg.lNbreDisques = strRcPathEntsArg.strLogPhysIniDisques.Count + 1;
 
 							ConstantsTypes.StruLogPhysIni strLogPhysIniLoc;
 							strLogPhysIniLoc = new ConstantsTypes.StruLogPhysIni();
