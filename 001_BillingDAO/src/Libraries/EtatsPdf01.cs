@@ -666,14 +666,14 @@ namespace BillingDAO.Libraries
 						// This checks whether the name ends in "JournalDeFacturation.pdf". Mid
 						// starts at len-20-3, which is the first character of the 20-character tag
 						// placed just before the 4-character ".pdf".
-						if (Strings.UCase(szLibFile) == Strings.UCase(Strings.Mid(szLib, (int) lLongeurNom - Strings.Len(szLibFile) - 3, Strings.Len(szLibFile))))
+						if (lLongeurNom - Strings.Len(szLibFile) - 3 > 0 && Strings.UCase(szLibFile) == Strings.UCase(Strings.Mid(szLib, (int) lLongeurNom - Strings.Len(szLibFile) - 3, Strings.Len(szLibFile))))
 						{
 							// JournalDeFacturation_CodeEntite_DateAAAMMJJ
 							
 							szCodeGroupeForPdf = Strings.Mid(szLib, 31, (int) ((int) lLongeurNom - 31 - Strings.Len(szLibFile) - 4));
 						}
 						
-						if (Strings.UCase(szLibLst) == Strings.UCase(Microsoft.VisualBasic.Strings.Mid(szLib, (int) lLongeurNom - Strings.Len(szLibLst) - 3, Strings.Len(szLibLst))))
+						if (lLongeurNom - Strings.Len(szLibLst) - 3 > 0 && Strings.UCase(szLibLst) == Strings.UCase(Microsoft.VisualBasic.Strings.Mid(szLib, (int) lLongeurNom - Strings.Len(szLibLst) - 3, Strings.Len(szLibLst))))
 						{
 							// ListeDesFactures_CodeEntite_DateAAAMMJJ
 							
@@ -1093,7 +1093,7 @@ namespace BillingDAO.Libraries
 					+ ClassesDAO.CopyLibraries.szRenvFileTempoTxt("psToPdfA");
 
 
-				szScript = szPathFileNamePSArg + Strings.Space(1) + szScriptOption + Strings.Space(2) + ClassesDAO.CoalaIni.szPathBinGs();
+				szScript = Strings.Chr(34) + szPathFileNamePSArg + Strings.Chr(34) + Strings.Space(1) + Strings.Chr(34) + szScriptOption + Strings.Chr(34) + Strings.Space(2) + Strings.Chr(34) + ClassesDAO.CoalaIni.szPathBinGs() + Strings.Chr(34);
 
 				string szPathBatchFile = ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(
 					ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathBinGs()) + "ps2pssup.bat");
@@ -1109,7 +1109,7 @@ namespace BillingDAO.Libraries
 					
 				//***  Génération du PDFA
 				 
-				szScript = ClassesDAO.CoalaIni.szPathBinGs() + Strings.Space(1) + szScriptOption + Strings.Space(2) + szCheminComplet;
+				szScript = Strings.Chr(34) + ClassesDAO.CoalaIni.szPathBinGs() + Strings.Chr(34) + Strings.Space(1) + Strings.Chr(34) + szScriptOption + Strings.Chr(34) + Strings.Space(2) + Strings.Chr(34) + szCheminComplet + Strings.Chr(34);
 
 				szPathBatchFile = ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(
 					ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathBinGs()) + "ps2pdfcoala.bat");
@@ -1376,7 +1376,7 @@ namespace BillingDAO.Libraries
 					string printer_Full_name = "AcroRd32.exe";
 					string document_name_path = "C:\\TELTETRA\\DataFiles\\AutoBatchRPT.pdf"; // string with file to print
 					
-					System.Diagnostics.ProcessStartInfo proc_start_info = new System.Diagnostics.ProcessStartInfo(printer_Full_name, "/t " + document_name_path + " " + printer_to_use);
+					System.Diagnostics.ProcessStartInfo proc_start_info = new System.Diagnostics.ProcessStartInfo(printer_Full_name, "/t \"" + document_name_path + "\" \"" + printer_to_use + "\"");
                     
 
 					System.Diagnostics.Process proc = new System.Diagnostics.Process();
