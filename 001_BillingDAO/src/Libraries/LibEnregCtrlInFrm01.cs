@@ -343,7 +343,7 @@ namespace BillingDAO.Libraries
 
                                     foreach (var Item in strEnregCtrlInFrmArg.comboBox.Items)
                                     {
-                                        if ((string)Item == ClassesDAO.CopyLibrary.szNullVide(strEnregCtrlInFrmArg.strDcv.vszDcvValeurChaine))
+                                        if (strEnregCtrlInFrmArg.comboBox.GetItemText(Item) == ClassesDAO.CopyLibrary.szNullVide(strEnregCtrlInFrmArg.strDcv.vszDcvValeurChaine))
                                         {
                                             bTrouve = true;
                                         }
