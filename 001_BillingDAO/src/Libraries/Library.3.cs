@@ -431,9 +431,11 @@ namespace BillingDAO.Libraries
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(vszChaine))
             {
                 // Left is applied only after the null test, because the limit has no meaning for
-                // null. Strings.Left throws when the count is negative, so the value -1 described
-                // above as unlimited would fail here.
-                vszChaine = Strings.Left(vszChaine, lNbCarMaxArg);
+                // null. The value -1 described above as unlimited keeps the whole string.
+                if (lNbCarMaxArg != -1)
+                {
+                    vszChaine = Strings.Left(vszChaine, lNbCarMaxArg);
+                }
             }
             return vszChaine;
         }
