@@ -27,6 +27,7 @@ namespace BillingDAO.Libraries
                     if ( fileInfo.Exists )
                     {
                         File.SetLastWriteTime( strFile, dteNewDate.Value );
+                        Result = true;
                     }
                 }
 
