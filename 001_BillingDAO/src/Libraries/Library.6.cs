@@ -729,7 +729,7 @@ namespace BillingDAO.Libraries
                     // the end is avoided here.
                     if (vlNbreCaract > vlPosPointSepa2)
                     {
-                        szHHMMSS = Strings.Mid(szHHMMArg, vlPosPointSepa2 + 1);
+                        szHHMMSS = Strings.Mid(szHHMM, vlPosPointSepa2 + 1);
                     }
                     else
                     {
@@ -737,8 +737,8 @@ namespace BillingDAO.Libraries
                     }
                     // The middle part lies strictly between the two separators; in "01:30:15" the
                     // separators sit at 3 and 6, so Mid(…, 4, 2) gives "30".
-                    szMMSS = Strings.Mid(szHHMMArg, vlPosPointSepa1 + 1, vlPosPointSepa2 - vlPosPointSepa1 - 1);
-                    szHH = Strings.Left(szHHMMArg, vlPosPointSepa1 - 1);
+                    szMMSS = Strings.Mid(szHHMM, vlPosPointSepa1 + 1, vlPosPointSepa2 - vlPosPointSepa1 - 1);
+                    szHH = Strings.Left(szHHMM, vlPosPointSepa1 - 1);
                 }
                 else
                 {
@@ -762,8 +762,8 @@ namespace BillingDAO.Libraries
                     vlSS = 0;
                 }
                 // Hours, minutes and seconds all in seconds: "01:30:15" gives (1*60+30)*60+15 =
-                // 5415. The parts are taken from szHHMMArg, untrimmed, using separator positions
-                // found in the trimmed copy, so leading spaces shift every cut.
+                // 5415. The parts are taken from the trimmed copy, where the separator positions
+                // were found.
                 vlRenvSecondesWithStringHHMMSS = ((vlHH * 60) + vlMM) * 60 + vlSS;
                 // A total of zero is returned as null, so "00:00:00" cannot be told apart from
                 // empty or unparseable input.
@@ -798,8 +798,8 @@ namespace BillingDAO.Libraries
                 vlPosPointSepa2 = Strings.InStrRev(szHHMM, ":", -1, CompareMethod.Binary);
                 if (vlPosPointSepa1 != 0 && vlPosPointSepa2 != 0 && vlPosPointSepa1 != vlPosPointSepa2)
                 {
-                    szMMSS = Strings.Mid(szHHMMArg, vlPosPointSepa1 + 1, vlPosPointSepa2 - vlPosPointSepa1 - 1);
-                    szHH = Strings.Left(szHHMMArg, vlPosPointSepa1 - 1);
+                    szMMSS = Strings.Mid(szHHMM, vlPosPointSepa1 + 1, vlPosPointSepa2 - vlPosPointSepa1 - 1);
+                    szHH = Strings.Left(szHHMM, vlPosPointSepa1 - 1);
                 }
                 else
                 {
@@ -856,8 +856,8 @@ namespace BillingDAO.Libraries
                 {
                     // The minutes are everything right of the first ':'; "8:05" is 4 characters
                     // with ':' at 2, so Right(…, 2) gives "05" and the result is 8*60+5 = 485.
-                    szMM = Strings.Right(szHHMMArg, vlNbreCaract - vlPosPointSepHeureMinute);
-                    szHH = Strings.Left(szHHMMArg, vlPosPointSepHeureMinute - 1);
+                    szMM = Strings.Right(szHHMM, vlNbreCaract - vlPosPointSepHeureMinute);
+                    szHH = Strings.Left(szHHMM, vlPosPointSepHeureMinute - 1);
                 }
                 else
                 {
