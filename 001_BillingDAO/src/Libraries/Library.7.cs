@@ -619,7 +619,15 @@ namespace BillingDAO.Libraries
             {
                 if(bNumberDoubleValideWithStringForDataGridView(szChArg))
                 {
-                    vlRenvoieIntegerWithStringWithTestDoubleRet = Convert.ToInt32(szChArg);
+                    double lfValArg = Math.Round(Convert.ToDouble(szChArg));
+                    if (lfValArg >= int.MinValue && lfValArg <= int.MaxValue)
+                    {
+                        vlRenvoieIntegerWithStringWithTestDoubleRet = Convert.ToInt32(lfValArg);
+                    }
+                    else
+                    {
+                        vlRenvoieIntegerWithStringWithTestDoubleRet = null;
+                    }
                 }
                 else
                 {
@@ -704,7 +712,7 @@ namespace BillingDAO.Libraries
             {
                 bTesteMilNumYYYYRet = false;
             }
-            else if (Strings.InStr(Common.DEF_SZ_POINT, szMilArg, CompareMethod.Binary) != 0 && Strings.InStr(Common.DEF_SZ_VIRGULE, szMilArg, CompareMethod.Binary) != 0)
+            else if (Strings.InStr(szMilArg, Common.DEF_SZ_POINT, CompareMethod.Binary) != 0 || Strings.InStr(szMilArg, Common.DEF_SZ_VIRGULE, CompareMethod.Binary) != 0)
             {
                 bTesteMilNumYYYYRet = false;
             }
