@@ -429,6 +429,7 @@ namespace BillingDAO.Libraries
                 if (lNbSecondesArg >= 0)
                 {
                     vHDate = vHourAddWithHourZero(lNbSecondesArg, lHeureSupp).Value;
+                    lHeureSupp = lNbSecondesArg / 86400;
                     szSigne = "";
                 }
                 else
@@ -436,6 +437,7 @@ namespace BillingDAO.Libraries
                     // The value is negated here so that vHourAdd only ever receives a non-negative
                     // count.
                     vHDate = vHourAddWithHourZero(-lNbSecondesArg, lHeureSupp).Value;
+                    lHeureSupp = -lNbSecondesArg / 86400;
                     szSigne = "-";
                 }
 
@@ -660,7 +662,7 @@ namespace BillingDAO.Libraries
         {
             int functionReturnValue;
             //Attention a inv des dates
-            functionReturnValue = Convert.ToInt32(DateAndTime.DateDiff("m", vDateDebArg, vDateFinArg, FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1));
+            functionReturnValue = Convert.ToInt32(DateAndTime.DateDiff(Interval, vDateDebArg, vDateFinArg, FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1));
             return functionReturnValue;
         }
 
