@@ -97,7 +97,8 @@ namespace BillingDAO.LibrariesBdd
         //--------------------------------------------------
         private void ReadDBNumeric(string szNameFieldArg)
         {
-            vlfRep = (double?)rcdADOSql.Fields[szNameFieldArg].Value;
+            object vlfRepTmp = rcdADOSql.Fields[szNameFieldArg].Value;
+            vlfRep = vlfRepTmp == null ? (double?)null : System.Convert.ToDouble(vlfRepTmp);
             if (ClassesDAO.CopyLibrary.bTesteIsNull(vlfRep) == true)
             {
                 szDataLoc = "";
