@@ -135,6 +135,14 @@ namespace BillingDAO.LibrariesBdd {
 				}
 			} catch (Exception ex) {
 				AfficherErreurTransaction(ex);
+				if (!bUseUniqueInstance() && abBaseBeginTrans) {
+					try {
+						aTransaction.Rollback();
+					} catch (Exception) {
+					}
+					abBaseBeginTrans = false;
+				}
+				throw;
 			}
 		}
 
