@@ -146,7 +146,7 @@ namespace BillingDAO.LibrariesBdd
             // The check uses the column's .NET type, so uniqueidentifier columns go through the
             // library's GUID-to-string conversion; any other type is cast straight to String and
             // throws if it is not a string.
-            if (aRow.Table.Columns[szFieldNameArg].DataType == typeof(Guid)) /* row */
+            if (aRow == null || aRow.Table.Columns[szFieldNameArg].DataType == typeof(Guid)) /* row */
             {
                 String szMyChaine;
                 szMyChaine = null;
