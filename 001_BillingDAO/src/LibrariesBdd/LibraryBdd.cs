@@ -806,11 +806,11 @@ namespace BillingDAO.LibrariesBdd
                 {
                     if (enuBaseOpenedArg == EnumBaseOpened.BaseGI)
                     {
-                        szConnectString = GetSqlOldbConnectionString(strArgArg, strArgArg.strTbaSql.strSqlSvr, lTypeConnectionArg);
+                        szConnectString = GetSqlOldbConnectionString(strArgArg, strArgArg.strTbaSql.strSqlSvrTer, lTypeConnectionArg);
                     }
                     else
                     {
-                        szConnectString = GetSqlOldbConnectionStringMaster(strArgArg, strArgArg.strTbaSql.strSqlSvr, lTypeConnectionArg);
+                        szConnectString = GetSqlOldbConnectionStringMaster(strArgArg, strArgArg.strTbaSql.strSqlSvrTer, lTypeConnectionArg);
                     }
 
                     strArgArg.strTbaSql.cnnSqlServerTer.ConnectionString = szConnectString;
@@ -1512,11 +1512,11 @@ namespace BillingDAO.LibrariesBdd
             {
                 if (!strXmlReadCmiArg.bBddOpenGiTempsMdbADO)
                 {
-                    // The flag is set before Open. If Open fails, the flag stays true.
-                    strXmlReadCmiArg.bBddOpenGiTempsMdbADO = true;
-
+                    // The flag is set after Open. If Open fails, the flag stays false.
                     szChaine = "Access : " + ClassesDAO.CopyLibrary.szNullVide(strXmlReadCmiArg.vszPathNameBddMdbSvr);
                     strXmlReadCmiArg.cnnMdbXml.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strXmlReadCmiArg.vszPathNameBddMdbSvr + ";", "", "", -1);
+
+                    strXmlReadCmiArg.bBddOpenGiTempsMdbADO = true;
                 }
             }
             catch (Exception ex)
@@ -3070,7 +3070,7 @@ namespace BillingDAO.LibrariesBdd
                 while (!bFinBcleField)
                 {
                     i = i + 1;
-                    if (i <= strTpiRuptArg.lNbreTpiRupt)
+                    if (i < strTpiRuptArg.lNbreTpiRupt)
                     {
                         // A null level takes every field. Otherwise only fields with an index up
                         // to the level are used. Level 0 keeps only the first slot.
@@ -3153,7 +3153,7 @@ namespace BillingDAO.LibrariesBdd
                 while (!bFinBcleField)
                 {
                     i = i + 1;
-                    if (i <= strTpiRuptArg.lNbreTpiRupt)
+                    if (i < strTpiRuptArg.lNbreTpiRupt)
                     {
                         strTpiRuptArg.strTpiRuptTab[i].bRupture = true;
                     }
