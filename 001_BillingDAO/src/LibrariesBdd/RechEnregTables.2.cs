@@ -184,9 +184,9 @@ namespace BillingDAO.LibrariesBdd
             //======================================================================
             Recordset rstRstADO = new Recordset();
             // This aggregate has no GROUP BY, so the database returns exactly one row even when
-            // the file has no earlier fiscal year. The row count is therefore above zero and the
-            // success branch runs. In that case both maxima come back as database NULLs. Only the
-            // start and end dates of the caller's record are written; its other fields keep
+            // the file has no earlier fiscal year. The row count is therefore above zero, but both
+            // maxima come back as database NULLs, which is reported as not found. On success only
+            // the start and end dates of the caller's record are written; its other fields keep
             // whatever they held before.
             string szChrSqlSql = "Select Max(exeDateDebut) As exeDateDebutMax001, ";
             // The two maxima are computed separately over all matching years, not taken from one
@@ -218,7 +218,9 @@ namespace BillingDAO.LibrariesBdd
                 strExeArg.vExeDateFin = ClassesDAO.LibraryBdd
                     .vDateNullValueDbADODB(rstRstADO, "exeDateFinMax001");
 
-                bRcrBoolSql = true;
+                bRcrBoolSql = strExeArg.vExeDateFin != null;
+                if (!bRcrBoolSql)
+                    RazStructTables.RazStruTableExercices(strExeArg);
             }
             else
             {
