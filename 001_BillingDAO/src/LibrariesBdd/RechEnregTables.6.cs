@@ -136,7 +136,8 @@ namespace BillingDAO.LibrariesBdd
                            " And vaoNoEnregPrd = " + ClassesDAO.Library.szRenvNbreSQLInteger(strPrdArg.vlPrdNoEnreg, false) +
                            " And IsNull(Pte01.pteModeValorisationNiveau, 0) = " +
                            ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false) +
-                           " And vaoMois <= " + ClassesDAO.Library.szRenvDateSQL(vDateArg, true, false);
+                           " And vaoMois <= " + ClassesDAO.Library.szRenvDateSQL(vDateArg, true, false) +
+                           " Order By vaoMois DESC";
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rstRecordSet, szSql, strArgArg);
             if (rstRecordSet.RecordCount > 0)
             {
