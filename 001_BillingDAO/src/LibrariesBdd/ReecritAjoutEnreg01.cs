@@ -996,7 +996,7 @@ namespace BillingDAO.LibrariesBdd
             string szReqSql;
             szReqSql =
                 "Insert Into FactureEcheancier (faeNoEnregFac, faeRefGuidFac, faeGuid) Values (";
-            szReqSql += ClassesDAO.Library.szRenvNbreSQLInteger(strFaeArg.vlFaeNoEnreg, true);
+            szReqSql += ClassesDAO.Library.szRenvNbreSQLInteger(strFaeArg.vlFaeNoEnregFac, true);
             szReqSql += ClassesDAO.Library.szRenvChaineSQL(strFaeArg.vszFaeRefGuidFac, true);
             szReqSql += ClassesDAO.Library.szRenvChaineSQL(strFaeArg.vszFaeGuid, false);
             szReqSql += ")";
