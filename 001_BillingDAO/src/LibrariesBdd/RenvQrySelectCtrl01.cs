@@ -1086,9 +1086,10 @@ namespace BillingDAO.LibrariesBdd
 				// filters, which are grouped in parentheses. The chosen collaborator is therefore
 				// listed even when archive or code filters would exclude it. The later name filter
 				// is still ANDed onto the whole expression.
+				// With no earlier filter every collaborator is listed already, so no Or is added.
 				szQryWhere = "(" + szSql + ")" + Strings.Space(1);
 				szQryWhereWithOr = ClassesDAO.Library.szAjoutFieldLongClauseWhere(szQryWhereWithOr, "Col01.colNoEnreg", vlNoEnregColWithOrArg);
-				szSql = szQryWhere + "Or" + Strings.Space(1) + szQryWhereWithOr;
+				szSql = (Strings.Len(szSql) > 0) ? szQryWhere + "Or" + Strings.Space(1) + szQryWhereWithOr : szSql;
 			}
 			if (ClassesDAO.CopyLibrary.szNullVide(szLibelleCollaboSaisiArg) != "")
 			{
