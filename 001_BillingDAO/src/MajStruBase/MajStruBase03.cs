@@ -89,6 +89,7 @@ namespace BillingDAO.MajStruBase
                 string szReq = "BACKUP Database ";
                 szReq += ClassesDAO.CopyLibrary.szNullVide( strArgArg.strTbaSql.strSqlSvr.vszBaseSvrFrm );
                 szReq += " TO DISK=" + ClassesDAO.Library.szRenvChaineSQL( szPathSvr, false );
+                szReq += " WITH INIT";
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO( szReq, strArgArg.strTbaSql , CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
