@@ -369,7 +369,7 @@ namespace BillingDAO.MajStruBase
                             ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Veltra Gestion Cabinet Experts");
                             bChoixPathDatabaseOk = false;
                         }
-                        else if (ClassesDAO.MajStruBase05.bTesterPathDatabaseGI(strCreateDatabaseArg.strArg, szPath, !strCreateDatabaseArg.strArg.strArgTrait.bMajStructureBasePortableFrm))
+                        else if (!ClassesDAO.MajStruBase05.bTesterPathDatabaseGI(strCreateDatabaseArg.strArg, szPath, !strCreateDatabaseArg.strArg.strArgTrait.bMajStructureBasePortableFrm))
                         {
                             ClassesDAO.CopyLibrary.DialogMess(true, ClassesDAO.MajStruBase05.szMessErreurChoixPathDatabaseSQL(szPath, "Création de la base de données"), "Veltra Gestion Cabinet Experts");
                             bChoixPathDatabaseOk = false;
