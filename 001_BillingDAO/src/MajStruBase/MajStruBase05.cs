@@ -20,7 +20,8 @@ namespace BillingDAO.MajStruBase
         {
             bool bReturn = true;
             string szMess, szNomServeurData, szPath;
-            int lEspaceDispoDiskLoc, lEspaceSqlSignifLoc;
+            long lEspaceDispoDiskLoc;
+            int lEspaceSqlSignifLoc;
             // Sizes here are in kilobytes: 512000 KB / 1024 = 500 MB of margin on top of the
             // database size.
             int lEspaceMargeLoc = 512000; // 500 Mo d'espace libre
@@ -45,7 +46,7 @@ namespace BillingDAO.MajStruBase
                     if (lEspaceSqlSignifLoc > 0) {
                         // The byte count is divided by 1024 to get kilobytes, the same unit as the
                         // database size. A negative result means the free space could not be read.
-                        lEspaceDispoDiskLoc = System.Convert.ToInt32(ClassesDAO.Library.lGetDiskSpaceAvailable(szPathSauvegardeGiArg) / 1024L);
+                        lEspaceDispoDiskLoc = System.Convert.ToInt64(ClassesDAO.Library.lGetDiskSpaceAvailable(szPathSauvegardeGiArg) / 1024L);
                         if (lEspaceDispoDiskLoc < 0) {
                             // il n'a pas été possible de déterminer la place disponible sur le chemin sélectionné
                             szMess = "Il n'a pas été possible de déterminer la place disponible sur le chemin sélectionné :\r\n";
@@ -109,7 +110,7 @@ namespace BillingDAO.MajStruBase
             }
             if (bReturn) {
                 if (bTesterEspaceLibreDisqueArg) {
-                    int vl = System.Convert.ToInt32(ClassesDAO.Library.lGetDiskSpaceAvailable(szLoc) / 1024L);
+                    long vl = System.Convert.ToInt64(ClassesDAO.Library.lGetDiskSpaceAvailable(szLoc) / 1024L);
                     // An unreadable free-space value counts as failure here, unlike the backup
                     // check, which asks the user instead.
                     if (vl < 0) {
