@@ -204,7 +204,7 @@ namespace BillingDAO.MajStruBase
 		/// <summary>
 		/// The laptop instance must differ from the server instance stored in Coala.Ini, and that
 		/// stored value must exist. The first test compares the stored full server name with the
-		/// laptop's instance part only, ignoring case.
+		/// laptop's full server name, ignoring case.
 		/// </summary>
 		private bool bTesterIfInstanceSqlAutrePortableDiffInstanceServer(ref StruCreateDatabase strCreateDatabaseArg)
 		{
@@ -213,7 +213,7 @@ namespace BillingDAO.MajStruBase
 			bool bNomServeurSqlEstPortableFrmInutil = false;
 
 			szNomInstanceSqlServerEnregSvr = ClassesDAO.MajStruBase05.szNomServeurSQL(strCreateDatabaseArg.strArg, true, false, false, bNomServeurSqlEstPortableFrmInutil);
-			if (szNomInstanceSqlServerEnregSvr.ToLower() == strCreateDatabaseArg.strIdentInstanceSqlPor.szInstanceNameSqlServer.ToLower())
+			if (ClassesDAO.CopyLibrary.szNullVide(szNomInstanceSqlServerEnregSvr).ToLower() == ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strIdentInstanceSqlPor.szServerInstanceNameSqlServer).ToLower())
 			{
 				string szMess;
 				szMess = "Le nom de l'instance SQL du portable est le même que celui ";
