@@ -93,6 +93,7 @@ namespace BillingDAO.MajStruBase
             try
             {
                 // Dans un premier temps le CodeCollaborateur ("CodeCollaborateur")
+                strXmlReadCmiArg.strEECalendar.szCodeCollaboPartage = "";
                 objNode = strXmlReadCmiArg.strReadXml.objBookNode.SelectSingleNode("CodeCollaborateur");
                 if (objNode != null)
                 {
