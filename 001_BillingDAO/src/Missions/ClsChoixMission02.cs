@@ -351,6 +351,7 @@ namespace BillingDAO.Missions
             String wstrNameChpNbreMiss;
             Int32 wlngNoEnregCurrentMis;
             Boolean wbExistRetenueChoixUniqu = false;
+            Boolean wbChoixViaDialogue = false;
 
             // One alias name is shared by the count queries and the misNoEnreg query, because
             // bRechCountEnregInTable reads the single value by this name.
@@ -454,9 +455,9 @@ namespace BillingDAO.Missions
                         {
                             // Variables de résultats, seulement dans ce contexte.
                             wlngNoEnregCurrentMis = ClassesDAO.CopyLibrary.lNullZero(wClsChoixMission02Frm.gvlNoEnregMisResFrm);
-                            // A validated null row gives 0 through lNullZero. The later block then
-                            // treats 0 as "not chosen yet" and looks the record number up from
-                            // wstrReqSpecif01.
+                            // A validated null row gives 0 through lNullZero. The later block keeps
+                            // that 0 as the choice and does not look it up again.
+                            wbChoixViaDialogue = true;
                             wbExistRetenueChoixUniqu = true;
                         }
                     }
@@ -471,7 +472,7 @@ namespace BillingDAO.Missions
 
                 // 0 here means the mission came from a count of 1. The record number is read back
                 // with the same filter, which returns exactly one row.
-                if (wlngNoEnregCurrentMis == 0)
+                if (wlngNoEnregCurrentMis == 0 && !wbChoixViaDialogue)
                 {
                     // Préparation de la requête de test du nbre de sélection.
                     wstrReqSpecif02 = "Select misNoEnreg As " + wstrNameChpNbreMiss + wstrReqSpecif01;
