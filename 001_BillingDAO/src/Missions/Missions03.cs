@@ -561,6 +561,11 @@ namespace BillingDAO.Missions
                     szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg020, "misCodeDossier"), false);
             }
 
+            //Si requête sur mission
+            szSqlRequest = szSqlRequest + Strings.Space(1) + "And" + Strings.Space(1);
+            szSqlRequest = szSqlRequest + "Regles.regNoEnregMis = " + ClassesDAO.Library
+                .szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strReglesDoubleArg.rcdReg020, "regNoEnregMis"), false);
+
             strReglesDoubleArg.szQryRechMisRegles = szSqlRequest;
             // Progress display is turned off because the caller shows its own counter once per
             // group.
