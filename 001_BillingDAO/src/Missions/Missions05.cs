@@ -814,7 +814,7 @@ namespace BillingDAO.Missions
                     {
                         // Case 2 rebuilds the date with the year minus one and then takes the end
                         // of the month. Example: 2024-03-31 gives 2023-03-31.
-                        strRecondMissionArg.strReg.vRegMois = ClassesDAO.CopyLibrary.vRechDateFinMois(DateAndTime.DateSerial((ClassesDAO.CopyLibrary.lAnneeDate(strRecondMissionArg.strReg.vRegMois) - 1), ClassesDAO.CopyLibrary.lMoisDate(strRecondMissionArg.strReg.vRegMois), ClassesDAO.CopyLibrary.lJourDate(strRecondMissionArg.strReg.vRegMois)));
+                        strRecondMissionArg.strReg.vRegMois = ClassesDAO.CopyLibrary.vRechDateFinMois(DateAndTime.DateSerial((ClassesDAO.CopyLibrary.lAnneeDate(strRecondMissionArg.strReg.vRegMois) - 1), ClassesDAO.CopyLibrary.lMoisDate(strRecondMissionArg.strReg.vRegMois), 1));
                         break;
                     }
                 case 3:
@@ -1366,8 +1366,9 @@ namespace BillingDAO.Missions
                     ref strRecondMissionArg.strTablesMission.strDosDossier
                 ))
                 {
-                    // An insert failure is logged, but bOkCreerMission is not cleared, so the
-                    // following steps still run.
+                    // An insert failure is logged and bOkCreerMission is cleared, so the
+                    // following steps are skipped.
+                    strRecondMissionArg.bOkCreerMission = false;
                     szMsgErrSQL = strRecondMissionArg.szMessErrDebut;
                     szMsgErrSQL += "Erreur SQL : la mission n'a pas pu être créée. ";
                     szMsgErrSQL += szRenvFinMessageErrorRecondMission
