@@ -819,9 +819,10 @@ namespace BillingDAO.Missions
             }
             else
             {
-                // Days above 31 are cleared here, including the 35 set for end of month. This only
+                // Days above 31 are cleared here, except the 35 set for end of month. This only
                 // happens when the text does not contain "date de facture".
-                if (strRecondMissionArg.strDateDelaiRglt.vlJourDateRgltSql > 31)
+                if (strRecondMissionArg.strDateDelaiRglt.vlJourDateRgltSql > 31
+                    && Strings.UCase(szDateRglt) != Strings.UCase("fin de mois"))
                 {
                     strRecondMissionArg.strDateDelaiRglt.vlJourDateRgltSql = null;
                     strRecondMissionArg.strDateDelaiRglt.vlJourDateRgltSaisi = null;
