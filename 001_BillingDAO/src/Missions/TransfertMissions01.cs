@@ -914,6 +914,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
                                     case 1:
                                         {
                                             /* Mission cloturée et code groupe source différent avec code groupe courant */
+                                            TransfererTmiVersTpv(ref strChgtMisArg.strArg);
                                             ParcourirTpvForChgtMiss(ref strChgtMisArg);
                                         }
 
@@ -922,6 +923,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
                                         {
                                             /* Mission pas cloturée, code groupe source différent avec code groupe courant */
                                             /* et rechercher si missions nouveau groupe existent déjà */
+                                            TransfererTmiVersTpv(ref strChgtMisArg.strArg);
                                             ParcourirTpvForChgtMiss(ref strChgtMisArg);
 
                                             break;
@@ -930,6 +932,7 @@ strChgtMisArg.strFiltrePrcp01.strWhChgtMis.vszPathFileNameCodeDossierGroupeWithF
                                     case 3:
                                         {
                                             /* Tester si mission existe dans un autre groupe */
+                                            TransfererTmiVersTpv(ref strChgtMisArg.strArg);
                                             ParcourirTpvForChgtMiss(ref strChgtMisArg);
                                         }
 
