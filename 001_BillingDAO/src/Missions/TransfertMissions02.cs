@@ -309,6 +309,7 @@ namespace BillingDAO.Missions
                     }
                     else
                     {
+                        SetFlagNauTraitModifMissionTmg(ref strChgtMisArg, false, true);
                         vbNextLoc = true;
                     }
                 }
