@@ -56,12 +56,12 @@ namespace BillingDAO.ObligationsLegalesLib
                 {
                     szQrySelect01 += this.ClassesDAO.Library.szRenvChaineSQL(null, true);
                     szQrySelect01 += this.ClassesDAO.Library.szRenvNbreSQLInteger(
-                        this.ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
+                        this.ClassesDAO.Library.iRenvIntegerWithBoolean(false), true);
                 }
                 else
                 {
                     szQrySelect01 += this.ClassesDAO.Library.szRenvChaineSQL(szCodeDossierArg, true);
-                    // This trailing-separator argument is true where its twin above passes false,
+                    // This trailing-separator argument is true, as is its twin above,
                     // so both branches still add a separator before the dates.
                     szQrySelect01 += this.ClassesDAO.Library.szRenvNbreSQLInteger(
                         this.ClassesDAO.Library.iRenvIntegerWithBoolean(true), true);
