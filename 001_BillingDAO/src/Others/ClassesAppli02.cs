@@ -321,6 +321,9 @@ namespace BillingDAO.Others
                     case (int)TypeTraitement.CopyParcClient:
                         TesterDateCopierOneFileInOneDirectory(ref strGridGenerFormArg);
                         break;
+                    case (int)TypeTraitement.CopyDevParc:
+                        TesterDateCopierOneFileInOneDirectory(ref strGridGenerFormArg);
+                        break;
                     case (int)TypeTraitement.CopyDevPlusUn:
                         TesterDateCopierOneFileInOneDirectory(ref strGridGenerFormArg);
                         break;
@@ -1841,7 +1844,7 @@ namespace BillingDAO.Others
                         //FILTRAGE SUR TABLE CLASSE dans ClassesAppli01
 
                         strGridGenerFormArg.strGestClass.szPathRacineOrig = strGridGenerFormArg.strGestClass.szPathVersionDev;
-                        strGridGenerFormArg.strGestClass.szPathRacineDest = strGridGenerFormArg.strGestClass.szPathVersionPlusUn;
+                        strGridGenerFormArg.strGestClass.szPathRacineDest = strGridGenerFormArg.strGestClass.szPathVersionParc;
                             //CHARGER SQL
                         strGridGenerFormArg.strGestClass.clsClaFiltre.viClaCopierDevVersVersionParc = ClassesDAO.Library.iRenvIntegerWithBoolean(true);
 
@@ -1863,7 +1866,7 @@ namespace BillingDAO.Others
 
                         //PAS D'ORIGINE SINON SUR LES CLASSES FICHIERS EXISTANT ON REPORTE LA DEST
                         strGridGenerFormArg.strGestClass.szPathRacineOrig = "";
-                        strGridGenerFormArg.strGestClass.szPathRacineDest = strGridGenerFormArg.strGestClass.szPathVersionPlusUn;
+                        strGridGenerFormArg.strGestClass.szPathRacineDest = strGridGenerFormArg.strGestClass.szPathVersionClient;
                             //CHARGER SQL
                         strGridGenerFormArg.strGestClass.clsClaFiltre.viClaCopierPathFileVersClient = ClassesDAO.Library.iRenvIntegerWithBoolean(true);
 
@@ -1925,7 +1928,7 @@ namespace BillingDAO.Others
 
                         //LOOP235 ON SAUV AUSSI LES CLASSES DEV 
                         strGridGenerFormArg.strGestClass.clsClaFiltre.RazStruTableClassesAppli();
-                        strGridGenerFormArg.strGestClass.clsClaFiltre.viClaVersionPlusUn = ClassesDAO.Library.iRenvIntegerWithBoolean(true);
+                        strGridGenerFormArg.strGestClass.clsClaFiltre.viClaVersionClient = ClassesDAO.Library.iRenvIntegerWithBoolean(true);
                         CreerPatchParcourirAllClassesAppli(ref strGridGenerFormArg);
 
                         if (strGridGenerFormArg.strGestClass.bTraitementSansCopieFichiers == false) {
