@@ -192,7 +192,7 @@ namespace BillingDAO.Others
         {
             string szRetourTmp = "";
 
-            if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szCodeCompteArg)) == 0)
+            if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szCodeCompteArg)) != 0)
             {
                 szRetourTmp = szRetourTmp + szCodeCompteArg;
             }
@@ -440,7 +440,8 @@ namespace BillingDAO.Others
                         }
 
                         // Vérifier si la section analytique existe.
-                        if (bOkRetEvalTmp == true)
+                        if (bOkRetEvalTmp == true
+                            && ClassesDAO.CopyLibrary.szNullVide(strValidationSectAnaArg.szCodeSectionAnalytique) != "")
                         {
                             // Function or Sub.
                             strSea.vszSeaCodeSection = strValidationSectAnaArg.szCodeSectionAnalytique;
