@@ -119,8 +119,7 @@ namespace BillingDAO.Others
                 ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szSubQry);
                 szSubQry += "misCodeMillesime ";
                 // The operator labels are compared as exact French strings. "Contient" wraps the
-                // vintage in percent signs for a "Like". The default case writes only "=" and adds
-                // no value.
+                // vintage in percent signs for a "Like". The default case compares with "=".
                 switch (ClassesDAO.CopyLibrary.szNullVide(strMissionBudgetArg.strFiltreDosMisFac.vszOperateurOnMillesime))
                 {
                     case "Egal à":
@@ -153,6 +152,7 @@ namespace BillingDAO.Others
                         break;
                     default:
                         szSubQry += "=";
+                        szSubQry += ClassesDAO.Library.szRenvChaineSQL(strMissionBudgetArg.strFiltreDosMisFac.vszCodeMillesime);
                         break;
                 }
             }
