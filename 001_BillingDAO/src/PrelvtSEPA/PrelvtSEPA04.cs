@@ -456,6 +456,14 @@ namespace BillingDAO.PrelvtSEPA
                 strPrlvtSepaArg.strPsl.viPslAmendementAnnule = ClassesDAO.Library.iRenvIntegerWithBoolean(false);
             }
 
+            strPrlvtSepaArg.strPsl.viPslFirstSendingForEntite = null;
+            strPrlvtSepaArg.strPsl.viPslFirstSendingForCustomer = null;
+            strPrlvtSepaArg.strPsl.viPslFirstSendingForMandat = null;
+            strPrlvtSepaArg.strPsl.vszPslOrgnlMndtId = null;
+            strPrlvtSepaArg.strPsl.vszPslNameEntiteOld = null;
+            strPrlvtSepaArg.strPsl.vszPslIdentifiantCreancierSepaEntiteOld = null;
+            strPrlvtSepaArg.strPsl.vszPslIbanNonFormateDossierOld = null;
+            strPrlvtSepaArg.strPsl.vszPslChgtCodeBICDossier = null;
             if (bAmendementIndArg)
             {
                 strPrlvtSepaArg.txtWriterXml.WriteStartElement("AmdmntInfDtls");
