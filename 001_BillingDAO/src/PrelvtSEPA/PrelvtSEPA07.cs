@@ -643,7 +643,7 @@ namespace BillingDAO.PrelvtSEPA
         private bool bRechIfAnotherEcheanceWithSameRumAfterCurrentEcheanceInGrid(ref StruPrlvtSepa strPrlvtSepaArg)
         {
             // Looks for another grid row with the same client file code and the same RUM that
-            // either has a lower line number or has a later due date. The current row is skipped
+            // falls due earlier, or on the same due date with a lower line number. The current row is skipped
             // by comparing line numbers, so two rows with equal line numbers never match each
             // other. Null line numbers count as 0, and null codes or RUMs count as empty.
             bool bResultDataGridArg;
@@ -661,10 +661,11 @@ namespace BillingDAO.PrelvtSEPA
                     && (ClassesDAO.CopyLibrary.szNullVide(strOneLinePrlvtSepaArg.vszCodeDossier) == ClassesDAO.CopyLibrary.szNullVide(strPrlvtSepaArg.strOneLinePrlvtSepa.vszCodeDossier))
                     && (ClassesDAO.CopyLibrary.szNullVide(strOneLinePrlvtSepaArg.vszNumeroMandatSEPA) == ClassesDAO.CopyLibrary.szNullVide(strPrlvtSepaArg.strOneLinePrlvtSepa.vszNumeroMandatSEPA)))
                 {
-                    // The match goes by line number OR by due date. Any earlier row in the grid
-                    // counts, even when its due date is later than the current one.
-                    if ((ClassesDAO.CopyLibrary.lNullZero(strOneLinePrlvtSepaArg.vlNoLigne) < ClassesDAO.CopyLibrary.lNullZero(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoLigne))
-                        || (ClassesDAO.CopyLibrary.iCompDateNull(strOneLinePrlvtSepaArg.vDateEcheanceNew, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) > 0))
+                    // The match goes by due date first, then by line number for equal due dates,
+                    // so exactly one row per mandate is left unmatched.
+                    if ((ClassesDAO.CopyLibrary.iCompDateNull(strOneLinePrlvtSepaArg.vDateEcheanceNew, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) > 0)
+                        || ((ClassesDAO.CopyLibrary.iCompDateNull(strOneLinePrlvtSepaArg.vDateEcheanceNew, strPrlvtSepaArg.strOneLinePrlvtSepa.vDateEcheanceNew) == 0)
+                            && (ClassesDAO.CopyLibrary.lNullZero(strOneLinePrlvtSepaArg.vlNoLigne) < ClassesDAO.CopyLibrary.lNullZero(strPrlvtSepaArg.strOneLinePrlvtSepa.vlNoLigne))))
                     {
                         bResultDataGridArg = true;
                     }
@@ -805,8 +806,8 @@ namespace BillingDAO.PrelvtSEPA
                 {
                     // Runs after the checks and the amendment search. A non-one-off row marked
                     // "Premier (Initial)" is changed to "Suivant (Récurrent)" when another row
-                    // with the same client file and RUM comes earlier in the grid or falls due
-                    // later. Only one row per mandate keeps the first sequence, and this includes
+                    // with the same client file and RUM falls due earlier, or on the same date
+                    // with a lower line number. Only one row per mandate keeps the first sequence, and this includes
                     // a first sequence forced back by a BIC change.
                     strPrlvtSepaArg.strOneLinePrlvtSepa.viFirstSendingForMandat = ClassesDAO.Library.iRenvIntegerWithBoolean(false);
                     strPrlvtSepaArg.strOneLinePrlvtSepa.vszDbcTypeSEPANew = "Suivant (Récurrent)";
