@@ -206,6 +206,7 @@ namespace BillingDAO.ProduitsCategorie
                         strDatasModeRgltArg.grdDataGridDocumentsFiliere[5, lNoRows].Value = ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdDataGli, "defEditionDocument"));
                         strDatasModeRgltArg.grdDataGridDocumentsFiliere[7, lNoRows].Value = ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdDataGli, "defCommentaire");
                         strDatasModeRgltArg.grdDataGridDocumentsFiliere[6, lNoRows].Value = ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdDataGli, "defNumeroOrdreDocument")));
+                        strDatasModeRgltArg.grdDataGridDocumentsFiliere[8, lNoRows].Value = ClassesDAO.Library.vszFixWithInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdDataGli, "defNoEnreg"));
 
                         rcdDataGli.MoveNext();
                         ++lNoRows;
