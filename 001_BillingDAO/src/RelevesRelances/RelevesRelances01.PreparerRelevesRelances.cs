@@ -386,7 +386,7 @@ namespace BillingDAO.RelevesRelances
             }
             if (strRelevesRelancesArg.bFactureExisteDansGroupe == true)
             {
-                strRelevesRelancesArg.bClientWithFactureExisteDansGroupe = false;
+                strRelevesRelancesArg.bClientWithFactureExisteDansGroupe = true;
             }
         }
 
