@@ -236,7 +236,7 @@ namespace BillingDAO.Compta
             // A credit general line starts the balance negative and a debit one starts it
             // positive. Following lines are then added with the opposite sign. Example: general
             // debit 100, analytic debits 60 and 40 give 100, then 40, then 0.
-            if (ClassesDAO.CopyLibrary.lfNullZero(strSynchroOlgArg.LigneComptableTRA.vlfArlMontantCreditTra) > 0)
+            if (ClassesDAO.CopyLibrary.lfNullZero(strSynchroOlgArg.LigneComptableTRA.vlfArlMontantCreditTra) != 0)
             {
                 lfSldeEcriture = -ClassesDAO.CopyLibrary.lfNullZero(strSynchroOlgArg.LigneComptableTRA.vlfArlMontantCreditTra);
             }
@@ -304,7 +304,7 @@ namespace BillingDAO.Compta
                                 else
                                 {
                                     //Calcul solde, si = 0 alors terminé
-                                    if (ClassesDAO.CopyLibrary.lfNullZero(ligneComptableArf.vlfArlMontantCreditTra) > 0)
+                                    if (ClassesDAO.CopyLibrary.lfNullZero(ligneComptableArf.vlfArlMontantCreditTra) != 0)
                                     {
                                         lfSldeEcriture += ClassesDAO.CopyLibrary.lfNullZero(ligneComptableArf.vlfArlMontantCreditTra);
                                     }
