@@ -116,17 +116,19 @@ namespace Tests.Billing
 
         // Cogilog import of a Mac Roman file: the file is first rewritten in UTF-8 in the
         // temporary folder, less its first two bytes, which the code drops as a byte-order mark
-        // whatever the BOM setting; with no Access base named, the import then ends FALSE.
-        [Fact]
-        public void CogilogImportConvertsAMacRomanFileToUtf8()
+        // only with the BOM setting on; with no Access base named, the import then ends FALSE.
+        [Theory]
+        [InlineData("- BOM", "Café;Ä1")]
+        [InlineData("", "ˇ˛Café;Ä1")]
+        public void CogilogImportConvertsAMacRomanFileToUtf8(string bom, string expected)
         {
             string input = Path.Combine(Path.GetTempPath(), "cogilog-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllBytes(input, new byte[] { 0xFF, 0xFE, (byte)'C', (byte)'a', (byte)'f', 0x8E, (byte)';', 0x80, (byte)'1' });
 
-            string root = RunJob("ARFCOMPTA_READ_COGILOG", "<szTypeEncodingARFFrm>MAC-ROMAN</szTypeEncodingARFFrm><szPathFileNameTxtARFFrm>" + input + "</szPathFileNameTxtARFFrm>");
+            string root = RunJob("ARFCOMPTA_READ_COGILOG", "<szTypeEncodingARFFrm>MAC-ROMAN</szTypeEncodingARFFrm><szBOMEncodingARFFrm>" + bom + "</szBOMEncodingARFFrm><szPathFileNameTxtARFFrm>" + input + "</szPathFileNameTxtARFFrm>");
 
             string converted = Directory.GetFiles(Bases(root, "temporaire"), "*MAC-ROMAN_UTF-8.Txt").Single();
-            Assert.Equal("Café;Ä1", File.ReadAllText(converted, Encoding.UTF8));
+            Assert.Equal(expected, File.ReadAllText(converted, Encoding.UTF8));
             Assert.Equal("FALSE", File.ReadAllText(Bases(root, "temporaire", "ResultTest.txt")).Trim());
         }
 
