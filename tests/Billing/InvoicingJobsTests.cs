@@ -148,6 +148,20 @@ namespace Tests.Billing
             Assert.Equal("Sheet1", File.ReadAllText(result).Trim());
         }
 
+        // A workbook of another extension (.xlsm): when OLE DB fails, the job still falls back on
+        // the workbook reader instead of saying it succeeded with nothing read.
+        [Fact]
+        public void YoozImportOfAnotherExtensionFallsBackOnTheWorkbookReader()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "yooz-" + Guid.NewGuid().ToString("N") + ".xlsm");
+            new CalneLia.Kernel.Core.Xls.Workbook().Save(input);
+            string result = input + ".txt";
+
+            RunJob("ARFCOMPTA_READ_WORKSHEET_YOOZ", "<szPathNameXlsYoozFrm>" + input + "</szPathNameXlsYoozFrm><avszPathFileNameResultTestOthDatFrm>" + result + "</avszPathFileNameResultTestOthDatFrm>");
+
+            Assert.Equal("Sheet1", File.ReadAllText(result).Trim());
+        }
+
         // Windows of the jobs: the filter of files and missions to bill, the credit note on an
         // invoice, the mail sending with choice.
         [Theory]
