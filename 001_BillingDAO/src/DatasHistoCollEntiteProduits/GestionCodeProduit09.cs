@@ -508,6 +508,9 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 // Récupérer la valeur saisie dans la fenêtre.
                 if (clsFrmChoixProduit01.gbOkChoixProdResFrm && ClassesDAO.CopyLibrary.lNullZero(clsFrmChoixProduit01.clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg) != 0)
                 {
+                    // Transférer la ligne en cours du tableau vers la structure.
+                    TransfertOneLineOnStruOneLinePrestaProdRegrptDataGrid(ref strGestProdLoadFormArg, ref strGestProdLoadFormArg.strOneLinePrestaProdRegrpt, lRowIndexArg);
+
                     // Renseigner la structure.
                     strGestProdLoadFormArg.strOneLinePrestaProdRegrpt.vlNoEnregPrdNew = clsFrmChoixProduit01.clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg;
                     strGestProdLoadFormArg.strOneLinePrestaProdRegrpt.vlNoEnregPteNew = clsFrmChoixProduit01.clsChoixProduit01Frm.clsStruTableProduit01Prd.strPte.vlPteNoEnregPrd;
