@@ -232,11 +232,11 @@ namespace BillingDAO.EtatsGI2Priberel
 
 		/// <summary>
 		/// Runs levels 0 to lNbreTpiRupt inclusive, so with two break levels it processes 0, 1 and
-		/// 2. Nothing at all is done when there is no break level, not even level 0.
+		/// 2. With no break level only level 0 is processed.
 		/// </summary>
 		public void LancerRensFieldsNombreTgjAndTggEcartAndTgtAff(ref StruTbaTbq strTbaTbqArg)   
 		{
-            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt > 0)
+            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt >= 0)
             {
                 bool bFirstCall = false;
                 int lNoLevel = -1;
