@@ -862,8 +862,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
         /// <summary>
         /// Creates the rows of the current target table, then totals level 0 and every breaking
-        /// level up to lNbreTpiRupt inclusive. When lNbreTpiRupt is 0 or less, the rows are
-        /// inserted but no total is written, not even level 0.
+        /// level up to lNbreTpiRupt inclusive. When lNbreTpiRupt is 0, only level 0 is totalled.
         /// </summary>
         private void RensFieldTgaHourMinChaineTotalForAllLevels(ref BillingDAO.ConstantsTypes.StruTbaTbq strTbaTbqArg)
         {
@@ -873,7 +872,7 @@ namespace BillingDAO.EtatsGI2Priberel
             RemplirEnregInTgaTgbTgrTgd(ref strTbaTbqArg);
 
             //Ruptures
-            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt > 0)
+            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt >= 0)
             {
                 bool bExit = false;
                 //Remplir les totaux concernant les niveaux 01 à n            
