@@ -185,23 +185,21 @@ namespace BillingDAO.EtatsGI2Priberel
 
         /// <summary>
         /// Walks levels 0 through the number of break levels, inclusive. For example, 2 break
-        /// levels give passes for levels 0, 1 and 2. Nothing runs at all when there is no break
-        /// level, not even level 0.
+        /// levels give passes for levels 0, 1 and 2. With no break level only level 0 runs.
         /// </summary>
         public void LancerRensFieldsNombreTgdAndTgaEcartAndTgtAff(ref StruTbaTbq strTbaTbqArg)
         {
             int lNoLevel;
             bool bEnd;
-            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt > 0)
+            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt >= 0)
             {
                 bEnd = false;
                 lNoLevel = -1;
                 while (!(bEnd))
                 {
                     lNoLevel++;
-                    // The lNoLevel == 0 test is redundant here because the outer check guarantees
-                    // a count of at least 1. Level 0 always passes the second condition on its
-                    // own.
+                    // Level 0 always passes the second condition on its own, so the lNoLevel == 0
+                    // test is redundant.
                     if (lNoLevel == 0 | lNoLevel <= strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt)
                     {
                         RensFieldsNombreTgdOneLevel(ref strTbaTbqArg, lNoLevel);
