@@ -832,9 +832,8 @@ namespace BillingDAO.EtatsGI2Priberel
 			// receive nothing.
 			RemplirEnregInTgaTgbTgrTgd(ref strTbaTbqArg);
 
-			// When there are no grouping levels, not even level 0 is filled. The rows inserted
-			// just above then keep no totals.
-			if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt > 0)
+			// When there are no grouping levels, only level 0, the overall total, is filled.
+			if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt >= 0)
 			{
 				bExitWhileBool = false;
 				lIndex = -1;
