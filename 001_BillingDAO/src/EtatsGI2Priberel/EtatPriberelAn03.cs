@@ -328,20 +328,19 @@ namespace BillingDAO.EtatsGI2Priberel
         public void LancerRensFieldsEcartDiffTgf(ref ConstantsTypes.StruTbaTbq strTbaTbqArg)
         {
             // Ecart
-            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt > 0)
+            if (strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt >= 0)
             {
                 // The loop visits every level from 0 up to and including lNbreTpiRupt, so the
                 // count of levels filled is one more than the count of breaks. With lNbreTpiRupt =
-                // 2, levels 0, 1 and 2 are filled and the fourth pass ends the loop. When the
-                // count is 0 or less, nothing is written, not even level 0, because the outer test
-                // stops it first.
+                // 2, levels 0, 1 and 2 are filled and the fourth pass ends the loop. With no break
+                // level only level 0 is filled.
                 bool bFinTantQue = false;
                 int lNoLevel = -1;
                 while (bFinTantQue == false)
                 {
                     lNoLevel++; // Starting at level = 0
-                    // lNoLevel == 0 is always let through; inside the outer test the count is at
-                    // least 1 anyway, so level 0 would pass the second test as well.
+                    // lNoLevel == 0 is always let through; level 0 would pass the second test as
+                    // well.
                     if (lNoLevel == 0 || lNoLevel <= strTbaTbqArg.strOrderByTbaTbq.strTpiRuptTbq.lNbreTpiRupt)
                     {
                         RensFieldsNombreTgfOneLevelDiffEcart(ref strTbaTbqArg, lNoLevel);
