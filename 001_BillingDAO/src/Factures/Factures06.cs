@@ -638,7 +638,7 @@ namespace BillingDAO.Factures
         }
 
         /// <summary>
-        /// Sets the comment tooltip on the current cell: the code and the label on two lines, or a
+        /// Sets the comment tooltip on the formatted cell: the code and the label on two lines, or a
         /// fixed message when the label is empty.
         /// </summary>
         public void dtgViewForLstAcomptes01CellFormatting(ref StruRecondMission strRecondMissionArg, int lRowIndexArg, int lColumnIndexArg)
@@ -653,7 +653,7 @@ namespace BillingDAO.Factures
             else
                 szMessToolTip = "Aucun commentaire n'a été affecté à cette ligne de facture";
 
-            strRecondMissionArg.strModifyFacture.grdDataGridAcomptes.Rows[strRecondMissionArg.strModifyFacture.lRowIndexCurrentCell].Cells[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText = szMessToolTip;
+            strRecondMissionArg.strModifyFacture.grdDataGridAcomptes.Rows[lRowIndexArg].Cells[lColumnIndexArg].ToolTipText = szMessToolTip;
         }
 
         /// <summary>
