@@ -539,10 +539,9 @@ namespace  BillingDAO.Factures
         #endregion "Affectation des fenêtres de choix de la fenêtre de Recondution missions"
         #region "Affichage des tooltiptext du datagrid forLstAnnexes"
         /// <summary>
-        /// Sets the tooltip of the grid's current cell from the comment of row lRowIndexArg. The
-        /// target cell comes from lRowIndexCurrentCell and lColumnIndexCurrentCell, which are set
-        /// by the call just below, not from the arguments. Running this on every formatting event
-        /// also rewrites the shared line buffer each time.
+        /// Sets the tooltip of the formatted cell (lRowIndexArg, lColumnIndexArg) from the comment
+        /// of that row. Running this on every formatting event also rewrites the shared line
+        /// buffer each time.
         /// </summary>
         public void dtgViewForLstAnnexes01CellFormatting(ref BillingDAO.ConstantsTypes.StruRecondMission strRecondMissionArg, int lRowIndexArg, int lColumnIndexArg)
         {
@@ -562,7 +561,7 @@ namespace  BillingDAO.Factures
             {
                 szTooltiptext = "Aucun commentaire n'a été affecté à cette ligne de facture";
             }
-            strRecondMissionArg.strModifyFacture.grdDataGridAnnexes.Rows[strRecondMissionArg.strModifyFacture.lRowIndexCurrentCell].Cells[strRecondMissionArg.strModifyFacture.lColumnIndexCurrentCell].ToolTipText = szTooltiptext;
+            strRecondMissionArg.strModifyFacture.grdDataGridAnnexes.Rows[lRowIndexArg].Cells[lColumnIndexArg].ToolTipText = szTooltiptext;
 
         }
       #endregion "Affichage des tooltiptext du datagrid forLstAnnexes"
