@@ -159,6 +159,26 @@ namespace Tests.Billing
             });
         }
 
+        // "Tout cocher" of the Facturer column's menu on the empty grid (no current cell) checks nothing and does not fail.
+        [Fact]
+        public void CheckAllOnTheEmptyUnplannedActivitiesGridDoesNotFail()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("FORMS", out c);
+            FormsHarness.Run(() =>
+            {
+                // Created as FacturationAnp01 creates it (filter from the main filter), shown without waiting.
+                StruGridGenerForm g = new StruGridGenerForm(a, c);
+                StruArg arg = a.strArg;
+                c.FacturationAnp01.RensStruGridGenerFormForFacturationAnp(ref arg, ref g);
+                FrmFacturationAnp01 f = new FrmFacturationAnp01(a, c);
+                c.FacturationAnp01.RensFormFrmFacturationAnp01WithStruGridGenerForm(ref f, ref g);
+                f.Show();
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(FrmFacturationAnp01).GetField("contextMenuChkBoxFacturer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                menu.Items["cocher"].PerformClick();
+            });
+        }
+
         // The "..." button beside the dossier/group file field opens the file picker (its Click was not wired).
         [Fact]
         public void GroupFileButtonOpensThePicker()
