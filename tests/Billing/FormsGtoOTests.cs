@@ -109,6 +109,23 @@ namespace Tests.Billing
             });
         }
 
+        // Enter in the multi-line query box of the SQL export starts a new line: it does not run the
+        // export's validation (whose first check, the fields being empty, shows its message).
+        [Fact]
+        public void EnterInTheSqlExportQueryBoxDoesNotValidate()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("MAINT_BASE_SQL07", out c);
+            var seen = FormsHarness.Run(() =>
+            {
+                FrmMaintenanceSQL07 f = new FrmMaintenanceSQL07(a, c);
+                f.Show();
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(f.Controls.Find("txtRequeteSQL", true)[0], new object[] { new KeyEventArgs(Keys.Return) });
+            });
+            Assert.Equal(new[] { "FrmMaintenanceSQL07" }, seen.Select(s => s.Type));
+        }
+
         // Its Load opens the base with the fatal flag and no dialog, which ends the program when no
         // SQL Server answers: the window is created as SwitchMain creates it, and checked unshown.
         [Fact]
