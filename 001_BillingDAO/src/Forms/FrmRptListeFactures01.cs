@@ -94,6 +94,8 @@ namespace BillingDAO.Forms
             clsConnTemp.sDataReader = clsConnTemp.sCommand.ExecuteReader();
             clsConnTemp.ds_FactureEcheancier01.EnforceConstraints = false;
             clsConnTemp.ds_FactureEcheancier01.Tables[0].Load(clsConnTemp.sDataReader);
+            clsConnTemp.sDataReader.Close();
+            clsConnTemp.sConnection.Close();
 
             return clsConnTemp.ds_FactureEcheancier01.Tables[0];
         }
