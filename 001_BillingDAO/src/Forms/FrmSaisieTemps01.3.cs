@@ -555,9 +555,8 @@ namespace BillingDAO.Forms
         private void EnregCurrentLineOnDtgGridFDFrm(bool bDialogMessArg,
             ConstantsTypes.EnumSetColumnSaisieTemps enumSetColumnSaisieTempsArg)
         {
-            // Saves only when the grid has rows; the null test is on the current row's index, so
-            // CurrentRow itself must not be null here.
-            if (dtgGridFD.Rows.Count > 0 && !(ClassesDAO.CopyLibrary.bTesteIsNull(dtgGridFD.CurrentRow.Index)))
+            // Saves only when the grid has rows and a current row.
+            if (dtgGridFD.Rows.Count > 0 && !(ClassesDAO.CopyLibrary.bTesteIsNull(dtgGridFD.CurrentRow)))
             {
                 var strPlanColl = new ConstantsTypes.StruPlannCollPriberel(ArgumentsDAO, ClassesDAO);
                 var strGestionSaisieTps = strRenvStruGestionSaisieTempsNodeSelected();
