@@ -1770,6 +1770,9 @@ namespace BillingDAO.Budgets
             // is formatted. Without this, the cell shows no tooltip even though the column header
             // has one. The cast assumes this handler is only attached to a CustomDataGridView.
             CustomDataGridView objDataGridView = (CustomDataGridView)sender;
+            if (e.RowIndex < 0)
+                return;
+
             // Only columns 10 to 14 (Fait, Saisie temps, Commentaire, Annuler, Reporter) receive
             // the tooltip. Other columns keep their own tooltip. The case order has no effect.
             switch (e.ColumnIndex)
