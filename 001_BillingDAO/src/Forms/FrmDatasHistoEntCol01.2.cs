@@ -200,6 +200,9 @@ namespace BillingDAO.Forms
             // columns keep whatever the cell already shows.
             var dtgViewLoc = (Libraries.CustomDataGridView)sender;
 
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 case 8:
