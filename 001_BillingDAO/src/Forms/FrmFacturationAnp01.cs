@@ -915,6 +915,9 @@ namespace BillingDAO.Forms
         {
             CustomDataGridView dtgFacturerAnpCellFormatting = (CustomDataGridView)sender;
 
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 case 4:
