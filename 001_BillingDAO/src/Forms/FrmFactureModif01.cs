@@ -68,6 +68,9 @@ namespace BillingDAO.Forms
             CustomDataGridView dtgGridAfficheArg = (CustomDataGridView)sender;
             int lCellFormattingColIndex = e.ColumnIndex;
 
+            if (e.RowIndex < 0)
+                return;
+
             switch (lCellFormattingColIndex)
             {
                 case (int)Columns.ToolTipAlertMvtEcheCol:
