@@ -190,6 +190,8 @@ namespace BillingDAO.Forms
 			StruRecondMission strRecondMissionAppui = new StruRecondMission(ArgumentsDAO, ClassesDAO);
 			CustomDataGridView dtgGridForFormat = (BillingDAO.Libraries.CustomDataGridView)sender;
 
+			if (e.RowIndex < 0)
+				return;
 			AffecterDatasToStruRecondMissionAfterInitializeFrm(ref strRecondMissionAppui);
 			//Pour gérer le petit triangle des commentaires dans le TT
 			if (e.ColumnIndex == (int)GridAcomptes.COMMENTAIRE)
@@ -579,6 +581,8 @@ namespace BillingDAO.Forms
 			StruRecondMission strRecondMissionAppui = new StruRecondMission(ArgumentsDAO, ClassesDAO);
 			CustomDataGridView dtgGridForFormat = (BillingDAO.Libraries.CustomDataGridView)sender;
 
+			if (e.RowIndex < 0)
+				return;
 			AffecterDatasToStruRecondMissionAfterInitializeFrm(ref strRecondMissionAppui);
 			//Pour gérer le petit triangle des commentaires dans le TT
 			if (e.ColumnIndex == (int)GridAnnexes.COMMENTAIRE)
