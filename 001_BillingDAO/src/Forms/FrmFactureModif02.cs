@@ -420,6 +420,9 @@ namespace BillingDAO.Forms
         {
             Libraries.CustomDataGridView  dtgDataGridView;
             dtgDataGridView = (Libraries.CustomDataGridView)sender;
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 case 9:
