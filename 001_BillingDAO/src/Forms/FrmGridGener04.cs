@@ -291,7 +291,7 @@ namespace BillingDAO.Forms
             //cela fait que le toolTipText et le libelleActivite peuvent être différents sur certaines lignes !
             //Il faut absolument mettre le critère de column.Index !!
 
-            if (e.ColumnIndex == 1)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 dtgGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = dtgGrid.Columns[e.ColumnIndex].ToolTipText;
             }
