@@ -638,6 +638,9 @@ namespace BillingDAO.Forms
 			const byte c_indPrlvtSepaFromGridDgPrlvtFilesPrlvtSepaOutputDirectory = 4;
 			const byte c_indPrlvtSepaFromGridDgPrlvtFilesPrlvtSepaEnvoiMail = 5;
 
+			if (e.RowIndex < 0)
+				return;
+
 			// On formate tout ce qui est sur le chargement d'information bancaire
 			switch (e.ColumnIndex)
 			{
