@@ -98,6 +98,9 @@ namespace BillingDAO.Forms
         {
             CustomDataGridView dtgGridV = (CustomDataGridView)sender;
 
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 // Columns 1, 9, 10, 14, 15 and 16 get tooltips. All except 9 copy the column's
