@@ -374,7 +374,7 @@ namespace BillingDAO.Forms
             var m_dataGridView = (CustomDataGridView)sender;
             // Column 5's header tooltip is copied onto each of its cells, so hovering any button
             // cell shows it.
-            if (e.ColumnIndex == 5)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 5)
             {
                 m_dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = m_dataGridView.Columns[e.ColumnIndex].ToolTipText;
             }
