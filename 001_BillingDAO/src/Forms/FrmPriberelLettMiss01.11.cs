@@ -519,6 +519,9 @@ namespace BillingDAO.Forms
         {
             var dtgargDTGView = (CustomDataGridView)sender;
 
+            if (e.RowIndex < 0)
+                return;
+
             // Columns 9 to 13 copy the column tooltip onto each cell, so hovering any cell in
             // those columns shows the column's explanation. Other columns keep their own cell
             // tooltip.
