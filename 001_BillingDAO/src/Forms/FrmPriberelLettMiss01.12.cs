@@ -57,6 +57,9 @@ namespace BillingDAO.Forms
         private void dtgViewForDossLettMissEltFac01_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             var dtgElementsFacturation = (CustomDataGridView)sender;
+            if (e.RowIndex < 0)
+                return;
+
             // Only columns 6, 17, 18 and 19 copy their column tooltip onto each cell. Other cells
             // keep their own tooltip.
             switch (e.ColumnIndex)
