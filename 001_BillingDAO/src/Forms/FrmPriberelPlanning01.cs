@@ -232,7 +232,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private void dtgAffTpsPriberel_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == 10)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 10)
             {
                 dtgGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = dtgGrid.Columns[e.ColumnIndex].ToolTipText;
             }
