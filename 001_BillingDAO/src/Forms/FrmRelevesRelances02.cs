@@ -44,6 +44,9 @@ namespace BillingDAO.Forms
 
         private void dtgGridRelRelDetail_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 // Every cell in columns 6 and 7 shows its column header's tooltip. Column 7 is
