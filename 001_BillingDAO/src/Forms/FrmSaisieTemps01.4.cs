@@ -64,6 +64,9 @@ namespace BillingDAO.Forms
 
             CustomDataGridView dtgGridLocal = (CustomDataGridView)sender;
 
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
 
