@@ -400,6 +400,9 @@ namespace BillingDAO.Forms
             // The local name hides the field; the grid that raised the event is the one used.
             CustomDataGridView dtgGridTP = (CustomDataGridView)sender;
 
+            if (e.RowIndex < 0)
+                return;
+
             // Text columns get the column's tooltip on each cell. TypeDebours and CategoriePoste
             // are listed only to leave their cells untouched, as are all columns not named here.
             switch (e.ColumnIndex)
