@@ -120,6 +120,9 @@ namespace BillingDAO.Forms
 
 		private void dtgDataPlanFacturationMissionFacturation_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
+			if (e.RowIndex < 0)
+				return;
+
 			switch (e.ColumnIndex)
 			{
 			case 4:
