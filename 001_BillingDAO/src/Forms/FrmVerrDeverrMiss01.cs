@@ -155,7 +155,7 @@ namespace BillingDAO.Forms
             BillingDAO.Libraries.CustomDataGridView dtgGrid = (BillingDAO.Libraries.CustomDataGridView)sender;
             // Column 13 is fixed by position. If columns are inserted or reordered in this
             // treatment, the header tooltip gets copied onto the wrong column.
-            if (e.ColumnIndex.Equals(13))
+            if (e.RowIndex >= 0 && e.ColumnIndex.Equals(13))
             {
                 // Each cell takes the column's header tooltip so the hint also shows when hovering
                 // over data rows, not only over the header. It is reassigned on every formatting
@@ -167,6 +167,9 @@ namespace BillingDAO.Forms
         private void dtgGridImpPlaFactAndFactActPrev_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             BillingDAO.Libraries.CustomDataGridView dtgGrid = (BillingDAO.Libraries.CustomDataGridView)sender;            
+            if (e.RowIndex < 0)
+                return;
+
             // Columns 8 and 9 get the same copy of the header tooltip. Other columns keep whatever
             // tooltip they already had.
             switch (e.ColumnIndex)
