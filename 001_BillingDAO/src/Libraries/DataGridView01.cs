@@ -332,8 +332,8 @@ namespace BillingDAO.Libraries
             DateTime? Jour;
             CustomDataGridView xdtgArg = (CustomDataGridView)sender;
 
-            // The new row's placeholder values are displayed as the grid shows them.
-            if (xdtgArg.Rows[e.RowIndex].IsNewRow == true)
+            // Header cells and the new row's placeholder are displayed as the grid shows them.
+            if (e.RowIndex < 0 || xdtgArg.Rows[e.RowIndex].IsNewRow == true)
             {
                 return;
             }
