@@ -584,6 +584,9 @@ namespace BillingDAO.Forms
         /// </summary>
         private void dtgGridPlanFacturation_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             switch (e.ColumnIndex)
             {
                 case 5: // En %.
