@@ -101,6 +101,28 @@ namespace Tests.Billing
             Assert.False(File.Exists(list));
         }
 
+        // A supporting document on both sides, edited last on the laptop: the merge keeps the
+        // laptop's newer copy on both sides (the server-to-laptop pass no longer overwrites it).
+        [Fact]
+        public void TimeSynchronisationKeepsTheNewerSupportingDocument()
+        {
+            string justifs = Path.Combine(Path.GetTempPath(), "j7-" + Path.GetRandomFileName());
+            string server = Path.Combine(justifs, "serveur"), laptop = Path.Combine(justifs, "portable");
+            Directory.CreateDirectory(server);
+            Directory.CreateDirectory(laptop);
+            File.WriteAllText(Path.Combine(server, "taxi.pdf"), "old");
+            File.SetLastWriteTimeUtc(Path.Combine(server, "taxi.pdf"), System.DateTime.UtcNow.AddDays(-1));
+            File.WriteAllText(Path.Combine(laptop, "taxi.pdf"), "new");
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("SYNCHRO_BASES_GITEMPS", out c, "<szFileNameGenerXmlTP>XmlTP.txt</szFileNameGenerXmlTP>"
+                + "<szPathDocJustifsServeurFrm>" + server + "</szPathDocJustifsServeurFrm><szPathDocJustifsPortableFrm>" + laptop + "</szPathDocJustifsPortableFrm>");
+
+            FormsHarness.Run(() => new TypeActionDAO(a, c).SwitchMain());
+
+            Assert.Equal("new", File.ReadAllText(Path.Combine(laptop, "taxi.pdf")));
+            Assert.Equal("new", File.ReadAllText(Path.Combine(server, "taxi.pdf")));
+        }
+
         // Time budgets and planning.
         [Theory]
         [InlineData("APPLIQUER_MODELE_ON_MISS", "Select * From Missions  Inner Join MissionCode")]
