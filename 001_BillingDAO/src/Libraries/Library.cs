@@ -546,6 +546,7 @@ namespace BillingDAO.Libraries
                     else
                     {
                         vHDate = vHourAddWithHourZero(lNbMinutesArg * 60, lHeureSupp).Value;
+                        lHeureSupp = lNbMinutesArg / 1440;
                     }
                     szSigne = "";
                 }
@@ -558,6 +559,7 @@ namespace BillingDAO.Libraries
                     else
                     {
                         vHDate = vHourAddWithHourZero(-lNbMinutesArg * 60, lHeureSupp).Value;
+                        lHeureSupp = -lNbMinutesArg / 1440;
                     }
                     szSigne = "-";
                 }
