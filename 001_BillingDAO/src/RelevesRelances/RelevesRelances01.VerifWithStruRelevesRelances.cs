@@ -174,13 +174,13 @@ namespace BillingDAO.RelevesRelances
             {
                 // Gestion du groupe : s'il y a licence facturation groupé et case à cocher de regrouper les reglements sans nopieve coché, ily a la meme modification a apporter dans
                 // frmrelancescontentieux pour le type d'etat 1
-                if (strRelevesRelancesArg.bClientWithFactureExisteDansGroupe == true && strRelevesRelancesArg.strRelevesRelancesXml.bRegrpSansNoPiece == true && strRelevesRelancesArg.strRelevesRelancesXml.bExclureClientsSansFactureDansGroupe == true)
+                if (strRelevesRelancesArg.bClientWithFactureExisteDansGroupe == false && strRelevesRelancesArg.strRelevesRelancesXml.bRegrpSansNoPiece == true && strRelevesRelancesArg.strRelevesRelancesXml.bExclureClientsSansFactureDansGroupe == true)
                 {
                     strRelevesRelancesArg.bExisteLigne = false;
                     if (strRelevesRelancesArg.strRelevesRelancesXml.bAfficherAllErrors == true)
                     {
                         szMessageLocal = this.szRenvCompteLibelleForMessage(ref strRelevesRelancesArg);
-                        szMessageLocal = szMessageLocal + "Il a au moins une ligne comptable qui correspond à une facture dans ";
+                        szMessageLocal = szMessageLocal + "Il n'a aucune ligne comptable qui corresponde à une facture dans ";
                         szMessageLocal = szMessageLocal + "le groupe précisé. 'Regroupement des règlements sans numéro de pièce' demandé. ";
                         szMessageLocal = szMessageLocal + "'Exclure les clients n'ayant pas de facture dans le groupe précisé' demandé. ";
                         szMessageLocal = szMessageLocal + "Le compte ne sera pas retenu.";
