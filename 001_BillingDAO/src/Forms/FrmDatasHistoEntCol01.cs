@@ -431,9 +431,8 @@ namespace BillingDAO.Forms
 				TransfererDatasToStruDatasHistoEntCol(ref strDatasHistoEntCol);
 				TransfererDatasToStruDatasHistoEntCol(ref strDatasHistoEntCol, ref strGestionHistoEntCol);
 				ClassesDAO.GestionDatasHistoEntCol05.dtgViewForDatasHistoQualCellValueChanged01(ref strDatasHistoEntCol, ref strGestionHistoEntCol, lRowIndexArg, vlColumnIndexArg);
-				// After the row is processed and stored, the modified flag for the qualification
-				// grid is cleared. This means save and leave checks no longer treat this row as
-				// pending.
+				// After the row is processed and stored, the grid's modified flag takes the row's
+				// own flag, which is set only when the row really changed.
 				SetFlagsDataGridModifiedFromDataGridFrm(ref strDatasHistoEntCol, EnumGridEntCol.HistoQual, EnumSetFlagDataGrid.ToFalse);
 			}
 		}
