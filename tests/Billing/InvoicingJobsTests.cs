@@ -134,27 +134,16 @@ namespace Tests.Billing
 
         // Yooz import: no OLE DB provider reads the workbook here, so the job falls back on the
         // workbook reader, which takes a one-sheet workbook and writes its sheet's name in the
-        // result file the arguments name.
-        [Fact]
-        public void YoozImportReadsTheSheetOfAOneSheetWorkbook()
+        // result file the arguments name; a workbook of another extension (.xlsm) falls back too
+        // instead of saying it succeeded with nothing read.
+        [Theory]
+        [InlineData(".xlsx")]
+        [InlineData(".xlsm")]
+        public void YoozImportReadsTheSheetOfAOneSheetWorkbook(string extension)
         {
-            string input = Path.Combine(Path.GetTempPath(), "yooz-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string input = Path.Combine(Path.GetTempPath(), "yooz-" + Guid.NewGuid().ToString("N") + extension);
             new CalneLia.Kernel.Core.Xls.Workbook().Save(input);
 
-            string result = input + ".txt";
-
-            RunJob("ARFCOMPTA_READ_WORKSHEET_YOOZ", "<szPathNameXlsYoozFrm>" + input + "</szPathNameXlsYoozFrm><avszPathFileNameResultTestOthDatFrm>" + result + "</avszPathFileNameResultTestOthDatFrm>");
-
-            Assert.Equal("Sheet1", File.ReadAllText(result).Trim());
-        }
-
-        // A workbook of another extension (.xlsm): when OLE DB fails, the job still falls back on
-        // the workbook reader instead of saying it succeeded with nothing read.
-        [Fact]
-        public void YoozImportOfAnotherExtensionFallsBackOnTheWorkbookReader()
-        {
-            string input = Path.Combine(Path.GetTempPath(), "yooz-" + Guid.NewGuid().ToString("N") + ".xlsm");
-            new CalneLia.Kernel.Core.Xls.Workbook().Save(input);
             string result = input + ".txt";
 
             RunJob("ARFCOMPTA_READ_WORKSHEET_YOOZ", "<szPathNameXlsYoozFrm>" + input + "</szPathNameXlsYoozFrm><avszPathFileNameResultTestOthDatFrm>" + result + "</avszPathFileNameResultTestOthDatFrm>");
