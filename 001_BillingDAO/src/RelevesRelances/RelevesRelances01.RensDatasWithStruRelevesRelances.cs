@@ -269,7 +269,7 @@ namespace BillingDAO.RelevesRelances
             szQryLocal = szQryLocal + " Or Cpx01." + EnumTable05VALBEDOR016CompteExercice_V1_6_3_0.cpxCompteCollectif + " Like " + this.ClassesDAO.Library.szRenvChaineSQL(szDebit, false) + ")";
 
             szQryLocal = szQryLocal + " And Cpx01." + EnumTable05VALBEDOR016CompteExercice_V1_6_3_0.cpxCompte + " Not Like " + this.ClassesDAO.Library.szRenvChaineSQL(szDebit2, false);
-            szQryLocal = szQryLocal + " And Cpx01." + EnumTable05VALBEDOR016CompteExercice_V1_6_3_0.cpxCompteCollectif + " Not Like " + this.ClassesDAO.Library.szRenvChaineSQL(szDebit2, false);
+            szQryLocal = szQryLocal + " And IsNull(Cpx01." + EnumTable05VALBEDOR016CompteExercice_V1_6_3_0.cpxCompteCollectif + ", '') Not Like " + this.ClassesDAO.Library.szRenvChaineSQL(szDebit2, false);
 
             // Période
             if (this.ClassesDAO.CopyLibrary.bTesteIsNull(strRelevesRelancesArg.strRelevesRelancesXml.vszNoCompteClientDebut) == false)
