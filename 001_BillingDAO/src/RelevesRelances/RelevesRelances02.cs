@@ -888,7 +888,7 @@ namespace BillingDAO.RelevesRelances
 
                     // Each row opens and closes its own connection, because this method does not
                     // hold one open.
-                    EnregistrerOneLineDataGridListeRelevesRelances(ref strGridGenerFormArg, true, true, true, true);
+                    EnregistrerOneLineDataGridListeRelevesRelances(ref strGridGenerFormArg, true, false, true, true);
                 }
             }
             else // Si il n'y a pas de lignes sélectionnées dans le grid
@@ -900,7 +900,7 @@ namespace BillingDAO.RelevesRelances
                     strGridGenerFormArg.grdDataGrid.Rows[ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)].Cells[
                         strGridGenerFormArg.lNoColCocherDecocher].Value = vbCocherDecocher;
 
-                    EnregistrerOneLineDataGridListeRelevesRelances(ref strGridGenerFormArg, true, true, true, true);
+                    EnregistrerOneLineDataGridListeRelevesRelances(ref strGridGenerFormArg, true, false, true, true);
                 }
             }
         }
