@@ -82,6 +82,7 @@ namespace BillingDAO.SaisieTemps
             , bool bSetFocusOnDataGridArg)
         {
             DateTime? vDateNew = null;
+            DateTime? vDateKept;
             bool bSuccedeed, bRenv, bIfValuesValides;
 
             // Validation of the current row runs only when the grid already has rows. With an
@@ -172,7 +173,8 @@ namespace BillingDAO.SaisieTemps
             if (bRenv == true)
             {
                 // The working line is reset before any case fills it, so nothing from the
-                // previously selected row carries over into the new one.
+                // previously selected row carries over into the new one except the date kept here.
+                vDateKept = strPlannCollPriberelArg.strOneLineSaisieTemps.vDateNew;
                 strPlannCollPriberelArg.strOneLineSaisieTemps.Initialize();
 
                 strPlannCollPriberelArg.strSaisieTemps.grdDataGridTP.Rows.Add();
@@ -213,7 +215,7 @@ namespace BillingDAO.SaisieTemps
                             // In the full expense grid, the date of the working line is kept when
                             // it has one. Otherwise the line falls back to the start date of the
                             // current period.
-                            vDateNew = strPlannCollPriberelArg.strOneLineSaisieTemps.vDateNew;
+                            vDateNew = vDateKept;
                             if (ClassesDAO.CopyLibrary.bTesteIsNull(vDateNew))
                             {
                                 vDateNew = strPlannCollPriberelArg.vDateDebutBua;
@@ -350,7 +352,7 @@ namespace BillingDAO.SaisieTemps
         }
 
         /// <summary>
-        /// Counts production rows matching the flag in proNoEnregLfa that are either the given line
+        /// Counts production rows with a non-zero proNoEnregLfa that are either the given line
         /// itself or rows linked to it through proNoEnregProTP. Any count above zero returns true.
         /// </summary>
         private bool bRechIfLineLieeLigneTempsFacturee(
@@ -367,8 +369,8 @@ namespace BillingDAO.SaisieTemps
             // bRechCountEnregInTable, because the count is read back by that name.
             szAliasCounting = "NbrePrdMis002";
             szAliasCountgWithWhereCrit = "Select Count(*) As " + szAliasCounting;
-            szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + " From Production Where IsNull(proNoEnregLfa, 0) = ";
-            szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
+            szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + " From Production Where IsNull(proNoEnregLfa, 0) <> ";
+            szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(false), false);
             szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + " And (proNoEnregProTP = ";
             szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregProArg, false);
             szAliasCountgWithWhereCrit = szAliasCountgWithWhereCrit + " Or proNoEnreg = ";
