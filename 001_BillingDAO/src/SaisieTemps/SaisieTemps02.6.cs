@@ -602,7 +602,10 @@ namespace BillingDAO.SaisieTemps
 
             ClsUpdateProduction01.strPro.vlProNoEnreg = strPlannCollPriberelArg.strOneLineSaisieTemps.vlNoEnregPro;
             ClsUpdateProduction01.strPro.vszProGuid = szGuidLigne;
-            ClsUpdateProduction01.strPro.vszProLieu = strPlannCollPriberelArg.strSaisieTemps.vszLieuSaisieTempsFrm;
+            ClsUpdateProduction01.strPro.vszProLieu = (strPlannCollPriberelArg.strSaisieTemps.enumGridSaisieTemps == EnumGridSaisieTemps.FraisDeboursComplet
+                                                       || strPlannCollPriberelArg.strSaisieTemps.enumGridSaisieTemps == EnumGridSaisieTemps.FraisDeboursOnglet)
+                                                       ? strPlannCollPriberelArg.strOneLineSaisieTemps.vszLieuForFMKMNew
+                                                       : strPlannCollPriberelArg.strSaisieTemps.vszLieuSaisieTempsFrm;
             ClsUpdateProduction01.strPro.vszProNomSite = TableProduction.vszProNomSite;
 
             ClsUpdateProduction01.strPro.vlProNoEnregProTP = TableProduction.vlProNoEnregProTP;
