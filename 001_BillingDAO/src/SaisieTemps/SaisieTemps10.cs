@@ -290,6 +290,7 @@ namespace BillingDAO.SaisieTemps
             }
             catch (Exception ex)
             {
+                strPrjArg.vlPrjNoEnregImg = 0;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SaveFileImageOnTableImageGIForJustificatifFM", ClassesDAO.CopyLibrary.szNullVide(strImgArg.vszImgPathFileNameImage), EnumWithArgLineCmde.No, enumEndPrgExceptionArg);
             }
         }
@@ -535,6 +536,7 @@ namespace BillingDAO.SaisieTemps
                     if (bErrTraitFile)
                     {
                         InsertErreurTraitementOnLigneTemps(ref strCtrlTempsCollArg);
+                        strCtrlTempsCollArg.bSupprRepertoirePossible = false;
                         strCtrlTempsCollArg.bSupprFilePossible = false;
                     }
                 }
@@ -611,6 +613,7 @@ namespace BillingDAO.SaisieTemps
                         InsertOneFileImageForOneLineTemps(ref strCtrlTempsCollArg, ref bErrTraitFile);
                         if (bErrTraitFile)
                         {
+                            strCtrlTempsCollArg.bSupprRepertoirePossible = false;
                             InsertErreurTraitementOnLigneTemps(ref strCtrlTempsCollArg);
                             strCtrlTempsCollArg.bSupprFilePossible = false;
                         }
@@ -659,12 +662,12 @@ namespace BillingDAO.SaisieTemps
 
             szMessErr = "";
 
-            // These two folder names are skipped without a log entry. Because of the early return,
-            // bSupprRepertoirePossible keeps the true value set by the caller, and the caller then
-            // deletes the folder.
+            // These two folder names are skipped without a log entry. bSupprRepertoirePossible is
+            // cleared, so the caller keeps the folder.
             if (strCtrlTempsCollArg.szNameDirectoryCollaboDocGuid.ToUpper() == "Saisie des frais et debours".ToUpper() || strCtrlTempsCollArg.szNameDirectoryCollaboDocGuid.ToUpper() == "Fiche de temps".ToUpper())
             {
                 strCtrlTempsCollArg.bTraiterRepertoireGuidPossible = false;
+                strCtrlTempsCollArg.bSupprRepertoirePossible = false;
                 return;
             }
 
@@ -777,6 +780,7 @@ namespace BillingDAO.SaisieTemps
                         ParcourirFilesOfOneDirectoryDoc(ref strCtrlTempsCollArg, ref bErrTraitRepertGuid);
                         if (bErrTraitRepertGuid)
                         {
+                            strCtrlTempsCollArg.bSupprRepertoirePossible = false;
                             InsertErreurTraitementForOneDirectory(ref strCtrlTempsCollArg);                            
                         }
 
