@@ -779,8 +779,8 @@ namespace BillingDAO.Temps
                         if (bBaseNonSupprimable == false)
                         {
                             szFileToExecute = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathBinOdbc()) + "JetComp.Exe";
-                            szCmdLine = " -src:" + strCtrlTempsCollArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb;
-                            szCmdLine = szCmdLine + " -dest:" + strCtrlTempsCollArg.szPathFileNameCompact;
+                            szCmdLine = " -src:\"" + strCtrlTempsCollArg.strOpenGiTempsMdbDAO.szPathNameCollGiTempsMdb + "\"";
+                            szCmdLine = szCmdLine + " -dest:\"" + strCtrlTempsCollArg.szPathFileNameCompact + "\"";
                             // The third argument presumably makes the call wait for JetComp to
                             // finish. The existence check that follows relies on the output being
                             // complete.
@@ -1219,6 +1219,8 @@ namespace BillingDAO.Temps
                 {
                     SupprimerBadGUIDOnProduction(ref strCtrlTempsCollArg);
                 }
+                strCtrlTempsCollArg.strOpenGiTempsMdbDAO.CloseBddGiTempsMdbStruTravBddDAO();
+                strCtrlTempsCollArg.strOpenGiTempsMdbDAO.CloseZoneTravStruTravBddDAO();
                 // The row says the database was opened even if the reopen just above failed.
                 RenseignerEnteteTcr(ref strCtrlTempsCollArg);
                 strCtrlTempsCollArg.gererBaseDonneeSqlConnDestTcr.SetFieldValue("tcrBaseExisteWithDate", ClassesDAO.Library.iRenvIntegerWithBoolean(strCtrlTempsCollArg.bLectureDate));
@@ -1281,6 +1283,8 @@ namespace BillingDAO.Temps
                     szQry = "Delete From AcRecChgtMiss";
                     ExecuteRequeteDAOWithStruCtrlTempsColl(ref strCtrlTempsCollArg, szQry);
                 }
+                strCtrlTempsCollArg.strOpenGiTempsMdbDAO.CloseBddGiTempsMdbStruTravBddDAO();
+                strCtrlTempsCollArg.strOpenGiTempsMdbDAO.CloseZoneTravStruTravBddDAO();
                 RenseignerEnteteTcr(ref strCtrlTempsCollArg);
                 strCtrlTempsCollArg.gererBaseDonneeSqlConnDestTcr.SetFieldValue("tcrBaseExisteWithDate", ClassesDAO.Library.iRenvIntegerWithBoolean(strCtrlTempsCollArg.bLectureDate));
                 strCtrlTempsCollArg.gererBaseDonneeSqlConnDestTcr.SetFieldValue("tcrBaseOuverte", ClassesDAO.Library.iRenvIntegerWithBoolean(true));
@@ -1314,6 +1318,8 @@ namespace BillingDAO.Temps
                     string szQry = "Delete From AccRecept";
                     ExecuteRequeteDAOWithStruCtrlTempsColl(ref strCtrlTempsCollArg, szQry);
                 }
+                strCtrlTempsCollArg.strOpenGiTempsMdbDAO.CloseBddGiTempsMdbStruTravBddDAO();
+                strCtrlTempsCollArg.strOpenGiTempsMdbDAO.CloseZoneTravStruTravBddDAO();
                 RenseignerEnteteTcr(ref strCtrlTempsCollArg);
                 strCtrlTempsCollArg.gererBaseDonneeSqlConnDestTcr.SetFieldValue("tcrBaseExisteWithDate", ClassesDAO.Library.iRenvIntegerWithBoolean(strCtrlTempsCollArg.bLectureDate));
                 strCtrlTempsCollArg.gererBaseDonneeSqlConnDestTcr.SetFieldValue("tcrBaseOuverte", ClassesDAO.Library.iRenvIntegerWithBoolean(true));
