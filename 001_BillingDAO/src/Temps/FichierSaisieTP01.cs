@@ -69,6 +69,7 @@ namespace BillingDAO.Temps
             catch (Exception ex)
             {
                 bPreparerFichierTxtSaisieTPRet = false;
+                strSaisieTPArg.bErreurSaisieTP = true;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bPreparerFichierTxtSaisieTP", "", EnumWithArgLineCmde.Yes, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
             }
 
