@@ -261,7 +261,7 @@ namespace BillingDAO.Temps
             string szFileNameToSave = string.Empty;
             try
             {
-                string szFileNameXmlTemp = szRenvFileNameXmlTP(strXmlReadCmiArg);
+                string szFileNameXmlTemp = strXmlReadCmiArg.strXmlWriteTP.szFileNameXmlTP;
                 szFileNameToSave = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szRenvPathXmlTP(strXmlReadCmiArg)) + szFileNameXmlTemp;
                 strXmlReadCmiArg.strReadXml.objNode01.AppendChild((System.Xml.XmlNode)strXmlReadCmiArg.strReadXml.objXMLDOMAmi.CreateTextNode("\r\n\t"));
                 // The pending line list is attached only now, which closes the document before it
@@ -726,10 +726,10 @@ namespace BillingDAO.Temps
                 }
 
                 strXmlReadCmiArg.rcdProXml01.Close();
-                // Lines are flagged as sent only when the loop left bFirstCreateDom false. The
-                // empty resend file written just above never clears it, so that path flags nothing
+                // Lines are flagged as sent only when the loop processed at least one record. The
+                // empty resend file written just above counts none, so that path flags nothing
                 // and adds no AccRecept row.
-                if (bFirstCreateDom == false)
+                if (lCompteurLocal > 0)
                 {
                     this.FinDeGenerationFichiersXmlOneQry(strXmlReadCmiArg);
                 }
@@ -758,7 +758,7 @@ namespace BillingDAO.Temps
         {
             strXmlReadCmiArg.strXmlWriteTP.vDateDebWriteXml = this.vRechDateDebFinForXmlProdModif(strXmlReadCmiArg, true);
             strXmlReadCmiArg.strXmlWriteTP.vDateFinWriteXml = this.vRechDateDebFinForXmlProdModif(strXmlReadCmiArg, false);
-            strXmlReadCmiArg.strXmlWriteTP.vDateVerrouTemporelWriteXml = this.vRechColDateVerrouInTableCol(strXmlReadCmiArg, strXmlReadCmiArg.strXmlReadTP.vszCollCourantXmlTP, true);
+            strXmlReadCmiArg.strXmlWriteTP.vDateVerrouTemporelWriteXml = this.vRechColDateVerrouInTableCol(strXmlReadCmiArg, strXmlReadCmiArg.vszCodeCollaboSiteAmi, true);
             strXmlReadCmiArg.strXmlWriteTP.szCodeCollaboWriteXml = strXmlReadCmiArg.vszCodeCollaboSiteAmi;
             strXmlReadCmiArg.strXmlWriteTP.iTypeFileNameXmlTP = (int)EnumFileNameXmlTP.Pmd;
             strXmlReadCmiArg.strXmlWriteTP.bProdModifXml = true;
@@ -1151,8 +1151,8 @@ namespace BillingDAO.Temps
 
         /// <summary>
         /// This opens the mdb, applies the mission changes, asks for confirmation, writes the file,
-        /// then updates the lock date. The mdb and the list file are closed on every path that does
-        /// not throw.
+        /// then updates the lock date. The mdb is closed on every path that does not throw, and so
+        /// is the list file, except for a resend, which shares the caller's list file.
         /// </summary>
         public void EnvoyerFichierXmlTPForFacturation(StruXmlReadCmi strXmlReadCmiArg, string vszPathNameBddMdbSvrArg, string vszPathBaseCollaboSvrFrm)
         {
@@ -1185,7 +1185,10 @@ namespace BillingDAO.Temps
                 }
 
                 ClassesDAO.LibraryBdd.CloseBaseGiTempsMdbCmi(strXmlReadCmiArg);
-                this.CloseFileNameXmlTPInFileTxt(strXmlReadCmiArg.strXMLTPMultisite);
+                if (strXmlReadCmiArg.strXmlWriteTP.bRenvoyerLignesNonRecues == false)
+                {
+                    this.CloseFileNameXmlTPInFileTxt(strXmlReadCmiArg.strXMLTPMultisite);
+                }
             }
             catch (Exception ex)
             {
@@ -1381,7 +1384,7 @@ namespace BillingDAO.Temps
             string szRequeteSql;
             ADODB.Recordset rcdPro = new ADODB.RecordsetClass();
             DateTime? vRechDateDebFinForXmlProduction;
-            if (bDebArg == false)
+            if (bDebArg == true)
             {
                 szRequeteSql = "SELECT min(proDate) As date0001 ";
             }
@@ -1416,7 +1419,7 @@ namespace BillingDAO.Temps
             string szRequeteSql;
             ADODB.Recordset rcdPmd = new ADODB.RecordsetClass();
             System.Nullable<DateTime> vRechDateDebFinForXmlProdModif;
-            if (bDebArg == false)
+            if (bDebArg == true)
             {
                 szRequeteSql = "SELECT min(proDate) As date0001 ";
             }
