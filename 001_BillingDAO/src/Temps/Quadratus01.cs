@@ -1193,7 +1193,7 @@ namespace BillingDAO.Temps
                 // the temporary table.
                 if (Strings.Len(szLstCodeActivitesExclureSqlChaine) > 0)
                 {
-                    szQryChaine = szQryChaine + " And CodeTache Not In " + szLstCodeActivitesExclureSqlChaine;
+                    szQryChaine = szQryChaine + " And (CodeTache Is NULL Or CodeTache Not In " + szLstCodeActivitesExclureSqlChaine + ")";
                 }
                 // When a start date is set, time logged before it is not imported.
                 if (!ClassesDAO.CopyLibrary.bTesteIsNull(strXmlReadCmiArg.strZentera.vDateDebutRecupDatasFrm))
