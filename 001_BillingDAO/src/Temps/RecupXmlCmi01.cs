@@ -90,9 +90,9 @@ namespace BillingDAO.Temps
         {
             try
             {
-                // The existence check is keyed on vlCmiNoEnregPcdtAutreSite. When no row is found,
+                // The existence check is keyed on vlCmiNoEnreg. When no row is found,
                 // the insert goes ahead.
-                if (!bRechEnregCmi(strXmlReadCmiArg, strXmlReadCmiArg.strCmi.vlCmiNoEnregPcdtAutreSite))
+                if (!bRechEnregCmi(strXmlReadCmiArg, strXmlReadCmiArg.strCmi.vlCmiNoEnreg))
                 {
                     // The column names with a tripled s are the table's real names and must stay
                     // exactly as written.
