@@ -700,7 +700,7 @@ namespace BillingDAO.Temps
             Recordset rcdAjoutEnregInTempCollaboForXmlTP = new Recordset();
 
             szCodeCollabo = ClassesDAO.LibraryXml02.vszRenvCodeCollaboFileXml(strXmlReadCmiArg);
-            if (Microsoft.VisualBasic.Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szCodeCollabo)) == 0)
+            if (Microsoft.VisualBasic.Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szCodeCollabo)) > 0)
             {
                 bAjouteEnreg = false;
                 szRequete = "SELECT * FROM TempCollabo ";
