@@ -344,6 +344,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
