@@ -21,6 +21,9 @@ namespace BillingDAO.Temps
 
         Libraries.ClassesDAO ClassesDAO { get; set; }
 
+        // Cleared when the copy of Production and ProdModif lines ends on an error
+        private bool bCopieProductionOK = true;
+
         // *****************************************************************************************
         // Constructeur
         // *****************************************************************************************
@@ -640,6 +643,7 @@ namespace BillingDAO.Temps
             }
             catch (Exception ex)
             {
+                bCopieProductionOK = false;
                 ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex,
                     "CopierTableProductionSqlServer", ""
                     , EnumWithArgLineCmde.No, EnumEndPrgException.No, EnumAffDialogException.No);
@@ -679,6 +683,7 @@ namespace BillingDAO.Temps
             strMouliTemp.strArg.strArgTrait.bNoAffichageFormFrm = false;
 
             bTransfertOK = false;
+            bCopieProductionOK = true;
             // ***********************************************************
             // *** Tester si le fichier existe sinn le faire réinit avec lancement GmiInitGiTempsMdbXX.pyw
             // ***********************************************************
@@ -727,7 +732,7 @@ namespace BillingDAO.Temps
 
                 ArgumentsDAO.CacherFenFrmMain01();
 
-                bTransfertOK = true;
+                bTransfertOK = bCopieProductionOK;
             }
             bCopierDatasToMdbFromSqlServerRet = bTransfertOK;
 
