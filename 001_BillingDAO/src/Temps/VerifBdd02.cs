@@ -219,7 +219,8 @@ namespace BillingDAO.Temps
 				{
 					Index dsIndexVide = strVerifBddArg.dsTableVide.Indexes[lIdxIndexVide];
 
-					if (Strings.UCase(dsIndexClient.Name) == Strings.UCase(dsIndexVide.Name))
+					if ((Strings.UCase(dsIndexClient.Name) == Strings.UCase(dsIndexVide.Name)) &&
+						(Strings.UCase(dsIndexClient.Name) == Strings.UCase(strVerifBddArg.szIndexClientName)))
 					{
 						// Two indexes with the same name differ when any of these four flags
 						// differ. Once a difference is found, the field comparison below is
