@@ -29,8 +29,8 @@ namespace BillingDAO.Temps
 
         /// <summary>
         /// Returns true when szQueryVideName matches, case-insensitively, an entry of
-        /// szTabQueriesClient; the list is walked up to the client QueryDefs count, so it must hold
-        /// at least that many names.
+        /// szTabQueriesClient; the list is walked to its own end, so queries created on the client
+        /// since it was loaded are not indexed.
         /// </summary>
         public bool bRechQueryBddClient(BillingDAO.LibrariesBdd.StruVerifBdd strVerifBddArg)
         {
@@ -38,8 +38,8 @@ namespace BillingDAO.Temps
             bool bQuit = false;
             bool bRetValue = false;
 
-            // With no client queries the search is skipped and the query counts as missing.
-            if (strVerifBddArg.BddClient.QueryDefs.Count > 0)
+            // With no client query names the search is skipped and the query counts as missing.
+            if (strVerifBddArg.szTabQueriesClient.Count > 0)
             {
                 while (bQuit == false)
                 {
@@ -52,9 +52,9 @@ namespace BillingDAO.Temps
                         bRetValue = true;
                     }
                     iNumQuery += 1;
-                    // Stops after the last client query index, e.g. with 3 queries the indexes
-                    // tried are 0, 1 and 2.
-                    if (iNumQuery > strVerifBddArg.BddClient.QueryDefs.Count - 1)
+                    // Stops after the last name of the list, e.g. with 3 names the indexes tried
+                    // are 0, 1 and 2.
+                    if (iNumQuery > strVerifBddArg.szTabQueriesClient.Count - 1)
                     {
                         bQuit = true;
                     }
@@ -93,9 +93,8 @@ namespace BillingDAO.Temps
                     }
 
                     // Walks the client relation's fields by position and reads the reference names
-                    // at the same position, so szTabFKName and szTabFKForeignName must hold at
-                    // least as many entries as the client relation has fields.
-                    for (liNum = 0; liNum < dsRelationClient.Fields.Count; liNum++)
+                    // at the same position, up to the smaller of the two field counts.
+                    for (liNum = 0; liNum < Math.Min(dsRelationClient.Fields.Count, strVerifBddArg.szTabFKName.Count); liNum++)
                     {
                         DAO.Field dsFieldClient = (DAO.Field)dsRelationClient.Fields[liNum];
 
@@ -120,7 +119,7 @@ namespace BillingDAO.Temps
 
                     }
                     // A field count difference is reported after the per-field checks, which only
-                    // cover positions present on the client side.
+                    // cover positions present on both sides.
                     if ((dsRelationClient.Fields.Count != ((DAO.Relation)strVerifBddArg.dsRelationVide).Fields.Count)&& strVerifBddArg.bCanWriteInFileVerifBddTxt)
                     {
                         szMessage = "Relation '" + strVerifBddArg.szRelationClientName;
