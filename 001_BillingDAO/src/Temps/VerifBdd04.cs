@@ -27,8 +27,7 @@ namespace BillingDAO.Temps
         }
         /// <summary>
         /// Compares the client index named like the current reference index: flags, then fields by
-        /// position against szTabFieldIdx and viTabAttribute, which must hold at least as many
-        /// entries as the client index has fields.
+        /// position against szTabFieldIdx and viTabAttribute; a different field count is reported.
         /// </summary>
         private void MajIndexOnBaseClient(BillingDAO.LibrariesBdd.StruVerifBdd strVerifBddArg)
         {
@@ -84,7 +83,14 @@ namespace BillingDAO.Temps
 
                         // Fields are compared by position, so a reordered index is reported as
                         // different.
-                        for (iNumFieldVideIdx = 0; iNumFieldVideIdx < listFieldsOfOneIndex.Count; iNumFieldVideIdx++)
+                        if ((listFieldsOfOneIndex.Count != strVerifBddArg.szTabFieldIdx.Count) && strVerifBddArg.bCanWriteInFileVerifBddTxt)
+                        {
+                            szMessage = "Table " + strVerifBddArg.szTableVideName;
+                            szMessage += " index " + strVerifBddArg.dtIndexVide.Name + " a la ";
+                            szMessage += "' propriete 'Fields.Count' différente";
+                            ClassesDAO.VerifBdd01.EcrireDansFileResultTxtVerifBdd(strVerifBddArg, szMessage);
+                        }
+                        for (iNumFieldVideIdx = 0; iNumFieldVideIdx < listFieldsOfOneIndex.Count && iNumFieldVideIdx < strVerifBddArg.szTabFieldIdx.Count; iNumFieldVideIdx++)
                         {
                             DAO.Field  dsFieldIdx = (DAO.Field)listFieldsOfOneIndex[iNumFieldVideIdx];
                             if ((strVerifBddArg.szTabFieldIdx[iNumFieldVideIdx] != dsFieldIdx.Name)&&strVerifBddArg.bCanWriteInFileVerifBddTxt)
