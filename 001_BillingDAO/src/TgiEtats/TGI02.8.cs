@@ -659,7 +659,7 @@ namespace BillingDAO.TgiEtats
                                 strPortefClientArg.strRuptData.bRuptCodeResponsableDossierFrm = true;
 
                                 strPortefClientArg.iNoTable = 35;
-                                strPortefClientArg.strRuptData.vszTypeProduit_TP_FD = "Budgetsc_coll";
+                                strPortefClientArg.strRuptData.vszTypeProduit_TP_FD = "Budgets_coll";
                                 RemplirTableTempPortefClientForSolnetor(ref strPortefClientArg);
                                 break;
                         }
