@@ -68,9 +68,9 @@ namespace BillingDAO.TgiEtats
             // 0 never break against each other.
             if (strPortefClientArg.strRuptData.bRuptNoMoisFrm && ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlNoMoisTpi) != ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "numeroMois")))
                 bRupture = true;
-            // This compares against misCodeDossier unconditionally. When an owner file was used
-            // above, a row whose own file differs from its owner still breaks here.
-            if (strPortefClientArg.strRuptData.bRuptCodeDossierFrm && ClassesDAO.CopyLibrary.szNullVide(strPortefClientArg.strRuptData.vszCodeDossier) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeDossier")))
+            // This compares against misCodeDossier only when no owner file was used above, so
+            // rows from owned files stay in the owner's group.
+            if (bSansProprietaire && strPortefClientArg.strRuptData.bRuptCodeDossierFrm && ClassesDAO.CopyLibrary.szNullVide(strPortefClientArg.strRuptData.vszCodeDossier) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCodeDossier")))
                 bRupture = true;
             if (strPortefClientArg.strRuptData.bRuptCodeCollaborateurMissionFrm && ClassesDAO.CopyLibrary.szNullVide(strPortefClientArg.strRuptData.vszCodeCollaboMission) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misCollaborateurMission")))
                 bRupture = true;
