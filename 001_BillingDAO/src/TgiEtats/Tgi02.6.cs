@@ -199,15 +199,15 @@ namespace BillingDAO.TgiEtats
               // 0, so such a row is treated as current period.
               if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiPeriodePrecedente")) == 0)
               {
-                vszSql3 = vszSql3 + "tccMontantFactureEnt1 = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
+                vszSql3 = vszSql3 + "tccMontantFactureEnt1 = IsNull(tccMontantFactureEnt1, 0) + IsNull(" + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + ", 0)";
               }
               else
               {
                 // Each tpi row sets exactly one amount column, either the current or the
-                // previous-period one. If two rows match the same tcc row, the last one read
-                // overwrites the other.
+                // previous-period one. If several rows match the same tcc row, their amounts are
+                // added together.
                 string vszSqlPrec = vszSql3;
-                vszSql3 = vszSqlPrec + "tccMontantFactureEnt1PerPcdte = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
+                vszSql3 = vszSqlPrec + "tccMontantFactureEnt1PerPcdte = IsNull(tccMontantFactureEnt1PerPcdte, 0) + IsNull(" + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + ", 0)";
               }
             }
             else
@@ -216,12 +216,12 @@ namespace BillingDAO.TgiEtats
               vszValueField4 = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiLibelleEntite");
               if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiPeriodePrecedente")) == 0)
               {
-                vszSql3 = vszSql3 + "tccMontantFactureEnt2 = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
+                vszSql3 = vszSql3 + "tccMontantFactureEnt2 = IsNull(tccMontantFactureEnt2, 0) + IsNull(" + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + ", 0)";
               }
               else
               {
                 string vszSqlPrec = vszSql3;
-                vszSql3 = vszSqlPrec + "tccMontantFactureEnt2PerPcdte = " + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true);
+                vszSql3 = vszSqlPrec + "tccMontantFactureEnt2PerPcdte = IsNull(tccMontantFactureEnt2PerPcdte, 0) + IsNull(" + ClassesDAO.Library.szRenvNbreSQLDouble(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "tpiMontantFacture"), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true) + ", 0)";
               }
             }
             string vszSql4 = vszSql3 + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempCompCA(strPortefClientArg.strArg, "TempCompCA") + Strings.Space(1) + "And" + Strings.Space(1);
@@ -268,8 +268,8 @@ namespace BillingDAO.TgiEtats
       ADODB.Recordset Jeu = new ADODB.Recordset();
       CreerEnregInTcc(ref strPortefClientArg);
       // Entities are numbered in the order this Distinct query returns them. The first is entity
-      // 1. The second and any later ones all write to the Ent2 columns, so a later entity
-      // overwrites an earlier one there.
+      // 1. The second and any later ones all write to the Ent2 columns, so a later entity's
+      // amounts add to an earlier one's there and its code and label replace them.
       string vszSql1 = "Select Distinct tpiCodeEntite From TempPortefClient";
       string vszSql2 = vszSql1 + ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempPortefClient(strPortefClientArg.strArg, "TempPortefClient", BillingDAO.ConstantsTypes.EnumValueFieldTpiAfficher.WithoutValue);
       ClassesDAO.LibraryBdd.OpenRecordSetADODB(Jeu, vszSql2, strPortefClientArg.strArg);
