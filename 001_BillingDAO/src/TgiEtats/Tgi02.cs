@@ -60,12 +60,12 @@ namespace BillingDAO.TgiEtats
 
             #endregion Déclarations des variables
 
-            // The hourly budget rates are cleared only when budgets are requested; otherwise
+            // The budget amounts are cleared only when budgets are requested; otherwise
             // whatever values the caller already holds are kept.
             if (bBudgetArg)
             {
-                strPortefClientArg.strRuptData.vlfTauxHoraireRevientBudgets = null;
-                strPortefClientArg.strRuptData.vlfTauxHoraireVenteBudgets = null;
+                strPortefClientArg.strRuptData.vlfMontantVenteBudgetsTpi = null;
+                strPortefClientArg.strRuptData.vlfMontantRevientBudgetsTpi = null;
             }
             // These four fields are cleared on every call so that a file with no matching lock row
             // reports nulls instead of values left from the previous file.
