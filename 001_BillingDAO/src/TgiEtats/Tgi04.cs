@@ -2240,10 +2240,9 @@ namespace BillingDAO.TgiEtats
             iNumTabTpi = 0;
             bFinBcleTabTpi = false;
             while(bFinBcleTabTpi==false) {
-                // The loop runs for indexes 0 through lNbFieldsRegrpForTpi inclusive. Since
-                // AddOneElementInTabFieldsRegrpForTpi leaves the count at the next free index, the
-                // last pass reads the slot after the last one added.
-                if (iNumTabTpi <= strPortefClientArg.lNbFieldsRegrpForTpi)
+                // The loop runs for indexes 0 up to lNbFieldsRegrpForTpi, exclusive, since
+                // AddOneElementInTabFieldsRegrpForTpi leaves the count at the next free index.
+                if (iNumTabTpi < strPortefClientArg.lNbFieldsRegrpForTpi)
                 {
                     ClassesDAO.LibraryBdd.AddOneFieldOnStruTpiRupt(ref strPortefClientArg.strTpiRupt, strPortefClientArg.strTpiRuptTabForTpi[iNumTabTpi].szFieldName, strPortefClientArg.strTpiRuptTabForTpi[iNumTabTpi].iTypeField, strPortefClientArg.strTpiRuptTabForTpi[iNumTabTpi].bRupture, strPortefClientArg.strTpiRuptTabForTpi[iNumTabTpi].bAffCpteur);
 
@@ -2836,10 +2835,11 @@ namespace BillingDAO.TgiEtats
             bFinBcleTabTpi = false;
             while(bFinBcleTabTpi==false) {
 
-                // Fields are listed for indexes 0 through the lower of lNbFieldsRegrpForTpi and
-                // lNbreRuptArg, inclusive of both limits. The same list is used for both the
-                // Select and the Group By, so the two clauses always match.
-                if (iNumTabTpi <= strPortefClientArg.lNbFieldsRegrpForTpi && iNumTabTpi <= lNbreRuptArg)
+                // Fields are listed for indexes 0 up to lNbreRuptArg, exclusive (level n groups on the
+                // first n fields), but never past the last
+                // field added (lNbFieldsRegrpForTpi is the next free index). The same list is used
+                // for both the Select and the Group By, so the two clauses always match.
+                if (iNumTabTpi < strPortefClientArg.lNbFieldsRegrpForTpi && iNumTabTpi < lNbreRuptArg)
                 {
                     if (Strings.Len(szListeField) != 0)
                         szListeField += ", ";
@@ -2890,8 +2890,8 @@ namespace BillingDAO.TgiEtats
 
         /// <summary>
         /// This builds the Where clause that selects the rows belonging to the current group of the
-        /// JeuCmaOrig recordset. The group is identified by its values for regrouping fields 1
-        /// through lNbreRuptArg. When lNbreRuptArg is 0, only the common workstation filter is
+        /// JeuCmaOrig recordset. The group is identified by its values for regrouping fields 0
+        /// up to lNbreRuptArg, exclusive. When lNbreRuptArg is 0, only the common workstation filter is
         /// returned, so the whole table is matched.
         /// </summary>
         public string szRenvWhereRuptSousTotalTpi(ref StruPortefClient strPortefClientArg, int lNbreRuptArg, bool bTpiArg)
@@ -2914,14 +2914,14 @@ namespace BillingDAO.TgiEtats
             //'On doit avoir parcouru tous les champs
             if (lNbreRuptArg != 0)
             {
-                // The comparison starts at field index 1, while the Select built in
-                // szRenvListeFieldsRegrpTpi starts at index 0. Any change to either starting index
+                // The comparison starts at field index 0, like the Select built in
+                // szRenvListeFieldsRegrpTpi. Any change to either starting index
                 // must keep the two consistent.
-                iNumTabTpi = 1;
+                iNumTabTpi = 0;
                 bFinBcleTabTpi = false;
                 while(bFinBcleTabTpi==false) {
 
-                    if (iNumTabTpi <= strPortefClientArg.lNbFieldsRegrpForTpi && iNumTabTpi <= lNbreRuptArg)
+                    if (iNumTabTpi < strPortefClientArg.lNbFieldsRegrpForTpi && iNumTabTpi < lNbreRuptArg)
                     {
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryCommuneLoc);
