@@ -81,15 +81,17 @@ public class Tgi12
 	}
 
 	/// <summary>
-	/// Starts a new group from the current production row. It overwrites the hour and cost totals
-	/// only for the matching categories. A row of another category keeps whatever the previous
-	/// group left, unless the caller reset the totals. It also copies every key and code, so the
+	/// Starts a new group from the current production row. It clears the hour and cost totals,
+	/// then sets them only for the matching categories. A row of another category starts the
+	/// group with empty totals. It also copies every key and code, so the
 	/// row written later carries the values of the group's first row.
 	/// </summary>
 	private void InitCpteurLibHeuCouHonFromProd(ref StruTraitTsd strTraitTsdArg)
 	{
 		// The category tests mirror IncrementeCompteursHeuCouHonFromProd and must stay in step
 		// with it, or the first row of a group would count differently from the rest.
+		strTraitTsdArg.strCpteurTsd.vlfHeures = null;
+		strTraitTsdArg.strCpteurTsd.vlfCout = null;
 		if (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "cafCodeCategorie")) == "TP")
 		{
 			strTraitTsdArg.strCpteurTsd.vlfHeures = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "proNombre");
