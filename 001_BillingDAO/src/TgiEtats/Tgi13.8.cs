@@ -269,9 +269,9 @@ namespace BillingDAO.TgiEtats
                     // Option 2 is the inverse, "is Null", on the same five strings.
                     case 2: // sauf uniquement
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
-                        // BalLiv builds this column through szChampQryFrmSofBalLivWithNz, while
-                        // option 1 for the same string uses szChampQryFrmSofBalLiv.
-                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLivWithNz(ref strFiltrePrcp01Arg, "proDateFacturationUlterieure", "") + "is Null";
+                        // BalLiv builds this column through szChampQryFrmSofBalLiv, as option 1
+                        // does for the same string.
+                        strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv += szChampQryFrmSofBalLiv(ref strFiltrePrcp01Arg, "proDateFacturationUlterieure", "") + "is Null";
 
                         ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss);
                         strFiltrePrcp01Arg.strWhSof.szWhereSqlMiss += szChampQryFrmSofBalLivWithTableName(ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01", "proDateFacturationUlterieure", "") + "is Null";
