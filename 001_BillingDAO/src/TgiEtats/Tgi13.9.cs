@@ -437,10 +437,11 @@ namespace BillingDAO.TgiEtats
             // and the target WHERE string differ between the calls.
             if (strFiltrePrcp01Arg.strWhSof.bOk)
             {
-                // The balance des livres query is passed an empty table name, matching the way its
-                // other conditions are built without an explicit table.
+                // The balance des livres query is passed the table name held in szNomTableWhSof,
+                // matching the way its other conditions are qualified.
                 this.CreeQryWhereOneTableFiltreProLfa(
-                    ref strFiltrePrcp01Arg, "", ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
+                    ref strFiltrePrcp01Arg, strFiltrePrcp01Arg.strWhSof.szNomTableWhSof,
+                    ref strFiltrePrcp01Arg.strWhSof.szWhereSqlBalLiv);
 
                 this.CreeQryWhereOneTableFiltreProLfa(
                     ref strFiltrePrcp01Arg, "reqSofGrdLivreMiss01",
