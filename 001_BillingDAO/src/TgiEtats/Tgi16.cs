@@ -920,12 +920,17 @@ namespace BillingDAO.TgiEtats
                             ClassesDAO.LibraryBdd.OpenRecordSetADODB(rsHistoCollaborateur, szLibelleSql, strTraitTglArg.strArg);
 
                             // When the collaborator has no history row for the month, the rates
-                            // are not assigned here. PrixVenteCollabo and PrixRevientCollabo then
-                            // keep whatever value they already hold.
+                            // are cleared here. PrixVenteCollabo and PrixRevientCollabo then
+                            // hold no value.
                             if (rsHistoCollaborateur.RecordCount > 0)
                             {
                                 PrixVenteCollabo = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rsHistoCollaborateur, "hcoPrixVenteHoraire");
                                 PrixRevientCollabo = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rsHistoCollaborateur, "hcoPrixRevientHoraire");
+                            }
+                            else
+                            {
+                                PrixVenteCollabo = null;
+                                PrixRevientCollabo = null;
                             }
 
                             rsHistoCollaborateur.Close();
