@@ -1371,6 +1371,8 @@ namespace BillingDAO.TgiEtats
             AppliFiltrePrcp01 vstrAppliFiltrePrcp01 = new AppliFiltrePrcp01(ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
             // The form filter is copied into the work structure before the fill uses it.
             strTraitTpc.strFiltrePrcp01 = vstrAppliFiltrePrcp01.GetStruFiltrePrcp01(ref ArgumentsDAO.strFiltrePrcp01);
+            // The report name decides which deeper gap levels are filled.
+            strTraitTpc.szNameForFilePdfEtatPRIBEREL = strTraitTpc.strFiltrePrcp01.strRemplirTba.szNameForFilePdfEtatPRIBEREL;
 
             ArgumentsDAO.AffCompteurInFrmMain01("Suppression du contenu des tables temporaires");
             RemplirTempPerfColl(ref strTraitTpc);
