@@ -88,8 +88,8 @@ namespace BillingDAO.TgiEtats
 			var recordsetClass = new ADODB.RecordsetClass();
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
 			{
-				text = "Select Distinct tolLibelleCollaborateurPrevu ";
-				text += "From TempObligationLegale";
+				text = "Select Distinct tolLibelleCollaborateurPrevu, IsNull(Col01.colCodeCollabo, TempObligationLegale.tolLibelleCollaborateurPrevu) As CodeCol01 ";
+				text += "From TempObligationLegale Left Join Collaborateurs As Col01 On (Col01.colNomCollabo = TempObligationLegale.tolLibelleCollaborateurPrevu)";
 				text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass, text, strObligLegalesArg.strArg);
 				if (recordsetClass.RecordCount > 0)
@@ -103,7 +103,7 @@ namespace BillingDAO.TgiEtats
 							flag = true;
 							break;
 						}
-						if (!bTesteCollaboAppartientEquipeRsp(ref strObligLegalesArg.strArg, ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
+						if (!bTesteCollaboAppartientEquipeRsp(ref strObligLegalesArg.strArg, ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "CodeCol01"), strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
 						{
 							// Deletes every temp row for this staff value still inside the
 							// caller's temp-table scope, so one failed team test drops all of that
@@ -544,7 +544,7 @@ namespace BillingDAO.TgiEtats
 						// Reads back the short label just stored in the destination row and
 						// appends the obligation number, so two obligations with the same short
 						// label still give distinct keys.
-						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleNoEnregOlg", Strings.Mid(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleSimplifieObligation"), 240) + Convert.ToString(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olgNoEnreg")));
+						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleNoEnregOlg", Strings.Mid(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolLibelleSimplifieObligation"), 1, 240) + Convert.ToString(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "olgNoEnreg")));
 						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoEnregOlg", strObligLegalesArg.rcdOrigTol, "olgNoEnreg");
 						if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strObligLegalesArg.rcdOrigTol, "libelleProduit"))) > 0)
 						{
