@@ -117,12 +117,15 @@ namespace BillingDAO.TgiEtats
                     // The running difference vlfEcart is not reset here, so the fiscal year and
                     // month columns get the difference accumulated since the last file change, not
                     // since the last year or month change.
-                    strTraitTglArg.strRuptTgl.vszCodeMillesime = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTglArg.rcdTsnADO, "tsnCodeMillesime");
                 }
                 if (bAnneeMois)
                 {
                     ModifEnregDansTsn02AnneeMois(ref strTraitTglArg);
                     strTraitTglArg.strRuptTgl.vszAnneeMois = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTglArg.rcdTsnADO, "tsnAnneeMois");
+                }
+                if (bMillesime)
+                {
+                    strTraitTglArg.strRuptTgl.vszCodeMillesime = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTglArg.rcdTsnADO, "tsnCodeMillesime");
                 }
             }
             catch (Exception exp)
