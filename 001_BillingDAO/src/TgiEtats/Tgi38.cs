@@ -14,6 +14,7 @@ namespace BillingDAO.TgiEtats
         private ArgumentsDAO ArgumentsDAO { get; set; }
         private ClassesDAO ClassesDAO { get; set; }
         private RenvQrySelectCtrl01 RenvQrySelectCtrl01 { get; set; }
+        private System.Collections.Generic.HashSet<string> hsCodeDossiersTlm = new System.Collections.Generic.HashSet<string>();
         #endregion
 
         #region === Constructeurs ===
@@ -189,11 +190,12 @@ namespace BillingDAO.TgiEtats
             }
 
 
-            // Both counters rise once for every row added, mission or plain file, so they end
-            // equal; RensFieldTlmNoCompte later copies them onto every row of this code
+            // The mission counter rises once for every row added, the file counter once per
+            // distinct file; RensFieldTlmNoCompte later copies them onto every row of this code
             // application as the mission and file totals.
             strTempsDuSiteArg.strRuptTempsDuSite.vlNbreMissions = strTempsDuSiteArg.strRuptTempsDuSite.vlNbreMissions + 1;
-            strTempsDuSiteArg.strRuptTempsDuSite.vlNbreDossiers = strTempsDuSiteArg.strRuptTempsDuSite.vlNbreDossiers + 1;
+            if (hsCodeDossiersTlm.Add(ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "dosCodeDossier"))))
+                strTempsDuSiteArg.strRuptTempsDuSite.vlNbreDossiers = strTempsDuSiteArg.strRuptTempsDuSite.vlNbreDossiers + 1;
 
             ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTempsDuSiteArg.strRcdDestTlm, strTempsDuSiteArg.strArg);
         }
@@ -232,6 +234,10 @@ namespace BillingDAO.TgiEtats
                 // Row numbers restart at 1 for each fill, since the rows of this code application
                 // were removed just before.
                 strTempsDuSiteArg.lNoEnregTlm = 0;
+                // The totals start at 0: a null total plus 1 would stay null.
+                strTempsDuSiteArg.strRuptTempsDuSite.vlNbreMissions = 0;
+                strTempsDuSiteArg.strRuptTempsDuSite.vlNbreDossiers = 0;
+                hsCodeDossiersTlm.Clear();
 
                 // The loop ends on the EOF flag, not on RecordCount, so rows skipped by the
                 // mission test still advance the cursor.
