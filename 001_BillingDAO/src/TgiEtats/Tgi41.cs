@@ -188,7 +188,7 @@ namespace BillingDAO.TgiEtats
                         // The ledger amount is debit minus credit, with a null on either side read
                         // as zero. A line with debit 120 and no credit gives 120, which can then
                         // match an invoice total of 120.
-                        strTempsDuSiteArg.strTotauxBalAgee.lfMontantComptableForTuo =
+                        strTempsDuSiteArg.strTotauxBalAgee.lfMontantComptableForTuo +=
                             this.ClassesDAO.CopyLibrary.lfNullZero(strTempsDuSiteArg.strLig.vlfLigDebit)
                             - this.ClassesDAO.CopyLibrary.lfNullZero(strTempsDuSiteArg.strLig.vlfLigCredit);
 
