@@ -278,14 +278,17 @@ namespace LanvaFen.Gui.ExceptionsLog {
         /// </summary>
         public void LoadFromXmlFile(string file) {
             Exceptions exs = (Exceptions) XmlHelper.Deserialize(file, typeof(Exceptions));
-            this.Coolid = exs.Coolid;
-            this.Site = exs.Site;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            XmlElement root = doc.DocumentElement;
+            this.Coolid = root.HasAttribute("Coolid") ? root.GetAttribute("Coolid") : null;
+            this.Site = root.HasAttribute("Site") ? root.GetAttribute("Site") : null;
             this.AddRange(exs);
         }
 
         /// <summary>
-        /// The file is written twice: first serialized, then reloaded so the Coolid attribute can
-        /// be appended to the root element and saved again.
+        /// The file is written twice: first serialized, then reloaded so the Coolid and Site
+        /// attributes can be appended to the root element and saved again.
         /// </summary>
         public void SaveAs(string file) {
             Console.WriteLine("Coolid : {0}", Coolid);
@@ -298,6 +301,12 @@ namespace LanvaFen.Gui.ExceptionsLog {
             XmlAttribute xa = doc.CreateAttribute("Coolid");
             xa.Value = Coolid;
             doc.DocumentElement.Attributes.Append(xa);
+
+            if (Site != null) {
+                XmlAttribute xs = doc.CreateAttribute("Site");
+                xs.Value = Site;
+                doc.DocumentElement.Attributes.Append(xs);
+            }
 
             doc.Save(file);
         }
