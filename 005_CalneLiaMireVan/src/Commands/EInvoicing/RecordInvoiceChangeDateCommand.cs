@@ -81,7 +81,10 @@ namespace CalneLia.MireVan.Commands.EInvoicing
             else if(firstOpenAccountingPeriod.Item1 != entryDate)
             {
                 //On met à jour l'écriture avec la nouvelle date
-                UpdateEntryDate(selectedCompany, entryDate, firstOpenAccountingPeriod.Item1);
+                if (!UpdateEntryDate(selectedCompany, entryDate, firstOpenAccountingPeriod.Item1))
+                {
+                    return;
+                }
                 //On modifie aussi la date de la facture
                 var invoiceEntity = invoicesService.InvoicesRepository.GetInvoiceById(this.view.CurrentInvoiceId);
                 // The invoice date is changed to match the entry so the two stay together.
@@ -164,14 +167,16 @@ namespace CalneLia.MireVan.Commands.EInvoicing
 
         /// <summary>
         /// Sets the current entry line to a new date, looking it up by its current date, then
-        /// refreshes the row in the view. Failures are only shown to the user, so the caller
-        /// carries on as if the update worked.
+        /// refreshes the row in the view. A failure is shown to the user and not thrown; the
+        /// result tells whether the entry itself was updated.
         /// </summary>
-        private void UpdateEntryDate(Company company, DateTime currentDate, DateTime newDate)
+        private bool UpdateEntryDate(Company company, DateTime currentDate, DateTime newDate)
         {
+            bool updated = false;
             try
             {
                 InvoiceEntry updatedInvoiceEntry = invoicesService.UpdateInvoiceEntryForCompany(company, this.view.CurrentInvoiceId, currentDate, this.view.CurrentEntryLineId, "Date", newDate);
+                updated = true;
                 var dataTable = this.mapper.CreateTable(new List<InvoiceEntry> { updatedInvoiceEntry }, new List<Company> { company });
                 this.view.UpdateEntry(this.view.CurrentRowIndex, this.view.CurrentInvoiceId, dataTable);
             }
@@ -179,6 +184,7 @@ namespace CalneLia.MireVan.Commands.EInvoicing
             {
                 this.dialogBoxService.NotifyUserUpdateEntryFailed();
             }
+            return updated;
         }
     }
 }
