@@ -48,6 +48,14 @@ namespace CalneLia.MireVan.Commands.Ged
       // instance is moved, so a cut pasted into its own parent keeps its name.
       if (!e.Copy)
       {
+        for (var p = TemplateItem; p != null; p = p.Parent)
+        {
+          if (p == sourceItem)
+          {
+            return;
+          }
+        }
+
         var previousParent = sourceItem.Parent;
         previousParent.Remove(sourceItem);
         EventAggregator.Instance.Publish(new GedTemplateItemDeletedMessage(sourceItem, previousParent));
