@@ -58,10 +58,12 @@ namespace CalneLia.MireVan.Commands.Ged
               }
             };
 
-            process.Start();
-            // Blocks until the print handler exits, so files print one after another. Any
-            // exception ends the loop, and the remaining items are not printed.
-            process.WaitForExit();
+            // When a new process is started, blocks until the print handler exits, so files print
+            // one after another. Any exception ends the loop, and the remaining items are not printed.
+            if (process.Start())
+            {
+              process.WaitForExit();
+            }
           }
           else
           {
