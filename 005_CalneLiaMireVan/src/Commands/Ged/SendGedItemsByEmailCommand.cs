@@ -179,12 +179,12 @@ namespace CalneLia.MireVan.Commands.Ged
 
             if (!string.Equals(Path.GetExtension(file), ".pdf", StringComparison.OrdinalIgnoreCase))
             {
-                // The temp name keeps only the base name, so two sources with the same base name
-                // (report.docx and report.xlsx) map to the same report.pdf, and the later
-                // conversion overwrites the earlier one.
+                // The temp name keeps the source extension, so two sources with the same base name
+                // (report.docx and report.xlsx) map to distinct report.docx.pdf and
+                // report.xlsx.pdf files.
                 var pdfFile = Path.Combine(
                     EnvironementHelper.NomRepertoireTemp(),
-                    $"{Path.GetFileNameWithoutExtension(file)}.pdf"
+                    $"{Path.GetFileName(file)}.pdf"
                 );
                 // A stale copy left by an earlier send is removed first so the conversion writes a
                 // fresh file.
