@@ -53,6 +53,8 @@ namespace CalneLia.MireVan.Forms.Archiving
 
         private bool ColumnsAreInCreation { get; set; }
 
+        private bool LastLoadFailed { get; set; }
+
         private TypeArchiving TypeArchiving { get; set; }
 
         private string PathFileNameTempTxt { get; set; }
@@ -205,10 +207,12 @@ namespace CalneLia.MireVan.Forms.Archiving
         public void AddRowsOnTableArchivageRestauration(ArchiveRestore typeRestorationArchivage)
         {
             StreamReader sr = null;
+            this.LastLoadFailed = false;
 
             try
             {
                 this.AddColumnsOnDataTableArchivageRestauration();
+                this.CompanyDataTable.Rows.Clear();
                 string typeLigneArchivageRestauration =
                     this.ArchivLibra.RenvTypeArchivageRestauration(typeRestorationArchivage);
                 // The log is read as ISO-8859-1. The writers use the same encoding, so accented
@@ -286,8 +290,8 @@ namespace CalneLia.MireVan.Forms.Archiving
                             myRow[collArchTypeArchivage] = oneRow.GetValue(i++);
                             myRow[collArchArchivageRestauration] = oneRow.GetValue(i++);
                             myRow[collArchDossierEntite] = oneRow.GetValue(i++);
-                            myRow[collArchCodeCollaboArchi] = oneRow.GetValue(i++);
-                            myRow[collArchPathRootArchivage] = oneRow.GetValue(i++);
+                            myRow[collArchCodeCollaboArchi] = oneRow.Length > i ? oneRow.GetValue(i++) : string.Empty;
+                            myRow[collArchPathRootArchivage] = oneRow.Length > i ? oneRow.GetValue(i++) : string.Empty;
                             // The display label joins name, group label, date, type and company
                             // code with " | ". For example, fields "Dupont", "Group A",
                             // "20240101", "T" and "C001" give "Dupont | Group A | 20240101 | T |
@@ -310,7 +314,8 @@ namespace CalneLia.MireVan.Forms.Archiving
             catch (Exception err)
             {
                 // Errors are logged and not rethrown. Callers get whatever rows were loaded before
-                // the failure.
+                // the failure; a missing log (or log folder) is an empty one, not a failure.
+                this.LastLoadFailed = !(err is FileNotFoundException || err is DirectoryNotFoundException);
                 this.ArchivLibra.LogError(err.Message, err.StackTrace, err.TargetSite, false);
             }
             finally
@@ -359,6 +364,11 @@ namespace CalneLia.MireVan.Forms.Archiving
                 // All operations are loaded so the maximum is taken over archive and restore
                 // entries alike.
                 this.AddRowsOnTableArchivageRestauration(ArchiveRestore.All);
+                if (this.LastLoadFailed)
+                {
+                    return false;
+                }
+
                 foreach (DataRow oneRow in this.CompanyDataTable.Rows)
                 {
                     // The line number is converted from text before comparing. A plain string
@@ -421,6 +431,13 @@ namespace CalneLia.MireVan.Forms.Archiving
                 // The temp file is opened in append mode with the same encoding as the log.
                 sr = new StreamWriter(this.RenvPathFileNameTempTxt(), true, Encoding.GetEncoding("iso-8859-1"));
                 this.AddRowsOnTableArchivageRestauration(ArchiveRestore.All);
+                if (this.LastLoadFailed)
+                {
+                    sr.Close();
+                    File.Delete(this.RenvPathFileNameTempTxt());
+                    return false;
+                }
+
                 foreach (DataRow oneRow in this.CompanyDataTable.Rows)
                 {
                     var oneLigneDoss = this.TransfererRowToStruLigneLogDossiersArchivesRestaures(oneRow);
