@@ -36,9 +36,10 @@ namespace CalneLia.MireVan.Forms.EInvoicing
                 eInvoicingCompany.Code = dossierEntity.Code;
                 eInvoicingCompany.Name = dossierEntity.Nom;
                 eInvoicingCompany.CorporateName = dossierEntity.DossierPermanent.Valeurs["raisonSociale"]?.ToString();
-                // Throws if the stored value is missing or not a well-formed GUID, since the
-                // null-conditional yields null here and the constructor rejects it.
-                eInvoicingCompany.InstitutionId = new System.Guid(dossierEntity.DossierPermanent.Valeurs["sGuid"]?.ToString());
+                // A missing or malformed stored value leaves the identifier empty.
+                System.Guid institutionId;
+                System.Guid.TryParse(dossierEntity.DossierPermanent.Valeurs["sGuid"]?.ToString(), out institutionId);
+                eInvoicingCompany.InstitutionId = institutionId;
                 eInvoicingCompany.Siren = dossierEntity.GetSiren();
                 eInvoicingCompany.Siret = dossierEntity.Siret();
                 listOfEInvoicingCompany.Add(eInvoicingCompany);
