@@ -337,10 +337,12 @@ namespace CalneLia.MireVan.Forms.EInvoicing
             {
                 foreach (DataGridViewRow row in this.invoicesGrid.SelectedRows)
                 {
+                    // The first column holds the invoice's institution id, not the company's code.
+                    var company = this._companies.FirstOrDefault(c => c.InstitutionId.ToString() == row.Cells[0].Value?.ToString());
                     var selectedCompanie = new EInvoicingCompany()
                     {
-                        Code = row.Cells[0].Value?.ToString(),
-                        Name = row.Cells[1].Value?.ToString(),
+                        Code = company?.Code,
+                        Name = company?.Name,
                     };
 
                     this._selectedCompanies.Add(selectedCompanie);
