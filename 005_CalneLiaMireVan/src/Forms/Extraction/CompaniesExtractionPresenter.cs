@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using CalneLia.Core.Log;
 using CalneLia.MireVan.Forms.Archiving;
@@ -215,7 +216,7 @@ namespace CalneLia.MireVan.Forms.Extraction
                     extract.ExtractedBy = dossierExtrait.Fichiers[0].Collaborateur;
                     // The date must match "dd/MM/yy-HH:mm:ss", e.g. "05/03/24-14:30:00"; any other
                     // format throws FormatException, which LoadData does not catch.
-                    extract.ExtractionDate = DateTime.ParseExact(dossierExtrait.Fichiers[0].DateExtraction, "dd/MM/yy-HH:mm:ss", null);
+                    extract.ExtractionDate = DateTime.ParseExact(dossierExtrait.Fichiers[0].DateExtraction, "dd/MM/yy-HH:mm:ss", CultureInfo.InvariantCulture);
 
                     EntitiesDisplayed.Add(extract);
                     // Adding a code that is already present throws; FillDatasCompanyFromDP
