@@ -906,7 +906,12 @@ namespace CalneLia.MireVan.Forms.Extraction
                 FormOrigin.GetLblWarning().Text = string.Empty;
                 RefreshControls(RefreshListBoxMessages.RefreshListBoxMessagesOk);
                 // For this stage UserState is the summary string built by GoExtrairePortable.
-                CoalaCommonDialog.MessageInfo_((string)e.UserState, "Extraction");
+                var infoEnd = (string)e.UserState;
+                if (NbErrorsExtractionReintegration > 0)
+                {
+                    infoEnd = @"Des erreurs se sont produites. Merci de consulter le rapport d'extraction.";
+                }
+                CoalaCommonDialog.MessageInfo_(infoEnd, "Extraction");
             }
         }
 
@@ -915,6 +920,12 @@ namespace CalneLia.MireVan.Forms.Extraction
         /// </summary>
         private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ProgressTimer.Stop();
+                FormOrigin.GetToolStripProgressBar1().Visible = false;
+                CoalaCommonDialog.MessageInfo_(@"Erreur: ExtractionRun - " + e.Error.Message);
+            }
             RunWorkerCompleted();
         }
 
@@ -962,8 +973,8 @@ namespace CalneLia.MireVan.Forms.Extraction
 
             worker.ReportProgress(((int)ExtractionState.EndSynchroDatabase), null);
 
-            // Read after all dossiers have been reported. The summary therefore reflects every
-            // error counted so far.
+            // The UI thread may not have counted the reported errors yet; the End handler checks
+            // the count again before showing the summary.
             if (NbErrorsExtractionReintegration > 0)
             {
                 infoEnd = @"Des erreurs se sont produites. Merci de consulter le rapport d'extraction.";
@@ -1076,7 +1087,7 @@ namespace CalneLia.MireVan.Forms.Extraction
             catch (Exception e)
             {
                 var message = @"Problème de mise à jour Sql " + e.Message;
-                AddMessageInListBoxMessages("Extraction", message, true, true, RefreshListBoxMessages.RefreshListBoxMessagesOk);
+                FormOrigin.GetListBoxMessages().Invoke((MethodInvoker)(() => AddMessageInListBoxMessages("Extraction", message, true, true, RefreshListBoxMessages.RefreshListBoxMessagesOk)));
             }
         }
 
@@ -1239,7 +1250,7 @@ namespace CalneLia.MireVan.Forms.Extraction
             catch (Exception ex)
             {
                 var message = @"SynchroGiTempsPortableServeur " + ex.Message;
-                AddMessageInListBoxMessages(@"Réintégration", message, false, true, RefreshListBoxMessages.RefreshListBoxMessagesOk);
+                FormOrigin.GetListBoxMessages().Invoke((MethodInvoker)(() => AddMessageInListBoxMessages(@"Réintégration", message, false, true, RefreshListBoxMessages.RefreshListBoxMessagesOk)));
             }
         }
         
@@ -1258,7 +1269,8 @@ namespace CalneLia.MireVan.Forms.Extraction
             SynchroGiTempsPortableServeur();
             
             // REINTEGRATION_END is reported before the error count is checked. Its handler may end
-            // the process, and the summary that follows is shown only if it does not.
+            // the process, and the summary that follows is shown only if it does not. The UI thread
+            // may not have counted the reported errors yet; the END_END handler checks again.
             worker.ReportProgress(((int)ReintegrationState.REINTEGRATION_END), infoEnd);
             
             if (NbErrorsExtractionReintegration > 0)
@@ -1298,7 +1310,7 @@ namespace CalneLia.MireVan.Forms.Extraction
             catch (Exception e)
             {
                 var message = @"Problème de mise à jour Sql " + e.Message;
-                AddMessageInListBoxMessages("Réintégration", message, true, true, RefreshListBoxMessages.RefreshListBoxMessagesOk);
+                FormOrigin.GetListBoxMessages().Invoke((MethodInvoker)(() => AddMessageInListBoxMessages("Réintégration", message, true, true, RefreshListBoxMessages.RefreshListBoxMessagesOk)));
             }
         }
 
@@ -1578,8 +1590,14 @@ namespace CalneLia.MireVan.Forms.Extraction
                 AddMessageInListBoxMessages("Fin", @"Réintégration terminée", false, false, RefreshListBoxMessages.RefreshListBoxMessagesNotOk);
                 FormOrigin.GetLblWarning().Text = string.Empty;
                 RefreshControls(RefreshListBoxMessages.RefreshListBoxMessagesOk);
-                // UserState here is the summary string, already updated with the error count.
-                CoalaCommonDialog.MessageInfo_((string)e.UserState, "Réintégration");
+                // UserState here is the summary string; the error count is checked again here, on
+                // the UI thread that counts the errors.
+                var infoEnd = (string)e.UserState;
+                if (NbErrorsExtractionReintegration > 0)
+                {
+                    infoEnd = @"Des erreurs se sont produites. Merci de consulter le rapport d'extraction.";
+                }
+                CoalaCommonDialog.MessageInfo_(infoEnd, "Réintégration");
             }
         }
 
@@ -1588,6 +1606,12 @@ namespace CalneLia.MireVan.Forms.Extraction
         /// </summary>
         private void BackgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ProgressTimer.Stop();
+                FormOrigin.GetToolStripProgressBar1().Visible = false;
+                CoalaCommonDialog.MessageInfo_(@"Erreur: ReintegrationRun - " + e.Error.Message);
+            }
             RunWorkerCompleted();
         }
 
