@@ -215,8 +215,8 @@ public class GedDragDropTreeView
     private bool TestReadOnlyGedItemOrig(GedItem GedItemOrig)
     {
         var retour = true;
-        // Only applies to a move, and only while no check pass is set.
-        if ((GedDestOrigReadOnly == GedDestOrigReadOnly.None) && (DragEventArgs.Effect == DragDropEffects.Move))
+        // Only applies to a move, and only during the origin check pass.
+        if ((GedDestOrigReadOnly == GedDestOrigReadOnly.ReadOnlyOrigine) && (DragEventArgs.Effect == DragDropEffects.Move))
         {
             GedLibrary.GedMessTestReadOnlyBeginningMess   = "La copie de fichiers ne peut se faire : ";
             GedLibrary.GedMessTestReadOnlyTermDescrForItem = "origine";
@@ -270,7 +270,7 @@ public class GedDragDropTreeView
         {
             // Loads a clone so the item attached to the tree node is not changed while the checks
             // run.
-            ItemTargetDirectoryLoaded = Presenter.GedService.InitializeItem((GedItem)ItemTargetDirectory.Clone(), GedLoadItemUpdate.ItemValues, GedTreeRecurse.NoSubTree);
+            ItemTargetDirectoryLoaded = Presenter.GedService.InitializeItem((GedItem)ItemTargetDirectory.Clone(), GedLoadItemUpdate.ItemValues, GedTreeRecurse.SubTree);
         }
 
         return WalkDirectoryTreeDestination(ItemTargetDirectoryLoaded, filePathDestination);
@@ -314,7 +314,7 @@ public class GedDragDropTreeView
                 // A folder that already exists at the destination is merged, so its children are
                 // checked one by one against that folder.
                 retour = CountOverwriteFileCopySubItems(directoryName, GedItemOrig);
-                if (GedDestOrigReadOnly == GedDestOrigReadOnly.ReadOnlyDestination)
+                if (retour && GedDestOrigReadOnly == GedDestOrigReadOnly.ReadOnlyDestination)
                 {
                     GedLibrary.GedMessTestReadOnlyBeginningMess = "La copie de fichiers ne peut se faire : ";
                     GedLibrary.GedMessTestReadOnlyTermDescrForItem = "destination";
@@ -400,7 +400,7 @@ public class GedDragDropTreeView
             var GedItemOrig = GedDatasToDrag.ItemsDragged[indice];
 
             // Tester si l'élément d'origine et ses sous-répertoires sont modifiables lorsqu'il est déplacé
-            if ((GedDestOrigReadOnly == GedDestOrigReadOnly.None) && (DragEventArgs.Effect == DragDropEffects.Move))
+            if ((GedDestOrigReadOnly == GedDestOrigReadOnly.ReadOnlyOrigine) && (DragEventArgs.Effect == DragDropEffects.Move))
             {
                 GedLibrary.GedMessTestReadOnlyBeginningMess   = "La copie de fichiers ne peut se faire : ";
                 GedLibrary.GedMessTestReadOnlyTermDescrForItem = "origine";
@@ -523,9 +523,9 @@ public class GedDragDropTreeView
                     boolPasBesoinTransfer = CanDirectoryOriginSupplyFilesAndBeMoved();
                 }
 
-                // First pass with ReadOnlyOrigine only runs the per-item checks; the origin
-                // read-only test inside TestReadOnlyGedItemOrig runs only while the mode is None,
-                // so it is skipped from here on.
+                // First pass with ReadOnlyOrigine runs the per-item checks and the origin
+                // read-only tests, which run only while the mode is ReadOnlyOrigine,
+                // so they are skipped from here on.
                 if (boolPasBesoinTransfer)
                 {
                     GedDestOrigReadOnly = GedDestOrigReadOnly.ReadOnlyOrigine;
