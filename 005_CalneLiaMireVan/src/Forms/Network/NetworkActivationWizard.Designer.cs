@@ -51,6 +51,8 @@ namespace CalneLia.MireVan.Forms.Network
                 HelpVisible = false
             };
 
+            this.welcomePage.NextPage = businessPage;
+
             this.thanksPage = new WizardThanksPage
             {
                 Title = rm.GetString("ThanksPageTitle"),
