@@ -591,6 +591,8 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
         HelpVisible = true,
         HelpEnabled = true
       };
+      this.informationPage.NextPage = this.checkUsersPage;
+      this.checkUsersPage.NextPage = this.confirmPage;
       // The pages are created above before these initializers, because they add controls to them.
       this.InitializeInformationPage();
       this.InitializeCheckUsersPage(this.designMode);
