@@ -704,11 +704,11 @@ namespace CalneLia.MireVan.Legacy.PortableMode
             Log(@"Temps de copie du dossier " + dossier.Code + " : " + ((double)copier.ElapsedMilliseconds / (double)1000).ToString() + " ; nombre de fichiers copiés : " + copier.NumberOfCopiedFiles);
 
             copier = null;
-            // A fatal copy error releases the dossier lock under the central name. The lock itself
-            // was taken under the local alias.
+            // A fatal copy error releases the dossier lock under the local alias it was taken
+            // under.
             if (report.ErrorList.Exists(e => e.Fatal))
             {
-                KernelLocker.Unlock_for_(repertoireDossierServeur, nomCentralConnecte);
+                KernelLocker.Unlock_for_(repertoireDossierServeur, nomLocalConnecte);
                 return report;
             }
 
@@ -3029,11 +3029,10 @@ namespace CalneLia.MireVan.Legacy.PortableMode
                 {
                     string shortName = pathParts[pathParts.Length - 1];
 
-                    // Unlike the list in DossiersExtraits(), this one has no case for gestion. A
-                    // record ending in gestion therefore falls to the default branch here and is
-                    // treated as a whole-dossier extraction named gestion.
+                    // Same list as in DossiersExtraits(), including gestion.
                     switch (shortName)
                     {
+                        case "gestion":
                         case "budget":
                         case "compta":
                         case "conseil":
