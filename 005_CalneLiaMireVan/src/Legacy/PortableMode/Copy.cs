@@ -269,7 +269,21 @@ public class Copy {
 					FileInfoFactory.GetFileInfo(Path.Combine(
 						destinationPath,
 						fileInfo.Name));
-				if (validateSourceFile(fileInfo)) {
+				if (xFileInfo.Exists) {
+					try {
+						if (validateFilePair(fileInfo, xFileInfo)) {
+							filesToCopy.Add(new
+									KeyValuePair<XFileInfo, XFileInfo>(fileInfo,
+									xFileInfo));
+						}
+					} catch (Exception) {
+						copyReport.ErrorList.Add(new
+								CopyError(fileInfo,
+									xFileInfo,
+									copyErrorLevel(fileInfo,
+										xFileInfo)));
+					}
+				} else if (validateSourceFile(fileInfo)) {
 					filesToCopy.Add(new
 							KeyValuePair<XFileInfo, XFileInfo>(fileInfo,
 							xFileInfo));
