@@ -14,7 +14,7 @@ namespace CalneLia.MireVan.Legacy.PortableMode
         /// Attributes values come from the framework's cached snapshot.
         /// </summary>
         private DirectoryInfo directoryInfo;
-        private FileAttributes savedFileAttributes;
+        private FileAttributes savedFileAttributes = unchecked((FileAttributes)0xFFFFFFFF);
 
         public override string FullPath { get { return directoryInfo.FullName; } }
 
