@@ -98,9 +98,14 @@ namespace CalneLia.MireVan.Legacy.PortableMode
 
         public override System.IO.Stream GetInputStream() { return fileInfo.OpenRead(); }
         /// <summary>
-        /// OpenWrite does not truncate: writing a shorter content over a longer file leaves the old
-        /// tail bytes in place.
+        /// The stream is cut to zero length, so writing a shorter content over a longer file leaves
+        /// no old tail bytes (FileMode.Create would refuse a hidden file).
         /// </summary>
-        public override System.IO.Stream GetOutputStream() { return fileInfo.OpenWrite(); }
+        public override System.IO.Stream GetOutputStream()
+        {
+            System.IO.Stream stream = fileInfo.OpenWrite();
+            stream.SetLength(0);
+            return stream;
+        }
     }
 }
