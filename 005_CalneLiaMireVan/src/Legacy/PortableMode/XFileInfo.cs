@@ -36,8 +36,8 @@ namespace CalneLia.MireVan.Legacy.PortableMode
         /// </summary>
         public bool CopyTo(XFileInfo destinationFile)
         {
-            // Creates this file's own parent, not the destination's parent, before delegating.
-            if (!GetParent().Create())
+            // Creates the destination's parent before delegating.
+            if (!destinationFile.GetParent().Create())
                 return false;
 
             // The result depends on the concrete subclass; LocalFileInfo does a direct file copy
@@ -82,14 +82,14 @@ namespace CalneLia.MireVan.Legacy.PortableMode
             }
 
             int nbBytes;
-            // The loop continues while every read fills the buffer; the first shorter read is
+            // The loop continues while a read returns data; a read of zero bytes is
             // treated as the end of the data. Example: 600000 bytes gives one full 524288-byte
-            // write, then a final write of 75712.
-            while ((nbBytes = streamSource.Read(bufferOctets, 0, bufferOctets.Length)) == bufferOctets.Length)
+            // write, then a write of 75712.
+            while ((nbBytes = streamSource.Read(bufferOctets, 0, bufferOctets.Length)) > 0)
             {
                 streamDestination.Write(bufferOctets, 0, nbBytes);
             }
-            // Writes the last partial block; when nbBytes is zero this writes nothing.
+            // nbBytes is zero here, so this writes nothing.
             streamDestination.Write(bufferOctets, 0, nbBytes);
 
             streamSource.Close();
