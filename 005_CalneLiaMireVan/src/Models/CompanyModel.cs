@@ -391,11 +391,12 @@ namespace CalneLia.MireVan.Models
     {
       bool flag = true;
       List<EInvoicingCompany> modelEntities = new List<EInvoicingCompany>();
-      // Only Customer loads cabinets and continues. AccountingFirm and any other value end the
-      // method without opening a form.
+      // Customer and AccountingFirm load cabinets and continue. Any other value ends the method
+      // without opening a form.
       switch (customAcc)
       {
         case CustomerOrAccountingFirm.Customer:
+        case CustomerOrAccountingFirm.AccountingFirm:
           modelEntities = this.GetListCabinets();
           // When the user has accounting rights on no cabinet, an information message is shown and
           // nothing opens.
@@ -1252,10 +1253,9 @@ namespace CalneLia.MireVan.Models
           commandFor.BackColor = new Color?(company.HasFacturation ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = (Action) (() => this.OpenFactEntity(company));
           commandFor.Tips = s;
-          // These flags are the reverse of the other tiles, because this tile is built only when
-          // isCompany is false.
-          commandFor.isForCompany = !isCompany;
-          commandFor.isForEntity = isCompany;
+          // This tile is built only when isCompany is false, so it is flagged for entities.
+          commandFor.isForCompany = isCompany;
+          commandFor.isForEntity = !isCompany;
         }
         if (this.RightsManagementService.HasCompanyGedRight())
         {
@@ -1407,9 +1407,9 @@ namespace CalneLia.MireVan.Models
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
-        // This condition reads SqlServerConfig.Server without the null-conditional used elsewhere
+        // This condition reads SqlServerConfig?.Server with the null-conditional used elsewhere
         // in this method.
-        if (isCompany && !flag1 && this.RightsManagementService.HasCompanyFinancialOutstandingRight() && !Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().Database.IsLocal && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig.Server))
+        if (isCompany && !flag1 && this.RightsManagementService.HasCompanyFinancialOutstandingRight() && !Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().Database.IsLocal && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
         {
           string s = "Encours financier";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2020, s);
@@ -1786,11 +1786,14 @@ namespace CalneLia.MireVan.Models
     /// </summary>
     private void bgw_DoWork(object sender, DoWorkEventArgs e)
     {
-      if (this.CurrentCompany == null)
-        this.RefreshModelFor(CompanyModel.CurrentEntity, !CompanyModel.CurrentEntity.isEntity);
-      if (CompanyModel.CurrentEntity != null)
-        return;
-      this.RefreshModelFor(this.CurrentCompany, !this.CurrentCompany.isEntity);
+      ((Control) App.Instance.MainForm).Invoke((Action) (() =>
+      {
+        if (this.CurrentCompany == null)
+          this.RefreshModelFor(CompanyModel.CurrentEntity, !CompanyModel.CurrentEntity.isEntity);
+        if (CompanyModel.CurrentEntity != null)
+          return;
+        this.RefreshModelFor(this.CurrentCompany, !this.CurrentCompany.isEntity);
+      }));
     }
 
     private void bgw_RunWorkerAccountsCompleted(
