@@ -60,7 +60,7 @@ namespace CalneLia.MireVan.Models
                 }
                 catch (Exception exception)
                 {
-                    CoalaCommonDialog.MessageStop_(exception.InnerException.Message, "Erreur", null);
+                    CoalaCommonDialog.MessageStop_((exception.InnerException ?? exception).Message, "Erreur", null);
                 }
             }, null);
 
