@@ -81,11 +81,10 @@ namespace CalneLia.MireVan.Models
             try
             {
                 // The existing file is copied to ".old" before deletion so a copy survives if the
-                // write fails. File.Copy throws if a ".old" is left over from an earlier failed
-                // save, and the catch then skips the whole save.
+                // write fails. A ".old" left over from an earlier failed save is overwritten.
                 if (File.Exists(userfilePath))
                 {
-                    File.Copy(userfilePath, userfilePath + ".old");
+                    File.Copy(userfilePath, userfilePath + ".old", true);
                 }
                 File.Delete(userfilePath);
                 string parameterJson = JsonConvert.SerializeObject(this.dicoOngletsApplis, Formatting.Indented);
