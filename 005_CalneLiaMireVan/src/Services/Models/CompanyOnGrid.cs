@@ -587,9 +587,9 @@ namespace CalneLia.MireVan.Services.Models
             var rect = new RectangleF(new PointF(x, e.CellBounds.Top + 2), new SizeF(14f, 14f));
             using (var brush = new SolidBrush(sageColor.ToColor()))
             using (var drawFormat = new StringFormat())
+            using (var drawingFont = new Font(e.CellStyle.Font, FontStyle.Bold))
             {
-                // The bold font is not disposed here.
-                var drawingFont = new Font(e.CellStyle.Font, FontStyle.Bold);
+                // The bold font is disposed with the brush and format.
                 drawFormat.Alignment = StringAlignment.Center;
                 drawFormat.LineAlignment = StringAlignment.Center;
                 float tx = rect.X + rect.Width / 2f;
