@@ -252,7 +252,7 @@ namespace CalneLia.BillingCore.Database
             {
                 szFichierAncienne = CopyLibrary.szRajouteAntiBarre(szTravail3) + szTravail;
             }
-            else if (szTravail4.ToLower() == szTravail3.ToLower())
+            else if (CopyLibrary.szRajouteAntiBarre(szTravail4).ToLower() == CopyLibrary.szRajouteAntiBarre(szTravail3).ToLower())
             {
                 szFichierAncienne = CopyLibrary.szRajouteAntiBarre(szTravail3) + szTravail;
             }
