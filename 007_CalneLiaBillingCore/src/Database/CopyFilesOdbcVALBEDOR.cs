@@ -173,29 +173,29 @@ namespace CalneLia.BillingCore.Database
                         // The dates are kept in a local list that is swapped in step with the
                         // names, so only the names, in date order, leave this method.
                         listDatesModif.Add(fi.LastWriteTime);
+                        int nameOffset = strListFilesArg.szTabNameFile.Count - listDatesModif.Count;
 
                         // Each new file is bubbled into place right after it is appended, so the
                         // list stays in ascending order of LastWriteTime after every file. The
-                        // pass also covers entries already in the structure before this call, so
-                        // those are re-sorted together with the new ones.
+                        // pass covers only the entries added by this call; entries already in the
+                        // structure before this call keep their place.
                         do
                         {
                             swapped = false;
-                            // The loop relies on lNbreFiles matching the number of entries in
-                            // szTabNameFile and in listDatesModif. With one entry or none it does
-                            // nothing.
-                            for (index = 0; index < strListFilesArg.lNbreFiles && strListFilesArg.lNbreFiles > 1; index++)
+                            // The loop walks the entries of listDatesModif and the matching names
+                            // at the end of szTabNameFile. With one entry or none it does nothing.
+                            for (index = 0; index < listDatesModif.Count && listDatesModif.Count > 1; index++)
                             {
                                 int nextIndex = index + 1;
                                 // Only a strictly later date moves an entry down, so files with
                                 // equal dates keep the order in which GetFiles returned them.
-                                if (nextIndex < strListFilesArg.lNbreFiles && listDatesModif[index] > listDatesModif[nextIndex])
+                                if (nextIndex < listDatesModif.Count && listDatesModif[index] > listDatesModif[nextIndex])
                                 {
-                                    nameTmp = strListFilesArg.szTabNameFile[index];
+                                    nameTmp = strListFilesArg.szTabNameFile[nameOffset + index];
                                     dateTmp = listDatesModif[index];
-                                    strListFilesArg.szTabNameFile[index] = strListFilesArg.szTabNameFile[index + 1];
+                                    strListFilesArg.szTabNameFile[nameOffset + index] = strListFilesArg.szTabNameFile[nameOffset + index + 1];
                                     listDatesModif[index] = listDatesModif[index + 1];
-                                    strListFilesArg.szTabNameFile[index + 1] = nameTmp;
+                                    strListFilesArg.szTabNameFile[nameOffset + index + 1] = nameTmp;
                                     listDatesModif[index + 1] = dateTmp;
                                     swapped = true;
                                 }
