@@ -48,11 +48,11 @@ namespace Tests.BillingCore
             Assert.Equal("FR", ini.IniReadValue("GI", "PAYS"));
             Assert.Equal("dflt", ini.IniReadValue("GI", "Missing", " dflt"));
 
-            // A missing file is never created by a write, and reads as empty, not as the default.
+            // A missing file is never created by a write, and reads as the default.
             IniFileCore missing = new IniFileCore(path + ".none");
             missing.IniWriteValue("GI", "X", "1");
             Assert.False(File.Exists(path + ".none"));
-            Assert.Equal(string.Empty, missing.IniReadValue("GI", "X", "dflt"));
+            Assert.Equal("dflt", missing.IniReadValue("GI", "X", "dflt"));
             Assert.NotNull(missing.ExceptionCopyMessage);
         }
     }

@@ -84,7 +84,8 @@ namespace CalneLia.BillingCore.Database
                 }
                 else
                 {
-                    // A missing file returns "", not defaultValue.
+                    // A missing file returns defaultValue.
+                    temp.Append(defaultValue);
                     ExceptionCopyMessage = "File '" + Path + "' does not exists";
                 }
             }
