@@ -325,7 +325,7 @@ namespace CalneLia.BillingCore.FileCopier
                     directoryName = f.FullName.Replace(DirectoryOrigin, string.Empty).TrimStart(System.IO.Path.DirectorySeparatorChar).ToLower();
 
                     // Copy files trom file_filter.txt (file in a directory).
-                    if (DicoFilesToCopyFilter.Count > 0)
+                    if (result == true && DicoFilesToCopyFilter.Count > 0)
                     {
                         messageError = "FilesToCopy";
                         result = DicoFilesToCopyFilter.TryGetValue(directoryName, out string value);
