@@ -443,7 +443,7 @@ namespace CalneLia.BillingCore.FileCopier
 
                     foreach (string szItemSplit in lszItemSplit)
                     {
-                        if (szItemSplit.ToLower().StartsWith("Password".ToLower()))
+                        if (szItemSplit.Trim().ToLower().StartsWith("Password".ToLower()) || szItemSplit.Trim().ToLower().StartsWith("pwd"))
                             szRenvOK = szRenvOK + "Password=?";
                         else
                             szRenvOK = szRenvOK + szItemSplit;
@@ -1040,7 +1040,7 @@ namespace CalneLia.BillingCore.FileCopier
                 Int32 iJour01 = System.Convert.ToInt32(this.DatePart("d", vDateFinArg));
                 Int32 iMois01 = System.Convert.ToInt32(this.DatePart("m", vDateFinArg));
                 Int32 iAnnee01 = System.Convert.ToInt32(this.DatePart("yyyy", vDateFinArg));
-                dtRenvDate = this.vRechDateFinMois(new DateTime(iAnnee01 - 1, iMois01, iJour01));
+                dtRenvDate = this.vRechDateFinMois(new DateTime(iAnnee01 - 1, iMois01, Math.Min(iJour01, DateTime.DaysInMonth(iAnnee01 - 1, iMois01))));
 
                 if (iCompDate(this.vRechDateFinMois(vDateFinArg), vDateFinArg) == 0)
                     dtRenvDate = this.vRechDateFinMois(dtRenvDate);
@@ -1058,7 +1058,7 @@ namespace CalneLia.BillingCore.FileCopier
                 Int32 iJour01 = System.Convert.ToInt32(this.DatePart("d", vDateFinArg));
                 Int32 iMois01 = System.Convert.ToInt32(this.DatePart("m", vDateFinArg));
                 Int32 iAnnee01 = System.Convert.ToInt32(this.DatePart("yyyy", vDateFinArg));
-                dtRenvDate = new DateTime(iAnnee01 - 1, iMois01, iJour01);
+                dtRenvDate = new DateTime(iAnnee01 - 1, iMois01, Math.Min(iJour01, DateTime.DaysInMonth(iAnnee01 - 1, iMois01)));
             }
             else
                 dtRenvDate = null;
@@ -1887,7 +1887,7 @@ namespace CalneLia.BillingCore.FileCopier
             //Conversion en string de la chaîne
             //et replace les "," par les "."
             string szChaineFormatDouble = this.vszRenvoieVariantChaine(szChaineArg, false);
-            return this.vlfRenvoieDoubleWithString(this.vszFormateNombreWithSeparateurDecimal(szChaineFormatDouble), true, false);
+            return this.vlfRenvoieDoubleWithString(this.vszFormateNombreWithSeparateurDecimal(szChaineFormatDouble), bNullArg, bZeroArg);
         }
 
         /// <summary>
