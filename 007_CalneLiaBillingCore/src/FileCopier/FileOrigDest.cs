@@ -180,7 +180,7 @@ namespace CalneLia.BillingCore.FileCopier
                 // En fonction du flag pour remettre en readonly a false ou non, on rend le fichier no readonly
                 if (this.EnumSetReadOnlyFalse == EnumSetReadOnlyFalse.True && File.Exists(this.PathFileNameDestination))
                 {
-                    if (!this.SetFileReadOnlyFalseFileCopyArchiving(this.FileOrigin))
+                    if (!this.SetFileReadOnlyFalseFileCopyArchiving(new FileInfo(this.PathFileNameDestination)))
                     {
                         result = false;
                     }
