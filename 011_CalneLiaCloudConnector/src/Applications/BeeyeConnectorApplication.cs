@@ -163,28 +163,35 @@ namespace CalneLia.CloudConnector.Applications
         /// </summary>
         private async void PublishOneCompanyEntity(IContext context)
         {
-            Logger.Debug("Publish", () => new
+            try
             {
-                this.ApplicationId
-            });
+                Logger.Debug("Publish", () => new
+                {
+                    this.ApplicationId
+                });
 
-            using (var memoryStream = new MemoryStream())
+                using (var memoryStream = new MemoryStream())
+                {
+                    IPayLoadInfoValue result = Generator.Generate(context, memoryStream);
+                    // Flushes unless the generator reports that it has already flushed the stream.
+                    if (result == null || (result != null && !result.IsMemoryStreamFlushed ))
+                    {
+                        //flush is needed for CsvHelper which might not flush the memory stream
+                        memoryStream.Flush();
+                    }
+
+                    if (result != null)
+                    {
+                        byte[] data = memoryStream.ToArray();
+
+                        await this.PublishDataAsync(context, result.PayloadInfo.Name, data, result.PayloadInfo.ContentType)
+                            .ConfigureAwait(false);
+                    }
+                }
+            }
+            catch (Exception ex)
             {
-                IPayLoadInfoValue result = Generator.Generate(context, memoryStream);
-                // Flushes unless the generator reports that it has already flushed the stream.
-                if (result == null || (result != null && !result.IsMemoryStreamFlushed ))
-                {
-                    //flush is needed for CsvHelper which might not flush the memory stream
-                    memoryStream.Flush();
-                }
-
-                if (result != null)
-                {
-                    byte[] data = memoryStream.ToArray();
-
-                    await this.PublishDataAsync(context, result.PayloadInfo.Name, data, result.PayloadInfo.ContentType)
-                        .ConfigureAwait(false);
-                }
+                Logger.Error("Publish failed", ex);
             }
         }
 
