@@ -128,7 +128,6 @@ namespace CalneLia.CloudConnector.Applications
             // Keyed by absolute path so each accounting period is set up once per run and reset
             // once in the finally block.
             Dictionary<string, ExerciceComptable> dicoPeriods = new Dictionary<string, ExerciceComptable>();
-            this.synchroMode = true;
             this.Logger.Debug("Inject", () => new { });
             IContext context = this.ContextGetter?.Invoke();
             if (context == null)
@@ -136,6 +135,7 @@ namespace CalneLia.CloudConnector.Applications
                 throw new ArgumentNullException("context", "Context can not be defined");
             }
 
+            this.synchroMode = true;
             Model.Channel channel = new Model.Channel()
             {
                 ApplicationId = this.ApplicationId,
@@ -320,10 +320,9 @@ namespace CalneLia.CloudConnector.Applications
         protected abstract FindContextResult GetContext(IContext context, BatchMetadata batchMetaData);
 
         /// <summary>
-        /// async void: callers cannot await it and exceptions raised after the first await are not
-        /// observed by them.
+        /// Callers await it, so exceptions raised while generating or publishing reach them.
         /// </summary>
-        private async void MultiPublishOneCompanyEntity(IContext context)
+        private async Task MultiPublishOneCompanyEntity(IContext context)
         {
             this.Logger.Debug("PublishAll", () => new { });
             var payloadInfoToPublish = this.Generator.GenerateAll(context, true);
@@ -386,8 +385,7 @@ namespace CalneLia.CloudConnector.Applications
         }
 
         /// <summary>
-        /// Returns as soon as the multi-publish is started, because MultiPublishOneCompanyEntity is
-        /// async void.
+        /// Returns once the multi-publish has completed.
         /// </summary>
         protected async Task ResyncAsync()
         {
@@ -398,7 +396,7 @@ namespace CalneLia.CloudConnector.Applications
                 throw new ArgumentNullException("context", "Context can not be defined");
             }
 
-            MultiPublishOneCompanyEntity(context);
+            await MultiPublishOneCompanyEntity(context).ConfigureAwait(false);
         }
         /// <summary>
         /// Publishes every payload synchronously despite the Task return type.
