@@ -72,15 +72,20 @@ namespace CalneLia.CloudConnector.Applications
 		}
 
 		/// <summary>
-		/// The waiting dialog is closed only if PublishAsync returns normally; an exception leaves
-		/// it open.
+		/// The waiting dialog is closed whether PublishAsync returns normally or throws.
 		/// </summary>
 		private async Task PublishFromUiAsync(string editorName)
 		{
 			var view = GetView(editorName);
 			view.ShowWaitingDialog("Publication des données\nVeuillez patienter...");
-			await PublishAsync();
-			view.CloseWaitingDialog();
+			try
+			{
+				await PublishAsync();
+			}
+			finally
+			{
+				view.CloseWaitingDialog();
+			}
 		}
 
 		public override async Task PublishAsync()
@@ -129,8 +134,8 @@ namespace CalneLia.CloudConnector.Applications
 					// IndiceInLstEntities, so these two fields must be set before each call.
 					while (allEntitiesPublished == false)
 					{
-						// PublishOneCompanyEntity is async void and is not awaited, so the entity
-						// state may change before an earlier call reads it.
+						// PublishOneCompanyEntity runs to completion before the entity state
+						// changes, and its exceptions reach this method.
 						PublishOneCompanyEntity(context);
 
 						if(invoicingEntity.InvoicingEntityEnum == InvoicingEntityEnum.Current)
@@ -176,7 +181,7 @@ namespace CalneLia.CloudConnector.Applications
 		/// Generates one payload into a memory stream and publishes it; when the generator returns
 		/// null, nothing is published.
 		/// </summary>
-		private async void PublishOneCompanyEntity(IContext context)
+		private void PublishOneCompanyEntity(IContext context)
 		{
 			Logger.Debug("Publish", () => new { });
 
@@ -192,7 +197,7 @@ namespace CalneLia.CloudConnector.Applications
 				if (payLoad != null)
 				{
 					var data = stream.ToArray();
-					await PublishDataAsync(context, payLoad.PayloadInfo.Name, data, payLoad.PayloadInfo.ContentType).ConfigureAwait(false);
+					PublishDataAsync(context, payLoad.PayloadInfo.Name, data, payLoad.PayloadInfo.ContentType).GetAwaiter().GetResult();
 				}
 			}
 		}
@@ -274,8 +279,14 @@ namespace CalneLia.CloudConnector.Applications
 			if (actualWaitingBatches <= maxBatches || view.ChoiceYesNo($"Vous avez {actualWaitingBatches} lots à intégrer. Cela peut prendre plusieurs minutes, souhaitez-vous les intégrer maintenant ?", invoicingConnectorTitle, false))
 			{
 				view.ShowWaitingDialog("Intégration de(s) ligne(s) de temps\nVeuillez patienter...");
-				processedBatches = await this.InjectAsync();
-                view?.CloseWaitingDialog();
+				try
+				{
+					processedBatches = await this.InjectAsync();
+				}
+				finally
+				{
+					view?.CloseWaitingDialog();
+				}
 			}
 			// The result message appears only if at least one batch was processed, which includes
 			// the case where the user declined the import.
