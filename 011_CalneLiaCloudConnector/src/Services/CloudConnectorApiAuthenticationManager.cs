@@ -21,10 +21,12 @@ namespace CalneLia.CloudConnector.Services
         private ILogger Logger { get; }
 
         /// <summary>
-        /// Shared by all organizations: the token fetched for one organization is returned to later
-        /// callers until IsExpired reports it stale.
+        /// The token fetched for CurrentOrganizationId; it is returned to later callers for that
+        /// organization until IsExpired reports it stale.
         /// </summary>
         private string CurrentAccessToken { get; set; }
+
+        private Guid CurrentOrganizationId { get; set; }
 
         private HttpClient HttpClient { get; }
 
@@ -76,9 +78,10 @@ namespace CalneLia.CloudConnector.Services
                 // Waiting inside the try means Release in finally also runs if WaitAsync itself
                 // throws, which would release a slot never taken.
                 await TokenSemaphore.WaitAsync();
-                if (IsExpired())
+                if (IsExpired() || CurrentOrganizationId != organizationId)
                 {
                     string token = await RenewToken(organizationId).ConfigureAwait(false);
+                    CurrentOrganizationId = organizationId;
                     // An empty token from a failed renewal is stored too, so IsExpired decides
                     // whether the next call retries.
                     CurrentAccessToken = token;
