@@ -147,8 +147,8 @@ namespace CalneLia.CloudConnector.Services
             }
             const bool enabledApps = true;
             var apps = await GetAccountancyPracticeApplications(accountancyPracticeId, enabledApps).ConfigureAwait(false);
-            // GetAccountancyPracticeApplications returns null on failure, which makes this loop
-            // throw NullReferenceException.
+            // GetAccountancyPracticeApplications returns null on failure, which is passed on as null.
+            if (apps == null) return null;
             foreach (var app in apps)
             {
                 lstAplications.Add(app);
@@ -1023,18 +1023,25 @@ namespace CalneLia.CloudConnector.Services
                 {
                     var payloadNames = (from f in fileName
                                         select Path.GetFileName(f)).ToArray();
-                    UploadMultipleFilesSync(token, url, fileName, data, contentType, payloadNames);
+                    try
+                    {
+                        UploadMultipleFilesSync(token, url, fileName, data, contentType, payloadNames);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error(
+                            $"Publish period failed for channel {channel} : Exception", ex, () => new { });
+                    }
                 }
             };
 
-            worker.RunWorkerAsync();
-
-            // The handler is attached after RunWorkerAsync, so it relies on the worker not
-            // finishing before the subscription.
+            // The handler is attached before RunWorkerAsync so the completion cannot be missed.
             worker.RunWorkerCompleted += (wk, eventArgs) =>
             {
-                MessageBox.Show("erreur = "+ eventArgs.Error);
+                if (eventArgs.Error != null) MessageBox.Show("erreur = "+ eventArgs.Error);
             };
+
+            worker.RunWorkerAsync();
         }
 
         /// <summary>
