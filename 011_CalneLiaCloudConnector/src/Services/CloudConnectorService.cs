@@ -1104,7 +1104,7 @@ namespace CalneLia.CloudConnector.Services
                     Logger.Debug("Can't create application instance", () => new { applicationEntity.Name, applicationEntity.Type });
                 }
                 // An entry is returned even when no instance could be created; calls on its
-                // ApplicationInstance then fail with a null reference.
+                // ApplicationInstance skip it.
                 return new ActiveApplication(applicationEntity, localApplication, applicationInstance, applicationOptions);
             }
             Logger.Debug("Local application not found", () => new { applicationEntity.Name });
@@ -1119,7 +1119,7 @@ namespace CalneLia.CloudConnector.Services
             var activeApplications = Cache.GetCompanyApplications(companyId);
             if (activeApplications == null) return;
 
-            activeApplications.Where(a => a.LocalApplication.Context == contextName).ToList().ForEach(a =>
+            activeApplications.Where(a => a.LocalApplication.Context == contextName && a.ApplicationInstance != null).ToList().ForEach(a =>
             {
                 a.ApplicationInstance.ContextGetter = contextGetter;
             });
@@ -1134,7 +1134,7 @@ namespace CalneLia.CloudConnector.Services
 
             activeApplications.Where(a => a.LocalApplication?.UserInterface?.Windows?.Find(w => w.Name == editorName) != null).ToList().ForEach(a =>
             {
-                a.ApplicationInstance.AddView(editorName, view);
+                a.ApplicationInstance?.AddView(editorName, view);
             });
         }
 
@@ -1147,7 +1147,7 @@ namespace CalneLia.CloudConnector.Services
 
             activeApplications.Where(a => a.LocalApplication?.UserInterface?.Windows?.Find(w => w.Name == editorName) != null).ToList().ForEach(a =>
             {
-                a.ApplicationInstance.RemoveView(editorName);
+                a.ApplicationInstance?.RemoveView(editorName);
             });
         }
 
@@ -1156,9 +1156,9 @@ namespace CalneLia.CloudConnector.Services
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return null;
 
             var activeApplications = Cache.GetCompanyApplications(companyId);
-            // SelectMany gets null for an application without windows and throws; the
-            // null-conditionals only protect a missing cache.
-            var windows = activeApplications?.SelectMany(a => a.LocalApplication?.UserInterface?.Windows?.Where(w => w.Name == editorName));
+            // Applications without windows are skipped before flattening; the
+            // null-conditionals protect a missing cache.
+            var windows = activeApplications?.Where(a => a.LocalApplication?.UserInterface?.Windows != null).SelectMany(a => a.LocalApplication.UserInterface.Windows.Where(w => w.Name == editorName));
             var menus = windows?.SelectMany(w => w.MenuBarItems);
 
             return menus?.Select(m => ConvertToApplicationMenu(m, companyId)).ToList();
@@ -1169,7 +1169,7 @@ namespace CalneLia.CloudConnector.Services
             if (!ServiceEnabled || DisconnectedMode || cloudConnectorIdCompany == Guid.Empty) return null;
 
             var activeApplications = Cache.GetCompanyApplications(cloudConnectorIdCompany);
-            var windows = activeApplications?.SelectMany(a => a.LocalApplication?.UserInterface?.Windows?.Where(w => w.Name == editorName));
+            var windows = activeApplications?.Where(a => a.LocalApplication?.UserInterface?.Windows != null).SelectMany(a => a.LocalApplication.UserInterface.Windows.Where(w => w.Name == editorName));
             var menus = windows?.SelectMany(w => w.ToolBarItems);
 
             return menus?.Select(m => ConvertToApplicationMenu(m, cloudConnectorIdCompany)).ToList();
@@ -1180,7 +1180,7 @@ namespace CalneLia.CloudConnector.Services
             if (!ServiceEnabled || DisconnectedMode || cloudConnectorIdCompany == null || cloudConnectorIdCompany == Guid.Empty) return false;
 
             var activeApplications = Cache.GetCompanyApplications((Guid)cloudConnectorIdCompany);
-            var windows = activeApplications?.SelectMany(a => a.LocalApplication?.UserInterface?.Windows?.Where(w => w.Name == editorName));
+            var windows = activeApplications?.Where(a => a.LocalApplication?.UserInterface?.Windows != null).SelectMany(a => a.LocalApplication.UserInterface.Windows.Where(w => w.Name == editorName));
             
             return windows?.Count() > 0;
         }
@@ -1218,10 +1218,13 @@ namespace CalneLia.CloudConnector.Services
         {
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return;
 
-            // When the application is not cached, the null-conditional yields a null Task and
-            // awaiting it throws a NullReferenceException, so menu and event actions rely on the
-            // application still being in the cache.
-            await Cache.GetCompanyApplicationById(companyId, applicationId)?.ApplicationInstance.ExecuteActionAsync(actionName, editorName);
+            // When the application is not cached or has no instance, the null-conditional yields
+            // a null Task and nothing is run.
+            var task = Cache.GetCompanyApplicationById(companyId, applicationId)?.ApplicationInstance?.ExecuteActionAsync(actionName, editorName);
+            if (task != null)
+            {
+                await task;
+            }
         }
 
         private void ExecuteCompanyApplicationAction(Guid companyId, Guid applicationId, string actionName)
@@ -1230,7 +1233,7 @@ namespace CalneLia.CloudConnector.Services
 
             var activeApplication = Cache.GetCompanyApplicationById(companyId, applicationId);
 
-            if (activeApplication == null)
+            if (activeApplication?.ApplicationInstance == null)
             {
                 return;
             }
@@ -1249,8 +1252,8 @@ namespace CalneLia.CloudConnector.Services
         public async Task ExecuteCompanyApplicationsEventsForEditorAsync(Guid companyId, string editorName, string eventType)
         {
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return;
-            var windows = Cache.GetCompanyApplications(companyId)?.SelectMany(a => a.LocalApplication?.UserInterface?.Windows?.Where(w => w.Name == editorName));
-            var events = windows?.SelectMany(w => w.Events).Where(e => e.Type == eventType).ToList();
+            var windows = Cache.GetCompanyApplications(companyId)?.Where(a => a.LocalApplication?.UserInterface?.Windows != null).SelectMany(a => a.LocalApplication.UserInterface.Windows.Where(w => w.Name == editorName));
+            var events = windows?.Where(w => w.Events != null).SelectMany(w => w.Events).Where(e => e.Type == eventType).ToList();
             if (events != null)
             {
                 foreach (LocalApplicationEvent evt in events)
@@ -1267,7 +1270,7 @@ namespace CalneLia.CloudConnector.Services
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return 0;
 
             var app = Cache.GetCompanyApplicationById(companyId, applicationId);
-            if (app == null)
+            if (app?.ApplicationInstance == null)
             {
                 return 0;
             }
@@ -1279,8 +1282,8 @@ namespace CalneLia.CloudConnector.Services
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return new Dictionary<string, int>();
             var activeApplications = Cache.GetCompanyApplications(companyId);
 
-            var windows = activeApplications?.SelectMany(a => a.LocalApplication?.UserInterface?.Windows?.Where(w => w.Name == editorName));
-            var events = windows?.SelectMany(w => w.Events).Where(e => e.Type == eventType).ToList();
+            var windows = activeApplications?.Where(a => a.LocalApplication?.UserInterface?.Windows != null).SelectMany(a => a.LocalApplication.UserInterface.Windows.Where(w => w.Name == editorName));
+            var events = windows?.Where(w => w.Events != null).SelectMany(w => w.Events).Where(e => e.Type == eventType).ToList();
             var dic = new Dictionary<string, int>();
             if (events != null && events.Any())
             {
@@ -1302,9 +1305,10 @@ namespace CalneLia.CloudConnector.Services
 
             var activeApplications = Cache.GetCompanyApplications(companyId);
             Dictionary<string, int> response = new Dictionary<string, int>();
-            // GetCompanyApplications can return null for a company not yet initialized; this loop
-            // does not guard against it, unlike the menu and event helpers.
-            foreach (var app in activeApplications)
+            // GetCompanyApplications can return null for a company not yet initialized; an empty
+            // response is returned then.
+            if (activeApplications == null) return response;
+            foreach (var app in activeApplications.Where(a => a.ApplicationInstance != null))
             {
                 var resultAppWaitingBatches = await app.ApplicationInstance.CheckWaitingBatchesAsync().ConfigureAwait(false);
                 response[app.Application.ApplicationId] = resultAppWaitingBatches;
@@ -1318,7 +1322,7 @@ namespace CalneLia.CloudConnector.Services
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return;
             // Database events are filtered by both event type and cluster; each runs
             // synchronously.
-            var events = Cache.GetCompanyApplications(companyId)?.SelectMany(a => a.LocalApplication?.Database?.Events?.Where(e => e.Type == eventType && e.Cluster == clusterType)).ToList();
+            var events = Cache.GetCompanyApplications(companyId)?.Where(a => a.LocalApplication?.Database?.Events != null).SelectMany(a => a.LocalApplication.Database.Events.Where(e => e.Type == eventType && e.Cluster == clusterType)).ToList();
             events?.ForEach(e =>
             {
                 ExecuteCompanyApplicationAction(companyId, e.ApplicationId, e.Action);
@@ -1342,9 +1346,9 @@ namespace CalneLia.CloudConnector.Services
         public void ExecuteCompanyApplicationsInjectsThenGenerates(Guid companyId, string context)
         {
             if (!ServiceEnabled || DisconnectedMode || companyId == Guid.Empty) return;
-            // No null check here, so calling this before InitializeCompany has filled the cache
-            // for the company throws.
+            // Nothing runs when InitializeCompany has not yet filled the cache for the company.
             var activeApplications = Cache.GetCompanyApplications(companyId);
+            if (activeApplications == null) return;
             // Only applications whose context matches run "inject", but every active application
             // then runs "generate"; the order matters because generation is meant to follow all
             // injects.
