@@ -93,10 +93,8 @@ namespace CalneLia.CloudConnector.Services
     private Image ImageFromRawData(string rawData)
     {
       var bytes = System.Convert.FromBase64String(rawData);
-      using (var ms = new MemoryStream(bytes, 0, bytes.Length))
-      {
-        return Image.FromStream(ms, true);
-      }
+      var ms = new MemoryStream(bytes, 0, bytes.Length);
+      return Image.FromStream(ms, true);
     }
 
     private Image ImageFromFile(string file)
@@ -104,7 +102,10 @@ namespace CalneLia.CloudConnector.Services
       using (Stream stream = FileSystem.File.Open(file, FileMode.Open, FileAccess.Read,
         FileShare.Read))
       {
-        return Image.FromStream(stream);
+        var ms = new MemoryStream();
+        stream.CopyTo(ms);
+        ms.Position = 0;
+        return Image.FromStream(ms);
       }
     }
   }
