@@ -116,6 +116,7 @@ namespace CalneLia.CloudConnector.Services
         {
           var template = GetLocalApplicationFromFile(templateFilePath, id, options);
           template.Name = name;
+          SerializeLocalApplicationFromTemplate(template);
         }
       }
     }
@@ -235,7 +236,10 @@ namespace CalneLia.CloudConnector.Services
           // The target keeps the source's id and options. It may be null when no file exists, and
           // following the links of a linked file can recurse without limit if links form a cycle.
           var target = GetLocalApplicationByName(link.Link, localApplication.Id, options);
-          MergeLocalApplications(localApplication, target);
+          if(target != null)
+          {
+            MergeLocalApplications(localApplication, target);
+          }
           return target;
         }
       }
