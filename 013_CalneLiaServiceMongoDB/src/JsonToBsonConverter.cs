@@ -68,14 +68,17 @@ namespace CalneLia.Service.MongoDB
             stack.Push(未变更的对象);
         }
         /// <summary>
-        /// A string "_id" becomes an object id, so text ids match stored ObjectId values.
+        /// A string "_id" that spells an object id becomes one, so text ids match stored ObjectId values.
         /// </summary>
         protected override void PushObjectValue(Stack<object> stack, string key)
         {
             global::MongoDB.Bson.BsonValue value  = stack.Pop() as global::MongoDB.Bson.BsonValue;
             if (key == "_id" && value is global::MongoDB.Bson.BsonString)
             {
-                value = new global::MongoDB.Bson.BsonObjectId( ExtractId( (value as global::MongoDB.Bson.BsonString).AsString));
+                string raw = (value as global::MongoDB.Bson.BsonString).AsString;
+                string id = ExtractId(raw);
+                if (id.Length == 24 && raw.Length - id.Length == raw.Count(ch => ch == '{' || ch == '}' || ch == '-'))
+                    value = new global::MongoDB.Bson.BsonObjectId(id);
             }
             stack.Push(new object[] { key, value });
         }
