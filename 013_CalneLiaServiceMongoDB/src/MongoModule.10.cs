@@ -56,6 +56,7 @@ namespace CalneLia.Service.MongoDB
                     if (dossier == null)
                     {
                         LogWriter.LogDebug("Dossier inconnu : " + codeDossier);
+                        ModelGlobalContext.CHARGEMENT = true;
                         return null;
                     }
 
@@ -521,8 +522,8 @@ namespace CalneLia.Service.MongoDB
                                     .MapReduce<BsonDocument>(map, reduce)
                                     .ToList<BsonDocument>();
                 // All emits share one key, so the map-reduce yields one result row when the
-                // contact is used and none otherwise; this returns 1 or 0, not the reduced total.
-                return result.Count;
+                // contact is used and none otherwise; that row's value holds the reduced total.
+                return result.Count == 0 ? 0 : result[0]["value"].ToInt32();
             }
         }
     }
