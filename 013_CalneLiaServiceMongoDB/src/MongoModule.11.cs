@@ -430,7 +430,7 @@ namespace CalneLia.Service.MongoDB
                                 {
                                     string oldIdPers = idMongo.ToString();
                                     string peronneDifference6 = "/mongo/Personne/" + oldIdPers;
-                                    ErrorHelper.SignalerErreurGrave("6 Attention, le contact " + (personne["fullName"])?.ToString() + " est global et ne peut donc pas être ajouté.");
+                                    ErrorHelper.SignalerErreurGrave("6 Attention, le contact " + ((personne.Contains("fullName") ? personne["fullName"] : "") as BsonValue)?.ToString() + " est global et ne peut donc pas être ajouté.");
                                     ObjectId mongoIdMultiple = docMultiple["_id"].AsObjectId;
                                     string mongoIdMultipleStr = mongoIdMultiple.ToString();
                                     string correspondanceMultiple = "/mongo/Personne/" + mongoIdMultipleStr;
