@@ -39,7 +39,7 @@ namespace CalneLia.Service.MongoDB
                        
                         var filterCaisse = Builders<BsonDocument>.Filter.Eq("codeCaisse", doc["codeCaisse"]);
                         var filterPersonnePhysique = Builders<BsonDocument>.Filter.Eq("rolePrincipal", doc["rolePrincipal"]);
-                        if (c.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(filterCaisse & filterPersonnePhysique) > 0)
+                        if (c.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(filterCaisse & filterPersonnePhysique) > 1)
                         {
                             l_ids.Add(filterPersonne);
                             personnes[filterPersonne] = doc;
@@ -65,8 +65,8 @@ namespace CalneLia.Service.MongoDB
                 dicoRefs[filterIdRole] = null;
             }
 
-            // SearchReferences logs and swallows its exceptions. Any entry it had not reached
-            // stays null and is then treated as unreferenced, so that contact is deleted below.
+            // SearchReferences logs and rethrows its exceptions, so no contact is deleted below
+            // when the search fails.
             SearchReferences(dicoRefs);
 
             var dicotoLinker = new Dictionary<string, string>();
@@ -93,8 +93,8 @@ namespace CalneLia.Service.MongoDB
                             var filterCaisse = Builders<BsonDocument>.Filter.Eq("codeCaisse", filterPerson["codeCaisse"]);
                             var filterPersonnePhysique = Builders<BsonDocument>.Filter.Eq("rolePrincipal", filterPerson["rolePrincipal"]);
                             // The loop keeps only the last matching document as the link target.
-                            // The filter does not exclude the contact being processed.
-                            foreach (var c1 in c.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Find(filterNonGlobal & filterCaisse & filterPersonnePhysique).ToEnumerable())
+                            // The filter excludes the contact being processed.
+                            foreach (var c1 in c.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Find(filterNonGlobal & filterCaisse & filterPersonnePhysique & Builders<BsonDocument>.Filter.Ne("_id", filterPerson["_id"])).ToEnumerable())
                             {
                                 doublon = c1;
                             }
@@ -195,6 +195,7 @@ namespace CalneLia.Service.MongoDB
                             if (doc.Contains("_id"))
                             {
                                 var reference = false;
+                                string referenceId = null;
                                 // Walks the _old chain from the newest version down. A missing
                                 // _old, or an _old that is not a document, ends the walk.
                                 while (doc != null)
@@ -204,6 +205,8 @@ namespace CalneLia.Service.MongoDB
                                         var strPersonne = doc["personne"] as BsonString;
                                         if (strPersonne != null && map.ContainsKey(strPersonne.AsString))
                                         {
+                                            if (!reference)
+                                                referenceId = strPersonne.AsString;
                                             reference = true;
                                         }
                                     }
@@ -214,11 +217,9 @@ namespace CalneLia.Service.MongoDB
 
                                 if (reference)
                                 {
-                                    // The role is filed under its current personne, even when only
-                                    // an older version matched. If that current value is not a key
-                                    // in the map, the indexer throws, and the whole search stops
-                                    // in the catch below.
-                                    var personneStrId = firstDoc["personne"] as BsonString;
+                                    // The role is filed under the newest version's personne that
+                                    // is a key in the map.
+                                    var personneStrId = new BsonString(referenceId);
                                     if (personneStrId != null)
                                     {
                                         var alRolesForThisPerson = map[personneStrId.AsString];
@@ -244,6 +245,7 @@ namespace CalneLia.Service.MongoDB
             catch (Exception e)
             {
                 Write(LogPrio.Error, e.Message + Environment.NewLine + e.StackTrace);
+                throw;
             }
         }
 
