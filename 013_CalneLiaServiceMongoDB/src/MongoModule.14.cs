@@ -57,6 +57,7 @@ namespace CalneLia.Service.MongoDB
             Dictionary<string, string> GuidToContexte = new Dictionary<string, string>();
             List<string> contesteSansGuid = new List<string>();
             Dictionary<string, List<string>> GuidToContexteMulti = new Dictionary<string, List<string>>();
+            bool scanComplet = true;
 
             CoalaCollection groupes = null;
 
@@ -213,6 +214,7 @@ namespace CalneLia.Service.MongoDB
                         }
                         catch (Exception el)
                         {
+                            scanComplet = false;
                             Console.WriteLine(el.Message);
                         }
                     }
@@ -324,6 +326,7 @@ namespace CalneLia.Service.MongoDB
                 }
                 catch (Exception e)
                 {
+                    scanComplet = false;
                     Write(LogPrio.Error, e.Message + Environment.NewLine + e.StackTrace);
                 }
             }
@@ -463,6 +466,7 @@ namespace CalneLia.Service.MongoDB
             }
             catch (Exception e)
             {
+                scanComplet = false;
                 Console.WriteLine(e.Message);
             }
 
@@ -541,14 +545,13 @@ namespace CalneLia.Service.MongoDB
             if (rolesCorrumpus.Count > 0)
                 sb.AppendLine(rolesCorrumpus.Count.ToString() + " roles sont incomplets (_id et/ou idEtablissement)");
 
-            if (rolesAetrcp.Count > 0)
+            if (rolesAetrcp.Count > 0 && scanComplet)
             {
                 foreach (string rolId in rolesAetrcp)
                 {
                     // Each role whose idEtablissement matched no scanned identifier is deleted
-                    // here, not just reported. So if a scan step above failed and was only logged,
-                    // the identifiers of the objects it missed never reached countMongo, and their
-                    // roles are deleted as unused.
+                    // here, not just reported. Deletion is skipped when a scan step or count query
+                    // above failed, since countMongo may then miss identifiers still in use.
                     DeleteMongoRole(rolId, true, true);
                     // DeleteMongoRole is called with both flags set for each unused role id. The
                     // report line is written after the call, so an exception from the call stops
