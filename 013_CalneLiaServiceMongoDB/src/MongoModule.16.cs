@@ -80,42 +80,42 @@ namespace CalneLia.Service.MongoDB
                         // details are left alone.
                         if (refs <= 1)
                         {
-                            // && binds tighter than ||, so a field is flagged when it is absent or
-                            // when its string form is empty. The same test is repeated for every
+                            // && binds tighter than ||, so a field is flagged when it is absent,
+                            // explicitly null, or when its string form is empty. The same test is repeated for every
                             // field below, and each flag only records which fields to refill.
-                            if (rec.Contains("numero") && string.IsNullOrEmpty(rec["numero"].ToString()) || !rec.Contains("numero"))
+                            if (rec.Contains("numero") && (rec["numero"].IsBsonNull || string.IsNullOrEmpty(rec["numero"].ToString())) || !rec.Contains("numero"))
                             { Modif = true; numero = true; }
-                            if (rec.Contains("bister") && string.IsNullOrEmpty(rec["bister"].ToString()) || !rec.Contains("bister"))
+                            if (rec.Contains("bister") && (rec["bister"].IsBsonNull || string.IsNullOrEmpty(rec["bister"].ToString())) || !rec.Contains("bister"))
                             { Modif = true; bister = true; }
-                            if (rec.Contains("adresse1") && string.IsNullOrEmpty(rec["adresse1"].ToString()) || !rec.Contains("adresse1"))
+                            if (rec.Contains("adresse1") && (rec["adresse1"].IsBsonNull || string.IsNullOrEmpty(rec["adresse1"].ToString())) || !rec.Contains("adresse1"))
                             { Modif = true; adresse1 = true; }
-                            if (rec.Contains("adresse2") && string.IsNullOrEmpty(rec["adresse2"].ToString()) || !rec.Contains("adresse2"))
+                            if (rec.Contains("adresse2") && (rec["adresse2"].IsBsonNull || string.IsNullOrEmpty(rec["adresse2"].ToString())) || !rec.Contains("adresse2"))
                             { Modif = true; adresse2 = true; }
-                            if (rec.Contains("adresse3") && string.IsNullOrEmpty(rec["adresse3"].ToString()) || !rec.Contains("adresse3"))
+                            if (rec.Contains("adresse3") && (rec["adresse3"].IsBsonNull || string.IsNullOrEmpty(rec["adresse3"].ToString())) || !rec.Contains("adresse3"))
                             { Modif = true; adresse3 = true; }
-                            if (rec.Contains("codePostal") && string.IsNullOrEmpty(rec["codePostal"].ToString()) || !rec.Contains("codePostal"))
+                            if (rec.Contains("codePostal") && (rec["codePostal"].IsBsonNull || string.IsNullOrEmpty(rec["codePostal"].ToString())) || !rec.Contains("codePostal"))
                             { Modif = true; codePostal = true; }
-                            if (rec.Contains("ville") && string.IsNullOrEmpty(rec["ville"].ToString()) || !rec.Contains("ville"))
+                            if (rec.Contains("ville") && (rec["ville"].IsBsonNull || string.IsNullOrEmpty(rec["ville"].ToString())) || !rec.Contains("ville"))
                             { Modif = true; ville = true; }
-                            if (rec.Contains("codePostalGeo") && string.IsNullOrEmpty(rec["codePostalGeo"].ToString()) || !rec.Contains("codePostalGeo"))
+                            if (rec.Contains("codePostalGeo") && (rec["codePostalGeo"].IsBsonNull || string.IsNullOrEmpty(rec["codePostalGeo"].ToString())) || !rec.Contains("codePostalGeo"))
                             { Modif = true; codePostalGeo = true; }
-                            if (rec.Contains("codePostalEtranger") && string.IsNullOrEmpty(rec["codePostalEtranger"].ToString()) || !rec.Contains("codePostalEtranger"))
+                            if (rec.Contains("codePostalEtranger") && (rec["codePostalEtranger"].IsBsonNull || string.IsNullOrEmpty(rec["codePostalEtranger"].ToString())) || !rec.Contains("codePostalEtranger"))
                             { Modif = true; codePostalEtranger = true; }
-                            if (rec.Contains("bureauDistributeur") && string.IsNullOrEmpty(rec["bureauDistributeur"].ToString()) || !rec.Contains("bureauDistributeur"))
+                            if (rec.Contains("bureauDistributeur") && (rec["bureauDistributeur"].IsBsonNull || string.IsNullOrEmpty(rec["bureauDistributeur"].ToString())) || !rec.Contains("bureauDistributeur"))
                             { Modif = true; bureauDistributeur = true; }
-                            if (rec.Contains("pays") && string.IsNullOrEmpty(rec["pays"].ToString()) || !rec.Contains("pays"))
+                            if (rec.Contains("pays") && (rec["pays"].IsBsonNull || string.IsNullOrEmpty(rec["pays"].ToString())) || !rec.Contains("pays"))
                             { Modif = true; pays = true; }
-                            if (rec.Contains("nomPays") && string.IsNullOrEmpty(rec["nomPays"].ToString()) || !rec.Contains("nomPays"))
+                            if (rec.Contains("nomPays") && (rec["nomPays"].IsBsonNull || string.IsNullOrEmpty(rec["nomPays"].ToString())) || !rec.Contains("nomPays"))
                             { Modif = true; nomPays = true; }
-                            if (rec.Contains("telephone") && string.IsNullOrEmpty(rec["telephone"].ToString()) || !rec.Contains("telephone"))
+                            if (rec.Contains("telephone") && (rec["telephone"].IsBsonNull || string.IsNullOrEmpty(rec["telephone"].ToString())) || !rec.Contains("telephone"))
                             { Modif = true; telephone = true; }
-                            if (rec.Contains("telephoneEtranger") && string.IsNullOrEmpty(rec["telephoneEtranger"].ToString()) || !rec.Contains("telephoneEtranger"))
+                            if (rec.Contains("telephoneEtranger") && (rec["telephoneEtranger"].IsBsonNull || string.IsNullOrEmpty(rec["telephoneEtranger"].ToString())) || !rec.Contains("telephoneEtranger"))
                             { Modif = true; telephoneEtranger = true; }
-                            if (rec.Contains("mobile") && string.IsNullOrEmpty(rec["mobile"].ToString()) || !rec.Contains("mobile"))
+                            if (rec.Contains("mobile") && (rec["mobile"].IsBsonNull || string.IsNullOrEmpty(rec["mobile"].ToString())) || !rec.Contains("mobile"))
                             { Modif = true; mobile = true; }
-                            if (rec.Contains("fax") && string.IsNullOrEmpty(rec["fax"].ToString()) || !rec.Contains("fax"))
+                            if (rec.Contains("fax") && (rec["fax"].IsBsonNull || string.IsNullOrEmpty(rec["fax"].ToString())) || !rec.Contains("fax"))
                             { Modif = true; fax = true; }
-                            if (rec.Contains("email") && string.IsNullOrEmpty(rec["email"].ToString()) || !rec.Contains("email"))
+                            if (rec.Contains("email") && (rec["email"].IsBsonNull || string.IsNullOrEmpty(rec["email"].ToString())) || !rec.Contains("email"))
                             { Modif = true; email = true; }
 
                             // Fields are refilled only when exactly one reference exists and at
