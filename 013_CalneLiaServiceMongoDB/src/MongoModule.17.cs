@@ -385,10 +385,9 @@ namespace CalneLia.Service.MongoDB
 						UpdateTimeStamp(item);
 						FilterDefinition<BsonDocument> filter = Builders<BsonDocument>.Filter.Eq("_id", item["_id"].AsObjectId);
 
-						// The role is replaced by delete then insert, not updated; if the insert
-						// fails after the delete, the role is gone and only the log records it.
-						regularClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").DeleteOne(filter);
-						regularClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").InsertOne(item);
+						// The role is replaced in a single operation; if it fails, the previous
+						// version stays in place and only the log records it.
+						regularClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").ReplaceOne(filter, item);
 					}
 					catch (Exception e)
 					{
