@@ -477,8 +477,8 @@ namespace CalneLia.Service.MongoDB
             JSONObject jsonobj = reader.Parse() as JSONObject;
 
             // Building the objects from JSON and looking up attributes run under a named
-            // process-wide mutex. A parse failure is only logged, so the object may be left partly
-            // filled and the merge carries on.
+            // process-wide mutex. A failure to load the stored record stops the merge; a failure on
+            // the incoming values is only logged, so that object may be left partly filled.
             MutexHelper.Lock("BsonDocumentAt");
             try
             {
@@ -487,6 +487,8 @@ namespace CalneLia.Service.MongoDB
             catch (Exception exception)
             {
                 Write(LogPrio.Error, exception.Message + Environment.NewLine + exception.StackTrace);
+                MutexHelper.Unlock("BsonDocumentAt");
+                throw;
             }
             MutexHelper.Unlock("BsonDocumentAt");
 
