@@ -264,7 +264,7 @@ namespace CalneLia.Service.MongoDB
                 {
                     BsonDocument pagination = new BsonDocument();
                     pagination["$startIndex"] = new BsonInt32(startIndex);
-                    pagination["$count"] = new BsonInt32(Math.Min(count ?? 10000, result.Count - startIndex));
+                    pagination["$count"] = new BsonInt32(Math.Min(count ?? 10000, Math.Max(0, result.Count - Math.Max(startIndex - 1, 0))));
                     pagination["$itemsPerPage"] = new BsonInt32(count ?? 10000);
                     pagination["$totalResults"] = new BsonInt32(result.Count);
                     BsonArray alledocs = new BsonArray();
