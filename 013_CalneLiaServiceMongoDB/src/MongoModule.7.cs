@@ -81,8 +81,8 @@ namespace CalneLia.Service.MongoDB
                 BsonDocument bsonDocumentp = new BsonDocument();
                 bsonDocumentp["$startIndex"] = new BsonInt32(startIndex);
                 // With no count, 10000 is the page size. For example, 25 results with startIndex 1
-                // and no count give $count 24, $itemsPerPage 10000 and $totalResults 25.
-                bsonDocumentp["$count"] = new BsonInt32(Math.Min(count ?? 10000, list.Count - startIndex));
+                // and no count give $count 25, $itemsPerPage 10000 and $totalResults 25.
+                bsonDocumentp["$count"] = new BsonInt32(Math.Min(count ?? 10000, Math.Max(0, list.Count - Math.Max(startIndex - 1, 0))));
                 bsonDocumentp["$itemsPerPage"] = new BsonInt32(count ?? 10000);
                 bsonDocumentp["$totalResults"] = new BsonInt32(list.Count);
                 var bsonresource = new BsonArray();
