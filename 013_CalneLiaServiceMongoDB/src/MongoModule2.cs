@@ -103,14 +103,11 @@ namespace CalneLia.Service.MongoDB
                             try
                             {
                                 // The timestamp is updated before the document is stored again.
-                                // The update is a delete followed by an insert of the whole
-                                // document rather than an in-place update. If the insert fails
-                                // after the delete succeeds, the role is gone, and only the log
-                                // records it.
+                                // The update replaces the whole document in one operation
+                                // rather than updating fields in place.
                                 UpdateTimeStamp(role);
                                 var id = Builders<BsonDocument>.Filter.Eq("_id", role["_id"].AsObjectId);
-                                client.GetDatabase("coala").GetCollection<BsonDocument>("Role").DeleteOne(id);
-                                client.GetDatabase("coala").GetCollection<BsonDocument>("Role").InsertOne(role);
+                                client.GetDatabase("coala").GetCollection<BsonDocument>("Role").ReplaceOne(id, role);
                                 // nbRef counts roles rewritten, not individual references, so a
                                 // role remapped at several history levels still counts once.
                                 nbRef++;
@@ -306,10 +303,16 @@ namespace CalneLia.Service.MongoDB
                     // their "error" field is not persisted.
                     if (!contact.Contains("error"))
                     {
-                        UpdateTimeStamp(contact);
-                        var id = Builders<BsonDocument>.Filter.Eq("_id", contact["_id"].AsObjectId);
-                        client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").DeleteOne(id);
-                        client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").InsertOne(contact);
+                        try
+                        {
+                            UpdateTimeStamp(contact);
+                            var id = Builders<BsonDocument>.Filter.Eq("_id", contact["_id"].AsObjectId);
+                            client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").ReplaceOne(id, contact);
+                        }
+                        catch (Exception ex)
+                        {
+                            Write(LogPrio.Error, ex.Message + Environment.NewLine + ex.StackTrace);
+                        }
                         sbtodo.Append(contact.ToString()).Append("\r\n");
                     }
                     else
