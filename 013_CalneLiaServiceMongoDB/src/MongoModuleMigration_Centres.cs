@@ -92,9 +92,15 @@ namespace CalneLia.Service.MongoDB
                         {
                             sb.AppendLine("Modification du rolePredefinis SIE pour la Personne : " + idPersonne);
                             nextPersonne.Remove("_id");                            
-                            // The whole rolesPredefinis value is overwritten with "|SIE|", so any
-                            // other predefined roles the person held are dropped.
-                            nextPersonne["rolesPredefinis"] = "|SIE|";
+                            // Only the tax-centre entries of rolesPredefinis are replaced by "SIE";
+                            // the other predefined roles the person held are kept.
+                            var rolesPredefinis = nextPersonne["rolesPredefinis"].ToString().Split('|');
+                            for (int i = 0; i < rolesPredefinis.Length; i++)
+                            {
+                                if (rolesPredefinis[i].StartsWith("Centre des imp", StringComparison.OrdinalIgnoreCase))
+                                    rolesPredefinis[i] = "SIE";
+                            }
+                            nextPersonne["rolesPredefinis"] = string.Join("|", rolesPredefinis);
                             UpdateTimeStamp(nextPersonne);
                             // construct filter
                             var filterPersonne = Builders<BsonDocument>.Filter.Eq("_id", new ObjectId(idPersonne));
