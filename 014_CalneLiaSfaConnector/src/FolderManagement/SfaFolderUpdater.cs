@@ -113,6 +113,7 @@ namespace CalneLia.SfaConnector.FolderManagement
                         }
                     };
                     await this.ermClient.ChangeClientSubTypeAsync(tenantId, ermClientId, request, cancellationToken).ConfigureAwait(false);
+                    syncContext.SubTypeId = subTypeGuid;
                 }
             }
         }
@@ -138,6 +139,7 @@ namespace CalneLia.SfaConnector.FolderManagement
                         }
                     };
                     await this.ermClient.ChangeClientIndustryCodeAsync(tenantId, ermClientId, request, cancellationToken).ConfigureAwait(false);
+                    syncContext.IndustryCode = company.CompanyPerson?.Ape;
                 }
             }
         }
