@@ -102,8 +102,8 @@ namespace CalneLia.SfaConnector.FolderManagement
 
         /// <summary>
         /// Sync-only counterpart of GetOrCreateFolderByErmClientIdAsync: it never creates a folder.
-        /// If the client exists in the cloud but not locally, company is null when it is synced and
-        /// that call throws.
+        /// If the client exists in the cloud but not locally, nothing is synced and null is
+        /// returned.
         /// </summary>
         public async Task<ICompanyRole> InboundSyncFolderAsync(Guid ermClientId, Guid tenantId, System.Threading.CancellationToken cancellationToken)
         {
@@ -112,7 +112,7 @@ namespace CalneLia.SfaConnector.FolderManagement
             var ermCompany = await GetErmClientByIdAsync(tenantId, ermClientId, cancellationToken)
                 .ConfigureAwait(false);
 
-            if (ermCompany != null)
+            if (ermCompany != null && company != null)
             {
                 // Sync Local Company
                 company = await SyncFolderWithSfaIfRequiredAsync(ermClientId, ermCompany, company, cancellationToken, now)
