@@ -195,9 +195,11 @@ namespace CalneLia.SharedAccounting.Model
             }
             catch (Exception e)
             {
-                // Only ToBeUpdated is cleared. ToBeRemoved, ToBeAddedAfter and ToBeAddedBefore
-                // keep whatever was queued before the failure.
+                // Every queue is cleared so that a rejected update batch writes nothing in Process.
                 ToBeUpdated.Clear();
+                ToBeRemoved.Clear();
+                ToBeAddedAfter.Clear();
+                ToBeAddedBefore.Clear();
                 return BuildEventFailureResult(e, UpdateAction.Update, results);
             }
         }
@@ -822,11 +824,11 @@ namespace CalneLia.SharedAccounting.Model
             {
                 // The line is removed from the journal first and then from its account. Both
                 // lookups throw when the Uuid is unknown, and the account is taken from
-                // AccountReferenceForJournal.
+                // AccountReferenceForJournal, or the financial account reference when that is empty.
                 var index = FindLineIndexForJournal(this.Journal, line.Uuid);
                 this.Journal.RemoveLineAtIndex(index);
 
-                var compteConcerne = line.AccountReferenceForJournal;
+                var compteConcerne = String.IsNullOrEmpty(line.AccountReferenceForJournal) ? line.FinancialAccountReference : line.AccountReferenceForJournal;
                 var compte = Period.FindAccount(compteConcerne);
 
                 index = FindLineIndexForAccount(compte, line.Uuid);
@@ -1026,7 +1028,7 @@ namespace CalneLia.SharedAccounting.Model
             // the old value in place.
             if (newLine.Status != LineStatus.locked)
             {
-                oldLine.AccountCode = newLine.AccountReferenceForJournal;
+                oldLine.AccountCode = newLine.AccountReferenceForJournal ?? newLine.FinancialAccountReference;
                 oldLine.Reference = newLine.OriginalDocumentReference;
                 oldLine.Description = newLine.Description;
                 oldLine.Comment = newLine.Comment;
