@@ -241,6 +241,7 @@ namespace CalneLia.SharedAccounting.Model
                         IAccountingLine oldLine = Account.GetLineAtIndex(indexLine);
                         CheckAccount(oldLine);
                         CheckChaineDelettrage(oldLine);
+                        CheckMonthLocked(payloadLine);
                         // A stored reference is accepted either as the exact payload letter or as
                         // that letter with every "*" removed.
                         if (oldLine.LetteringReference != Letter && oldLine.LetteringReference != Letter.Replace("*", ""))
@@ -368,8 +369,8 @@ namespace CalneLia.SharedAccounting.Model
         }
 
         /// <summary>
-        /// A line to unletter must already carry a reference that exactly equals the payload
-        /// letter.
+        /// A line to unletter must already carry a reference that equals the payload letter,
+        /// either exactly or with every "*" removed.
         /// </summary>
         private void CheckChaineDelettrage(IAccountingLine oldLine)
         {
@@ -379,7 +380,7 @@ namespace CalneLia.SharedAccounting.Model
                 throw new AccountingBusinessRuleException(AccountingBusinessError.LettreRefNotAlreadyExists);
             }
 
-            if (letter != Letter)
+            if (letter != Letter && letter != Letter.Replace("*", ""))
             {
                 throw new AccountingBusinessRuleException(AccountingBusinessError.LettreRefNotEqual,
                     letter, Letter);
@@ -401,6 +402,11 @@ namespace CalneLia.SharedAccounting.Model
         /// </summary>
         private void UpdateLinesLettering()
         {
+            if (!ToBeUpdated.Any())
+            {
+                return;
+            }
+
             string letter = Account.GetLetteringNextLetter();
             foreach (IAccountingLine line in ToBeUpdated)
             {
