@@ -58,7 +58,7 @@ namespace CalneLia.SharedAccounting.Services
 
             var accountSet = period.GetAccountSet();
             // When the account set is null the length settings are left at their defaults.
-            // However, ConvertFinancialAccounts still reads the account set's Accounts.
+            // ConvertFinancialAccounts then yields no accounts.
             if (accountSet != null)
             {
                 financialPeriod.AccountLabelLength = accountSet.AccountLabelLength;
@@ -91,7 +91,10 @@ namespace CalneLia.SharedAccounting.Services
             var tradingAccounts = new List<AccountingObject>();
 
             var convertedAccounts = new Tuple<List<AccountingObject>, List<AccountingObject>>(financialAccounts, tradingAccounts);
-            var existingAccounts = period.GetAccountSet().Accounts;
+            var accountSet = period.GetAccountSet();
+            if (accountSet == null)
+                return convertedAccounts;
+            var existingAccounts = accountSet.Accounts;
 
             foreach (var account in existingAccounts)
             {
