@@ -166,7 +166,7 @@ namespace CalneLia.SharedAccounting.Services
 					{
 						// A locked period keeps no pending work. A lock error while moving the
 						// file is ignored.
-						BlobRepository.MoveAndGetContentAsync(synchroFile, synchroFile + "-ko-period-locked").ConfigureAwait(false).GetAwaiter().GetResult();
+						BlobRepository.MoveAndGetContentAsync(updatesFile, synchroFile + "-ko-period-locked").ConfigureAwait(false).GetAwaiter().GetResult();
 					}
 					catch (CloudBlobFileRepositoryLockException)
 					{
@@ -350,7 +350,7 @@ namespace CalneLia.SharedAccounting.Services
 
 			try
 			{
-				BlobRepository.UploadTextAsync(Path.Combine(synchroFolder, synchroReportFile), accountingBusinessIntegrationReport.ToString(true, "Compta Collaborative", Logger));
+				BlobRepository.UploadTextAsync(Path.Combine(synchroFolder, synchroReportFile), accountingBusinessIntegrationReport.ToString(true, "Compta Collaborative", Logger)).ConfigureAwait(false).GetAwaiter().GetResult();
 			}
 			catch (CloudBlobFileRepositoryLockException)
 			{
@@ -368,9 +368,19 @@ namespace CalneLia.SharedAccounting.Services
 
 			// The archive upload runs on a worker thread, so Synchronize and Publish return, and
 			// raise Synchronized or Published, before the upload finishes. An upload lock error is
-			// raised through Error from that worker thread.
+			// raised through Error from that worker thread, any other failure when it ends. The
+			// worker keeps the repository of this call, as a later call replaces BlobRepository.
+			var repository = BlobRepository;
 			var worker = new BackgroundWorker();
-			worker.DoWork += (sender, e) => { BackgroundCopyZipToAzure(period, sharedAccountingPeriod); };
+			worker.DoWork += (sender, e) => { BackgroundCopyZipToAzure(period, sharedAccountingPeriod, repository); };
+			worker.RunWorkerCompleted += (sender, e) =>
+			{
+				if (e.Error != null)
+				{
+					Logger.Error("Zip upload failed", e.Error);
+					OnError(new SharedAccountingServiceErrorEventArgs(period.CompanyCode, period.PeriodCode, SharedAccountingServiceErrorCode.NotPublishedFinancialPeriod));
+				}
+			};
 			worker.RunWorkerAsync();
 		}
 
@@ -388,7 +398,7 @@ namespace CalneLia.SharedAccounting.Services
 				}
 
 				var periodsToPublishAsString = GetFinancialPeriodsToPublish(period, alreadyPublishedPeriods, sharedAccountingPeriod);
-				BlobRepository.UploadTextAsync("financialPeriods.json", periodsToPublishAsString);
+				BlobRepository.UploadTextAsync("financialPeriods.json", periodsToPublishAsString).ConfigureAwait(false).GetAwaiter().GetResult();
 			}
 			catch (CloudBlobFileRepositoryLockException)
 			{
@@ -460,7 +470,7 @@ namespace CalneLia.SharedAccounting.Services
 			Logger.Error($"Invalid accounting periods with same uuid : {first.PeriodUuid} -> {first.PeriodCode} - {second.PeriodCode}");
 		}
 
-		private void BackgroundCopyZipToAzure(IAccountingPeriod period, SharedAccountingPeriod sharedAccountingPeriod)
+		private void BackgroundCopyZipToAzure(IAccountingPeriod period, SharedAccountingPeriod sharedAccountingPeriod, IFileRepository repository)
 		{
 			using (var memoryStream = new MemoryStream())
 			{
@@ -479,7 +489,7 @@ namespace CalneLia.SharedAccounting.Services
 
 				try
 				{
-					BlobRepository.UploadStreamAsync(period.PeriodCode + ".zip", memoryStream).ConfigureAwait(false).GetAwaiter().GetResult();
+					repository.UploadStreamAsync(period.PeriodCode + ".zip", memoryStream).ConfigureAwait(false).GetAwaiter().GetResult();
 				}
 				catch (CloudBlobFileRepositoryLockException)
 				{
