@@ -177,6 +177,8 @@ namespace CalneLia.SharedAccounting.Storage.Blob
 			// leaves an empty file behind and returns null.
 			using (var fileStream = file.OpenWrite())
 			{
+				fileStream.SetLength(0);
+
 				try
 				{
 					blobClient = Find(fileName);
@@ -304,8 +306,8 @@ namespace CalneLia.SharedAccounting.Storage.Blob
 
 				timer.Elapsed += async (object sender, ElapsedEventArgs args) =>
 				{
-					// Renewal runs on a timer thread; failures other than the two caught below go
-					// unobserved by the awaiting caller.
+					// Renewal runs on a timer thread in an async void handler, so every failure is
+					// caught below: one escaping here would end the process.
 					if (condition != null)
 					{
 						try
@@ -319,6 +321,10 @@ namespace CalneLia.SharedAccounting.Storage.Blob
 						catch (RequestFailedException ex) when (ex.ErrorCode == BlobErrorCode.BlobNotFound)
 						{
 							//Ignore No further Lease to do
+						}
+						catch (Exception)
+						{
+							//Other renewal failures surface through the leased requests themselves.
 						}
 					}
 				};
