@@ -326,9 +326,9 @@ namespace BillingDAO.Temps
 			bool bLFound = false;
 			bool bFound = false;
 
-			// The guard and the end test use the live Relations count, not the size of
-			// szTabRelationsClient, so the two must agree or the indexing goes out of range.
-			if (strVerifBddArg.BddClient.Relations.Count > 0)
+			// The guard and the end test use the size of szTabRelationsClient, so relations
+			// created on the client since the list was loaded are not indexed.
+			if (strVerifBddArg.szTabRelationsClient.Count > 0)
 			{
 				while (!bLFound)
 				{
@@ -339,7 +339,7 @@ namespace BillingDAO.Temps
 					}
 					cpt += 1;
 
-					if (cpt > strVerifBddArg.BddClient.Relations.Count - 1)
+					if (cpt > strVerifBddArg.szTabRelationsClient.Count - 1)
 					{
 						bLFound = true;
 					}
