@@ -123,6 +123,24 @@ namespace Tests.Billing
             Assert.Equal("new", File.ReadAllText(Path.Combine(server, "taxi.pdf")));
         }
 
+        // Storing the supporting documents of a collaborator's Doc folder skips, without a log
+        // entry, its "Fiche de temps" and "Saisie des frais et debours" folders: they stay on disk
+        // with their files.
+        [Fact]
+        public void SupportingDocumentsStorageKeepsTheFoldersItSkips()
+        {
+            string collabo = Path.Combine(Path.GetTempPath(), "j56-" + Path.GetRandomFileName());
+            string doc = Path.Combine(collabo, "doc");
+            Directory.CreateDirectory(Path.Combine(doc, "Fiche de temps"));
+            File.WriteAllText(Path.Combine(doc, "Fiche de temps", "semaine.pdf"), "s");
+            var (a, c) = FormsHarness.OnSite(Path.Combine(collabo, "site"));
+            var ctrl = new BillingDAO.Temps.StruCtrlTempsColl(a, c) { szPathBaseCollabo = collabo, szPathBaseCollaboDoc = doc };
+
+            c.SaisieTemps10.InsertJustificatifFMForOneCollabo(ref ctrl);
+
+            Assert.True(File.Exists(Path.Combine(doc, "Fiche de temps", "semaine.pdf")));
+        }
+
         // Time budgets and planning.
         [Theory]
         [InlineData("APPLIQUER_MODELE_ON_MISS", "Select * From Missions  Inner Join MissionCode")]
