@@ -20,9 +20,9 @@ namespace BillingDAO.Temps
 
         /// <summary>
         /// Returns true when the current reference field name (szFieldVideName) is in
-        /// szTabFieldsClient. The match ignores case. The array is read for as many entries as the
-        /// client table has fields, so it must hold at least that many. A client table with no
-        /// fields always gives false.
+        /// szTabFieldsClient. The match ignores case. The list is read to its own end, so fields
+        /// created on the client table since it was loaded are not indexed. An empty list always
+        /// gives false.
         /// </summary>
         public bool bRechFieldBddClient(T strVerifBddArg)
         {
@@ -30,7 +30,7 @@ namespace BillingDAO.Temps
             bool bFin = false;
             bool bTrouve = false;
 
-            if (strVerifBddArg.dsTableClient.Fields.Count > 0)
+            if (strVerifBddArg.szTabFieldsClient.Count > 0)
             {
                 // The loop stops at the first match or after the last index, whichever comes
                 // first.
@@ -42,7 +42,7 @@ namespace BillingDAO.Temps
                         bTrouve = true;
                     }
                     iIndex++;
-                    if (iIndex > strVerifBddArg.dsTableClient.Fields.Count - 1)
+                    if (iIndex > strVerifBddArg.szTabFieldsClient.Count - 1)
                     {
                         bFin = true;
                     }
