@@ -3373,12 +3373,13 @@ namespace BillingDAO.TgiEtats
         }
 
         /// <summary>
-        /// The new element is written at index lNbFieldsRegrpForTpi, then the count is incremented.
+        /// The new element is created at index lNbFieldsRegrpForTpi, then the count is incremented.
         /// No bound is checked here, so the array in strTpiRuptTabForTpi must be large enough for
         /// every call made for one report.
         /// </summary>
         public void AddOneElementInTabFieldsRegrpForTpi(ref StruPortefClient strPortefClientArg, string szFieldNameArg, int iTypeFieldArg, bool bRuptArg, bool bAffCpteurArg)
         {
+            strPortefClientArg.strTpiRuptTabForTpi[strPortefClientArg.lNbFieldsRegrpForTpi] = new StruTpiRuptTab();
             strPortefClientArg.strTpiRuptTabForTpi[strPortefClientArg.lNbFieldsRegrpForTpi].szFieldName = szFieldNameArg;
             strPortefClientArg.strTpiRuptTabForTpi[strPortefClientArg.lNbFieldsRegrpForTpi].iTypeField = iTypeFieldArg;
             strPortefClientArg.strTpiRuptTabForTpi[strPortefClientArg.lNbFieldsRegrpForTpi].bRupture = bRuptArg;
