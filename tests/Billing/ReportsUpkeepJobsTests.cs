@@ -128,6 +128,25 @@ namespace Tests.Billing
         {
             FormsHarness.Opens("FrmChoixEtatSortie01", null, "Choix de la sortie", (a, c) => new TypeActionDAO(a, c).SwitchMain(), "IMPR_LSTACT_ONEMISS_PRIBEREL_ONEDOSS");
         }
+
+        // The regrouped portfolio report (entity, billing group, manager, as the TGI budgets fill
+        // sets them): level n selects and groups on the first n fields, each once, no empty slot.
+        [Fact]
+        public void RegroupedPortfolioListsEachGroupingFieldOnce()
+        {
+            ClassesDAO c;
+            ArgumentsDAO a = FormsHarness.Start("CALCULER_ELTS_EXCO01", out c);
+            var portef = new BillingDAO.ConstantsTypes.StruPortefClient(a, c);
+            portef.Initialize();
+            c.Tgi04.MettreFauxRuptureStruPortefClient(ref portef);
+            foreach (string field in new[] { "tpiCodeEntite", "tpiCodeGroupe", "tpiCodeResponsableDossier" })
+                c.Tgi04.AddOneElementInTabFieldsRegrpForTpi(ref portef, field, (int)BillingDAO.ConstantsTypes.EnumTriTpi.Tpi_Asc, true, true);
+
+            int lastLevel = portef.lNbFieldsRegrpForTpi;
+            Assert.Equal("tpiCodeEntite, tpiCodeGroupe, tpiCodeResponsableDossier", c.Tgi04.szRenvListeFieldsRegrpTpi(ref portef, ref lastLevel));
+            int firstLevel = 1;
+            Assert.Equal("tpiCodeEntite", c.Tgi04.szRenvListeFieldsRegrpTpi(ref portef, ref firstLevel));
+        }
     }
 
     public class UpkeepJobsTests
