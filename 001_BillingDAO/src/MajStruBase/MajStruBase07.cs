@@ -280,7 +280,7 @@ namespace BillingDAO.MajStruBase
 					ClassesDAO.CopyLibrary.DialogMess(strCreateDatabaseArg.bDialogMessOnConfirmFrm, szMess, "Fabrikam Office Suite");
 					bRenv = false;
 				}
-				else if (szPathCoalaClientEnvByExe.ToLower() == szPathCoalaRacineEnregConfig.ToLower())
+				else if (ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathCoalaClientEnvByExe).ToLower() == ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathCoalaRacineEnregConfig).ToLower())
 				{
 					szMess = "Il n'est pas possible de lancer l'installation de l'instance" + "\r\n";
 					szMess = szMess + "Sql Server du portable en ayant lancé Fabrikam Suite" + "\r\n";
