@@ -93,6 +93,28 @@ namespace Tests.SharedAccounting
     
 
         [Fact]
+        public void SynchronizeRemovesADeletedEntryFromItsJournalAndItsAccounts()
+        {
+            var container = Azurite.NewContainer();
+            var period = new FakePeriod();
+            var lines = new[] {
+                new { Uuid = Guid.NewGuid(), Date = "2023-03-01", Debit = 100m, Credit = 0m, FinancialAccountJournalReference = "HA", FinancialAccountReference = "606000", Description = "Facture 1" },
+                new { Uuid = Guid.NewGuid(), Date = "2023-03-01", Debit = 0m, Credit = 100m, FinancialAccountJournalReference = "HA", FinancialAccountReference = "401000", Description = "Facture 1" } };
+            container.UploadBlob("updates20231231.log", BinaryData.FromString(
+                Event("Journal", new { Code = "HA", Name = "Achats", Type = (int)'A' }) +
+                Event("Entry", new { EntryLines = lines }) +
+                Event("Entry", new { EntryLines = lines }, "DELETE")));
+            var errors = new List<SharedAccountingServiceErrorEventArgs>();
+
+            NewService(container, errors).Synchronize(period, false);
+
+            Assert.Empty(errors);
+            Assert.Empty(Assert.Single(period.JournalList).LineList);
+            Assert.Equal(new[] { 0, 0 }, period.AccountList.Select(a => a.LineList.Count));
+            Assert.Equal(1, period.Commits);
+        }
+
+        [Fact]
         public void PublishKeepsOnlyTheLastPeriodsInTheFinancialPeriodsFile()
         {
             var container = Azurite.NewContainer();
@@ -166,6 +188,7 @@ namespace Tests.SharedAccounting
             var locked = new FakePeriod { IsLocked = true };
             container.UploadBlob("updates20231231.log", BinaryData.FromString(Event("Journal", new { Code = "HA", Name = "Achats" })));
             service.Synchronize(locked, false);
+            Assert.False(container.GetBlobClient("updates20231231.log").Exists().Value);
             var malformed = new FakePeriod();
             container.GetBlobClient("updates20231231.log").Upload(BinaryData.FromString("{not json"), true);
             service.Synchronize(malformed, false);
