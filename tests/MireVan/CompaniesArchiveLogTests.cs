@@ -62,5 +62,22 @@ namespace Tests.MireVan
             Assert.Equal(new[] { "2", "3" }, left.Select(l => l.Split('\t')[0]));
             Assert.Equal(new[] { "C2", "C1" }, left.Select(l => l.Split('\t')[1]));
         }
+
+        /// <summary>A line of an older log, without the collaborator and the root path, is listed, and the next line logged is numbered after it.</summary>
+        [Fact]
+        public void OldLinesWithoutCollaboratorAreListedAndNumberedAfter()
+        {
+            var archives = ArchiveSite();
+            var library = new ArchivLibrary();
+            var log = Path.Combine(archives, ArchivLibrary.FileNameDossiersSupprimes);
+            File.WriteAllText(log, string.Join("\t", "1", "C0", "Ancienne C0", "G1", "Groupe 1", @"SITE:\dossiers\G1\C0", "20230131", "101500",
+                library.RenvTypeArchivageDossierTotal(), library.RenvTypeArchivageRestauration(ArchiveRestore.Archivage), OneLineLogCompanyArchRest.TermCompany) + "\r\n");
+            Log("C1", library.RenvTypeArchivageDossierTotal(), ArchiveRestore.Archivage, CompanyAccountancyPractice.No);
+            Assert.Equal(new[] { "1", "2" }, File.ReadAllLines(log).Select(l => l.Split('\t')[0]));
+
+            var whole = new LogCompanyArchRest(new DataSet(), new DataTable(), TypeArchiving.TotalDossier);
+            whole.AddRowsOnTableArchivageRestauration(ArchiveRestore.Archiver);
+            Assert.Equal(new[] { "C0", "C1" }, whole.CompanyDataTable.Rows.Cast<DataRow>().Select(r => r[1]));
+        }
     }
 }
