@@ -118,5 +118,19 @@ namespace Tests.MireVan.Ged
             Assert.False(Directory.Exists(Path.Combine(site, "modeles", "ged", "Bilan")));
             Assert.Equal(new[] { "base" }, manager.GetLocalTemplates().Select(t => t.Name));
         }
+
+        /// <summary>A folder cut and pasted into its own sub-folder stays where it was, with its sub-folder.</summary>
+        [Fact]
+        public void AFolderCutIntoItsOwnSubFolderStaysInPlace()
+        {
+            var (_, manager) = Site();
+            var template = manager.GetLocalTemplates().Single();
+            var accounting = template.Root.Items.Single(i => i.Text == "Comptabilite");
+            new CutGedTemplateItemCommand { TemplateItem = accounting }.Execute();
+            new PasteGedTemplateItemCommand { TemplateItem = accounting.Items.Single() }.Execute();
+            Assert.Same(accounting, template.Root.Items.Single());
+            Assert.Equal("Factures", accounting.Items.Single().Text);
+            Assert.Null(accounting.Items.Single().Items);
+        }
     }
 }
