@@ -276,7 +276,7 @@ namespace CalneLia.MireVan.Forms
             return RightsManagementService.HasCompanyFinancialOutstandingRight()
                    && !Service.IsProspectCompany(companyCode)
                    && !PortableModeService.IsInDeconnectedPortableMode()
-                   && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig.Server);
+                   && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server);
         }
 
         public bool IsInConnectedPortableMode()
