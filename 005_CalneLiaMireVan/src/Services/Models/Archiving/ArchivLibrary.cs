@@ -171,7 +171,7 @@ namespace CalneLia.MireVan.Services.Models.Archiving
         /// <summary>Whether the site has a SQL Server base.</summary>
         public bool ExistsBaseSql()
         {
-            return !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig.Server);
+            return !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server);
         }
 
         /// <summary>Runs the update on the site's SQL Server base.</summary>
