@@ -207,6 +207,35 @@ namespace Tests.Sfa
         }
 
         [Fact]
+        public void FolderSync_SendsTheSubTypeAndTheIndustryCodeOnce_NotAgainWhenUnchanged()
+        {
+            var c = Guid.NewGuid();
+            var before = Now - 60000;
+            var groupe = Site(r => r.Url.Contains("/clients/" + c + "?") ? LocalServer.Ok(new { id = c, name = "Durand SA", createdAt = before, updatedAt = before }) : Erm(r), "DURAND");
+            var durand = groupe.Dossiers.Cast<Dossier>().First();
+            durand.Valeurs["ermId"] = c.ToString();
+            durand.SetTouch_(true);
+            SiteCoala.siteCoalaClass._LeSite().Database.Commit();
+            var contacts = SiteCoala.siteCoalaClass._LeSite().ContactsService;
+            var repository = DependencyManager.GetRequiredService<ISfaFoldersRepository>();
+            var server = Cloud;
+            try
+            {
+                var company = Task.Run(() => repository.InboundSyncFolderAsync(c, Tenant, None)).Result;
+                contacts.GetPerson(contacts.GetCompany(company.InstitutionId))["Ape"] = "6920Z";
+                server.Requests.Clear();
+                // two syncs out with nothing changed between them: the second sends neither again
+                Task.Run(() => repository.OutboundSyncFolderAsync(c, Tenant, None)).Wait();
+                Task.Run(() => repository.OutboundSyncFolderAsync(c, Tenant, None)).Wait();
+                Assert.Equal(new[] { "/sub-type", "/industry-codes" }, server.Requests.Select(r => r.Url.Substring(r.Url.LastIndexOf('/'))).Where(u => u == "/sub-type" || u == "/industry-codes"));
+            }
+            finally
+            {
+                RestoreCloud();
+            }
+        }
+
+        [Fact]
         public void Migration_MakesEachCompanyACloudClientOnce_AndSucceedsWhenAllAre()
         {
             var refuse = true;
