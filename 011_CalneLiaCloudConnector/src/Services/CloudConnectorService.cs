@@ -539,7 +539,7 @@ namespace CalneLia.CloudConnector.Services
 
                 // The firm itself sees all activated applications; a client company sees only
                 // those scoped to the dossier.
-                return isEntity ? applications : applications.Where(a => a.Scope == ApplicationScope.Dossier);
+                return isEntity ? applications : applications?.Where(a => a.Scope == ApplicationScope.Dossier);
             }
             catch (CloudConnectorApiException ex)
             {
