@@ -74,10 +74,15 @@ namespace CalneLia.CloudConnector.Applications
             // Display waiting dialog
             view.ShowWaitingDialog("Publication des données vers Beeye\nVeuillez patienter...");
 
-            await this.PublishAsync();
-
-            // Close waiting dialog
-            view.CloseWaitingDialog();
+            try
+            {
+                await this.PublishAsync();
+            }
+            finally
+            {
+                // Close waiting dialog
+                view.CloseWaitingDialog();
+            }
         }
 
         public override async Task PublishAsync()
@@ -303,10 +308,15 @@ namespace CalneLia.CloudConnector.Applications
                 view.ShowWaitingDialog("Intégration de(s) ligne(s) de temps\nVeuillez patienter...");
 
                 // Process batches...
-                processedBatches = await this.InjectAsync();
-
-                // Close waiting dialog
-                view?.CloseWaitingDialog();
+                try
+                {
+                    processedBatches = await this.InjectAsync();
+                }
+                finally
+                {
+                    // Close waiting dialog
+                    view?.CloseWaitingDialog();
+                }
             }
 
             // Display a report message of all treatments made previously.
