@@ -84,12 +84,15 @@ namespace CalneLia.CloudConnector.Applications
             // Display waiting dialog
             view.ShowWaitingDialog("Publication des données vers l'application de Crm\nVeuillez patienter...");
 
-            // If PublishAsync throws, CloseWaitingDialog below is skipped and the dialog stays
-            // open.
-            await this.PublishAsync();
-
-            // Close waiting dialog
-            view.CloseWaitingDialog();
+            try
+            {
+                await this.PublishAsync();
+            }
+            finally
+            {
+                // Close waiting dialog
+                view.CloseWaitingDialog();
+            }
         }
 
         /// <summary>
@@ -346,10 +349,15 @@ namespace CalneLia.CloudConnector.Applications
                 view.ShowWaitingDialog("Intégration de(s) lot(s)\nVeuillez patienter...");
 
                 // Process batches...
-                processedBatches = await this.InjectAsync();
-
-                // Close waiting dialog
-                view?.CloseWaitingDialog();
+                try
+                {
+                    processedBatches = await this.InjectAsync();
+                }
+                finally
+                {
+                    // Close waiting dialog
+                    view?.CloseWaitingDialog();
+                }
             }
 
             // Display a report message of all treatments made previously.
