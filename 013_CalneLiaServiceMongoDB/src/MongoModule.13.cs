@@ -120,11 +120,9 @@ namespace CalneLia.Service.MongoDB
                                 // role's _id holds another BSON type.
                                 var filterResetPersonne = Builders<BsonDocument>.Filter.Eq("_id", bsonDocument["_id"].AsObjectId);
                                 
-                                // The role is replaced by a delete followed by an insert, not an
-                                // update. Between these two calls the role is absent from the
-                                // collection.
-                                c.GetDatabase("coala").GetCollection<BsonDocument>("Role").DeleteOne(filterResetPersonne);
-                                c.GetDatabase("coala").GetCollection<BsonDocument>("Role").InsertOne(bsonDocument);
+                                // The role is replaced in a single operation, so it is never
+                                // absent from the collection.
+                                c.GetDatabase("coala").GetCollection<BsonDocument>("Role").ReplaceOne(filterResetPersonne, bsonDocument);
 
                                 if (bsonDocument.Contains("idEtablissement"))
                                 {
