@@ -314,11 +314,10 @@ namespace CalneLia.Service.MongoDB
                             try {
                                 UpdateTimeStamp(doc);
                                 FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq<ObjectId>((FieldDefinition<BsonDocument, ObjectId>)"_id", doc["_id"].AsObjectId);
-                                // Delete then insert replaces the whole document, including its
-                                // rewritten _old chain. If the insert fails after the delete, the
-                                // document is lost from Role, and the error is only logged.
-                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").DeleteOne(idFilter, default(System.Threading.CancellationToken));
-                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").InsertOne(doc, (InsertOneOptions)null, default(System.Threading.CancellationToken));
+                                // The whole document, including its rewritten _old chain, is
+                                // replaced in a single operation; if it fails, the previous
+                                // version stays in place and only the log records it.
+                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").ReplaceOne(idFilter, doc);
                                 nbReplace++;
                             }
                             catch (Exception ex)
