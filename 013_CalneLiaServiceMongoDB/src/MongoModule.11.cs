@@ -381,9 +381,8 @@ namespace CalneLia.Service.MongoDB
                                     // keep the local version.
                                     if (NbUtilisations(idMongoStr2) < 1)
                                     {
-                                        // Delete then insert replaces the whole document under the
-                                        // same _id rather than merging fields.
-                                        client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").DeleteOne(new BsonDocument("_id", idMongo));
+                                        // The whole document is replaced under the same _id rather
+                                        // than merging fields.
                                         if (personne.Contains("_" + uidLeContact))
                                         {
                                             // Copying the remote timestamp into the local slot
@@ -396,7 +395,7 @@ namespace CalneLia.Service.MongoDB
                                         {
                                             UpdateTimeStamp(personne);
                                         }
-                                        client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").InsertOne(personne);
+                                        client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").ReplaceOne(filter, personne);
                                         hasChanged = true;
                                     }
                                     else
