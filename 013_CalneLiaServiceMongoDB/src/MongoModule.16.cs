@@ -416,10 +416,10 @@ namespace CalneLia.Service.MongoDB
                                     // _id is removed so the insert does not collide with the old
                                     // role's id.
                                     newRole.Remove("_id");
-                                    //on supprime l'ancienne référence qui n'est plus valide
-                                    DeleteMongoObject("Role", idRole, true);
                                     //on le remet en base de données
                                     mongoClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").InsertOne(newRole);
+                                    //on supprime l'ancienne référence qui n'est plus valide
+                                    DeleteMongoObject("Role", idRole, true);
 
                                     sb.AppendLine("Remplacement du rôle " + idRole + " " + (oldRoleFromPerson.Contains("type") ? oldRoleFromPerson["type"] : "") + " par " + newRole["_id"]?.ToString() +
                                         " - Avant " + test + " - Maintenant " + newMaping);
