@@ -400,8 +400,8 @@ namespace CalneLia.Service.MongoDB
                 var jsonPaging = new BsonDocument();
                 jsonPaging["$startIndex"] = new BsonInt32(startIndex);
                 // With no count the page size defaults to 100. For example, totalResults 250 and
-                // startIndex 201 give Math.Min(100, 49) = 49.
-                jsonPaging["$count"] = new BsonInt32(Math.Min(count.GetValueOrDefault(100), (int)(totalResults - startIndex)));
+                // startIndex 201 give Math.Min(100, 50) = 50.
+                jsonPaging["$count"] = new BsonInt32(Math.Min(count.GetValueOrDefault(100), Math.Max(0, (int)(totalResults - Math.Max(startIndex - 1, 0)))));
                 jsonPaging["$itemsPerPage"] = new BsonInt32(count.GetValueOrDefault(100));
                 jsonPaging["$totalResults"] = new BsonInt32(totalResults);
                 var resBson = new BsonArray();
@@ -606,7 +606,7 @@ namespace CalneLia.Service.MongoDB
                 jsonPaging["$startIndex"] = new BsonInt32(startIndex);
                 // The total here is the count before slicing, so this mirrors the database path
                 // with nbElmnt as the total.
-                jsonPaging["$count"] = new BsonInt32(Math.Min(count.GetValueOrDefault(100), (int)(nbElmnt - startIndex)));
+                jsonPaging["$count"] = new BsonInt32(Math.Min(count.GetValueOrDefault(100), Math.Max(0, (int)(nbElmnt - Math.Max(startIndex - 1, 0)))));
                 jsonPaging["$itemsPerPage"] = new BsonInt32(count.GetValueOrDefault(100));
                 jsonPaging["$totalResults"] = new BsonInt32(nbElmnt);
                 var resResult = new BsonArray();
