@@ -47,6 +47,33 @@ namespace Tests.CloudConnector
             }
         }
 
+        /// <summary>#56: a token fetched for one organization is not handed to the next organization's calls.</summary>
+        [Fact]
+        public async Task EachOrganizationIsCalledWithItsOwnToken()
+        {
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid(), application = Guid.NewGuid();
+            string exp = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"exp\":" + DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds() + "}")).TrimEnd('=');
+            Func<Guid, string> token = org => "e30." + exp + "." + org.ToString("N");
+            using (var server = new TestServer(r =>
+            {
+                foreach (var org in new[] { first, second })
+                {
+                    if (r.Path == $"/sdata/cloudconnector/organizations('{org}')/token") return new TestServer.Reply { Body = "\"" + token(org) + "\"" };
+                    if (r.Path == $"/azure/v1/accountancypractices/{org}/applications/{application}/options") return new TestServer.Reply { Body = "[]" };
+                }
+                return null;
+            }))
+            {
+                var service = Setup.NewService(server, Setup.NewSite(), new Site());
+
+                await service.GetApplicationsOptions(first, application);
+                await service.GetApplicationsOptions(second, application);
+
+                foreach (var org in new[] { first, second })
+                    Assert.Equal("Bearer " + token(org), server.WaitFor(r => r.Path.EndsWith("/options") && r.Path.Contains(org.ToString())).Headers["Authorization"]);
+            }
+        }
+
         [Fact]
         public async Task RefusesAnInvalidCustomerAnActiveOrganizationAndAFailedCreation()
         {
