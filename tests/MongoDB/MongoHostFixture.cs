@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.MongoDB
 {
     /// <summary>
-    /// Runs the example host (013_CalneLiaServiceMongoDB/host) on a free port of 127.0.0.1, in a site folder of its
+    /// Runs the example host (CalneLia.Service.MongoDB/host) on a free port of 127.0.0.1, in a site folder of its
     /// own, its module pointed at a MongoDB server on 127.0.0.1 that is not there (short server selection).
     /// </summary>
     public class MongoHostFixture : IDisposable
@@ -35,7 +35,7 @@ namespace Tests.MongoDB
             if (withMongo) mongo = Run(Path.Combine("stubs", "MongoServer", "bin", "Debug", "net48", "MongoServer.exe"), mongoPort.ToString(), "MongoServer listening");
             int port = FreePort();
             BaseUrl = "http://127.0.0.1:" + port;
-            host = Run(Path.Combine("013_CalneLiaServiceMongoDB", "host", "bin", "Debug", "net48", "CalneLia.Service.MongoDB.Host.exe"),
+            host = Run(Path.Combine("CalneLia.Service.MongoDB", "host", "bin", "Debug", "net48", "CalneLia.Service.MongoDB.Host.exe"),
                 port + " mongodb://127.0.0.1:" + mongoPort + "/?serverSelectionTimeoutMS=2000", "Listening");
         }
 
