@@ -46,12 +46,12 @@ namespace CalneLia.MireVan.Models
     /// <summary>
     /// The single instance is built and initialized lazily on first GetInstance call.
     /// </summary>
-    private static Lazy<CompanyModel> lazy = new Lazy<CompanyModel>((Func<CompanyModel>) (() =>
+    private static Lazy<CompanyModel> lazy = new Lazy<CompanyModel>(() =>
     {
       CompanyModel companyModel = new CompanyModel();
       companyModel.Initialize();
       return companyModel;
-    }));
+    });
     private readonly List<GedForm> gedsOpen;
     private readonly List<FinancialOutstandingForm> financialOutstandingOpen;
     private readonly IContactsService contactService;
@@ -113,7 +113,7 @@ namespace CalneLia.MireVan.Models
       EventHandler currentCompanyChanged = this.CurrentCompanyChanged;
       if (currentCompanyChanged == null)
         return;
-      currentCompanyChanged((object) this, EventArgs.Empty);
+      currentCompanyChanged(this, EventArgs.Empty);
     }
 
     private void Initialize()
@@ -126,31 +126,31 @@ namespace CalneLia.MireVan.Models
       if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsSfaActivated() && Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsCurrentUserAllowToUseSfa())
       {
         string s = "Sage for Accountants";
-        this.Commands.Add(new MireVanCommand((object) 3, s, s)
+        this.Commands.Add(new MireVanCommand(3, s, s)
         {
           Tips = s,
-          Action = (Action) (() => this.OpenSfa())
+          Action = () => this.OpenSfa()
         });
       }
       string s1 = "Liste des dossiers";
-      this.Commands.Add(new MireVanCommand((object) 2, s1, s1)
+      this.Commands.Add(new MireVanCommand(2, s1, s1)
       {
         Tips = s1,
-        Action = (Action) (() => this.OpenCompaniesForm())
+        Action = () => this.OpenCompaniesForm()
       });
       string s2 = "Ouvrir un dossier";
-      this.Commands.Add(new MireVanCommand((object) 0, s2, s2)
+      this.Commands.Add(new MireVanCommand(0, s2, s2)
       {
         Tips = s2,
-        Action = (Action) (() => this.OpenCompanyDialog())
+        Action = () => this.OpenCompanyDialog()
       });
       string parametersName = "Mon Mirevan";
       string parametersTips = "Permet de paramétrer la liste des tuiles disponibles";
       // 2015 is created with no group, then gets its name, tip and action.
-      MireVanCommand createOrGetCommandFor = this.GetOrCreateCommandFor((MireVanGroup) null, 2015, parametersTips);
+      MireVanCommand createOrGetCommandFor = this.GetOrCreateCommandFor(null, 2015, parametersTips);
       createOrGetCommandFor.Name = parametersName;
       createOrGetCommandFor.Tips = parametersTips;
-      createOrGetCommandFor.Action = (Action) (() => this.OpenParameter());
+      createOrGetCommandFor.Action = () => this.OpenParameter();
       // The firm-wide tiles start in Customer mode. RefreshApplicationMultiEntity rebuilds them as
       // AccountingFirm when an entity is opened.
       this.ContructApplicationsMulti(Constants.MultiCompanies, CustomerOrAccountingFirm.Customer);
@@ -177,7 +177,7 @@ namespace CalneLia.MireVan.Models
       Company companyOrEntity = this.GetCurrentCompanyOrEntity(isCompany);
       if (companyOrEntity == null)
         return;
-      this.sendRevionMenus((object) this.GetMenuRevision(companyOrEntity.Code, isCompany), e);
+      this.sendRevionMenus(this.GetMenuRevision(companyOrEntity.Code, isCompany), e);
     }
 
     private void ComptabiliteCalled(MouseEventArgs e, bool isCompany)
@@ -187,7 +187,7 @@ namespace CalneLia.MireVan.Models
       Company companyOrEntity = this.GetCurrentCompanyOrEntity(isCompany);
       if (companyOrEntity == null)
         return;
-      this.sendComptabiliteMenus((object) this.GetAccountingContextMenu(companyOrEntity.Code, isCompany), e);
+      this.sendComptabiliteMenus(this.GetAccountingContextMenu(companyOrEntity.Code, isCompany), e);
     }
 
     private string GetMarketplaceSettingsName() => new ActivationApplicationLib().GetMarketplaceSettingsName();
@@ -196,7 +196,7 @@ namespace CalneLia.MireVan.Models
       string applicationName,
       CustomerOrAccountingFirm customAcc)
     {
-      MireVanGroup mireVanGroup = this.Groups.Find((Predicate<MireVanGroup>) (c => c.Name == applicationName));
+      MireVanGroup mireVanGroup = this.Groups.Find(c => c.Name == applicationName);
       if (mireVanGroup == null)
       {
         mireVanGroup = new MireVanGroup(applicationName);
@@ -217,11 +217,11 @@ namespace CalneLia.MireVan.Models
       {
         s1 = this.GetMarketplaceSettingsName();
         string s2 = Constants.ToolTipOpenMarketplaceSettings;
-        createOrGetCommandFor = new MireVanCommand((object) 3008, s1, s2)
+        createOrGetCommandFor = new MireVanCommand(3008, s1, s2)
         {
           Tips = s2,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-          Action = (Action) (() => this.OpenParametrageMarketPlace())
+          Action = () => this.OpenParametrageMarketPlace()
         };
         this.Commands.Add(createOrGetCommandFor);
       }
@@ -229,11 +229,11 @@ namespace CalneLia.MireVan.Models
       {
         s1 = Constants.CompanyActivationName;
         string s3 = Constants.ToolTipOpenCompanyActivation;
-        createOrGetCommandFor = new MireVanCommand((object) 3009, s1, s3)
+        createOrGetCommandFor = new MireVanCommand(3009, s1, s3)
         {
           Tips = s3,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-          Action = (Action) (() => this.OpenCompanyActivation())
+          Action = () => this.OpenCompanyActivation()
         };
         this.Commands.Add(createOrGetCommandFor);
       }
@@ -243,11 +243,11 @@ namespace CalneLia.MireVan.Models
       {
         string s4 = "LinkUp";
         string s5 = "Ouvrir LinkUp";
-        createOrGetCommandFor = new MireVanCommand((object) 3005, s4, s5)
+        createOrGetCommandFor = new MireVanCommand(3005, s4, s5)
         {
           Tips = s5,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-          Action = (Action) (() => this.OpenLinkUp())
+          Action = () => this.OpenLinkUp()
         };
         this.Commands.Add(createOrGetCommandFor);
       }
@@ -255,30 +255,30 @@ namespace CalneLia.MireVan.Models
       {
         string s6 = "Superviseur EDI";
         string s7 = "Ouvrir le superviseur EDI";
-        createOrGetCommandFor = new MireVanCommand((object) 3002, s6, s7)
+        createOrGetCommandFor = new MireVanCommand(3002, s6, s7)
         {
           Tips = s7,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-          Action = (Action) (() => this.OpenSuperviseurEDI())
+          Action = () => this.OpenSuperviseurEDI()
         };
         this.Commands.Add(createOrGetCommandFor);
       }
       string s8 = "Centre d'aide en ligne";
       string s9 = "Ouvrir le centre d'aide en ligne";
-      createOrGetCommandFor = new MireVanCommand((object) 3007, s8, s9)
+      createOrGetCommandFor = new MireVanCommand(3007, s8, s9)
       {
         Tips = s9,
         BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-        Action = (Action) (() => this.OpenCentreAideEnLigne())
+        Action = () => this.OpenCentreAideEnLigne()
       };
       this.Commands.Add(createOrGetCommandFor);
       string s10 = "Formalités de création d'entreprise";
       string s11 = "Formalités de création d'entreprise";
-      createOrGetCommandFor = new MireVanCommand((object) 3011, s10, s11)
+      createOrGetCommandFor = new MireVanCommand(3011, s10, s11)
       {
         Tips = s11,
         BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-        Action = (Action) (() => this.OpenQonto())
+        Action = () => this.OpenQonto()
       };
       this.Commands.Add(createOrGetCommandFor);
       // Tile 3010 is removed a second time just before its conditional rebuild, so it exists only
@@ -292,11 +292,11 @@ namespace CalneLia.MireVan.Models
       {
         s1 = Constants.AutomEvoicingCabinet;
         string s12 = Constants.ToolTipAutomEvoicingCabinet;
-        createOrGetCommandFor = new MireVanCommand((object) 3010, s1, s12)
+        createOrGetCommandFor = new MireVanCommand(3010, s1, s12)
         {
           Tips = s12,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
-          Action = (Action) (() => this.OpenAutomEvoicingCabinet(customAcc)),
+          Action = () => this.OpenAutomEvoicingCabinet(customAcc),
           isForCompany = customAcc == CustomerOrAccountingFirm.Customer,
           isForEntity = customAcc == CustomerOrAccountingFirm.AccountingFirm
         };
@@ -312,7 +312,7 @@ namespace CalneLia.MireVan.Models
     private void OpenSuperviseurEDI()
     {
       ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_((ObjectEs) null);
-      objetLangageGoo.Valeurs["classe"] = (object) "SuperviseurEdi";
+      objetLangageGoo.Valeurs["classe"] = "SuperviseurEdi";
       objetLangageGoo.ExecuterRubriqueChaineDeNom_au_arguments_types_("etatsContrats", CoalaDateTime.Aujourdhui(), new ValueStack());
     }
 
@@ -403,7 +403,7 @@ namespace CalneLia.MireVan.Models
           if (modelEntities.Count == 0)
           {
             flag = false;
-            CoalaCommonDialog.MessageInfo_(Constants.NotifyNoEntitiesForEInvoicing, (string) null, (IWin32Window) null);
+            CoalaCommonDialog.MessageInfo_(Constants.NotifyNoEntitiesForEInvoicing, null, null);
             break;
           }
           break;
@@ -415,10 +415,10 @@ namespace CalneLia.MireVan.Models
         return;
       // Only one EInvoicingEntriesForm is allowed. An existing, undisposed one is restored, with a
       // message, instead of creating a second.
-      IWindow window = WManager.Default.Windows.FirstOrDefault<IWindow>((Func<IWindow, bool>) (w => w.GetName() == "EInvoicingEntriesForm"));
+      IWindow window = WManager.Default.Windows.FirstOrDefault<IWindow>(w => w.GetName() == "EInvoicingEntriesForm");
       if (window != null && !window.IsDisposed)
       {
-        CoalaCommonDialog.MessageInfo_(Constants.EInvoicingAppAlredyOpen, (string) null, (IWin32Window) null);
+        CoalaCommonDialog.MessageInfo_(Constants.EInvoicingAppAlredyOpen, null, null);
         window.Restore();
       }
       else
@@ -429,7 +429,7 @@ namespace CalneLia.MireVan.Models
     {
       try
       {
-        IWindow window = WManager.Default.Windows.FirstOrDefault<IWindow>((Func<IWindow, bool>) (w => w.GetName() == "CompaActForm"));
+        IWindow window = WManager.Default.Windows.FirstOrDefault<IWindow>(w => w.GetName() == "CompaActForm");
         if (window != null && !window.IsDisposed)
         {
           if (((Form) (CompaActForm) window).WindowState == FormWindowState.Minimized)
@@ -459,7 +459,7 @@ namespace CalneLia.MireVan.Models
         if (!Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().CloudConnectorService.ServiceEnabled)
         {
           ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_((ObjectEs) null);
-          objetLangageGoo.Valeurs["classe"] = (object) "MaintenanceContacts";
+          objetLangageGoo.Valeurs["classe"] = "MaintenanceContacts";
           ((ObjetGOO) objetLangageGoo).ExecuterRubriqueObjetDeNom_au_arguments_types_("ExportInfosAdministrateurs", CoalaDateTime.Aujourdhui(), new ValueStack());
         }
         // Administrators open the settings directly. Otherwise, if any firm administrator exists,
@@ -479,8 +479,8 @@ namespace CalneLia.MireVan.Models
           {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(Constants.CompanyModelAnyCabinetAdministrator).AppendLine();
-            administratorsCabinet.ForEach((Action<ICollaboratorRole>) (x => sb.Append("\t" + x.CollaboratorPerson?.FirstName + " " + x.CollaboratorPerson?.LastName + "\n")));
-            CoalaCommonDialog.MessageExclam_(sb.ToString() ?? "", (string) null, (IWin32Window) null);
+            administratorsCabinet.ForEach(x => sb.Append("\t" + x.CollaboratorPerson?.FirstName + " " + x.CollaboratorPerson?.LastName + "\n"));
+            CoalaCommonDialog.MessageExclam_(sb.ToString() ?? "", null, null);
           }
           else if (CoalaManager.Instance.CurrentUserHasManagerProfil())
           {
@@ -491,9 +491,9 @@ namespace CalneLia.MireVan.Models
             Kernel.Model.Site.Collaborateur site = Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte();
             // The three rights are set on the local collaborator and committed, together with the
             // site database, before the contacts service record is updated by collaborator name.
-            site.Valeurs["administrateurCabinet"] = (object) 1;
-            site.Valeurs["droitGestionMotDePasse"] = (object) 1;
-            site.Valeurs["droitGestionAdministrateurs"] = (object) 1;
+            site.Valeurs["administrateurCabinet"] = 1;
+            site.Valeurs["droitGestionMotDePasse"] = 1;
+            site.Valeurs["droitGestionAdministrateurs"] = 1;
             site.Touch();
             site.Commit();
             Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().Database.Commit();
@@ -504,7 +504,7 @@ namespace CalneLia.MireVan.Models
           {
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine(Constants.CompanyModelNoManagerProfil);
-            CoalaCommonDialog.MessageExclam_(stringBuilder.ToString() ?? "", (string) null, (IWin32Window) null);
+            CoalaCommonDialog.MessageExclam_(stringBuilder.ToString() ?? "", null, null);
           }
         }
       }
@@ -516,7 +516,7 @@ namespace CalneLia.MireVan.Models
       {
         Kernel.Core.Common.ErrorHelper.SignalerException(ex, true);
         ExceptionBox exceptionBox = new ExceptionBox(ex);
-        int num = (int) ((Form) exceptionBox).ShowDialog();
+        exceptionBox.ShowDialog();
       }
     }
 
@@ -538,7 +538,7 @@ namespace CalneLia.MireVan.Models
     {
       ParametersForm parametersForm = new ParametersForm();
       parametersForm.Icon = App.GetIcon();
-      int num = (int) ((Form) parametersForm).ShowDialog();
+      parametersForm.ShowDialog();
     }
 
     private bool StartContactsCheckWizard()
@@ -564,7 +564,7 @@ namespace CalneLia.MireVan.Models
       Dictionary<string, List<string>> entitiesCollaborators = CoalaManager.Instance.GetEntitiesCollaborators();
       // Only Item1 of the returned tuple is used, as the duplicate flag.
       bool hasDuplicates = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().ContactsService.HaveDuplicatedContacts(entitiesCollaborators).Item1;
-      WaitWindow.DialogModal((string) null);
+      WaitWindow.DialogModal(null);
       if (!hasDuplicates)
         return false;
       return this.StartContactsCheckWizard();
@@ -577,7 +577,7 @@ namespace CalneLia.MireVan.Models
       string portalUrlAsync = LinkUpManager.Instance.GetAccountantPortalUrl();
       if (string.IsNullOrEmpty(portalUrlAsync))
       {
-        CoalaCommonDialog.MessageStop_("Erreur : URL Sage LinkUp Experts inexistante.", "Erreur", (IWin32Window) null);
+        CoalaCommonDialog.MessageStop_("Erreur : URL Sage LinkUp Experts inexistante.", "Erreur", null);
       }
       else
       {
@@ -592,12 +592,12 @@ namespace CalneLia.MireVan.Models
       Company currentcomp = this.GetCurrentCompanyOrEntity(isCompany);
       // The GED window is reused only while it is visible. A hidden one is disposed and forgotten,
       // so OpenGed creates a new one.
-      if (!this.gedsOpen.Exists((Predicate<GedForm>) (ged => ged.CompanyCode == currentcomp.Code)))
+      if (!this.gedsOpen.Exists(ged => ged.CompanyCode == currentcomp.Code))
         return false;
-      if (this.gedsOpen[this.gedsOpen.FindIndex((Predicate<GedForm>) (ged => ged.CompanyCode == currentcomp.Code))].Visible)
+      if (this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentcomp.Code)].Visible)
         return true;
-      this.gedsOpen[this.gedsOpen.FindIndex((Predicate<GedForm>) (ged => ged.CompanyCode == currentcomp.Code))].Dispose();
-      this.gedsOpen.RemoveAll((Predicate<GedForm>) (ged => ged.CompanyCode == currentcomp.Code));
+      this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentcomp.Code)].Dispose();
+      this.gedsOpen.RemoveAll(ged => ged.CompanyCode == currentcomp.Code);
       return false;
     }
 
@@ -628,11 +628,11 @@ namespace CalneLia.MireVan.Models
           DateTime dte1 = dateTimeArray[0];
           DateTime dte2 = dateTimeArray[1];
           // Label example: a period from 2023-01-01 to 2023-12-31 shows "01/2023 à 12/2023...".
-          string text = string.Format("{0}/{1} à {2}/{3}...", (object) dte1.Month.ToString("00"), (object) dte1.Year.ToString(), (object) dte2.Month.ToString("00"), (object) dte2.Year.ToString());
+          string text = string.Format("{0}/{1} à {2}/{3}...", dte1.Month.ToString("00"), dte1.Year.ToString(), dte2.Month.ToString("00"), dte2.Year.ToString());
           // The cluster path uses MMYYMMYY. For the same period it is
           // <Repertoire>\compta\01231223\compta. The year must have four digits for Substring(2,
           // 2).
-          string path = dossier.Repertoire + "\\compta\\" + string.Format("{0}{1}{2}{3}\\compta", (object) dte1.Month.ToString("00"), (object) dte1.Year.ToString().Substring(2, 2), (object) dte2.Month.ToString("00"), (object) dte2.Year.ToString().Substring(2, 2));
+          string path = dossier.Repertoire + "\\compta\\" + string.Format("{0}{1}{2}{3}\\compta", dte1.Month.ToString("00"), dte1.Year.ToString().Substring(2, 2), dte2.Month.ToString("00"), dte2.Year.ToString().Substring(2, 2));
           Image image = this.GetLockImage(this.LockerService.GetClusterLock(path));
           if (closingDate.HasValue)
           {
@@ -643,31 +643,31 @@ namespace CalneLia.MireVan.Models
             if ((nullable.HasValue ? (nullable.GetValueOrDefault() >= dateTime ? 1 : 0) : 0) != 0)
               image = EditeurGOO.editeurGOOClass._ImageDeNom_("cadena.png", new int?(), new Color?());
           }
-          ToolStripItem toolStripItem = (ToolStripItem) wcontextMenu.AddMenuItem(image, text);
+          ToolStripItem toolStripItem = wcontextMenu.AddMenuItem(image, text);
           toolStripItem.Click += new EventHandler(this.OpenAccounting);
-          toolStripItem.Tag = (object) new TagComptabilite(dte1, isCompany);
+          toolStripItem.Tag = new TagComptabilite(dte1, isCompany);
           ++num1;
         }
         if (accountingPeriods.Count > 0)
           wcontextMenu.AddSeparator();
       }
-      ToolStripItem toolStripItem1 = (ToolStripItem) wcontextMenu.AddMenuItem("Ouvrir");
+      ToolStripItem toolStripItem1 = wcontextMenu.AddMenuItem("Ouvrir");
       toolStripItem1.Click += new EventHandler(this.OpenAccounting);
-      toolStripItem1.Tag = (object) new TagComptabilite(DateTime.Now, isCompany);
+      toolStripItem1.Tag = new TagComptabilite(DateTime.Now, isCompany);
       toolStripItem1.Enabled = comptabilite > 0L & f;
-      ToolStripItem toolStripItem2 = (ToolStripItem) wcontextMenu.AddMenuItem("Créer");
+      ToolStripItem toolStripItem2 = wcontextMenu.AddMenuItem("Créer");
       toolStripItem2.Click += new EventHandler(this.CreateAccounting);
-      toolStripItem2.Tag = (object) new TagComptabilite(DateTime.Now, isCompany);
+      toolStripItem2.Tag = new TagComptabilite(DateTime.Now, isCompany);
       // "Créer" is enabled only when no accounting exists or is present, the user has the right,
       // no period was listed, and the compta cluster is "libre".
       toolStripItem2.Enabled = !op && comptabilite == 0L && f && num1 == 0 && DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(dossier.Repertoire + "\\compta\\compta") == "libre";
-      return (ContextMenuStrip) wcontextMenu;
+      return wcontextMenu;
     }
 
     private Image GetLockImage(Lock l)
     {
       if (l == null || l.Type == LockTypes.Undefined)
-        return (Image) null;
+        return null;
       string nom = ((ObjetGOO) Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()).Nom;
       // The holder image is green when the current collaborator holds the lock and red for anyone
       // else. No lock, or an Undefined type, shows no image.
@@ -678,16 +678,16 @@ namespace CalneLia.MireVan.Models
     {
       DateTime dateTime = DateTime.MinValue;
       WContextMenu wcontextMenu = new WContextMenu();
-      ((WMenuBarItem) wcontextMenu.AddMenuItem("Révision : Exercices")).Enabled = false;
+      wcontextMenu.AddMenuItem("Révision : Exercices").Enabled = false;
       wcontextMenu.AddSeparator();
       // Periods come newest first.
       foreach (DateTime[] datesForRevision in this.GetDatesForRevision(codeDossier))
       {
         DateTime dte1 = datesForRevision[0];
         DateTime dte2 = datesForRevision[1];
-        string text = string.Format("{0}/{1} à {2}/{3}", (object) dte1.Month.ToString("00"), (object) dte1.Year.ToString(), (object) dte2.Month.ToString("00"), (object) dte2.Year.ToString());
+        string text = string.Format("{0}/{1} à {2}/{3}", dte1.Month.ToString("00"), dte1.Year.ToString(), dte2.Month.ToString("00"), dte2.Year.ToString());
         WMenuBarItem menuItem1 = wcontextMenu.AddMenuItem(text);
-        menuItem1.Tag = (object) new TagRevision(dte1, isCompany);
+        menuItem1.Tag = new TagRevision(dte1, isCompany);
         List<DateTime> revisionDatesForPeriod = this.AccountingService.GetRevisionDatesForPeriod(codeDossier, datesForRevision);
         if (revisionDatesForPeriod.Count > 0)
         {
@@ -699,22 +699,22 @@ namespace CalneLia.MireVan.Models
             bool state = !this.AccountingService.IsAccountingClosedAtDate(codeDossier, dates);
             string str = state ? "" : "(exercice clôturé définitivement)";
             // Example label for 31 Dec 2023: "au 31/12/2023...".
-            string text1 = string.Format("au {0}/{1}/{2}..." + str, (object) dates.Day.ToString("00"), (object) dates.Month.ToString("00"), (object) dates.Year.ToString());
-            ToolStripItem toolStripItem = (ToolStripItem) menuItem1.AddMenuItem(text1);
+            string text1 = string.Format("au {0}/{1}/{2}..." + str, dates.Day.ToString("00"), dates.Month.ToString("00"), dates.Year.ToString());
+            ToolStripItem toolStripItem = menuItem1.AddMenuItem(text1);
             toolStripItem.Click += new EventHandler(this.ouvrirRevision_OnClick);
-            toolStripItem.Tag = (object) new TagRevision(dates, isCompany);
+            toolStripItem.Tag = new TagRevision(dates, isCompany);
             if (dateTime < dates)
               dateTime = dates;
           }
           menuItem1.AddSeparator();
         }
-        ToolStripItem toolStripItem1 = (ToolStripItem) menuItem1.AddMenuItem("Ouvrir la révision ...");
+        ToolStripItem toolStripItem1 = menuItem1.AddMenuItem("Ouvrir la révision ...");
         toolStripItem1.Click += new EventHandler(this.ouvrirRevision_OnClick);
-        toolStripItem1.Tag = (object) new TagRevision(datesForRevision[1], isCompany);
+        toolStripItem1.Tag = new TagRevision(datesForRevision[1], isCompany);
         bool state1 = !this.AccountingService.IsAccountingClosedAtDate(codeDossier, datesForRevision[1]);
         WMenuBarItem wmenuBarItem1 = menuItem1.AddMenuItem("Créer une nouvelle révision...");
         wmenuBarItem1.Click += new EventHandler(this.creerRevision_OnClick);
-        wmenuBarItem1.Tag = (object) new TagRevision(datesForRevision[1], isCompany);
+        wmenuBarItem1.Tag = new TagRevision(datesForRevision[1], isCompany);
         // This assumes the current company or entity for isCompany has a dossier Tag; the
         // Repertoire access below needs it.
         Kernel.Model.Dossier.Dossier tag = this.GetCurrentCompanyOrEntity(isCompany).Tag as Kernel.Model.Dossier.Dossier;
@@ -723,7 +723,7 @@ namespace CalneLia.MireVan.Models
         menuItem1.AddMenuItem(wmenuBarItem1);
         WMenuBarItem wmenuBarItem2 = menuItem1.AddMenuItem("Supprimer une révision existante...");
         wmenuBarItem2.Click += new EventHandler(this.supprimerRevision_OnClick);
-        wmenuBarItem2.Tag = (object) new TagRevision(datesForRevision[1], isCompany);
+        wmenuBarItem2.Tag = new TagRevision(datesForRevision[1], isCompany);
         // Delete, and also "Ouvrir la révision", are enabled only when the period has revisions
         // and is not closed at its end date.
         wmenuBarItem2.Enabled = revisionDatesForPeriod.Count > 0 & state1;
@@ -760,12 +760,12 @@ namespace CalneLia.MireVan.Models
     {
       Kernel.Model.Site.Collaborateur site = Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte();
       if (site != null)
-        Kernel.Core.Common.ErrorHelper.LogInformation(string.Format("Opening revision for {0} by {1}", (object) company.Code, (object) ((ObjetGOO) site).Nom), "Quaretec.ActionSurLaRevision( " + action.ToString() + " , " + (exercice == null ? (string) null : exercice.ToString()) + " , " + date.ToString() + " )");
+        Kernel.Core.Common.ErrorHelper.LogInformation(string.Format("Opening revision for {0} by {1}", company.Code, ((ObjetGOO) site).Nom), "Quaretec.ActionSurLaRevision( " + action.ToString() + " , " + (exercice == null ? (string) null : exercice.ToString()) + " , " + date.ToString() + " )");
       // An open help/message window is closed before any revision or accounting action.
       if (EditeurGlobalContext.FenetreMessage != null)
       {
         EditeurGlobalContext.FenetreMessage.CloseEditor();
-        EditeurGlobalContext.FenetreMessage = (FenetreAide) null;
+        EditeurGlobalContext.FenetreMessage = null;
       }
       switch (action)
       {
@@ -812,7 +812,7 @@ namespace CalneLia.MireVan.Models
       if (EditeurGlobalContext.FenetreMessage != null)
       {
         EditeurGlobalContext.FenetreMessage.CloseEditor();
-        EditeurGlobalContext.FenetreMessage = (FenetreAide) null;
+        EditeurGlobalContext.FenetreMessage = null;
       }
       switch (action)
       {
@@ -821,7 +821,7 @@ namespace CalneLia.MireVan.Models
           // After the accounting opens, the window whose current fiscal year belongs to this
           // dossier's accounting is brought forward.
           Legacy.Shell.OuvrirLaComptabilite(dossierCoala, date);
-          Func<object, bool> predicate1 = (Func<object, bool>) (root =>
+          Func<object, bool> predicate1 = root =>
           {
             if (root is ObjetLangageGOO objetLangageGoo && objetLangageGoo.Valeurs["classe"] as string == "EditeurExerciceComptable")
             {
@@ -830,7 +830,7 @@ namespace CalneLia.MireVan.Models
                 return true;
             }
             return false;
-          });
+          };
           company.ActivateWindows(predicate1);
           break;
         case CompanyModel.ActionType.Create:
@@ -842,7 +842,7 @@ namespace CalneLia.MireVan.Models
 
     private void OpenCompaniesForm()
     {
-      CompaniesForm window = (CompaniesForm) WManager.Default.Windows.FirstOrDefault<IWindow>((Func<IWindow, bool>) (w => w.GetName() == "CompaniesForm"));
+      CompaniesForm window = (CompaniesForm) WManager.Default.Windows.FirstOrDefault<IWindow>(w => w.GetName() == "CompaniesForm");
       if (window != null && !window.IsDisposed)
       {
         if (((Form) window).WindowState == FormWindowState.Minimized)
@@ -870,23 +870,23 @@ namespace CalneLia.MireVan.Models
       // The dialog lists the association keys. The chosen key maps to its value, the file code, by
       // position.
       List<CoalaAssociation> list1 = Enumerable.Cast<CoalaAssociation>((IEnumerable) Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().DossiersSansChargement()).ToList<CoalaAssociation>();
-      List<string> list2 = list1.Select<CoalaAssociation, string>((Func<CoalaAssociation, string>) (a => a.Key)).ToList<string>();
-      List<string> list3 = list1.Select<CoalaAssociation, string>((Func<CoalaAssociation, string>) (a => a.Value as string)).ToList<string>();
+      List<string> list2 = list1.Select<CoalaAssociation, string>(a => a.Key).ToList<string>();
+      List<string> list3 = list1.Select<CoalaAssociation, string>(a => a.Value as string).ToList<string>();
       string r = (string) EditeurDeListeFiltree.editeurDeListeFiltreeClass._List_title_from_(new CoalaCollection((ICollection) list2), "Dossiers :", (Editor) PointEntreeCabinetInstance.LePointEntreeCabinet);
       if (string.IsNullOrEmpty(r))
         return;
       string code = list3[list2.IndexOf(r)];
       // An already open file is reused; otherwise its dossier must exist and its directory be
       // present.
-      Company company = this.OpenedCompanies.Find((Predicate<Company>) (c => c != null && c.Code == code));
+      Company company = this.OpenedCompanies.Find(c => c != null && c.Code == code);
       if (company == null)
       {
-        using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt((Func<object>) (() => (object) new { Name = "OpenCompanyDialog" })))
+        using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "OpenCompanyDialog" }))
         {
           Kernel.Model.Dossier.Dossier dossier = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(code);
           if (dossier == null || !Directory.Exists(((ObjetGOO) dossier).Repertoire))
           {
-            CoalaCommonDialog.MessageStop_(Properties.Resources.FolderNotFound, "Erreur", (IWin32Window) null);
+            CoalaCommonDialog.MessageStop_(Properties.Resources.FolderNotFound, "Erreur", null);
             return;
           }
           Company company1 = dossier == null ? new Company() { Code = code, Name = code } : new Company()
@@ -895,7 +895,7 @@ namespace CalneLia.MireVan.Models
             Name = dossier.NomDossier(),
             GroupCode = (string) ((ObjetGOO) dossier.Groupe)?.Code,
             GroupName = (string) ((ObjetGOO) dossier.Groupe)?.Nom,
-            Tag = (object) dossier
+            Tag = dossier
           };
           company = company1;
         }
@@ -906,12 +906,12 @@ namespace CalneLia.MireVan.Models
     /// <summary>
     /// Renvoi la société si elle est déjà ouverte sinon null
     /// </summary>
-    public Company GetCompanyIfOpen(string code) => this.OpenedCompanies.SingleOrDefault<Company>((Func<Company, bool>) (x =>
+    public Company GetCompanyIfOpen(string code) => this.OpenedCompanies.SingleOrDefault<Company>(x =>
 {
   string str = x?.Code;
   string str1 = code;
   return str == str1;
-}));
+});
 
     public void OpenCompany(Company company, bool isCompany)
     {
@@ -925,12 +925,12 @@ namespace CalneLia.MireVan.Models
           try
           {
             if (!Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.GetUserHasAccessToClientAsync(sfaClientId).GetAwaiter().GetResult())
-              company = (Company) null;
+              company = null;
           }
           catch (Exception)
           {
-            CoalaCommonDialog.MessageStop_("Une erreur est survenue à l'ouverture du dossier.", (string) null, (IWin32Window) null);
-            company = (Company) null;
+            CoalaCommonDialog.MessageStop_("Une erreur est survenue à l'ouverture du dossier.", null, null);
+            company = null;
           }
         }
         // The current company or entity is set before any further check, so it is updated even
@@ -941,7 +941,7 @@ namespace CalneLia.MireVan.Models
         if (company != null && company.Tag == null)
         {
           Kernel.Model.Dossier.Dossier dossier = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(company.Code);
-          company.Tag = (object) dossier;
+          company.Tag = dossier;
         }
         // The editor is pointed at the dossier for a company, and also for an entity that has a
         // Tag. In every other case its current object is cleared.
@@ -952,7 +952,7 @@ namespace CalneLia.MireVan.Models
           App.LePointEntreeCabinetMireVan.SetCurrentNode(NoeudArbre.noeudArbreClass._Nom_nomCluster_objet_(company.Tag.ToString(), ((ObjectEs) tag).ClusterName(), ((ObjectEs) tag).AsReference()));
         }
         else
-          ((EditeurGOO) App.LePointEntreeCabinetMireVan).ObjetCourant = (ObjetLangageGOO) null;
+          ((EditeurGOO) App.LePointEntreeCabinetMireVan).ObjetCourant = null;
         // This runs only for companies. A linked folder is synchronized inbound only while its
         // permanent file is not locked; an unlinked folder gets a folder created.
         if (company != null && company.Tag != null & isCompany)
@@ -972,16 +972,16 @@ namespace CalneLia.MireVan.Models
           Kernel.Model.Dossier.Dossier dos = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(company.Code);
           if (dos != null)
           {
-            string info = string.Format("{0} ({1}) {2}", (object) dos.NomDossier(), (object) ((ObjetGOO) dos).Code, (object) ((ObjetGOO) dos).GetValueIdFor_date_("Siret", CoalaDateTime.Aujourdhui()));
+            string info = string.Format("{0} ({1}) {2}", dos.NomDossier(), ((ObjetGOO) dos).Code, ((ObjetGOO) dos).GetValueIdFor_date_("Siret", CoalaDateTime.Aujourdhui()));
             ((EditeurGOO) App.LePointEntreeCabinetMireVan)?.SetInfos_(info);
             // Loading the notes is done for its side effect. If a notes editor for this dossier is
             // already open, it is kept as notesEditor so CloseApplicationsFor can close it.
             NotesService.GetNotes(dos, false);
-            Func<object, bool> predicate = (Func<object, bool>) (r =>
+            Func<object, bool> predicate = r =>
             {
               NotesDossier notesDossier = r as NotesDossier;
               return notesDossier != null && notesDossier.Dossier.Code == dos.Code;
-            });
+            };
             EditeurGOO editeurGoo = EditeurGOO.editeurGOOClass.ChercherEditeur(predicate);
             if (editeurGoo != null)
               this.notesEditor = editeurGoo;
@@ -992,7 +992,7 @@ namespace CalneLia.MireVan.Models
       }
       catch (Exception ex)
       {
-        int num = (int) new ExceptionBox(ex).ShowDialog();
+        new ExceptionBox(ex).ShowDialog();
       }
     }
 
@@ -1058,19 +1058,19 @@ namespace CalneLia.MireVan.Models
         // time-budget, advice or financial-outstanding tiles.
         bool flag1 = tag1.EstProspect();
         // The company is registered once per code. Later refreshes reuse the same slot.
-        if (!this.OpenedCompanies.Exists((Predicate<Company>) (c => c != null && c.Code == company.Code)))
+        if (!this.OpenedCompanies.Exists(c => c != null && c.Code == company.Code))
           this.OpenedCompanies.Add(company);
         MireVanCompany company1 = this.GetOrCreateCompany(company.Code, company.Name);
-        company1.Action = (Action) (() => this.OpenCompany(company, isCompany));
+        company1.Action = () => this.OpenCompany(company, isCompany);
         this.SetCompanyIsOpen(company1);
         string closeText = "Fermer " + tag1.NomDossier() + "(" + ((ObjetGOO) tag1).Code + ")";
         // Command 600 is the "close file" button. It is removed when the last open file is closed
         // (see CloseCompany).
-        MireVanCommand createOrGetCommandFor1 = this.GetOrCreateCommandFor((MireVanGroup) null, 600, closeText);
+        MireVanCommand createOrGetCommandFor1 = this.GetOrCreateCommandFor(null, 600, closeText);
         createOrGetCommandFor1.Tips = closeText;
         createOrGetCommandFor1.Name = closeText;
         createOrGetCommandFor1.BackColor = new Color?(App.Instance.MireVanPresenter.CloseCompanyColor);
-        createOrGetCommandFor1.Action = (Action) (() => this.CloseCompany(isCompany));
+        createOrGetCommandFor1.Action = () => this.CloseCompany(isCompany);
         createOrGetCommandFor1.isForCompany = isCompany;
         createOrGetCommandFor1.isForEntity = !isCompany;
         commands.Add(createOrGetCommandFor1);
@@ -1081,7 +1081,7 @@ namespace CalneLia.MireVan.Models
           bool state = ((ObjetGOO) tag1.DossierPermanent).EstLocke();
           string str = "";
           if (state)
-            str = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) ((ObjectEs) tag1.DossierPermanent).Cluster);
+            str = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.DossierPermanent).Cluster);
           string text1 = "Dossier permanent";
           // A locker name that contains "_loc" gets the wording "extrait par"; any other locker
           // gets "pris par". The same rule repeats for every application tile below.
@@ -1091,7 +1091,7 @@ namespace CalneLia.MireVan.Models
           // held, 2001 otherwise. SortCommands and IsDossierPermanentAvailable check both signs.
           MireVanCommand createOrGetCommandFor2 = this.GetOrCreateCommandFor(group, state ? -2001 : 2001, text1);
           createOrGetCommandFor2.BackColor = new Color?(tag1.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          createOrGetCommandFor2.Action = (Action) (() => this.OpenCompanyCard(company));
+          createOrGetCommandFor2.Action = () => this.OpenCompanyCard(company);
           createOrGetCommandFor2.Tips = text1;
           createOrGetCommandFor2.isForCompany = isCompany;
           createOrGetCommandFor2.isForEntity = !isCompany;
@@ -1100,7 +1100,7 @@ namespace CalneLia.MireVan.Models
             text2 += (str.Contains("_loc") ? " extraits par " : " pris par ") + str;
           MireVanCommand createOrGetCommandFor3 = this.GetOrCreateCommandFor(group, state ? -2008 : 2008, text2);
           createOrGetCommandFor3.BackColor = new Color?(tag1.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          createOrGetCommandFor3.Action = (Action) (() => this.OpenContacts(company));
+          createOrGetCommandFor3.Action = () => this.OpenContacts(company);
           createOrGetCommandFor3.Tips = text2;
           createOrGetCommandFor3.isForCompany = isCompany;
           createOrGetCommandFor3.isForEntity = !isCompany;
@@ -1114,7 +1114,7 @@ namespace CalneLia.MireVan.Models
             state1 = ((ObjetGOO) tag1.Comptabilite).EstLocke();
             string str2 = "";
             if (state1)
-              str2 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) ((ObjectEs) tag1.Comptabilite).Cluster);
+              str2 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.Comptabilite).Cluster);
             text = "Comptabilité";
             if (state1)
               text += (str2.Contains("_loc") ? " extraite par " : " prise par ") + str2;
@@ -1124,8 +1124,8 @@ namespace CalneLia.MireVan.Models
           int num = state1 ? -2002 : 2002;
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, num, text);
           commandFor.BackColor = new Color?(company.HasAccounting ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenAccounting(company));
-          commandFor.OpenContextMenuAction = (Action<int, int>) ((x, y) => this.OpenAccountingPeriod(company, x, y));
+          commandFor.Action = () => this.OpenAccounting(company);
+          commandFor.OpenContextMenuAction = (x, y) => this.OpenAccountingPeriod(company, x, y);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1141,14 +1141,14 @@ namespace CalneLia.MireVan.Models
             state1 = ((ObjetGOO) tag1.ComptabiliteAnalytique).EstLocke();
             string str3 = "";
             if (state1)
-              str3 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) ((ObjectEs) tag1.ComptabiliteAnalytique).Cluster);
+              str3 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.ComptabiliteAnalytique).Cluster);
             text = "Comptabilité Analytique";
             if (state1)
               text += (str3.Contains("_loc") ? " extraite par " : " prise par ") + str3;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2007 : 2007, text);
           commandFor.BackColor = new Color?(company.HasAnalytics ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenAnalytics(company));
+          commandFor.Action = () => this.OpenAnalytics(company);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1164,18 +1164,18 @@ namespace CalneLia.MireVan.Models
           else
           {
             // This lock is read under a named mutex. A null EspaceImmos counts as unlocked.
-            using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt((Func<object>) (() => (object) new { Name = "RefreshCommandsCore/Immos" })))
+            using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "RefreshCommandsCore/Immos" }))
               state1 = tag1.EspaceImmos == null ? false : tag1.EspaceImmos.EstLocke();
             string str4 = "";
             if (state1)
-              str4 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) ((ObjectEs) tag1.EspaceImmos).Cluster);
+              str4 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.EspaceImmos).Cluster);
             text = "Investissements & financements";
             if (state1)
               text += (str4.Contains("_loc") ? " extraits par " : " pris par ") + str4;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2003 : 2003, text);
           commandFor.BackColor = new Color?(company.HasImmobilization ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenImmobilization(company));
+          commandFor.Action = () => this.OpenImmobilization(company);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1193,14 +1193,14 @@ namespace CalneLia.MireVan.Models
             state1 = ((ObjetGOO) tag1.Paye2).EstLocke();
             string str5 = "";
             if (state1)
-              str5 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) ((ObjectEs) tag1.Paye2).Cluster);
+              str5 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.Paye2).Cluster);
             s = "Production sociale";
             if (state1)
               s += (str5.Contains("_loc") ? " extraite par " : " prise par ") + str5;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2004 : 2004, s);
           commandFor.BackColor = new Color?(company.HasPay ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenPay(company));
+          commandFor.Action = () => this.OpenPay(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1222,7 +1222,7 @@ namespace CalneLia.MireVan.Models
               state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(str6) != "libre";
               string str7 = "";
               if (state1)
-                str7 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) str6);
+                str7 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(str6);
               text = "Révision";
               if (state1)
                 text += (str7.Contains("_loc") ? " extraite par " : " prise par ") + str7;
@@ -1240,7 +1240,7 @@ namespace CalneLia.MireVan.Models
           // Only a tile whose text differs from the no-revision string gets an Action, so the tile
           // with no revision path cannot be launched.
           if (text != "Pas de révsion présente")
-            commandFor.Action = (Action) (() => this.OpenRevision(isCompany));
+            commandFor.Action = () => this.OpenRevision(isCompany);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1251,7 +1251,7 @@ namespace CalneLia.MireVan.Models
           bool state2 = false;
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state2 ? -2010 : 2010, s);
           commandFor.BackColor = new Color?(company.HasFacturation ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenFactEntity(company));
+          commandFor.Action = () => this.OpenFactEntity(company);
           commandFor.Tips = s;
           // This tile is built only when isCompany is false, so it is flagged for entities.
           commandFor.isForCompany = isCompany;
@@ -1261,7 +1261,7 @@ namespace CalneLia.MireVan.Models
         {
           string s = "GED";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2006, s);
-          commandFor.Action = (Action) (() => this.OpenGed(isCompany));
+          commandFor.Action = () => this.OpenGed(isCompany);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
@@ -1270,7 +1270,7 @@ namespace CalneLia.MireVan.Models
         string s1 = "Notes du dossier";
         MireVanCommand commandFor1 = this.GetOrCreateCommandFor(group, 2018, s1);
         commandFor1.BackColor = new Color?(company.HasNote ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-        commandFor1.Action = (Action) (() => this.OpenReminder(isCompany));
+        commandFor1.Action = () => this.OpenReminder(isCompany);
         commandFor1.Tips = s1;
         commandFor1.isForCompany = isCompany;
         commandFor1.isForEntity = !isCompany;
@@ -1297,7 +1297,7 @@ namespace CalneLia.MireVan.Models
             // A logo is kept only if the file exists under <exe dir>\mirevan\common\img. Otherwise
             // the tile falls back to having no custom image.
             if (fileName != null && !File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "mirevan", "common", "img", fileName)))
-              fileName = (string) null;
+              fileName = null;
             string description = localApplication.Description ?? "";
             // For the application whose OpenMarketPlaceApplication is 6007, the description is
             // used as the tile name. All others show their Name.
@@ -1310,14 +1310,14 @@ namespace CalneLia.MireVan.Models
               // such applications therefore resolve to the same tile.
               MireVanCommand commandFor = this.GetOrCreateCommandFor(orCreateGroup, localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : 6010, str);
               commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
-              commandFor.Action = (Action) (() =>
+              commandFor.Action = () =>
               {
                 // Only URLs starting with "http" are launched. Any other value makes the click do
                 // nothing.
                 if (!url.StartsWith("http"))
                   return;
                 Process.Start(url);
-              });
+              };
               commandFor.Tips = description;
               commandFor.isForCompany = true;
               commandFor.isForEntity = false;
@@ -1329,7 +1329,7 @@ namespace CalneLia.MireVan.Models
           string s = "Marketplace";
           MireVanCommand commandFor2 = this.GetOrCreateCommandFor(group, 2019, s);
           commandFor2.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
-          commandFor2.Action = (Action) (() => this.OpenMarketPlace(isCompany));
+          commandFor2.Action = () => this.OpenMarketPlace(isCompany);
           commandFor2.Tips = s;
           commandFor2.isForCompany = isCompany;
           commandFor2.isForEntity = !isCompany;
@@ -1348,14 +1348,14 @@ namespace CalneLia.MireVan.Models
             state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(str) != "libre";
             string str8 = "";
             if (state1)
-              str8 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) str);
+              str8 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(str);
             s = "Budget des temps";
             if (state1)
               s += (str8.Contains("_loc") ? " extrait par " : " pris par ") + str8;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2011 : 2011, s);
           commandFor.BackColor = new Color?(company.HasBugetTps ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenBudgetsDesTemps(company, false));
+          commandFor.Action = () => this.OpenBudgetsDesTemps(company, false);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1374,14 +1374,14 @@ namespace CalneLia.MireVan.Models
             state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(str) != "libre";
             string str9 = "";
             if (state1)
-              str9 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_((object) str);
+              str9 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(str);
             s = "Missions de conseil";
             if (state1)
               s += (str9.Contains("_loc") ? " extraits par " : " pris par ") + str9;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2012 : 2012, s);
           commandFor.BackColor = new Color?(company.HasConseil ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenConseils(company));
+          commandFor.Action = () => this.OpenConseils(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1392,7 +1392,7 @@ namespace CalneLia.MireVan.Models
           string s = "LinkUp";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2017, s);
           commandFor.BackColor = new Color?(nullable.HasValue && nullable.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = (Action) (() => this.OpenLinkUpDossier(company, nullable));
+          commandFor.Action = () => this.OpenLinkUpDossier(company, nullable);
           commandFor.Tips = nullable.HasValue ? (nullable.Value ? "Ouvrir le dossier sur LinkUp" : "Activer le dossier sur LinkUp") : "Etat d'activation du dossier sur LinkUp inconnu";
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1402,7 +1402,7 @@ namespace CalneLia.MireVan.Models
           string s = "Superviseur EDI";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 3006, s);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
-          commandFor.Action = (Action) (() => this.OpenSupervisorEdiCompany(company));
+          commandFor.Action = () => this.OpenSupervisorEdiCompany(company);
           commandFor.Tips = "Ouvrir les EDI du dossier ouvert";
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1414,7 +1414,7 @@ namespace CalneLia.MireVan.Models
           string s = "Encours financier";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2020, s);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
-          commandFor.Action = (Action) (() => this.OpenFinancialOutStanding(company));
+          commandFor.Action = () => this.OpenFinancialOutStanding(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1427,7 +1427,7 @@ namespace CalneLia.MireVan.Models
           string s = "Sage for Accountants";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2021, s);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
-          commandFor.Action = (Action) (() => this.OpenSfa(erpClientId.ToString()));
+          commandFor.Action = () => this.OpenSfa(erpClientId.ToString());
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
@@ -1444,13 +1444,13 @@ namespace CalneLia.MireVan.Models
       foreach (MireVanApplication application in App.Instance.Parameters.DicoOngletsApplis["Dossier"])
       {
         MireVanApplication appli = application;
-        MireVanCommand found = (MireVanCommand) null;
+        MireVanCommand found = null;
         try
         {
           // Matches on the positive id or its negation, because a tile's id is negated while its
           // cluster is locked (for example 2002 becomes -2002), and both forms must sort under the
           // same application entry.
-          found = (aGroup.Commands as MireVanCommands).Find((Predicate<MireVanCommand>) (c => (int) c.Id == appli.CommandId || (int) c.Id == 0 - appli.CommandId));
+          found = (aGroup.Commands as MireVanCommands).Find(c => (int) c.Id == appli.CommandId || (int) c.Id == 0 - appli.CommandId);
         }
         catch
         {
@@ -1492,7 +1492,7 @@ namespace CalneLia.MireVan.Models
         this.RefreshCommands(company, !company.isEntity);
       }
       else
-        this.RefreshCommands((Company) null, isCompany);
+        this.RefreshCommands(null, isCompany);
     }
 
     public void CloseCompany(bool isCompany)
@@ -1509,27 +1509,27 @@ namespace CalneLia.MireVan.Models
         return;
       this.Model.Groups.Item(1);
       // A code that is not found returns -1, and the method stops without closing anything.
-      int index = this.OpenedCompanies.FindIndex((Predicate<Company>) (c => c != null && c.Code == company.Code));
+      int index = this.OpenedCompanies.FindIndex(c => c != null && c.Code == company.Code);
       if ((index < 0 ? 1 : (index >= this.OpenedCompanies.Count ? 1 : 0)) != 0)
         return;
       // The slot is set to null rather than removed, so the indexes of the other open files stay
       // stable. Lookups elsewhere skip null entries.
-      this.OpenedCompanies[index] = (Company) null;
+      this.OpenedCompanies[index] = null;
       this.RemoveGroup("Applications partenaires");
       this.RemoveCompany(company.Code);
       // When every slot is null, nothing is left open: the close button (600) is removed and index
       // -1 makes OpenCompany below clear the current company.
-      if (this.OpenedCompanies.Count == this.OpenedCompanies.Count<Company>((Func<Company, bool>) (comp => comp == null)))
+      if (this.OpenedCompanies.Count == this.OpenedCompanies.Count<Company>(comp => comp == null))
       {
         index = -1;
-        this.Commands.RemoveAll((Predicate<MireVanCommand>) (x => (int) x.Id == 600));
+        this.Commands.RemoveAll(x => (int) x.Id == 600);
       }
       else
-        index = this.OpenedCompanies.FindLastIndex((Predicate<Company>) (comp => comp != null));
+        index = this.OpenedCompanies.FindLastIndex(comp => comp != null);
       this.CloseApplicationsFor(company);
       // The company is reopened as a company or an entity according to the closed file's isEntity
       // flag.
-      this.OpenCompany(index >= 0 ? this.OpenedCompanies[index] : (Company) null, !company.isEntity);
+      this.OpenCompany(index >= 0 ? this.OpenedCompanies[index] : null, !company.isEntity);
     }
 
     private void CloseApplicationsFor(Company company)
@@ -1546,28 +1546,28 @@ namespace CalneLia.MireVan.Models
       company.LstApplisCoalaForms.Clear();
       if (this.gedsOpen != null && this.gedsOpen.Count > 0)
       {
-        int index = this.gedsOpen.FindIndex((Predicate<GedForm>) (ged => ged.CompanyCode == company.Code));
+        int index = this.gedsOpen.FindIndex(ged => ged.CompanyCode == company.Code);
         // Only a visible GED window is disposed and dropped here. A hidden one stays listed until
         // GedAlreadyOpen clears it.
         if (index >= 0 && index < this.gedsOpen.Count && this.gedsOpen[index]?.Visible == true)
         {
           this.gedsOpen[index].Dispose();
-          this.gedsOpen.RemoveAll((Predicate<GedForm>) (ged => ged.CompanyCode == company.Code));
+          this.gedsOpen.RemoveAll(ged => ged.CompanyCode == company.Code);
         }
       }
       if (this.financialOutstandingOpen != null && this.financialOutstandingOpen.Count > 0)
       {
-        int index = this.financialOutstandingOpen.FindIndex((Predicate<FinancialOutstandingForm>) (w => w.CompanyCode == company.Code));
+        int index = this.financialOutstandingOpen.FindIndex(w => w.CompanyCode == company.Code);
         if (index >= 0 && index < this.financialOutstandingOpen.Count && this.financialOutstandingOpen[index]?.Visible == true)
         {
           this.financialOutstandingOpen[index].Dispose();
-          this.financialOutstandingOpen.RemoveAll((Predicate<FinancialOutstandingForm>) (w => w.CompanyCode == company.Code));
+          this.financialOutstandingOpen.RemoveAll(w => w.CompanyCode == company.Code);
         }
       }
       if (this.notesEditor != null && this.notesEditor.Window != null)
       {
         this.notesEditor.CloseEditor();
-        this.notesEditor = (EditeurGOO) null;
+        this.notesEditor = null;
       }
       ((EditeurGOO) PointEntreeCabinetInstance.LePointEntreeCabinet).MenuEnregistrer();
     }
@@ -1650,19 +1650,19 @@ namespace CalneLia.MireVan.Models
       // Without a SIREN for the file's contact, the marketplace cannot open.
       if (string.IsNullOrEmpty(contact?.CompanyPerson?.Siren))
       {
-        CoalaCommonDialog.MessageStop_("Absence de siren pour le dossier " + contact?.CompanyPerson?.FullName + " : L'ouverture de la marketplace est donc impossible.", (string) null, (IWin32Window) null);
+        CoalaCommonDialog.MessageStop_("Absence de siren pour le dossier " + contact?.CompanyPerson?.FullName + " : L'ouverture de la marketplace est donc impossible.", null, null);
       }
       else
       {
         // The dialog is posted to the current synchronization context so it runs after this
         // handler returns. The tiles are refreshed once it closes.
-        SynchronizationContext.Current.Post((SendOrPostCallback) (_ =>
+        SynchronizationContext.Current.Post(_ =>
         {
           CloudConnectorSettingsForm connectorSettingsForm = new CloudConnectorSettingsForm(contact, EnumActivationApplication.Marketplace, currentComp.Code);
-          int num = (int) ((Form) connectorSettingsForm).ShowDialog();
+          connectorSettingsForm.ShowDialog();
           this.RefreshApplicationMultiEntity(currentComp);
           this.RefreshCommands(currentComp, isCompany);
-        }), (object) null);
+        }, null);
       }
     }
 
@@ -1675,11 +1675,11 @@ namespace CalneLia.MireVan.Models
       if (!((ObjetLangageGOO) tag).TestMotDePasse())
         return;
       NotesDossier notes = NotesService.GetNotes(tag, false);
-      Func<object, bool> predicate = (Func<object, bool>) (r =>
+      Func<object, bool> predicate = r =>
       {
         NotesDossier notesDossier = r as NotesDossier;
         return notesDossier != null && notesDossier.Dossier.Code == tag.Code;
-      });
+      };
       EditeurGOO editeurGoo = EditeurGOO.editeurGOOClass.ChercherEditeur(predicate);
       if (editeurGoo != null)
       {
@@ -1708,7 +1708,7 @@ namespace CalneLia.MireVan.Models
         if (!((ObjetLangageGOO) s).TestMotDePasse())
           return;
         string code;
-        using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt((Func<object>) (() => (object) new { Name = "OpenGed" })))
+        using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "OpenGed" }))
           code = ((ObjetGOO) s).Code;
         GedForm gedForm = new GedForm(code);
         ((Control) gedForm).Text = "Ged du dossier " + currentComp.Name + " ( " + currentComp.Code + " ) ";
@@ -1717,9 +1717,9 @@ namespace CalneLia.MireVan.Models
         ((Control) gedForm).Visible = true;
         this.gedsOpen.Add(gedForm);
       }
-      ((Control) this.gedsOpen[this.gedsOpen.FindIndex((Predicate<GedForm>) (ged => ged.CompanyCode == currentComp.Code))]).Show();
-      ((Control) this.gedsOpen[this.gedsOpen.FindIndex((Predicate<GedForm>) (ged => ged.CompanyCode == currentComp.Code))]).Focus();
-      this.gedsOpen[this.gedsOpen.FindIndex((Predicate<GedForm>) (ged => ged.CompanyCode == currentComp.Code))].Maximize();
+      ((Control) this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)]).Show();
+      ((Control) this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)]).Focus();
+      this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)].Maximize();
     }
 
     public void OpenRevision(bool isCompany)
@@ -1736,7 +1736,7 @@ namespace CalneLia.MireVan.Models
       ExerciceComptable exerciceComptable = _dossier.Comptabilite.ExerciceAu_(date);
       if (exerciceComptable == null)
       {
-        CoalaCommonDialog.MessageStop_("Impossible de ouvrir la révision : il n'y a pas d'exercice comptable au " + CoalaDateTime.PrintJourMoisAnnee(date) + ".", (string) null, (IWin32Window) null);
+        CoalaCommonDialog.MessageStop_("Impossible de ouvrir la révision : il n'y a pas d'exercice comptable au " + CoalaDateTime.PrintJourMoisAnnee(date) + ".", null, null);
       }
       else
       {
@@ -1956,7 +1956,7 @@ namespace CalneLia.MireVan.Models
             {
               string end = streamReader.ReadToEnd();
               stringBuilder.AppendLine();
-              stringBuilder.AppendFormat("Code {0} {1}", (object) (int) response.StatusCode, (object) response.StatusCode.ToString());
+              stringBuilder.AppendFormat("Code {0} {1}", (int) response.StatusCode, response.StatusCode.ToString());
               if (!string.IsNullOrEmpty(end))
                 stringBuilder.AppendLine(end);
             }
@@ -1969,10 +1969,10 @@ namespace CalneLia.MireVan.Models
     public void OpenSupervisorEdiCompany(Company company)
     {
       ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_((ObjectEs) null);
-      objetLangageGoo.Valeurs["classe"] = (object) "SuperviseurEdi";
+      objetLangageGoo.Valeurs["classe"] = "SuperviseurEdi";
       ValueStack aArguments = new ValueStack();
       Kernel.Model.Dossier.Dossier dossier = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(company.Code);
-      string s = string.Format("{0}", (object) dossier.GetValueIdFor_date_("Siret", CoalaDateTime.Aujourdhui()));
+      string s = string.Format("{0}", dossier.GetValueIdFor_date_("Siret", CoalaDateTime.Aujourdhui()));
       aArguments.PushString(s);
       objetLangageGoo.ExecuterRubriqueChaineDeNom_au_arguments_types_("etatsContratsEdi", CoalaDateTime.Aujourdhui(), aArguments);
     }
@@ -1987,7 +1987,7 @@ namespace CalneLia.MireVan.Models
         FinancialOutstandingForm instance = new FinancialOutstandingForm(company.Code, company.Name);
         this.financialOutstandingOpen.Add(instance);
       }
-      FinancialOutstandingForm outstandingForm = this.financialOutstandingOpen[this.financialOutstandingOpen.FindIndex((Predicate<FinancialOutstandingForm>) (w => w.CompanyCode == company.Code))];
+      FinancialOutstandingForm outstandingForm = this.financialOutstandingOpen[this.financialOutstandingOpen.FindIndex(w => w.CompanyCode == company.Code)];
       if (outstandingForm == null)
         return;
       ((Control) outstandingForm).Show();
@@ -1996,15 +1996,15 @@ namespace CalneLia.MireVan.Models
 
     private bool FinancialOutStandingAlreadyOpen(Company company)
     {
-      if (!this.financialOutstandingOpen.Exists((Predicate<FinancialOutstandingForm>) (w => w.CompanyCode == company.Code)))
+      if (!this.financialOutstandingOpen.Exists(w => w.CompanyCode == company.Code))
         return false;
-      FinancialOutstandingForm outstandingForm = this.financialOutstandingOpen[this.financialOutstandingOpen.FindIndex((Predicate<FinancialOutstandingForm>) (w => w.CompanyCode == company.Code))];
+      FinancialOutstandingForm outstandingForm = this.financialOutstandingOpen[this.financialOutstandingOpen.FindIndex(w => w.CompanyCode == company.Code)];
       // A form that is not visible counts as closed. It is disposed and every entry for that code
       // is dropped.
       if (((Control) outstandingForm).Visible)
         return true;
       ((Component) outstandingForm).Dispose();
-      this.financialOutstandingOpen.RemoveAll((Predicate<FinancialOutstandingForm>) (w => w.CompanyCode == company.Code));
+      this.financialOutstandingOpen.RemoveAll(w => w.CompanyCode == company.Code);
       return false;
     }
 
@@ -2054,7 +2054,7 @@ namespace CalneLia.MireVan.Models
     private void OpenLinkUpWizard(Company company)
     {
       LinkUpWizard linkUpWizard = new LinkUpWizard(company.Code);
-      int num = (int) ((Form) linkUpWizard).ShowDialog();
+      linkUpWizard.ShowDialog();
     }
 
     public void OpenConseils(Company comp)
@@ -2079,11 +2079,11 @@ namespace CalneLia.MireVan.Models
       if (_dossier == null)
         return;
       ExerciceComptable exerciceComptable;
-      using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt((Func<object>) (() => (object) new { Name = "ouvrirRevision_ExerciceAu" })))
+      using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "ouvrirRevision_ExerciceAu" }))
         exerciceComptable = _dossier.Comptabilite.ExerciceAu_(date);
       if (exerciceComptable == null)
       {
-        CoalaCommonDialog.MessageStop_("Impossible de ouvrir la révision : il n'y a pas d'exercice comptable au " + CoalaDateTime.PrintJourMoisAnnee(date) + ".", (string) null, (IWin32Window) null);
+        CoalaCommonDialog.MessageStop_("Impossible de ouvrir la révision : il n'y a pas d'exercice comptable au " + CoalaDateTime.PrintJourMoisAnnee(date) + ".", null, null);
       }
       else
       {
@@ -2103,7 +2103,7 @@ namespace CalneLia.MireVan.Models
       ExerciceComptable exerciceComptable = _dossier.Comptabilite.ExerciceAu_(date);
       if (exerciceComptable == null)
       {
-        CoalaCommonDialog.MessageStop_("Impossible de créer la révision : il n'y a pas d'exercice comptable au " + CoalaDateTime.PrintJourMoisAnnee(date) + ".", (string) null, (IWin32Window) null);
+        CoalaCommonDialog.MessageStop_("Impossible de créer la révision : il n'y a pas d'exercice comptable au " + CoalaDateTime.PrintJourMoisAnnee(date) + ".", null, null);
       }
       else
       {
@@ -2127,7 +2127,7 @@ namespace CalneLia.MireVan.Models
       if (exerciceComptable == null)
       {
         // Any date outside a fiscal year is reported as an accounting that does not exist yet.
-        CoalaCommonDialog.MessageStop_("La Comptabilité n'est pas créée.", (string) null, (IWin32Window) null);
+        CoalaCommonDialog.MessageStop_("La Comptabilité n'est pas créée.", null, null);
       }
       else
       {
