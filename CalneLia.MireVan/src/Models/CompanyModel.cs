@@ -285,10 +285,10 @@ namespace CalneLia.MireVan.Models
       // when the conditions below hold.
       this.RemoveCommandFor(mireVanGroup, 3010);
       // The electronic-invoicing right counts as granted for any value of 1 or more.
-      bool flag = Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().GetDroitComptabiliteAutoFactureElectronique() >= 1L;
+      bool hasEInvoicingRight = Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().GetDroitComptabiliteAutoFactureElectronique() >= 1L;
       // This tile is built only for AccountingFirm. It is the only one added to the group's own
       // command list as well as to Commands.
-      if (!CoalaManager.Instance.IsDisconnected() && customAcc == CustomerOrAccountingFirm.AccountingFirm && flag)
+      if (!CoalaManager.Instance.IsDisconnected() && customAcc == CustomerOrAccountingFirm.AccountingFirm && hasEInvoicingRight)
       {
         s1 = Constants.AutomEvoicingCabinet;
         string s12 = Constants.ToolTipAutomEvoicingCabinet;
@@ -368,19 +368,19 @@ namespace CalneLia.MireVan.Models
         // Only cabinets on which the current user has accounting rights are listed.
         if (this.RightsManagementService.HasAccountingRight(code))
         {
-          object obj = ((Kernel.Model.Dossier.Dossier) cabinet).DossierPermanent.GetValueIdFor_date_("RaisonSociale", DateHelper.Aujourdhui());
+          object corporateName = ((Kernel.Model.Dossier.Dossier) cabinet).DossierPermanent.GetValueIdFor_date_("RaisonSociale", DateHelper.Aujourdhui());
           string nom = ((Kernel.Model.Dossier.Dossier) cabinet).DossierPermanent.Nom;
           // int.MinValue is passed through as GetSiren's argument.
           string siren = ((Kernel.Model.Dossier.Dossier) cabinet).GetSiren(int.MinValue);
-          string str = ((Kernel.Model.Dossier.Dossier) cabinet).Siret();
+          string siret = ((Kernel.Model.Dossier.Dossier) cabinet).Siret();
           listCabinets.Add(new EInvoicingCompany()
           {
             Code = code,
             Name = nom,
-            CorporateName = obj == null ? (string) null : (string) obj,
+            CorporateName = corporateName == null ? null : (string) corporateName,
             InstitutionId = this.GetContactIdEntity(cabinet),
             Siren = siren,
-            Siret = str
+            Siret = siret
           });
         }
       }
@@ -389,7 +389,7 @@ namespace CalneLia.MireVan.Models
 
     private void OpenAutomEvoicingCabinet(CustomerOrAccountingFirm customAcc)
     {
-      bool flag = true;
+      bool canOpen = true;
       List<EInvoicingCompany> modelEntities = new List<EInvoicingCompany>();
       // Customer and AccountingFirm load cabinets and continue. Any other value ends the method
       // without opening a form.
@@ -402,16 +402,16 @@ namespace CalneLia.MireVan.Models
           // nothing opens.
           if (modelEntities.Count == 0)
           {
-            flag = false;
+            canOpen = false;
             CoalaCommonDialog.MessageInfo_(Constants.NotifyNoEntitiesForEInvoicing, null, null);
             break;
           }
           break;
         default:
-          flag = false;
+          canOpen = false;
           break;
       }
-      if (!flag)
+      if (!canOpen)
         return;
       // Only one EInvoicingEntriesForm is allowed. An existing, undisposed one is restored, with a
       // message, instead of creating a second.
@@ -522,14 +522,14 @@ namespace CalneLia.MireVan.Models
 
     private void OpenCloudConnectorSettingsForm()
     {
-      bool flag = false;
+      bool canOpen = false;
       // When the service is not enabled yet, the settings open only if no duplicate contacts
       // remain after the check.
       if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().CloudConnectorService.ServiceEnabled)
-        flag = true;
+        canOpen = true;
       else if (!this.CheckHavingDuplicatedContacts())
-        flag = true;
-      if (!flag)
+        canOpen = true;
+      if (!canOpen)
         return;
       new ActivationApplicationLib().OpenCloudConnectorWindows(default(EnumActivationApplication), (IWin32Window) App.Instance.MainForm, false);
     }
@@ -605,7 +605,7 @@ namespace CalneLia.MireVan.Models
     {
       bool op = false;
       long comptabilite = 0;
-      int num1 = 0;
+      int periodCount = 0;
       Kernel.Model.Dossier.Dossier dossier = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(codeDossier);
       if (dossier != null)
       {
@@ -636,31 +636,29 @@ namespace CalneLia.MireVan.Models
           Image image = this.GetLockImage(this.LockerService.GetClusterLock(path));
           if (closingDate.HasValue)
           {
-            DateTime? nullable = closingDate;
-            DateTime dateTime = dte2;
             // A period whose end is on or before the closing date gets the padlock image. This
             // replaces the lock-holder image.
-            if ((nullable.HasValue ? (nullable.GetValueOrDefault() >= dateTime ? 1 : 0) : 0) != 0)
+            if (closingDate >= dte2)
               image = EditeurGOO.editeurGOOClass._ImageDeNom_("cadena.png", new int?(), new Color?());
           }
           ToolStripItem toolStripItem = wcontextMenu.AddMenuItem(image, text);
           toolStripItem.Click += new EventHandler(this.OpenAccounting);
           toolStripItem.Tag = new TagComptabilite(dte1, isCompany);
-          ++num1;
+          ++periodCount;
         }
         if (accountingPeriods.Count > 0)
           wcontextMenu.AddSeparator();
       }
-      ToolStripItem toolStripItem1 = wcontextMenu.AddMenuItem("Ouvrir");
-      toolStripItem1.Click += new EventHandler(this.OpenAccounting);
-      toolStripItem1.Tag = new TagComptabilite(DateTime.Now, isCompany);
-      toolStripItem1.Enabled = comptabilite > 0L & f;
-      ToolStripItem toolStripItem2 = wcontextMenu.AddMenuItem("Créer");
-      toolStripItem2.Click += new EventHandler(this.CreateAccounting);
-      toolStripItem2.Tag = new TagComptabilite(DateTime.Now, isCompany);
+      ToolStripItem openItem = wcontextMenu.AddMenuItem("Ouvrir");
+      openItem.Click += new EventHandler(this.OpenAccounting);
+      openItem.Tag = new TagComptabilite(DateTime.Now, isCompany);
+      openItem.Enabled = comptabilite > 0L & f;
+      ToolStripItem createItem = wcontextMenu.AddMenuItem("Créer");
+      createItem.Click += new EventHandler(this.CreateAccounting);
+      createItem.Tag = new TagComptabilite(DateTime.Now, isCompany);
       // "Créer" is enabled only when no accounting exists or is present, the user has the right,
       // no period was listed, and the compta cluster is "libre".
-      toolStripItem2.Enabled = !op && comptabilite == 0L && f && num1 == 0 && DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(dossier.Repertoire + "\\compta\\compta") == "libre";
+      createItem.Enabled = !op && comptabilite == 0L && f && periodCount == 0 && DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(dossier.Repertoire + "\\compta\\compta") == "libre";
       return wcontextMenu;
     }
 
@@ -676,7 +674,7 @@ namespace CalneLia.MireVan.Models
 
     private WContextMenu GetMenuRevision(string codeDossier, bool isCompany)
     {
-      DateTime dateTime = DateTime.MinValue;
+      DateTime latestDate = DateTime.MinValue;
       WContextMenu wcontextMenu = new WContextMenu();
       wcontextMenu.AddMenuItem("Révision : Exercices").Enabled = false;
       wcontextMenu.AddSeparator();
@@ -686,8 +684,8 @@ namespace CalneLia.MireVan.Models
         DateTime dte1 = datesForRevision[0];
         DateTime dte2 = datesForRevision[1];
         string text = string.Format("{0}/{1} à {2}/{3}", dte1.Month.ToString("00"), dte1.Year.ToString(), dte2.Month.ToString("00"), dte2.Year.ToString());
-        WMenuBarItem menuItem1 = wcontextMenu.AddMenuItem(text);
-        menuItem1.Tag = new TagRevision(dte1, isCompany);
+        WMenuBarItem periodItem = wcontextMenu.AddMenuItem(text);
+        periodItem.Tag = new TagRevision(dte1, isCompany);
         List<DateTime> revisionDatesForPeriod = this.AccountingService.GetRevisionDatesForPeriod(codeDossier, datesForRevision);
         if (revisionDatesForPeriod.Count > 0)
         {
@@ -699,36 +697,36 @@ namespace CalneLia.MireVan.Models
             bool state = !this.AccountingService.IsAccountingClosedAtDate(codeDossier, dates);
             string str = state ? "" : "(exercice clôturé définitivement)";
             // Example label for 31 Dec 2023: "au 31/12/2023...".
-            string text1 = string.Format("au {0}/{1}/{2}..." + str, dates.Day.ToString("00"), dates.Month.ToString("00"), dates.Year.ToString());
-            ToolStripItem toolStripItem = menuItem1.AddMenuItem(text1);
+            string dateLabel = string.Format("au {0}/{1}/{2}..." + str, dates.Day.ToString("00"), dates.Month.ToString("00"), dates.Year.ToString());
+            ToolStripItem toolStripItem = periodItem.AddMenuItem(dateLabel);
             toolStripItem.Click += new EventHandler(this.ouvrirRevision_OnClick);
             toolStripItem.Tag = new TagRevision(dates, isCompany);
-            if (dateTime < dates)
-              dateTime = dates;
+            if (latestDate < dates)
+              latestDate = dates;
           }
-          menuItem1.AddSeparator();
+          periodItem.AddSeparator();
         }
-        ToolStripItem toolStripItem1 = menuItem1.AddMenuItem("Ouvrir la révision ...");
-        toolStripItem1.Click += new EventHandler(this.ouvrirRevision_OnClick);
-        toolStripItem1.Tag = new TagRevision(datesForRevision[1], isCompany);
+        ToolStripItem openItem = periodItem.AddMenuItem("Ouvrir la révision ...");
+        openItem.Click += new EventHandler(this.ouvrirRevision_OnClick);
+        openItem.Tag = new TagRevision(datesForRevision[1], isCompany);
         bool state1 = !this.AccountingService.IsAccountingClosedAtDate(codeDossier, datesForRevision[1]);
-        WMenuBarItem wmenuBarItem1 = menuItem1.AddMenuItem("Créer une nouvelle révision...");
-        wmenuBarItem1.Click += new EventHandler(this.creerRevision_OnClick);
-        wmenuBarItem1.Tag = new TagRevision(datesForRevision[1], isCompany);
+        WMenuBarItem createItem = periodItem.AddMenuItem("Créer une nouvelle révision...");
+        createItem.Click += new EventHandler(this.creerRevision_OnClick);
+        createItem.Tag = new TagRevision(datesForRevision[1], isCompany);
         // This assumes the current company or entity for isCompany has a dossier Tag; the
         // Repertoire access below needs it.
         Kernel.Model.Dossier.Dossier tag = this.GetCurrentCompanyOrEntity(isCompany).Tag as Kernel.Model.Dossier.Dossier;
         // A new revision can be created only while the file's revision cluster is free.
-        wmenuBarItem1.Enabled = this.LockerService.IsFreeCluster(tag.Repertoire + "\\revision");
-        menuItem1.AddMenuItem(wmenuBarItem1);
-        WMenuBarItem wmenuBarItem2 = menuItem1.AddMenuItem("Supprimer une révision existante...");
-        wmenuBarItem2.Click += new EventHandler(this.supprimerRevision_OnClick);
-        wmenuBarItem2.Tag = new TagRevision(datesForRevision[1], isCompany);
+        createItem.Enabled = this.LockerService.IsFreeCluster(tag.Repertoire + "\\revision");
+        periodItem.AddMenuItem(createItem);
+        WMenuBarItem deleteItem = periodItem.AddMenuItem("Supprimer une révision existante...");
+        deleteItem.Click += new EventHandler(this.supprimerRevision_OnClick);
+        deleteItem.Tag = new TagRevision(datesForRevision[1], isCompany);
         // Delete, and also "Ouvrir la révision", are enabled only when the period has revisions
         // and is not closed at its end date.
-        wmenuBarItem2.Enabled = revisionDatesForPeriod.Count > 0 & state1;
-        toolStripItem1.Enabled = wmenuBarItem2.Enabled;
-        menuItem1.AddMenuItem(wmenuBarItem2);
+        deleteItem.Enabled = revisionDatesForPeriod.Count > 0 & state1;
+        openItem.Enabled = deleteItem.Enabled;
+        periodItem.AddMenuItem(deleteItem);
       }
       return wcontextMenu;
     }
@@ -760,7 +758,7 @@ namespace CalneLia.MireVan.Models
     {
       Kernel.Model.Site.Collaborateur site = Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte();
       if (site != null)
-        Kernel.Core.Common.ErrorHelper.LogInformation(string.Format("Opening revision for {0} by {1}", company.Code, ((ObjetGOO) site).Nom), "Quaretec.ActionSurLaRevision( " + action.ToString() + " , " + (exercice == null ? (string) null : exercice.ToString()) + " , " + date.ToString() + " )");
+        Kernel.Core.Common.ErrorHelper.LogInformation(string.Format("Opening revision for {0} by {1}", company.Code, ((ObjetGOO) site).Nom), "Quaretec.ActionSurLaRevision( " + action.ToString() + " , " + (exercice == null ? null : exercice.ToString()) + " , " + date.ToString() + " )");
       // An open help/message window is closed before any revision or accounting action.
       if (EditeurGlobalContext.FenetreMessage != null)
       {
@@ -869,13 +867,13 @@ namespace CalneLia.MireVan.Models
     {
       // The dialog lists the association keys. The chosen key maps to its value, the file code, by
       // position.
-      List<CoalaAssociation> list1 = Enumerable.Cast<CoalaAssociation>((IEnumerable) Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().DossiersSansChargement()).ToList<CoalaAssociation>();
-      List<string> list2 = list1.Select<CoalaAssociation, string>(a => a.Key).ToList<string>();
-      List<string> list3 = list1.Select<CoalaAssociation, string>(a => a.Value as string).ToList<string>();
-      string r = (string) EditeurDeListeFiltree.editeurDeListeFiltreeClass._List_title_from_(new CoalaCollection((ICollection) list2), "Dossiers :", (Editor) PointEntreeCabinetInstance.LePointEntreeCabinet);
+      List<CoalaAssociation> associations = Enumerable.Cast<CoalaAssociation>((IEnumerable) Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().DossiersSansChargement()).ToList<CoalaAssociation>();
+      List<string> keys = associations.Select<CoalaAssociation, string>(a => a.Key).ToList<string>();
+      List<string> codes = associations.Select<CoalaAssociation, string>(a => a.Value as string).ToList<string>();
+      string r = (string) EditeurDeListeFiltree.editeurDeListeFiltreeClass._List_title_from_(new CoalaCollection((ICollection) keys), "Dossiers :", (Editor) PointEntreeCabinetInstance.LePointEntreeCabinet);
       if (string.IsNullOrEmpty(r))
         return;
-      string code = list3[list2.IndexOf(r)];
+      string code = codes[keys.IndexOf(r)];
       // An already open file is reused; otherwise its dossier must exist and its directory be
       // present.
       Company company = this.OpenedCompanies.Find(c => c != null && c.Code == code);
@@ -889,7 +887,7 @@ namespace CalneLia.MireVan.Models
             CoalaCommonDialog.MessageStop_(Properties.Resources.FolderNotFound, "Erreur", null);
             return;
           }
-          Company company1 = dossier == null ? new Company() { Code = code, Name = code } : new Company()
+          company = dossier == null ? new Company() { Code = code, Name = code } : new Company()
           {
             Code = ((ObjetGOO) dossier).Code,
             Name = dossier.NomDossier(),
@@ -897,7 +895,6 @@ namespace CalneLia.MireVan.Models
             GroupName = (string) ((ObjetGOO) dossier.Groupe)?.Nom,
             Tag = dossier
           };
-          company = company1;
         }
       }
       this.OpenCompany(company, true);
@@ -906,12 +903,7 @@ namespace CalneLia.MireVan.Models
     /// <summary>
     /// Renvoi la société si elle est déjà ouverte sinon null
     /// </summary>
-    public Company GetCompanyIfOpen(string code) => this.OpenedCompanies.SingleOrDefault<Company>(x =>
-{
-  string str = x?.Code;
-  string str1 = code;
-  return str == str1;
-});
+    public Company GetCompanyIfOpen(string code) => this.OpenedCompanies.SingleOrDefault<Company>(x => x?.Code == code);
 
     public void OpenCompany(Company company, bool isCompany)
     {
@@ -1053,76 +1045,75 @@ namespace CalneLia.MireVan.Models
       }
       if (company != null)
       {
-        Kernel.Model.Dossier.Dossier tag1 = company.Tag as Kernel.Model.Dossier.Dossier;
-        // Prospect files (flag1) get no accounting, analytics, fixed-asset, payroll, revision,
+        Kernel.Model.Dossier.Dossier dossier = company.Tag as Kernel.Model.Dossier.Dossier;
+        // Prospect files (isProspect) get no accounting, analytics, fixed-asset, payroll, revision,
         // time-budget, advice or financial-outstanding tiles.
-        bool flag1 = tag1.EstProspect();
+        bool isProspect = dossier.EstProspect();
         // The company is registered once per code. Later refreshes reuse the same slot.
         if (!this.OpenedCompanies.Exists(c => c != null && c.Code == company.Code))
           this.OpenedCompanies.Add(company);
-        MireVanCompany company1 = this.GetOrCreateCompany(company.Code, company.Name);
-        company1.Action = () => this.OpenCompany(company, isCompany);
-        this.SetCompanyIsOpen(company1);
-        string closeText = "Fermer " + tag1.NomDossier() + "(" + ((ObjetGOO) tag1).Code + ")";
+        MireVanCompany mireVanCompany = this.GetOrCreateCompany(company.Code, company.Name);
+        mireVanCompany.Action = () => this.OpenCompany(company, isCompany);
+        this.SetCompanyIsOpen(mireVanCompany);
+        string closeText = "Fermer " + dossier.NomDossier() + "(" + ((ObjetGOO) dossier).Code + ")";
         // Command 600 is the "close file" button. It is removed when the last open file is closed
         // (see CloseCompany).
-        MireVanCommand createOrGetCommandFor1 = this.GetOrCreateCommandFor(null, 600, closeText);
-        createOrGetCommandFor1.Tips = closeText;
-        createOrGetCommandFor1.Name = closeText;
-        createOrGetCommandFor1.BackColor = new Color?(App.Instance.MireVanPresenter.CloseCompanyColor);
-        createOrGetCommandFor1.Action = () => this.CloseCompany(isCompany);
-        createOrGetCommandFor1.isForCompany = isCompany;
-        createOrGetCommandFor1.isForEntity = !isCompany;
-        commands.Add(createOrGetCommandFor1);
+        MireVanCommand closeCommand = this.GetOrCreateCommandFor(null, 600, closeText);
+        closeCommand.Tips = closeText;
+        closeCommand.Name = closeText;
+        closeCommand.BackColor = new Color?(App.Instance.MireVanPresenter.CloseCompanyColor);
+        closeCommand.Action = () => this.CloseCompany(isCompany);
+        closeCommand.isForCompany = isCompany;
+        closeCommand.isForEntity = !isCompany;
+        commands.Add(closeCommand);
         // Rights are checked against the current company or entity for isCompany, which may differ
         // from the company argument.
         if (this.RightsManagementService.HasCompanyManagementRight(companyOrEntity.Code))
         {
-          bool state = ((ObjetGOO) tag1.DossierPermanent).EstLocke();
-          string str = "";
+          bool state = ((ObjetGOO) dossier.DossierPermanent).EstLocke();
+          string locker = "";
           if (state)
-            str = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.DossierPermanent).Cluster);
-          string text1 = "Dossier permanent";
+            locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.DossierPermanent).Cluster);
+          string cardText = "Dossier permanent";
           // A locker name that contains "_loc" gets the wording "extrait par"; any other locker
           // gets "pris par". The same rule repeats for every application tile below.
           if (state)
-            text1 += (str.Contains("_loc") ? " extrait par " : " pris par ") + str;
+            cardText += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           // A negative id marks the locked variant of the tile: -2001 when the permanent file is
           // held, 2001 otherwise. SortCommands and IsDossierPermanentAvailable check both signs.
-          MireVanCommand createOrGetCommandFor2 = this.GetOrCreateCommandFor(group, state ? -2001 : 2001, text1);
-          createOrGetCommandFor2.BackColor = new Color?(tag1.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          createOrGetCommandFor2.Action = () => this.OpenCompanyCard(company);
-          createOrGetCommandFor2.Tips = text1;
-          createOrGetCommandFor2.isForCompany = isCompany;
-          createOrGetCommandFor2.isForEntity = !isCompany;
-          string text2 = "Contacts";
+          MireVanCommand cardCommand = this.GetOrCreateCommandFor(group, state ? -2001 : 2001, cardText);
+          cardCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          cardCommand.Action = () => this.OpenCompanyCard(company);
+          cardCommand.Tips = cardText;
+          cardCommand.isForCompany = isCompany;
+          cardCommand.isForEntity = !isCompany;
+          string contactsText = "Contacts";
           if (state)
-            text2 += (str.Contains("_loc") ? " extraits par " : " pris par ") + str;
-          MireVanCommand createOrGetCommandFor3 = this.GetOrCreateCommandFor(group, state ? -2008 : 2008, text2);
-          createOrGetCommandFor3.BackColor = new Color?(tag1.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          createOrGetCommandFor3.Action = () => this.OpenContacts(company);
-          createOrGetCommandFor3.Tips = text2;
-          createOrGetCommandFor3.isForCompany = isCompany;
-          createOrGetCommandFor3.isForEntity = !isCompany;
+            contactsText += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
+          MireVanCommand contactsCommand = this.GetOrCreateCommandFor(group, state ? -2008 : 2008, contactsText);
+          contactsCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          contactsCommand.Action = () => this.OpenContacts(company);
+          contactsCommand.Tips = contactsText;
+          contactsCommand.isForCompany = isCompany;
+          contactsCommand.isForEntity = !isCompany;
         }
         bool state1 = false;
-        if (this.RightsManagementService.HasAccountingRight(companyOrEntity.Code) && !flag1)
+        if (this.RightsManagementService.HasAccountingRight(companyOrEntity.Code) && !isProspect)
         {
           string text = "Création de la Comptabilité";
           if (company.HasAccounting)
           {
-            state1 = ((ObjetGOO) tag1.Comptabilite).EstLocke();
-            string str2 = "";
+            state1 = ((ObjetGOO) dossier.Comptabilite).EstLocke();
+            string locker = "";
             if (state1)
-              str2 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.Comptabilite).Cluster);
+              locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.Comptabilite).Cluster);
             text = "Comptabilité";
             if (state1)
-              text += (str2.Contains("_loc") ? " extraite par " : " prise par ") + str2;
+              text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
           // The id follows the lock: a locked accounting cluster produces tile -2002 and a free
           // one produces 2002. IsComptabiliteAvailable accepts either.
-          int num = state1 ? -2002 : 2002;
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, num, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2002 : 2002, text);
           commandFor.BackColor = new Color?(company.HasAccounting ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenAccounting(company);
           commandFor.OpenContextMenuAction = (x, y) => this.OpenAccountingPeriod(company, x, y);
@@ -1133,18 +1124,18 @@ namespace CalneLia.MireVan.Models
         // state1 is reset before each application block so that one application's lock state never
         // leaks into the next tile's id.
         state1 = false;
-        if (this.RightsManagementService.HasAnalyticsAccountingRight(companyOrEntity.Code) && !flag1)
+        if (this.RightsManagementService.HasAnalyticsAccountingRight(companyOrEntity.Code) && !isProspect)
         {
           string text = "Création de l'Analytique";
           if (companyOrEntity.HasAnalytics)
           {
-            state1 = ((ObjetGOO) tag1.ComptabiliteAnalytique).EstLocke();
-            string str3 = "";
+            state1 = ((ObjetGOO) dossier.ComptabiliteAnalytique).EstLocke();
+            string locker = "";
             if (state1)
-              str3 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.ComptabiliteAnalytique).Cluster);
+              locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.ComptabiliteAnalytique).Cluster);
             text = "Comptabilité Analytique";
             if (state1)
-              text += (str3.Contains("_loc") ? " extraite par " : " prise par ") + str3;
+              text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2007 : 2007, text);
           commandFor.BackColor = new Color?(company.HasAnalytics ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
@@ -1154,7 +1145,7 @@ namespace CalneLia.MireVan.Models
           commandFor.isForEntity = !isCompany;
         }
         state1 = false;
-        if (this.RightsManagementService.HasImmobilizationRight(companyOrEntity.Code) && !flag1)
+        if (this.RightsManagementService.HasImmobilizationRight(companyOrEntity.Code) && !isProspect)
         {
           string text;
           if (!company.HasImmobilization)
@@ -1165,13 +1156,13 @@ namespace CalneLia.MireVan.Models
           {
             // This lock is read under a named mutex. A null EspaceImmos counts as unlocked.
             using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "RefreshCommandsCore/Immos" }))
-              state1 = tag1.EspaceImmos == null ? false : tag1.EspaceImmos.EstLocke();
-            string str4 = "";
+              state1 = dossier.EspaceImmos == null ? false : dossier.EspaceImmos.EstLocke();
+            string locker = "";
             if (state1)
-              str4 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.EspaceImmos).Cluster);
+              locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.EspaceImmos).Cluster);
             text = "Investissements & financements";
             if (state1)
-              text += (str4.Contains("_loc") ? " extraits par " : " pris par ") + str4;
+              text += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2003 : 2003, text);
           commandFor.BackColor = new Color?(company.HasImmobilization ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
@@ -1181,7 +1172,7 @@ namespace CalneLia.MireVan.Models
           commandFor.isForEntity = !isCompany;
         }
         state1 = false;
-        if (this.RightsManagementService.HasPayrollRight(companyOrEntity.Code) && !flag1)
+        if (this.RightsManagementService.HasPayrollRight(companyOrEntity.Code) && !isProspect)
         {
           string s;
           if (!companyOrEntity.HasPay)
@@ -1190,13 +1181,13 @@ namespace CalneLia.MireVan.Models
           }
           else
           {
-            state1 = ((ObjetGOO) tag1.Paye2).EstLocke();
-            string str5 = "";
+            state1 = ((ObjetGOO) dossier.Paye2).EstLocke();
+            string locker = "";
             if (state1)
-              str5 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) tag1.Paye2).Cluster);
+              locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.Paye2).Cluster);
             s = "Production sociale";
             if (state1)
-              s += (str5.Contains("_loc") ? " extraite par " : " prise par ") + str5;
+              s += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2004 : 2004, s);
           commandFor.BackColor = new Color?(company.HasPay ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
@@ -1206,7 +1197,7 @@ namespace CalneLia.MireVan.Models
           commandFor.isForEntity = !isCompany;
         }
         state1 = false;
-        if (this.RightsManagementService.HasRevisionRight(companyOrEntity.Code) && !flag1)
+        if (this.RightsManagementService.HasRevisionRight(companyOrEntity.Code) && !isProspect)
         {
           string text;
           if (!company.HasRevision.Value)
@@ -1215,17 +1206,17 @@ namespace CalneLia.MireVan.Models
           }
           else
           {
-            string str6 = Revision.VueRevisionOpener.PathForLastRevision(((ObjetGOO) tag1).Code);
-            if (!string.IsNullOrEmpty(str6))
+            string revisionPath = Revision.VueRevisionOpener.PathForLastRevision(((ObjetGOO) dossier).Code);
+            if (!string.IsNullOrEmpty(revisionPath))
             {
               // Any cluster state other than "libre" counts as locked.
-              state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(str6) != "libre";
-              string str7 = "";
+              state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(revisionPath) != "libre";
+              string locker = "";
               if (state1)
-                str7 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(str6);
+                locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(revisionPath);
               text = "Révision";
               if (state1)
-                text += (str7.Contains("_loc") ? " extraite par " : " prise par ") + str7;
+                text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
             }
             else
             {
@@ -1301,14 +1292,14 @@ namespace CalneLia.MireVan.Models
             string description = localApplication.Description ?? "";
             // For the application whose OpenMarketPlaceApplication is 6007, the description is
             // used as the tile name. All others show their Name.
-            string str = localApplication.OpenMarketPlaceApplication == 6007 ? description : localApplication.Name;
+            string tileName = localApplication.OpenMarketPlaceApplication == 6007 ? description : localApplication.Name;
             // An application without a URL gets no tile.
             if (!string.IsNullOrEmpty(url))
             {
               MireVanGroup orCreateGroup = this.GetOrCreateGroup("Applications partenaires");
               // An application with no positive command id shares the fallback id 6010. Several
               // such applications therefore resolve to the same tile.
-              MireVanCommand commandFor = this.GetOrCreateCommandFor(orCreateGroup, localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : 6010, str);
+              MireVanCommand commandFor = this.GetOrCreateCommandFor(orCreateGroup, localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : 6010, tileName);
               commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
               commandFor.Action = () =>
               {
@@ -1335,7 +1326,7 @@ namespace CalneLia.MireVan.Models
           commandFor2.isForEntity = !isCompany;
         }
         state1 = false;
-        if (this.RightsManagementService.HasTimeBudgetRight(companyOrEntity.Code) && !flag1 && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
+        if (this.RightsManagementService.HasTimeBudgetRight(companyOrEntity.Code) && !isProspect && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
         {
           string s;
           if (!companyOrEntity.HasBugetTps)
@@ -1344,14 +1335,14 @@ namespace CalneLia.MireVan.Models
           }
           else
           {
-            string str = Path.Combine(((ObjetGOO) tag1).Repertoire, "budget", "budget");
-            state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(str) != "libre";
-            string str8 = "";
+            string clusterPath = Path.Combine(((ObjetGOO) dossier).Repertoire, "budget", "budget");
+            state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(clusterPath) != "libre";
+            string locker = "";
             if (state1)
-              str8 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(str);
+              locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(clusterPath);
             s = "Budget des temps";
             if (state1)
-              s += (str8.Contains("_loc") ? " extrait par " : " pris par ") + str8;
+              s += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2011 : 2011, s);
           commandFor.BackColor = new Color?(company.HasBugetTps ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
@@ -1361,7 +1352,7 @@ namespace CalneLia.MireVan.Models
           commandFor.isForEntity = !isCompany;
         }
         state1 = false;
-        if (this.RightsManagementService.HasAdviceRight(companyOrEntity.Code) && !flag1)
+        if (this.RightsManagementService.HasAdviceRight(companyOrEntity.Code) && !isProspect)
         {
           string s;
           if (!companyOrEntity.HasConseil)
@@ -1370,14 +1361,14 @@ namespace CalneLia.MireVan.Models
           }
           else
           {
-            string str = Path.Combine(((ObjetGOO) tag1).Repertoire, "conseil", "conseil");
-            state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(str) != "libre";
-            string str9 = "";
+            string clusterPath = Path.Combine(((ObjetGOO) dossier).Repertoire, "conseil", "conseil");
+            state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(clusterPath) != "libre";
+            string locker = "";
             if (state1)
-              str9 = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(str);
+              locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(clusterPath);
             s = "Missions de conseil";
             if (state1)
-              s += (str9.Contains("_loc") ? " extraits par " : " pris par ") + str9;
+              s += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2012 : 2012, s);
           commandFor.BackColor = new Color?(company.HasConseil ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
@@ -1388,12 +1379,12 @@ namespace CalneLia.MireVan.Models
         }
         if (this.RightsManagementService.HasLinkUpRight() & isCompany && Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().ContactsService.GetActivatedLinkupEntity() != null)
         {
-          bool? nullable = this.IsLinkUpActivatedCompany(company.Code);
+          bool? isActivated = this.IsLinkUpActivatedCompany(company.Code);
           string s = "LinkUp";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2017, s);
-          commandFor.BackColor = new Color?(nullable.HasValue && nullable.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-          commandFor.Action = () => this.OpenLinkUpDossier(company, nullable);
-          commandFor.Tips = nullable.HasValue ? (nullable.Value ? "Ouvrir le dossier sur LinkUp" : "Activer le dossier sur LinkUp") : "Etat d'activation du dossier sur LinkUp inconnu";
+          commandFor.BackColor = new Color?(isActivated.HasValue && isActivated.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.Action = () => this.OpenLinkUpDossier(company, isActivated);
+          commandFor.Tips = isActivated.HasValue ? (isActivated.Value ? "Ouvrir le dossier sur LinkUp" : "Activer le dossier sur LinkUp") : "Etat d'activation du dossier sur LinkUp inconnu";
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
@@ -1409,7 +1400,7 @@ namespace CalneLia.MireVan.Models
         }
         // This condition reads SqlServerConfig?.Server with the null-conditional used elsewhere
         // in this method.
-        if (isCompany && !flag1 && this.RightsManagementService.HasCompanyFinancialOutstandingRight() && !Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().Database.IsLocal && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
+        if (isCompany && !isProspect && this.RightsManagementService.HasCompanyFinancialOutstandingRight() && !Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().Database.IsLocal && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
         {
           string s = "Encours financier";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2020, s);
@@ -1510,7 +1501,7 @@ namespace CalneLia.MireVan.Models
       this.Model.Groups.Item(1);
       // A code that is not found returns -1, and the method stops without closing anything.
       int index = this.OpenedCompanies.FindIndex(c => c != null && c.Code == company.Code);
-      if ((index < 0 ? 1 : (index >= this.OpenedCompanies.Count ? 1 : 0)) != 0)
+      if (index < 0 || index >= this.OpenedCompanies.Count)
         return;
       // The slot is set to null rather than removed, so the indexes of the other open files stay
       // stable. Lookups elsewhere skip null entries.
@@ -2015,11 +2006,9 @@ namespace CalneLia.MireVan.Models
         isActivate = this.IsLinkUpActivatedCompany(comp.Code, true);
       try
       {
-        bool? nullable = isActivate;
-        bool flag = false;
         // Only an explicit false goes down the activation path. Null, for unknown, is treated like
         // true and needs the user to be a LinkUp collaborator.
-        if (nullable.GetValueOrDefault() == flag && nullable.HasValue)
+        if (isActivate == false)
         {
           if (LinkUpManager.Instance.IsAdministrator(((ObjetGOO) Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()).Nom))
           {
@@ -2152,7 +2141,7 @@ namespace CalneLia.MireVan.Models
       TagComptabilite tag = (TagComptabilite) ((ToolStripItem) sender).Tag;
       DateTime dte = tag.dte;
       Company companyOrEntity = this.GetCurrentCompanyOrEntity(tag.isCompany);
-      int num = CoalaDateTime.FromDayMonthYear(dte.Day, dte.Month, dte.Year);
+      int date = CoalaDateTime.FromDayMonthYear(dte.Day, dte.Month, dte.Year);
       Kernel.Model.Dossier.Dossier _dossier = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(companyOrEntity.Code);
       // Creation ignores the clicked date and passes 0.
       this.ActionSurLaComptabilite(CompanyModel.ActionType.Create, _dossier, 0, tag.isCompany);
