@@ -247,7 +247,7 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       // email cell back to the presenter as a user edit.
       this.usersGrid.CellValueChanged -= new DataGridViewCellEventHandler(this.UsersGrid_CellValueChanged);
       this.usersGrid.SuspendLayout();
-      this.usersGrid.DataSource = (object) users;
+      this.usersGrid.DataSource = users;
       this.usersGrid.ResumeLayout(true);
       // The sort is restored by column name, so it only returns if the column keeps the same Name.
       if (!string.IsNullOrEmpty(name))
@@ -265,7 +265,7 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
         case "Blocked":
           return this.blockedIcon;
         default:
-          return (Bitmap) null;
+          return null;
       }
     }
 
@@ -336,7 +336,7 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
         int num1 = statusIcon.Width > 22 ? statusIcon.Width : 22;
         int num2 = rectangle.Right - rectangle.Width / 2 - num1 / 2;
         Rectangle location = new Rectangle(num2, rectangle.Top, num1, rectangle.Height);
-        GuiHelper.DrawImage(e.Graphics, (Image) statusIcon, location);
+        GuiHelper.DrawImage(e.Graphics, statusIcon, location);
       }
       // Handled is set even when no icon is found, so the raw status text is never drawn; unknown
       // statuses show an empty cell.
@@ -381,7 +381,7 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       // names the row that was clicked.
       string collaboratorCode = this.usersGrid[this.codeColumnIndex, dataGridViewCell.RowIndex].Value as string;
       WContextMenu wcontextMenu = new WContextMenu();
-      wcontextMenu.AddMenuItem("Archiver ce collaborateur").Click += (EventHandler) ((s, ea) => this.ArchiveCollaboratorClick?.Invoke(collaboratorCode));
+      wcontextMenu.AddMenuItem("Archiver ce collaborateur").Click += (s, ea) => this.ArchiveCollaboratorClick?.Invoke(collaboratorCode);
       ((ToolStripDropDown) wcontextMenu).Show((Control) this.usersGrid, screenLoc, ToolStripDropDownDirection.BelowLeft);
     }
 
@@ -426,7 +426,7 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       string errorDescription = this.GetErrorDescription(error);
       // The grid shows the localized description in place of the stored error code. The bound
       // value is not changed.
-      e.Value = (object) errorDescription;
+      e.Value = errorDescription;
       e.FormattingApplied = true;
     }
 
