@@ -283,11 +283,11 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       // is not empty.
       if ((int) errorCode > 1)
       {
-        string str = this.rm.GetString("CollaboratorServiceError_" + errorCode.ToString());
-        if (!string.IsNullOrEmpty(str))
+        string errorText = this.rm.GetString("CollaboratorServiceError_" + errorCode.ToString());
+        if (!string.IsNullOrEmpty(errorText))
         {
           text += Environment.NewLine;
-          text += str;
+          text += errorText;
         }
       }
       CoalaCommonDialog.MessageStop_(text);
@@ -301,11 +301,11 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       // is not empty.
       if ((int) errorCode > 1)
       {
-        string str = this.rm.GetString("CollaboratorServiceError_" + errorCode.ToString());
-        if (!string.IsNullOrEmpty(str))
+        string errorText = this.rm.GetString("CollaboratorServiceError_" + errorCode.ToString());
+        if (!string.IsNullOrEmpty(errorText))
         {
           text += Environment.NewLine;
-          text += str;
+          text += errorText;
         }
       }
       CoalaCommonDialog.MessageStop_(text);
@@ -328,14 +328,14 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       if (e.ColumnIndex != this.statusColumnIndex)
         return;
       e.PaintBackground(rectangle, true);
-      string str = e.Value as string;
-      if (GetStatusIcon(str) is Bitmap statusIcon)
+      string status = e.Value as string;
+      if (GetStatusIcon(status) is Bitmap statusIcon)
       {
         // The icon box is at least 22 px wide and centred on the cell: with a cell from x=200 to
         // x=300, 300 - 100/2 - 22/2 = 239, so the box spans 239 to 261 around the midpoint 250.
-        int num1 = statusIcon.Width > 22 ? statusIcon.Width : 22;
-        int num2 = rectangle.Right - rectangle.Width / 2 - num1 / 2;
-        Rectangle location = new Rectangle(num2, rectangle.Top, num1, rectangle.Height);
+        int iconWidth = statusIcon.Width > 22 ? statusIcon.Width : 22;
+        int iconLeft = rectangle.Right - rectangle.Width / 2 - iconWidth / 2;
+        Rectangle location = new Rectangle(iconLeft, rectangle.Top, iconWidth, rectangle.Height);
         GuiHelper.DrawImage(e.Graphics, statusIcon, location);
       }
       // Handled is set even when no icon is found, so the raw status text is never drawn; unknown
@@ -351,8 +351,8 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       // DBNull or other non-bool value still allows editing.
       if (e.ColumnIndex == this.emailColumnIndex)
       {
-        object obj = this.usersGrid.Rows[e.RowIndex].Cells[this.solviVanColumnIndex].Value;
-        if (!(obj is bool) || !(bool) obj)
+        object hasCloudId = this.usersGrid.Rows[e.RowIndex].Cells[this.solviVanColumnIndex].Value;
+        if (!(hasCloudId is bool) || !(bool) hasCloudId)
           return;
         e.Cancel = true;
       }
@@ -391,9 +391,9 @@ namespace CalneLia.MireVan.Forms.SolviVanMigration
       // with its new email.
       if (e.RowIndex < 0 || e.ColumnIndex != this.emailColumnIndex)
         return;
-      string str1 = this.usersGrid[this.codeColumnIndex, e.RowIndex].Value as string;
-      string str2 = this.usersGrid[this.emailColumnIndex, e.RowIndex].Value as string;
-      this.CollaboratorEmailChanged?.Invoke(str1, str2);
+      string code = this.usersGrid[this.codeColumnIndex, e.RowIndex].Value as string;
+      string email = this.usersGrid[this.emailColumnIndex, e.RowIndex].Value as string;
+      this.CollaboratorEmailChanged?.Invoke(code, email);
     }
 
     public event Action<string> ArchiveCollaboratorClick;
