@@ -144,10 +144,10 @@ namespace CalneLia.MireVan.Controls
                     File.Delete(indexFile);
                     using (Stream stream = File.Create(indexFile))
                     {
-                        int num;
-                        while ((num = manifestResourceStream.ReadByte()) != -1)
+                        int nextByte;
+                        while ((nextByte = manifestResourceStream.ReadByte()) != -1)
                         {
-                            stream.WriteByte((byte)num);
+                            stream.WriteByte((byte)nextByte);
                         }
                     }
                 }

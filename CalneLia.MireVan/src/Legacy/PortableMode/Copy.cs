@@ -895,11 +895,11 @@ public class DossierExtraitNG {
 	public string ProprietaireDe(
 		ApplicationExtractible application) {
 		string value = null;
-		bool flag =
+		bool found =
 			proprietaires.TryGetValue(application,
 				out value);
 		string result;
-		if (flag) {
+		if (found) {
 			result = value;
 		} else {
 			result = null;
