@@ -1529,10 +1529,7 @@ namespace CalneLia.BillingCore.Database
         /// </summary>
         public int lRenvNbreDecimalesForMonnaieTroisForPUReadIni(string szCodePaysArg)
         {
-            int num;
-            num = this.lRenvNbreDecimalesForMonnaieReadIni(szCodePaysArg);
-
-            return num;
+            return this.lRenvNbreDecimalesForMonnaieReadIni(szCodePaysArg);
         }
 
         /// <summary>
