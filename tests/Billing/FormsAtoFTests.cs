@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // Issue #10: the forms A to F open from their callers (no SQL Server: their Load reaches the
+    // The forms A to F open from their callers (no SQL Server: their Load reaches the
     // code's own error handling or an unopened recordset, the window still comes up).
     public class FormsAtoFTests
     {

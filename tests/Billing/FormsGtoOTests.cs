@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // Issue #11: the forms G to O open from their callers (no SQL Server here).
+    // The forms G to O open from their callers (no SQL Server here).
     public class FormsGtoOTests
     {
         [Theory]

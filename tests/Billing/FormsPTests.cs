@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // Issue #12: the forms P open from their callers (no SQL Server here).
+    // The forms P open from their callers (no SQL Server here).
     public class FormsPTests
     {
         [Theory]

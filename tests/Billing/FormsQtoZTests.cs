@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // Issue #13: the forms Q to Z open from their callers (no SQL Server here).
+    // The forms Q to Z open from their callers (no SQL Server here).
     public class FormsQtoZTests
     {
         [Theory]

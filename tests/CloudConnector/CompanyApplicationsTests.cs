@@ -137,7 +137,7 @@ namespace Tests.CloudConnector
         }
 
         /// <summary>
-        /// #33: an application enabled for a company stays on the site: after a new start (a new site's applications
+        /// An application enabled for a company stays on the site: after a new start (a new site's applications
         /// service and a new connector) the company finds its application and menu again and reads as activated;
         /// disabled for the company, it is gone after the next start.
         /// </summary>

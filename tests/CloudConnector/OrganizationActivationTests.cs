@@ -47,7 +47,7 @@ namespace Tests.CloudConnector
             }
         }
 
-        /// <summary>#56: a token fetched for one organization is not handed to the next organization's calls.</summary>
+        /// <summary>A token fetched for one organization is not handed to the next organization's calls.</summary>
         [Fact]
         public async Task EachOrganizationIsCalledWithItsOwnToken()
         {

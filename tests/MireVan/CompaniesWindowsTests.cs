@@ -83,7 +83,7 @@ namespace Tests.MireVan
             form.Close();
         }
 
-        /// <summary>#51: right-clicked in the company list, a company shows its accounting's periods (its period folders), newest first, and its revision dates.</summary>
+        /// <summary>Right-clicked in the company list, a company shows its accounting's periods (its period folders), newest first, and its revision dates.</summary>
         [Fact]
         public void TheCompanyListsMenuListsTheCompanysPeriodsAndRevisionDates()
         {
@@ -111,7 +111,7 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// #33, #38: the activation window shows a column for each application enabled on the site's practice (as its cloud
+        /// The activation window shows a column for each application enabled on the site's practice (as its cloud
         /// connector lists them). Activating the companies, all ticked by the toolbar, hands two on to the connector (the cloud
         /// company and the contract posted), their cells show the dot, and they read as activated after a new start; a company
         /// that another collaborator has open, shown locked, is left aside with its line in the report. Deactivating one
@@ -198,7 +198,7 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// #38: the activation window, created and opened as the company model opens it, lays its grid under its toolbar down to its
+        /// The activation window, created and opened as the company model opens it, lays its grid under its toolbar down to its
         /// bottom, and its Excel export heads the columns with the grid's French headers.
         /// </summary>
         [Fact]
@@ -401,7 +401,7 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// #51: archiving, from the company list, the accounting periods of a company moves the folders of the period ended
+        /// Archiving, from the company list, the accounting periods of a company moves the folders of the period ended
         /// before the limit date (its accounting, documents and revision) to the archive folder, with its line in the
         /// journal, and keeps the recent period.
         /// </summary>

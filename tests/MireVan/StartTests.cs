@@ -130,7 +130,7 @@ namespace Tests.MireVan
             Assert.Equal("ADMIN", SiteCoala.siteCoalaClass._CollaborateurConnecte().Nom);
         }
 
-        /// <summary>#16: App.Start hands the site DependencyManager's ISfaService, whose calls reach the ERM server.</summary>
+        /// <summary>App.Start hands the site DependencyManager's ISfaService, whose calls reach the ERM server.</summary>
         [Fact]
         public void TheSiteSfaServiceIsTheConnectorsAndAsksTheCloud()
         {

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Tests.Sfa
 {
-    /// <summary>#29: the registration and activation wizards as MilaNixModel opens them, from the started program's container, its cloud at the local server.</summary>
+    /// <summary>The registration and activation wizards as MilaNixModel opens them, from the started program's container, its cloud at the local server.</summary>
     [Collection("WinForms")]
     public class SfaRegistrationTests
     {

@@ -40,7 +40,7 @@ namespace Tests.MireVan.Ged
                 Assert.Equal("f1.txt", grid.Rows[0].Cells["FileNameGedColumn"].Value);
                 using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
                     grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-                // #34: closed with a file selected, the window ends with no error for the program's handler (Program.CatchException ends the program).
+                // Closed with a file selected, the window ends with no error for the program's handler (Program.CatchException ends the program).
                 grid.Rows[1].Selected = true;
                 Application.DoEvents();
                 System.Exception error = null;
