@@ -125,23 +125,23 @@ namespace CalneLia.MireVan.Models
       this.Groups.Add(mireVanGroup);
       if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsSfaActivated() && Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsCurrentUserAllowToUseSfa())
       {
-        string s = "Sage for Accountants";
-        this.Commands.Add(new MireVanCommand(3, s, s)
+        string sfaText = "Sage for Accountants";
+        this.Commands.Add(new MireVanCommand(3, sfaText, sfaText)
         {
-          Tips = s,
+          Tips = sfaText,
           Action = () => this.OpenSfa()
         });
       }
-      string s1 = "Liste des dossiers";
-      this.Commands.Add(new MireVanCommand(2, s1, s1)
+      string companiesText = "Liste des dossiers";
+      this.Commands.Add(new MireVanCommand(2, companiesText, companiesText)
       {
-        Tips = s1,
+        Tips = companiesText,
         Action = () => this.OpenCompaniesForm()
       });
-      string s2 = "Ouvrir un dossier";
-      this.Commands.Add(new MireVanCommand(0, s2, s2)
+      string openCompanyText = "Ouvrir un dossier";
+      this.Commands.Add(new MireVanCommand(0, openCompanyText, openCompanyText)
       {
-        Tips = s2,
+        Tips = openCompanyText,
         Action = () => this.OpenCompanyDialog()
       });
       string parametersName = "Mon Mirevan";
@@ -209,17 +209,17 @@ namespace CalneLia.MireVan.Models
       this.RemoveCommandFor(mireVanGroup, 3007);
       this.RemoveCommandFor(mireVanGroup, 3010);
       this.RemoveCommandFor(mireVanGroup, 3011);
-      string s1;
+      string name;
       MireVanCommand createOrGetCommandFor;
       // The marketplace and activation tiles need a connected session and the "GE" key. The
       // activation tile is built only for Customer.
       if (!CoalaManager.Instance.IsDisconnected() && CoalaManager.Instance.HasKey("GE"))
       {
-        s1 = this.GetMarketplaceSettingsName();
-        string s2 = Constants.ToolTipOpenMarketplaceSettings;
-        createOrGetCommandFor = new MireVanCommand(3008, s1, s2)
+        name = this.GetMarketplaceSettingsName();
+        string marketplaceTips = Constants.ToolTipOpenMarketplaceSettings;
+        createOrGetCommandFor = new MireVanCommand(3008, name, marketplaceTips)
         {
-          Tips = s2,
+          Tips = marketplaceTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
           Action = () => this.OpenParametrageMarketPlace()
         };
@@ -227,11 +227,11 @@ namespace CalneLia.MireVan.Models
       }
       if (!CoalaManager.Instance.IsDisconnected() && CoalaManager.Instance.HasKey("GE") && customAcc == CustomerOrAccountingFirm.Customer)
       {
-        s1 = Constants.CompanyActivationName;
-        string s3 = Constants.ToolTipOpenCompanyActivation;
-        createOrGetCommandFor = new MireVanCommand(3009, s1, s3)
+        name = Constants.CompanyActivationName;
+        string activationTips = Constants.ToolTipOpenCompanyActivation;
+        createOrGetCommandFor = new MireVanCommand(3009, name, activationTips)
         {
-          Tips = s3,
+          Tips = activationTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
           Action = () => this.OpenCompanyActivation()
         };
@@ -241,11 +241,11 @@ namespace CalneLia.MireVan.Models
       // "Administrer LinkUp" profile value equal to 1 or firm-administrator status.
       if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().GestionDesDroits.AAcheteAppli_("LinkUp") && (Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte()._ProfilUtilisateur().GetValueLongFor_date_("Administrer LinkUp", CoalaDateTime.Aujourdhui()) == 1L || Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().EstAdministrateurCabinet()))
       {
-        string s4 = "LinkUp";
-        string s5 = "Ouvrir LinkUp";
-        createOrGetCommandFor = new MireVanCommand(3005, s4, s5)
+        string linkUpName = "LinkUp";
+        string linkUpTips = "Ouvrir LinkUp";
+        createOrGetCommandFor = new MireVanCommand(3005, linkUpName, linkUpTips)
         {
-          Tips = s5,
+          Tips = linkUpTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
           Action = () => this.OpenLinkUp()
         };
@@ -253,30 +253,30 @@ namespace CalneLia.MireVan.Models
       }
       if (this.RightsManagementService.HasEdiOversightRight())
       {
-        string s6 = "Superviseur EDI";
-        string s7 = "Ouvrir le superviseur EDI";
-        createOrGetCommandFor = new MireVanCommand(3002, s6, s7)
+        string ediName = "Superviseur EDI";
+        string ediTips = "Ouvrir le superviseur EDI";
+        createOrGetCommandFor = new MireVanCommand(3002, ediName, ediTips)
         {
-          Tips = s7,
+          Tips = ediTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
           Action = () => this.OpenSuperviseurEDI()
         };
         this.Commands.Add(createOrGetCommandFor);
       }
-      string s8 = "Centre d'aide en ligne";
-      string s9 = "Ouvrir le centre d'aide en ligne";
-      createOrGetCommandFor = new MireVanCommand(3007, s8, s9)
+      string helpName = "Centre d'aide en ligne";
+      string helpTips = "Ouvrir le centre d'aide en ligne";
+      createOrGetCommandFor = new MireVanCommand(3007, helpName, helpTips)
       {
-        Tips = s9,
+        Tips = helpTips,
         BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
         Action = () => this.OpenCentreAideEnLigne()
       };
       this.Commands.Add(createOrGetCommandFor);
-      string s10 = "Formalités de création d'entreprise";
-      string s11 = "Formalités de création d'entreprise";
-      createOrGetCommandFor = new MireVanCommand(3011, s10, s11)
+      string formalitiesName = "Formalités de création d'entreprise";
+      string formalitiesTips = "Formalités de création d'entreprise";
+      createOrGetCommandFor = new MireVanCommand(3011, formalitiesName, formalitiesTips)
       {
-        Tips = s11,
+        Tips = formalitiesTips,
         BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
         Action = () => this.OpenQonto()
       };
@@ -290,11 +290,11 @@ namespace CalneLia.MireVan.Models
       // command list as well as to Commands.
       if (!CoalaManager.Instance.IsDisconnected() && customAcc == CustomerOrAccountingFirm.AccountingFirm && hasEInvoicingRight)
       {
-        s1 = Constants.AutomEvoicingCabinet;
-        string s12 = Constants.ToolTipAutomEvoicingCabinet;
-        createOrGetCommandFor = new MireVanCommand(3010, s1, s12)
+        name = Constants.AutomEvoicingCabinet;
+        string eInvoicingTips = Constants.ToolTipAutomEvoicingCabinet;
+        createOrGetCommandFor = new MireVanCommand(3010, name, eInvoicingTips)
         {
-          Tips = s12,
+          Tips = eInvoicingTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
           Action = () => this.OpenAutomEvoicingCabinet(customAcc),
           isForCompany = customAcc == CustomerOrAccountingFirm.Customer,
@@ -709,7 +709,7 @@ namespace CalneLia.MireVan.Models
         ToolStripItem openItem = periodItem.AddMenuItem("Ouvrir la révision ...");
         openItem.Click += new EventHandler(this.ouvrirRevision_OnClick);
         openItem.Tag = new TagRevision(datesForRevision[1], isCompany);
-        bool state1 = !this.AccountingService.IsAccountingClosedAtDate(codeDossier, datesForRevision[1]);
+        bool isPeriodOpen = !this.AccountingService.IsAccountingClosedAtDate(codeDossier, datesForRevision[1]);
         WMenuBarItem createItem = periodItem.AddMenuItem("Créer une nouvelle révision...");
         createItem.Click += new EventHandler(this.creerRevision_OnClick);
         createItem.Tag = new TagRevision(datesForRevision[1], isCompany);
@@ -724,7 +724,7 @@ namespace CalneLia.MireVan.Models
         deleteItem.Tag = new TagRevision(datesForRevision[1], isCompany);
         // Delete, and also "Ouvrir la révision", are enabled only when the period has revisions
         // and is not closed at its end date.
-        deleteItem.Enabled = revisionDatesForPeriod.Count > 0 & state1;
+        deleteItem.Enabled = revisionDatesForPeriod.Count > 0 & isPeriodOpen;
         openItem.Enabled = deleteItem.Enabled;
         periodItem.AddMenuItem(deleteItem);
       }
@@ -819,7 +819,7 @@ namespace CalneLia.MireVan.Models
           // After the accounting opens, the window whose current fiscal year belongs to this
           // dossier's accounting is brought forward.
           Legacy.Shell.OuvrirLaComptabilite(dossierCoala, date);
-          Func<object, bool> predicate1 = root =>
+          Func<object, bool> predicate = root =>
           {
             if (root is ObjetLangageGOO objetLangageGoo && objetLangageGoo.Valeurs["classe"] as string == "EditeurExerciceComptable")
             {
@@ -829,7 +829,7 @@ namespace CalneLia.MireVan.Models
             }
             return false;
           };
-          company.ActivateWindows(predicate1);
+          company.ActivateWindows(predicate);
           break;
         case CompanyModel.ActionType.Create:
           company.OpenAccounting();
@@ -1070,50 +1070,50 @@ namespace CalneLia.MireVan.Models
         // from the company argument.
         if (this.RightsManagementService.HasCompanyManagementRight(companyOrEntity.Code))
         {
-          bool state = ((ObjetGOO) dossier.DossierPermanent).EstLocke();
+          bool isPermanentLocked = ((ObjetGOO) dossier.DossierPermanent).EstLocke();
           string locker = "";
-          if (state)
+          if (isPermanentLocked)
             locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.DossierPermanent).Cluster);
           string cardText = "Dossier permanent";
           // A locker name that contains "_loc" gets the wording "extrait par"; any other locker
           // gets "pris par". The same rule repeats for every application tile below.
-          if (state)
+          if (isPermanentLocked)
             cardText += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           // A negative id marks the locked variant of the tile: -2001 when the permanent file is
           // held, 2001 otherwise. SortCommands and IsDossierPermanentAvailable check both signs.
-          MireVanCommand cardCommand = this.GetOrCreateCommandFor(group, state ? -2001 : 2001, cardText);
+          MireVanCommand cardCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? -2001 : 2001, cardText);
           cardCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           cardCommand.Action = () => this.OpenCompanyCard(company);
           cardCommand.Tips = cardText;
           cardCommand.isForCompany = isCompany;
           cardCommand.isForEntity = !isCompany;
           string contactsText = "Contacts";
-          if (state)
+          if (isPermanentLocked)
             contactsText += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
-          MireVanCommand contactsCommand = this.GetOrCreateCommandFor(group, state ? -2008 : 2008, contactsText);
+          MireVanCommand contactsCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? -2008 : 2008, contactsText);
           contactsCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           contactsCommand.Action = () => this.OpenContacts(company);
           contactsCommand.Tips = contactsText;
           contactsCommand.isForCompany = isCompany;
           contactsCommand.isForEntity = !isCompany;
         }
-        bool state1 = false;
+        bool isLocked = false;
         if (this.RightsManagementService.HasAccountingRight(companyOrEntity.Code) && !isProspect)
         {
           string text = "Création de la Comptabilité";
           if (company.HasAccounting)
           {
-            state1 = ((ObjetGOO) dossier.Comptabilite).EstLocke();
+            isLocked = ((ObjetGOO) dossier.Comptabilite).EstLocke();
             string locker = "";
-            if (state1)
+            if (isLocked)
               locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.Comptabilite).Cluster);
             text = "Comptabilité";
-            if (state1)
+            if (isLocked)
               text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
           // The id follows the lock: a locked accounting cluster produces tile -2002 and a free
           // one produces 2002. IsComptabiliteAvailable accepts either.
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2002 : 2002, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2002 : 2002, text);
           commandFor.BackColor = new Color?(company.HasAccounting ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenAccounting(company);
           commandFor.OpenContextMenuAction = (x, y) => this.OpenAccountingPeriod(company, x, y);
@@ -1121,30 +1121,30 @@ namespace CalneLia.MireVan.Models
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
-        // state1 is reset before each application block so that one application's lock state never
+        // isLocked is reset before each application block so that one application's lock state never
         // leaks into the next tile's id.
-        state1 = false;
+        isLocked = false;
         if (this.RightsManagementService.HasAnalyticsAccountingRight(companyOrEntity.Code) && !isProspect)
         {
           string text = "Création de l'Analytique";
           if (companyOrEntity.HasAnalytics)
           {
-            state1 = ((ObjetGOO) dossier.ComptabiliteAnalytique).EstLocke();
+            isLocked = ((ObjetGOO) dossier.ComptabiliteAnalytique).EstLocke();
             string locker = "";
-            if (state1)
+            if (isLocked)
               locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.ComptabiliteAnalytique).Cluster);
             text = "Comptabilité Analytique";
-            if (state1)
+            if (isLocked)
               text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2007 : 2007, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2007 : 2007, text);
           commandFor.BackColor = new Color?(company.HasAnalytics ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenAnalytics(company);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
-        state1 = false;
+        isLocked = false;
         if (this.RightsManagementService.HasImmobilizationRight(companyOrEntity.Code) && !isProspect)
         {
           string text;
@@ -1156,22 +1156,22 @@ namespace CalneLia.MireVan.Models
           {
             // This lock is read under a named mutex. A null EspaceImmos counts as unlocked.
             using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "RefreshCommandsCore/Immos" }))
-              state1 = dossier.EspaceImmos == null ? false : dossier.EspaceImmos.EstLocke();
+              isLocked = dossier.EspaceImmos == null ? false : dossier.EspaceImmos.EstLocke();
             string locker = "";
-            if (state1)
+            if (isLocked)
               locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.EspaceImmos).Cluster);
             text = "Investissements & financements";
-            if (state1)
+            if (isLocked)
               text += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2003 : 2003, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2003 : 2003, text);
           commandFor.BackColor = new Color?(company.HasImmobilization ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenImmobilization(company);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
-        state1 = false;
+        isLocked = false;
         if (this.RightsManagementService.HasPayrollRight(companyOrEntity.Code) && !isProspect)
         {
           string s;
@@ -1181,22 +1181,22 @@ namespace CalneLia.MireVan.Models
           }
           else
           {
-            state1 = ((ObjetGOO) dossier.Paye2).EstLocke();
+            isLocked = ((ObjetGOO) dossier.Paye2).EstLocke();
             string locker = "";
-            if (state1)
+            if (isLocked)
               locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(((ObjectEs) dossier.Paye2).Cluster);
             s = "Production sociale";
-            if (state1)
+            if (isLocked)
               s += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2004 : 2004, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2004 : 2004, s);
           commandFor.BackColor = new Color?(company.HasPay ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenPay(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
-        state1 = false;
+        isLocked = false;
         if (this.RightsManagementService.HasRevisionRight(companyOrEntity.Code) && !isProspect)
         {
           string text;
@@ -1210,12 +1210,12 @@ namespace CalneLia.MireVan.Models
             if (!string.IsNullOrEmpty(revisionPath))
             {
               // Any cluster state other than "libre" counts as locked.
-              state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(revisionPath) != "libre";
+              isLocked = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(revisionPath) != "libre";
               string locker = "";
-              if (state1)
+              if (isLocked)
                 locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(revisionPath);
               text = "Révision";
-              if (state1)
+              if (isLocked)
                 text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
             }
             else
@@ -1223,10 +1223,10 @@ namespace CalneLia.MireVan.Models
               // With no last-revision path, the tile goes to the locked id (-2005) and gets no
               // Action. The text comparison below depends on this exact string.
               text = "Pas de révsion présente";
-              state1 = true;
+              isLocked = true;
             }
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2005 : 2005, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2005 : 2005, text);
           commandFor.BackColor = new Color?(company.HasRevision.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           // Only a tile whose text differs from the no-revision string gets an Action, so the tile
           // with no revision path cannot be launched.
@@ -1239,8 +1239,8 @@ namespace CalneLia.MireVan.Models
         if (!isCompany && this.RightsManagementService.HasBillingRight() && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
         {
           string s = "Facturation";
-          bool state2 = false;
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state2 ? -2010 : 2010, s);
+          bool isBillingLocked = false;
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isBillingLocked ? -2010 : 2010, s);
           commandFor.BackColor = new Color?(company.HasFacturation ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenFactEntity(company);
           commandFor.Tips = s;
@@ -1259,12 +1259,12 @@ namespace CalneLia.MireVan.Models
           commandFor.isForEntity = !isCompany;
         }
         string s1 = "Notes du dossier";
-        MireVanCommand commandFor1 = this.GetOrCreateCommandFor(group, 2018, s1);
-        commandFor1.BackColor = new Color?(company.HasNote ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
-        commandFor1.Action = () => this.OpenReminder(isCompany);
-        commandFor1.Tips = s1;
-        commandFor1.isForCompany = isCompany;
-        commandFor1.isForEntity = !isCompany;
+        MireVanCommand notesCommand = this.GetOrCreateCommandFor(group, 2018, s1);
+        notesCommand.BackColor = new Color?(company.HasNote ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+        notesCommand.Action = () => this.OpenReminder(isCompany);
+        notesCommand.Tips = s1;
+        notesCommand.isForCompany = isCompany;
+        notesCommand.isForEntity = !isCompany;
         // The partner group is removed and rebuilt on every refresh, so a file with fewer cloud
         // applications does not keep tiles left over from the previous file.
         this.RemoveGroup("Applications partenaires");
@@ -1318,14 +1318,14 @@ namespace CalneLia.MireVan.Models
             }
           }
           string s = "Marketplace";
-          MireVanCommand commandFor2 = this.GetOrCreateCommandFor(group, 2019, s);
-          commandFor2.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
-          commandFor2.Action = () => this.OpenMarketPlace(isCompany);
-          commandFor2.Tips = s;
-          commandFor2.isForCompany = isCompany;
-          commandFor2.isForEntity = !isCompany;
+          MireVanCommand marketplaceCommand = this.GetOrCreateCommandFor(group, 2019, s);
+          marketplaceCommand.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
+          marketplaceCommand.Action = () => this.OpenMarketPlace(isCompany);
+          marketplaceCommand.Tips = s;
+          marketplaceCommand.isForCompany = isCompany;
+          marketplaceCommand.isForEntity = !isCompany;
         }
-        state1 = false;
+        isLocked = false;
         if (this.RightsManagementService.HasTimeBudgetRight(companyOrEntity.Code) && !isProspect && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
         {
           string s;
@@ -1336,22 +1336,22 @@ namespace CalneLia.MireVan.Models
           else
           {
             string clusterPath = Path.Combine(((ObjetGOO) dossier).Repertoire, "budget", "budget");
-            state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(clusterPath) != "libre";
+            isLocked = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(clusterPath) != "libre";
             string locker = "";
-            if (state1)
+            if (isLocked)
               locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(clusterPath);
             s = "Budget des temps";
-            if (state1)
+            if (isLocked)
               s += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2011 : 2011, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2011 : 2011, s);
           commandFor.BackColor = new Color?(company.HasBugetTps ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenBudgetsDesTemps(company, false);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
-        state1 = false;
+        isLocked = false;
         if (this.RightsManagementService.HasAdviceRight(companyOrEntity.Code) && !isProspect)
         {
           string s;
@@ -1362,15 +1362,15 @@ namespace CalneLia.MireVan.Models
           else
           {
             string clusterPath = Path.Combine(((ObjetGOO) dossier).Repertoire, "conseil", "conseil");
-            state1 = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(clusterPath) != "libre";
+            isLocked = DataBaseEs.dataBaseEsClass._LaDataBase().EtatCluster_(clusterPath) != "libre";
             string locker = "";
-            if (state1)
+            if (isLocked)
               locker = ((ObjectEs) Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite()).Database.LockerOfClusterOuPath_(clusterPath);
             s = "Missions de conseil";
-            if (state1)
+            if (isLocked)
               s += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, state1 ? -2012 : 2012, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2012 : 2012, s);
           commandFor.BackColor = new Color?(company.HasConseil ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenConseils(company);
           commandFor.Tips = s;
