@@ -311,7 +311,7 @@ namespace CalneLia.MireVan.Models
 
     private void OpenSuperviseurEDI()
     {
-      ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_((ObjectEs) null);
+      ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_(null);
       objetLangageGoo.Valeurs["classe"] = "SuperviseurEdi";
       objetLangageGoo.ExecuterRubriqueChaineDeNom_au_arguments_types_("etatsContrats", CoalaDateTime.Aujourdhui(), new ValueStack());
     }
@@ -458,7 +458,7 @@ namespace CalneLia.MireVan.Models
         // service is not yet enabled.
         if (!Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().CloudConnectorService.ServiceEnabled)
         {
-          ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_((ObjectEs) null);
+          ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_(null);
           objetLangageGoo.Valeurs["classe"] = "MaintenanceContacts";
           ((ObjetGOO) objetLangageGoo).ExecuterRubriqueObjetDeNom_au_arguments_types_("ExportInfosAdministrateurs", CoalaDateTime.Aujourdhui(), new ValueStack());
         }
@@ -843,11 +843,11 @@ namespace CalneLia.MireVan.Models
       CompaniesForm window = (CompaniesForm) WManager.Default.Windows.FirstOrDefault<IWindow>(w => w.GetName() == "CompaniesForm");
       if (window != null && !window.IsDisposed)
       {
-        if (((Form) window).WindowState == FormWindowState.Minimized)
+        if (window.WindowState == FormWindowState.Minimized)
         {
-          ((Form) window).Show();
-          ((Form) window).Focus();
-          ((Form) window).WindowState = FormWindowState.Normal;
+          window.Show();
+          window.Focus();
+          window.WindowState = FormWindowState.Normal;
         }
         else
           window.BringToFront();
@@ -1702,14 +1702,14 @@ namespace CalneLia.MireVan.Models
         using (MutexHelper.MutexReleaser mutexReleaser = MutexHelper.LockExt(() => new { Name = "OpenGed" }))
           code = ((ObjetGOO) s).Code;
         GedForm gedForm = new GedForm(code);
-        ((Control) gedForm).Text = "Ged du dossier " + currentComp.Name + " ( " + currentComp.Code + " ) ";
-        ((Form) gedForm).Icon = Properties.Resources.App;
-        ((Form) gedForm).WindowState = FormWindowState.Maximized;
-        ((Control) gedForm).Visible = true;
+        gedForm.Text = "Ged du dossier " + currentComp.Name + " ( " + currentComp.Code + " ) ";
+        gedForm.Icon = Properties.Resources.App;
+        gedForm.WindowState = FormWindowState.Maximized;
+        gedForm.Visible = true;
         this.gedsOpen.Add(gedForm);
       }
-      ((Control) this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)]).Show();
-      ((Control) this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)]).Focus();
+      this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)].Show();
+      this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)].Focus();
       this.gedsOpen[this.gedsOpen.FindIndex(ged => ged.CompanyCode == currentComp.Code)].Maximize();
     }
 
@@ -1959,7 +1959,7 @@ namespace CalneLia.MireVan.Models
 
     public void OpenSupervisorEdiCompany(Company company)
     {
-      ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_((ObjectEs) null);
+      ObjetLangageGOO objetLangageGoo = (ObjetLangageGOO) ObjetLangageGOO.objetLangageGOOClass._NewNoReferenceWith_(null);
       objetLangageGoo.Valeurs["classe"] = "SuperviseurEdi";
       ValueStack aArguments = new ValueStack();
       Kernel.Model.Dossier.Dossier dossier = Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().DossierDeNom_(company.Code);
@@ -1981,8 +1981,8 @@ namespace CalneLia.MireVan.Models
       FinancialOutstandingForm outstandingForm = this.financialOutstandingOpen[this.financialOutstandingOpen.FindIndex(w => w.CompanyCode == company.Code)];
       if (outstandingForm == null)
         return;
-      ((Control) outstandingForm).Show();
-      ((Control) outstandingForm).Focus();
+      outstandingForm.Show();
+      outstandingForm.Focus();
     }
 
     private bool FinancialOutStandingAlreadyOpen(Company company)
@@ -1992,9 +1992,9 @@ namespace CalneLia.MireVan.Models
       FinancialOutstandingForm outstandingForm = this.financialOutstandingOpen[this.financialOutstandingOpen.FindIndex(w => w.CompanyCode == company.Code)];
       // A form that is not visible counts as closed. It is disposed and every entry for that code
       // is dropped.
-      if (((Control) outstandingForm).Visible)
+      if (outstandingForm.Visible)
         return true;
-      ((Component) outstandingForm).Dispose();
+      outstandingForm.Dispose();
       this.financialOutstandingOpen.RemoveAll(w => w.CompanyCode == company.Code);
       return false;
     }
