@@ -5,6 +5,7 @@ using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Database.Sos;
 using CalneLia.Kernel.Model.Common;
 using CalneLia.Kernel.Model.Site;
+using CalneLia.MireVan.Forms;
 using CalneLia.MireVan.Properties;
 using CalneLia.MireVan.Services;
 
@@ -59,16 +60,16 @@ namespace CalneLia.MireVan.Models
 
 
             // Mirevan "Mon Mirevan"
-            RemoveCommandFor(groupParametrages, 2015);
+            RemoveCommandFor(groupParametrages, (int)MireVanCommandType.OpenParameter);
 
             // Saisie temps "Saisie bugets"
-            RemoveCommandFor(groupApplications, 4001);
+            RemoveCommandFor(groupApplications, (int)MireVanCommandType.OpenTimes);
 
             // Planning "Planning"
-            RemoveCommandFor(groupApplications, 2013);
+            RemoveCommandFor(groupApplications, (int)MireVanCommandType.OpenPlanning);
 
             // AlertesPlannings "Alertes bugets"
-            RemoveCommandFor(groupApplications, 2014);
+            RemoveCommandFor(groupApplications, (int)MireVanCommandType.OpenAlertesPlannings);
 
             // Mirevan
             {
@@ -76,7 +77,7 @@ namespace CalneLia.MireVan.Models
                 commandTips = "Permet de paramétrer la liste des tuiles disponibles";
 
                 // The tips text is only the creation argument; Name is set explicitly just below.
-                var command = GetOrCreateCommandFor(groupParametrages, 2015, commandTips);
+                var command = GetOrCreateCommandFor(groupParametrages, (int)MireVanCommandType.OpenParameter, commandTips);
 
                 command.Name = commandName;
                 command.Tips = commandTips;
@@ -114,7 +115,7 @@ namespace CalneLia.MireVan.Models
                     commandName = "Saisie des temps";
                     commandTips = "Saisie des temps";
 
-                    var command = GetOrCreateCommandFor(groupApplications, 4001, commandTips);
+                    var command = GetOrCreateCommandFor(groupApplications, (int)MireVanCommandType.OpenTimes, commandTips);
 
                     command.Tips = commandTips + (EditionAutorisee ? "" : " (vous n'avez pas les droits : en mode déconnecté)");
                     command.Enable = EditionAutorisee;
@@ -127,7 +128,7 @@ namespace CalneLia.MireVan.Models
                         commandName = "Planning";
                         commandTips = "Planning";
 
-                        var cmdPlanning = GetOrCreateCommandFor(groupApplications, 2013, commandTips);
+                        var cmdPlanning = GetOrCreateCommandFor(groupApplications, (int)MireVanCommandType.OpenPlanning, commandTips);
 
                         cmdPlanning.Tips = commandTips;
                         cmdPlanning.Action = () => OpenPlanning();
@@ -137,7 +138,7 @@ namespace CalneLia.MireVan.Models
                             commandName = "Alertes Plannings";
                             commandTips = "Alertes Plannings";
 
-                            var cmdAlertesPlanning = GetOrCreateCommandFor(groupApplications, 2014, commandTips);
+                            var cmdAlertesPlanning = GetOrCreateCommandFor(groupApplications, (int)MireVanCommandType.OpenAlertesPlannings, commandTips);
 
                             cmdAlertesPlanning.Tips = commandTips;
                             cmdAlertesPlanning.Action = () => OpenAlertesPlannings();

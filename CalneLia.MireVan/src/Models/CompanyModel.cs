@@ -126,20 +126,20 @@ namespace CalneLia.MireVan.Models
       if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsSfaActivated() && Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsCurrentUserAllowToUseSfa())
       {
         string sfaText = "Sage for Accountants";
-        this.Commands.Add(new MireVanCommand(3, sfaText, sfaText)
+        this.Commands.Add(new MireVanCommand((int) MireVanCommandType.OpenSfa, sfaText, sfaText)
         {
           Tips = sfaText,
           Action = () => this.OpenSfa()
         });
       }
       string companiesText = "Liste des dossiers";
-      this.Commands.Add(new MireVanCommand(2, companiesText, companiesText)
+      this.Commands.Add(new MireVanCommand((int) MireVanCommandType.OpenCompanies, companiesText, companiesText)
       {
         Tips = companiesText,
         Action = () => this.OpenCompaniesForm()
       });
       string openCompanyText = "Ouvrir un dossier";
-      this.Commands.Add(new MireVanCommand(0, openCompanyText, openCompanyText)
+      this.Commands.Add(new MireVanCommand((int) MireVanCommandType.OpenCompany, openCompanyText, openCompanyText)
       {
         Tips = openCompanyText,
         Action = () => this.OpenCompanyDialog()
@@ -147,7 +147,7 @@ namespace CalneLia.MireVan.Models
       string parametersName = "Mon Mirevan";
       string parametersTips = "Permet de paramétrer la liste des tuiles disponibles";
       // 2015 is created with no group, then gets its name, tip and action.
-      MireVanCommand createOrGetCommandFor = this.GetOrCreateCommandFor(null, 2015, parametersTips);
+      MireVanCommand createOrGetCommandFor = this.GetOrCreateCommandFor(null, (int) MireVanCommandType.OpenParameter, parametersTips);
       createOrGetCommandFor.Name = parametersName;
       createOrGetCommandFor.Tips = parametersTips;
       createOrGetCommandFor.Action = () => this.OpenParameter();
@@ -202,13 +202,13 @@ namespace CalneLia.MireVan.Models
         mireVanGroup = new MireVanGroup(applicationName);
         this.Groups.Add(mireVanGroup);
       }
-      this.RemoveCommandFor(mireVanGroup, 3008);
-      this.RemoveCommandFor(mireVanGroup, 3009);
-      this.RemoveCommandFor(mireVanGroup, 3005);
-      this.RemoveCommandFor(mireVanGroup, 3002);
-      this.RemoveCommandFor(mireVanGroup, 3007);
-      this.RemoveCommandFor(mireVanGroup, 3010);
-      this.RemoveCommandFor(mireVanGroup, 3011);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenParametrageMarketPlace);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenCompanyActivation);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenLinkup);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenSuperviseurEDI);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenCentreAideEnLigneCompany);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenAutomEvoicingCabinet);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenQonto);
       string name;
       MireVanCommand createOrGetCommandFor;
       // The marketplace and activation tiles need a connected session and the "GE" key. The
@@ -217,7 +217,7 @@ namespace CalneLia.MireVan.Models
       {
         name = this.GetMarketplaceSettingsName();
         string marketplaceTips = Constants.ToolTipOpenMarketplaceSettings;
-        createOrGetCommandFor = new MireVanCommand(3008, name, marketplaceTips)
+        createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenParametrageMarketPlace, name, marketplaceTips)
         {
           Tips = marketplaceTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -229,7 +229,7 @@ namespace CalneLia.MireVan.Models
       {
         name = Constants.CompanyActivationName;
         string activationTips = Constants.ToolTipOpenCompanyActivation;
-        createOrGetCommandFor = new MireVanCommand(3009, name, activationTips)
+        createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenCompanyActivation, name, activationTips)
         {
           Tips = activationTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -243,7 +243,7 @@ namespace CalneLia.MireVan.Models
       {
         string linkUpName = "LinkUp";
         string linkUpTips = "Ouvrir LinkUp";
-        createOrGetCommandFor = new MireVanCommand(3005, linkUpName, linkUpTips)
+        createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenLinkup, linkUpName, linkUpTips)
         {
           Tips = linkUpTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -255,7 +255,7 @@ namespace CalneLia.MireVan.Models
       {
         string ediName = "Superviseur EDI";
         string ediTips = "Ouvrir le superviseur EDI";
-        createOrGetCommandFor = new MireVanCommand(3002, ediName, ediTips)
+        createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenSuperviseurEDI, ediName, ediTips)
         {
           Tips = ediTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -265,7 +265,7 @@ namespace CalneLia.MireVan.Models
       }
       string helpName = "Centre d'aide en ligne";
       string helpTips = "Ouvrir le centre d'aide en ligne";
-      createOrGetCommandFor = new MireVanCommand(3007, helpName, helpTips)
+      createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenCentreAideEnLigneCompany, helpName, helpTips)
       {
         Tips = helpTips,
         BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -274,7 +274,7 @@ namespace CalneLia.MireVan.Models
       this.Commands.Add(createOrGetCommandFor);
       string formalitiesName = "Formalités de création d'entreprise";
       string formalitiesTips = "Formalités de création d'entreprise";
-      createOrGetCommandFor = new MireVanCommand(3011, formalitiesName, formalitiesTips)
+      createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenQonto, formalitiesName, formalitiesTips)
       {
         Tips = formalitiesTips,
         BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -283,7 +283,7 @@ namespace CalneLia.MireVan.Models
       this.Commands.Add(createOrGetCommandFor);
       // Tile 3010 is removed a second time just before its conditional rebuild, so it exists only
       // when the conditions below hold.
-      this.RemoveCommandFor(mireVanGroup, 3010);
+      this.RemoveCommandFor(mireVanGroup, (int) MireVanCommandType.OpenAutomEvoicingCabinet);
       // The electronic-invoicing right counts as granted for any value of 1 or more.
       bool hasEInvoicingRight = Kernel.Model.Site.SiteCoala.siteCoalaClass._CollaborateurConnecte().GetDroitComptabiliteAutoFactureElectronique() >= 1L;
       // This tile is built only for AccountingFirm. It is the only one added to the group's own
@@ -292,7 +292,7 @@ namespace CalneLia.MireVan.Models
       {
         name = Constants.AutomEvoicingCabinet;
         string eInvoicingTips = Constants.ToolTipAutomEvoicingCabinet;
-        createOrGetCommandFor = new MireVanCommand(3010, name, eInvoicingTips)
+        createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenAutomEvoicingCabinet, name, eInvoicingTips)
         {
           Tips = eInvoicingTips,
           BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
@@ -1004,44 +1004,44 @@ namespace CalneLia.MireVan.Models
       MireVanGroup group = this.Model.Groups.Item(2) as MireVanGroup;
       // Clears both the free (positive) and locked (negative) variant of every per-file tile, so a
       // refresh never leaves a stale tile from the previously shown file or lock state.
-      this.RemoveCommandFor(group, 2001);
-      this.RemoveCommandFor(group, 2002);
-      this.RemoveCommandFor(group, 2003);
-      this.RemoveCommandFor(group, 2004);
-      this.RemoveCommandFor(group, 2005);
-      this.RemoveCommandFor(group, 2007);
-      this.RemoveCommandFor(group, -2001);
-      this.RemoveCommandFor(group, -2002);
-      this.RemoveCommandFor(group, -2003);
-      this.RemoveCommandFor(group, -2004);
-      this.RemoveCommandFor(group, -2005);
-      this.RemoveCommandFor(group, -2007);
-      this.RemoveCommandFor(group, 2006);
-      this.RemoveCommandFor(group, 2008);
-      this.RemoveCommandFor(group, -2008);
-      this.RemoveCommandFor(group, 2011);
-      this.RemoveCommandFor(group, -2011);
-      this.RemoveCommandFor(group, 2012);
-      this.RemoveCommandFor(group, -2012);
-      this.RemoveCommandFor(group, 2017);
-      this.RemoveCommandFor(group, 3006);
-      this.RemoveCommandFor(group, 2018);
-      this.RemoveCommandFor(group, 2019);
-      this.RemoveCommandFor(group, 2020);
-      this.RemoveCommandFor(group, 2021);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenCompanyCard);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenAccounts);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenImmobilization);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenPay);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenRevision);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenAnalytic);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenCompanyCardLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenAccountsLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenImmobilizationLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenPayLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenRevisionLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenAnalyticLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenGed);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenContacts);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenContactsLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenBudgetsDesTemps);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenBudgetsDesTempsLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenConseils);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenConseilsLocked);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenLinkUpExpertDossier);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenSuperviseurEDICompany);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenReminder);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenMarketPlace);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenFinancialOutStanding);
+      this.RemoveCommandFor(group, (int) MireVanCommandType.OpenCompanySfa);
       // Partner tiles use ids 6001 to 6010, and each may carry a custom image. Both the tile and
       // its image are reset here; the partner loop below sets them again.
       for (int index = 0; index < 10; ++index)
       {
-        this.RemoveCommandFor(group, 6001 + index);
-        CustomTiles.SetCustomTile((MireVanCommandType) (6001 + index), (string) null);
+        this.RemoveCommandFor(group, (int) MireVanCommandType.OpenMarketPlaceApplication + index);
+        CustomTiles.SetCustomTile(MireVanCommandType.OpenMarketPlaceApplication + index, (string) null);
       }
       // The billing tile (2010 or -2010) is built only for entities, so it is dropped when a
       // company is shown. When an entity is shown, it is overwritten further down.
       if (!isCompany)
       {
-        this.RemoveCommandFor(group, 2010);
-        this.RemoveCommandFor(group, -2010);
+        this.RemoveCommandFor(group, (int) MireVanCommandType.OpenFactEntity);
+        this.RemoveCommandFor(group, (int) MireVanCommandType.OpenFactEntityLocked);
       }
       if (company != null)
       {
@@ -1058,7 +1058,7 @@ namespace CalneLia.MireVan.Models
         string closeText = "Fermer " + dossier.NomDossier() + "(" + ((ObjetGOO) dossier).Code + ")";
         // Command 600 is the "close file" button. It is removed when the last open file is closed
         // (see CloseCompany).
-        MireVanCommand closeCommand = this.GetOrCreateCommandFor(null, 600, closeText);
+        MireVanCommand closeCommand = this.GetOrCreateCommandFor(null, (int) MireVanCommandType.CloseCompany, closeText);
         closeCommand.Tips = closeText;
         closeCommand.Name = closeText;
         closeCommand.BackColor = new Color?(App.Instance.MireVanPresenter.CloseCompanyColor);
@@ -1081,7 +1081,7 @@ namespace CalneLia.MireVan.Models
             cardText += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           // A negative id marks the locked variant of the tile: -2001 when the permanent file is
           // held, 2001 otherwise. SortCommands and IsDossierPermanentAvailable check both signs.
-          MireVanCommand cardCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? -2001 : 2001, cardText);
+          MireVanCommand cardCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? (int) MireVanCommandType.OpenCompanyCardLocked : (int) MireVanCommandType.OpenCompanyCard, cardText);
           cardCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           cardCommand.Action = () => this.OpenCompanyCard(company);
           cardCommand.Tips = cardText;
@@ -1090,7 +1090,7 @@ namespace CalneLia.MireVan.Models
           string contactsText = "Contacts";
           if (isPermanentLocked)
             contactsText += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
-          MireVanCommand contactsCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? -2008 : 2008, contactsText);
+          MireVanCommand contactsCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? (int) MireVanCommandType.OpenContactsLocked : (int) MireVanCommandType.OpenContacts, contactsText);
           contactsCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           contactsCommand.Action = () => this.OpenContacts(company);
           contactsCommand.Tips = contactsText;
@@ -1113,7 +1113,7 @@ namespace CalneLia.MireVan.Models
           }
           // The id follows the lock: a locked accounting cluster produces tile -2002 and a free
           // one produces 2002. IsComptabiliteAvailable accepts either.
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2002 : 2002, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenAccountsLocked : (int) MireVanCommandType.OpenAccounts, text);
           commandFor.BackColor = new Color?(company.HasAccounting ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenAccounting(company);
           commandFor.OpenContextMenuAction = (x, y) => this.OpenAccountingPeriod(company, x, y);
@@ -1137,7 +1137,7 @@ namespace CalneLia.MireVan.Models
             if (isLocked)
               text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2007 : 2007, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenAnalyticLocked : (int) MireVanCommandType.OpenAnalytic, text);
           commandFor.BackColor = new Color?(company.HasAnalytics ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenAnalytics(company);
           commandFor.Tips = text;
@@ -1164,7 +1164,7 @@ namespace CalneLia.MireVan.Models
             if (isLocked)
               text += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2003 : 2003, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenImmobilizationLocked : (int) MireVanCommandType.OpenImmobilization, text);
           commandFor.BackColor = new Color?(company.HasImmobilization ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenImmobilization(company);
           commandFor.Tips = text;
@@ -1189,7 +1189,7 @@ namespace CalneLia.MireVan.Models
             if (isLocked)
               s += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2004 : 2004, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenPayLocked : (int) MireVanCommandType.OpenPay, s);
           commandFor.BackColor = new Color?(company.HasPay ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenPay(company);
           commandFor.Tips = s;
@@ -1226,7 +1226,7 @@ namespace CalneLia.MireVan.Models
               isLocked = true;
             }
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2005 : 2005, text);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenRevisionLocked : (int) MireVanCommandType.OpenRevision, text);
           commandFor.BackColor = new Color?(company.HasRevision.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           // Only a tile whose text differs from the no-revision string gets an Action, so the tile
           // with no revision path cannot be launched.
@@ -1240,7 +1240,7 @@ namespace CalneLia.MireVan.Models
         {
           string s = "Facturation";
           bool isBillingLocked = false;
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isBillingLocked ? -2010 : 2010, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isBillingLocked ? (int) MireVanCommandType.OpenFactEntityLocked : (int) MireVanCommandType.OpenFactEntity, s);
           commandFor.BackColor = new Color?(company.HasFacturation ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenFactEntity(company);
           commandFor.Tips = s;
@@ -1251,7 +1251,7 @@ namespace CalneLia.MireVan.Models
         if (this.RightsManagementService.HasCompanyGedRight())
         {
           string s = "GED";
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2006, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenGed, s);
           commandFor.Action = () => this.OpenGed(isCompany);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
           commandFor.Tips = s;
@@ -1259,7 +1259,7 @@ namespace CalneLia.MireVan.Models
           commandFor.isForEntity = !isCompany;
         }
         string s1 = "Notes du dossier";
-        MireVanCommand notesCommand = this.GetOrCreateCommandFor(group, 2018, s1);
+        MireVanCommand notesCommand = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenReminder, s1);
         notesCommand.BackColor = new Color?(company.HasNote ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
         notesCommand.Action = () => this.OpenReminder(isCompany);
         notesCommand.Tips = s1;
@@ -1292,14 +1292,14 @@ namespace CalneLia.MireVan.Models
             string description = localApplication.Description ?? "";
             // For the application whose OpenMarketPlaceApplication is 6007, the description is
             // used as the tile name. All others show their Name.
-            string tileName = localApplication.OpenMarketPlaceApplication == 6007 ? description : localApplication.Name;
+            string tileName = localApplication.OpenMarketPlaceApplication == (int) MireVanCommandType.OpenMarketPlaceApplication7 ? description : localApplication.Name;
             // An application without a URL gets no tile.
             if (!string.IsNullOrEmpty(url))
             {
               MireVanGroup orCreateGroup = this.GetOrCreateGroup("Applications partenaires");
               // An application with no positive command id shares the fallback id 6010. Several
               // such applications therefore resolve to the same tile.
-              MireVanCommand commandFor = this.GetOrCreateCommandFor(orCreateGroup, localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : 6010, tileName);
+              MireVanCommand commandFor = this.GetOrCreateCommandFor(orCreateGroup, localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : (int) MireVanCommandType.OpenMarketPlaceApplication10, tileName);
               commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
               commandFor.Action = () =>
               {
@@ -1314,11 +1314,11 @@ namespace CalneLia.MireVan.Models
               commandFor.isForEntity = false;
               commandFor.Type = localApplication.LogoType == "photo" ? "photo" : "";
               if (fileName != null)
-                CustomTiles.SetCustomTile((MireVanCommandType) (localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : 6010), fileName);
+                CustomTiles.SetCustomTile((MireVanCommandType) (localApplication.OpenMarketPlaceApplication > 0 ? localApplication.OpenMarketPlaceApplication : (int) MireVanCommandType.OpenMarketPlaceApplication10), fileName);
             }
           }
           string s = "Marketplace";
-          MireVanCommand marketplaceCommand = this.GetOrCreateCommandFor(group, 2019, s);
+          MireVanCommand marketplaceCommand = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenMarketPlace, s);
           marketplaceCommand.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
           marketplaceCommand.Action = () => this.OpenMarketPlace(isCompany);
           marketplaceCommand.Tips = s;
@@ -1344,7 +1344,7 @@ namespace CalneLia.MireVan.Models
             if (isLocked)
               s += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2011 : 2011, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenBudgetsDesTempsLocked : (int) MireVanCommandType.OpenBudgetsDesTemps, s);
           commandFor.BackColor = new Color?(company.HasBugetTps ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenBudgetsDesTemps(company, false);
           commandFor.Tips = s;
@@ -1370,7 +1370,7 @@ namespace CalneLia.MireVan.Models
             if (isLocked)
               s += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? -2012 : 2012, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenConseilsLocked : (int) MireVanCommandType.OpenConseils, s);
           commandFor.BackColor = new Color?(company.HasConseil ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenConseils(company);
           commandFor.Tips = s;
@@ -1381,7 +1381,7 @@ namespace CalneLia.MireVan.Models
         {
           bool? isActivated = this.IsLinkUpActivatedCompany(company.Code);
           string s = "LinkUp";
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2017, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenLinkUpExpertDossier, s);
           commandFor.BackColor = new Color?(isActivated.HasValue && isActivated.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
           commandFor.Action = () => this.OpenLinkUpDossier(company, isActivated);
           commandFor.Tips = isActivated.HasValue ? (isActivated.Value ? "Ouvrir le dossier sur LinkUp" : "Activer le dossier sur LinkUp") : "Etat d'activation du dossier sur LinkUp inconnu";
@@ -1391,7 +1391,7 @@ namespace CalneLia.MireVan.Models
         if (this.RightsManagementService.HasEdiOversightRight())
         {
           string s = "Superviseur EDI";
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 3006, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenSuperviseurEDICompany, s);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
           commandFor.Action = () => this.OpenSupervisorEdiCompany(company);
           commandFor.Tips = "Ouvrir les EDI du dossier ouvert";
@@ -1403,7 +1403,7 @@ namespace CalneLia.MireVan.Models
         if (isCompany && !isProspect && this.RightsManagementService.HasCompanyFinancialOutstandingRight() && !Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().Database.IsLocal && !string.IsNullOrEmpty(ConfigurerCoala.configurerCoalaClass.SqlServerConfig?.Server))
         {
           string s = "Encours financier";
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2020, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenFinancialOutStanding, s);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
           commandFor.Action = () => this.OpenFinancialOutStanding(company);
           commandFor.Tips = s;
@@ -1416,7 +1416,7 @@ namespace CalneLia.MireVan.Models
         if (Kernel.Model.Site.SiteCoala.siteCoalaClass._LeSite().SfaService.IsSfaFolder(company.Code, out erpClientId))
         {
           string s = "Sage for Accountants";
-          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, 2021, s);
+          MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenCompanySfa, s);
           commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
           commandFor.Action = () => this.OpenSfa(erpClientId.ToString());
           commandFor.Tips = s;
@@ -1513,7 +1513,7 @@ namespace CalneLia.MireVan.Models
       if (this.OpenedCompanies.Count == this.OpenedCompanies.Count<Company>(comp => comp == null))
       {
         index = -1;
-        this.Commands.RemoveAll(x => (int) x.Id == 600);
+        this.Commands.RemoveAll(x => (int) x.Id == (int) MireVanCommandType.CloseCompany);
       }
       else
         index = this.OpenedCompanies.FindLastIndex(comp => comp != null);
@@ -1747,7 +1747,7 @@ namespace CalneLia.MireVan.Models
       {
         MireVanGroup mireVanGroup = this.Model.Groups.Item(2) as MireVanGroup;
         if (mireVanGroup != null)
-          return (this.GetCommandFor(mireVanGroup, 2002) ?? this.GetCommandFor(mireVanGroup, -2002)) != null;
+          return (this.GetCommandFor(mireVanGroup, (int) MireVanCommandType.OpenAccounts) ?? this.GetCommandFor(mireVanGroup, (int) MireVanCommandType.OpenAccountsLocked)) != null;
       }
       return false;
     }
@@ -1756,7 +1756,7 @@ namespace CalneLia.MireVan.Models
     {
       MireVanGroup mireVanGroup = this.Model.Groups.Item(2) as MireVanGroup;
       if (mireVanGroup != null)
-        return (this.GetCommandFor(mireVanGroup, 2001) ?? this.GetCommandFor(mireVanGroup, -2001)) != null;
+        return (this.GetCommandFor(mireVanGroup, (int) MireVanCommandType.OpenCompanyCard) ?? this.GetCommandFor(mireVanGroup, (int) MireVanCommandType.OpenCompanyCardLocked)) != null;
       return false;
     }
 

@@ -1,6 +1,7 @@
 using CalneLia.Kernel.Database.Sos;
 using CalneLia.Kernel.Model.Common;
 using static CalneLia.Kernel.Model.Site.SiteCoala;
+using CalneLia.MireVan.Forms;
 using CalneLia.MireVan.Resources;
 using CalneLia.MireVan.Services;
 
@@ -178,92 +179,92 @@ namespace CalneLia.MireVan.Models
             List<MireVanApplication> applications = new List<MireVanApplication>();
             bool hasRight = RightsManagementService.HasProfileWithCompanyManagementRight();
             bool canBeGrey = hasRight;
-            MireVanApplication isa = new MireVanApplication("Dossier Permanent", hasRight, canBeGrey, 1, 2001);
+            MireVanApplication isa = new MireVanApplication("Dossier Permanent", hasRight, canBeGrey, 1, (int)MireVanCommandType.OpenCompanyCard);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithCompanyManagementRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Contacts", hasRight, canBeGrey, 2, 2008);
+            isa = new MireVanApplication("Contacts", hasRight, canBeGrey, 2, (int)MireVanCommandType.OpenContacts);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithAccountingRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Comptabilité", hasRight, canBeGrey, 3, 2002);
+            isa = new MireVanApplication("Comptabilité", hasRight, canBeGrey, 3, (int)MireVanCommandType.OpenAccounts);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithAnalyticsAccountingRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Comptabilité Analytique", hasRight, canBeGrey, 4, 2007);
+            isa = new MireVanApplication("Comptabilité Analytique", hasRight, canBeGrey, 4, (int)MireVanCommandType.OpenAnalytic);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithImmobilizationRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Investissements & financements", hasRight, canBeGrey, 5, 2003);
+            isa = new MireVanApplication("Investissements & financements", hasRight, canBeGrey, 5, (int)MireVanCommandType.OpenImmobilization);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithPayrollRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Production Sociale", hasRight, canBeGrey, 6, 2004);
+            isa = new MireVanApplication("Production Sociale", hasRight, canBeGrey, 6, (int)MireVanCommandType.OpenPay);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithRevisionRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Révision", hasRight, canBeGrey, 7, 2005);
+            isa = new MireVanApplication("Révision", hasRight, canBeGrey, 7, (int)MireVanCommandType.OpenRevision);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasBillingRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Facturation", hasRight, canBeGrey, 8, 2010);
+            isa = new MireVanApplication("Facturation", hasRight, canBeGrey, 8, (int)MireVanCommandType.OpenFactEntity);
             applications.Add(isa);
 
             // GED, Missions de conseil and Notes du dossier are granted to everyone.
             hasRight = true;
             canBeGrey = hasRight;
-            isa = new MireVanApplication("GED", true, canBeGrey, 9, 2006);
+            isa = new MireVanApplication("GED", true, canBeGrey, 9, (int)MireVanCommandType.OpenGed);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithTimeBudgetRight();
             canBeGrey = hasRight;
             // Positions 10 and 13 are not used in this block; 10 is given to "Encours financier"
             // further down.
-            isa = new MireVanApplication("Budgets des temps", hasRight, canBeGrey, 11, 2011);
+            isa = new MireVanApplication("Budgets des temps", hasRight, canBeGrey, 11, (int)MireVanCommandType.OpenBudgetsDesTemps);
             applications.Add(isa);
 
             hasRight = true;
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Missions de conseil", true, canBeGrey, 12, 2012);
+            isa = new MireVanApplication("Missions de conseil", true, canBeGrey, 12, (int)MireVanCommandType.OpenConseils);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasLinkUpRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Sage LinkUp Experts", hasRight, canBeGrey, 14, 2017);
+            isa = new MireVanApplication("Sage LinkUp Experts", hasRight, canBeGrey, 14, (int)MireVanCommandType.OpenLinkUpExpertDossier);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasEdiOversightRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Superviseur EDI du dossier", hasRight, canBeGrey, 15, 3006);
+            isa = new MireVanApplication("Superviseur EDI du dossier", hasRight, canBeGrey, 15, (int)MireVanCommandType.OpenSuperviseurEDICompany);
             applications.Add(isa);
 
             hasRight = true;
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Notes du dossier", hasRight, canBeGrey, 16, 2018);
+            isa = new MireVanApplication("Notes du dossier", hasRight, canBeGrey, 16, (int)MireVanCommandType.OpenReminder);
             applications.Add(isa);
 
             // Needs both the cloud connector on the site and a non-local database.
             hasRight = (SiteCoala.siteCoalaClass._LeSite().EstCabinetActiveConnecteurCloud() == 1 &&
                 !SiteCoala.siteCoalaClass._LeSite().Database.IsLocal);
             canBeGrey = hasRight;
-            isa = new MireVanApplication(Constants.MarketplaceName, hasRight, canBeGrey, 17, 2019);
+            isa = new MireVanApplication(Constants.MarketplaceName, hasRight, canBeGrey, 17, (int)MireVanCommandType.OpenMarketPlace);
             applications.Add(isa);
 
             hasRight = RightsManagementService.HasCompanyFinancialOutstandingRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Encours financier", hasRight, canBeGrey, 10, 2020);
+            isa = new MireVanApplication("Encours financier", hasRight, canBeGrey, 10, (int)MireVanCommandType.OpenFinancialOutStanding);
             applications.Add(isa); 
 
             hasRight = (SiteCoala.siteCoalaClass._LeSite().SfaService.IsSfaActivated() && SiteCoala.siteCoalaClass._LeSite().SfaService.IsCurrentUserAllowToUseSfa() && !SiteCoala.siteCoalaClass._LeSite().Database.IsLocal);
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Sage for Accountants", hasRight, canBeGrey, 18, 2021);
+            isa = new MireVanApplication("Sage for Accountants", hasRight, canBeGrey, 18, (int)MireVanCommandType.OpenCompanySfa);
             applications.Add(isa);
 
             // Only with the cloud connector: the connector icons are copied from the database into
@@ -301,18 +302,18 @@ namespace CalneLia.MireVan.Models
             List<MireVanApplication> applicationsCollab = new List<MireVanApplication>();
             hasRight = RightsManagementService.HasTimeRecordingRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Saisie des temps", hasRight, canBeGrey, 2, 4001);
+            isa = new MireVanApplication("Saisie des temps", hasRight, canBeGrey, 2, (int)MireVanCommandType.OpenTimes);
             applicationsCollab.Add(isa);
 
             // Si l'utilisateur a le droit "autoriser à gérer le budget des temps", il peut voir l'appli Planning et l'appli Alertes Planning
             hasRight = RightsManagementService.HasProfileWithTimeBudgetRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Planning", hasRight, canBeGrey, 3, 2013);
+            isa = new MireVanApplication("Planning", hasRight, canBeGrey, 3, (int)MireVanCommandType.OpenPlanning);
             applicationsCollab.Add(isa);
 
             hasRight = RightsManagementService.HasProfileWithTimeBudgetRight();
             canBeGrey = hasRight;
-            isa = new MireVanApplication("Alertes Plannings", hasRight, canBeGrey, 4, 2014);
+            isa = new MireVanApplication("Alertes Plannings", hasRight, canBeGrey, 4, (int)MireVanCommandType.OpenAlertesPlannings);
             applicationsCollab.Add(isa);
 
             this.dicoOngletsApplisModeles.Add("Collaborateur", applicationsCollab);
