@@ -6,7 +6,7 @@ dotnet build CalneLia.sln -nologo -v:q -clp:NoSummary -m > build.log 2>&1
 rc=$?
 grep -E " error |: error " build.log | sort -u | head -50
 [ $rc -eq 0 ] || { echo "build failed"; exit 1; }
-# Stand-in MongoDB server for the contacts module (013), on 127.0.0.1:27017 while the tests run.
+# Stand-in MongoDB server for the contacts module (CalneLia.Service.MongoDB), on 127.0.0.1:27017 while the tests run.
 mono stubs/MongoServer/bin/Debug/net48/MongoServer.exe 27017 > stubs/MongoServer/bin/mongoserver.log 2>&1 &
 mongo_pid=$!
 # Azurite, the blob server of the shared-accounting tests (installed by .ci/run), on 127.0.0.1:10000.

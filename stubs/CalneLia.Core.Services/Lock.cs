@@ -15,7 +15,7 @@ namespace CalneLia.Core.Services
 
         public LockTypes Type { get; set; }
         public string CollaboratorCode { get; set; }
-        /// <summary>The collaborator who holds the lock, once the caller has looked them up: object, as it holds the program's own Collaborator (005's type, which the stand-ins cannot name); callers cast it.</summary>
+        /// <summary>The collaborator who holds the lock, once the caller has looked them up: object, as it holds the program's own Collaborator (CalneLia.MireVan's type, which the stand-ins cannot name); callers cast it.</summary>
         public object Collaborator { get; set; }
     }
 }

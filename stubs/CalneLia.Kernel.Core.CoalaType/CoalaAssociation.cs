@@ -26,7 +26,7 @@ namespace CalneLia.Kernel.Core.CoalaType
         /// <summary>The type of the value.</summary>
         public Type associationType { get; set; }
 
-        // dynamic: 005's CompanyModel.OpenCompanyDialog reads the key back as a string without a cast (a => a.Key in a Func<CoalaAssociation, string>).
+        // dynamic: CalneLia.MireVan's CompanyModel.OpenCompanyDialog reads the key back as a string without a cast (a => a.Key in a Func<CoalaAssociation, string>).
         public dynamic Key { get; set; }
         public object Value { get; set; }
     }

@@ -4,7 +4,7 @@ namespace DAO
     public class Field
     {
         public string Name { get; set; }
-        // dynamic: the value is a COM Variant, and 001's LibraryBdd reads it straight into string, int?, double?, DateTime? and bool? locals without a cast.
+        // dynamic: the value is a COM Variant, and BillingDAO's LibraryBdd reads it straight into string, int?, double?, DateTime? and bool? locals without a cast.
         public dynamic Value { get; set; }
         public short Type { get; set; }
         public int Size { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for a MongoDB server, for the contacts module's (013) local runs: the aggregation stages and expressions the module and the driver send.
+// Stand-in for a MongoDB server, for the contacts module's (CalneLia.Service.MongoDB) local runs: the aggregation stages and expressions the module and the driver send.
 using System;
 using System.Collections.Generic;
 using System.Linq;

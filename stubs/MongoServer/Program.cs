@@ -1,4 +1,4 @@
-// Stand-in for a MongoDB server, for the contacts module's (013) local runs: listens on 127.0.0.1 and speaks the wire protocol of MongoDB.Driver 2.30.
+// Stand-in for a MongoDB server, for the contacts module's (CalneLia.Service.MongoDB) local runs: listens on 127.0.0.1 and speaks the wire protocol of MongoDB.Driver 2.30.
 using System;
 using System.Collections.Generic;
 using System.IO;

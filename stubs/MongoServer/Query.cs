@@ -1,4 +1,4 @@
-// Stand-in for a MongoDB server, for the contacts module's (013) local runs: BSON ordering, query filters, sort and projection.
+// Stand-in for a MongoDB server, for the contacts module's (CalneLia.Service.MongoDB) local runs: BSON ordering, query filters, sort and projection.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for a MongoDB server, for the contacts module's (013) local runs: the databases in memory (optionally kept in a folder) and the commands.
+// Stand-in for a MongoDB server, for the contacts module's (CalneLia.Service.MongoDB) local runs: the databases in memory (optionally kept in a folder) and the commands.
 using System;
 using System.Collections.Generic;
 using System.IO;

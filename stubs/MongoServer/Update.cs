@@ -1,4 +1,4 @@
-// Stand-in for a MongoDB server, for the contacts module's (013) local runs: update operators, replacement and upsert.
+// Stand-in for a MongoDB server, for the contacts module's (CalneLia.Service.MongoDB) local runs: update operators, replacement and upsert.
 using System;
 using System.Collections.Generic;
 using System.Linq;

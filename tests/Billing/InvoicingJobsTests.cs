@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // The invoicing jobs of 001 (pre-billing, invoices, SEPA and MP100, statements,
+    // The invoicing jobs of BillingDAO (pre-billing, invoices, SEPA and MP100, statements,
     // accounting imports) started from their action codes as the billing start runs them.
     public class InvoicingJobsTests
     {

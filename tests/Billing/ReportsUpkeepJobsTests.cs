@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // The reports, client-file and database-upkeep jobs of 001 run from their action
+    // The reports, client-file and database-upkeep jobs of BillingDAO run from their action
     // codes (TypeActionDAO.SwitchMain, as CopieTableSqlSvr starts them). No SQL Server answers on
     // 127.0.0.1: a job's SQL steps end in the code's own error path (erreurs.log, FALSE).
     internal static class UpkeepJob

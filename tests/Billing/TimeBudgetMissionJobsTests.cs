@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Billing
 {
-    // The time entry, time budget, mission and engagement jobs of 001 started from their
+    // The time entry, time budget, mission and engagement jobs of BillingDAO started from their
     // action codes as the billing start runs them. No SQL Server answers on 127.0.0.1: each job's
     // open fails and its queries land in the module's error log (erreurs.log), or its window opens.
     public class TimeBudgetMissionJobsTests

@@ -387,7 +387,7 @@ namespace Tests.MireVan
         }
 
         /// <summary>
-        /// The invoice files of a folder chosen from the entries window are taken in (016's integration) and filed away;
+        /// The invoice files of a folder chosen from the entries window are taken in (CalneLia.Tools.Invoice.Model's integration) and filed away;
         /// an invoice sold or bought by a company of the site (its SIREN or SIRET) gets its entry, listed and built again
         /// from the window; one of no company stays unattached, and its log says so.
         /// </summary>

@@ -1,4 +1,4 @@
-/* Native stand-in for Windows' gdi32.dll: the device-context functions 005's splash window calls.
+/* Native stand-in for Windows' gdi32.dll: the device-context functions CalneLia.MireVan's splash window calls.
    There are no GDI device contexts under X11 (Mono draws with libgdiplus): the plain answers.
    005's MireVan.exe.config maps gdi32.dll here (Mono's own map sends gdi32 to libgdiplus). */
 void *CreateCompatibleDC(void *hdc) { (void)hdc; return 0; }

@@ -1,4 +1,4 @@
-/* Native stand-in for Windows' user32.dll: the functions 005's start (DPI, splash window) calls. */
+/* Native stand-in for Windows' user32.dll: the functions CalneLia.MireVan's start (DPI, splash window) calls. */
 /* X11 under Mono has no screen device context or layered windows: the plain answers. */
 #include <stdint.h>
 int SetProcessDPIAware(void) { return 1; }
