@@ -269,7 +269,7 @@ namespace BillingDAO.Forms
 
         #region Afficher la liste des factures avant toutes les missions (voir aussi FrmLettreMissionWord01 et classes Facturation)
 
-        #region Récup Valeurs en base DICO, pour valorisation choix afficher la facturation des lettres de missions avant l'affichage de toutes les missions de la fenêtre facturation ( #548)
+        #region Récup Valeurs en base DICO, pour valorisation choix afficher la facturation des lettres de missions avant l'affichage de toutes les missions de la fenêtre facturation
         /// <summary>
         /// Reading and writing both go through this method, so the saved value and the value read
         /// back always use the same key, variable name and type number.

@@ -9,7 +9,7 @@ using CalneLia.BillingCore.Database;
 
 namespace BillingDAO.ImprModeleFactAndMP100
     {
-    //*** Mantis #2547: TFS 2548: 5789: Ajouter une fenêtre Annuler facture (dénuméroter dates compta et comptabilisées). ***
+    //*** Ajouter une fenêtre Annuler facture (dénuméroter dates compta et comptabilisées). ***
 
     public class FacturesDenum01
         {

@@ -969,7 +969,7 @@ namespace BillingDAO.MajStruBase
                     ii += 1;
                 }
 
-                //--> Mantis #109085: sécurité en cas de base incorrecte (fichier de config ODBC qui pointe sur une autre base)
+                //--> sécurité en cas de base incorrecte (fichier de config ODBC qui pointe sur une autre base)
                 if (strCreateDatabaseArg.strArg.strArgTrait.bMajStructureBaseFrm)
                 {
                     vszInfo = ClassesDAO.CopyLibrary.szCompleteJMASMH(Convert.ToString(vlNoVersionMaxInFile), 6);
@@ -1351,7 +1351,7 @@ namespace BillingDAO.MajStruBase
                 // starts.
                 vbDemarrerServiceSqlServerWithStruCreateDatabase = ClassesDAO.Library.bStartServiceNet(ref strCreateDatabaseArg.strArg, szRenvServiceNameForSqlServer(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm, false), ref bStartedSqlllServerService, false, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
 
-                // Mantis #107950 - on tente de démarrer le service SQLAgent
+                // on tente de démarrer le service SQLAgent
                 if (vbDemarrerServiceSqlServerWithStruCreateDatabase) vbDemarrerServiceSqlServerWithStruCreateDatabase = ClassesDAO.Library.bStartServiceNet(ref strCreateDatabaseArg.strArg, szRenvServiceNameForSqlServer(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszServeurSvrFrm, true), ref bStartedSqlAgentService, false, enumEndPrgExceptionArg, enumAffBoutonContinuerArg, enumAffDialogExceptionArg);
             }
 
@@ -1380,7 +1380,7 @@ namespace BillingDAO.MajStruBase
                 
                 if (vbDropDataBaseGestionCabinet)
                 {
-                    //--> Mantis #108598: l'utilisateur doit être en mode dbo sur la base master pour lancer le DROP de la base GI
+                    //--> l'utilisateur doit être en mode dbo sur la base master pour lancer le DROP de la base GI
                     ClassesDAO.MajStruBase03.SetDefaultDbUserSaToMaster(ref strCreateDatabaseArg);
                     
                     ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strCreateDatabaseArg.strArg, 2, EnumBaseOpened.BaseMaster, EnumAffDialogException.No, EnumEndPrgException.No);
@@ -1388,7 +1388,7 @@ namespace BillingDAO.MajStruBase
                     //--> On essai de fermer la base si elle est ouverte
                     if (ClassesDAO.MajStruBase08.bSetDataBaseGestionCabinetOnSingleUser(ref strCreateDatabaseArg, EnumAffDialogException.No))
                     {
-                        // Mantis #108598: il ne faut jmais tenter de dropper la base gestion cabinet si elle est utilisée! l'action de dropper se termine systématiquement sur une erreur avec!
+                        // il ne faut jmais tenter de dropper la base gestion cabinet si elle est utilisée! l'action de dropper se termine systématiquement sur une erreur avec!
                         vszSQL = "DROP DATABASE [" + ClassesDAO.CopyLibrary.szNullVide(strCreateDatabaseArg.strArg.strTbaSql.strSqlSvr.vszBaseSvrFrm).Replace("]", "]]") + "]";
 
                         ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
@@ -1467,7 +1467,7 @@ namespace BillingDAO.MajStruBase
                 {
                     strCreateDatabaseArg.szPathFileNameFileBakBackup = ClassesDAO.CopyLibrary.szRajouteAntiBarre(szPathDatabaseGIArg) + "GI.bak";
 
-                    //--> Mantis #108598: l'utilisateur doit être en mode dbo sur la base master
+                    //--> l'utilisateur doit être en mode dbo sur la base master
                     ClassesDAO.MajStruBase03.SetDefaultDbUserSaToMaster(ref strCreateDatabaseArg);
 
                     if (ClassesDAO.CopyLibraries.bTesteExisteFichierWithFSO(strCreateDatabaseArg.szPathFileNameFileBakBackup, EnumAffDialogException.Yes))
@@ -1576,7 +1576,6 @@ namespace BillingDAO.MajStruBase
                             // needed.
                             if (vbTesterRazStruBaseAvantMajStructure) vbTesterRazStruBaseAvantMajStructure = bTesterRazStruBaseAvantMajStructure(ref strCreateDatabaseArg);
 
-                            // Mantis #108598: début
                             // On remet le GUID de la base avant la synchro
                             if (vbTesterRazStruBaseAvantMajStructure && vszVrsGuidBasePortable != "")
                             {
@@ -1586,7 +1585,6 @@ namespace BillingDAO.MajStruBase
                                 vszSQL = vszSQL + ClassesDAO.Library.szRenvChaineSQL(vszVrsGuidBasePortable, false);
                                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(vszSQL, strCreateDatabaseArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
                             }
-                            // Mantis #108598: fin
                         }
                     }
                 }
@@ -2059,7 +2057,6 @@ namespace BillingDAO.MajStruBase
                 bool bCreateDatabaseSqlServerLoc = false;
                 bool bCreateAndRestoreDatabaseSqlServerLoc = false;
 
-                //--> Mantis #105719
                 bool bCopierFileBakVideDansDataLoc = true;
 
                 // Without a usable template backup, or on a remote dedicated server, the database
@@ -2080,14 +2077,14 @@ namespace BillingDAO.MajStruBase
                         else
                         {
                             bCreateDatabaseSqlServerLoc = true;
-                            bCopierFileBakVideDansDataLoc = false; //--> Mantis #105719
+                            bCopierFileBakVideDansDataLoc = false;
                         }
                     }
                 }
                 else
                 {
                     bCreateDatabaseSqlServerLoc = true;
-                    bCopierFileBakVideDansDataLoc = true; //--> Mantis #105719
+                    bCopierFileBakVideDansDataLoc = true;
                 }
 
                 if (vbCreateAttachBaseGestionCabinet)
@@ -2105,7 +2102,7 @@ namespace BillingDAO.MajStruBase
                         }
                         else
                         {
-                            // Mantis #110212 - Contrôle de l'existance de la base après la restauration
+                            // Contrôle de l'existance de la base après la restauration
                             vbCreateAttachBaseGestionCabinet = ClassesDAO.LibraryBdd.bTesterBaseGIExisteOnSqlServerADODB(strCreateDatabaseArg.strArg);
                             if (!vbCreateAttachBaseGestionCabinet)
                             {
@@ -2148,7 +2145,7 @@ namespace BillingDAO.MajStruBase
                     
                 if (vbCreateAttachBaseGestionCabinet)
                 {
-                    // Mantis #104242 - mis avant le changement de version pour calculer le numéro automatique avant le changement de version
+                    // mis avant le changement de version pour calculer le numéro automatique avant le changement de version
                     if (bCreateAndRestoreDatabaseSqlServerLoc)
                     {
                         vbCreateAttachBaseGestionCabinet = this.bUpdateFieldVrsGuid(ref strCreateDatabaseArg);
@@ -2304,7 +2301,7 @@ namespace BillingDAO.MajStruBase
         //  crée        : 10/03/2013
         //  modifié     :
         //  description :
-        // Mantis #108998: l'appel à bMajVrsBasePortableForServeur n'est plus dans bCreateAttachBaseGestionCabinet, car cette méthode est appelée par
+        // l'appel à bMajVrsBasePortableForServeur n'est plus dans bCreateAttachBaseGestionCabinet, car cette méthode est appelée par
         // d'autres appels à bRealiserMajStructureBaseSqlServer ne nécessitant pas de rétablir la version de type portable s'il était à autre
         // chose que la version de la base installée
         private bool bMajVrsBasePortableForServeur(ref StruCreateDatabase strCreateDatabaseArg)
@@ -2529,8 +2526,8 @@ namespace BillingDAO.MajStruBase
                     }
                 }
 
-                //--> Mantis #108998: la correction doit être apportée également si on n'est pas une base de type "portable"
-                // Mantis #107455 - On MAJ FK juste avant pour que cela soit le dernier
+                //--> la correction doit être apportée également si on n'est pas une base de type "portable"
+                // On MAJ FK juste avant pour que cela soit le dernier
                 if (vbRealiserMajStructureBaseSqlServer)
                 {
                     if (!bMajStructureBaseOneAppli(ref strCreateDatabaseArg, "FK", ref bRefaireMajLibTSQL))
@@ -2539,7 +2536,7 @@ namespace BillingDAO.MajStruBase
                     }
                 }
 
-                // Mantis #107455 - si une mise à jour a été passée, on refait les vues
+                // si une mise à jour a été passée, on refait les vues
                 if (vbRealiserMajStructureBaseSqlServer && strCreateDatabaseArg.strArg.strTrait.bMajBaseOneFile)
                 {
                     if (!bRealiserMajStructureBaseSqlServerViewes(ref strCreateDatabaseArg, true))
@@ -2624,7 +2621,7 @@ namespace BillingDAO.MajStruBase
             {
                 CalneLia.BillingCore.Database.LockMongoToSql rhs = GetLockMongoToSql(ref strCreateDatabaseArg, enumLockAppli);
 
-                //--> Mantis #104957: on supprime systématiquement les vieux fichiers
+                //--> on supprime systématiquement les vieux fichiers
                 rhs.MongoToSqlDeleteOldFiles();
 
                 //--> on doit attendre que le lancement ne soit pas en cours
@@ -2840,8 +2837,8 @@ namespace BillingDAO.MajStruBase
                             vbLancerMajStructureBaseSqlServer = ClassesDAO.MajStruBase06.bLancerTruncateFileGiLogOfSqlServerWithoutDialogBox(ref strCreateDatabaseLoc, true, false);
                         }
 
-                        // Mantis #104242 - Changement de version sur la 2000 aussi
-                        // Mantis #106967 - On ne le fait que si demandé
+                        // Changement de version sur la 2000 aussi
+                        // On ne le fait que si demandé
                         if (vbLancerMajStructureBaseSqlServer)
                         {
                             if (enumChgtVersionFinLIBGestCabArg == EnumChgtVersionFinLIBGestCab.Yes)
@@ -2875,7 +2872,7 @@ namespace BillingDAO.MajStruBase
                         vbLancerMajStructureBaseSqlServer = this.bChgtVersionMajViewesOnBdd(ref strCreateDatabaseLoc);
                     }
 
-                    // Mantis #110212 - On initialise le Hash du logiciel si demandé
+                    // On initialise le Hash du logiciel si demandé
                     // ET s'il n'y a pas déjà de version dans cette base
                     if (vbLancerMajStructureBaseSqlServer)
                         if (enumInitializeHashVersionArg == EnumInitializeHashVersion.Yes)
@@ -2930,7 +2927,7 @@ namespace BillingDAO.MajStruBase
 
             string szMessLoc = "";
 
-            //--> Mantis #105280 - il n'y a pas l'enregistrement des menus !!!
+            //--> il n'y a pas l'enregistrement des menus !!!
             if (!ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm)
             {
                 string vszConnectMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
@@ -3036,7 +3033,7 @@ namespace BillingDAO.MajStruBase
             //--> bug sur un filtre SQL
             strCreateDatabaseLoc.RensStruFiltrePrcp01(ref strCreateDatabaseLoc.strArg);
 
-            //--> Mantis #105280 - il n'y a pas l'enregistrement des menus !!!
+            //--> il n'y a pas l'enregistrement des menus !!!
             if (!ArgumentsDAO.strFiltrePrcp01.strOthersDatasXml.bNewLifeFlagMajStruBaseFrm)
             {
                 string vszConnectMessage = "Traitement impossible à lancer. L'installation de 'Génération Experts' est incomplète.";
@@ -3080,13 +3077,13 @@ namespace BillingDAO.MajStruBase
                     strCreateDatabaseLoc.EnumCreateBaseWithAttachDb = EnumCreateBaseWithAttachDb.Yes;
                     strCreateDatabaseLoc.bDialogMessOnConfirmFrm = false;
 
-                    //--> Mantis #109076: on appelle systématiquement la fonction spécialisée SQLSERVER instance portable pour les bases portables
+                    //--> on appelle systématiquement la fonction spécialisée SQLSERVER instance portable pour les bases portables
                     if (strCreateDatabaseLoc.strArg.strArgTrait.bMajStructureBasePortableFrm)
                     {
                         vbLancerMajStructureBaseSqlServer = ClassesDAO.MajStruBase07.bLancerInstallInstancePortableAndCreateDatabase(ref strCreateDatabaseLoc);
                     }
 
-                    //--> Mantis #109076: sinon on appelle la fonction d'installation serveur
+                    //--> sinon on appelle la fonction d'installation serveur
                     else
                     {
                         strCreateDatabaseLoc.szPathDatabaseGI = ClassesDAO.CoalaIni.szPathLocalBasesData();
