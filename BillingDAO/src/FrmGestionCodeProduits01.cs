@@ -258,7 +258,6 @@ namespace BillingDAO
                 strGestProdLoadFormArg.contextMenuTPNivFam = contextMenuTPNivFamFrm;
                 strGestProdLoadFormArg.contextMenuFDNiv01 = contextMenuFDNiv01Frm;
                 strGestProdLoadFormArg.contextMenuFDNivFam = contextMenuFDNivFamFrm;
-                //#1019
                 strGestProdLoadFormArg.contextMenuPackNamNiv01 = contextMenuPackNamNiv01Frm;
                 // One context menu per NAM node type, copied so that the loader can attach them to
                 // the nodes it creates.
@@ -267,7 +266,7 @@ namespace BillingDAO
                 strGestProdLoadFormArg.contextMenuEcritureNamNiv01 = contextMenuEcritureNamNiv01Frm;
                 strGestProdLoadFormArg.contextMenuFactureNamNiv01 = contextMenuFactureNamNiv01Frm;
                 strGestProdLoadFormArg.contextMenuRemiseNiv01 = contextMenuRemiseNiv01Frm;
-                //#1342 Affichage des options dans le devis PM
+                //Affichage des options dans le devis PM
                 ReadReadAffichageOptionsDevisPMForForm(strGestProdLoadFormArg.strArg);
                 // This must follow the call above, which may just have filled
                 // gbAffichageOptionsDevisPM from the parameter.
@@ -521,25 +520,23 @@ namespace BillingDAO
                     //============================================================
 
                     //============================================================
-                    // 05/08/2019 : Activités Qualifications par activités #1315
+                    // 05/08/2019 : Activités Qualifications par activités
                     cmdAjoutPrestationsProdRegrpt.Enabled = false;
                     // Buttons for the services of a grouping product.
                     cmdSupprPrestationsProdRegrpt.Enabled = false;
                     cmdSauverPrestationsProdRegrpt.Enabled = false;
-                    // Fin : Activités Qualifications par activités #1315
+                    // Fin : Activités Qualifications par activités
                     //============================================================
                     //============================================================
-                    // 30/08/2019 : -#1537
+                    // 30/08/2019
                     cmdAjoutPeriodeHistoDos.Enabled = false;
                     // File history period buttons.
                     cmdSupprPeriodeHistoDos.Enabled = false;
                     cmdSauverPeriodeHistoDos.Enabled = false;
-                    // Fin : -#1537
                     //============================================================
                     //============================================================
-                    // 12/09/2019 : -#1537
+                    // 12/09/2019
                     ConcatActiviteLibelle.Enabled = false;
-                    // Fin : -#1537
                     //============================================================
                 }
                 else
@@ -681,7 +678,7 @@ namespace BillingDAO
                     dbcPteNoEnregPrdValorProdRegrptBULI.Validating += controlProduitTPFD_Validating;
                     chkPtePrestationForEnteteDevisDimTravailNam.Validating += controlProduitTPFD_Validating;
                     chkPtePrestationForMissionDevisPrestationNam.Validating += controlProduitTPFD_Validating;
-                    //11/09/2019 : -#1587 Gestion activités nams "Toutes catégories"
+                    //11/09/2019 : Gestion activités nams "Toutes catégories"
                     ConcatActiviteLibelle.Validating += controlProduitTPFD_Validating;
 
                     // ===========================

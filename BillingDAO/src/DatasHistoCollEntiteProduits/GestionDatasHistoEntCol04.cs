@@ -44,7 +44,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
                 this.DataGridView01.RensStruColorGridWithTableCollaborateurs(strDatasHistoEntColArg.strArg, ref strDatasColorGrid, true);
 
                 // 1. Colonnes du grid.
-                this.DataGridView01.AvantAjoutColonnesOnDataGridView(ref strDatasHistoEntColArg.grdDataGridOrdreRegle); // #Bug0036851.
+                this.DataGridView01.AvantAjoutColonnesOnDataGridView(ref strDatasHistoEntColArg.grdDataGridOrdreRegle);
                 // Columns are added in the order 0 to 6, and both transfer methods address cells
                 // by these indexes. Reordering the columns here breaks loading and saving.
                 strDatasHistoEntColArg.grdDataGridOrdreRegle.Columns.Add("coloNoTrancheDoe", "No");
@@ -62,7 +62,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
                 datagridviewcolumn.Width = 60; // #VP10
 
                 strDatasHistoEntColArg.grdDataGridOrdreRegle.Columns.Add("coloLibelleCategorie", "Libellé");
-                datagridviewcolumn = strDatasHistoEntColArg.grdDataGridOrdreRegle.Columns[2]; // #1149.
+                datagridviewcolumn = strDatasHistoEntColArg.grdDataGridOrdreRegle.Columns[2];
 
                 datagridviewcolumn.Visible = true;
                 datagridviewcolumn.ReadOnly = true;
@@ -151,7 +151,6 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
             if (!strDatasHistoEntColArg.bFactActPrevActivation) {
                 szRequeteSql += " And IsNull(Caf01.cafDroitGenerationExpert, 0) = 0";
             }
-            // #1227.
             szRequeteSql += " Order By Doe01.doeNumeroOrdre, Caf01.cafCodeCategorie";
 
             ClassesDAO.LibraryBdd.OpenRecordSetADODB(strDatasHistoEntColArg.rcdRef, szRequeteSql, strDatasHistoEntColArg.strArg);
@@ -324,7 +323,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
             return szQryUpdate;
         } // #Fin szRenvQryUpdateForNumeroOrdreRegMission.
 
-        // #1230. mis à jour de regles.
+        // mis à jour de regles.
 
         /// <summary>
         /// Renvoie la qry de mise à jour du numéro d'ordre des règles du modèle de facturation.
@@ -407,9 +406,9 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
                 szQryClausePremiereCondition += this.ClassesDAO.Library.szRenvNbreSQLInteger(strFiltrePrcp01Arg.strFiltreMissions.vlNoEnregMissionFrm, false);
                 bAffTraitement = true;
             }
-            else if (this.ClassesDAO.CopyLibrary.szNullVide(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeModeleFacturation) != "") { // #1230.
+            else if (this.ClassesDAO.CopyLibrary.szNullVide(strFiltrePrcp01Arg.strFiltreDatasEntete.vszCodeModeleFacturation) != "") {
                 szTxtAffDialog += "du modèle de mission.";
-                // Modif exprès : #1230 : la requête de mise à jour ci-dessous met à jour pour le numéro entité et le modèle sélectionné, 
+                // Modif exprès : la requête de mise à jour ci-dessous met à jour pour le numéro entité et le modèle sélectionné, 
                 // toutes les règles du plan de facturation du modèle d'honoraire sélectionné.
                 bAffTraitement = false;
             }
@@ -472,7 +471,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
             ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strArgArg.strTbaSql);
         }
 
-        public void LancerMajNumeroOrdreReglesMissionOrModele(StruArg strArgArg) { // #Bug0036961.
+        public void LancerMajNumeroOrdreReglesMissionOrModele(StruArg strArgArg) {
             // The header, mission and file filters are built from strArgArg and then passed by
             // reference to the worker method.
             StruDatasValidDevis strDatasValidDevis = new StruDatasValidDevis(this.ArgumentsDAO, this.ClassesDAO);

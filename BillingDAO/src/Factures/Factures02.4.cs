@@ -124,8 +124,7 @@ namespace BillingDAO.Factures
 			strOneLineLigFactArg.vlNoEnregCafNew = this.ClassesDAO.Library.vlRenvoieVariantIntegerWithString(this.ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[55].Value), true);
 			strOneLineLigFactArg.vlNoEnregCafOld = this.ClassesDAO.Library.vlRenvoieVariantIntegerWithString(this.ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[56].Value), true);
 
-            // ticket #4240
-            strOneLineLigFactArg.viLfaGenerFactu = this.ClassesDAO.Library.vlRenvoieVariantIntegerWithString(this.ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[61].Value), true); // #4630, modif indice datagrid importé
+            strOneLineLigFactArg.viLfaGenerFactu = this.ClassesDAO.Library.vlRenvoieVariantIntegerWithString(this.ClassesDAO.Library.vszFormateNombreWithSeparateurDecimalWithObject(strRecondMissionArg.strModifyFacture.grdDataGridLigFact.Rows[lRowIndexArg].Cells[61].Value), true); // modif indice datagrid importé
 
             // The four date columns 62 to 65 are converted through the date helper, not the
             // numeric formatter. They run due date new and old, then payment date new and old.

@@ -977,7 +977,7 @@ namespace BillingDAO.Factures
             // the clearing of the tables and the procedure call.
             PreparerImportDatasForXlsAndXml(ref strXmlReadCmiArg, "IMPORT_FACTURE");
             //***************************************
-            // 26122019 Bug 270412. Mis en fonction.
+            // 26122019 Mis en fonction.
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strXmlReadCmiArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.Yes, EnumEndPrgException.Yes);
             //***************************************          
             clsClsOpenXlsWithAdo01.gvszNameFeuilleExcelVpdFrm = strXmlReadCmiArg.strImpFactXls.szNameFeuilleExcelFrm; // "Facture"

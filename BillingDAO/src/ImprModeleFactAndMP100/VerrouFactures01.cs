@@ -128,18 +128,18 @@ namespace BillingDAO.ImprModeleFactAndMP100
                                 // Pour pouvoir verrouiller dans la compta.
                                 if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strLfa.vszLfaCompte)) == 0)
                                 {
-                                    sz2.Append(sz1 + "numéro de compte.\r\n"); //#4389
+                                    sz2.Append(sz1 + "numéro de compte.\r\n");
                                     bFacOk = false;
                                 }
                                 // F_GC-13176. Pour rendre obligatoire la catégorie sur chaque ligne de facture.
                                 if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strCaf.vszCafCodeCategorie)) == 0)
                                 {
-                                    sz2.Append(sz1 + "catégorie.\r\n"); //#4389
+                                    sz2.Append(sz1 + "catégorie.\r\n");
                                     bFacOk = false;
                                 }
                                 if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(strImprFacturesArg.strLfa.vszLfaLibelle)) == 0)
                                 {
-                                    sz2.Append(sz1 + "libellé.\r\n"); //#4389
+                                    sz2.Append(sz1 + "libellé.\r\n");
                                     bFacOk = false;
                                 }
                             }
