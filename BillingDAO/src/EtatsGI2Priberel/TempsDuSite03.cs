@@ -44,20 +44,20 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private string szRenvCodeEntiteInTru(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            string str;
+            string szRequeteSql;
             Recordset recordset = new Recordset();
-            string str1 = "";
-            str = "Select Max(truCodeEntite) As MaxTruCodeEntite0001 From TempRptProdUser Where ";
-            str = string.Concat(str, "truNoPoste = ", this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strArg.GetUserIdCoalaFrm(), false));
-            str = string.Concat(str, " And truCodeApplication = ", this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.szCodeAppliEleFact, false));
-            this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, str, strTempsDuSiteArg.strArg);
+            string szCodeEntite = "";
+            szRequeteSql = "Select Max(truCodeEntite) As MaxTruCodeEntite0001 From TempRptProdUser Where ";
+            szRequeteSql = string.Concat(szRequeteSql, "truNoPoste = ", this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.strArg.GetUserIdCoalaFrm(), false));
+            szRequeteSql = string.Concat(szRequeteSql, " And truCodeApplication = ", this.ClassesDAO.Library.szRenvChaineSQL(strTempsDuSiteArg.szCodeAppliEleFact, false));
+            this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, szRequeteSql, strTempsDuSiteArg.strArg);
             if (((_Recordset)recordset).RecordCount > 0)
             {
                 ((_Recordset)recordset).MoveFirst();
-                str1 = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordset, "MaxTruCodeEntite0001"));
+                szCodeEntite = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordset, "MaxTruCodeEntite0001"));
             }
             this.ClassesDAO.LibraryBdd.CloseNothingRecordSetADO(recordset);
-            return str1;
+            return szCodeEntite;
         }
 
         /// <summary>
@@ -76,23 +76,23 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private string szRenvQryWhereEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            string str = "";
-            str = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(str, "truNoPoste", strTempsDuSiteArg.strArg.GetUserIdCoalaFrm(), "=", true, true);
-            str = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(str, "truCodeApplication", strTempsDuSiteArg.szCodeAppliEleFact, "=", true, true);
-            if (Strings.Len(str) > 0)
+            string szWhere = "";
+            szWhere = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szWhere, "truNoPoste", strTempsDuSiteArg.strArg.GetUserIdCoalaFrm(), "=", true, true);
+            szWhere = this.ClassesDAO.Library.szAjoutFieldStringClauseWhere(szWhere, "truCodeApplication", strTempsDuSiteArg.szCodeAppliEleFact, "=", true, true);
+            if (Strings.Len(szWhere) > 0)
             {
-                str = string.Concat(Strings.Space(1), "Where", Strings.Space(1), str);
+                szWhere = string.Concat(Strings.Space(1), "Where", Strings.Space(1), szWhere);
             }
-            return str;
+            return szWhere;
         }
 
         private void OpenRecordSetEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            string str = "Select * From TempRptProdUser ";
-            string str1 = this.szRenvQryWhereEltFactTPFMFD(ref strTempsDuSiteArg);
-            str1 = string.Concat(str1, this.szRenvOrderByEltFactTPFMFD(ref strTempsDuSiteArg));
-            str = string.Concat(str, str1);
-            this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTempsDuSiteArg.rcdTempsADO, str, strTempsDuSiteArg.strArg);
+            string szRequeteSql = "Select * From TempRptProdUser ";
+            string szWhereOrderBy = this.szRenvQryWhereEltFactTPFMFD(ref strTempsDuSiteArg);
+            szWhereOrderBy = string.Concat(szWhereOrderBy, this.szRenvOrderByEltFactTPFMFD(ref strTempsDuSiteArg));
+            szRequeteSql = string.Concat(szRequeteSql, szWhereOrderBy);
+            this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strTempsDuSiteArg.rcdTempsADO, szRequeteSql, strTempsDuSiteArg.strArg);
         }
 
         /// <summary>
@@ -102,23 +102,22 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private double lfCalculeEcartOneLineEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            double num = 0;
-            string str = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truOrigDonnee"));
-            string str1 = str;
-            if (str == "FACTURES")
+            double lfEcart = 0;
+            string szOrigDonnee = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truOrigDonnee"));
+            if (szOrigDonnee == "FACTURES")
             {
                 // The value starts at 0, so subtracting here gives the negated invoice amount.
-                num -= this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtLigneFacture"));
+                lfEcart -= this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtLigneFacture"));
             }
-            else if (str1 == "PRODUCTION")
+            else if (szOrigDonnee == "PRODUCTION")
             {
-                num = this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction"));
+                lfEcart = this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction"));
             }
             else
             {
-                num = this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction"));
+                lfEcart = this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction"));
             }
-            return num;
+            return lfEcart;
         }
 
         /// <summary>
@@ -129,19 +128,18 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private void AddCpteursOneSousTotalEltFactTPFMFD(ref StruTotauxTempsDuSite strTotauxTempsDuSiteArg, ref StruTempsDuSite strTempsDuSiteArg)
         {
-            string str = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truOrigDonnee"));
-            string str1 = str;
-            if (str == "FACTURES")
+            string szOrigDonnee = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truOrigDonnee"));
+            if (szOrigDonnee == "FACTURES")
             {
                 strTotauxTempsDuSiteArg.lfMontantFacture = strTotauxTempsDuSiteArg.lfMontantFacture + this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtLigneFacture"));
             }
-            else if (str1 == "PRODUCTION")
+            else if (szOrigDonnee == "PRODUCTION")
             {
-                string str2 = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCatProduction"));
+                string szCatProduction = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCatProduction"));
                 // TP rows count as hours and everything else as other quantities. Both columns are
                 // summed back together for the average unit price in
                 // szRenvPrixUnitaireVenteSousTotal.
-                if (str2 != "TP")
+                if (szCatProduction != "TP")
                 {
                     strTotauxTempsDuSiteArg.lfQuantiteAutre = strTotauxTempsDuSiteArg.lfQuantiteAutre + this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction"));
                     strTotauxTempsDuSiteArg.lfPrixRevientTP = strTotauxTempsDuSiteArg.lfPrixRevientTP + this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtProduction"));
@@ -171,18 +169,18 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private string szRenvPrixUnitaireVenteSousTotal(ref StruTotauxTempsDuSite strTotauxTempsDuSiteArg, ref StruTempsDuSite strTempsDuSiteArg)
         {
-            string str;
+            string szPrixUnitaire;
             double lfNombreHeures = strTotauxTempsDuSiteArg.lfNombreHeures + strTotauxTempsDuSiteArg.lfQuantiteAutre;
             if (lfNombreHeures != 0)
             {
                 double lfPrixVenteTP = strTotauxTempsDuSiteArg.lfPrixVenteTP / lfNombreHeures;
-                str = this.ClassesDAO.Library.szMoneyRounded(lfPrixVenteTP, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
+                szPrixUnitaire = this.ClassesDAO.Library.szMoneyRounded(lfPrixVenteTP, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
             }
             else
             {
-                str = "";
+                szPrixUnitaire = "";
             }
-            return str;
+            return szPrixUnitaire;
         }
 
         /// <summary>
@@ -290,7 +288,7 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private bool bTestAjoutHeureDebFinFromEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            bool flag = false;
+            bool bRupture = false;
             // Only truCodeDossier is compared here, although the sort is on truLibelleDossier
             // first. Two dossiers with the same label but different codes therefore still get
             // separate totals.
@@ -299,25 +297,25 @@ namespace BillingDAO.EtatsGI2Priberel
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptDossier = true;
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptFDAutre = true;
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptMisMil = true;
-                flag = true;
+                bRupture = true;
             }
             if (this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszCodeCatOrderBy) != this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCatProductionFacture")))
             {
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptMisMil = true;
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptFDAutre = true;
-                flag = true;
+                bRupture = true;
             }
             if (this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleMission) != this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleMission")))
             {
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptMisMil = true;
-                flag = true;
+                bRupture = true;
             }
             if (this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszCodeMillesime) != this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCodeMillesime")))
             {
                 strTempsDuSiteArg.strRuptTempsDuSite.bRuptMisMil = true;
-                flag = true;
+                bRupture = true;
             }
-            return flag;
+            return bRupture;
         }
 
         /// <summary>
@@ -328,76 +326,72 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private void ImprimerOneEnregEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            int num = 0;
+            int lCpteurTabArg = 0;
             strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-            string[] strArrays = strTempsDuSiteArg.strImprPS.szTabArg;
-            int num1 = this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num);
-            DateTime? nullable = this.ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truDateProduction");
-            strArrays[num1] = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(nullable);
-            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCodeCollabo"));
-            string str = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truOrigDonnee"));
-            string str1 = str;
-            if (str != "FACTURES")
+            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truDateProduction"));
+            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCodeCollabo"));
+            string szOrigDonnee = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truOrigDonnee"));
+            if (szOrigDonnee != "FACTURES")
             {
-                if (str1 != "PRODUCTION")
+                if (szOrigDonnee != "PRODUCTION")
                 {
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleProduit"));
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibProduction"));
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleProduit"));
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibProduction"));
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
                     // Quantities always use 2 decimals. Amounts use the currency decimal count and
                     // unit prices use the unit-price decimal count from strDecimalisation.
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction")), true, true, 2, null);
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPuVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction")), true, true, 2, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPuVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                    strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
                 }
                 else
                 {
-                    string str2 = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCatProduction"));
-                    if (str2 != "TP")
+                    string szCatProduction = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCatProduction"));
+                    if (szCatProduction != "TP")
                     {
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleProduit"));
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibProduction"));
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction")), true, true, 2, null);
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPuVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleProduit"));
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibProduction"));
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction")), true, true, 2, null);
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPuVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
                     }
                     else
                     {
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleProduit"));
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibProduction"));
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleProduit"));
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibProduction"));
                         // For TP rows the quantity goes in the column left blank for other
                         // production, and that one stays empty, so hours and other quantities
                         // print in separate columns.
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction")), true, true, 2, null);
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPuVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truNbrProduction")), true, true, 2, null);
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPuVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaiePrixUnitaire, null);
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtVProduction")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                        strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
                     }
                 }
             }
             else
             {
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Facture";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtLigneFacture")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPieProduction"));
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Facture";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truMtLigneFacture")), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truPieProduction"));
             }
             // lfEcartOneLigne is a running figure, not a per-row value. It is reset to 0 only
             // after a mission/millesime total is printed, so each detail line shows the cumulative
             // gap within its mission.
             strTempsDuSiteArg.strRuptTempsDuSite.lfEcartOneLigne = strTempsDuSiteArg.strRuptTempsDuSite.lfEcartOneLigne + this.lfCalculeEcartOneLineEltFactTPFMFD(ref strTempsDuSiteArg);
-            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strRuptTempsDuSite.lfEcartOneLigne, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strRuptTempsDuSite.lfEcartOneLigne, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
             strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
             strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact.lig";
             this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -431,87 +425,87 @@ namespace BillingDAO.EtatsGI2Priberel
         private void ImprimerDebutDocumentEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
             TableDossiers tableDossier = new TableDossiers();
-            string str;
-            string str1;
+            string szCommentaire;
+            string szEtat;
             if (!strTempsDuSiteArg.strFiltrePrcp01.strSelEleFact.bElementsNonFacturesFrm)
             {
-                str1 = "Eléments de facturation";
+                szEtat = "Eléments de facturation";
             }
             else
             {
-                str1 = "Eléments non facturés";
+                szEtat = "Eléments non facturés";
             }
-            str = "Rupture sur mission / catégorie / dossier";
+            szCommentaire = "Rupture sur mission / catégorie / dossier";
             // The dossier named in the header comes from the highest truCodeEntite in this user's
             // temporary rows for this application.
-            string str2 = this.szRenvCodeEntiteInTru(ref strTempsDuSiteArg);
-            tableDossier.vszDosCodeDossier = str2;
+            string szCodeEntite = this.szRenvCodeEntiteInTru(ref strTempsDuSiteArg);
+            tableDossier.vszDosCodeDossier = szCodeEntite;
             this.ClassesDAO.RechEnregTables.bRechEnregTableDossiersWithCode(strTempsDuSiteArg.strArg, tableDossier);
-            string str3 = this.ClassesDAO.Library.szRenvChaineWith3Chaines(this.ClassesDAO.CopyLibrary.szNullVide(tableDossier.vszDosNomDossier), this.ClassesDAO.CopyLibrary.szNullVide(tableDossier.vszDosRaisonSociale), str2);
+            string szNomDossier = this.ClassesDAO.Library.szRenvChaineWith3Chaines(this.ClassesDAO.CopyLibrary.szNullVide(tableDossier.vszDosNomDossier), this.ClassesDAO.CopyLibrary.szNullVide(tableDossier.vszDosRaisonSociale), szCodeEntite);
             strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-            int num = 0;
+            int lCpteurVarPS = 0;
             int i = Convert.ToInt32(Convert.ToString(this.ClassesDAO.Library.iRenvIntegerWithBoolean(false)));
             if (strTempsDuSiteArg.strArg.strArgTrait.vszCodeChoixSortieFrm != "E")
             {
                 i = Convert.ToInt32(Convert.ToString(this.ClassesDAO.Library.iRenvIntegerWithBoolean(true)));
             }
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "IMP";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = Convert.ToString(i);
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "IMP";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = Convert.ToString(i);
             strTempsDuSiteArg.strImprPS.szPathPSOrigine = this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS();
             strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "entete.ps";
             this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
             strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-            num = 0;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "IMP";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = Convert.ToString(i);
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "commentaire";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "etat";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str1;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dossier";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str3;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "auteur";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str3;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dosRs";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str3;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dateDuJour";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.CopyLibrary.vDateJour());
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "editeLe";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.CopyLibrary.vDateJour());
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dateEdition";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.CopyLibrary.vDateJour());
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dateDebut";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dateFin";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "devise";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "deviseVALBEDOR";
+            lCpteurVarPS = 0;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "IMP";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = Convert.ToString(i);
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "commentaire";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szCommentaire;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "etat";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szEtat;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dossier";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szNomDossier;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "auteur";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szNomDossier;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dosRs";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szNomDossier;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dateDuJour";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.CopyLibrary.vDateJour());
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "editeLe";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.CopyLibrary.vDateJour());
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dateEdition";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(this.ClassesDAO.CopyLibrary.vDateJour());
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dateDebut";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dateFin";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "devise";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "deviseVALBEDOR";
             string szLibelleMonnaieForEtats = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = string.Concat(Strings.Space(1), "(en ", szLibelleMonnaieForEtats, "s)");
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "nomApplication";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = " (Gestion cabinet)";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = string.Concat(Strings.Space(1), "(en ", szLibelleMonnaieForEtats, "s)");
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "nomApplication";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = " (Gestion cabinet)";
             strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
             strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "listing.ps";
             this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
-            // num is not reset after listing.ps, unlike after entete.ps, so these variables
+            // lCpteurVarPS is not reset after listing.ps, unlike after entete.ps, so these variables
             // continue at the indices after the previous block.
             strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "IMP";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = Convert.ToString(i);
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "commentaire";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "etat";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str1;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "dosRs";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = str3;
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "devise";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "deviseVALBEDOR";
-            string str4 = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = string.Concat(Strings.Space(1), "(en ", str4, "s)");
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)].szNameVariable = "nomApplication";
-            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[num].szContenuVariable = " (Gestion cabinet)";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "IMP";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = Convert.ToString(i);
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "commentaire";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szCommentaire;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "etat";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szEtat;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "dosRs";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = szNomDossier;
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "devise";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "deviseVALBEDOR";
+            string szLibelleMonnaieEltFact = this.ClassesDAO.Library.szRenvLibelleMonnaieForEtats();
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = string.Concat(Strings.Space(1), "(en ", szLibelleMonnaieEltFact, "s)");
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurVarPS)].szNameVariable = "nomApplication";
+            strTempsDuSiteArg.strImprPS.strVarSubstitueePS[lCpteurVarPS].szContenuVariable = " (Gestion cabinet)";
             strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
             strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact";
             this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -525,22 +519,22 @@ namespace BillingDAO.EtatsGI2Priberel
         /// </summary>
         private void ImprimerTotalEltFactTPFMFD(ref StruTempsDuSite strTempsDuSiteArg)
         {
-            int num;
+            int lCpteurTabArg;
             if (strTempsDuSiteArg.strRuptTempsDuSite.bRuptMisMil)
             {
-                num = 0;
+                lCpteurTabArg = 0;
                 strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Total";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = string.Concat(this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleMission), " - ", this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszCodeMillesime));
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfNombreHeures)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfQuantiteAutre)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalMisMil, ref strTempsDuSiteArg);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalMisMil.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Total";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = string.Concat(this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleMission), " - ", this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszCodeMillesime));
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfNombreHeures)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfQuantiteAutre)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalMisMil, ref strTempsDuSiteArg);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalMisMil.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalMisMil.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                 strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
                 strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact.tmi";
                 this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -549,87 +543,86 @@ namespace BillingDAO.EtatsGI2Priberel
             }
             if (strTempsDuSiteArg.strRuptTempsDuSite.bRuptFDAutre)
             {
-                num = 0;
+                lCpteurTabArg = 0;
                 strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Total";
-                string str = this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszCodeCatOrderBy);
-                string str1 = str;
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Total";
+                string szCodeCatOrderBy = this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszCodeCatOrderBy);
                 // A category code that is not listed leaves its label column unfilled. The
                 // following columns then shift one place left in the template.
-                if (str != null)
+                if (szCodeCatOrderBy != null)
                 {
-                    switch (str1)
+                    switch (szCodeCatOrderBy)
                     {
                         case "01TP":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Temps passés";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Temps passés";
                             break;
                         }
                         case "02FMKM":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Frais de mission";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Frais de mission";
                             break;
                         }
                         case "03FD":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Frais et débours";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Frais et débours";
                             break;
                         }
                         case "04BU":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Bulletins de salaires";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Bulletins de salaires";
                             break;
                         }
                         case "05LI":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Lignes comptables";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Lignes comptables";
                             break;
                         }
                         case "06ANFAE":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Autre (FAE/AN)";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Autre (FAE/AN)";
                             break;
                         }
                         case "07FACTURES":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Factures";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Factures";
                             break;
                         }
                         case "08DOSSIERS":
                         {
-                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Sans élément de facturation";
+                            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Sans élément de facturation";
                             break;
                         }
                     }
                 }
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfNombreHeures)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfQuantiteAutre)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalFD, ref strTempsDuSiteArg);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFD.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfNombreHeures)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfQuantiteAutre)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalFD, ref strTempsDuSiteArg);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalFD.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalFD.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                 strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
                 strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact.tca";
                 this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
             }
             if (strTempsDuSiteArg.strRuptTempsDuSite.bRuptDossier)
             {
-                num = 0;
+                lCpteurTabArg = 0;
                 strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Total";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleDossier);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfNombreHeures)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfQuantiteAutre)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalDossier, ref strTempsDuSiteArg);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Total";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.CopyLibrary.szNullVide(strTempsDuSiteArg.strRuptTempsDuSite.vszLibelleDossier);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfNombreHeures)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfQuantiteAutre)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalDossier, ref strTempsDuSiteArg);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalDossier.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalDossier.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                 strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
                 strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact.tdo";
                 this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -640,19 +633,19 @@ namespace BillingDAO.EtatsGI2Priberel
             }
             if (strTempsDuSiteArg.strRuptTempsDuSite.bRuptGeneral)
             {
-                num = 0;
+                lCpteurTabArg = 0;
                 strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "Total";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "général";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfNombreHeures)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfQuantiteAutre)), true, true, 2, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalGeneral, ref strTempsDuSiteArg);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = "";
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref num)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "Total";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "général";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfNombreHeures)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfQuantiteAutre)), true, true, 2, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.szRenvPrixUnitaireVenteSousTotal(ref strTempsDuSiteArg.strTotalGeneral, ref strTempsDuSiteArg);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfPrixVenteTP)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strTotalGeneral.lfMontantFacture)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = "";
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteurTabArg)] = this.ClassesDAO.Library.szMoneyRounded(strTempsDuSiteArg.strTotalGeneral.lfEcartReaFactPrixVente, true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
                 strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
                 strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact.tge";
                 this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -669,11 +662,11 @@ namespace BillingDAO.EtatsGI2Priberel
             if (strTempsDuSiteArg.strRuptTempsDuSite.bEnteteDossier)
             {
                 strTempsDuSiteArg.strRuptTempsDuSite.bEnteteDossier = false;
-                string str = (!strTempsDuSiteArg.strFiltrePrcp01.strSelEleFact.bSautDePageEntreDossierFrm ? "0" : (!strTempsDuSiteArg.strRuptTempsDuSite.bFirstDossier ? "1" : "0"));
+                string szSautDePage = (!strTempsDuSiteArg.strFiltrePrcp01.strSelEleFact.bSautDePageEntreDossierFrm ? "0" : (!strTempsDuSiteArg.strRuptTempsDuSite.bFirstDossier ? "1" : "0"));
                 strTempsDuSiteArg.strImprPS.RazTableauxImprPS();
                 strTempsDuSiteArg.strImprPS.szTabArg[1] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truLibelleDossier"));
                 strTempsDuSiteArg.strImprPS.szTabArg[2] = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTempsDuSiteArg.rcdTempsADO, "truCompteClient"));
-                strTempsDuSiteArg.strImprPS.szTabArg[3] = str;
+                strTempsDuSiteArg.strImprPS.szTabArg[3] = szSautDePage;
                 strTempsDuSiteArg.strImprPS.szPathPSOrigine = string.Concat(this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalGlobalPrintPS()), "gestion2");
                 strTempsDuSiteArg.strImprPS.szFileNamePSOrigine = "EltFact.debdos";
                 this.ClassesDAO.ImprFact01.EcrireFichierPSTransforme(ref strTempsDuSiteArg.strImprPS);
@@ -700,7 +693,7 @@ namespace BillingDAO.EtatsGI2Priberel
             if (((_Recordset)strTempsDuSiteArg.rcdTempsADO).RecordCount > 0)
             {
                 ((_Recordset)strTempsDuSiteArg.rcdTempsADO).MoveFirst();
-                bool flag = false;
+                bool bFinDonnees = false;
                 this.RazElementsGroupByEltFactTPFMFD(ref strTempsDuSiteArg);
                 this.ImprimerDebutDocumentEltFactTPFMFD(ref strTempsDuSiteArg);
                 // Called once before the loop while bDeb is still true. It only loads the break
@@ -710,7 +703,7 @@ namespace BillingDAO.EtatsGI2Priberel
                 // Prints the first dossier header. bEnteteDossier was set true by
                 // RazElementsGroupByEltFactTPFMFD.
                 this.ImprimerEntetesEltFactTPFMFD(ref strTempsDuSiteArg);
-                while (!flag)
+                while (!bFinDonnees)
                 {
                     if (!((_Recordset)strTempsDuSiteArg.rcdTempsADO).EOF)
                     {
@@ -743,7 +736,7 @@ namespace BillingDAO.EtatsGI2Priberel
                         // is now at EOF.
                         this.SetTrueAllFlagsRuptEltFactTPFMFD(ref strTempsDuSiteArg);
                         this.ImprimerTotalEltFactTPFMFD(ref strTempsDuSiteArg);
-                        flag = true;
+                        bFinDonnees = true;
                     }
                 }
                 this.ImpressionFinListeEltFactTPFMFD(ref strTempsDuSiteArg);
@@ -762,11 +755,11 @@ namespace BillingDAO.EtatsGI2Priberel
             struTempsDuSite.Initialize();
             struTempsDuSite.SetCodeAppliEleFactAndStruArg(strArgArg);
             struTempsDuSite.SetCodePaysAndDecimalesForMonnaie();
-            string str = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
-            str = string.Concat(str, struTempsDuSite.strArg.strArgTrait.vszFileNamePSFrm);
+            string szPathFileNamePS = this.ClassesDAO.CopyLibrary.szRajouteAntiBarre(this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
+            szPathFileNamePS = string.Concat(szPathFileNamePS, struTempsDuSite.strArg.strArgTrait.vszFileNamePSFrm);
             // The temporary folder is created before anything is written to the output path.
             this.ClassesDAO.CopyLibraries.CreerRepertoire(this.ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
-            struTempsDuSite.strImprPS.szPathFileNamePSDestination = str;
+            struTempsDuSite.strImprPS.szPathFileNamePSDestination = szPathFileNamePS;
             AppliFiltrePrcp01 appliFiltrePrcp01 = new AppliFiltrePrcp01(this.ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
             struTempsDuSite.strFiltrePrcp01 = appliFiltrePrcp01.GetStruFiltrePrcp01(ref this.ArgumentsDAO.strFiltrePrcp01);
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(struTempsDuSite.strArg, 3, ConstantsTypes.EnumBaseOpened.BaseGI, default(EnumAffDialogException), default(EnumEndPrgException));
@@ -778,8 +771,8 @@ namespace BillingDAO.EtatsGI2Priberel
             this.ClassesDAO.ImprFact01.FermerFichierPSTransforme(ref struTempsDuSite.strImprPS);
             if (!this.ClassesDAO.Library.bTesteExisteFichierTaille(struTempsDuSite.strImprPS.szPathFileNamePSDestination, EnumAffDialogException.Yes, default(EnumFileNameLog)))
             {
-                string str1 = "Aucune donnée à afficher.";
-                this.ClassesDAO.CopyLibrary.DialogMess(true, str1, "Impression Eléments de facturation");
+                string szMessage = "Aucune donnée à afficher.";
+                this.ClassesDAO.CopyLibrary.DialogMess(true, szMessage, "Impression Eléments de facturation");
             }
         }
     }
