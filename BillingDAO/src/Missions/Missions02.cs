@@ -56,11 +56,11 @@ namespace BillingDAO.Missions
 			if (strReglesDoubleArg.rcdReg025.RecordCount > 0)
 			{
 				strReglesDoubleArg.rcdReg025.MoveFirst();
-				bool flag = false;
+				bool bFinDonnees = false;
 				// Starting far below zero makes the first copied row show the counter; after that
 				// it refreshes about every 55 rows.
-				int num = -100000;
-				while (!flag)
+				int lNoEnregTrmAffiche = -100000;
+				while (!bFinDonnees)
 				{
 					if (!strReglesDoubleArg.rcdReg025.EOF)
 					{
@@ -87,8 +87,8 @@ namespace BillingDAO.Missions
 							// A single text key built by joining entity, group, folder, mission
 							// and year, with nulls taken as empty. It is cut to 300 characters,
 							// for example 320 joined characters keep the first 300.
-							string text = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "grpCodeEntite")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "grpCodeGroupe")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "misCodeDossier")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "micCodeMission")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "misCodeMillesime"));
-							this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmEntGrpDosMisMil", Strings.Mid(text, 1, 300));
+							string szEntGrpDosMisMil = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "grpCodeEntite")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "grpCodeGroupe")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "misCodeDossier")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "micCodeMission")) + this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(strReglesDoubleArg.rcdReg025, "misCodeMillesime"));
+							this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmEntGrpDosMisMil", Strings.Mid(szEntGrpDosMisMil, 1, 300));
 							this.ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmMisJourFacturation", strReglesDoubleArg.rcdReg025, "miaJourFacturation");
 							this.ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmMisModeValorisation", strReglesDoubleArg.rcdReg025, "prdCodeProduit");
 							this.ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmMisVerrouillee", strReglesDoubleArg.rcdReg025, "misVerrouillee");
@@ -120,15 +120,15 @@ namespace BillingDAO.Missions
 						// The cursor moves for every row, copied or not, so a category that does
 						// not match cannot stall the loop.
 						strReglesDoubleArg.rcdReg025.MoveNext();
-						if (strReglesDoubleArg.bAffCpteur && strReglesDoubleArg.lNoEnregTrm > num + 55)
+						if (strReglesDoubleArg.bAffCpteur && strReglesDoubleArg.lNoEnregTrm > lNoEnregTrmAffiche + 55)
 						{
 							this.ArgumentsDAO.AffCompteurInFrmMain01("Rechercher regles FO CO AC PR avec montant nul " + Convert.ToString(strReglesDoubleArg.lNoEnregTrm));
-							num = strReglesDoubleArg.lNoEnregTrm;
+							lNoEnregTrmAffiche = strReglesDoubleArg.lNoEnregTrm;
 						}
 					}
 					else
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 				}
 			}
@@ -143,86 +143,86 @@ namespace BillingDAO.Missions
 		/// </summary>
 		private string szQryWhereReglesDouble(ref Recordset rcdReglesMisArg, ref bool bCompAllFieldsArg)
 		{
-			string text = "";
-			text = text + "Regles.regNoEnregMis = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdReglesMisArg, "regNoEnregMis"), false);
-			text = string.Concat(new string[]
+			string szQryWhere = "";
+			szQryWhere = szQryWhere + "Regles.regNoEnregMis = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdReglesMisArg, "regNoEnregMis"), false);
+			szQryWhere = string.Concat(new string[]
 			{
-				text,
+				szQryWhere,
 				Strings.Space(1),
 				"And",
 				Strings.Space(1)
 			});
-			text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "cafCodeCategorie") ? (text + "Caf01.cafCodeCategorie Is Null") : (text + "Caf01.cafCodeCategorie = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "cafCodeCategorie"), false)));
-			text = string.Concat(new string[]
+			szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "cafCodeCategorie") ? (szQryWhere + "Caf01.cafCodeCategorie Is Null") : (szQryWhere + "Caf01.cafCodeCategorie = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "cafCodeCategorie"), false)));
+			szQryWhere = string.Concat(new string[]
 			{
-				text,
+				szQryWhere,
 				Strings.Space(1),
 				"And",
 				Strings.Space(1)
 			});
-			text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regLibelle") ? (text + "Regles.regLibelle Is Null") : (text + "Regles.regLibelle = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regLibelle"), false)));
-			text = string.Concat(new string[]
+			szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regLibelle") ? (szQryWhere + "Regles.regLibelle Is Null") : (szQryWhere + "Regles.regLibelle = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regLibelle"), false)));
+			szQryWhere = string.Concat(new string[]
 			{
-				text,
+				szQryWhere,
 				Strings.Space(1),
 				"And",
 				Strings.Space(1)
 			});
-			text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regMois") ? (text + "Regles.regMois Is Null") : (text + "Regles.regMois = " + this.ClassesDAO.Library.szRenvDateSQLSqlSrvr(this.ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdReglesMisArg, "regMois"), false)));
-			text = string.Concat(new string[]
+			szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regMois") ? (szQryWhere + "Regles.regMois Is Null") : (szQryWhere + "Regles.regMois = " + this.ClassesDAO.Library.szRenvDateSQLSqlSrvr(this.ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdReglesMisArg, "regMois"), false)));
+			szQryWhere = string.Concat(new string[]
 			{
-				text,
+				szQryWhere,
 				Strings.Space(1),
 				"And",
 				Strings.Space(1)
 			});
 			// The amount is rounded to the currency's number of decimals so the literal matches
 			// what the grouping found.
-			text += ((!this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regMontant")) ? ("Regles.regMontant = " + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdReglesMisArg, "regMontant"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true)) : "Regles.regMontant Is Null");
+			szQryWhere += ((!this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regMontant")) ? ("Regles.regMontant = " + this.ClassesDAO.Library.szRenvNbreSQLDouble(this.ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdReglesMisArg, "regMontant"), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), false, true)) : "Regles.regMontant Is Null");
 			if (bCompAllFieldsArg)
 			{
-				text = string.Concat(new string[]
+				szQryWhere = string.Concat(new string[]
 				{
-					text,
+					szQryWhere,
 					Strings.Space(1),
 					"And",
 					Strings.Space(1)
 				});
-				text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regCompte") ? (text + "Regles.regCompte Is Null") : (text + "Regles.regCompte = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regCompte"), false)));
-				text = string.Concat(new string[]
+				szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regCompte") ? (szQryWhere + "Regles.regCompte Is Null") : (szQryWhere + "Regles.regCompte = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regCompte"), false)));
+				szQryWhere = string.Concat(new string[]
 				{
-					text,
+					szQryWhere,
 					Strings.Space(1),
 					"And",
 					Strings.Space(1)
 				});
-				text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regCodeStatistique") ? (text + "Regles.regCodeStatistique Is Null") : (text + "Regles.regCodeStatistique = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regCodeStatistique"), false)));
-				text = string.Concat(new string[]
+				szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regCodeStatistique") ? (szQryWhere + "Regles.regCodeStatistique Is Null") : (szQryWhere + "Regles.regCodeStatistique = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regCodeStatistique"), false)));
+				szQryWhere = string.Concat(new string[]
 				{
-					text,
+					szQryWhere,
 					Strings.Space(1),
 					"And",
 					Strings.Space(1)
 				});
-				text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regNumeroOrdre") ? (text + "Regles.regNumeroOrdre Is Null") : (text + "Regles.regNumeroOrdre = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdReglesMisArg, "regNumeroOrdre"), false)));
-				text = string.Concat(new string[]
+				szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regNumeroOrdre") ? (szQryWhere + "Regles.regNumeroOrdre Is Null") : (szQryWhere + "Regles.regNumeroOrdre = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdReglesMisArg, "regNumeroOrdre"), false)));
+				szQryWhere = string.Concat(new string[]
 				{
-					text,
+					szQryWhere,
 					Strings.Space(1),
 					"And",
 					Strings.Space(1)
 				});
-				text = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regRegroupement") ? (text + "Regles.regRegroupement Is Null") : (text + "Regles.regRegroupement = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdReglesMisArg, "regRegroupement"), false)));
-				text = string.Concat(new string[]
+				szQryWhere = (this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regRegroupement") ? (szQryWhere + "Regles.regRegroupement Is Null") : (szQryWhere + "Regles.regRegroupement = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(this.ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdReglesMisArg, "regRegroupement"), false)));
+				szQryWhere = string.Concat(new string[]
 				{
-					text,
+					szQryWhere,
 					Strings.Space(1),
 					"And",
 					Strings.Space(1)
 				});
-				text = ((!this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regCodeCommentaire")) ? (text + "Regles.regCodeCommentaire = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regCodeCommentaire"), false)) : text + "Regles.regCodeCommentaire Is Null");
+				szQryWhere = ((!this.ClassesDAO.LibraryBdd.bTesteIsNullDbADODB(rcdReglesMisArg, "regCodeCommentaire")) ? (szQryWhere + "Regles.regCodeCommentaire = " + this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdReglesMisArg, "regCodeCommentaire"), false)) : szQryWhere + "Regles.regCodeCommentaire Is Null");
 			}
-			return text;
+			return szQryWhere;
 		}
 
 		/// <summary>
@@ -232,29 +232,29 @@ namespace BillingDAO.Missions
 		/// </summary>
 		private void RemplitTableTempRptMisReglesWithReglesDouble(ref StruReglesDouble strReglesDoubleArg, ref bool bCompAllFieldsArg)
 		{
-			string text = "Select Missions.*, ";
-			text += "Regles.regNoEnreg,";
-			text += "Regles.regRegroupement,";
-			text += "Regles.regRang,";
-			text += "Regles.regMois,";
-			text += "Caf01.cafCodeCategorie, Caf01.cafNoEnreg, ";
-			text += "Caf01.cafNoEnreg, Prd01.prdCodeProduit, ";
-			text += "Regles.regCodeStatistique,";
-			text += "Regles.regNumeroOrdre,";
-			text += "Regles.regLibelle,";
-			text += "Regles.regPourcentage,";
-			text += "Regles.regMontant,";
-			text += "Regles.regCompte,";
-			text += "Regles.regCodeCommentaire ";
-			text += "FROM Regles ";
+			string szRequeteSql = "Select Missions.*, ";
+			szRequeteSql += "Regles.regNoEnreg,";
+			szRequeteSql += "Regles.regRegroupement,";
+			szRequeteSql += "Regles.regRang,";
+			szRequeteSql += "Regles.regMois,";
+			szRequeteSql += "Caf01.cafCodeCategorie, Caf01.cafNoEnreg, ";
+			szRequeteSql += "Caf01.cafNoEnreg, Prd01.prdCodeProduit, ";
+			szRequeteSql += "Regles.regCodeStatistique,";
+			szRequeteSql += "Regles.regNumeroOrdre,";
+			szRequeteSql += "Regles.regLibelle,";
+			szRequeteSql += "Regles.regPourcentage,";
+			szRequeteSql += "Regles.regMontant,";
+			szRequeteSql += "Regles.regCompte,";
+			szRequeteSql += "Regles.regCodeCommentaire ";
+			szRequeteSql += "FROM Regles ";
 			// Left joins keep a rule even when its mission, product or category row is missing;
 			// those columns then come back null.
-			text += "LEFT JOIN viewMissions03 As Missions ON (Regles.regNoEnregMis = Missions.misNoEnreg) ";
-			text += "Left Join Produits As Prd01 On (Prd01.prdNoEnreg = Missions.miaNoEnregPrdModeValorisation) ";
-			text += "LEFT JOIN CategorieFamille As Caf01 ON (Regles.regNoEnregCaf = Caf01.cafNoEnreg) ";
-			text = text + Strings.Space(1) + "Where" + Strings.Space(1);
-			text += this.szQryWhereReglesDouble(ref strReglesDoubleArg.rcdReg020, ref bCompAllFieldsArg);
-			strReglesDoubleArg.szQryRechMisRegles = text;
+			szRequeteSql += "LEFT JOIN viewMissions03 As Missions ON (Regles.regNoEnregMis = Missions.misNoEnreg) ";
+			szRequeteSql += "Left Join Produits As Prd01 On (Prd01.prdNoEnreg = Missions.miaNoEnregPrdModeValorisation) ";
+			szRequeteSql += "LEFT JOIN CategorieFamille As Caf01 ON (Regles.regNoEnregCaf = Caf01.cafNoEnreg) ";
+			szRequeteSql = szRequeteSql + Strings.Space(1) + "Where" + Strings.Space(1);
+			szRequeteSql += this.szQryWhereReglesDouble(ref strReglesDoubleArg.rcdReg020, ref bCompAllFieldsArg);
+			strReglesDoubleArg.szQryRechMisRegles = szRequeteSql;
 			strReglesDoubleArg.bAffCpteur = false;
 			this.AjouteEnregTempTprMisRegles(ref strReglesDoubleArg);
 		}
@@ -280,39 +280,39 @@ namespace BillingDAO.Missions
 			// The destination recordset is opened once and shared by every group, so the numbers
 			// given to temporary rows keep rising across groups.
 			this.ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(struReglesDouble.strRcdDestTrm, struReglesDouble.strArg);
-			string text = "Select Regles.regNoEnregMis, Caf01.cafCodeCategorie, Caf01.cafNoEnreg, Regles.regMois, ";
-			text += "Regles.regLibelle, Regles.regMontant ";
+			string szRequeteSql = "Select Regles.regNoEnregMis, Caf01.cafCodeCategorie, Caf01.cafNoEnreg, Regles.regMois, ";
+			szRequeteSql += "Regles.regLibelle, Regles.regMontant ";
 			if (bCompAllFieldsArg)
 			{
-				text += ", Regles.regCompte, Regles.regCodeStatistique, Regles.regNumeroOrdre, ";
-				text += "Regles.regRegroupement, Regles.regCodeCommentaire ";
+				szRequeteSql += ", Regles.regCompte, Regles.regCodeStatistique, Regles.regNumeroOrdre, ";
+				szRequeteSql += "Regles.regRegroupement, Regles.regCodeCommentaire ";
 			}
 			// Without this count and the Having clause below, every rule would come back as a
 			// group of one.
-			text += ", count(*) As Nbre From Regles ";
-			text += "LEFT JOIN CategorieFamille As Caf01 ON (Regles.regNoEnregCaf = Caf01.cafNoEnreg) ";
+			szRequeteSql += ", count(*) As Nbre From Regles ";
+			szRequeteSql += "LEFT JOIN CategorieFamille As Caf01 ON (Regles.regNoEnregCaf = Caf01.cafNoEnreg) ";
 			// The missions view is joined only when a mission filter exists, because the filter's
 			// conditions refer to that view.
 			if (Strings.Len(szQryWhereMisArg) > 0)
 			{
-				text += "Left Join viewMissions03 As Missions On (Missions.misNoEnreg = Regles.regNoEnregMis) ";
-				text = text + Strings.Space(1) + "Where" + Strings.Space(1) + szQryWhereMisArg + Strings.Space(1);
+				szRequeteSql += "Left Join viewMissions03 As Missions On (Missions.misNoEnreg = Regles.regNoEnregMis) ";
+				szRequeteSql = szRequeteSql + Strings.Space(1) + "Where" + Strings.Space(1) + szQryWhereMisArg + Strings.Space(1);
 			}
-			text += "Group By Regles.regNoEnregMis, Caf01.cafCodeCategorie, Caf01.cafNoEnreg, ";
-			text += "Regles.regMois, Regles.regLibelle, ";
-			text += "Regles.regMontant ";
+			szRequeteSql += "Group By Regles.regNoEnregMis, Caf01.cafCodeCategorie, Caf01.cafNoEnreg, ";
+			szRequeteSql += "Regles.regMois, Regles.regLibelle, ";
+			szRequeteSql += "Regles.regMontant ";
 			if (bCompAllFieldsArg)
 			{
-				text += ", Regles.regCompte, Regles.regCodeStatistique, Regles.regNumeroOrdre, ";
-				text += "Regles.regRegroupement, Regles.regCodeCommentaire ";
+				szRequeteSql += ", Regles.regCompte, Regles.regCodeStatistique, Regles.regNumeroOrdre, ";
+				szRequeteSql += "Regles.regRegroupement, Regles.regCodeCommentaire ";
 			}
-			text += "Having count(*) > 1";
-			this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(struReglesDouble.rcdReg020, text, struReglesDouble.strArg);
+			szRequeteSql += "Having count(*) > 1";
+			this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(struReglesDouble.rcdReg020, szRequeteSql, struReglesDouble.strArg);
 			if (struReglesDouble.rcdReg020.RecordCount > 0)
 			{
 				struReglesDouble.rcdReg020.MoveFirst();
-				bool flag = false;
-				while (!flag)
+				bool bFinDonnees = false;
+				while (!bFinDonnees)
 				{
 					if (!struReglesDouble.rcdReg020.EOF)
 					{
@@ -323,7 +323,7 @@ namespace BillingDAO.Missions
 					}
 					else
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 				}
 			}
@@ -344,20 +344,20 @@ namespace BillingDAO.Missions
 			this.ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
 			this.ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
 			this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmiArg.strArg, 3, EnumBaseOpened.BaseGI, default(CalneLia.BillingCore.Database.EnumAffDialogException), default(CalneLia.BillingCore.Database.EnumEndPrgException));
-			string text = this.ClassesDAO.ElementsFacturation01.szRenvQryWhereRptDossier(ref strRemplirTmiArg.strFiltrePrcp01, "Dossiers");
-			string text2 = this.ClassesDAO.ElementsFacturation01.szRenvQryWhereRptMissions(ref strRemplirTmiArg.strFiltrePrcp01, "Missions", true, true, true, true, true, true, false, false);
-			string text3 = "";
-			if (Strings.Len(text) > 0)
+			string szQryWhereDossier = this.ClassesDAO.ElementsFacturation01.szRenvQryWhereRptDossier(ref strRemplirTmiArg.strFiltrePrcp01, "Dossiers");
+			string szQryWhereMissions = this.ClassesDAO.ElementsFacturation01.szRenvQryWhereRptMissions(ref strRemplirTmiArg.strFiltrePrcp01, "Missions", true, true, true, true, true, true, false, false);
+			string szQryWhereMisDos = "";
+			if (Strings.Len(szQryWhereDossier) > 0)
 			{
-				this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text3);
-				text3 = text3 + Strings.Space(1) + text;
+				this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhereMisDos);
+				szQryWhereMisDos = szQryWhereMisDos + Strings.Space(1) + szQryWhereDossier;
 			}
-			if (Strings.Len(text2) > 0)
+			if (Strings.Len(szQryWhereMissions) > 0)
 			{
-				this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text3);
-				text3 = text3 + Strings.Space(1) + text2;
+				this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhereMisDos);
+				szQryWhereMisDos = szQryWhereMisDos + Strings.Space(1) + szQryWhereMissions;
 			}
-			strRemplirTmiArg.szQryWhereMission = text3;
+			strRemplirTmiArg.szQryWhereMission = szQryWhereMisDos;
 			this.bRechercherReglesMisDouble(ref strRemplirTmiArg.strArg, ref strRemplirTmiArg.szQryWhereMission, ref strRemplirTmiArg.strFiltrePrcp01.strWhSof.szCategorieReglesDouble, ref strRemplirTmiArg.strFiltrePrcp01.strWhSof.bCompAllFieldsReglesFrm);
 			this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRemplirTmiArg.strArg.strTbaSql);
 		}
@@ -474,7 +474,7 @@ namespace BillingDAO.Missions
 		/// </summary>
 		private void SupprimerReglesEnDoubleWithTrm(ref StruArg strArgArg)
 		{
-			int num2 = 0;
+			int lNbreLus = 0;
 			StruReglesDouble struReglesDouble = new StruReglesDouble(this.ArgumentsDAO, this.ClassesDAO);
 			StruQryForDtg struQryForDtg = new StruQryForDtg(this.ArgumentsDAO, this.ClassesDAO);
 			struQryForDtg.Initialize();
@@ -486,21 +486,21 @@ namespace BillingDAO.Missions
 			this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(struReglesDouble.rcdOrigRupt01, struQryForDtg.szRenvQrySelect(), struReglesDouble.strArg);
 			// Starting the last-shown count far below zero makes the first row always update the
 			// counter; after that the screen refreshes about every 10 rows.
-			int num = -100000;
+			int lNbreLusAffiche = -100000;
 			if (struReglesDouble.rcdOrigRupt01.RecordCount > 0)
 			{
 				struReglesDouble.rcdOrigRupt01.MoveFirst();
-				bool flag2 = false;
-				bool flag3 = true;
+				bool bFinDonnees = false;
+				bool bPremierEnreg = true;
 				this.RazElementsSupprReglesEnDoubleWithTrm(ref struReglesDouble);
-				while (!flag2)
+				while (!bFinDonnees)
 				{
 					if (!struReglesDouble.rcdOrigRupt01.EOF)
 					{
-						num2++;
-						if (flag3)
+						lNbreLus++;
+						if (bPremierEnreg)
 						{
-							flag3 = false;
+							bPremierEnreg = false;
 							this.SupprReglesEnDoubleWithTrm(ref struReglesDouble);
 							this.InitCpteursSupprReglesEnDoubleWithTrm(ref struReglesDouble);
 						}
@@ -516,15 +516,15 @@ namespace BillingDAO.Missions
 							this.SupprReglesEnDoubleWithTrm(ref struReglesDouble);
 							this.InitCpteursSupprReglesEnDoubleWithTrm(ref struReglesDouble);
 						}
-						if (num2 > num + 10)
+						if (lNbreLus > lNbreLusAffiche + 10)
 						{
-							this.ArgumentsDAO.AffCompteurInFrmMain01("Supprimer regles en double " + Convert.ToString(num2));
-							num = num2;
+							this.ArgumentsDAO.AffCompteurInFrmMain01("Supprimer regles en double " + Convert.ToString(lNbreLus));
+							lNbreLusAffiche = lNbreLus;
 						}
 					}
 					else
 					{
-						flag2 = true;
+						bFinDonnees = true;
 					}
 				}
 			}
