@@ -193,7 +193,7 @@ namespace BillingDAO.Missions
                 // A missing rule set is flagged only when both counts are non-null and the current
                 // vintage has more rules for this month and category than the next vintage. A null
                 // count on either side counts as present.
-                if (vlLocNbre01Yy.GetValueOrDefault() > vlLocNbre02Yy.GetValueOrDefault() && vlLocNbre01Yy.HasValue && vlLocNbre02Yy.HasValue)
+                if (vlLocNbre01Yy > vlLocNbre02Yy)
                 {
                     bFunCompteRegleMissionSuivanteRet = false;
                 }
