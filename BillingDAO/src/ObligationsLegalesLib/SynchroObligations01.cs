@@ -395,17 +395,17 @@ namespace BillingDAO.ObligationsLegalesLib
 					{
 						return;
 					}
-					bool flag = false;
-					int num = 0;
-					while (!flag)
+					bool bFinFK = false;
+					int lIndiceFK = 0;
+					while (!bFinFK)
 					{
-						if (num >= strSynchroOlgArg.lNbreEltsFK)
+						if (lIndiceFK >= strSynchroOlgArg.lNbreEltsFK)
 						{
-							flag = true;
+							bFinFK = true;
 							continue;
 						}
-						RensNameFieldsForForeignKey(ref strSynchroOlgArg, num);
-						RechValuesFieldsForForeignKey(ref strSynchroOlgArg, num);
+						RensNameFieldsForForeignKey(ref strSynchroOlgArg, lIndiceFK);
+						RechValuesFieldsForForeignKey(ref strSynchroOlgArg, lIndiceFK);
 						switch (strSynchroOlgArg.enumAddEditSyncOlg)
 						{
 						case EnumAddEditSyncOlg.AddEnreg:
@@ -417,7 +417,7 @@ namespace BillingDAO.ObligationsLegalesLib
 							ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, strSynchroOlgArg.strFieldsFKSync.szNameFieldGuidDest, strSynchroOlgArg.strFieldsFKSync.szValueGuidFieldSql);
 							break;
 						}
-						num++;
+						lIndiceFK++;
 					}
 				}
 			}
@@ -443,7 +443,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				// A product already set on the destination row is left as it is.
 				if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd")) == 0)
 				{
-					bool flag = true;
+					bool bPrdNonTrouve = true;
 					int? value = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, "olgNoEnregPoo");
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(value))
 					{
@@ -473,11 +473,11 @@ namespace BillingDAO.ObligationsLegalesLib
 							rcdADOSqlSrvrAdd.MoveFirst();
 							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd", rcdADOSqlSrvrAdd, "prdNoEnreg");
 							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgRefGuidPrd", rcdADOSqlSrvrAdd, "prdGuid");
-							flag = false;
+							bPrdNonTrouve = false;
 						}
 						rcdADOSqlSrvrAdd.Close();
 					}
-					if (flag)
+					if (bPrdNonTrouve)
 					{
 						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd", null);
 						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgRefGuidPrd", null);
@@ -506,9 +506,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From Produits";
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 				szRequeteSqlArg += "prdNoEnreg = ";
-				string text = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.vszFieldNameNoEnregPrd);
-				szRequeteSqlArg = text + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
+				szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
@@ -561,14 +560,14 @@ namespace BillingDAO.ObligationsLegalesLib
 				{
 					// With zero columns in a list, the upper bound is -1 and that loop does
 					// nothing.
-					int num = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
-					int num2 = 0;
+					int lDernierFieldNoBoolean = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
+					int lIndiceField = 0;
 					while (true)
 					{
-						if (num2 > num)
+						if (lIndiceField > lDernierFieldNoBoolean)
 						{
-							int num3 = strSynchroOlgArg.lNbreFieldsBoolean - 1;
-							for (int i = 0; i <= num3; i++)
+							int lDernierFieldBoolean = strSynchroOlgArg.lNbreFieldsBoolean - 1;
+							for (int i = 0; i <= lDernierFieldBoolean; i++)
 							{
 								// Booleans are written as 1 or 0; a null source value is passed
 								// through bNullBoolean before the choice.
@@ -584,7 +583,7 @@ namespace BillingDAO.ObligationsLegalesLib
 							break;
 						}
 						bField01Loc = false;
-						if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[num2]), false) == 0)
+						if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]), false) == 0)
 						{
 							bField01Loc = true;
 							// bUpdateInsertLoc false tells the caller not to save this row.
@@ -600,9 +599,9 @@ namespace BillingDAO.ObligationsLegalesLib
 						}
 						if (!bField01Loc)
 						{
-							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.szTabFieldsNoBoolean[num2], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[num2]);
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]);
 						}
-						num2++;
+						lIndiceField++;
 					}
 				}
 			}
@@ -624,14 +623,14 @@ namespace BillingDAO.ObligationsLegalesLib
 			{
 				checked
 				{
-					int num = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
-					int num2 = 0;
+					int lDernierFieldNoBoolean = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
+					int lIndiceField = 0;
 					while (true)
 					{
-						if (num2 <= num)
+						if (lIndiceField <= lDernierFieldNoBoolean)
 						{
 							bField01Loc = false;
-							if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[num2]), false) == 0)
+							if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]), false) == 0)
 							{
 								bField01Loc = true;
 								if (!bRechNoEnregPrdInProduitsForOlg(ref strSynchroOlgArg))
@@ -646,13 +645,13 @@ namespace BillingDAO.ObligationsLegalesLib
 							}
 							if (!bField01Loc)
 							{
-								ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, strSynchroOlgArg.szTabFieldsNoBoolean[num2], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[num2]);
+								ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]);
 							}
-							num2++;
+							lIndiceField++;
 							continue;
 						}
-						int num3 = strSynchroOlgArg.lNbreFieldsBoolean - 1;
-						for (int i = 0; i <= num3; i++)
+						int lDernierFieldBoolean = strSynchroOlgArg.lNbreFieldsBoolean - 1;
+						for (int i = 0; i <= lDernierFieldBoolean; i++)
 						{
 							if (ClassesDAO.Library.bNullBoolean(ClassesDAO.LibraryBdd.vbNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsBoolean[i])))
 							{
@@ -685,7 +684,7 @@ namespace BillingDAO.ObligationsLegalesLib
 		/// </summary>
 		private void TransfertUneTableAccessADODBObligations(ref StruSynchroOlg strSynchroOlgArg)
 		{
-			bool flag = false;
+			bool bField01Loc = false;
 			try
 			{
 				strSynchroOlgArg.lCpteur = 0;
@@ -697,8 +696,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				if (strSynchroOlgArg.rcdADOMdb.RecordCount > 0)
 				{
 					strSynchroOlgArg.rcdADOMdb.MoveFirst();
-					bool flag2 = false;
-					while (!flag2)
+					bool bFinDonnees = false;
+					while (!bFinDonnees)
 					{
 						if (!strSynchroOlgArg.rcdADOMdb.EOF)
 						{
@@ -707,10 +706,10 @@ namespace BillingDAO.ObligationsLegalesLib
 							switch (strSynchroOlgArg.enumAddEditSyncOlg)
 							{
 							case EnumAddEditSyncOlg.AddEnreg:
-								TransfertUneTableAccessADODBObligationsAddEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref flag);
+								TransfertUneTableAccessADODBObligationsAddEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref bField01Loc);
 								break;
 							case EnumAddEditSyncOlg.UpdateEnreg:
-								TransfertUneTableAccessADODBObligationsUpdateEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref flag);
+								TransfertUneTableAccessADODBObligationsUpdateEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref bField01Loc);
 								break;
 							}
 							// Rows whose product could not be mapped are skipped here.
@@ -733,7 +732,7 @@ namespace BillingDAO.ObligationsLegalesLib
 						}
 						else
 						{
-							flag2 = true;
+							bFinDonnees = true;
 						}
 					}
 				}
@@ -751,32 +750,32 @@ namespace BillingDAO.ObligationsLegalesLib
 		/// </summary>
 		private bool bRechEnregInMdbObligations(ref StruSynchroOlg strSynchroOlgArg, int? lNoEnregAccessArg)
 		{
-			bool flag = false;
+			bool bTrouve = false;
 			Recordset rcdADOMdb = new Recordset();
 			try
 			{
-				string text = strSynchroOlgArg.vszRadicalTableObligations + "NoEnreg";
+				string szFieldNoEnreg = strSynchroOlgArg.vszRadicalTableObligations + "NoEnreg";
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.vszNameTableObligations;
-				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + text + " = ";
+				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + szFieldNoEnreg + " = ";
 				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(lNoEnregAccessArg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
-					flag = false;
+					bTrouve = false;
 				}
 				else
 				{
-					flag = true;
+					bTrouve = true;
 				}
 				rcdADOMdb.Close();
-				return flag;
+				return bTrouve;
 			}
 			catch (Exception exception)
 			{
 				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
-				return flag;
+				return bTrouve;
 			}
 		}
 
@@ -832,8 +831,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				if (rcdADOMdb.RecordCount > 0)
 				{
 					rcdADOMdb.MoveFirst();
-					bool flag2 = false;
-					while (!flag2)
+					bool bFinDonnees = false;
+					while (!bFinDonnees)
 					{
 						if (!rcdADOMdb.EOF)
 						{
@@ -896,7 +895,7 @@ namespace BillingDAO.ObligationsLegalesLib
 						}
 						else
 						{
-							flag2 = true;
+							bFinDonnees = true;
 						}
 					}
 				}
@@ -919,16 +918,16 @@ namespace BillingDAO.ObligationsLegalesLib
 			try
 			{
 				ArgumentsDAO.AffCompteurInFrmMain01("Ouverture table " + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations));
-				bool flag = true;
+				bool bTablesExistent = true;
 				if (!ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, strSynchroOlgArg.szPathFileNameObligationsLegalesMdb))
 				{
-					flag = false;
+					bTablesExistent = false;
 				}
-				if (flag && !ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, null))
+				if (bTablesExistent && !ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, null))
 				{
-					flag = false;
+					bTablesExistent = false;
 				}
-				if (flag)
+				if (bTablesExistent)
 				{
 					RechFieldAutoIncrObligations(ref strSynchroOlgArg);
 					ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.strArg);
@@ -966,24 +965,24 @@ namespace BillingDAO.ObligationsLegalesLib
 		/// </summary>
 		private int lRechCodeNumeriquePoo(ref StruSynchroOlg strSynchroOlgArg)
 		{
-			bool flag = false;
-			int num = 0;
+			bool bCodeLibre = false;
+			int lCodeNumerique = 0;
 			try
 			{
-				while (!flag)
+				while (!bCodeLibre)
 				{
 					checked
 					{
-						num++;
+						lCodeNumerique++;
 						string szRequeteSqlArg = "Select * From viewProduits01 Where prdCodeProduit = ";
-						szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(num), false);
+						szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(lCodeNumerique), false);
 						szRequeteSqlArg += " And prdTypeProduit = ";
 						szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL("TP", false);
 						Recordset rcdADOMdb = new Recordset();
 						ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.strArg);
 						if (rcdADOMdb.RecordCount == 0)
 						{
-							flag = true;
+							bCodeLibre = true;
 						}
 						rcdADOMdb.Close();
 					}
@@ -995,7 +994,7 @@ namespace BillingDAO.ObligationsLegalesLib
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
-			return num;
+			return lCodeNumerique;
 		}
 
 		/// <summary>
@@ -1018,12 +1017,12 @@ namespace BillingDAO.ObligationsLegalesLib
 					if (recordset.RecordCount > 0)
 					{
 						recordset.MoveFirst();
-						bool flag = false;
-						while (!flag)
+						bool bFinDonnees = false;
+						while (!bFinDonnees)
 						{
 							if (recordset.EOF)
 							{
-								flag = true;
+								bFinDonnees = true;
 								continue;
 							}
 							szRequeteSqlArg = "Select * From viewProduits01 Where prdLibelleProduit = ";
@@ -1037,13 +1036,13 @@ namespace BillingDAO.ObligationsLegalesLib
 							{
 								// The code is searched again for each new product because the
 								// previous insert used the last free number.
-								int num = lRechCodeNumeriquePoo(ref strSynchroOlgArg);
+								int lCodeNumerique = lRechCodeNumeriquePoo(ref strSynchroOlgArg);
 								szRequeteSqlArg = "Insert Into Produits (prdCodeProduit, prdNoEnregCaf, prdRefGuidCaf, ";
 								szRequeteSqlArg += "prdLibelleProduit ";
 								szRequeteSqlArg += ") (Select Distinct ";
 								// The true argument is relied on to separate this value from
 								// cafNoEnreg in the select list.
-								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(num), true);
+								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(lCodeNumerique), true);
 								szRequeteSqlArg += "cafNoEnreg, cafGuid, ";
 								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordset, "pooLibelle"), false);
 								// One product row is inserted per distinct category with code
