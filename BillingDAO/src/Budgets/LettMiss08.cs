@@ -808,7 +808,7 @@ namespace BillingDAO.Budgets
                         {
                             szMess = "Non facturable";
                         }
-                        if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strMissionBudgetArg.strOneLineLettMissEltFac.vDateFacturationUlterieureNew) == false)
+                        if (ClassesDAO.CopyLibrary.bTesteIsNull(strMissionBudgetArg.strOneLineLettMissEltFac.vDateFacturationUlterieureNew) == false)
                         {
                             szMess = "Facturer ultérieurement";
                         }
@@ -1837,7 +1837,7 @@ namespace BillingDAO.Budgets
             if (bTesterDatasActivitesDossLettMissEltFacRet)
             {
                 // *
-                if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strOneLineLettMissEltFacArg.vDateNew))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strOneLineLettMissEltFacArg.vDateNew))
                 {
                     ClassesDAO.CopyLibrary.DialogMess(bDialogMessArg, "Saisir une date.", "Suivi Facturation Missions");
                     bTesterDatasActivitesDossLettMissEltFacRet = false;
@@ -2512,7 +2512,7 @@ namespace BillingDAO.Budgets
                 {
                     // ***** Date
                     case 0:
-                        if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strMissionBudgetArg.strOneLineLettMissEltFac.vDateNew) == true)
+                        if (ClassesDAO.CopyLibrary.bTesteIsNull(strMissionBudgetArg.strOneLineLettMissEltFac.vDateNew) == true)
                         {
                             RemettreOldValuesOnStruOneLineLettMissEltFac(ref strMissionBudgetArg.strOneLineLettMissEltFac);
                             TransfertStruOneLineDossEltFacOnOneLineDataGrid(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg, lRowIndexArg);
@@ -2718,7 +2718,7 @@ namespace BillingDAO.Budgets
             bProcedureOk = true;
             szMessError = "";
             // * 
-            if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strMissionBudgetArg.grdDataGridEltsFact.CurrentRow) == false)
+            if (ClassesDAO.CopyLibrary.bTesteIsNull(strMissionBudgetArg.grdDataGridEltsFact.CurrentRow) == false)
             {
                 // ** Récupérer les valeurs
                 TransfertOneLineOnStruOneLineEltFacDataGrid(ref strMissionBudgetArg, ref strGestionMissDossPriberelArg, strMissionBudgetArg.grdDataGridEltsFact.CurrentRow.Index);
