@@ -70,24 +70,24 @@ namespace BillingDAO.ImprModeleFactAndMP100
 		/// </summary>
 		private string szRenvLigneOneRIBDossiers(ref StruMP100 strMP100Arg)
 		{
-			string text = "";
+			string szLigneRIB = "";
 			if (strMP100Arg.bRIBOk)
 			{
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosNomBanque + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosNomBanque + "|";
-				text = text + ClassesDAO.Library.szFormateAdresseBanqueForMP100(strMP100Arg.struRIBMP100Dos.vszDosAdresseBanque) + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosCodeBICDecrypte + "|";
-				text += "0|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosCodeBanqueDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosCodeGuichetDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosNumeroCompteDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosCleRIBDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosCodePaysISODecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dos.vszDosIBANDecrypteNonFormate + "|";
-				text = text + Conversions.ToString(ClassesDAO.Library.iRenvIntegerWithBoolean(strMP100Arg.struRIBMP100Dos.bIBANEtranger)) + "|";
-				text = ((Strings.Len(strMP100Arg.struRIBMP100Dos.vszDosIBANCodeDeviseISO) <= 0) ? (text + "EUR|") : (text + strMP100Arg.struRIBMP100Dos.vszDosIBANCodeDeviseISO + "|"));
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosNomBanque + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosNomBanque + "|";
+				szLigneRIB = szLigneRIB + ClassesDAO.Library.szFormateAdresseBanqueForMP100(strMP100Arg.struRIBMP100Dos.vszDosAdresseBanque) + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosCodeBICDecrypte + "|";
+				szLigneRIB += "0|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosCodeBanqueDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosCodeGuichetDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosNumeroCompteDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosCleRIBDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosCodePaysISODecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosIBANDecrypteNonFormate + "|";
+				szLigneRIB = szLigneRIB + Conversions.ToString(ClassesDAO.Library.iRenvIntegerWithBoolean(strMP100Arg.struRIBMP100Dos.bIBANEtranger)) + "|";
+				szLigneRIB = ((Strings.Len(strMP100Arg.struRIBMP100Dos.vszDosIBANCodeDeviseISO) <= 0) ? (szLigneRIB + "EUR|") : (szLigneRIB + strMP100Arg.struRIBMP100Dos.vszDosIBANCodeDeviseISO + "|"));
 			}
-			return text;
+			return szLigneRIB;
 		}
 
 		/// <summary>
@@ -95,24 +95,24 @@ namespace BillingDAO.ImprModeleFactAndMP100
 		/// </summary>
 		private string szRenvLigneOneRIBDossierAutre(ref StruMP100 strMP100Arg)
 		{
-			string text = "";
+			string szLigneRIB = "";
 			if (strMP100Arg.bRIBOk)
 			{
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosNomBanque + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosNomBanque + "|";
-				text = text + ClassesDAO.Library.szFormateAdresseBanqueForMP100(strMP100Arg.struRIBMP100Dod.vszDosAdresseBanque) + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosCodeBICDecrypte + "|";
-				text += "0|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosCodeBanqueDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosCodeGuichetDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosNumeroCompteDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosCleRIBDossierDecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosCodePaysISODecrypte + "|";
-				text = text + strMP100Arg.struRIBMP100Dod.vszDosIBANDecrypteNonFormate + "|";
-				text = text + Conversions.ToString(ClassesDAO.Library.iRenvIntegerWithBoolean(strMP100Arg.struRIBMP100Dod.bIBANEtranger)) + "|";
-				text = ((Strings.Len(strMP100Arg.struRIBMP100Dod.vszDosIBANCodeDeviseISO) <= 0) ? (text + "EUR|") : (text + strMP100Arg.struRIBMP100Dod.vszDosIBANCodeDeviseISO + "|"));
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosNomBanque + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosNomBanque + "|";
+				szLigneRIB = szLigneRIB + ClassesDAO.Library.szFormateAdresseBanqueForMP100(strMP100Arg.struRIBMP100Dod.vszDosAdresseBanque) + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosCodeBICDecrypte + "|";
+				szLigneRIB += "0|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosCodeBanqueDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosCodeGuichetDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosNumeroCompteDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosCleRIBDossierDecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosCodePaysISODecrypte + "|";
+				szLigneRIB = szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosIBANDecrypteNonFormate + "|";
+				szLigneRIB = szLigneRIB + Conversions.ToString(ClassesDAO.Library.iRenvIntegerWithBoolean(strMP100Arg.struRIBMP100Dod.bIBANEtranger)) + "|";
+				szLigneRIB = ((Strings.Len(strMP100Arg.struRIBMP100Dod.vszDosIBANCodeDeviseISO) <= 0) ? (szLigneRIB + "EUR|") : (szLigneRIB + strMP100Arg.struRIBMP100Dod.vszDosIBANCodeDeviseISO + "|"));
 			}
-			return text;
+			return szLigneRIB;
 		}
 
 		private void GenererFichierCabinet(ref StruMP100 strMP100Arg)
@@ -147,15 +147,15 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			PrintLine(strMP100Arg.iNumFileTempoTxt, ClassesDAO.CopyLibrary.szNullVide(strMP100Arg.strCol.vszColNomCollabo));
 			PrintLine(strMP100Arg.iNumFileTempoTxt, "");
 			PrintLine(strMP100Arg.iNumFileTempoTxt, "");
-			string text = "Cabinet ";
-			text += ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosNomDossier, false);
-			text = text + " (" + ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosCodeDossier, false) + "). ";
+			string szDebMess = "Cabinet ";
+			szDebMess += ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosNomDossier, false);
+			szDebMess = szDebMess + " (" + ClassesDAO.Library.szRenvChaineSQL(strMP100Arg.strUnEltLignePrelev2.strDos.vszDosCodeDossier, false) + "). ";
 			// Each control call must run before its matching line is built, because the line
-			// depends on bRIBOk. Each call also receives text, which begins as "Cabinet <name>
+			// depends on bRIBOk. Each call also receives szDebMess, which begins as "Cabinet <name>
 			// (<code>). ".
-			ClassesDAO.MP100Tiers01.ControleRIBTiersDossiers(ref strMP100Arg, ref text);
+			ClassesDAO.MP100Tiers01.ControleRIBTiersDossiers(ref strMP100Arg, ref szDebMess);
 			PrintLine(strMP100Arg.iNumFileTempoTxt, szRenvLigneOneRIBDossiers(ref strMP100Arg));
-			ClassesDAO.MP100Tiers01.ControleRIBTiersDossierAutre(ref strMP100Arg, ref text);
+			ClassesDAO.MP100Tiers01.ControleRIBTiersDossierAutre(ref strMP100Arg, ref szDebMess);
 			PrintLine(strMP100Arg.iNumFileTempoTxt, szRenvLigneOneRIBDossierAutre(ref strMP100Arg));
 		}
 

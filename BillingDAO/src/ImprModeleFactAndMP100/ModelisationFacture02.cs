@@ -70,19 +70,19 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			try
 			{
 				textBoxArg.Text = szFileNameImageArg;
-				bool flag = false;
+				bool bImageChargee = false;
 				if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(szFileNameImageArg)) > 0)
 				{
 					string fileName = szRenvPathFileNameImageForModelisation(ref strArgArg, szFileNameImageArg);
 					if (ClassesDAO.Library.bTesteExisteFichierTailleWithFileInfo(fileName, EnumAffDialogException.No, EnumFileNameLog.LocalBaseErreursLog))
 					{
 						pictureBoxArg.Image = Image.FromFile(fileName);
-						flag = true;
+						bImageChargee = true;
 					}
 				}
 				// Clears the picture when the name is empty or the file fails the existence check,
 				// so an image from the previous entity is not left showing.
-				if (!flag)
+				if (!bImageChargee)
 				{
 					pictureBoxArg.Image = null;
 				}
@@ -121,24 +121,24 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			// index 0. Reading nodes by index is only correct if the tree has no root nodes before
 			// this runs.
 			strModeleCrwArg.lIndiceNodeEnt = -1;
-			string text = "Select * From Dossiers ";
-			text += " Left Join DossierTer On (DossierTer.dotNoEnregDos = Dossiers.dosNoEnreg)";
-			text += " Left Join DossierQuatre On (DossierQuatre.doqNoEnregDos = Dossiers.dosNoEnreg)";
-			text += " Left Join ImageGI On (DossierTer.dotNoEnregImg = ImageGI.imgNoEnreg)";
-			text = text + Strings.Space(1) + "Where" + Strings.Space(1);
+			string szRequeteSql = "Select * From Dossiers ";
+			szRequeteSql += " Left Join DossierTer On (DossierTer.dotNoEnregDos = Dossiers.dosNoEnreg)";
+			szRequeteSql += " Left Join DossierQuatre On (DossierQuatre.doqNoEnregDos = Dossiers.dosNoEnreg)";
+			szRequeteSql += " Left Join ImageGI On (DossierTer.dotNoEnregImg = ImageGI.imgNoEnreg)";
+			szRequeteSql = szRequeteSql + Strings.Space(1) + "Where" + Strings.Space(1);
 			// Loads every entity flagged as the firm's own, plus the entity chosen in the filter
 			// even when it has no such flag.
-			text = text + "IsNull(Dossiers.dosCabinetEntite, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
-			text = text + Strings.Space(1) + "Or" + Strings.Space(1);
-			text += "Dossiers.dosCodeDossier = ";
-			text += ClassesDAO.Library.szRenvChaineSQL(strModeleCrwArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
-			text += " Order By Dossiers.dosNomDossier";
-			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, text, strModeleCrwArg.strArg);
+			szRequeteSql = szRequeteSql + "IsNull(Dossiers.dosCabinetEntite, 0) = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.Library.iRenvIntegerWithBoolean(true), false);
+			szRequeteSql = szRequeteSql + Strings.Space(1) + "Or" + Strings.Space(1);
+			szRequeteSql += "Dossiers.dosCodeDossier = ";
+			szRequeteSql += ClassesDAO.Library.szRenvChaineSQL(strModeleCrwArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
+			szRequeteSql += " Order By Dossiers.dosNomDossier";
+			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, szRequeteSql, strModeleCrwArg.strArg);
 			if (recordset.RecordCount > 0)
 			{
 				recordset.MoveFirst();
-				bool flag = false;
-				while (!flag)
+				bool bFinDonnees = false;
+				while (!bFinDonnees)
 				{
 					if (!Conversions.ToBoolean(recordset.EOF))
 					{
@@ -146,8 +146,8 @@ namespace BillingDAO.ImprModeleFactAndMP100
 						ClassesDAO.RensStructTables.RensStruTableDossierTerADODB(recordset, tableDossierTer);
 						ClassesDAO.RensStructTables.RensStruTableDossierQuatreADODB(recordset, tableDossierQuatre);
 						ClassesDAO.RensStructTables.RensStruTableImageGI(recordset, tableImageGI);
-						string text2 = ClassesDAO.Library.szRenvChaineWith3Chaines(ClassesDAO.CopyLibrary.szNullVide(tableDossiers.vszDosNomDossier), ClassesDAO.CopyLibrary.szNullVide(tableDossiers.vszDosRaisonSociale), ClassesDAO.CopyLibrary.szNullVide(tableDossiers.vszDosCodeDossier));
-						strModeleCrwArg.trvTreeViewTravail.Nodes.Add(szRenvCodeNoeudEntite(tableDossiers.vszDosCodeDossier), text2, 1);
+						string szNomEntite = ClassesDAO.Library.szRenvChaineWith3Chaines(ClassesDAO.CopyLibrary.szNullVide(tableDossiers.vszDosNomDossier), ClassesDAO.CopyLibrary.szNullVide(tableDossiers.vszDosRaisonSociale), ClassesDAO.CopyLibrary.szNullVide(tableDossiers.vszDosCodeDossier));
+						strModeleCrwArg.trvTreeViewTravail.Nodes.Add(szRenvCodeNoeudEntite(tableDossiers.vszDosCodeDossier), szNomEntite, 1);
 						strModeleCrwArg.lIndiceNodeEnt++;
 						TreeNode treeNode = strModeleCrwArg.trvTreeViewTravail.Nodes[strModeleCrwArg.lIndiceNodeEnt];
 						struGestionHistoEntCol = new StruGestionHistoEntCol(ArgumentsDAO, ClassesDAO);
@@ -169,7 +169,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 					}
 					else
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 				}
 			}
@@ -187,40 +187,40 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			Tables.TableImageGI tableImageGI = new Tables.TableImageGI();
 			StruGestionHistoEntCol struGestionHistoEntCol = new StruGestionHistoEntCol(ArgumentsDAO, ClassesDAO);
 			struGestionHistoEntCol.Initialize();
-			string text = "Select * ";
-			text += " From Groupes As Grp01 ";
-			text += " Left Join Dossiers As Dos01 On (Dos01.dosNoEnreg = Grp01.grpNoEnregDos)";
-			text += " Left Join GroupeAutre As Gra01 On (Grp01.grpNoEnreg = Gra01.graNoEnregGrp)";
-			text += " Left Join DossierTer As Dot01 On (Dot01.dotNoEnregDos = Dos01.dosNoEnreg)";
-			text += " Left Join DossierQuatre As Doq01 On (Doq01.doqNoEnregDos = Dos01.dosNoEnreg)";
-			text += " Left Join ImageGI On (Gra01.graNoEnregImg = ImageGI.imgNoEnreg)";
-			string text2 = "";
+			string szRequeteSql = "Select * ";
+			szRequeteSql += " From Groupes As Grp01 ";
+			szRequeteSql += " Left Join Dossiers As Dos01 On (Dos01.dosNoEnreg = Grp01.grpNoEnregDos)";
+			szRequeteSql += " Left Join GroupeAutre As Gra01 On (Grp01.grpNoEnreg = Gra01.graNoEnregGrp)";
+			szRequeteSql += " Left Join DossierTer As Dot01 On (Dot01.dotNoEnregDos = Dos01.dosNoEnreg)";
+			szRequeteSql += " Left Join DossierQuatre As Doq01 On (Doq01.doqNoEnregDos = Dos01.dosNoEnreg)";
+			szRequeteSql += " Left Join ImageGI On (Gra01.graNoEnregImg = ImageGI.imgNoEnreg)";
+			string szWhere = "";
 			// When set, groups of entities protected by a password are left out.
 			if (bMotDePasseEntiteNullArg)
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
-				text2 += "IsNull(Dot01.dotPasswordDossier, '') = ''";
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
+				szWhere += "IsNull(Dot01.dotPasswordDossier, '') = ''";
 			}
 			if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(szCodeEntiteArg), "", TextCompare: false) != 0)
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
-				text2 += "IsNull(Dos01.dosCodeDossier, '') = ";
-				text2 += ClassesDAO.Library.szRenvChaineSQL(szCodeEntiteArg, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szWhere);
+				szWhere += "IsNull(Dos01.dosCodeDossier, '') = ";
+				szWhere += ClassesDAO.Library.szRenvChaineSQL(szCodeEntiteArg, false);
 			}
 			// A WHERE clause is added only if at least one filter applies. With no filters, all
 			// groups are read.
-			if (Strings.Len(text2) > 0)
+			if (Strings.Len(szWhere) > 0)
 			{
-				text = text + Strings.Space(1) + "Where" + Strings.Space(1);
-				text += text2;
+				szRequeteSql = szRequeteSql + Strings.Space(1) + "Where" + Strings.Space(1);
+				szRequeteSql += szWhere;
 			}
-			text += " Order By Grp01.grpCodeGroupe";
-			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, text, strModeleCrwArg.strArg);
+			szRequeteSql += " Order By Grp01.grpCodeGroupe";
+			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, szRequeteSql, strModeleCrwArg.strArg);
 			if (recordset.RecordCount > 0)
 			{
 				recordset.MoveFirst();
-				bool flag = false;
-				while (!flag)
+				bool bFinDonnees = false;
+				while (!bFinDonnees)
 				{
 					if (!Conversions.ToBoolean(recordset.EOF))
 					{
@@ -257,7 +257,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
 					}
 					else
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 				}
 			}

@@ -36,10 +36,10 @@ namespace BillingDAO.ImprModeleFactAndMP100
 			{
 				// The config XML goes in the local temporary files folder. Its path is stored so
 				// the viewer step can read it.
-				string text = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
-				text += ClassesDAO.CopyLibraries.szRenvFileTempoXml("ConfigFactureXml");
+				string szPathFileNameConfigXml = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
+				szPathFileNameConfigXml += ClassesDAO.CopyLibraries.szRenvFileTempoXml("ConfigFactureXml");
 				strImprFacturesArg.strFacGenerPDF.szPathFileNamePdfForModelisation = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strImprFacturesArg.strFacGenerPDF.szPathPdf) + strImprFacturesArg.strFacGenerPDF.szNomEtatPdf;
-				strImprFacturesArg.strFacGenerPDF.szPathFileNameConfigXmlFrm = text;
+				strImprFacturesArg.strFacGenerPDF.szPathFileNameConfigXmlFrm = szPathFileNameConfigXml;
 				if (!ClassesDAO.ImprFact08.LancerWriteConfigXmlModelisationFacture(ref strImprFacturesArg, enumEndPrgExceptionArg, enumAppelNumeroterFacturesArg))
 				{
 					return false;
