@@ -149,26 +149,26 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 			// The columns must exist before the rows are added, because the rows are then filled
 			// by column index.
 			this.CreeColonnesDatasHistoOneDossier(ref strGestProdLoadFormArg);
-			string str = "Select Hdd01.* ";
-			str += " From HistoDataDossier As Hdd01 ";
-			str += " Inner Join Dossiers As Dos01 On (Dos01.dosNoEnreg = Hdd01.hddNoEnregDos)";
-			str = string.Concat(str, Strings.Space(1), "Where", Strings.Space(1), "Dos01.dosCodeDossier = ");
-			str += this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg), false);
+			string szRequeteSql = "Select Hdd01.* ";
+			szRequeteSql += " From HistoDataDossier As Hdd01 ";
+			szRequeteSql += " Inner Join Dossiers As Dos01 On (Dos01.dosNoEnreg = Hdd01.hddNoEnregDos)";
+			szRequeteSql = string.Concat(szRequeteSql, Strings.Space(1), "Where", Strings.Space(1), "Dos01.dosCodeDossier = ");
+			szRequeteSql += this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg), false);
 			// Sorting by start date makes the tranche numbers follow date order. For example, the
 			// third earliest period gets tranche 3.
-			str += " Order By hddDateDebut";
-			this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strGestProdLoadFormArg.rcdRef, str, strGestProdLoadFormArg.strArg);
+			szRequeteSql += " Order By hddDateDebut";
+			this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strGestProdLoadFormArg.rcdRef, szRequeteSql, strGestProdLoadFormArg.strArg);
 			// When the recordset is empty, the grid keeps only its columns and no row is added.
 			if (strGestProdLoadFormArg.rcdRef.RecordCount > 0)
 			{
 				strGestProdLoadFormArg.rcdRef.MoveFirst();
-				bool flag = false;
+				bool bFinDonnees = false;
 				strGestProdLoadFormArg.lIndiceLigne = 0;
-				while (!flag)
+				while (!bFinDonnees)
 				{
 					if (strGestProdLoadFormArg.rcdRef.EOF)
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 					else
 					{
@@ -195,8 +195,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		private void TransfererDataGridHistoDossierVersTempPeriodeFOAC(ref ConstantsTypes.StruGestProdLoadForm strGestProdLoadFormArg)
 		{
 			this.ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strGestProdLoadFormArg.strRcdDestTmp, strGestProdLoadFormArg.strArg);
-			int num = strGestProdLoadFormArg.grdDataGridHistoDossier.Rows.Count - 1;
-			for (int i = 0; i <= num; i++)
+			int lDerniereLigne = strGestProdLoadFormArg.grdDataGridHistoDossier.Rows.Count - 1;
+			for (int i = 0; i <= lDerniereLigne; i++)
 			{
 				strGestProdLoadFormArg.lNoEnregTmp = i;
 				this.TransfertOneLineOnStruOneLineHistoOneDossierDataGrid(ref strGestProdLoadFormArg, ref strGestProdLoadFormArg.strOneLineHistoOneDossier, strGestProdLoadFormArg.lNoEnregTmp);
@@ -222,8 +222,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		private void TransfererDataGridHistoEntVersTempHistoDossier(ref ConstantsTypes.StruGestProdLoadForm strGestProdLoadFormArg)
 		{
 			this.ClassesDAO.LibraryBdd.CloseOpenRecordSetRcdDest(strGestProdLoadFormArg.strRcdDestThd, strGestProdLoadFormArg.strArg);
-			int num = strGestProdLoadFormArg.grdDataGridHistoDossier.Rows.Count - 1;
-			for (int i = 0; i <= num; i++)
+			int lDerniereLigne = strGestProdLoadFormArg.grdDataGridHistoDossier.Rows.Count - 1;
+			for (int i = 0; i <= lDerniereLigne; i++)
 			{
 				strGestProdLoadFormArg.lNoEnregTmp = i;
 				this.TransfertOneLineOnStruOneLineHistoOneDossierDataGrid(ref strGestProdLoadFormArg, ref strGestProdLoadFormArg.strOneLineHistoOneDossier, strGestProdLoadFormArg.lNoEnregTmp);
@@ -249,8 +249,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		/// </summary>
 		private void SetNewValuesToOldValuesAllLinesDataGridHistoDossier(ref ConstantsTypes.StruGestProdLoadForm strGestProdLoadFormArg)
 		{
-			int num = strGestProdLoadFormArg.grdDataGridHistoDossier.Rows.Count - 1;
-			for (int i = 0; i <= num; i++)
+			int lDerniereLigne = strGestProdLoadFormArg.grdDataGridHistoDossier.Rows.Count - 1;
+			for (int i = 0; i <= lDerniereLigne; i++)
 			{
 				strGestProdLoadFormArg.lNoEnregTmp = i;
 				this.TransfertOneLineOnStruOneLineHistoOneDossierDataGrid(ref strGestProdLoadFormArg, ref strGestProdLoadFormArg.strOneLineHistoOneDossier, strGestProdLoadFormArg.lNoEnregTmp);
@@ -270,13 +270,13 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 			// codes cannot be mixed into this save.
 			this.ClassesDAO.SupprTablesTemp01.SupprTempPeriodeFOAC(strGestProdLoadFormArg.strArg, "TEC_FOAC");
 			this.ClassesDAO.SupprTablesTemp01.SupprTempHistoDossier(strGestProdLoadFormArg.strArg, "HDO_SAISIE", this.ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg));
-			string str;
-			bool flag;
+			string szMessage;
+			bool bEnregistrer;
 			if (enumSaveRazDataGridArg != ConstantsTypes.EnumSaveRazDataGrid.Save)
 			{
 				if (enumSaveRazDataGridArg != ConstantsTypes.EnumSaveRazDataGrid.Raz)
 				{
-					flag = false;
+					bEnregistrer = false;
 				}
 				else
 				{
@@ -284,8 +284,8 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 					// confirms, the procedure therefore runs with no temp rows for this client
 					// file. The dialog defaults to No.
 					Libraries.Forms01 forms01 = new Libraries.Forms01(this.ArgumentsDAO, this.ClassesDAO);
-					str = forms01.szRenvMessRazAllDatasInGridFrm(true);
-					flag = this.ClassesDAO.Library.bDialogMess(true, str, "Sage Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No);
+					szMessage = forms01.szRenvMessRazAllDatasInGridFrm(true);
+					bEnregistrer = this.ClassesDAO.Library.bDialogMess(true, szMessage, "Sage Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No);
 				}
 			}
 			else
@@ -293,21 +293,21 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 				// The periods must be in the temp table before the check runs, because the check
 				// reads them there. The value 7 is passed to the check unchanged.
 				this.TransfererDataGridHistoDossierVersTempPeriodeFOAC(ref strGestProdLoadFormArg);
-				flag = this.ClassesDAO.GestionCodeProduit02.bTesterContenuTableauHistoriquePeriodeVapOrFOAC(ref strGestProdLoadFormArg, new int?(7));
+				bEnregistrer = this.ClassesDAO.GestionCodeProduit02.bTesterContenuTableauHistoriquePeriodeVapOrFOAC(ref strGestProdLoadFormArg, new int?(7));
 				// The history temp rows are written whatever the check returned. Only the
 				// procedure call below depends on the check.
 				this.TransfererDataGridHistoEntVersTempHistoDossier(ref strGestProdLoadFormArg);
 			}
-			if (flag)
+			if (bEnregistrer)
 			{
 				// The procedure takes, in this order, the user id, the HDO_SAISIE code and the
 				// client file code. These must match the values written into the history temp
 				// rows.
-				str = "EXECUTE procGITransfererThdVersHddSaisie ";
-				str += this.ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.strArg.GetUserIdCoalaFrm(), true);
-				str += this.ClassesDAO.Library.szRenvChaineSQL("HDO_SAISIE", true);
-				str += this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg), false);
-				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(str, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+				szMessage = "EXECUTE procGITransfererThdVersHddSaisie ";
+				szMessage += this.ClassesDAO.Library.szRenvChaineSQL(strGestProdLoadFormArg.strArg.GetUserIdCoalaFrm(), true);
+				szMessage += this.ClassesDAO.Library.szRenvChaineSQL("HDO_SAISIE", true);
+				szMessage += this.ClassesDAO.Library.szRenvChaineSQL(this.ClassesDAO.GestionCodeProduit01.szRenvCodeDossierEntiteWithStruGestProdLoadForm(ref strGestProdLoadFormArg), false);
+				this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szMessage, strGestProdLoadFormArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 				// The modified flag is cleared and the old values are reset only after the
 				// procedure has run. A refused check or a declined clear leaves the pending edits
 				// marked.
@@ -423,34 +423,34 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		/// </summary>
 		private bool bLigneModifieeForDataHistoOneDossierDataGrid(ref ConstantsTypes.StruOneLineHistoOneDossier strOneLineHistoOneDossierArg)
 		{
-			bool flag = false;
+			bool bLigneModifiee = false;
 			// Dates are compared with a null-aware comparison, so a date cleared from a stored
 			// value counts as a change.
-			if (!flag && this.ClassesDAO.CopyLibrary.iCompDateNull(strOneLineHistoOneDossierArg.vDateDebutChddOld, strOneLineHistoOneDossierArg.vDateDebutChddNew) != 0)
+			if (!bLigneModifiee && this.ClassesDAO.CopyLibrary.iCompDateNull(strOneLineHistoOneDossierArg.vDateDebutChddOld, strOneLineHistoOneDossierArg.vDateDebutChddNew) != 0)
 			{
-				flag = true;
+				bLigneModifiee = true;
 			}
-			if (!flag && this.ClassesDAO.CopyLibrary.iCompDateNull(strOneLineHistoOneDossierArg.vDateFinChddOld, strOneLineHistoOneDossierArg.vDateFinChddNew) != 0)
+			if (!bLigneModifiee && this.ClassesDAO.CopyLibrary.iCompDateNull(strOneLineHistoOneDossierArg.vDateFinChddOld, strOneLineHistoOneDossierArg.vDateFinChddNew) != 0)
 			{
-				flag = true;
+				bLigneModifiee = true;
 			}
-			if (!flag && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient02ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient02ChddNew))
+			if (!bLigneModifiee && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient02ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient02ChddNew))
 			{
-				flag = true;
+				bLigneModifiee = true;
 			}
-			if (!flag && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente01ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente01ChddNew))
+			if (!bLigneModifiee && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente01ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente01ChddNew))
 			{
-				flag = true;
+				bLigneModifiee = true;
 			}
-			if (!flag && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient01ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient01ChddNew))
+			if (!bLigneModifiee && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient01ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireRevient01ChddNew))
 			{
-				flag = true;
+				bLigneModifiee = true;
 			}
-			if (!flag && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente02ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente02ChddNew))
+			if (!bLigneModifiee && this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente02ChddOld) != this.ClassesDAO.CopyLibrary.lfNullZero(strOneLineHistoOneDossierArg.vlfPrixUnitaireVente02ChddNew))
 			{
-				flag = true;
+				bLigneModifiee = true;
 			}
-			return flag;
+			return bLigneModifiee;
 		}
 
 		/// <summary>
