@@ -293,15 +293,15 @@ namespace BillingDAO.EtatsGI2Priberel
             // Libellé de l'état.
             szLibelleEtat = "Performances ";
             szNomDossier = "";
-            var tempVar = strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossier;
+            var viGrpDossier = strTempsDuSiteArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossier;
             // A single file and a range of files share the same description path. Any other filter
             // describes the billing group, and the header name is looked up from the entity code
             // entered in the filter.
-            if (tempVar.GetValueOrDefault() == BillingDAO.ConstantsTypes.FiltreDossiers.DossierUnique && tempVar.HasValue)
+            if (viGrpDossier == BillingDAO.ConstantsTypes.FiltreDossiers.DossierUnique)
             {
                 szLibelleEtat += ClassesDAO.Library.szFirstCaracterLower(ClassesDAO.ElementsFacturation01.szRenvCommentaireForDossierEtatPS(ref strTempsDuSiteArg.strArg, ref strTempsDuSiteArg.strFiltrePrcp01, ref szNomDossier));
             }
-            else if (tempVar.GetValueOrDefault() == BillingDAO.ConstantsTypes.FiltreDossiers.PlageDeDossiers && tempVar.HasValue)
+            else if (viGrpDossier == BillingDAO.ConstantsTypes.FiltreDossiers.PlageDeDossiers)
             {
                 szLibelleEtat += ClassesDAO.Library.szFirstCaracterLower(ClassesDAO.ElementsFacturation01.szRenvCommentaireForDossierEtatPS(ref strTempsDuSiteArg.strArg, ref strTempsDuSiteArg.strFiltrePrcp01, ref szNomDossier));
             }
