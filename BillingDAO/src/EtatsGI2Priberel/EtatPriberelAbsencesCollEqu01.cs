@@ -350,7 +350,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			}
 
 			//DateDeb et Fin/ '~tab ok
-			if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strTbaTbqArg.vDateDebFrm) == false && ClassesDAO.CopyLibrary.bTesteIsNull((object)strTbaTbqArg.vDateFinFrm) == false)
+			if (ClassesDAO.CopyLibrary.bTesteIsNull(strTbaTbqArg.vDateDebFrm) == false && ClassesDAO.CopyLibrary.bTesteIsNull(strTbaTbqArg.vDateFinFrm) == false)
 			{
 				this.ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szCalcWhere);
 				szCalcWhere = szCalcWhere + " Ptc01.ptcDateCalendrier >= ";

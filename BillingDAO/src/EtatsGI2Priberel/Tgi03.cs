@@ -308,12 +308,12 @@ namespace BillingDAO.EtatsGI2Priberel
                             bNumCmdTbt = false;
                         }
                         // Test sur date début
-                        if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut) && (ClassesDAO.CopyLibrary.iCompDate(strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdRecherche, "tbaDatePourCumul")) < 0))
+                        if (!ClassesDAO.CopyLibrary.bTesteIsNull(strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut) && (ClassesDAO.CopyLibrary.iCompDate(strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdRecherche, "tbaDatePourCumul")) < 0))
                         {
                             bNumCmdTbt = false;
                         }
                         // Test sur date fin
-                        if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) && (ClassesDAO.CopyLibrary.iCompDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdRecherche, "tbaDatePourCumul"), strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) < 0))
+                        if (!ClassesDAO.CopyLibrary.bTesteIsNull(strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) && (ClassesDAO.CopyLibrary.iCompDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdRecherche, "tbaDatePourCumul"), strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) < 0))
                         {
                             bNumCmdTbt = false;
                         }
@@ -897,7 +897,7 @@ namespace BillingDAO.EtatsGI2Priberel
         private void CumulNbrHeuresFromTba(ref StruEtatBudget strEtatBudgetArg)
         {
             // Libellés :
-            if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strRuptTba01.vszCodePeriodicite))
+            if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strRuptTba01.vszCodePeriodicite))
             {
                 if (ClassesDAO.CopyLibrary.szNullVide(strEtatBudgetArg.strRuptTba01.vszCodePeriodicite) != 
                     ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strEtatBudgetArg.rcdTncOrig, "tucCodeFrequence")))
@@ -1183,12 +1183,12 @@ namespace BillingDAO.EtatsGI2Priberel
                         strSql = "Select Sum(dbo.lGIRenvMinutesEntreDeuxDateTime(tacDateHeureDebut, tacDateHeureFin)) As SomMinTac ";
                         strSql = strSql + "From TachesCollaborateurs Where ";
                         strSql = strSql + "tacNoEnregBua = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEtatBudgetArg.rcdTncOrig, "tbcRefIdBudgAct"), false);
-                        if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut) == false)
+                        if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut) == false)
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strSql);
                             strSql = strSql + "tacDateHeureDebut >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                         }
-                        if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) == false)
+                        if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) == false)
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strSql);
                             strSql = strSql + "tacDateHeureDebut <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
@@ -1202,12 +1202,12 @@ namespace BillingDAO.EtatsGI2Priberel
                         strSql = "Select Sum(tagNombreMinutesAffectees) As SomMinTag ";
                         strSql = strSql + "From TachesCollaborateursGlobal Where ";
                         strSql = strSql + "tagNoEnregBua = " + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strEtatBudgetArg.rcdTncOrig, "tbcRefIdBudgAct"), false);
-                        if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut) == false)
+                        if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut) == false)
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strSql);
                             strSql = strSql + "tagDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
                         }
-                        if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) == false)
+                        if (ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin) == false)
                         {
                             ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strSql);
                             strSql = strSql + "tagDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strEtatBudgetArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
@@ -1983,7 +1983,7 @@ namespace BillingDAO.EtatsGI2Priberel
         {
             string strRetour = "";
             // Collaborateurs actifs ou inactifs :
-            if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive))
+            if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive))
 			{
 				switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive)
 				{
@@ -2003,7 +2003,7 @@ namespace BillingDAO.EtatsGI2Priberel
 			switch (strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi)
 			{
 				case (int)EnumGrpCodeCollaborateur.GrpCodeCollaborateurChoisi:
-					if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strRetour);
 						strRetour = strRetour + "colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
@@ -2011,12 +2011,12 @@ namespace BillingDAO.EtatsGI2Priberel
 					break;
 				// For a range, either bound may be missing, and each bound includes its own value.
 				case (int)EnumGrpCodeCollaborateur.GrpCodeCollaborateurEntre:
-					if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strRetour);
 						strRetour = strRetour + "colCodeCollabo >=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
 					}
-					if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
 					{
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strRetour);
 						strRetour = strRetour + "colCodeCollabo <=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strEtatBudgetArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);

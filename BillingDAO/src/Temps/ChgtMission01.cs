@@ -230,7 +230,7 @@ namespace BillingDAO.Temps
                     true, false);
                 szSql = szSql + szWhere;
                 // With a null maximum the update falls back to the date and receipt filter alone.
-                if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)maxNoEnreg002))
+                if (!ClassesDAO.CopyLibrary.bTesteIsNull(maxNoEnreg002))
                 {
                     szSql = szSql + Strings.Space(1) +
                         "And" + Strings.Space(1);

@@ -1110,7 +1110,7 @@ namespace BillingDAO.Temps
 
                         // When the window holds at least one TP line, the user is warned that
                         // entries before its latest date will be locked after the send.
-                        if (!ClassesDAO.CopyLibrary.bTesteIsNull((object)vDateMaxTPNEnvoyeTemp))
+                        if (!ClassesDAO.CopyLibrary.bTesteIsNull(vDateMaxTPNEnvoyeTemp))
                         {
                             szMsgBox += "\r\n";
                             szMsgBox += "Après cet envoi, aucune saisie des temps ne pourra être effectuée\r\n";
@@ -1233,13 +1233,13 @@ namespace BillingDAO.Temps
                 strXmlReadCmiLocalArg.strXmlWriteTP.vDateDebWriteXml = ClassesDAO.Library.vRenvDateDebWithStruArgTrait(strXmlReadCmiLocalArg.strArg.strArgTrait);
                 // A missing start date becomes 1 January 1980 and a missing end date becomes 1
                 // January 2060. Together these open the window to every line.
-                if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strXmlReadCmiLocalArg.strXmlWriteTP.vDateDebWriteXml))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strXmlReadCmiLocalArg.strXmlWriteTP.vDateDebWriteXml))
                 {
                     strXmlReadCmiLocalArg.strXmlWriteTP.vDateDebWriteXml = DateAndTime.DateSerial(1980, 1, 1);
                 }
 
                 strXmlReadCmiLocalArg.strXmlWriteTP.vDateFinWriteXml = ClassesDAO.Library.vRenvDateFinWithStruArgTrait(strXmlReadCmiLocalArg.strArg.strArgTrait);
-                if (ClassesDAO.CopyLibrary.bTesteIsNull((object)strXmlReadCmiLocalArg.strXmlWriteTP.vDateFinWriteXml))
+                if (ClassesDAO.CopyLibrary.bTesteIsNull(strXmlReadCmiLocalArg.strXmlWriteTP.vDateFinWriteXml))
                 {
                     strXmlReadCmiLocalArg.strXmlWriteTP.vDateFinWriteXml = DateAndTime.DateSerial(2060, 1, 1);
                 }
