@@ -38,21 +38,21 @@ namespace BillingDAO.Others
 			fileNumber = FileSystem.FreeFile();
 			// The folder path is passed through szRajouteAntiBarre before the file name is
 			// appended, so that the folder and the name stay separated.
-			string value = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathForRadRef) + "Reference.txt";
+			string szPathFileName = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathForRadRef) + "Reference.txt";
 			// The old file is deleted before being opened for output, so a run never appends to a
 			// previous export.
-			ClassesDAO.CopyLibraries.DetruireFichier(value);
-			FileSystem.FileOpen(fileNumber, value, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+			ClassesDAO.CopyLibraries.DetruireFichier(szPathFileName);
+			FileSystem.FileOpen(fileNumber, szPathFileName, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
 			// The ORDER BY fixes the line order of the script, so two exports of the same data
 			// give files that can be compared line by line.
-			string text = "Select * From Reference Order By refNoEnreg, refTableReference, refTableReferencee";
-			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, text, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No);
+			string szRequeteSql = "Select * From Reference Order By refNoEnreg, refTableReference, refTableReferencee";
+			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, szRequeteSql, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No);
 			// With no records the file is still created, left empty, and closed.
 			if (recordset.RecordCount > 0)
 			{
 				recordset.MoveFirst();
-				bool flag = false;
-				while (!flag)
+				bool bFinDonnees = false;
+				while (!bFinDonnees)
 				{
 					if (!recordset.EOF)
 					{
@@ -85,7 +85,7 @@ namespace BillingDAO.Others
 					}
 					else
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 				}
 			}
@@ -100,16 +100,16 @@ namespace BillingDAO.Others
 			int fileNumber = 0;
 			ADODB.Recordset recordset = new ADODB.RecordsetClass();
 			fileNumber = FileSystem.FreeFile();
-			string value = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathForRadRef) + "Radical.txt";
-			ClassesDAO.CopyLibraries.DetruireFichier(value);
-			FileSystem.FileOpen(fileNumber, value, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
-			string text = "Select * From Radical Order By radNoEnreg, radNomTable";
-			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, text, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No);
+			string szPathFileName = ClassesDAO.CopyLibrary.szRajouteAntiBarre(strGridGenerFormArg.strGestClass.szPathForRadRef) + "Radical.txt";
+			ClassesDAO.CopyLibraries.DetruireFichier(szPathFileName);
+			FileSystem.FileOpen(fileNumber, szPathFileName, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+			string szRequeteSql = "Select * From Radical Order By radNoEnreg, radNomTable";
+			ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strGridGenerFormArg.strArg, recordset, szRequeteSql, strGridGenerFormArg.strGestClass.cnnMdbXml, CalneLia.BillingCore.Database.EnumEndPrgException.No, CalneLia.BillingCore.Database.EnumAffDialogException.No);
 			if (recordset.RecordCount > 0)
 			{
 				recordset.MoveFirst();
-				bool flag = false;
-				while (!flag)
+				bool bFinDonnees = false;
+				while (!bFinDonnees)
 				{
 					if (!recordset.EOF)
 					{
@@ -153,7 +153,7 @@ namespace BillingDAO.Others
 					}
 					else
 					{
-						flag = true;
+						bFinDonnees = true;
 					}
 				}
 			}

@@ -195,9 +195,9 @@ namespace BillingDAO.PrelvtSEPA
 				if (strPrlvtSepaArg.rcdPsl.RecordCount > 0)
 				{
 					strPrlvtSepaArg.rcdPsl.MoveFirst();
-					bool flag = false;
+					bool bFinDonnees = false;
 					strPrlvtSepaArg.lIndiceLigne = 0;
-					while (!flag)
+					while (!bFinDonnees)
 					{
 						if (!strPrlvtSepaArg.rcdPsl.EOF)
 						{
@@ -212,7 +212,7 @@ namespace BillingDAO.PrelvtSEPA
 						}
 						else
 						{
-							flag = true;
+							bFinDonnees = true;
 						}
 					}
 				}
@@ -256,14 +256,14 @@ namespace BillingDAO.PrelvtSEPA
 		/// </summary>
 		public void SuppressionLigPrlvtSepaWithStruOneLinePrlvtSepaFiles(ref StruPrlvtSepa strPrlvtSepaArg)
 		{
-			bool flag = true;
+			bool bSupprimer = true;
 			// Deletion needs a selected row; with no rows or no current row both dialogs are
 			// skipped and nothing is deleted.
 			if (strPrlvtSepaArg.grdGridFilesPrlvt.Rows.Count == 0 || this.ClassesDAO.CopyLibrary.bTesteIsNull(strPrlvtSepaArg.grdGridFilesPrlvt.CurrentRow))
 			{
-				flag = false;
+				bSupprimer = false;
 			}
-			if (flag)
+			if (bSupprimer)
 			{
 				string strTextMsgBoxArg = string.Concat(new string[]
 				{
@@ -274,19 +274,19 @@ namespace BillingDAO.PrelvtSEPA
 				// deletion.
 				if (!this.ClassesDAO.Library.bDialogMess(true, strTextMsgBoxArg, "Logiciel de facturation", EnumDefaultButtonMsgBoxYesNo.No))
 				{
-					flag = false;
+					bSupprimer = false;
 				}
 			}
-			if (flag)
+			if (bSupprimer)
 			{
 				string strTextMsgBoxArg = "Dernier message de confirmation.\r\n";
 				strTextMsgBoxArg += "Etes-vous sûr d'effacer ce fichier de prélèvement ?";
 				if (!this.ClassesDAO.Library.bDialogMess(true, strTextMsgBoxArg, "Logiciel de facturation", EnumDefaultButtonMsgBoxYesNo.No))
 				{
-					flag = false;
+					bSupprimer = false;
 				}
 			}
-			if (flag)
+			if (bSupprimer)
 			{
 				// Runs only when both confirmations were accepted; the actual removal of the file
 				// from the history is handed over here with the single-file mode.
