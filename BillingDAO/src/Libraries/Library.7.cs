@@ -640,8 +640,7 @@ namespace BillingDAO.Libraries
             }
             if((bZeroArg == false) && (ClassesDAO.CopyLibrary.bTesteIsNull(vlRenvoieIntegerWithStringWithTestDoubleRet) == false))
             {
-                var vlValeurArg = vlRenvoieIntegerWithStringWithTestDoubleRet;
-                if (vlValeurArg.GetValueOrDefault() == Common.DEF_L_ZERO && vlValeurArg.HasValue)
+                if (vlRenvoieIntegerWithStringWithTestDoubleRet == Common.DEF_L_ZERO)
                 {
                     if(bNullArg == true)
                     {
