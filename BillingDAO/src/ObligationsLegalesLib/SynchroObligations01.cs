@@ -229,9 +229,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.vszNameTableObligations;
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 				szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szFieldNameNoEnregAccess + " = ";
-				object value = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
-				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
+				szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, szRequeteSqlArg, strSynchroOlgArg.strArg);
 				if (strSynchroOlgArg.rcdADOSqlSrvrEdit.RecordCount == 0)
 				{
@@ -292,9 +291,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strSynchroOlgArg.vlNoEnregPrdForOlg, false);
 					szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "And" + Strings.Space(1);
 					szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szFieldNameNoEnregAccess + " <> ";
-					object value = szRequeteSqlArg;
 					int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
-					szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
+					szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				}
 			}
@@ -343,9 +341,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.strFK[lIndiceArg].szNomTable;
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 				szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregAccessSql + " = ";
-				object value = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregDest);
-				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
+				szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.strArg);
 				checked
 				{
@@ -444,11 +441,11 @@ namespace BillingDAO.ObligationsLegalesLib
 				if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd")) == 0)
 				{
 					bool bPrdNonTrouve = true;
-					int? value = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, "olgNoEnregPoo");
-					if (!ClassesDAO.CopyLibrary.bTesteIsNull(value))
+					int? vlNoEnregPoo = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, "olgNoEnregPoo");
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(vlNoEnregPoo))
 					{
 						string szMemoClauseWhereArg = "";
-						ClassesDAO.Library.AjoutEgalOrIsNullFieldIntegerClauseWhere(ref szMemoClauseWhereArg, value, "pooNoEnreg");
+						ClassesDAO.Library.AjoutEgalOrIsNullFieldIntegerClauseWhere(ref szMemoClauseWhereArg, vlNoEnregPoo, "pooNoEnreg");
 						string szRequeteSqlArg = "Select * From ProduitsObligations";
 						szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + szMemoClauseWhereArg;
 						ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
