@@ -1576,7 +1576,7 @@ namespace BillingDAO.Budgets
                     if (ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlQuantieme) < ClassesDAO.CopyLibrary.lJourDate(strPlannCollPriberelArg.strPlannForAffecter.vJourForAffecter))
                     {
                         szTexteTemp = "Attention, cette activité doit être affectée avant le ";
-                        szTexteTemp += Convert.ToString((object)strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlQuantieme);
+                        szTexteTemp += Convert.ToString(strPlannCollPriberelArg.strOneLinePlannCollPriberel01.vlQuantieme);
                         szTexteTemp += ".\r\n";
                         szTexteTemp += "Voulez-vous continuer?";
                         if (!ClassesDAO.Library.bDialogMess(bDialogBoxArg, szTexteTemp, "Sage Gestion Cabinet Experts", EnumDefaultButtonMsgBoxYesNo.Yes))

@@ -33,12 +33,12 @@ namespace BillingDAO.GiTempsMdb
                 strSynchroMdbArg.OpenDAOWorkSpace();
                 if (!strSynchroMdbArg.bBddOpenGiTempsMdbSvr)
                 {
-                    strSynchroMdbArg.bddGiTempsMdbSvr = strSynchroMdbArg.DAOWorkSpace.OpenDatabase(strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathNameBddMdbServerFrm, (object)false, (object)false, Type.Missing);
+                    strSynchroMdbArg.bddGiTempsMdbSvr = strSynchroMdbArg.DAOWorkSpace.OpenDatabase(strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathNameBddMdbServerFrm, false, false, Type.Missing);
                     strSynchroMdbArg.bBddOpenGiTempsMdbSvr = true;
                 }
                 if (!strSynchroMdbArg.bBddOpenGiTempsMdbPor)
                 {
-                    strSynchroMdbArg.bddGiTempsMdbPor = strSynchroMdbArg.DAOWorkSpace.OpenDatabase(strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathNameBddMdbPortableFrm, (object)false, (object)false, Type.Missing);
+                    strSynchroMdbArg.bddGiTempsMdbPor = strSynchroMdbArg.DAOWorkSpace.OpenDatabase(strSynchroMdbArg.strFiltrePrcp01.strGiTempsMdbXml.szPathNameBddMdbPortableFrm, false, false, Type.Missing);
                     strSynchroMdbArg.bBddOpenGiTempsMdbPor = true;
                 }
             }
