@@ -266,9 +266,9 @@ namespace BillingDAO.Budgets
                     // if it starts on 1 January N and ends on 31 December N; a calendar with any
                     // other span is left out.
                     szQry += " And Cal01.calDateDebut = ";
-                    szQry += ClassesDAO.Library.szRenvDateSQL(DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm), 1, 1));
+                    szQry += ClassesDAO.Library.szRenvDateSQL(DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm), 1, 1));
                     szQry += " And Cal01.calDateFin = ";
-                    szQry += ClassesDAO.Library.szRenvDateSQL(DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm), 12, 31));
+                    szQry += ClassesDAO.Library.szRenvDateSQL(DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm), 12, 31));
                     break;
             }
 
@@ -456,9 +456,9 @@ namespace BillingDAO.Budgets
             strPlannCollPriberelLoc.Initialize();
             strPlannCollPriberelLoc.strArg = strGridGenerFormArg.strArg;
             strPlannCollPriberelLoc.vszCodeApplicationForTba = strPlannCollPriberelLoc.strArg.GetCodeApplicationTbaFrm();
-            strPlannCollPriberelLoc.strRecondCldOneColl.vDateDebutMonthOld = DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm), 1, 1);
-            strPlannCollPriberelLoc.strRecondCldOneColl.vDateDebutNew = DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm) + 1, 1, 1);
-            strPlannCollPriberelLoc.strRecondCldOneColl.vDateFinNew = DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm) + 1, 12, 31);
+            strPlannCollPriberelLoc.strRecondCldOneColl.vDateDebutMonthOld = DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm), 1, 1);
+            strPlannCollPriberelLoc.strRecondCldOneColl.vDateDebutNew = DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm) + 1, 1, 1);
+            strPlannCollPriberelLoc.strRecondCldOneColl.vDateFinNew = DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm) + 1, 12, 31);
             strPlannCollPriberelLoc.strRecondCldOneColl.vlOldYear = (int?) ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm);
             strPlannCollPriberelLoc.strRecondCldOneColl.vlNewYear = (int?) ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.strAffRecondCldPriberelColl.vlYearSelectionOldFrm) + 1;
             // Reset before the loop. The report below is shown only if a per-staff call sets this
@@ -490,8 +490,8 @@ namespace BillingDAO.Budgets
                             strPlannCollPriberelLoc.strRecondCldOneColl.vszCodeCollaboCld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)].Cells[2].Value, true);
                             strPlannCollPriberelLoc.strRecondCldOneColl.vszCodeCalOld = ClassesDAO.Library.vszRenvoieVariantChaineWithObject(strGridGenerFormArg.grdDataGrid.Rows[ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne)].Cells[3].Value, true);
                             strPlannCollPriberelLoc.strCalOld.vszCalCode = strPlannCollPriberelLoc.strRecondCldOneColl.vszCodeCalOld;
-                            strPlannCollPriberelLoc.strCalOld.vCalDateDebut = DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelLoc.strRecondCldOneColl.vlOldYear), 1, 1);
-                            strPlannCollPriberelLoc.strCalOld.vCalDateFin = DateAndTime.DateSerial((int)ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelLoc.strRecondCldOneColl.vlOldYear), 12, 31);
+                            strPlannCollPriberelLoc.strCalOld.vCalDateDebut = DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelLoc.strRecondCldOneColl.vlOldYear), 1, 1);
+                            strPlannCollPriberelLoc.strCalOld.vCalDateFin = DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelLoc.strRecondCldOneColl.vlOldYear), 12, 31);
                             ClassesDAO.RechEnregTables.bRechEnregTableCalendrierWithCodeDates(strPlannCollPriberelLoc.strArg, strPlannCollPriberelLoc.strCalOld);
                             // The record number is copied from whatever the lookup left in
                             // strCalOld.

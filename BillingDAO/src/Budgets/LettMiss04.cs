@@ -1088,7 +1088,7 @@ namespace BillingDAO.Budgets
                 // The totals are priced on the cumulated minutes (grid column 6), not on the
                 // minutes typed in column 5. For example, 150 cumulated minutes give 2.5 hours,
                 // and at 80 per hour that is a sale total of 200.
-                double lfTotalTemps = (double)this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strOneLineLettMissActDet.vlNbreMinutesCumulNew) / 60.0;
+                double lfTotalTemps = this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strOneLineLettMissActDet.vlNbreMinutesCumulNew) / 60.0;
                 // Prices are looked up again when the caller asks for it, or when either unit
                 // price is empty or zero. Otherwise the unit prices already on the line are kept
                 // and copied into strValoLettMiss, so the totals below use them.
@@ -1110,8 +1110,8 @@ namespace BillingDAO.Budgets
                 }
                 if (bCalcPrixTotauxArg == true)
                 {
-                    strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixVenteTotalNew = (double)lfTotalTemps * (double)this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strValoLettMiss.vlfPrixUnitaireVente);
-                    strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixRevientTotalNew = (double)lfTotalTemps * (double)this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strValoLettMiss.vlfPrixUnitaireRevient);
+                    strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixVenteTotalNew = lfTotalTemps * this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strValoLettMiss.vlfPrixUnitaireVente);
+                    strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixRevientTotalNew = lfTotalTemps * this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strValoLettMiss.vlfPrixUnitaireRevient);
                     strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixMargeNew = this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixVenteTotalNew)
                                                                                  - this.cldClass.CopyLibrary.lfNullZero(strMissionBudgetArg.strOneLineLettMissActDet.vlfPrixRevientTotalNew);
                 }

@@ -15,14 +15,14 @@ namespace BillingDAO.Budgets
                 // there as well as from the argument.
                 strGridGenerFormArg.vlNoEnregLigne = lIndice;
 
-                TransfertOneLineOnStruOneLineRepartPriberelGlobDataGrid(ref strGridGenerFormArg, ref strRecondPriberelArg, (int)ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne));
+                TransfertOneLineOnStruOneLineRepartPriberelGlobDataGrid(ref strGridGenerFormArg, ref strRecondPriberelArg, ClassesDAO.CopyLibrary.lNullZero(strGridGenerFormArg.vlNoEnregLigne));
 
                 AddTotauxPCentAndHeuresToZeroPriberelGlob(ref strGridGenerFormArg, ref strRecondPriberelArg);
 
             }
 
             // The total is kept in minutes and shown as hours and minutes.
-            strRecondPriberelArg.lblTotalHeure.Text = "Total heures : " + ClassesDAO.Library.szCalcTotMinuteInStringHeureMin((int)ClassesDAO.CopyLibrary.lNullZero(strRecondPriberelArg.lNbreMinutesTotalesRepart));
+            strRecondPriberelArg.lblTotalHeure.Text = "Total heures : " + ClassesDAO.Library.szCalcTotMinuteInStringHeureMin(ClassesDAO.CopyLibrary.lNullZero(strRecondPriberelArg.lNbreMinutesTotalesRepart));
 
             strRecondPriberelArg.lblTotalPourcentage.Text = "Total % : " + ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondPriberelArg.vlfPourcentageTotRepartition, 4, true));
 

@@ -1050,7 +1050,7 @@ namespace BillingDAO.Factures
             if (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere) != 0)
             {
 
-                vlfConvMontantEnDeviseEtrangereWithStruRecondMission = ClassesDAO.CopyLibrary.lfNullZero(montant) / (double)ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere);
+                vlfConvMontantEnDeviseEtrangereWithStruRecondMission = ClassesDAO.CopyLibrary.lfNullZero(montant) / ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere);
                 vlfConvMontantEnDeviseEtrangereWithStruRecondMission = ClassesDAO.Library.lfMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(vlfConvMontantEnDeviseEtrangereWithStruRecondMission), ClassesDAO.Factures02.GetNbreDecimalesDeviseEtrangereFromStruRecondMission(ref strRecondMissionArg, bOpenCloseDatabaseArg));
             }
             else

@@ -251,7 +251,7 @@ namespace  BillingDAO.Factures
         {
             if (ClassesDAO.CopyLibrary.lfNullZero(strOneLineAnnexeArg.vlfNbreLfa)!= 0)
             {
-                strOneLineAnnexeArg.vlfPrixUnitaireLfa = ClassesDAO.CopyLibrary.lfNullZero(strOneLineAnnexeArg.vlfPrixTotalLfa) / (double)ClassesDAO.CopyLibrary.lfNullZero(strOneLineAnnexeArg.vlfNbreLfa);
+                strOneLineAnnexeArg.vlfPrixUnitaireLfa = ClassesDAO.CopyLibrary.lfNullZero(strOneLineAnnexeArg.vlfPrixTotalLfa) / ClassesDAO.CopyLibrary.lfNullZero(strOneLineAnnexeArg.vlfNbreLfa);
             }
             else
             {

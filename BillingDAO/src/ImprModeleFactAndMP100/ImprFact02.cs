@@ -180,7 +180,7 @@ namespace BillingDAO.ImprModeleFactAndMP100
             double? vlfResultat;
             if (ClassesDAO.CopyLibrary.lfNullZero(strImprFacturesArg.strFac.vlfFacTauxConversionDeviseEtrangere) != 0)
             {
-                vlfResultat = ClassesDAO.CopyLibrary.lfNullZero(montant) / (double)ClassesDAO.CopyLibrary.lfNullZero(strImprFacturesArg.strFac.vlfFacTauxConversionDeviseEtrangere);
+                vlfResultat = ClassesDAO.CopyLibrary.lfNullZero(montant) / ClassesDAO.CopyLibrary.lfNullZero(strImprFacturesArg.strFac.vlfFacTauxConversionDeviseEtrangere);
                 vlfResultat = (double?)ClassesDAO.Library.lfMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(vlfResultat), lRenvNbreDecimalesDeviseEtrangere(ref strImprFacturesArg));
             }
             else

@@ -1057,7 +1057,7 @@ namespace BillingDAO.Libraries
             }
             else
             {
-                lfCalcPrixUnitaire = ClassesDAO.CopyLibrary.lfNullZero(vlfTotArg) / (double)ClassesDAO.CopyLibrary.lfNullZero(vlfNbrArg);
+                lfCalcPrixUnitaire = ClassesDAO.CopyLibrary.lfNullZero(vlfTotArg) / ClassesDAO.CopyLibrary.lfNullZero(vlfNbrArg);
             }
             return lfCalcPrixUnitaire;
         }

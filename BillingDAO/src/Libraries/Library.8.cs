@@ -669,7 +669,7 @@ namespace BillingDAO.Libraries
             double? lfValeurArg;
             // 6.55957 francs make one euro, so the amount is divided by it. For example, 100
             // francs divided by 6.55957 is about 15.24 euros at 2 decimals.
-            double lfValueEuro = (double)6.55957;
+            double lfValueEuro = 6.55957;
             if (lfMoneyArg == null) return null;
             lfValeurArg = lfMoneyArg / lfValueEuro;
             return lfMoneyRounded(ClassesDAO.CopyLibrary.lfNullZero(lfValeurArg), lNbreDecimalesArg);

@@ -286,7 +286,7 @@ namespace BillingDAO.Temps
                             // The source Cloture value is normalised to 0 or 1, with null treated
                             // as false. The same value is written to both the lock field and the
                             // closure field.
-                            int ilCloture = (int)ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.bNullBoolean(ClassesDAO.LibraryBdd.vbNullValueDbADODB(strXmlReadCmiArg.rcdAmiMdb03, "Cloture"))));
+                            int ilCloture = ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.bNullBoolean(ClassesDAO.LibraryBdd.vbNullValueDbADODB(strXmlReadCmiArg.rcdAmiMdb03, "Cloture"))));
                             // Rows that carry no closure flag and neither date are skipped,
                             // because there is nothing to copy.
                             if (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(ilCloture) || !ClassesDAO.LibraryBdd.bTesteIsNull(dtDateCreation) || !ClassesDAO.LibraryBdd.bTesteIsNull(dtDateCloture))
