@@ -14,7 +14,7 @@ namespace BillingDAO.SaisieTemps
     {
         public void EnregOneEnregInProductionForFMKMSaisieTemps(ref StruPlannCollPriberel strPlannCollPriberelArg, ref StruGestionSaisieTemps strGestionSaisieTempsArg)
         {
-            string str;
+            string szProGuid;
             ClsUpdateProduction01 production = new ClsUpdateProduction01(this.ArgumentsDAO, this.ClassesDAO);
             TableProduction tableProductionArg = new TableProduction();
             TableCommentaireTache tableCommentaireTacheArg = new TableCommentaireTache();
@@ -27,11 +27,11 @@ namespace BillingDAO.SaisieTemps
                 // same row.
                 if (this.ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelArg.strSaisieTemps.vlNoEnregProFMKM) == 0)
                 {
-                    str = this.ClassesDAO.CopyLibrary.szCreateGUID(true);
+                    szProGuid = this.ClassesDAO.CopyLibrary.szCreateGUID(true);
                 }
                 else
                 {
-                    str = strPlannCollPriberelArg.strSaisieTemps.vszProGuidFMKM;
+                    szProGuid = strPlannCollPriberelArg.strSaisieTemps.vszProGuidFMKM;
                 }
                 // The existing row is read first so that its billing flags, deferred billing date,
                 // site name and totals carry over into the update and are not reset.
@@ -88,7 +88,7 @@ namespace BillingDAO.SaisieTemps
                 production.strPro.viProForfaitActivite = tableProductionArg.viProForfaitActivite;
                 production.strPro.vlfProQuantiteForfaitActivite = tableProductionArg.vlfProQuantiteForfaitActivite;
                 production.strPro.vlProNoEnreg = strPlannCollPriberelArg.strSaisieTemps.vlNoEnregProFMKM;
-                production.strPro.vszProGuid = str;
+                production.strPro.vszProGuid = szProGuid;
                 production.strPro.vszProLieu = strPlannCollPriberelArg.strSaisieTemps.vszLieuSaisieTempsFrm;
                 production.strPro.vszProNomSite = tableProductionArg.vszProNomSite;
                 // Links the expense or mileage row to its parent timesheet line through both the
@@ -105,10 +105,10 @@ namespace BillingDAO.SaisieTemps
                 // a second one.
                 if (this.ClassesDAO.CopyLibrary.lNullZero(strPlannCollPriberelArg.strSaisieTemps.vlNoEnregProFMKM) == 0)
                 {
-                    tableProductionArg.vszProGuid = str;
+                    tableProductionArg.vszProGuid = szProGuid;
                     this.ClassesDAO.RechEnregTables.bRechEnregTableProductionWithGuid(strPlannCollPriberelArg.strArg, tableProductionArg);
                     strPlannCollPriberelArg.strSaisieTemps.vlNoEnregProFMKM = tableProductionArg.vlProNoEnreg;
-                    strPlannCollPriberelArg.strSaisieTemps.vszProGuidFMKM = str;
+                    strPlannCollPriberelArg.strSaisieTemps.vszProGuidFMKM = szProGuid;
                 }
             }
             else
