@@ -75,9 +75,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				}
 				wszErrorExecute = "";
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseOrigDestObligations", wszErrorExecute + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -109,9 +108,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					strSynchroOlgArg.cnnMdb.Close();
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseOrigDestObligations", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
@@ -160,9 +158,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				}
 				rcdADOMdb.Close();
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechFieldAutoIncrObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -205,9 +202,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargeTabFieldNameObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -260,9 +256,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				// when the row's product is not found.
 				RechEnregInSqlServerFluxEdiObligLegale(ref strSynchroOlgArg);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -296,9 +291,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerFluxEdiObligLegale", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -320,9 +314,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				strSynchroOlgArg.strFieldsFKSync.szNameFieldGuidOrigSql = strSynchroOlgArg.strFK[lIndiceArg].szRadicalTable + "Guid";
 				strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregAccessSql = strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregOrigSql + "Access";
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensNameFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -359,9 +352,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					rcdADOMdb.Close();
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechValuesFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -418,9 +410,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensFieldsForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -481,9 +472,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensOlgCodeProduit", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -534,9 +524,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				rcdADOMdb.Close();
 				return result;
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechNoEnregPrdInProduitsForOlg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
@@ -602,9 +591,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsAddEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -667,9 +655,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					RensOlgCodeProduit(ref strSynchroOlgArg);
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsUpdateEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -734,9 +721,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -767,9 +753,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				rcdADOMdb.Close();
 				return bTrouve;
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return bTrouve;
@@ -799,9 +784,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				rcdADOMdb.Close();
 				return result;
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInSqlServerOlgInOlr", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
@@ -898,9 +882,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				}
 				rcdADOMdb.Close();
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerEnregUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -948,9 +931,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					strSynchroOlgArg.rcdADOMdb.Close();
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CopieUneTableObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -985,9 +967,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -1055,9 +1036,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 					recordset.Close();
 				}
-				catch (Exception exception)
+				catch (Exception ex)
 				{
-					Exception ex = exception;
 					ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererProduitsObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 					AfterCatchOlg(ref strSynchroOlgArg);
 				}
@@ -1080,9 +1060,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDatesFixessParAdministration", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
@@ -1101,9 +1080,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDateDebutObsolescenceParCoala", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
