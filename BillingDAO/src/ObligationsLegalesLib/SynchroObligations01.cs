@@ -75,9 +75,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				}
 				wszErrorExecute = "";
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "OuvrirBaseOrigDestObligations", wszErrorExecute + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -109,9 +108,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					strSynchroOlgArg.cnnMdb.Close();
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CloseBaseOrigDestObligations", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
@@ -160,9 +158,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				}
 				rcdADOMdb.Close();
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechFieldAutoIncrObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -205,9 +202,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "ChargeTabFieldNameObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -229,9 +225,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.vszNameTableObligations;
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 				szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szFieldNameNoEnregAccess + " = ";
-				object value = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
-				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
+				szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, szRequeteSqlArg, strSynchroOlgArg.strArg);
 				if (strSynchroOlgArg.rcdADOSqlSrvrEdit.RecordCount == 0)
 				{
@@ -261,9 +256,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				// when the row's product is not found.
 				RechEnregInSqlServerFluxEdiObligLegale(ref strSynchroOlgArg);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -292,15 +286,13 @@ namespace BillingDAO.ObligationsLegalesLib
 					szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(strSynchroOlgArg.vlNoEnregPrdForOlg, false);
 					szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "And" + Strings.Space(1);
 					szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szFieldNameNoEnregAccess + " <> ";
-					object value = szRequeteSqlArg;
 					int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldDestDeb);
-					szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
+					szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 					ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechEnregInSqlServerFluxEdiObligLegale", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -322,9 +314,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				strSynchroOlgArg.strFieldsFKSync.szNameFieldGuidOrigSql = strSynchroOlgArg.strFK[lIndiceArg].szRadicalTable + "Guid";
 				strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregAccessSql = strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregOrigSql + "Access";
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensNameFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -343,9 +334,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.strFK[lIndiceArg].szNomTable;
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 				szRequeteSqlArg = szRequeteSqlArg + strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregAccessSql + " = ";
-				object value = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.strFieldsFKSync.szNameFieldNoEnregDest);
-				szRequeteSqlArg = Conversions.ToString(Operators.ConcatenateObject(value, ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false)));
+				szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.strArg);
 				checked
 				{
@@ -362,9 +352,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					rcdADOMdb.Close();
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RechValuesFieldsForForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -395,17 +384,17 @@ namespace BillingDAO.ObligationsLegalesLib
 					{
 						return;
 					}
-					bool flag = false;
-					int num = 0;
-					while (!flag)
+					bool bFinFK = false;
+					int lIndiceFK = 0;
+					while (!bFinFK)
 					{
-						if (num >= strSynchroOlgArg.lNbreEltsFK)
+						if (lIndiceFK >= strSynchroOlgArg.lNbreEltsFK)
 						{
-							flag = true;
+							bFinFK = true;
 							continue;
 						}
-						RensNameFieldsForForeignKey(ref strSynchroOlgArg, num);
-						RechValuesFieldsForForeignKey(ref strSynchroOlgArg, num);
+						RensNameFieldsForForeignKey(ref strSynchroOlgArg, lIndiceFK);
+						RechValuesFieldsForForeignKey(ref strSynchroOlgArg, lIndiceFK);
 						switch (strSynchroOlgArg.enumAddEditSyncOlg)
 						{
 						case EnumAddEditSyncOlg.AddEnreg:
@@ -417,13 +406,12 @@ namespace BillingDAO.ObligationsLegalesLib
 							ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, strSynchroOlgArg.strFieldsFKSync.szNameFieldGuidDest, strSynchroOlgArg.strFieldsFKSync.szValueGuidFieldSql);
 							break;
 						}
-						num++;
+						lIndiceFK++;
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensFieldsForeignKey", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -443,12 +431,12 @@ namespace BillingDAO.ObligationsLegalesLib
 				// A product already set on the destination row is left as it is.
 				if (ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd")) == 0)
 				{
-					bool flag = true;
-					int? value = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, "olgNoEnregPoo");
-					if (!ClassesDAO.CopyLibrary.bTesteIsNull(value))
+					bool bPrdNonTrouve = true;
+					int? vlNoEnregPoo = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, "olgNoEnregPoo");
+					if (!ClassesDAO.CopyLibrary.bTesteIsNull(vlNoEnregPoo))
 					{
 						string szMemoClauseWhereArg = "";
-						ClassesDAO.Library.AjoutEgalOrIsNullFieldIntegerClauseWhere(ref szMemoClauseWhereArg, value, "pooNoEnreg");
+						ClassesDAO.Library.AjoutEgalOrIsNullFieldIntegerClauseWhere(ref szMemoClauseWhereArg, vlNoEnregPoo, "pooNoEnreg");
 						string szRequeteSqlArg = "Select * From ProduitsObligations";
 						szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + szMemoClauseWhereArg;
 						ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
@@ -473,20 +461,19 @@ namespace BillingDAO.ObligationsLegalesLib
 							rcdADOSqlSrvrAdd.MoveFirst();
 							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd", rcdADOSqlSrvrAdd, "prdNoEnreg");
 							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgRefGuidPrd", rcdADOSqlSrvrAdd, "prdGuid");
-							flag = false;
+							bPrdNonTrouve = false;
 						}
 						rcdADOSqlSrvrAdd.Close();
 					}
-					if (flag)
+					if (bPrdNonTrouve)
 					{
 						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgNoEnregPrd", null);
 						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, "olgRefGuidPrd", null);
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "RensOlgCodeProduit", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -506,9 +493,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				string szRequeteSqlArg = "Select * From Produits";
 				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1);
 				szRequeteSqlArg += "prdNoEnreg = ";
-				string text = szRequeteSqlArg;
 				int? vlNoEnreg = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.vszFieldNameNoEnregPrd);
-				szRequeteSqlArg = text + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
+				szRequeteSqlArg = szRequeteSqlArg + ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnreg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
@@ -538,9 +524,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				rcdADOMdb.Close();
 				return result;
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechNoEnregPrdInProduitsForOlg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
@@ -561,14 +546,14 @@ namespace BillingDAO.ObligationsLegalesLib
 				{
 					// With zero columns in a list, the upper bound is -1 and that loop does
 					// nothing.
-					int num = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
-					int num2 = 0;
+					int lDernierFieldNoBoolean = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
+					int lIndiceField = 0;
 					while (true)
 					{
-						if (num2 > num)
+						if (lIndiceField > lDernierFieldNoBoolean)
 						{
-							int num3 = strSynchroOlgArg.lNbreFieldsBoolean - 1;
-							for (int i = 0; i <= num3; i++)
+							int lDernierFieldBoolean = strSynchroOlgArg.lNbreFieldsBoolean - 1;
+							for (int i = 0; i <= lDernierFieldBoolean; i++)
 							{
 								// Booleans are written as 1 or 0; a null source value is passed
 								// through bNullBoolean before the choice.
@@ -584,7 +569,7 @@ namespace BillingDAO.ObligationsLegalesLib
 							break;
 						}
 						bField01Loc = false;
-						if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[num2]), false) == 0)
+						if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]), false) == 0)
 						{
 							bField01Loc = true;
 							// bUpdateInsertLoc false tells the caller not to save this row.
@@ -600,15 +585,14 @@ namespace BillingDAO.ObligationsLegalesLib
 						}
 						if (!bField01Loc)
 						{
-							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.szTabFieldsNoBoolean[num2], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[num2]);
+							ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]);
 						}
-						num2++;
+						lIndiceField++;
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsAddEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -624,14 +608,14 @@ namespace BillingDAO.ObligationsLegalesLib
 			{
 				checked
 				{
-					int num = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
-					int num2 = 0;
+					int lDernierFieldNoBoolean = strSynchroOlgArg.lNbreFieldsNoBoolean - 1;
+					int lIndiceField = 0;
 					while (true)
 					{
-						if (num2 <= num)
+						if (lIndiceField <= lDernierFieldNoBoolean)
 						{
 							bField01Loc = false;
-							if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[num2]), false) == 0)
+							if (Operators.CompareString(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd), "", false) != 0 && Operators.CompareString(Strings.UCase(ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszFieldNameNoEnregPrd)), Strings.UCase(strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]), false) == 0)
 							{
 								bField01Loc = true;
 								if (!bRechNoEnregPrdInProduitsForOlg(ref strSynchroOlgArg))
@@ -646,13 +630,13 @@ namespace BillingDAO.ObligationsLegalesLib
 							}
 							if (!bField01Loc)
 							{
-								ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, strSynchroOlgArg.szTabFieldsNoBoolean[num2], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[num2]);
+								ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strSynchroOlgArg.rcdADOSqlSrvrEdit, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField], strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsNoBoolean[lIndiceField]);
 							}
-							num2++;
+							lIndiceField++;
 							continue;
 						}
-						int num3 = strSynchroOlgArg.lNbreFieldsBoolean - 1;
-						for (int i = 0; i <= num3; i++)
+						int lDernierFieldBoolean = strSynchroOlgArg.lNbreFieldsBoolean - 1;
+						for (int i = 0; i <= lDernierFieldBoolean; i++)
 						{
 							if (ClassesDAO.Library.bNullBoolean(ClassesDAO.LibraryBdd.vbNullValueDbADODB(strSynchroOlgArg.rcdADOMdb, strSynchroOlgArg.szTabFieldsBoolean[i])))
 							{
@@ -671,9 +655,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					RensOlgCodeProduit(ref strSynchroOlgArg);
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligationsUpdateEnreg", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -685,7 +668,7 @@ namespace BillingDAO.ObligationsLegalesLib
 		/// </summary>
 		private void TransfertUneTableAccessADODBObligations(ref StruSynchroOlg strSynchroOlgArg)
 		{
-			bool flag = false;
+			bool bField01Loc = false;
 			try
 			{
 				strSynchroOlgArg.lCpteur = 0;
@@ -697,8 +680,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				if (strSynchroOlgArg.rcdADOMdb.RecordCount > 0)
 				{
 					strSynchroOlgArg.rcdADOMdb.MoveFirst();
-					bool flag2 = false;
-					while (!flag2)
+					bool bFinDonnees = false;
+					while (!bFinDonnees)
 					{
 						if (!strSynchroOlgArg.rcdADOMdb.EOF)
 						{
@@ -707,10 +690,10 @@ namespace BillingDAO.ObligationsLegalesLib
 							switch (strSynchroOlgArg.enumAddEditSyncOlg)
 							{
 							case EnumAddEditSyncOlg.AddEnreg:
-								TransfertUneTableAccessADODBObligationsAddEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref flag);
+								TransfertUneTableAccessADODBObligationsAddEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref bField01Loc);
 								break;
 							case EnumAddEditSyncOlg.UpdateEnreg:
-								TransfertUneTableAccessADODBObligationsUpdateEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref flag);
+								TransfertUneTableAccessADODBObligationsUpdateEnreg(ref strSynchroOlgArg, ref bUpdateInsertLoc, ref bField01Loc);
 								break;
 							}
 							// Rows whose product could not be mapped are skipped here.
@@ -733,14 +716,13 @@ namespace BillingDAO.ObligationsLegalesLib
 						}
 						else
 						{
-							flag2 = true;
+							bFinDonnees = true;
 						}
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfertUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -751,32 +733,31 @@ namespace BillingDAO.ObligationsLegalesLib
 		/// </summary>
 		private bool bRechEnregInMdbObligations(ref StruSynchroOlg strSynchroOlgArg, int? lNoEnregAccessArg)
 		{
-			bool flag = false;
+			bool bTrouve = false;
 			Recordset rcdADOMdb = new Recordset();
 			try
 			{
-				string text = strSynchroOlgArg.vszRadicalTableObligations + "NoEnreg";
+				string szFieldNoEnreg = strSynchroOlgArg.vszRadicalTableObligations + "NoEnreg";
 				string szRequeteSqlArg = "Select * From " + strSynchroOlgArg.vszNameTableObligations;
-				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + text + " = ";
+				szRequeteSqlArg = szRequeteSqlArg + Strings.Space(1) + "Where" + Strings.Space(1) + szFieldNoEnreg + " = ";
 				szRequeteSqlArg += ClassesDAO.Library.szRenvNbreSQLInteger(lNoEnregAccessArg, false);
 				ClassesDAO.LibraryBdd.OpenRecordSetADODBWithCnnArg(strSynchroOlgArg.strArg, rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.cnnMdb, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 				if (rcdADOMdb.RecordCount == 0)
 				{
-					flag = false;
+					bTrouve = false;
 				}
 				else
 				{
-					flag = true;
+					bTrouve = true;
 				}
 				rcdADOMdb.Close();
-				return flag;
+				return bTrouve;
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInMdbObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
-				return flag;
+				return bTrouve;
 			}
 		}
 
@@ -803,9 +784,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				rcdADOMdb.Close();
 				return result;
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "bRechEnregInSqlServerOlgInOlr", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 				return result;
@@ -832,8 +812,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				if (rcdADOMdb.RecordCount > 0)
 				{
 					rcdADOMdb.MoveFirst();
-					bool flag2 = false;
-					while (!flag2)
+					bool bFinDonnees = false;
+					while (!bFinDonnees)
 					{
 						if (!rcdADOMdb.EOF)
 						{
@@ -896,15 +876,14 @@ namespace BillingDAO.ObligationsLegalesLib
 						}
 						else
 						{
-							flag2 = true;
+							bFinDonnees = true;
 						}
 					}
 				}
 				rcdADOMdb.Close();
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SupprimerEnregUneTableAccessADODBObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -919,16 +898,16 @@ namespace BillingDAO.ObligationsLegalesLib
 			try
 			{
 				ArgumentsDAO.AffCompteurInFrmMain01("Ouverture table " + ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations));
-				bool flag = true;
+				bool bTablesExistent = true;
 				if (!ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, strSynchroOlgArg.szPathFileNameObligationsLegalesMdb))
 				{
-					flag = false;
+					bTablesExistent = false;
 				}
-				if (flag && !ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, null))
+				if (bTablesExistent && !ClassesDAO.LibraryBdd.bRechTableExistsWithOleDbDialogBox(strSynchroOlgArg.strArg, strSynchroOlgArg.vszNameTableObligations, true, null))
 				{
-					flag = false;
+					bTablesExistent = false;
 				}
-				if (flag)
+				if (bTablesExistent)
 				{
 					RechFieldAutoIncrObligations(ref strSynchroOlgArg);
 					ClassesDAO.LibraryBdd.OpenRecordSetADODB(strSynchroOlgArg.rcdADOSqlSrvrAdd, strSynchroOlgArg.vszNameTableObligations, strSynchroOlgArg.strArg);
@@ -952,9 +931,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					strSynchroOlgArg.rcdADOMdb.Close();
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "CopieUneTableObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
@@ -966,36 +944,35 @@ namespace BillingDAO.ObligationsLegalesLib
 		/// </summary>
 		private int lRechCodeNumeriquePoo(ref StruSynchroOlg strSynchroOlgArg)
 		{
-			bool flag = false;
-			int num = 0;
+			bool bCodeLibre = false;
+			int lCodeNumerique = 0;
 			try
 			{
-				while (!flag)
+				while (!bCodeLibre)
 				{
 					checked
 					{
-						num++;
+						lCodeNumerique++;
 						string szRequeteSqlArg = "Select * From viewProduits01 Where prdCodeProduit = ";
-						szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(num), false);
+						szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(lCodeNumerique), false);
 						szRequeteSqlArg += " And prdTypeProduit = ";
 						szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL("TP", false);
 						Recordset rcdADOMdb = new Recordset();
 						ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdADOMdb, szRequeteSqlArg, strSynchroOlgArg.strArg);
 						if (rcdADOMdb.RecordCount == 0)
 						{
-							flag = true;
+							bCodeLibre = true;
 						}
 						rcdADOMdb.Close();
 					}
 				}
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "lRechCodeNumeriquePoo", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 				AfterCatchOlg(ref strSynchroOlgArg);
 			}
-			return num;
+			return lCodeNumerique;
 		}
 
 		/// <summary>
@@ -1018,12 +995,12 @@ namespace BillingDAO.ObligationsLegalesLib
 					if (recordset.RecordCount > 0)
 					{
 						recordset.MoveFirst();
-						bool flag = false;
-						while (!flag)
+						bool bFinDonnees = false;
+						while (!bFinDonnees)
 						{
 							if (recordset.EOF)
 							{
-								flag = true;
+								bFinDonnees = true;
 								continue;
 							}
 							szRequeteSqlArg = "Select * From viewProduits01 Where prdLibelleProduit = ";
@@ -1037,13 +1014,13 @@ namespace BillingDAO.ObligationsLegalesLib
 							{
 								// The code is searched again for each new product because the
 								// previous insert used the last free number.
-								int num = lRechCodeNumeriquePoo(ref strSynchroOlgArg);
+								int lCodeNumerique = lRechCodeNumeriquePoo(ref strSynchroOlgArg);
 								szRequeteSqlArg = "Insert Into Produits (prdCodeProduit, prdNoEnregCaf, prdRefGuidCaf, ";
 								szRequeteSqlArg += "prdLibelleProduit ";
 								szRequeteSqlArg += ") (Select Distinct ";
 								// The true argument is relied on to separate this value from
 								// cafNoEnreg in the select list.
-								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(num), true);
+								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(Conversions.ToString(lCodeNumerique), true);
 								szRequeteSqlArg += "cafNoEnreg, cafGuid, ";
 								szRequeteSqlArg += ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordset, "pooLibelle"), false);
 								// One product row is inserted per distinct category with code
@@ -1059,9 +1036,8 @@ namespace BillingDAO.ObligationsLegalesLib
 					}
 					recordset.Close();
 				}
-				catch (Exception exception)
+				catch (Exception ex)
 				{
-					Exception ex = exception;
 					ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "TransfererProduitsObligations", ClassesDAO.CopyLibrary.szNullVide(strSynchroOlgArg.vszNameTableObligations), EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffButtonContinueQuit.AffContinueAffQuit, EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumFileNameLog.LocalBaseErreursLog);
 					AfterCatchOlg(ref strSynchroOlgArg);
 				}
@@ -1084,9 +1060,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDatesFixessParAdministration", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
@@ -1105,9 +1080,8 @@ namespace BillingDAO.ObligationsLegalesLib
 				ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szRequeteSqlArg, strSynchroOlgArg.strArg.strTbaSql, EnumAffDialogException.Yes, EnumEndPrgException.Yes, EnumQUOTED_IDENTIFIER.No);
 				ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strSynchroOlgArg.strArg.strTbaSql);
 			}
-			catch (Exception exception)
+			catch (Exception ex)
 			{
-				Exception ex = exception;
 				ClassesDAO.CopyLibraries.AfficherDialogBoxErrorWithException(ex, "SetDateDebutObsolescenceParCoala", "", EnumWithArgLineCmde.No, EnumEndPrgException.Yes, EnumAffDialogException.Yes, EnumFileNameLog.LocalBaseErreursLog);
 			}
 		}
