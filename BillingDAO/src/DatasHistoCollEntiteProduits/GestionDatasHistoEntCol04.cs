@@ -377,7 +377,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits {
         /// </summary>
         /// <param name="strArgArg"></param>
         /// <param name="strFiltrePrcp01Arg"></param>
-        public void LancerMajNumeroOrdreReglesMissionOrModeleWithStruFiltrePrcp01(ref StruArg strArgArg, ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg) { // #Bug0036961.
+        public void LancerMajNumeroOrdreReglesMissionOrModeleWithStruFiltrePrcp01(ref StruArg strArgArg, ref CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01 strFiltrePrcp01Arg) {
             string szQryUpdate;
             string szQryClausePremiereCondition;
             string szTxtAffDialog;
