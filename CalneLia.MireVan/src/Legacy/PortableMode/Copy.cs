@@ -146,34 +146,34 @@ public class Copy {
 		stopwatch.Start();
 		// A failed deletion is only a warning and never stops the run. Each success is also logged
 		// at Information level, so ErrorList holds successes as well as failures.
-		foreach (XFileInfo item in filesToDelete) {
-			if (item.Delete()) {
-				copyReport.ErrorList.Add(new DeletionError(item,
+		foreach (XFileInfo fileToDelete in filesToDelete) {
+			if (fileToDelete.Delete()) {
+				copyReport.ErrorList.Add(new DeletionError(fileToDelete,
 					ErrorLevel.Information));
 				copyReport.IncrementDeletedFilesCount();
 			} else {
-				copyReport.ErrorList.Add(new DeletionFailError(item,
+				copyReport.ErrorList.Add(new DeletionFailError(fileToDelete,
 					ErrorLevel.Warning));
 			}
 		}
 
-		foreach (XDirectoryInfo item2 in directoriesToDelete) {
-			if (item2.Delete()) {
-				copyReport.ErrorList.Add(new DeletionError(item2,
+		foreach (XDirectoryInfo directoryToDelete in directoriesToDelete) {
+			if (directoryToDelete.Delete()) {
+				copyReport.ErrorList.Add(new DeletionError(directoryToDelete,
 					ErrorLevel.Information));
 				// Removed directories are added to the same deleted-files counter as files.
 				copyReport.IncrementDeletedFilesCount();
 			} else {
-				copyReport.ErrorList.Add(new DeletionFailError(item2,
+				copyReport.ErrorList.Add(new DeletionFailError(directoryToDelete,
 					ErrorLevel.Warning));
 			}
 		}
 
-		foreach (XDirectoryInfo item3 in directoriesToCreate) {
+		foreach (XDirectoryInfo directoryToCreate in directoriesToCreate) {
 			// One directory that cannot be created ends the whole run with a fatal error, because
 			// the copies that follow would target it.
-			if (!item3.Create()) {
-				copyReport.ErrorList.Add(new CreationFailError(item3,
+			if (!directoryToCreate.Create()) {
+				copyReport.ErrorList.Add(new CreationFailError(directoryToCreate,
 					ErrorLevel.FatalError));
 				stopwatch.Stop();
 				etat = TypeEtat.Arret;
@@ -183,13 +183,13 @@ public class Copy {
 			}
 		}
 
-		foreach (KeyValuePair<XFileInfo, XFileInfo> item4 in filesToCopy) {
+		foreach (KeyValuePair<XFileInfo, XFileInfo> filePair in filesToCopy) {
 			// Existence is read before the copy, because the copy itself would make it true. This
 			// is what separates overwritten files from created ones in the report.
-			bool exists = item4.Value.Exists;
-			if (item4.Key.CopyToNonRecursive(item4.Value)) {
+			bool exists = filePair.Value.Exists;
+			if (filePair.Key.CopyToNonRecursive(filePair.Value)) {
 				numberOfCopiedFiles++;
-				pathOfCurrentlyCopiedFile = item4.Value.FullPath;
+				pathOfCurrentlyCopiedFile = filePair.Value.FullPath;
 				if (exists) {
 					copyReport.IncrementOverwrittenFilesCount();
 				} else {
@@ -199,9 +199,9 @@ public class Copy {
 				continue;
 			}
 
-			copyReport.ErrorList.Add(new CopyFailError(item4.Key,
-				item4.Value,
-				copyErrorLevel(item4.Key, item4.Value)));
+			copyReport.ErrorList.Add(new CopyFailError(filePair.Key,
+				filePair.Value,
+				copyErrorLevel(filePair.Key, filePair.Value)));
 			if (copyReport.ErrorList[copyReport.ErrorList.Count - 1]
 			   .Fatal) {
 				stopwatch.Stop();
@@ -249,197 +249,197 @@ public class Copy {
 		// Each call, including each recursive one, replaces the field. Callers merge the result
 		// with +=.
 		copyReport = new CopyReport();
-		XDirectoryInfo directoryInfo =
+		XDirectoryInfo sourceDirectory =
 			DirectoryInfoFactory.GetDirectoryInfo(sourcePath);
-		XDirectoryInfo directoryInfo2 =
+		XDirectoryInfo destinationDirectory =
 			DirectoryInfoFactory.GetDirectoryInfo(destinationPath);
 		// If the source path is not a directory, it is treated as a single file. A source that is
 		// neither a file nor a directory yields an empty report and adds nothing to the plan.
-		if (!directoryInfo.Exists) {
-			XFileInfo fileInfo = FileInfoFactory.GetFileInfo(sourcePath);
-			if (!fileInfo.Exists) {
+		if (!sourceDirectory.Exists) {
+			XFileInfo sourceFile = FileInfoFactory.GetFileInfo(sourcePath);
+			if (!sourceFile.Exists) {
 				return copyReport;
 			}
 
-			XFileInfo xFileInfo;
+			XFileInfo destinationFile;
 			// If the destination is an existing directory, the file keeps its name inside it.
 			// Otherwise the destination path itself is taken as the target file name.
-			if (directoryInfo2.Exists) {
-				xFileInfo =
+			if (destinationDirectory.Exists) {
+				destinationFile =
 					FileInfoFactory.GetFileInfo(Path.Combine(
 						destinationPath,
-						fileInfo.Name));
-				if (xFileInfo.Exists) {
+						sourceFile.Name));
+				if (destinationFile.Exists) {
 					try {
-						if (validateFilePair(fileInfo, xFileInfo)) {
+						if (validateFilePair(sourceFile, destinationFile)) {
 							filesToCopy.Add(new
-									KeyValuePair<XFileInfo, XFileInfo>(fileInfo,
-									xFileInfo));
+									KeyValuePair<XFileInfo, XFileInfo>(sourceFile,
+									destinationFile));
 						}
 					} catch (Exception) {
 						copyReport.ErrorList.Add(new
-								CopyError(fileInfo,
-									xFileInfo,
-									copyErrorLevel(fileInfo,
-										xFileInfo)));
+								CopyError(sourceFile,
+									destinationFile,
+									copyErrorLevel(sourceFile,
+										destinationFile)));
 					}
-				} else if (validateSourceFile(fileInfo)) {
+				} else if (validateSourceFile(sourceFile)) {
 					filesToCopy.Add(new
-							KeyValuePair<XFileInfo, XFileInfo>(fileInfo,
-							xFileInfo));
+							KeyValuePair<XFileInfo, XFileInfo>(sourceFile,
+							destinationFile));
 				}
 			} else {
-				xFileInfo = FileInfoFactory.GetFileInfo(destinationPath);
+				destinationFile = FileInfoFactory.GetFileInfo(destinationPath);
 				// Only the immediate parent is queued for creation; deeper missing ancestors are
 				// not checked here.
-				if (!xFileInfo.GetParent().Exists) {
-					directoriesToCreate.Add(xFileInfo.GetParent());
+				if (!destinationFile.GetParent().Exists) {
+					directoriesToCreate.Add(destinationFile.GetParent());
 				}
 
-				if (xFileInfo.Exists) {
+				if (destinationFile.Exists) {
 					try {
 						// An exception from the pair validator, such as one raised while reading
 						// timestamps, is turned into a CopyError whose level comes from
 						// copyErrorLevel.
-						if (validateFilePair(fileInfo, xFileInfo)) {
+						if (validateFilePair(sourceFile, destinationFile)) {
 							filesToCopy.Add(new
 									KeyValuePair<XFileInfo, XFileInfo>(
-										fileInfo,
-										xFileInfo));
+										sourceFile,
+										destinationFile));
 						}
 					} catch (Exception) {
 						copyReport.ErrorList.Add(new
-								CopyError(fileInfo,
-									xFileInfo,
-									copyErrorLevel(fileInfo,
-										xFileInfo)));
+								CopyError(sourceFile,
+									destinationFile,
+									copyErrorLevel(sourceFile,
+										destinationFile)));
 						if (copyReport.ErrorList[
 							       copyReport.ErrorList.Count - 1]
 						   .Fatal) {
 							return copyReport;
 						}
 					}
-				} else if (validateSourceFile(fileInfo)) {
+				} else if (validateSourceFile(sourceFile)) {
 					filesToCopy.Add(new KeyValuePair<XFileInfo, XFileInfo>(
-						fileInfo,
-						xFileInfo));
+						sourceFile,
+						destinationFile));
 				}
 			}
 
 			return copyReport;
 		}
 
-		if (!directoryInfo2.Exists) {
-			directoriesToCreate.Add(directoryInfo2);
+		if (!destinationDirectory.Exists) {
+			directoriesToCreate.Add(destinationDirectory);
 		}
 
-		Dictionary<string, XFileInfo> dictionary =
+		Dictionary<string, XFileInfo> sourceFiles =
 			new Dictionary<string, XFileInfo>();
-		Dictionary<string, XDirectoryInfo> dictionary2 =
+		Dictionary<string, XDirectoryInfo> sourceDirectories =
 			new Dictionary<string, XDirectoryInfo>();
 		// An unreadable source directory is reported at Information level only. This branch is
 		// skipped without failing the whole run.
 		try {
-			dictionary = directoryInfo.Files;
-			dictionary2 = directoryInfo.Directories;
+			sourceFiles = sourceDirectory.Files;
+			sourceDirectories = sourceDirectory.Directories;
 		} catch (UnauthorizedAccessException) {
 			copyReport.ErrorList.Add(new XError(
-				"Accès refusé au répertoire " + directoryInfo.FullPath,
+				"Accès refusé au répertoire " + sourceDirectory.FullPath,
 				ErrorLevel.Information));
 			return copyReport;
 		}
 
-		Dictionary<string, XFileInfo> dictionary3 =
+		Dictionary<string, XFileInfo> destinationFiles =
 			new Dictionary<string, XFileInfo>();
-		Dictionary<string, XDirectoryInfo> dictionary4 =
+		Dictionary<string, XDirectoryInfo> destinationDirectories =
 			new Dictionary<string, XDirectoryInfo>();
 		try {
-			dictionary3 = directoryInfo2.Files;
-			dictionary4 = directoryInfo2.Directories;
+			destinationFiles = destinationDirectory.Files;
+			destinationDirectories = destinationDirectory.Directories;
 		} catch (UnauthorizedAccessException) {
 			copyReport.ErrorList.Add(new XError("Accès refusé au répertoire " +
-			                                    directoryInfo2.FullPath,
+			                                    destinationDirectory.FullPath,
 				ErrorLevel.Information));
 			return copyReport;
 		}
 
 		// A destination entry missing from the source is queued for deletion only when the
 		// delegate returns false. A delegate that returns true keeps that entry.
-		foreach (string key in dictionary3.Keys) {
-			if (!dictionary.ContainsKey(key) &&
-			    key.Length - deltaLongueurChemins <= longueurCheminMax &&
-			    !validateDestinationFile(dictionary3[key])) {
-				filesToDelete.Add(dictionary3[key]);
+		foreach (string fileName in destinationFiles.Keys) {
+			if (!sourceFiles.ContainsKey(fileName) &&
+			    fileName.Length - deltaLongueurChemins <= longueurCheminMax &&
+			    !validateDestinationFile(destinationFiles[fileName])) {
+				filesToDelete.Add(destinationFiles[fileName]);
 			}
 		}
 
-		foreach (string key2 in dictionary4.Keys) {
-			if (!dictionary2.ContainsKey(key2) &&
-			    key2.Length - deltaLongueurChemins <= longueurCheminMax &&
-			    !validateDestinationDirectory(dictionary4[key2])) {
-				directoriesToDelete.Add(dictionary4[key2]);
+		foreach (string directoryName in destinationDirectories.Keys) {
+			if (!sourceDirectories.ContainsKey(directoryName) &&
+			    directoryName.Length - deltaLongueurChemins <= longueurCheminMax &&
+			    !validateDestinationDirectory(destinationDirectories[directoryName])) {
+				directoriesToDelete.Add(destinationDirectories[directoryName]);
 			}
 		}
 
 		// These are source files with no counterpart at the destination. Files present on both
 		// sides are handled by the pair loop further down.
-		foreach (string key3 in dictionary.Keys) {
-			if (dictionary3.ContainsKey(key3)) {
+		foreach (string fileName in sourceFiles.Keys) {
+			if (destinationFiles.ContainsKey(fileName)) {
 				continue;
 			}
 
 			// The destination path length plus the entry name must stay within longueurCheminMax.
 			// For example, 230 + 30 = 260 is over 247, so a PathTooLongError is recorded with an
 			// excess of 13 and the file is skipped as a warning.
-			if (destinationPath.Length + key3.Length <= longueurCheminMax) {
-				if (validateSourceFile(dictionary[key3])) {
+			if (destinationPath.Length + fileName.Length <= longueurCheminMax) {
+				if (validateSourceFile(sourceFiles[fileName])) {
 					try {
 						filesToCopy.Add(new
 								KeyValuePair<XFileInfo, XFileInfo>(
-									dictionary[key3],
-									directoryInfo2
-									   .InitializeNewFile(key3)));
+									sourceFiles[fileName],
+									destinationDirectory
+									   .InitializeNewFile(fileName)));
 					} catch (PathTooLongException) {
 						// Here the excess is unknown, so 0 is passed. Any other exception while
 						// preparing the target is fatal.
 						copyReport.ErrorList.Add(new
-								PathTooLongError(dictionary[key3],
+								PathTooLongError(sourceFiles[fileName],
 									0,
 									ErrorLevel.Warning));
 					} catch (Exception) {
-						List<XItemInfo> list = new List<XItemInfo>();
-						list.Add(dictionary[key3]);
+						List<XItemInfo> itemInfos = new List<XItemInfo>();
+						itemInfos.Add(sourceFiles[fileName]);
 						copyReport.ErrorList.Add(new
-								XError(list,
+								XError(itemInfos,
 									ErrorLevel.FatalError));
 					}
 				}
 			} else {
 				copyReport.ErrorList.Add(new
-						PathTooLongError(dictionary[key3],
+						PathTooLongError(sourceFiles[fileName],
 							destinationPath.Length +
-							key3.Length - longueurCheminMax,
+							fileName.Length - longueurCheminMax,
 							ErrorLevel.Warning));
 			}
 		}
 
-		foreach (string key4 in dictionary2.Keys) {
-			if (dictionary4.ContainsKey(key4)) {
+		foreach (string directoryName in sourceDirectories.Keys) {
+			if (destinationDirectories.ContainsKey(directoryName)) {
 				continue;
 			}
 
-			if (destinationPath.Length + key4.Length <= longueurCheminMax) {
-				if (validateSourceDirectory(dictionary2[key4])) {
+			if (destinationPath.Length + directoryName.Length <= longueurCheminMax) {
+				if (validateSourceDirectory(sourceDirectories[directoryName])) {
 					try {
 						// The field is read as the left operand before the recursive call replaces
 						// it. Because C# evaluates left to right, the parent's errors survive the
 						// merge.
 						copyReport +=
 							SubInitializeCopy(
-								Path.Combine(sourcePath, key4),
+								Path.Combine(sourcePath, directoryName),
 								Path.Combine(
 									destinationPath,
-									key4));
+									directoryName));
 						// A fatal error deep in the tree ends the analysis at every level above
 						// it.
 						if (copyReport.ErrorList.Count != 0 &&
@@ -450,48 +450,48 @@ public class Copy {
 						}
 					} catch (PathTooLongException) {
 						copyReport.ErrorList.Add(new
-								PathTooLongError(dictionary2[key4],
+								PathTooLongError(sourceDirectories[directoryName],
 									0,
 									ErrorLevel.Warning));
 					} catch (Exception) {
-						List<XItemInfo> list2 = new List<XItemInfo>();
-						list2.Add(dictionary2[key4]);
+						List<XItemInfo> itemInfos = new List<XItemInfo>();
+						itemInfos.Add(sourceDirectories[directoryName]);
 						copyReport.ErrorList.Add(new
-								XError(list2,
+								XError(itemInfos,
 									ErrorLevel.FatalError));
 					}
 				}
 			} else {
 				copyReport.ErrorList.Add(new
-						PathTooLongError(dictionary2[key4],
+						PathTooLongError(sourceDirectories[directoryName],
 							destinationPath.Length +
-							key4.Length - longueurCheminMax,
+							directoryName.Length - longueurCheminMax,
 							ErrorLevel.Warning));
 			}
 		}
 
 		// For files present on both sides, validateFilePair decides whether the source overwrites
 		// the destination.
-		foreach (string key5 in dictionary.Keys) {
-			if (!dictionary3.ContainsKey(key5)) {
+		foreach (string fileName in sourceFiles.Keys) {
+			if (!destinationFiles.ContainsKey(fileName)) {
 				continue;
 			}
 
 			try {
-				if (validateFilePair(dictionary[key5],
-					    dictionary3[key5])) {
+				if (validateFilePair(sourceFiles[fileName],
+					    destinationFiles[fileName])) {
 					filesToCopy.Add(new
 							KeyValuePair<XFileInfo, XFileInfo>(
-								dictionary[key5],
-								dictionary3[key5]));
+								sourceFiles[fileName],
+								destinationFiles[fileName]));
 				}
 			} catch (Exception) {
 				copyReport.ErrorList.Add(new
-						CopyError(dictionary[key5],
-							dictionary3[key5],
+						CopyError(sourceFiles[fileName],
+							destinationFiles[fileName],
 							copyErrorLevel(
-								dictionary[key5],
-								dictionary3[key5])));
+								sourceFiles[fileName],
+								destinationFiles[fileName])));
 				if (copyReport.ErrorList[
 					       copyReport.ErrorList.Count - 1].Fatal) {
 					return copyReport;
@@ -501,12 +501,12 @@ public class Copy {
 
 		// Subdirectories present on both sides are recursed into only if validateDirectoryPair
 		// accepts the pair.
-		foreach (string key6 in dictionary2.Keys) {
-			if (dictionary4.ContainsKey(key6) &&
-			    validateDirectoryPair(dictionary2[key6], dictionary4[key6])) {
+		foreach (string directoryName in sourceDirectories.Keys) {
+			if (destinationDirectories.ContainsKey(directoryName) &&
+			    validateDirectoryPair(sourceDirectories[directoryName], destinationDirectories[directoryName])) {
 				copyReport +=
-					SubInitializeCopy(Path.Combine(sourcePath, key6),
-						Path.Combine(destinationPath, key6));
+					SubInitializeCopy(Path.Combine(sourcePath, directoryName),
+						Path.Combine(destinationPath, directoryName));
 				if (copyReport.ErrorList.Count != 0 &&
 				    copyReport.ErrorList[
 					       copyReport.ErrorList.Count - 1].Fatal) {
@@ -992,17 +992,17 @@ public class FichierExtraitNG {
 	public static FichierExtraitNG ParseLine(string line) {
 		// A line is accepted only with exactly five fields; any other count returns null. A '|'
 		// inside a stored value shifts the field count and makes the line unreadable.
-		string[] array = line.Split('|');
-		if (array.Length != 5) {
+		string[] fields = line.Split('|');
+		if (fields.Length != 5) {
 			return null;
 		}
 
 		return new FichierExtraitNG {
-			NomCentral = array[0],
-			NomLocal = array[1],
-			SerialNumber = array[2],
-			MachineName = array[3],
-			DateExtraction = array[4]
+			NomCentral = fields[0],
+			NomLocal = fields[1],
+			SerialNumber = fields[2],
+			MachineName = fields[3],
+			DateExtraction = fields[4]
 		};
 	}
 
