@@ -470,7 +470,7 @@ namespace CalneLia.Service.MongoDB
                 }
             }
 
-            ObjetLangageGOO obj2 = ObjetLangageGOO.objetLangageGOOClass._NewWith_(null) as ObjetLangageGOO;
+            ObjetLangageGOO objGoo = ObjetLangageGOO.objetLangageGOOClass._NewWith_(null) as ObjetLangageGOO;
 
             JSONReader reader = new JSONReader();
             reader._Stream = new CoalaReadStream(obj.ToJson());
@@ -482,7 +482,7 @@ namespace CalneLia.Service.MongoDB
             MutexHelper.Lock("BsonDocumentAt");
             try
             {
-                obj2.UpdateFromJSONObject_(jsonobj);
+                objGoo.UpdateFromJSONObject_(jsonobj);
             }
             catch (Exception exception)
             {
@@ -492,7 +492,7 @@ namespace CalneLia.Service.MongoDB
             }
             MutexHelper.Unlock("BsonDocumentAt");
 
-            ObjetLangageGOO obj3 = ObjetLangageGOO.objetLangageGOOClass._NewWith_(null) as ObjetLangageGOO;
+            ObjetLangageGOO objGooValues = ObjetLangageGOO.objetLangageGOOClass._NewWith_(null) as ObjetLangageGOO;
 
             reader._Stream = new CoalaReadStream(newValues.ToJson());
             jsonobj = reader.Parse() as JSONObject;
@@ -500,7 +500,7 @@ namespace CalneLia.Service.MongoDB
             MutexHelper.Lock("BsonDocumentAt");
             try
             {
-                obj3.UpdateFromJSONObject_(jsonobj);
+                objGooValues.UpdateFromJSONObject_(jsonobj);
             }
             catch (Exception exception)
             {
@@ -508,17 +508,17 @@ namespace CalneLia.Service.MongoDB
             }
             MutexHelper.Unlock("BsonDocumentAt");
 
-            GroupeDeClasses groupeDeClasses = obj2._Classe();
+            GroupeDeClasses groupeDeClasses = objGoo._Classe();
             // "type" is read from the incoming values only, so the Associe rule applies only when
             // the payload carries the type.
-            bool isPersonneAssociee = obj3.Valeurs.ContainsKey("type") && obj3.Valeurs["type"] as string == "Associe";
+            bool isPersonneAssociee = objGooValues.Valeurs.ContainsKey("type") && objGooValues.Valeurs["type"] as string == "Associe";
             List<string> attributs;
             if (fields != null)
                 attributs = fields.ToList();
             else
             {
                 attributs = new List<string>();
-                foreach (DictionaryEntry kvp in obj3.Valeurs)
+                foreach (DictionaryEntry kvp in objGooValues.Valeurs)
                 {
                     attributs.Add(kvp.Key as string);
                 }
@@ -529,11 +529,11 @@ namespace CalneLia.Service.MongoDB
                 // keys are bookkeeping, not attributes, and are never merged.
                 if (!key.StartsWith("_") && key != "nomClasse" && key != "classe")
                 {
-                    Tiroir tiroir1 = null;
+                    Tiroir tiroir = null;
                     MutexHelper.Lock("BsonDocumentAt");
                     try
                     {
-                        tiroir1 = groupeDeClasses.TrouverVariableDeNom_(key);
+                        tiroir = groupeDeClasses.TrouverVariableDeNom_(key);
                     }
                     catch (Exception exception)
                     {
@@ -543,14 +543,14 @@ namespace CalneLia.Service.MongoDB
 
                     // A lookup that finds nothing, or a plain Tiroir, is skipped so that only
                     // typed attributes are copied.
-                    if (tiroir1 != null && tiroir1.GetType() != typeof(Tiroir))
+                    if (tiroir != null && tiroir.GetType() != typeof(Tiroir))
                     {
                         // Historised attributes are read and written at the given date; other
                         // attributes are read with -1 and written with int.MinValue.
-                        int dateValueFor = tiroir1.GetEstHistorique() == 1 ? date : -1;
-                        int type = tiroir1.GetEstHistorique() == 1 ? date : int.MinValue;
+                        int dateValueFor = tiroir.GetEstHistorique() == 1 ? date : -1;
+                        int type = tiroir.GetEstHistorique() == 1 ? date : int.MinValue;
 
-                        int tiroirType = tiroir1.Type;
+                        int tiroirType = tiroir.Type;
                         // When a field list is given, only those keys are copied into the stored
                         // record; with no list, every key of the incoming document is copied.
                         if (fields == null || fields.Contains(key))
@@ -559,22 +559,22 @@ namespace CalneLia.Service.MongoDB
                             if (tiroirType == -30005 || tiroirType == -30008 ||
                                 tiroirType == -30022 || tiroirType == -30032 ||
                                 tiroirType == -30033)
-                                value = obj3.GetValueLongFor_date_(key, dateValueFor);
+                                value = objGooValues.GetValueLongFor_date_(key, dateValueFor);
                             else if (tiroirType == -30021 || tiroirType == -30006 ||
                                      tiroirType == -30023 || tiroirType == -30024 ||
                                      tiroirType == -30025)
-                                value = obj3.GetValueDoubleFor_date_(key, dateValueFor);
+                                value = objGooValues.GetValueDoubleFor_date_(key, dateValueFor);
                             else
-                                value = obj3.GetValueIdFor_date_(key, dateValueFor);
+                                value = objGooValues.GetValueIdFor_date_(key, dateValueFor);
                             // For an "Associe" record the "personne" link is written with date 1
                             // instead of the merge date.
                             if (isPersonneAssociee && key == "personne")
                             {
-                                obj2.SetValueFor_withId_type_date_noFuture_touch_(key, value, tiroirType, 1, propagation, false);
+                                objGoo.SetValueFor_withId_type_date_noFuture_touch_(key, value, tiroirType, 1, propagation, false);
                             }
                             else
                             {
-                                obj2.SetValueFor_withId_type_date_noFuture_touch_(key, value, tiroirType, type, propagation, false);
+                                objGoo.SetValueFor_withId_type_date_noFuture_touch_(key, value, tiroirType, type, propagation, false);
                             }
                         }
                     }
@@ -582,7 +582,7 @@ namespace CalneLia.Service.MongoDB
             }
             // The merged object is turned back into BSON through its JSON form; this assumes its
             // "_id" comes out as a string.
-            BsonDocument docMerge = BsonDocument.Parse(obj2.ToJson().ToString());
+            BsonDocument docMerge = BsonDocument.Parse(objGoo.ToJson().ToString());
 
             // Restores the ObjectId type so the later InsertOne and lookups by ObjectId match the
             // record.
