@@ -563,21 +563,21 @@ namespace CalneLia.Service.MongoDB
                     {
                         return 1;
                     }
-                    var obj1 = json1.Pairs[sort.FieldName] as JSONAbstract;
-                    var obj2 = json2.Pairs[sort.FieldName] as JSONAbstract;
+                    var sortValue1 = json1.Pairs[sort.FieldName] as JSONAbstract;
+                    var sortValue2 = json2.Pairs[sort.FieldName] as JSONAbstract;
                     int comparaison = 0;
-                    if (obj1 is JSONString && obj2 is JSONString)
+                    if (sortValue1 is JSONString && sortValue2 is JSONString)
                     {
                         // Strings are compared without regard to case.
-                        comparaison = String.Compare(obj1._String, obj2._String, true);
+                        comparaison = String.Compare(sortValue1._String, sortValue2._String, true);
                     }
-                    else if (obj1 is JSONNumber && obj2 is JSONNumber)
+                    else if (sortValue1 is JSONNumber && sortValue2 is JSONNumber)
                     {
-                        comparaison = obj1._Number.CompareTo(obj2._Number);
+                        comparaison = sortValue1._Number.CompareTo(sortValue2._Number);
                     }
-                    else if (obj1 is JSONBoolean && obj2 is JSONBoolean)
+                    else if (sortValue1 is JSONBoolean && sortValue2 is JSONBoolean)
                     {
-                        comparaison = obj1.BoolValue.CompareTo(obj2.BoolValue);
+                        comparaison = sortValue1.BoolValue.CompareTo(sortValue2.BoolValue);
                     }
                     if (sort.Order == SDataSortOrder.Descending)
                     {
