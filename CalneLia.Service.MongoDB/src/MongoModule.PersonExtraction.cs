@@ -199,10 +199,10 @@ namespace CalneLia.Service.MongoDB
                     IEnumerable<ObjectId> idPersonnes = personnesRefs.Where(s => s.StartsWith(start)).Select(s => new ObjectId(s.Substring(start.Length)));
 
                     // Créez un filtre pour trouver les personnes avec les ObjectIds correspondants
-                    var filter2 = Builders<BsonDocument>.Filter.In("_id", idPersonnes.ToArray());
+                    var idPersonnesFilter = Builders<BsonDocument>.Filter.In("_id", idPersonnes.ToArray());
 
                     // Effectuez une requête pour récupérer les documents correspondants
-                    var resultsPersonne = collPersonne.Find(filter2);
+                    var resultsPersonne = collPersonne.Find(idPersonnesFilter);
 
                     // Parcourez les résultats
                     foreach (var document in resultsPersonne.ToEnumerable())
@@ -224,8 +224,8 @@ namespace CalneLia.Service.MongoDB
                     // Social contacts are added in full whatever the establishment, without regard
                     // to step 2.
                     var collPersonne = database.GetCollection<BsonDocument>("Personne");
-                    var filter2 = Builders<BsonDocument>.Filter.Eq("estUnContactSocial", true);
-                    foreach (var document in collPersonne.Find(filter2).ToEnumerable())
+                    var socialFilter = Builders<BsonDocument>.Filter.Eq("estUnContactSocial", true);
+                    foreach (var document in collPersonne.Find(socialFilter).ToEnumerable())
                     {
                         document["_id"] = new BsonString((document["_id"] as BsonObjectId).Value.ToString());
                         documents.Add(document);
@@ -310,8 +310,8 @@ namespace CalneLia.Service.MongoDB
                     if (poids > 0)
                     {
                         n++;
-                        BsonString s2 = contact2[element.Name] as BsonString;
-                        string s = s2 == null ? "" : s2.AsString;
+                        BsonString bsonString = contact2[element.Name] as BsonString;
+                        string s = bsonString == null ? "" : bsonString.AsString;
                         if (!string.IsNullOrEmpty(s))
                         {
                             // Case is ignored by comparing uppercased values.
