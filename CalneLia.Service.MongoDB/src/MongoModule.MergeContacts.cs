@@ -195,17 +195,17 @@ namespace CalneLia.Service.MongoDB
                       
         private string GetCompanies(string aGroupName)
         {
-            FilterDefinition<BsonDocument> filter1, filter2, filter;
+            FilterDefinition<BsonDocument> typeFilter, nameFilter, filter;
             List<BsonDocument> companies;
             string ret = null;
 
             if (!string.IsNullOrEmpty(aGroupName))
             {
-                filter1 = Builders<BsonDocument>.Filter.Eq("type", operatingCompanyType);
+                typeFilter = Builders<BsonDocument>.Filter.Eq("type", operatingCompanyType);
                 // The name is wrapped in % so it matches anywhere in externalId,
                 // case-insensitively.
-                filter2 = Builders<BsonDocument>.Filter.Regex("externalId", new BsonRegularExpression(MongoQueryBuilder<BsonDocument>.ConvertLikeToRegEx("%" + aGroupName + "%"), "i"));
-                filter = filter1 & filter2;
+                nameFilter = Builders<BsonDocument>.Filter.Regex("externalId", new BsonRegularExpression(MongoQueryBuilder<BsonDocument>.ConvertLikeToRegEx("%" + aGroupName + "%"), "i"));
+                filter = typeFilter & nameFilter;
 
                 companies = GetMongoListCore(
                                    "Role", filter, null, GetEndOfMonth(), 0, null,
