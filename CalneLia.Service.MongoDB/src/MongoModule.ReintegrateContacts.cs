@@ -340,28 +340,28 @@ namespace CalneLia.Service.MongoDB
                                 // one, in which case it is simply replaced.
                                 if (estCeQuOnClonelaPersonne)
                                 {
-                                    string oldPeronneStr2 = idMongo.ToString();
+                                    string oldPeronneStr = idMongo.ToString();
                                     // A person with no recorded use can be replaced in place, so
                                     // the clone is downgraded to a plain reimport handled by the
                                     // next block.
-                                    if (NbUtilisations(oldPeronneStr2) < 1)
+                                    if (NbUtilisations(oldPeronneStr) < 1)
                                     {
                                         estCeQuOnAjouteLeContact = true;
                                     }
                                     else
                                     {
-                                        string peronneDifference2 = "/mongo/Personne/" + oldPeronneStr2;
+                                        string peronneDifference = "/mongo/Personne/" + oldPeronneStr;
                                         // Removing _id lets the insert generate a fresh ObjectId,
                                         // which is read back just after to build the new link.
                                         personne.Remove("_id");
                                         UpdateTimeStamp(personne);
-                                        ErrorHelper.SignalerErreurGrave("4 Attention, le contact " + ((personne.Contains("fullName") ? personne["fullName"] : (oldPeronneStr2 ?? "")) as BsonValue)?.ToString() + " a été cloné. En effet, il a été modifié sur le site sur lequel on se trouve et sur celui d'où provient la copie.\n\rVous pouvez cependant fusionner ce dernier si vous le souhaitez.");
+                                        ErrorHelper.SignalerErreurGrave("4 Attention, le contact " + ((personne.Contains("fullName") ? personne["fullName"] : (oldPeronneStr ?? "")) as BsonValue)?.ToString() + " a été cloné. En effet, il a été modifié sur le site sur lequel on se trouve et sur celui d'où provient la copie.\n\rVous pouvez cependant fusionner ce dernier si vous le souhaitez.");
                                         client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").InsertOne(personne);
                                         ObjectId nouveauId = personne["_id"].AsObjectId;
                                         string newPeronneStr = nouveauId.ToString();
-                                        string peronneDifference3 = "/mongo/Personne/" + newPeronneStr;
+                                        string newPeronneDifference = "/mongo/Personne/" + newPeronneStr;
                                         BsonDocument doc = new BsonDocument();
-                                        doc["oldIdPersonne"] = oldPeronneStr2;
+                                        doc["oldIdPersonne"] = oldPeronneStr;
                                         doc["newIdPersonne"] = newPeronneStr;
                                         doc["guidDossier"] = guidDossier;
                                         doc["nomClasse"] = "LogClonage";
@@ -369,17 +369,17 @@ namespace CalneLia.Service.MongoDB
                                         erreurs.Add(doc);
                                         // Roles that pointed to the old person path are redirected
                                         // to the clone when they are reinserted below.
-                                        correspondances[peronneDifference2] = peronneDifference3;
+                                        correspondances[peronneDifference] = newPeronneDifference;
                                         hasChanged = true;
                                     }
                                 }
                                 if (estCeQuOnAjouteLeContact)
                                 {
-                                    string idMongoStr2 = idMongo.ToString();
+                                    string oldPeronneStr = idMongo.ToString();
                                     // Replacing in place is only done when nothing uses the
                                     // person; otherwise a clone is inserted so that other files
                                     // keep the local version.
-                                    if (NbUtilisations(idMongoStr2) < 1)
+                                    if (NbUtilisations(oldPeronneStr) < 1)
                                     {
                                         // The whole document is replaced under the same _id rather
                                         // than merging fields.
@@ -400,22 +400,22 @@ namespace CalneLia.Service.MongoDB
                                     }
                                     else
                                     {
-                                        string peronneDifference4 = "/mongo/Personne/" + idMongoStr2;
+                                        string peronneDifference = "/mongo/Personne/" + oldPeronneStr;
                                         personne.Remove("_id");
                                         UpdateTimeStamp(personne);
-                                        ErrorHelper.SignalerErreurGrave("5 Attention, le contact " + ((personne.Contains("fullName") ? personne["fullName"] : (idMongoStr2 ?? "")) as BsonValue)?.ToString() + " a été cloné. En effet, il a été modifié sur le site d'où provient la copie et ce contact est mutualisé sur le site où il est copié.\n\rVous pouvez cependant fusionner ce dernier si vous le souhaitez.");
+                                        ErrorHelper.SignalerErreurGrave("5 Attention, le contact " + ((personne.Contains("fullName") ? personne["fullName"] : (oldPeronneStr ?? "")) as BsonValue)?.ToString() + " a été cloné. En effet, il a été modifié sur le site d'où provient la copie et ce contact est mutualisé sur le site où il est copié.\n\rVous pouvez cependant fusionner ce dernier si vous le souhaitez.");
                                         client.GetDatabase("coala").GetCollection<BsonDocument>("Personne").InsertOne(personne);
-                                        ObjectId nouveauId2 = personne["_id"].AsObjectId;
-                                        string newPeronneStr2 = nouveauId2.ToString();
-                                        string peronneDifference5 = "/mongo/Personne/" + newPeronneStr2;
-                                        BsonDocument doc2 = new BsonDocument();
-                                        doc2["oldIdPersonne"] = idMongoStr2;
-                                        doc2["newIdPersonne"] = newPeronneStr2;
-                                        doc2["guidDossier"] = guidDossier;
-                                        doc2["nomClasse"] = "LogClonage";
-                                        doc2["classe"] = "LogClonage";
-                                        erreurs.Add(doc2);
-                                        correspondances[peronneDifference4] = peronneDifference5;
+                                        ObjectId nouveauId = personne["_id"].AsObjectId;
+                                        string newPeronneStr = nouveauId.ToString();
+                                        string newPeronneDifference = "/mongo/Personne/" + newPeronneStr;
+                                        BsonDocument doc = new BsonDocument();
+                                        doc["oldIdPersonne"] = oldPeronneStr;
+                                        doc["newIdPersonne"] = newPeronneStr;
+                                        doc["guidDossier"] = guidDossier;
+                                        doc["nomClasse"] = "LogClonage";
+                                        doc["classe"] = "LogClonage";
+                                        erreurs.Add(doc);
+                                        correspondances[peronneDifference] = newPeronneDifference;
                                         hasChanged = true;
                                     }
                                 }
@@ -428,12 +428,12 @@ namespace CalneLia.Service.MongoDB
                                 if (estGlobal && docMultiple != null)
                                 {
                                     string oldIdPers = idMongo.ToString();
-                                    string peronneDifference6 = "/mongo/Personne/" + oldIdPers;
+                                    string peronneDifference = "/mongo/Personne/" + oldIdPers;
                                     ErrorHelper.SignalerErreurGrave("6 Attention, le contact " + ((personne.Contains("fullName") ? personne["fullName"] : "") as BsonValue)?.ToString() + " est global et ne peut donc pas être ajouté.");
                                     ObjectId mongoIdMultiple = docMultiple["_id"].AsObjectId;
                                     string mongoIdMultipleStr = mongoIdMultiple.ToString();
                                     string correspondanceMultiple = "/mongo/Personne/" + mongoIdMultipleStr;
-                                    correspondances[peronneDifference6] = correspondanceMultiple;
+                                    correspondances[peronneDifference] = correspondanceMultiple;
                                 }
                                 else
                                 {
@@ -454,8 +454,8 @@ namespace CalneLia.Service.MongoDB
                         {
                             // Ids in the file are strings; they are turned back into ObjectIds so
                             // the reinserted roles keep their original ids.
-                            BsonObjectId idMongo2 = new BsonObjectId(r["_id"].AsString);
-                            r["_id"] = idMongo2;
+                            BsonObjectId idMongo = new BsonObjectId(r["_id"].AsString);
+                            r["_id"] = idMongo;
                             BsonDocument search = r;
                             if (correspondances.Count > 0)
                             {
@@ -494,9 +494,9 @@ namespace CalneLia.Service.MongoDB
                                 MutexHelper.Lock("ReintegrerContacts");
                                 leDossier.ExecuterRubriqueDeNom_au_("extraireContacts", CoalaDateTime.Aujourdhui());
                             }
-                            catch (Exception ex2)
+                            catch (Exception ex)
                             {
-                                this.Write(LogPrio.Error, ex2.Message + Environment.NewLine + ex2.StackTrace);
+                                this.Write(LogPrio.Error, ex.Message + Environment.NewLine + ex.StackTrace);
                             }
                             finally
                             {
