@@ -68,15 +68,15 @@ namespace CalneLia.Service.MongoDB
         {
             try
             {
-                String cs2 = "CoalaHttp";
+                String eventSource = "CoalaHttp";
                 // The "." argument checks the source on the local machine. Creating an event
                 // source usually needs administrative rights, and without them the exception is
                 // absorbed by the catch below.
-                if (!System.Diagnostics.EventLog.SourceExists(cs2, "."))  //Vérifie qu'il n'existe pas déjà
+                if (!System.Diagnostics.EventLog.SourceExists(eventSource, "."))  //Vérifie qu'il n'existe pas déjà
                 {
-                    System.Diagnostics.EventLog.CreateEventSource(cs2, "Application");
+                    System.Diagnostics.EventLog.CreateEventSource(eventSource, "Application");
                 }
-                System.Diagnostics.EventLog.WriteEntry(cs2, anEvent, eventLogEntryType);
+                System.Diagnostics.EventLog.WriteEntry(eventSource, anEvent, eventLogEntryType);
             }
             catch { }
         }

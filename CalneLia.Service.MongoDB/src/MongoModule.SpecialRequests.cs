@@ -410,12 +410,12 @@ namespace CalneLia.Service.MongoDB
             string idEtablissement = null;
             // The value is first tried as a guid against the Personne collection. Only the first
             // match is used.
-            var filter1 = Builders<BsonDocument>.Filter.Eq("guidDossierOuEtablissement", codeOuGuidDossier);
+            var guidFilter = Builders<BsonDocument>.Filter.Eq("guidDossierOuEtablissement", codeOuGuidDossier);
             using (var m = new CoalaUpgradeableReadLock(MongoDbConnector.RegularLock))
             {
                 foreach (BsonDocument document in Server.MongoDbServer.Connector.GetRegularClient(m).GetDatabase("coala")
                     .GetCollection<BsonDocument>("Personne")
-                    .Find<BsonDocument>(filter1).ToEnumerable())
+                    .Find<BsonDocument>(guidFilter).ToEnumerable())
                 {
                     idEtablissement = ((document["guidDossierOuEtablissement"] as BsonString).ToString());
                     break;
@@ -461,20 +461,20 @@ namespace CalneLia.Service.MongoDB
                 if (idEtablissement == null)
                     return null;
             }
-            var filter2 = Builders<BsonDocument>.Filter.Eq("idEtablissement", idEtablissement);
+            var rolesFilter = Builders<BsonDocument>.Filter.Eq("idEtablissement", idEtablissement);
             if (filter != null)
             {
                 bool error;
                 // The extra filter is ANDed with the establishment match. The builder's error flag
                 // is not checked here.
-                filter2 &= MongoQueryBuilder<BsonDocument>.BuildMongoRequest(filter, out error);
+                rolesFilter &= MongoQueryBuilder<BsonDocument>.BuildMongoRequest(filter, out error);
             }
             var list = new List<BsonDocument>();
             using (var m = new CoalaUpgradeableReadLock(MongoDbConnector.RegularLock))
             {
                 foreach (BsonDocument document in Server.MongoDbServer.Connector.GetRegularClient(m).GetDatabase("coala")
                     .GetCollection<BsonDocument>("Role")
-                    .Find<BsonDocument>(filter2).ToEnumerable())
+                    .Find<BsonDocument>(rolesFilter).ToEnumerable())
                 {
                     // ObjectId is replaced by its string form so the JSON output carries a plain
                     // id.
