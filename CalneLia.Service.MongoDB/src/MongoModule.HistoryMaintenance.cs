@@ -93,9 +93,9 @@ namespace CalneLia.Service.MongoDB
                     bsonresource.Add(elem);
                 }
                 bsonDocumentp["$resources"] = bsonresource;
-                return bsonDocumentp.ToJson((JsonWriterSettings)null, (IBsonSerializer<BsonDocument>)null, (Action<BsonSerializationContext.Builder>)null, default(BsonSerializationArgs));
+                return bsonDocumentp.ToJson();
             }
-            return list.ToJson((JsonWriterSettings)null, (IBsonSerializer<List<BsonDocument>>)null, (Action<BsonSerializationContext.Builder>)null, default(BsonSerializationArgs));
+            return list.ToJson();
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace CalneLia.Service.MongoDB
                 var collection = client.GetDatabase("coala").GetCollection<BsonDocument>(collectionName);
                 if (!this.CheckCollection(client.GetDatabase("coala"), collectionName).Result)
                     return;
-                collection.DeleteMany(new BsonDocument(), default(System.Threading.CancellationToken));
+                collection.DeleteMany(new BsonDocument());
             }
         }
 
@@ -282,7 +282,7 @@ namespace CalneLia.Service.MongoDB
                     using (CoalaUpgradeableReadLock coalaReadLock = new CoalaUpgradeableReadLock(MongoDbConnector.RegularLock))
                     {
                         IMongoClient mongoDBClient = Server.MongoDbServer.Connector.GetRegularClient(coalaReadLock);
-                        foreach (BsonDocument bsonDocument in mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").Find<BsonDocument>((FilterDefinition<BsonDocument>)new BsonDocument(), (FindOptions)null).ToEnumerable<BsonDocument>())
+                        foreach (BsonDocument bsonDocument in mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").Find(new BsonDocument()).ToEnumerable())
                         {
                             bool change = false;
                             var currentdoc = bsonDocument;
@@ -313,7 +313,7 @@ namespace CalneLia.Service.MongoDB
                         {
                             try {
                                 UpdateTimeStamp(doc);
-                                FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq<ObjectId>((FieldDefinition<BsonDocument, ObjectId>)"_id", doc["_id"].AsObjectId);
+                                FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq("_id", doc["_id"].AsObjectId);
                                 // The whole document, including its rewritten _old chain, is
                                 // replaced in a single operation; if it fails, the previous
                                 // version stays in place and only the log records it.
@@ -354,8 +354,8 @@ namespace CalneLia.Service.MongoDB
                                 // ObjectId.Parse throws on an id that is not valid hex. That error
                                 // is logged and the entry skipped, so one bad path does not stop
                                 // the rest.
-                                FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq<ObjectId>((FieldDefinition<BsonDocument, ObjectId>)"_id", ObjectId.Parse(id));
-                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>(collection).DeleteOne(idFilter, default(System.Threading.CancellationToken));
+                                FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq("_id", ObjectId.Parse(id));
+                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>(collection).DeleteOne(idFilter);
                                 nbDelete++;
                             }
                             catch (Exception ex)
@@ -471,7 +471,7 @@ namespace CalneLia.Service.MongoDB
             if (ModeExtraction) return false;
             this.CheckMongoConnection();
             var jsonReader = new JSONReader();
-            jsonReader._Stream = (CoalaStream)new CoalaReadStream(json);
+            jsonReader._Stream = new CoalaReadStream(json);
             JSONArray jsonObjects = null;
             try
             {
@@ -507,9 +507,9 @@ namespace CalneLia.Service.MongoDB
                         {
                             // sharedId is read without a Contains check, so a global social
                             // contact without sharedId throws here.
-                            FilterDefinition<BsonDocument> sharedIdFilter = Builders<BsonDocument>.Filter.Eq<BsonValue>((FieldDefinition<BsonDocument, BsonValue>)"sharedId", bsonDocument["sharedId"]);
+                            FilterDefinition<BsonDocument> sharedIdFilter = Builders<BsonDocument>.Filter.Eq("sharedId", bsonDocument["sharedId"]);
 
-                            var existingPersonne = mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Find<BsonDocument>(sharedIdFilter, (FindOptions)null).FirstOrDefault<BsonDocument>(new CancellationToken());
+                            var existingPersonne = mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Find(sharedIdFilter).FirstOrDefault<BsonDocument>();
                             if (existingPersonne != null)
                             {
                                 // on a retrouve la personne par son sharedId
@@ -559,16 +559,16 @@ namespace CalneLia.Service.MongoDB
                                     currentdoc = currentdoc.Contains("_old") ? currentdoc["_old"] as BsonDocument : null; ;
                                 }
                             }
-                            FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq<ObjectId>((FieldDefinition<BsonDocument, ObjectId>)"_id", bsonDocument["_id"].AsObjectId);
+                            FilterDefinition<BsonDocument> idFilter = Builders<BsonDocument>.Filter.Eq("_id", bsonDocument["_id"].AsObjectId);
 
-                            var element = mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>(collectionName).Find<BsonDocument>(idFilter, (FindOptions)null).FirstOrDefault<BsonDocument>(new CancellationToken());
+                            var element = mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>(collectionName).Find(idFilter).FirstOrDefault<BsonDocument>();
                             // Insert-only: a document whose _id already exists is left unchanged,
                             // so running the import twice does not duplicate or overwrite
                             // anything.
                             if (element == null)
                             {
                                 UpdateTimeStamp(bsonDocument);
-                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>(collectionName).InsertOne(bsonDocument, (InsertOneOptions)null, new CancellationToken());
+                                mongoDBClient.GetDatabase("coala").GetCollection<BsonDocument>(collectionName).InsertOne(bsonDocument);
                             }
 
                         }   
