@@ -160,17 +160,17 @@ namespace CalneLia.Service.MongoDB
                     FilterDefinition<BsonDocument> filterType = Builders<BsonDocument>.Filter.Eq("type", type);
                     // Roles whose type is not in the list from TypesDeRoles are not counted, so
                     // "Total" can be less than the number of non-global roles.
-                    long countN = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").Count(nonGlobalFilter & filterType, null, default(System.Threading.CancellationToken));
+                    long countN = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").Count(nonGlobalFilter & filterType);
                     total += countN;
                     sb.AppendLine(type + " : " + countN.ToString());
 
 
                 }
-                totalContactSocialGlobal = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(globalFilter & socialFilter, null, default(System.Threading.CancellationToken));
-                totalContactSocialLocal = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(localFilter & socialFilter, null, default(System.Threading.CancellationToken));
-                totalContactSocialLocalSansCodeCaisse = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(nullFilter & socialFilter, null, default(System.Threading.CancellationToken));
-                totalContactSocial = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(socialFilter, null, default(System.Threading.CancellationToken));
-                totalRolesGlobaux = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").Count(globalFilter, null, default(System.Threading.CancellationToken));
+                totalContactSocialGlobal = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(globalFilter & socialFilter);
+                totalContactSocialLocal = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(localFilter & socialFilter);
+                totalContactSocialLocalSansCodeCaisse = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(nullFilter & socialFilter);
+                totalContactSocial = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Personne").Count(socialFilter);
+                totalRolesGlobaux = coalaClient.GetDatabase("coala").GetCollection<BsonDocument>("Role").Count(globalFilter);
             }
 
 
