@@ -55,21 +55,21 @@ namespace BillingDAO.ElementsFacturation
 		/// </summary>
 		public string szRenvLibForLblExplicatifDateOnEtats(ref StruDatesForEtat strDatesForEtatArg)
 		{
-			string text = "";
+			string szLibelle = "";
 			switch (strDatesForEtatArg.enumDatesForEtatListeFrm)
 			{
 			case EnumDatesForEtatListe.DatesImposees:
-				text = "La période de calcul doit faire ";
-				text = ((!strDatesForEtatArg.bPeriodeTrimestre) ? (text + "douze") : (text + "trois"));
-				text += " mois.";
+				szLibelle = "La période de calcul doit faire ";
+				szLibelle = ((!strDatesForEtatArg.bPeriodeTrimestre) ? (szLibelle + "douze") : (szLibelle + "trois"));
+				szLibelle += " mois.";
 				break;
 			case EnumDatesForEtatListe.DatesLibres:
-				text = "La période de calcul peut avoir une durée variable.";
+				szLibelle = "La période de calcul peut avoir une durée variable.";
 				break;
 			}
 			// The presentation suffix is added only when a period sentence was produced. Any other
 			// date mode gives "", with or without a grouping value.
-			if (text != "" && strDatesForEtatArg.viGrpMoisTrimestreAn.HasValue)
+			if (szLibelle != "" && strDatesForEtatArg.viGrpMoisTrimestreAn.HasValue)
 			{
 				int valueOrDefault = strDatesForEtatArg.viGrpMoisTrimestreAn.GetValueOrDefault();
 				// Only 1, 2 and 3 add a suffix. 0, the value the free-date reports store, adds
@@ -77,17 +77,17 @@ namespace BillingDAO.ElementsFacturation
 				switch (valueOrDefault)
 				{
 				case 1:
-					text += " Présentation mensuelle.";
+					szLibelle += " Présentation mensuelle.";
 					break;
 				case 2:
-					text += " Présentation trimestrielle.";
+					szLibelle += " Présentation trimestrielle.";
 					break;
 				case 3:
-					text += " Présentation annuelle.";
+					szLibelle += " Présentation annuelle.";
 					break;
 				}
 			}
-			return text;
+			return szLibelle;
 		}
 
 		/// <summary>
@@ -2699,12 +2699,12 @@ namespace BillingDAO.ElementsFacturation
 
 		public bool bDroitLancerOuvrirNewEtatsAccess(ref StruEtatsAccess strEtatsAccessArg)
 		{
-			// result decides whether the rights flag is checked at all, and result2 is the value
+			// bVerifierDroit decides whether the rights flag is checked at all, and bDroitOk is the value
 			// returned. The method returns false only when the check applies and the flag is not
 			// set.
-			bool result = true;
-			bool result2 = true;
-			// Comparison is done in upper case. Types that are not listed keep result true, so
+			bool bVerifierDroit = true;
+			bool bDroitOk = true;
+			// Comparison is done in upper case. Types that are not listed keep bVerifierDroit true, so
 			// they go through the rights check like ALL.
 			switch (Strings.UCase(strEtatsAccessArg.szTypeLancementEtatsAccessFrm))
 			{
@@ -2716,19 +2716,19 @@ namespace BillingDAO.ElementsFacturation
 			// The mission letter lists skip the rights check, so this launch type is always
 			// allowed.
 			case "LISTES_LETTRE_MISSION":
-				result = false;
+				bVerifierDroit = false;
 				break;
 			}
 			// The flag goes through bNullBoolean, so a flag that is not set is treated like a
 			// refused right. Refusal shows a message and returns false. The caller then does not
 			// open the window.
-			if (result && !ClassesDAO.Library.bNullBoolean(strEtatsAccessArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsEtatsAccessFrm))
+			if (bVerifierDroit && !ClassesDAO.Library.bNullBoolean(strEtatsAccessArg.strFiltrePrcp01.strFlagsDroitsAppli.bDroitsEtatsAccessFrm))
 			{
 				string message = "Vous n'avez pas les droits d'accès à cette fonctionnalité ...";
 				ClassesDAO.CopyLibrary.DialogMess(true, message, "Outil Facturation");
-				result2 = false;
+				bDroitOk = false;
 			}
-			return result2;
+			return bDroitOk;
 		}
 
 		/// <summary>
