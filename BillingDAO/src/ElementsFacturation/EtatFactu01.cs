@@ -71,10 +71,9 @@ namespace BillingDAO.ElementsFacturation
 			// date mode gives "", with or without a grouping value.
 			if (szLibelle != "" && strDatesForEtatArg.viGrpMoisTrimestreAn.HasValue)
 			{
-				int valueOrDefault = strDatesForEtatArg.viGrpMoisTrimestreAn.GetValueOrDefault();
 				// Only 1, 2 and 3 add a suffix. 0, the value the free-date reports store, adds
 				// nothing.
-				switch (valueOrDefault)
+				switch (strDatesForEtatArg.viGrpMoisTrimestreAn.Value)
 				{
 				case 1:
 					szLibelle += " Présentation mensuelle.";
