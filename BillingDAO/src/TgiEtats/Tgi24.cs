@@ -43,8 +43,7 @@ namespace BillingDAO.TgiEtats
 			bool result = false;
 			string str = "Select Distinct Eqc01.eqcNoEnregEqu ";
 			str += "From EquipeCollabo As Eqc01 ";
-			string str2 = str;
-			str = str2 + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + Strings.Space(1) + "Where" + Strings.Space(1);
+			str = str + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + Strings.Space(1) + "Where" + Strings.Space(1);
 			str += "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(vszRspEquipeArg, false);
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass, str, strArgArg);
 			if (recordsetClass.RecordCount > 0)
@@ -58,10 +57,8 @@ namespace BillingDAO.TgiEtats
 					if (!recordsetClass.EOF)
 					{
 						str = "Select count(*) As Nbre002 From EquipeCollabo As Eqc01 ";
-						str2 = str;
-						str = str2 + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + "Where Eqc01.eqcNoEnregEqu = ";
-						str2 = str;
-						str = str2 + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass, "eqcNoEnregEqu"), false) + " And Col01.colCodeCollabo = ";
+						str = str + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + "Where Eqc01.eqcNoEnregEqu = ";
+						str = str + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass, "eqcNoEnregEqu"), false) + " And Col01.colCodeCollabo = ";
 						str += ClassesDAO.Library.szRenvChaineSQL(vszCodeCollaboArg, false);
 						ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass2, str, strArgArg);
 						if (recordsetClass2.RecordCount > 0 && ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass2, "Nbre002")) > 0)
@@ -110,8 +107,7 @@ namespace BillingDAO.TgiEtats
 							// person's obligations from the report.
 							text = "Delete From TempObligationLegale";
 							text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
-							string text2 = text;
-							text = text2 + Strings.Space(1) + "And" + Strings.Space(1) + "TempObligationLegale.tolLibelleCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), false);
+							text = text + Strings.Space(1) + "And" + Strings.Space(1) + "TempObligationLegale.tolLibelleCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), false);
 							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						}
 						recordsetClass.MoveNext();
@@ -346,8 +342,7 @@ namespace BillingDAO.TgiEtats
 			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpObligationLegale;
 			if (num2.HasValue)
 			{
-				int valueOrDefault = num2.GetValueOrDefault();
-				if (valueOrDefault == 2 && !ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale))
+				if (num2 == 2 && !ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale))
 				{
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
 					text = text + "V01.olgNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale, false);
