@@ -37,122 +37,122 @@ namespace BillingDAO.TgiEtats
 		/// </summary>
 		public bool bTesteCollaboAppartientEquipeRsp(ref BillingDAO.ConstantsTypes.StruArg strArgArg, string vszCodeCollaboArg, string vszRspEquipeArg)
 		{
-			bool flag = false;
-			var recordsetClass = new ADODB.RecordsetClass();
-			var recordsetClass2 = new ADODB.RecordsetClass();
-			bool result = false;
-			string str = "Select Distinct Eqc01.eqcNoEnregEqu ";
-			str += "From EquipeCollabo As Eqc01 ";
-			str = str + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + Strings.Space(1) + "Where" + Strings.Space(1);
-			str += "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(vszRspEquipeArg, false);
-			ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass, str, strArgArg);
-			if (recordsetClass.RecordCount > 0)
+			bool bFin = false;
+			var rcdEquipes = new ADODB.RecordsetClass();
+			var rcdNbre = new ADODB.RecordsetClass();
+			bool bAppartient = false;
+			string szSql = "Select Distinct Eqc01.eqcNoEnregEqu ";
+			szSql += "From EquipeCollabo As Eqc01 ";
+			szSql = szSql + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + Strings.Space(1) + "Where" + Strings.Space(1);
+			szSql += "Col01.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(vszRspEquipeArg, false);
+			ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdEquipes, szSql, strArgArg);
+			if (rcdEquipes.RecordCount > 0)
 			{
-				recordsetClass.MoveFirst();
-				flag = false;
+				rcdEquipes.MoveFirst();
+				bFin = false;
 				// Stops at the first team that matches, so no further count queries run after a
 				// hit.
-				while (!flag && !result)
+				while (!bFin && !bAppartient)
 				{
-					if (!recordsetClass.EOF)
+					if (!rcdEquipes.EOF)
 					{
-						str = "Select count(*) As Nbre002 From EquipeCollabo As Eqc01 ";
-						str = str + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + "Where Eqc01.eqcNoEnregEqu = ";
-						str = str + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass, "eqcNoEnregEqu"), false) + " And Col01.colCodeCollabo = ";
-						str += ClassesDAO.Library.szRenvChaineSQL(vszCodeCollaboArg, false);
-						ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass2, str, strArgArg);
-						if (recordsetClass2.RecordCount > 0 && ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(recordsetClass2, "Nbre002")) > 0)
+						szSql = "Select count(*) As Nbre002 From EquipeCollabo As Eqc01 ";
+						szSql = szSql + "Inner Join Collaborateurs As Col01 ON (Col01.colNoEnreg = Eqc01.eqcNoEnregCol) " + "Where Eqc01.eqcNoEnregEqu = ";
+						szSql = szSql + ClassesDAO.Library.szRenvNbreSQLInteger(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdEquipes, "eqcNoEnregEqu"), false) + " And Col01.colCodeCollabo = ";
+						szSql += ClassesDAO.Library.szRenvChaineSQL(vszCodeCollaboArg, false);
+						ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdNbre, szSql, strArgArg);
+						if (rcdNbre.RecordCount > 0 && ClassesDAO.CopyLibrary.lNullZero(ClassesDAO.LibraryBdd.vlNullValueDbADODB(rcdNbre, "Nbre002")) > 0)
 						{
-							result = true;
+							bAppartient = true;
 						}
-						recordsetClass2.Close();
-						recordsetClass.MoveNext();
+						rcdNbre.Close();
+						rcdEquipes.MoveNext();
 					}
 					else
 					{
-						flag = true;
+						bFin = true;
 					}
 				}
 			}
-			recordsetClass.Close();
-			return result;
+			rcdEquipes.Close();
+			return bAppartient;
 		}
 
 		private void FiltrerCollabosEquipeTol(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
 		{
-			bool flag = false;
-			string text = "";
-			var recordsetClass = new ADODB.RecordsetClass();
+			bool bFin = false;
+			string szSql = "";
+			var rcdCollabos = new ADODB.RecordsetClass();
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
 			{
-				text = "Select Distinct tolLibelleCollaborateurPrevu, IsNull(Col01.colCodeCollabo, TempObligationLegale.tolLibelleCollaborateurPrevu) As CodeCol01 ";
-				text += "From TempObligationLegale Left Join Collaborateurs As Col01 On (Col01.colNomCollabo = TempObligationLegale.tolLibelleCollaborateurPrevu)";
-				text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
-				ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordsetClass, text, strObligLegalesArg.strArg);
-				if (recordsetClass.RecordCount > 0)
+				szSql = "Select Distinct tolLibelleCollaborateurPrevu, IsNull(Col01.colCodeCollabo, TempObligationLegale.tolLibelleCollaborateurPrevu) As CodeCol01 ";
+				szSql += "From TempObligationLegale Left Join Collaborateurs As Col01 On (Col01.colNomCollabo = TempObligationLegale.tolLibelleCollaborateurPrevu)";
+				szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
+				ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdCollabos, szSql, strObligLegalesArg.strArg);
+				if (rcdCollabos.RecordCount > 0)
 				{
-					recordsetClass.MoveFirst();
-					flag = false;
-					while (!flag)
+					rcdCollabos.MoveFirst();
+					bFin = false;
+					while (!bFin)
 					{
-						if (recordsetClass.EOF)
+						if (rcdCollabos.EOF)
 						{
-							flag = true;
+							bFin = true;
 							break;
 						}
-						if (!bTesteCollaboAppartientEquipeRsp(ref strObligLegalesArg.strArg, ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "CodeCol01"), strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
+						if (!bTesteCollaboAppartientEquipeRsp(ref strObligLegalesArg.strArg, ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdCollabos, "CodeCol01"), strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeResponsableEquipe01))
 						{
 							// Deletes every temp row for this staff value still inside the
 							// caller's temp-table scope, so one failed team test drops all of that
 							// person's obligations from the report.
-							text = "Delete From TempObligationLegale";
-							text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
-							text = text + Strings.Space(1) + "And" + Strings.Space(1) + "TempObligationLegale.tolLibelleCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(recordsetClass, "tolLibelleCollaborateurPrevu"), false);
-							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+							szSql = "Delete From TempObligationLegale";
+							szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
+							szSql = szSql + Strings.Space(1) + "And" + Strings.Space(1) + "TempObligationLegale.tolLibelleCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(ClassesDAO.LibraryBdd.vszNullValueDbADODB(rcdCollabos, "tolLibelleCollaborateurPrevu"), false);
+							ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 						}
-						recordsetClass.MoveNext();
+						rcdCollabos.MoveNext();
 					}
 				}
-				recordsetClass.Close();
+				rcdCollabos.Close();
 			}
 		}
 
 		private void RenvQrySelectWhereOlg(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
 		{
-			string text = "";
-			string text2 = "";
-			string text4 = "";
-			text4 = "Select V01.olrNoEnreg, V01.olrDatePrevue, ";
-			text4 += "V01.olrDatePrevueCalculee, V01.olrDatePrevueModifiee, \r\n";
-			text4 += "V01.olrDateRealisation, V01.olrCodeCollaborateurPrevu, \r\n";
-			text4 += "V01.olrCodeCollaborateurRealise, V01.olrNoEnregCpcDestReal, V01.olrRefGuidCpcDestReal, ";
-			text4 += "V01.olgNoEnreg, \r\n";
-			text4 += "V01.olrObligationRealisee, V01.olrObligationTenueParClient, \r\n";
-			text4 += "V01.olrCodeDossier, V01.clpPeriodiciteDate, V01.olgLibelleSimplifie, \r\n";
-			text4 += "V01.obcLibelle, V01.obcCodeReferenceCoala, V01.prdCodeProduit, \r\n";
-			text4 += "V01.olgLibelle4000, ";
-			text4 += "V01.libelleProduit, \r\n";
-			text4 += "Dos01.dosNomDossier, Col02.colNomCollabo as nomCol, \r\n";
-			text4 += "Olg01.olgLibelle, Olg01.olgNomDeclaration, \r\n";
-			text4 += "Cpc01.cpcNomComplet \r\n";
+			string szQryWhere = "";
+			string szQryWhereMissions = "";
+			string szQry = "";
+			szQry = "Select V01.olrNoEnreg, V01.olrDatePrevue, ";
+			szQry += "V01.olrDatePrevueCalculee, V01.olrDatePrevueModifiee, \r\n";
+			szQry += "V01.olrDateRealisation, V01.olrCodeCollaborateurPrevu, \r\n";
+			szQry += "V01.olrCodeCollaborateurRealise, V01.olrNoEnregCpcDestReal, V01.olrRefGuidCpcDestReal, ";
+			szQry += "V01.olgNoEnreg, \r\n";
+			szQry += "V01.olrObligationRealisee, V01.olrObligationTenueParClient, \r\n";
+			szQry += "V01.olrCodeDossier, V01.clpPeriodiciteDate, V01.olgLibelleSimplifie, \r\n";
+			szQry += "V01.obcLibelle, V01.obcCodeReferenceCoala, V01.prdCodeProduit, \r\n";
+			szQry += "V01.olgLibelle4000, ";
+			szQry += "V01.libelleProduit, \r\n";
+			szQry += "Dos01.dosNomDossier, Col02.colNomCollabo as nomCol, \r\n";
+			szQry += "Olg01.olgLibelle, Olg01.olgNomDeclaration, \r\n";
+			szQry += "Cpc01.cpcNomComplet \r\n";
 			// The select list, source joins, key column and WHERE text are stored in the loop
 			// structure instead of being run here; the paged reading loop puts them together
 			// later.
-			strObligLegalesArg.strRuptBclePro.szDebQry = text4;
-			text4 = "viewObligationLegale01 As V01 \r\n";
-			text4 += "Left Join Dossiers As Dos01 On ";
-			text4 += "(Dos01.dosCodeDossier = V01.olrCodeDossier) \r\n";
-			text4 += "Left Join DossierSuppl As Dop01 On ";
-			text4 += "(Dop01.dopNoEnregDos = V01.olrNoEnregDos) \r\n";
-			text4 += "Left Join Collaborateurs As Col02 On ";
-			text4 += "(Col02.colCodeCollabo = V01.olrCodeCollaborateurPrevu) \r\n";
-			text4 += "Left Join Collaborateurs As Col03 On ";
-			text4 += "(Col03.colNoEnreg = Dop01.dopNoEnregColExpertComptableSignataire) \r\n";
-			text4 += "Left Join C_PE_Contact As Cpc01 On ";
-			text4 += "(Cpc01.cpcNoEnreg = V01.olrNoEnregCpcDestReal) \r\n";
-			text4 += "Left Join ObligationLegale As Olg01 On ";
-			text4 += "(Olg01.olgNoEnreg = V01.olgNoEnreg) ";
-			strObligLegalesArg.strRuptBclePro.szTableName = text4;
+			strObligLegalesArg.strRuptBclePro.szDebQry = szQry;
+			szQry = "viewObligationLegale01 As V01 \r\n";
+			szQry += "Left Join Dossiers As Dos01 On ";
+			szQry += "(Dos01.dosCodeDossier = V01.olrCodeDossier) \r\n";
+			szQry += "Left Join DossierSuppl As Dop01 On ";
+			szQry += "(Dop01.dopNoEnregDos = V01.olrNoEnregDos) \r\n";
+			szQry += "Left Join Collaborateurs As Col02 On ";
+			szQry += "(Col02.colCodeCollabo = V01.olrCodeCollaborateurPrevu) \r\n";
+			szQry += "Left Join Collaborateurs As Col03 On ";
+			szQry += "(Col03.colNoEnreg = Dop01.dopNoEnregColExpertComptableSignataire) \r\n";
+			szQry += "Left Join C_PE_Contact As Cpc01 On ";
+			szQry += "(Cpc01.cpcNoEnreg = V01.olrNoEnregCpcDestReal) \r\n";
+			szQry += "Left Join ObligationLegale As Olg01 On ";
+			szQry += "(Olg01.olgNoEnreg = V01.olgNoEnreg) ";
+			strObligLegalesArg.strRuptBclePro.szTableName = szQry;
 			strObligLegalesArg.strRuptBclePro.szAliasName = "";
 			strObligLegalesArg.strRuptBclePro.szAliasNameForBornes = "V01";
 			// Paging runs on the view's record number, so the bounds are applied through alias
@@ -162,18 +162,18 @@ namespace BillingDAO.TgiEtats
 			{
 				// Archive filter on client files: 1 keeps only files not archived, 2 keeps only
 				// archived ones; a null flag counts as not archived.
-				int? num = strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDosArchive;
-				if (num.HasValue)
+				int? viGrpArchive = strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDosArchive;
+				if (viGrpArchive.HasValue)
 				{
-					switch (num.GetValueOrDefault())
+					switch (viGrpArchive.GetValueOrDefault())
 					{
 					case 1:
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
 						break;
 					case 2:
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
 						break;
 					}
 				}
@@ -182,203 +182,203 @@ namespace BillingDAO.TgiEtats
 			{
 				// Same three-way choice for staff: 1 keeps unblocked staff, 2 keeps blocked staff,
 				// any other value applies no filter.
-				int? num = strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive;
-				if (num.HasValue)
+				int? viGrpArchive = strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpColArchive;
+				if (viGrpArchive.HasValue)
 				{
-					switch (num.GetValueOrDefault())
+					switch (viGrpArchive.GetValueOrDefault())
 					{
 					case 1:
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
 						break;
 					case 2:
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
 						break;
 					}
 				}
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "V01.olrDatePrevue >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "V01.olrDatePrevue >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "V01.olrDatePrevue <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "V01.olrDatePrevue <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin, false);
 			}
-			int? num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossier;
-			if (num2.HasValue)
+			int? viGrpFiltre = strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossier;
+			if (viGrpFiltre.HasValue)
 			{
 				// 1 means all client files, 2 one file code, 3 a code range; each end of the range
 				// is optional, so a range with only a start is open-ended.
-				switch (num2.GetValueOrDefault())
+				switch (viGrpFiltre.GetValueOrDefault())
 				{
 				case 1:
 					break;
 				case 2:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.olrCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.olrCodeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossier, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.olrCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.olrCodeDossier >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.olrCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.olrCodeDossier <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDossierFin, false);
 					}
 					break;
 				}
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "Dos01.dosResponsableDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "Dos01.dosResponsableDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosResponsableDossier01, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm))
 			{
-				// These conditions are written into text2 and not into text because they name the
+				// These conditions are written into szQryWhereMissions and not into szQryWhere because they name the
 				// mission alias Mis01, which only exists inside the subquery built below.
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
-				text2 = text2 + "Mis01.grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhereMissions);
+				szQryWhereMissions = szQryWhereMissions + "Mis01.grpCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeEntite1Frm, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
-				text2 = text2 + "Mis01.misResponsableMission = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhereMissions);
+				szQryWhereMissions = szQryWhereMissions + "Mis01.misResponsableMission = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeResponsableMission01, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text2);
-				text2 = text2 + "Mis01.misCollaborateurMission = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhereMissions);
+				szQryWhereMissions = szQryWhereMissions + "Mis01.misCollaborateurMission = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreMissions.vszCodeCollaboMission01, false);
 			}
 			// Mission-based filters are gathered apart and applied through one subquery on the
 			// file number, so a file matches when any one of its missions meets all of them
 			// together.
-			if (Strings.Len(text2) > 0)
+			if (Strings.Len(szQryWhereMissions) > 0)
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "V01.olrNoEnregDos In (Select Mis01.misNoEnregDos From viewMissions03 As Mis01" + " Where " + text2 + ")";
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "V01.olrNoEnregDos In (Select Mis01.misNoEnregDos From viewMissions03 As Mis01" + " Where " + szQryWhereMissions + ")";
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "Col03.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "Col03.colCodeCollabo = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszCodeDosExpertDossier, false);
 			}
-			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi;
-			if (num2.HasValue)
+			viGrpFiltre = strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.viGrpCollaborateurChoisi;
+			if (viGrpFiltre.HasValue)
 			{
-				switch (num2.GetValueOrDefault())
+				switch (viGrpFiltre.GetValueOrDefault())
 				{
 				case 1:
 					break;
 				case 2:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.olrCodeCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.olrCodeCollaborateurPrevu = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaborateur, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.olrCodeCollaborateurPrevu >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.olrCodeCollaborateurPrevu >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.olrCodeCollaborateurPrevu <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.olrCodeCollaborateurPrevu <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreCollabos.vszCodeCollaboFin, false);
 					}
 					break;
 				}
 			}
-			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpActiviteSaisieTemps;
-			if (num2.HasValue)
+			viGrpFiltre = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpActiviteSaisieTemps;
+			if (viGrpFiltre.HasValue)
 			{
-				switch (num2.GetValueOrDefault())
+				switch (viGrpFiltre.GetValueOrDefault())
 				{
 				case 1:
 					break;
 				case 2:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.prdCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.prdCodeProduit = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduit, false);
 					}
 					break;
 				case 3:
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.prdCodeProduit >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.prdCodeProduit >=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitDeb, false);
 					}
 					if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin))
 					{
-						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-						text = text + "V01.prdCodeProduit <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin, false);
+						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+						szQryWhere = szQryWhere + "V01.prdCodeProduit <=" + Strings.Space(1) + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vszCodeProduitFin, false);
 					}
 					break;
 				}
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "Dos01.dosGroupeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "Dos01.dosGroupeDossier = " + ClassesDAO.Library.szRenvChaineSQL(strObligLegalesArg.strFiltrePrcp01.strFiltreDossiers.vszGroupeDossier, false);
 			}
 			if (!ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregDestinataireOlgContactFrm))
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "V01.olrNoEnregCpcDestReal = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregDestinataireOlgContactFrm, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "V01.olrNoEnregCpcDestReal = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregDestinataireOlgContactFrm, false);
 			}
-			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpObligationLegale;
-			if (num2.HasValue)
+			viGrpFiltre = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpObligationLegale;
+			if (viGrpFiltre.HasValue)
 			{
-				if (num2 == 2 && !ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale))
+				if (viGrpFiltre == 2 && !ClassesDAO.CopyLibrary.bTesteIsNull(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale))
 				{
-					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-					text = text + "V01.olgNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale, false);
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+					szQryWhere = szQryWhere + "V01.olgNoEnreg = " + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.vlNoEnregObligationLegale, false);
 				}
 			}
-			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpStatutOlg;
-			if (num2.HasValue)
+			viGrpFiltre = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpStatutOlg;
+			if (viGrpFiltre.HasValue)
 			{
-				switch (num2.GetValueOrDefault())
+				switch (viGrpFiltre.GetValueOrDefault())
 				{
 				// Status 1 keeps obligations done, 2 keeps those not done; a null done flag counts
 				// as not done.
 				case 1:
-					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-					text = text + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
 					break;
 				case 2:
-					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-					text = text + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
 					break;
 				}
 			}
-			num2 = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpTenueOlg;
-			if (num2.HasValue)
+			viGrpFiltre = strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpTenueOlg;
+			if (viGrpFiltre.HasValue)
 			{
-				switch (num2.GetValueOrDefault())
+				switch (viGrpFiltre.GetValueOrDefault())
 				{
 				// 1 keeps obligations not kept by the client, 2 keeps those kept by the client;
 				// null counts as not kept.
 				case 1:
-					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-					text = text + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
 					break;
 				case 2:
-					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-					text = text + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
+					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
 					break;
 				}
 			}
@@ -386,57 +386,57 @@ namespace BillingDAO.TgiEtats
 			// value must equal the row's periodicity, with a null periodicity read as 0.
 			if (ClassesDAO.CopyLibrary.lNullZero(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg) != 100 && ClassesDAO.CopyLibrary.lNullZero(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg) != 0)
 			{
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text = text + "IsNull(V01.clpPeriodiciteDate, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg, false);
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere = szQryWhere + "IsNull(V01.clpPeriodiciteDate, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(strObligLegalesArg.strFiltrePrcp01.strFiltreOlg.viGrpPeriodiciteOlg, false);
 			}
-			string text6 = "";
+			string szQryWhereFamilles = "";
 			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgComptable)
 			{
-				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
-				text6 += "(V01.obcCodeReferenceCoala = 'Comptable')";
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref szQryWhereFamilles);
+				szQryWhereFamilles += "(V01.obcCodeReferenceCoala = 'Comptable')";
 			}
 			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgFiscale)
 			{
-				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
-				text6 += "(V01.obcCodeReferenceCoala = 'Fiscale')";
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref szQryWhereFamilles);
+				szQryWhereFamilles += "(V01.obcCodeReferenceCoala = 'Fiscale')";
 			}
 			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgJuridiqueOrdinaire)
 			{
-				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
-				text6 += "(V01.obcCodeReferenceCoala = 'Juridique')";
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref szQryWhereFamilles);
+				szQryWhereFamilles += "(V01.obcCodeReferenceCoala = 'Juridique')";
 			}
 			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgSociale)
 			{
-				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
-				text6 += "(V01.obcCodeReferenceCoala = 'SocialeSalaries')";
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref szQryWhereFamilles);
+				szQryWhereFamilles += "(V01.obcCodeReferenceCoala = 'SocialeSalaries')";
 			}
 			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgSocialeNonSalarie)
 			{
-				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
-				text6 += "(V01.obcCodeReferenceCoala = 'SocialeTNS')";
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref szQryWhereFamilles);
+				szQryWhereFamilles += "(V01.obcCodeReferenceCoala = 'SocialeTNS')";
 			}
 			if (strObligLegalesArg.strFiltrePrcp01.strSelFamilleOlg.bOlgMemoPersonnel)
 			{
-				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref text6);
-				text6 += "(V01.obcCodeReferenceCoala = 'Memo')";
+				ClassesDAO.Library.AjoutOrSqlWhereFrm(ref szQryWhereFamilles);
+				szQryWhereFamilles += "(V01.obcCodeReferenceCoala = 'Memo')";
 			}
-			if (Strings.Len(text6) > 0)
+			if (Strings.Len(szQryWhereFamilles) > 0)
 			{
 				// The OR-joined family tests are wrapped in parentheses so that they bind as one
 				// term when ANDed with the other conditions.
-				text6 = "(" + text6 + ")";
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text += text6;
+				szQryWhereFamilles = "(" + szQryWhereFamilles + ")";
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere += szQryWhereFamilles;
 			}
 			else
 			{
 				// With no obligation family ticked, the filter keeps only rows whose family
 				// reference is null, not every row; ticking none is a narrowing choice, not "no
 				// filter".
-				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-				text += "V01.obcCodeReferenceCoala Is Null";
+				ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+				szQryWhere += "V01.obcCodeReferenceCoala Is Null";
 			}
-			strObligLegalesArg.strRuptBclePro.szQryWhereAll = text;
+			strObligLegalesArg.strRuptBclePro.szQryWhereAll = szQryWhere;
 		}
 
 		private void RemplirTol(ref BillingDAO.ConstantsTypes.StruObligLegales strObligLegalesArg)
@@ -472,14 +472,14 @@ namespace BillingDAO.TgiEtats
 			// The team filter runs after the transfer because it works on the rows already written
 			// rather than on the source query.
 			FiltrerCollabosEquipeTol(ref strObligLegalesArg);
-			string text = "UPDATE TempObligationLegale ";
+			string szSql = "UPDATE TempObligationLegale ";
 			// Overwrites the full obligation label written during the transfer with the first 2400
 			// characters taken straight from the obligation table.
-			text += "Set TempObligationLegale.tolLibelleCompletObligation = SubString(ObligationLegale.olgLibelle, 1, 2400) ";
-			text += "From TempObligationLegale, ObligationLegale";
-			text += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
-			text += " And TempObligationLegale.tolNoEnregOlg = ObligationLegale.olgNoEnreg";
-			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(text, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+			szSql += "Set TempObligationLegale.tolLibelleCompletObligation = SubString(ObligationLegale.olgLibelle, 1, 2400) ";
+			szSql += "From TempObligationLegale, ObligationLegale";
+			szSql += ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempObligationLegale(strObligLegalesArg.strArg, "TempObligationLegale");
+			szSql += " And TempObligationLegale.tolNoEnregOlg = ObligationLegale.olgNoEnreg";
+			ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szSql, strObligLegalesArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 			ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strObligLegalesArg.strArg.strTbaSql);
 		}
 
@@ -487,7 +487,7 @@ namespace BillingDAO.TgiEtats
 		{
 			// Starting the last shown value at -100000 makes the first row always refresh the
 			// counter.
-			int num = -100000;
+			int lCompteurAffiche = -100000;
 			string strQryFrm = ClassesDAO.LibraryBdd.szRenvQryForSelectBoucleWithStruRuptBclePro(ref strObligLegalesArg.strRuptBclePro);
 			ClassesDAO.LibraryBdd.OpenRecordSetADODB(strObligLegalesArg.rcdOrigTol, strQryFrm, strObligLegalesArg.strArg);
 			// Caps the destination buffer at 1000 pending rows; how they are flushed is handled by
@@ -496,9 +496,9 @@ namespace BillingDAO.TgiEtats
 			if (strObligLegalesArg.rcdOrigTol.RecordCount > 0)
 			{
 				strObligLegalesArg.rcdOrigTol.MoveFirst();
-				num = -100000;
-				bool flag = false;
-				while (!flag)
+				lCompteurAffiche = -100000;
+				bool bFin = false;
+				while (!bFin)
 				{
 					if (!strObligLegalesArg.rcdOrigTol.EOF)
 					{
@@ -570,16 +570,16 @@ namespace BillingDAO.TgiEtats
 						ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
 						// The screen counter refreshes only once more than 30 rows have passed
 						// since its last refresh, so the display does not slow the transfer.
-						if (strObligLegalesArg.lNoEnregTol > num + 30)
+						if (strObligLegalesArg.lNoEnregTol > lCompteurAffiche + 30)
 						{
 							ArgumentsDAO.AffCompteurInFrmMain01("Transferer obligations " + Convert.ToString(strObligLegalesArg.lNoEnregTol));
-							num = strObligLegalesArg.lNoEnregTol;
+							lCompteurAffiche = strObligLegalesArg.lNoEnregTol;
 						}
 						strObligLegalesArg.rcdOrigTol.MoveNext();
 					}
 					else
 					{
-						flag = true;
+						bFin = true;
 					}
 				}
 			}
