@@ -44,13 +44,13 @@ public class Tgi12
 	private void RensLibelleTempSvFactDetaille(ref StruTraitTsd strTraitTsdArg)
 	{
 		// The counter only numbers the progress messages shown to the user.
-		int num = 0;
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		int lCpteurMsg = 0;
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		// First sets the labels from the mission data through the shared helper.
 		ClassesDAO.ElementsFacturation01.RensLibelleMissionInTableTemporaire(ref strTraitTsdArg.strArg, "TempSvFactDetaille", "tsd", false, false, false, null);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		// Fallback pass: rows whose label is still null get their code, so the report never shows
 		// a blank mission. It is limited to this user's station so other users' rows in the shared
 		// table are left alone.
@@ -128,44 +128,44 @@ public class Tgi12
 	/// </summary>
 	private bool bTestAjoutTsd(ref StruTraitTsd strTraitTsdArg)
 	{
-		bool result = false;
+		bool bAjout = false;
 		if (strTraitTsdArg.strRuptData.bRuptCodeEntiteFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeEntite) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "grpCodeEntite")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeGroupeFacturationFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeGroupeFacturation) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "grpCodeGroupe")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeDossierFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeDossier) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "misCodeDossier")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeMissionFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeMission) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "micCodeMission")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeMillesimeFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeMillesime) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "misCodeMillesime")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeExpertSignataireFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeExpertSignataire) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "codeExpertComptableSignataire")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeResponsableDossierFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeResponsableDossier) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "dosResponsableDossier")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeResponsableMissionFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeResponsableMission) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "misResponsableMission")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCollaborateurProductionFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeCollaborateurProduction) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "colCodeCollabo")))
 		{
-			result = true;
+			bAjout = true;
 		}
-		return result;
+		return bAjout;
 	}
 
 	/// <summary>
@@ -176,25 +176,25 @@ public class Tgi12
 	/// </summary>
 	private int iRenvNoMoisPourTsd(ref StruTraitTsd strTraitTsdArg)
 	{
-		int result;
+		int iNoMois;
 		// A year starting in January needs no shift.
 		if (strTraitTsdArg.strNameMois.iMoisDateDebut == 1)
 		{
-			result = strTraitTsdArg.iMoisCourant;
+			iNoMois = strTraitTsdArg.iMoisCourant;
 		}
 		else if (strTraitTsdArg.iMoisCourant >= strTraitTsdArg.strNameMois.iMoisDateDebut)
 		{
 			// A month on or after the start month counts up from 1. Example: start 4, month 7
 			// gives 7 - 4 + 1 = 4.
-			result = strTraitTsdArg.iMoisCourant - strTraitTsdArg.strNameMois.iMoisDateDebut + 1;
+			iNoMois = strTraitTsdArg.iMoisCourant - strTraitTsdArg.strNameMois.iMoisDateDebut + 1;
 		}
 		else
 		{
 			// A month before the start month belongs to the following calendar year, so it wraps
 			// past 12. Example: start 4, month 3 gives 13 + 3 - 4 = 12, the last slot.
-			result = 13 + strTraitTsdArg.iMoisCourant - strTraitTsdArg.strNameMois.iMoisDateDebut;
+			iNoMois = 13 + strTraitTsdArg.iMoisCourant - strTraitTsdArg.strNameMois.iMoisDateDebut;
 		}
-		return result;
+		return iNoMois;
 	}
 
 	/// <summary>
@@ -354,35 +354,35 @@ public class Tgi12
 		// Clears the held group values so the first group of this pass does not compare against
 		// the last group of the previous month.
 		ClassesDAO.Tgi02.RazCompteursStruRuptData(ref strTraitTsdArg.strRuptData);
-		string text;
+		string szQryWhere;
 		if (strTraitTsdArg.bPerPcdte)
 		{
 			// The previous period uses the filter without its own date bounds and adds the
 			// computed previous-period dates instead. Reusing the current-period date filter here
 			// would select no rows, or the wrong ones.
-			text = strTraitTsdArg.strFiltrePrcp01.strFiltreDatasEntete.szQryWhereProdSansDate;
-			ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-			text += "Production.proDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTsdArg.vPerPcdteDateDeb, false);
-			ClassesDAO.Library.AjoutAndSqlWhereFrm(ref text);
-			text += "Production.proDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTsdArg.vPerPcdteDateFin, false);
+			szQryWhere = strTraitTsdArg.strFiltrePrcp01.strFiltreDatasEntete.szQryWhereProdSansDate;
+			ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+			szQryWhere += "Production.proDate >= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTsdArg.vPerPcdteDateDeb, false);
+			ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
+			szQryWhere += "Production.proDate <= " + ClassesDAO.Library.szRenvDateSQLSqlSrvr(strTraitTsdArg.vPerPcdteDateFin, false);
 		}
 		else
 		{
 			// The current period filters on the month number only. It relies on
 			// szQryWhereProduction for the rest of the selection. Without that filter, matching
 			// months of every year would be summed together.
-			text = "Month(Production.proDate) = " + Convert.ToString(strTraitTsdArg.iMoisCourant);
+			szQryWhere = "Month(Production.proDate) = " + Convert.ToString(strTraitTsdArg.iMoisCourant);
 			// The "And" is only added when there is a filter, so the clause never ends with a
 			// dangling operator.
 			if (Strings.Len(strTraitTsdArg.strFiltrePrcp01.strFiltreDatasEntete.szQryWhereProduction) > 0)
 			{
-				text = text + Strings.Space(1) + "And" + Strings.Space(1);
-				text += strTraitTsdArg.strFiltrePrcp01.strFiltreDatasEntete.szQryWhereProduction;
+				szQryWhere = szQryWhere + Strings.Space(1) + "And" + Strings.Space(1);
+				szQryWhere += strTraitTsdArg.strFiltrePrcp01.strFiltreDatasEntete.szQryWhereProduction;
 			}
 		}
 		// The query targets viewEtatsTgl01 under the alias Production, which is why the conditions
 		// above are written as Production.proDate.
-		strTraitTsdArg.strTpiRupt.szQryWhereAll = text;
+		strTraitTsdArg.strTpiRupt.szQryWhereAll = szQryWhere;
 		strTraitTsdArg.strTpiRupt.szTableName = "viewEtatsTgl01";
 		strTraitTsdArg.strTpiRupt.szAliasName = "Production";
 		// When break fields exist, each outer break value gets its own query and run of the group
@@ -432,8 +432,8 @@ public class Tgi12
 		if (strTraitTsdArg.rcdOrigTsa.RecordCount > 0)
 		{
 			strTraitTsdArg.rcdOrigTsa.MoveFirst();
-			bool flag = false;
-			while (!flag)
+			bool bFin = false;
+			while (!bFin)
 			{
 				if (!strTraitTsdArg.rcdOrigTsa.EOF)
 				{
@@ -475,7 +475,7 @@ public class Tgi12
 				}
 				else
 				{
-					flag = true;
+					bFin = true;
 				}
 			}
 		}
@@ -489,30 +489,30 @@ public class Tgi12
 	/// </summary>
 	private void TransfProductionVersTsdTousMoisPerActuelle(ref StruTraitTsd strTraitTsdArg)
 	{
-		bool flag = false;
-		int num = 0;
+		bool bFin = false;
+		int iNbreMois = 0;
 		strTraitTsdArg.bPerPcdte = false;
 		// Record numbering restarts here. The previous-period pass then continues from the last
 		// number used.
 		strTraitTsdArg.lNoEnregTsd = 0;
 		// Starts one below the start month because the loop increments before use.
 		strTraitTsdArg.iMoisCourant = strTraitTsdArg.strNameMois.iMoisDateDebut - 1;
-		while (!flag)
+		while (!bFin)
 		{
-			num++;
+			iNbreMois++;
 			strTraitTsdArg.iMoisCourant++;
 			if (strTraitTsdArg.iMoisCourant > 12)
 			{
 				strTraitTsdArg.iMoisCourant = 1;
 			}
-			// num counts the iterations, so exactly 12 months run even though iMoisCourant wraps.
-			if (num <= 12)
+			// iNbreMois counts the iterations, so exactly 12 months run even though iMoisCourant wraps.
+			if (iNbreMois <= 12)
 			{
 				TransfererProductionVersTsd(ref strTraitTsdArg);
 			}
 			else
 			{
-				flag = true;
+				bFin = true;
 			}
 		}
 	}
@@ -609,45 +609,45 @@ public class Tgi12
 	{
 		// The totals treat nulls as zero, so any month with data gives a number. Example: hours of
 		// 3 and 4.5 in two slots give 7.5.
-		double? num = ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJanv.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdFevr.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMars.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAvri.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMai.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuin.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuil.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAout.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdSept.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdOcto.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdNove.vlfHeures);
-		num = ClassesDAO.CopyLibrary.lfNullZero(num) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdDece.vlfHeures);
-		double? num2 = ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJanv.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdFevr.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMars.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAvri.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMai.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuin.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuil.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAout.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdSept.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdOcto.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdNove.vlfHonoraires);
-		num2 = ClassesDAO.CopyLibrary.lfNullZero(num2) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdDece.vlfHonoraires);
-		double? num3 = ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJanv.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdFevr.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMars.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAvri.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMai.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuin.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuil.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAout.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdSept.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdOcto.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdNove.vlfCout);
-		num3 = ClassesDAO.CopyLibrary.lfNullZero(num3) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdDece.vlfCout);
+		double? vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJanv.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdFevr.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMars.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAvri.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMai.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuin.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuil.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAout.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdSept.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdOcto.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdNove.vlfHeures);
+		vlfTotalHeures = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdDece.vlfHeures);
+		double? vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJanv.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdFevr.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMars.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAvri.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMai.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuin.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuil.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAout.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdSept.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdOcto.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdNove.vlfHonoraires);
+		vlfTotalHonoraires = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdDece.vlfHonoraires);
+		double? vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJanv.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdFevr.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMars.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAvri.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdMai.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuin.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdJuil.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdAout.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdSept.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdOcto.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdNove.vlfCout);
+		vlfTotalCout = ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) + ClassesDAO.CopyLibrary.lfNullZero(strTraitTsdArg.strCpteurTsdDece.vlfCout);
 		// An hours row also repeats its figures in the tsaSomHeure* columns. The report can then
 		// read hours next to the generic tsaSomXxx columns used by every row type.
-		if (ClassesDAO.CopyLibrary.lfNullZero(num) != 0.0)
+		if (ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHeures) != 0.0)
 		{
 			CreeEnteteEnregTsa(ref strTraitTsdArg, "Heures");
 			// Month values are passed through vlfRenvoieDoubleNullWithDouble, so each column keeps
@@ -664,7 +664,7 @@ public class Tgi12
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomOctobre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdOcto.vlfHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomNovembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdNove.vlfHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomDecembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdDece.vlfHeures));
-			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(num));
+			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(vlfTotalHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerPcdte", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdPerPcdte.vlfHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureJanvier", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdJanv.vlfHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureFevrier", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdFevr.vlfHeures));
@@ -678,11 +678,11 @@ public class Tgi12
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureOctobre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdOcto.vlfHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureNovembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdNove.vlfHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureDecembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdDece.vlfHeures));
-			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(num));
+			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(vlfTotalHeures));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomHeureTotalPerPcdte", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdPerPcdte.vlfHeures));
 			ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTraitTsdArg.strRcdDestTsa, strTraitTsdArg.strArg);
 		}
-		if (ClassesDAO.CopyLibrary.lfNullZero(num2) != 0.0)
+		if (ClassesDAO.CopyLibrary.lfNullZero(vlfTotalHonoraires) != 0.0)
 		{
 			CreeEnteteEnregTsa(ref strTraitTsdArg, "Honoraires");
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomJanvier", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdJanv.vlfHonoraires));
@@ -697,12 +697,12 @@ public class Tgi12
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomOctobre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdOcto.vlfHonoraires));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomNovembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdNove.vlfHonoraires));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomDecembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdDece.vlfHonoraires));
-			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(num2));
+			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(vlfTotalHonoraires));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerPcdte", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdPerPcdte.vlfHonoraires));
 			ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTraitTsdArg.strRcdDestTsa, strTraitTsdArg.strArg);
 		}
 		// A costs row likewise repeats its figures in the tsaSomCout* columns.
-		if (ClassesDAO.CopyLibrary.lfNullZero(num3) != 0.0)
+		if (ClassesDAO.CopyLibrary.lfNullZero(vlfTotalCout) != 0.0)
 		{
 			CreeEnteteEnregTsa(ref strTraitTsdArg, "Couts");
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomJanvier", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdJanv.vlfCout));
@@ -717,7 +717,7 @@ public class Tgi12
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomOctobre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdOcto.vlfCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomNovembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdNove.vlfCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomDecembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdDece.vlfCout));
-			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(num3));
+			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(vlfTotalCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomTotalPerPcdte", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdPerPcdte.vlfCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutJanvier", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdJanv.vlfCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutFevrier", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdFevr.vlfCout));
@@ -731,7 +731,7 @@ public class Tgi12
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutOctobre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdOcto.vlfCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutNovembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdNove.vlfCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutDecembre", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdDece.vlfCout));
-			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(num3));
+			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutTotalPerActuelle", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(vlfTotalCout));
 			ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTsdArg.strRcdDestTsa.rcdDest, "tsaSomCoutTotalPerPcdte", ClassesDAO.Library.vlfRenvoieDoubleNullWithDouble(strTraitTsdArg.strCpteurTsdPerPcdte.vlfCout));
 			ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTraitTsdArg.strRcdDestTsa, strTraitTsdArg.strArg);
 		}
@@ -856,44 +856,44 @@ public class Tgi12
 	/// </summary>
 	public bool bTestAjoutTsa(ref StruTraitTsd strTraitTsdArg)
 	{
-		bool result = false;
+		bool bAjout = false;
 		if (strTraitTsdArg.strRuptData.bRuptCodeEntiteFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeEntite) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeEntite")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeGroupeFacturationFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeGroupeFacturation) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeGroupe")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeDossierFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeDossier) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeDossier")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeMissionFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeMission) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeMission")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeMillesimeFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeMillesime) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeMillesime")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeExpertSignataireFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeExpertSignataire) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeExpertSignataire")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeResponsableDossierFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeResponsableDossier) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeResponsableDossier")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCodeResponsableMissionFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeResponsableMission) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeResponsableMission")))
 		{
-			result = true;
+			bAjout = true;
 		}
 		if (strTraitTsdArg.strRuptData.bRuptCollaborateurProductionFrm && ClassesDAO.CopyLibrary.szNullVide(strTraitTsdArg.strRuptData.vszCodeCollaborateurProduction) != ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strTraitTsdArg.rcdOrigTsa, "tsdCodeCollaboProduction")))
 		{
-			result = true;
+			bAjout = true;
 		}
-		return result;
+		return bAjout;
 	}
 
 	/// <summary>
@@ -951,8 +951,8 @@ public class Tgi12
 		if (strTraitTsdArg.rcdOrigTsa.RecordCount > 0)
 		{
 			strTraitTsdArg.rcdOrigTsa.MoveFirst();
-			bool flag = false;
-			while (!flag)
+			bool bFin = false;
+			while (!bFin)
 			{
 				if (!strTraitTsdArg.rcdOrigTsa.EOF)
 				{
@@ -988,7 +988,7 @@ public class Tgi12
 				}
 				else
 				{
-					flag = true;
+					bFin = true;
 				}
 			}
 		}
@@ -1004,36 +1004,36 @@ public class Tgi12
 	/// </summary>
 	private void RensLibelleTsa(ref StruTraitTsd strTraitTsdArg)
 	{
-		string text = ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempSvFact(strTraitTsdArg.strArg, "TempSvFact");
+		string szQryWhere = ClassesDAO.RenvQryTablesTempo01.szRenvQryWhereTempSvFact(strTraitTsdArg.strArg, "TempSvFact");
 		// The trailing " And " is part of the shared filter, so every query below must append a
 		// condition after it.
-		text = text + Strings.Space(1) + "And" + Strings.Space(1);
-		int num = 0;
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		szQryWhere = szQryWhere + Strings.Space(1) + "And" + Strings.Space(1);
+		int lCpteurMsg = 0;
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		string szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaCodeExpertSignataire = ";
 		szQrySql += ClassesDAO.Library.szRenvChaineSQL("Non renseigné", false);
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		// Null and empty string are both treated as missing.
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeExpertSignataire Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeExpertSignataire = '')";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaCodeCollaboMission = ";
 		szQrySql += ClassesDAO.Library.szRenvChaineSQL("Non renseigné", false);
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeCollaboMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeCollaboMission = '')";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaCodeCollaboProduction = ";
 		szQrySql += ClassesDAO.Library.szRenvChaineSQL("Non renseigné", false);
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeCollaboProduction Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeCollaboProduction = '')";
 		// The production collaborator default applies only to hours and cost rows. A fees row with
@@ -1041,134 +1041,134 @@ public class Tgi12
 		szQrySql = szQrySql + Strings.Space(1) + "And" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaTypeInformation In ('Heures', 'Couts') ";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaCodeResponsableMission = ";
 		szQrySql += ClassesDAO.Library.szRenvChaineSQL("Non renseigné", false);
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeResponsableMission Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeResponsableMission = '')";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaCodeResponsableDossier = ";
 		szQrySql += ClassesDAO.Library.szRenvChaineSQL("Non renseigné", false);
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql = szQrySql + "(TempSvFact.tsaCodeResponsableDossier Is Null" + Strings.Space(1) + "Or" + Strings.Space(1);
 		szQrySql += "TempSvFact.tsaCodeResponsableDossier = '')";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		// The entity label is read from Dossiers using the entity code as the file code. An entity
 		// with no matching file keeps a null label.
 		szQrySql += "Set TempSvFact.tsaLibelleEntite = Dossiers.dosNomDossier ";
 		szQrySql += "From TempSvFact, Dossiers ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaCodeEntite = Dossiers.dosCodeDossier";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleDossier = Dossiers.dosNomDossier ";
 		szQrySql += "From TempSvFact, Dossiers ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "(TempSvFact.tsaCodeDossier = Dossiers.dosCodeDossier)";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		// This fallback must run after the Dossiers join, or it would fill labels the join should
 		// have set.
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleDossier = TempSvFact.tsaCodeDossier ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleDossier Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		// The group label has no lookup here. It is only filled from the code when it is null.
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleGroupe = TempSvFact.tsaCodeGroupe ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleGroupe Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		// Collaborator labels follow the same pattern: a join first, then the code as fallback.
 		// Rows set to "Non renseigné" above usually find no match and show that text.
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleExpertSignataire = Collaborateurs.colNomCollabo ";
 		szQrySql += "From TempSvFact, Collaborateurs ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "(TempSvFact.tsaCodeExpertSignataire = Collaborateurs.colCodeCollabo)";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleExpertSignataire = TempSvFact.tsaCodeExpertSignataire ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleExpertSignataire Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleCollaboMission = Collaborateurs.colNomCollabo ";
 		szQrySql += "From TempSvFact, Collaborateurs ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "(TempSvFact.tsaCodeCollaboMission = Collaborateurs.colCodeCollabo)";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleCollaboMission = TempSvFact.tsaCodeCollaboMission ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleCollaboMission Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleResponsableMission = Collaborateurs.colNomCollabo ";
 		szQrySql += "From TempSvFact, Collaborateurs ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "(TempSvFact.tsaCodeResponsableMission = Collaborateurs.colCodeCollabo)";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleResponsableMission = TempSvFact.tsaCodeResponsableMission ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleResponsableMission Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleResponsableDossier = Collaborateurs.colNomCollabo ";
 		szQrySql += "From TempSvFact, Collaborateurs ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "(TempSvFact.tsaCodeResponsableDossier = Collaborateurs.colCodeCollabo)";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleResponsableDossier = TempSvFact.tsaCodeResponsableDossier ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleResponsableDossier Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleCollaboProduction = Collaborateurs.colNomCollabo ";
 		szQrySql += "From TempSvFact, Collaborateurs ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "(TempSvFact.tsaCodeCollaboProduction = Collaborateurs.colCodeCollabo)";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
-		num++;
-		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(num));
+		lCpteurMsg++;
+		ArgumentsDAO.AffCompteurInFrmMain01("Mise a jour des libellés " + Convert.ToString(lCpteurMsg));
 		szQrySql = "UPDATE TempSvFact ";
 		szQrySql += "Set TempSvFact.tsaLibelleCollaboProduction = TempSvFact.tsaCodeCollaboProduction ";
-		szQrySql += text;
+		szQrySql += szQryWhere;
 		szQrySql += "TempSvFact.tsaLibelleCollaboProduction Is Null";
 		ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szQrySql, strTraitTsdArg.strArg.strTbaSql, EnumAffDialogException.No, EnumEndPrgException.No, EnumQUOTED_IDENTIFIER.No);
 	}
