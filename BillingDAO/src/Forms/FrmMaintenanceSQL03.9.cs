@@ -20,8 +20,7 @@ namespace BillingDAO.Forms
 			// Moves the Fae cursor back one row and keeps glPosFae as the 1-based position shown
 			// in the counter. If the cursor is already before the first row, it goes to the first
 			// row instead, so the position never goes below 1.
-			bool flag = this.gRcdFae.BOF;
-			if (flag)
+			if (this.gRcdFae.BOF)
 			{
 				this.gRcdFae.MoveFirst();
 				this.glPosFae = 1;
@@ -34,8 +33,7 @@ namespace BillingDAO.Forms
 				// After stepping back from row 1, MovePrevious leaves the cursor at BOF and the
 				// position at 0. Both cases go back to the first row, so the display never shows
 				// position 0 or reads fields at BOF.
-				bool flag2 = num < 1 || this.gRcdFae.BOF;
-				if (flag2)
+				if (num < 1 || this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveFirst();
 					this.glPosFae = 1;
@@ -47,15 +45,13 @@ namespace BillingDAO.Forms
 		{
 			// State 1 means the recordset is open. Requery reloads the schedule lines so the grid
 			// shows what the save or delete just wrote, and RecordCount changes with it.
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == 1)
 			{
 				this.gRcdFae.Requery(-1);
 				// A requeried recordset that is at both EOF and BOF has no rows, so the fields are
 				// blanked and glPosFae drops to 0 rather than pointing at a line that no longer
 				// exists.
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.PositionneEnregFaeFrm();
 				}
@@ -76,8 +72,7 @@ namespace BillingDAO.Forms
 			// EOF/BOF test, so an empty set still shows its count while the other fields keep
 			// their previous text.
 			this.txtFaeNbreEnregSelect.Text = Convert.ToString(this.glPosFae) + "/" + this.ClassesDAO.Library.szFixWithInteger(this.gRcdFae.RecordCount);
-			bool flag2 = !this.gRcdFae.EOF && !this.gRcdFae.BOF;
-			if (flag2)
+			if (!this.gRcdFae.EOF && !this.gRcdFae.BOF)
 			{
 				TableDeviseMonnaie tableDeviseMonnaie = new TableDeviseMonnaie();
 				// The currency table is looked up again on each display, because the number of
@@ -117,8 +112,7 @@ namespace BillingDAO.Forms
 			// The line number comes from the on-screen field, not from the cursor. A blank or
 			// non-numeric value turns into null or zero, and then nothing is written.
 			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
-			bool flag = this.ClassesDAO.CopyLibrary.lfNullZero(num) != 0.0;
-			if (flag)
+			if (this.ClassesDAO.CopyLibrary.lfNullZero(num) != 0.0)
 			{
 				TableDeviseMonnaie tableDeviseMonnaie = new TableDeviseMonnaie();
 				tableDeviseMonnaie = Devise01.GetTableDeviseMonnaieFromFactures(this.ArgumentsDAO.strArg, this.GetNoEnregFacDmoFrm(), false);
@@ -137,12 +131,9 @@ namespace BillingDAO.Forms
 				// setting has 2 decimals.
 				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
 				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
-				bool? flag2 = this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false);
-				bool flag3 = true;
 				// The nullable check box result counts as ticked only when it is true and not
 				// null. An indeterminate state counts as unticked.
-				bool flag4 = flag2.GetValueOrDefault() == flag3 && flag2 != null;
-				if (flag4)
+				if (this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false) == true)
 				{
 					// A line marked as not direct-debited cannot keep a credit-note imputation.
 					// The text box is cleared before the amount is read, so zero or an empty value
@@ -162,13 +153,11 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeEnregPcdt_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == 1)
 			{
 				// Each navigation button repeats the same guard: it needs an open recordset with
 				// at least one row, and otherwise blanks the fields.
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.EnregPcdtMovePreviousFae();
 					this.AffEnregCourantFaeRecordSetFrm();
@@ -186,11 +175,9 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeEnregSvt_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == 1)
 			{
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					// EnregSvtMoveNextFae is expected to do the reverse of the previous-line step,
 					// keeping glPosFae in step with the cursor at the end of the set.
@@ -210,11 +197,9 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeDebutEnreg_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == 1)
 			{
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveFirst();
 					this.glPosFae = 1;
@@ -233,11 +218,9 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeFinEnreg_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == 1)
 			{
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveLast();
 					// The last row's position equals RecordCount. This assumes the provider
@@ -261,11 +244,9 @@ namespace BillingDAO.Forms
 			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
 			// The delete happens only for a non-zero line number and after the user confirms. The
 			// dialog's default button is No, so pressing Enter does not delete.
-			bool flag = this.ClassesDAO.CopyLibrary.lNullZero(num) != 0;
-			if (flag)
+			if (this.ClassesDAO.CopyLibrary.lNullZero(num) != 0)
 			{
-				bool flag2 = this.ClassesDAO.Library.bDialogMess(true, "Voulez vous supprimer cette ligne d'échéancier ?\r\n", "Brelmont Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No);
-				if (flag2)
+				if (this.ClassesDAO.Library.bDialogMess(true, "Voulez vous supprimer cette ligne d'échéancier ?\r\n", "Brelmont Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No))
 				{
 					// Only the line with this faeNoEnreg is removed. The navigation recordset is
 					// then requeried, and the display moves to a remaining line or is blanked if
@@ -286,16 +267,14 @@ namespace BillingDAO.Forms
 			TableFactures tableFactures = new TableFactures();
 			int? noEnregFacFrm = this.GetNoEnregFacFrm();
 			tableFactures.vlFacNoEnreg = noEnregFacFrm;
-			bool flag = this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures);
-			if (flag)
+			if (this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures))
 			{
 				this.ClassesDAO.Factures01.RecalculerMontantDeviseEtrangereOneFacture(this.ArgumentsDAO.strArg, ref tableFactures);
 				this.LoadDatasLfaFrm(noEnregFacFrm);
 				// Computed invoice data is rebuilt only when the invoice state is "I" or "C". In
 				// any other state the recalculated amounts are saved, but the computed data is
 				// left untouched.
-				bool flag2 = tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C";
-				if (flag2)
+				if (tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C")
 				{
 					this.ClassesDAO.ImprFact04.LancerCalculDonneesCalculeesFacture(this.ArgumentsDAO.strArg, false, false, false, EnumLoadFileXml.No, true, noEnregFacFrm);
 				}
@@ -307,15 +286,13 @@ namespace BillingDAO.Forms
 			TableFactures tableFactures = new TableFactures();
 			int? noEnregFacFrm = this.GetNoEnregFacFrm();
 			tableFactures.vlFacNoEnreg = noEnregFacFrm;
-			bool flag = this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures);
-			if (flag)
+			if (this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures))
 			{
 				// The schedule is rebuilt by the shared invoice routine, and then only the
 				// schedule lines (Fae) are reloaded on the form.
 				this.ClassesDAO.Factures01.RecalculerEcheancierOneFacture(this.ArgumentsDAO.strArg, ref tableFactures);
 				this.LoadDatasFaeFrm(noEnregFacFrm);
-				bool flag2 = tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C";
-				if (flag2)
+				if (tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C")
 				{
 					this.ClassesDAO.ImprFact04.LancerCalculDonneesCalculeesFacture(this.ArgumentsDAO.strArg, false, false, false, EnumLoadFileXml.No, true, noEnregFacFrm);
 				}
@@ -324,8 +301,7 @@ namespace BillingDAO.Forms
 			// schedule can change the invoice-level credit-note imputation shown in
 			// txtFacImputationAvoirPrlvt.
 			tableFactures.vlFacNoEnreg = noEnregFacFrm;
-			bool flag3 = this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures);
-			if (flag3)
+			if (this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures))
 			{
 				this.txtFacImputationAvoirPrlvt.Text = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.Library.vszFixWithDouble(tableFactures.vlfFacImputationAvoirPrlvt, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
 			}
@@ -352,8 +328,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				// The order matters. The date and delay structure is filled first, then the change
 				// is applied, then the form zones are refreshed from the structure, and finally
@@ -374,8 +349,7 @@ namespace BillingDAO.Forms
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
 			// CheckedChanged fires both for the option being cleared and for the one being set.
 			// Only the newly checked option recalculates.
-			bool flag = this.optDateRgltDateDeFacture.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltDateDeFacture.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -389,8 +363,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltDeCeMois.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltDeCeMois.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -407,8 +380,7 @@ namespace BillingDAO.Forms
 			// For "end of month" and "undefined" the day-of-month field does not apply, so it is
 			// cleared even when no recalculation follows.
 			this.txtJourDateReglement.Text = "";
-			bool flag = this.optDateRgltFinDeMois.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltFinDeMois.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -423,8 +395,7 @@ namespace BillingDAO.Forms
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
 			this.txtJourDateReglement.Text = "";
-			bool flag = this.optDateRgltIndefini.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltIndefini.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -438,8 +409,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltMoisSuivant.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltMoisSuivant.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -453,8 +423,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltMoisSuivant10.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltMoisSuivant10.Checked && this.gbTestZonesRgltFrm)
 			{
 				// The "next month, 10" and "next month, 20" options fix the day at 10 or 20. The
 				// day is written under a lowered flag before the structure is filled, so the
@@ -472,8 +441,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltMoisSuivant20.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltMoisSuivant20.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.SetTxtJourDateReglementFrm(20);
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
@@ -488,8 +456,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -503,8 +470,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				// Changing the due date directly only goes through the path meant for invoices
@@ -518,14 +484,12 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				// An invoice in state "H" takes the same path as a due-date change. Every other
 				// state recomputes the whole payment terms from the new invoice date.
-				bool flag2 = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacEtat.Text, true)) == "H";
-				if (flag2)
+				if (this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacEtat.Text, true)) == "H")
 				{
 					this.ClassesDAO.Missions06.ApresModifJourFactForPHFAvoirAcompte(ref struRecondMission);
 				}
@@ -543,8 +507,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				// Changing the due type refreshes the payment zones only. No due date is
 				// recomputed here.
@@ -618,8 +581,7 @@ namespace BillingDAO.Forms
 			frmChoixCommentaire.gbCommentaireObligatoireVpdFrm = true;
 			frmChoixCommentaire.gbOpenCloseDatabaseFrm = false;
 			frmChoixCommentaire.ShowDialog();
-			bool gbValiderResFrm = frmChoixCommentaire.gbValiderResFrm;
-			if (gbValiderResFrm)
+			if (frmChoixCommentaire.gbValiderResFrm)
 			{
 				// Strings.Left truncates rather than failing. For example, a 60-character label
 				// put into the advance label field keeps only its first 46 characters. If the user
