@@ -43,9 +43,9 @@ namespace BillingDAO.Forms
 
 		private void AfterUpdateEnregFaeOrSupprEnregFae()
 		{
-			// State 1 means the recordset is open. Requery reloads the schedule lines so the grid
+			// Only an open recordset is requeried. Requery reloads the schedule lines so the grid
 			// shows what the save or delete just wrote, and RecordCount changes with it.
-			if (this.gRcdFae.State == 1)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
 				this.gRcdFae.Requery(-1);
 				// A requeried recordset that is at both EOF and BOF has no rows, so the fields are
@@ -153,7 +153,7 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeEnregPcdt_Click(object sender, EventArgs e)
 		{
-			if (this.gRcdFae.State == 1)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
 				// Each navigation button repeats the same guard: it needs an open recordset with
 				// at least one row, and otherwise blanks the fields.
@@ -175,7 +175,7 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeEnregSvt_Click(object sender, EventArgs e)
 		{
-			if (this.gRcdFae.State == 1)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
 				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
@@ -197,7 +197,7 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeDebutEnreg_Click(object sender, EventArgs e)
 		{
-			if (this.gRcdFae.State == 1)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
 				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
@@ -218,7 +218,7 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeFinEnreg_Click(object sender, EventArgs e)
 		{
-			if (this.gRcdFae.State == 1)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
 				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
