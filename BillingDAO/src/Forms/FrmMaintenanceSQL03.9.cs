@@ -108,7 +108,6 @@ namespace BillingDAO.Forms
 		private void cmdEnregistrerFae_Click(object sender, EventArgs e)
 		{
 			Recordset recordset = new RecordsetClass();
-			Recordset recordset2 = recordset;
 			// The line number comes from the on-screen field, not from the cursor. A blank or
 			// non-numeric value turns into null or zero, and then nothing is written.
 			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
@@ -119,18 +118,18 @@ namespace BillingDAO.Forms
 				// A separate recordset is opened on the single line with this faeNoEnreg, so the
 				// update does not move the shared navigation cursor gRcdFae.
 				string sSql = "Select * From FactureEcheancier Where faeNoEnreg = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(num, false);
-				this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset2, sSql, this.ArgumentsDAO.strArg);
+				this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, sSql, this.ArgumentsDAO.strArg);
 				// The line is tied to the invoice both by number (faeNoEnregFac) and by guid
 				// (faeRefGuidFac, set below). Both come from the invoice fields currently shown on
 				// the form.
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset2, "faeNoEnregFac", this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacNoEnreg.Text, true), true, false));
-				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset2, "faeDateReglement", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateReglement.Text, true)));
-				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset2, "faeDateEcheance", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateEcheance.Text, true)));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset, "faeNoEnregFac", this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacNoEnreg.Text, true), true, false));
+				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset, "faeDateReglement", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateReglement.Text, true)));
+				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset, "faeDateEcheance", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateEcheance.Text, true)));
 				// Amounts typed by the user are normalised for the decimal separator and then
 				// rounded before storage. For example, "12,345" becomes 12.35 when the money
 				// setting has 2 decimals.
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
 				// The nullable check box result counts as ticked only when it is true and not
 				// null. An indeterminate state counts as unticked.
 				if (this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false) == true)
@@ -140,13 +139,13 @@ namespace BillingDAO.Forms
 					// is what gets stored.
 					this.txtFaeImputationAvoirPrlvt.Text = "";
 				}
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset2, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(recordset2, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(recordset, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
 				// Update writes the pending field changes. The recordset is closed before the
 				// requery so the shared cursor reloads the saved values.
-				recordset2.Update(Type.Missing, Type.Missing);
-				recordset2.Close();
+				recordset.Update(Type.Missing, Type.Missing);
+				recordset.Close();
 				this.AfterUpdateEnregFaeOrSupprEnregFae();
 			}
 		}
