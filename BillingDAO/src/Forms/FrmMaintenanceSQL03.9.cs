@@ -28,12 +28,12 @@ namespace BillingDAO.Forms
 			else
 			{
 				this.gRcdFae.MovePrevious();
-				int num = this.glPosFae - 1;
-				this.glPosFae = num;
+				int lPosFae = this.glPosFae - 1;
+				this.glPosFae = lPosFae;
 				// After stepping back from row 1, MovePrevious leaves the cursor at BOF and the
 				// position at 0. Both cases go back to the first row, so the display never shows
 				// position 0 or reads fields at BOF.
-				if (num < 1 || this.gRcdFae.BOF)
+				if (lPosFae < 1 || this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveFirst();
 					this.glPosFae = 1;
@@ -107,29 +107,29 @@ namespace BillingDAO.Forms
 
 		private void cmdEnregistrerFae_Click(object sender, EventArgs e)
 		{
-			Recordset recordset = new RecordsetClass();
+			Recordset rcdEcheance = new RecordsetClass();
 			// The line number comes from the on-screen field, not from the cursor. A blank or
 			// non-numeric value turns into null or zero, and then nothing is written.
-			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
-			if (this.ClassesDAO.CopyLibrary.lfNullZero(num) != 0.0)
+			int? vlNoEnregFae = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
+			if (this.ClassesDAO.CopyLibrary.lfNullZero(vlNoEnregFae) != 0.0)
 			{
 				TableDeviseMonnaie tableDeviseMonnaie = new TableDeviseMonnaie();
 				tableDeviseMonnaie = Devise01.GetTableDeviseMonnaieFromFactures(this.ArgumentsDAO.strArg, this.GetNoEnregFacDmoFrm(), false);
 				// A separate recordset is opened on the single line with this faeNoEnreg, so the
 				// update does not move the shared navigation cursor gRcdFae.
-				string sSql = "Select * From FactureEcheancier Where faeNoEnreg = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(num, false);
-				this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset, sSql, this.ArgumentsDAO.strArg);
+				string sSql = "Select * From FactureEcheancier Where faeNoEnreg = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFae, false);
+				this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdEcheance, sSql, this.ArgumentsDAO.strArg);
 				// The line is tied to the invoice both by number (faeNoEnregFac) and by guid
 				// (faeRefGuidFac, set below). Both come from the invoice fields currently shown on
 				// the form.
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset, "faeNoEnregFac", this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacNoEnreg.Text, true), true, false));
-				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset, "faeDateReglement", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateReglement.Text, true)));
-				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset, "faeDateEcheance", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateEcheance.Text, true)));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(rcdEcheance, "faeNoEnregFac", this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacNoEnreg.Text, true), true, false));
+				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(rcdEcheance, "faeDateReglement", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateReglement.Text, true)));
+				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(rcdEcheance, "faeDateEcheance", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateEcheance.Text, true)));
 				// Amounts typed by the user are normalised for the decimal separator and then
 				// rounded before storage. For example, "12,345" becomes 12.35 when the money
 				// setting has 2 decimals.
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
 				// The nullable check box result counts as ticked only when it is true and not
 				// null. An indeterminate state counts as unticked.
 				if (this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false) == true)
@@ -139,13 +139,13 @@ namespace BillingDAO.Forms
 					// is what gets stored.
 					this.txtFaeImputationAvoirPrlvt.Text = "";
 				}
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(recordset, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(rcdEcheance, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(rcdEcheance, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
 				// Update writes the pending field changes. The recordset is closed before the
 				// requery so the shared cursor reloads the saved values.
-				recordset.Update(Type.Missing, Type.Missing);
-				recordset.Close();
+				rcdEcheance.Update(Type.Missing, Type.Missing);
+				rcdEcheance.Close();
 				this.AfterUpdateEnregFaeOrSupprEnregFae();
 			}
 		}
@@ -240,17 +240,17 @@ namespace BillingDAO.Forms
 
 		private void cmdSupprimerFae_Click(object sender, EventArgs e)
 		{
-			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
+			int? vlNoEnregFae = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
 			// The delete happens only for a non-zero line number and after the user confirms. The
 			// dialog's default button is No, so pressing Enter does not delete.
-			if (this.ClassesDAO.CopyLibrary.lNullZero(num) != 0)
+			if (this.ClassesDAO.CopyLibrary.lNullZero(vlNoEnregFae) != 0)
 			{
 				if (this.ClassesDAO.Library.bDialogMess(true, "Voulez vous supprimer cette ligne d'échéancier ?\r\n", "Brelmont Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No))
 				{
 					// Only the line with this faeNoEnreg is removed. The navigation recordset is
 					// then requeried, and the display moves to a remaining line or is blanked if
 					// none are left.
-					string sqlRequest = "Delete From FactureEcheancier Where faeNoEnreg " + this.ClassesDAO.Library.szRenvNbreSQLInteger(num, true);
+					string sqlRequest = "Delete From FactureEcheancier Where faeNoEnreg " + this.ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFae, true);
 					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequest, this.ArgumentsDAO.strArg.strTbaSql, default(EnumAffDialogException), default(EnumEndPrgException), ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 					this.AfterUpdateEnregFaeOrSupprEnregFae();
 				}
@@ -544,22 +544,22 @@ namespace BillingDAO.Forms
 
 		private void cmdAideFacture_Click(object sender, EventArgs e)
 		{
-			string text = "Ce formulaire permet de modifier les données d'une facture.";
-			text += "\r\n\r\n";
-			text += "Saisir le numéro ";
-			text += "d'enregistrement de la facture, puis cliquer sur le bouton 'Charger'.";
-			text += "\r\n\r\n";
-			text += "Pour modifier les lignes de facture, ouvrir l'onglet 'Lignes de facture'.";
-			text += "\r\n\r\n";
-			text += "L'enregistrement de la facture ou de la ligne de facture recalcule l'échéancier ";
-			text += "seulement si les données définissant l'échéancier ont été modifiées. ";
-			text += "Pour que ce dernier puisse être calculé, préciser les données de l'échéancier ";
-			text += "(type d'échéance,...) ; il faut également que la facture ait un montant du ";
-			text += "différent de zéro.";
-			text += "\r\n\r\n";
-			text += "L'enregistrement de la facture ou de la ligne de facture (re)calcule ";
-			text += "les données calculées si la facture est imprimée ou comptabilisée.";
-			this.ClassesDAO.Library.AppelFenetreAideContextuelle(text);
+			string szTexteAide = "Ce formulaire permet de modifier les données d'une facture.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "Saisir le numéro ";
+			szTexteAide += "d'enregistrement de la facture, puis cliquer sur le bouton 'Charger'.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "Pour modifier les lignes de facture, ouvrir l'onglet 'Lignes de facture'.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "L'enregistrement de la facture ou de la ligne de facture recalcule l'échéancier ";
+			szTexteAide += "seulement si les données définissant l'échéancier ont été modifiées. ";
+			szTexteAide += "Pour que ce dernier puisse être calculé, préciser les données de l'échéancier ";
+			szTexteAide += "(type d'échéance,...) ; il faut également que la facture ait un montant du ";
+			szTexteAide += "différent de zéro.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "L'enregistrement de la facture ou de la ligne de facture (re)calcule ";
+			szTexteAide += "les données calculées si la facture est imprimée ou comptabilisée.";
+			this.ClassesDAO.Library.AppelFenetreAideContextuelle(szTexteAide);
 		}
 
 		/// <summary>
