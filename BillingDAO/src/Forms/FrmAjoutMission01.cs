@@ -350,8 +350,8 @@ namespace BillingDAO.Forms
       strRecondMissionArg.strDateDelaiRglt.txtJourFacturation = txtJourFacturation;
       // An engagement has no invoice date or due date, so both invoice fields stay null. Any
       // routine that receives this structure must allow for them being missing.
-      strRecondMissionArg.strDateDelaiRglt.txtFacDateFacture = (MaskedTextBox) null;
-      strRecondMissionArg.strDateDelaiRglt.txtFacDateEcheance = (MaskedTextBox) null;
+      strRecondMissionArg.strDateDelaiRglt.txtFacDateFacture = null;
+      strRecondMissionArg.strDateDelaiRglt.txtFacDateEcheance = null;
       strRecondMissionArg.strDateDelaiRglt.optDateRgltMoisSuivant20 = optDateRgltMoisSuivant20;
       strRecondMissionArg.strDateDelaiRglt.optDateRgltMoisSuivant10 = optDateRgltMoisSuivant10;
       strRecondMissionArg.strDateDelaiRglt.optDateRgltIndefini = optDateRgltIndefini;

@@ -140,7 +140,7 @@ namespace BillingDAO.Forms
             // The list is filled before the stored font is applied, because a DropDownList can
             // only select an item it already holds.
             foreach (FontFamily pFontFamily in FontFamily.Families)
-                this.dbcPoliceCaractères.Items.Add((object) pFontFamily.Name);
+                this.dbcPoliceCaractères.Items.Add(pFontFamily.Name);
             // An empty stored font leaves the list with no selection.
             if (Strings.Len(ClassesDAO.CopyLibrary.szNullVide(pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture)) > 0)
                 this.dbcPoliceCaractères.Text = pTablDossierMail.vszDmaPoliceCaracteresCorpsMailFacture;

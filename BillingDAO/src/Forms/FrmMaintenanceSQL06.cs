@@ -216,7 +216,7 @@ namespace BillingDAO.Forms
             DateTime? vDateArg = this.ClassesDAO.Library.vRenvoieDateFirstDayOfMonthWithYYYYMonth(this.ClassesDAO.Library.szRenvContenuDbComboWithText(this.dbcMoisPlanning));
             // Each check runs only while bTraite is still true, so at most one error message is
             // shown, and the month is checked before the entity.
-            if (bTraite && this.ClassesDAO.CopyLibrary.bTesteIsNull((object)vDateArg))
+            if (bTraite && this.ClassesDAO.CopyLibrary.bTesteIsNull(vDateArg))
             {
                 bTraite = false;
                 szMess = "Sélectionner un mois.";

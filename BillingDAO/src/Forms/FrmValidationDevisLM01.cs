@@ -236,7 +236,7 @@ namespace BillingDAO.Forms
 						{
 							// Only a non-null day-of-month is applied; a null one leaves the month
 							// untouched, which is the state a weekly periodicity sets when chosen.
-							if ((!ClassesDAO.CopyLibrary.bTesteIsNull((object)strDatasValidDevisLoc.strOneLineModifLigPriberelDet.vlQuantiemeNewFrm)))
+							if ((!ClassesDAO.CopyLibrary.bTesteIsNull(strDatasValidDevisLoc.strOneLineModifLigPriberelDet.vlQuantiemeNewFrm)))
 							{
 								// A day typed past the end of the assignment month is clamped to
 								// that month's last day, so a 31 entered against a 30-day month
@@ -300,7 +300,7 @@ namespace BillingDAO.Forms
 			TransfererDatasToStruDatasValidDevis(ref strDatasValidDevisLoc);
 			// A current row is required, because both the permission check and the removal use its
 			// index.
-			if (dtgDataBudgetTempsMissionFacturation.Rows.Count > 0 && !ClassesDAO.CopyLibrary.bTesteIsNull((object)dtgDataBudgetTempsMissionFacturation.CurrentRow))
+			if (dtgDataBudgetTempsMissionFacturation.Rows.Count > 0 && !ClassesDAO.CopyLibrary.bTesteIsNull(dtgDataBudgetTempsMissionFacturation.CurrentRow))
 			{
 				szMessLoc = "Attention, cette suppression sera définitive.\r\n";
 				szMessLoc = szMessLoc + "Confirmez-vous la suppression de l'activité ?";

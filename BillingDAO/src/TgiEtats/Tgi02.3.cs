@@ -166,11 +166,11 @@ namespace BillingDAO.TgiEtats
                 // 1998 gives "98". Years 2000 to 2009, along with null, which counts as 0 here,
                 // fall to the else branch and keep one digit, for example 2007 gives "7".
                 if (ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlAnneeTpi) > 2009)
-                    szAnnee = Strings.Right(Convert.ToString((object)strPortefClientArg.strRuptData.vlAnneeTpi), 2);
+                    szAnnee = Strings.Right(Convert.ToString(strPortefClientArg.strRuptData.vlAnneeTpi), 2);
                 else if (ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlAnneeTpi) < 2000)
-                    szAnnee = Strings.Right(Convert.ToString((object)strPortefClientArg.strRuptData.vlAnneeTpi), 2);
+                    szAnnee = Strings.Right(Convert.ToString(strPortefClientArg.strRuptData.vlAnneeTpi), 2);
                 else
-                    szAnnee = Strings.Right(Convert.ToString((object)strPortefClientArg.strRuptData.vlAnneeTpi), 1);
+                    szAnnee = Strings.Right(Convert.ToString(strPortefClientArg.strRuptData.vlAnneeTpi), 1);
                 // The month is padded to two characters through szCompleteJMASMH, so 2015 and
                 // month 3 give "1503", and 2007 and month 11 give "711". A null month counts as 0.
                 string szMois = ClassesDAO.CopyLibrary.szCompleteJMASMH(Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlNoMoisTpi)), 2);

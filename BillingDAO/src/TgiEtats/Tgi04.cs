@@ -2942,7 +2942,7 @@ namespace BillingDAO.TgiEtats
                         // Date columns are rendered with the SQL Server date literal. Every other
                         // type is quoted as a string, so numeric break fields are compared through
                         // an implicit SQL conversion.
-                        if (strPortefClientArg.JeuCmaOrig.Fields[(object)szFieldTpiTestLoc].Type == DataTypeEnum.adDate || strPortefClientArg.JeuCmaOrig.Fields[(object)szFieldTpiTestLoc].Type == DataTypeEnum.adDBDate)
+                        if (strPortefClientArg.JeuCmaOrig.Fields[szFieldTpiTestLoc].Type == DataTypeEnum.adDate || strPortefClientArg.JeuCmaOrig.Fields[szFieldTpiTestLoc].Type == DataTypeEnum.adDBDate)
                         {
                             szQryCommuneLoc += ClassesDAO.Library.szRenvDateSQLSqlSrvr(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, szFieldTpiTestLoc), false);
                         }
