@@ -75,7 +75,7 @@ namespace BillingDAO.ElementsFacturation
             }
             // After the last row the source recordset is already closed, or sits on EOF. The keys
             // are then left alone and only the total is reset.
-            if (strEleFactArg.JeuCmaOrig.State == 1)
+            if (strEleFactArg.JeuCmaOrig.State == (int)ObjectStateEnum.adStateOpen)
             {
                 if (!((Recordset)strEleFactArg.JeuCmaOrig).EOF)
                 {
@@ -124,7 +124,7 @@ namespace BillingDAO.ElementsFacturation
 
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdate, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
-            if (strEleFactArg.JeuCmaOrig.State == 1)
+            if (strEleFactArg.JeuCmaOrig.State == (int)ObjectStateEnum.adStateOpen)
             {
                 if (!((Recordset)strEleFactArg.JeuCmaOrig).EOF)
                 {
@@ -163,7 +163,7 @@ namespace BillingDAO.ElementsFacturation
                 szUpdate += " " + "And" + " " + "truCodeGroupe = " + ClassesDAO.Library.szRenvChaineSQL(strEleFactArg.strEleFactRupt.vszCodeGrpPcdt, false);
                 ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdate, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
             }
-            if (strEleFactArg.JeuCmaOrig.State == 1)
+            if (strEleFactArg.JeuCmaOrig.State == (int)ObjectStateEnum.adStateOpen)
             {
                 if (!((Recordset)strEleFactArg.JeuCmaOrig).EOF)
                 {
@@ -190,7 +190,7 @@ namespace BillingDAO.ElementsFacturation
             szUpdate += " " + "And" + " " + "truCodeEntite = " + ClassesDAO.Library.szRenvChaineSQL(strEleFactArg.strEleFactRupt.vszCodeEntPcdt, false);
             ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szUpdate, strEleFactArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.No, CalneLia.BillingCore.Database.EnumEndPrgException.No, ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 
-            if (strEleFactArg.JeuCmaOrig.State == 1)
+            if (strEleFactArg.JeuCmaOrig.State == (int)ObjectStateEnum.adStateOpen)
             {
                 if (!((Recordset)strEleFactArg.JeuCmaOrig).EOF)
                 {

@@ -25,7 +25,7 @@ namespace BillingDAO.Forms
 			string szOrderBy = null;
 
 			// The shared recordset is closed before it is reopened with the new filter. Every
-			// other handler tests gRcdPro.State == 1 and only then touches its data.
+			// other handler tests that gRcdPro is open and only then touches its data.
 			CloseRecordsetProFrm();
 
 			szWhere = szRenvClauseWhereForModifProductionFrm();
@@ -81,7 +81,7 @@ namespace BillingDAO.Forms
 
 		private void CloseRecordsetProFrm()
 		{
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				gRcdPro.Close();
 			}
@@ -93,7 +93,7 @@ namespace BillingDAO.Forms
 
 			// The product picker opens only while production rows are loaded. Its starting values
 			// come from the current row's text boxes.
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				frmChoixProduit01 = new ProduitsCategorie.ClsFrmChoixProduit01(ArgumentsDAO, ClassesDAO);
 
@@ -138,7 +138,7 @@ namespace BillingDAO.Forms
 		private void AfterUpdateEnregProOrSupprEnregPro()
 		{
 			// il faut faire confiance aux données de la ligne en cours
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				// Requery runs the same filtered query again, so the saved row may now sort
 				// elsewhere or fall out of the filter. Repositioning or clearing the display
@@ -165,7 +165,7 @@ namespace BillingDAO.Forms
 			// The save runs in three steps, in this order: the update procedure, then the row
 			// rewrite, then the requery. The rewrite reads the same text boxes, so both writes
 			// carry the same values. The requery comes last so the display shows what was stored.
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				UpdateProductionWithTSQLFrm();
 				EnregistrerProductionFrm();
@@ -175,7 +175,7 @@ namespace BillingDAO.Forms
 
 		private void cmdProEnregPcdt_Click(System.Object sender, System.EventArgs e)
 		{
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				if (gRcdPro.EOF == false || gRcdPro.BOF == false)
 				{
@@ -197,7 +197,7 @@ namespace BillingDAO.Forms
 
 		private void cmdProEnregSvt_Click(System.Object sender, System.EventArgs e)
 		{
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				if (gRcdPro.EOF == false || gRcdPro.BOF == false)
 				{
@@ -217,7 +217,7 @@ namespace BillingDAO.Forms
 
 		private void cmdProDebutEnreg_Click(System.Object sender, System.EventArgs e)
 		{
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				if (gRcdPro.EOF == false || gRcdPro.BOF == false)
 				{
@@ -238,7 +238,7 @@ namespace BillingDAO.Forms
 
 		private void cmdProFinEnreg_Click(System.Object sender, System.EventArgs e)
 		{
-			if (gRcdPro.State == 1)
+			if (gRcdPro.State == (int)ADODB.ObjectStateEnum.adStateOpen)
 			{
 				if (gRcdPro.EOF == false || gRcdPro.BOF == false)
 				{

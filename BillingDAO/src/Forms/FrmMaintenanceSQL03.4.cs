@@ -314,7 +314,7 @@ namespace BillingDAO.Forms
 			// The mission picker opens only while the production recordset is open (ADO state 1).
 			// With it closed, the click does nothing, because the current numbers in the text
 			// boxes would mean nothing.
-			if (gRcdPro.State == 1) {
+			if (gRcdPro.State == (int)ObjectStateEnum.adStateOpen) {
 				// The current entity is cleared so the picker starts from the dossier, group,
 				// mission and vintage numbers of the line shown below instead of from an entity
 				// chosen earlier.
