@@ -111,7 +111,7 @@ namespace BillingDAO.Forms
                         // hours: "01:30" gives 90 minutes, stored as 1.5. An empty or unreadable
                         // entry stays null instead of becoming zero, which keeps the null/value
                         // distinction intact.
-                        Object_TablePteEnreg.vlfPteNombreStandardLettreMission = m_lMinutesNombreStandardLettreMiss == null ? (double?)null : m_lMinutesNombreStandardLettreMiss.GetValueOrDefault() / 60.0;
+                        Object_TablePteEnreg.vlfPteNombreStandardLettreMission = m_lMinutesNombreStandardLettreMiss / 60.0;
 
                         Object_TablePteEnreg.vlPteNoEnregMic = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcPrdMissionTP), true, true);
                         Object_TablePteEnreg.vlPteNoEnregPrdQualitatifNam = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcCritereQualitatifTP), true, true);

@@ -256,12 +256,11 @@ namespace BillingDAO.Forms
 				// A null result, meaning an indeterminate box, is treated as not checked by the
 				// test below.
 				bool? vb = ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkSaisieAssisteeTemps, false);
-				bool flag = true;
 
 				// The warning is asked only when the box becomes checked and the local ini has
 				// GI/SAISIEDEPORTEE on; unchecking, or checking without that flag, goes straight
 				// to the save.
-				if (vb.GetValueOrDefault() == flag & vb.HasValue && ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SAISIEDEPORTEE"))
+				if (vb == true && ClassesDAO.CoalaIni.bGetBooleanValueOnLocalBinCoalaIni("GI", "SAISIEDEPORTEE"))
 				{
 					string strMess = "Vous avez activé la saisie des temps assistée." + "\r\n";
 
@@ -372,7 +371,7 @@ namespace BillingDAO.Forms
 
 					// Unchecking the auxiliary account option also unchecks the analytic section
 					// option. That change raises its own handler, which saves false for it.
-					if (bChampDoitEtreChecked.GetValueOrDefault() == false & bChampDoitEtreChecked != null)
+					if (bChampDoitEtreChecked == false)
                     {
 						chkAffichageSectionAnalytiqueFD.CheckState = ClassesDAO.Library.bChkNullFalse(new bool?(false));
 					}

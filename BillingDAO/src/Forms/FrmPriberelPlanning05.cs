@@ -200,12 +200,10 @@ namespace BillingDAO.Forms
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter))
             {
                 strPlannCollPriberelArg.strPlannForAffecter.vDateFinMonthForAffecter = ClassesDAO.CopyLibrary.vRechDateFinMois(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter);
-                bool? flag = ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkAfficherAllMonthsCurrentYear, false);
-                bool flag2 = true;
                 // Only an explicit true widens the range; a null from the checkbox helper counts
                 // as unchecked. Example: with March selected the range is 1–31 March, and when
                 // checked it becomes 1 January to 31 December of the same year.
-                if (flag.GetValueOrDefault() == flag2 && flag.HasValue)
+                if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkAfficherAllMonthsCurrentYear, false) == true)
                 {
                     strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter = ClassesDAO.CopyLibrary.vRechDateDebAnneeCivile(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter);
                     strPlannCollPriberelArg.strPlannForAffecter.vDateFinMonthForAffecter = ClassesDAO.CopyLibrary.vRechDateFinAnneeCivile(strPlannCollPriberelArg.strPlannForAffecter.vDateFinMonthForAffecter);

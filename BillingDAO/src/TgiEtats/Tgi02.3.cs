@@ -19,12 +19,9 @@ namespace BillingDAO.TgiEtats
             bool bSansProprietaire = true;
             // The owner-file grouping applies only when the filter value is exactly 1; a null
             // filter, or any other value, falls back to the plain file code below.
-            int? viGrpProprietaire = strPortefClientArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossierProprietaire;
-            int iGrpActif = 1;
-            // Both sides of the single & are always evaluated, but the && still skips the owner
-            // column unless the filter is exactly 1. An owner column that is null or empty counts
-            // as no owner, so that row is grouped on its own file code.
-            if ((viGrpProprietaire.GetValueOrDefault() == iGrpActif & viGrpProprietaire.HasValue) && ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier")) != "")
+            // An owner column that is null or empty counts as no owner, so that row is grouped on
+            // its own file code.
+            if (strPortefClientArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossierProprietaire == 1 && ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier")) != "")
             {
                 // Clearing this flag makes the owner-file comparisons replace the plain file-code
                 // comparisons below for this row, so the two sets are never both applied.

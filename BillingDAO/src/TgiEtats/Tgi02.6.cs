@@ -340,7 +340,7 @@ namespace BillingDAO.TgiEtats
             double? lfFacturePerPcdteArg = new double?(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "somFacturePerPcdte")));
             // When the previous-period sum is 0, the update is skipped to avoid dividing by zero.
             // Those rows keep whatever value the column already had.
-            if (!(lfFacturePerPcdteArg.GetValueOrDefault() == 0.0 && lfFacturePerPcdteArg.HasValue))
+            if (lfFacturePerPcdteArg != 0.0)
             {
               string vszSql1 = "Update TempCompCA Set " + "tccPourcVarPerRegrp" + System.Convert.ToString(lNbreRuptArg);
               // The value is dbo.lfGIRenv100Pourcent() * ((current - previous) / previous). For
