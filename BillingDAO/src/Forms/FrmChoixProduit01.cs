@@ -269,16 +269,16 @@ namespace BillingDAO.Forms
 		{
 			clsChoixProduit01Frm.strCafPrd.vlCafNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcTypeProduitSelProd), true, true);
 			clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle), true, true);
-			bool flag = true;
+			bool bProduitChoisi = true;
 			if (ClassesDAO.CopyLibrary.bTesteIsNull(clsChoixProduit01Frm.strCafPrd.vlCafNoEnreg))
 			{
-				flag = false;
+				bProduitChoisi = false;
 			}
 			if (ClassesDAO.CopyLibrary.bTesteIsNull(clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg))
 			{
-				flag = false;
+				bProduitChoisi = false;
 			}
-			if (!flag && gbChoixProduitObligatoireVpdFrm)
+			if (!bProduitChoisi && gbChoixProduitObligatoireVpdFrm)
 			{
 				ClassesDAO.CopyLibrary.DialogMess(true, "Vous n'avez pas sélectionné de produit", "Choix du produit");
 			}

@@ -16,7 +16,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private bool bTesteDatasEnregistrerOneFacture02Frm(ref ConstantsTypes.StruRecondMission strRecondMissionArg, ref ConstantsTypes.EnumZoneModifOnFacture enumZoneModifOnFactureArg)
         {
-            bool flag = true;
+            bool bOk = true;
             strRecondMissionArg.strModifyFacture.strFac.vFacDate = strRecondMissionArg.strDateDelaiRglt.vDateFacture;
             strRecondMissionArg.strModifyFacture.strFac.vFacDateEcheance = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacDateEcheanceFacture.Text, true));
             strRecondMissionArg.strModifyFacture.strFac.vFacDateReglement = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacDateReglementFacture.Text, true));
@@ -54,7 +54,7 @@ namespace BillingDAO.Forms
             {
                 string prompt = "La date d'échéance de la facture ne peut être nulle.";
                 ClassesDAO.CopyLibrary.DialogMess(true, prompt, "Sage Gestion Cabinet Experts");
-                flag = false;
+                bOk = false;
             }
             // This check does not depend on the flag, so its message appears even after the
             // due-date error.
@@ -63,46 +63,46 @@ namespace BillingDAO.Forms
                 string messageStart = "Vous ne pouvez pas renseigner la zone '" + this.lblTxtImputationAvoirPrlvt.Text + "' : ";
                 string message = messageStart + "la facture a un échéancier.";
                 ClassesDAO.CopyLibrary.DialogMess(true, message, "Sage Gestion Cabinet Experts");
-                flag = false;
+                bOk = false;
             }
             // A conversion rate is refused while no foreign currency is chosen. This applies only
             // when the rate field itself is the one being edited, and only for a rate above zero.
             // A zero rate is handled in the next stage by clearing both fields.
-            if ((flag && (enumZoneModifOnFactureArg == ConstantsTypes.EnumZoneModifOnFacture.MajCoursDeviseEtrangere)) && (string.IsNullOrWhiteSpace(strRecondMissionArg.strModifyFacture.strFac.vszFacLibelleDeviseEtrangere) && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere) > 0.0)))
+            if ((bOk && (enumZoneModifOnFactureArg == ConstantsTypes.EnumZoneModifOnFacture.MajCoursDeviseEtrangere)) && (string.IsNullOrWhiteSpace(strRecondMissionArg.strModifyFacture.strFac.vszFacLibelleDeviseEtrangere) && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacTauxConversionDeviseEtrangere) > 0.0)))
             {
                 string messageStart = "Pour pouvoir renseigner '" + this.LblTauxConversionDeviseEtrangere.Text + "', ";
                 string message = messageStart + "il faut au préalable choisir la devise étrangère.";
                 ClassesDAO.CopyLibrary.DialogMess(true, message, "Sage Gestion Cabinet Experts");
-                flag = false;
+                bOk = false;
             }
             // A credit-note offset reduces what is collected by direct debit, so it must be zero
             // or negative. For example, -150 is accepted and 150 is refused.
-            if (flag && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) > 0.0))
+            if (bOk && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) > 0.0))
             {
                 string messageStart = "Le montant saisi dans la zone '" + this.lblTxtImputationAvoirPrlvt.Text + "' ";
                 string message = messageStart + "doit être un chiffre négatif.";
                 ClassesDAO.CopyLibrary.DialogMess(true, message, "Sage Gestion Cabinet Experts");
-                flag = false;
+                bOk = false;
             }
             // A non-zero offset and a ticked "not debited" box both need a reason in the
             // direct-debit comment field. Null and empty comments are treated alike.
-            if ((flag && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) != 0.0)) && (ClassesDAO.CopyLibrary.szNullVide(strRecondMissionArg.strModifyFacture.strFab.vszFabCommentairePrlvt) == ""))
+            if ((bOk && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) != 0.0)) && (ClassesDAO.CopyLibrary.szNullVide(strRecondMissionArg.strModifyFacture.strFab.vszFabCommentairePrlvt) == ""))
             {
                 string messageStart = "Si vous saisissez un montant dans la zone " + ClassesDAO.Library.szEntourerChaineWithApostrophes(this.lblTxtImputationAvoirPrlvt.Text) + ", ";
                 string messageMiddle = messageStart + "il faut renseigner un motif dans la zone ";
                 string message = messageMiddle + ClassesDAO.Library.szEntourerChaineWithApostrophes(this.lblTxtCommentairePrlvt.Text) + ".";
                 ClassesDAO.CopyLibrary.DialogMess(true, message, "Sage Gestion Cabinet Experts");
-                flag = false;
+                bOk = false;
             }
-            if ((flag && ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee)) && (ClassesDAO.CopyLibrary.szNullVide(strRecondMissionArg.strModifyFacture.strFab.vszFabCommentairePrlvt) == ""))
+            if ((bOk && ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee)) && (ClassesDAO.CopyLibrary.szNullVide(strRecondMissionArg.strModifyFacture.strFab.vszFabCommentairePrlvt) == ""))
             {
                 string messageStart = "Si la case " + ClassesDAO.Library.szEntourerChaineWithApostrophes(this.chkFactureNonPrelevee.Text);
                 string messageMiddle = messageStart + "est cochée, il faut renseigner un motif dans la zone ";
                 string message = messageMiddle + ClassesDAO.Library.szEntourerChaineWithApostrophes(this.lblTxtCommentairePrlvt.Text) + ".";
                 ClassesDAO.CopyLibrary.DialogMess(true, message, "Sage Gestion Cabinet Experts");
-                flag = false;
+                bOk = false;
             }
-            return flag;
+            return bOk;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace BillingDAO.Forms
         /// </summary>
         private bool bTesteDatasEnregistrerOneFacture03Frm(ref ConstantsTypes.StruRecondMission strRecondMissionArg, ref ConstantsTypes.EnumZoneModifOnFacture enumZoneModifOnFactureArg)
         {
-            bool flag = true;
+            bool bOk = true;
             switch (enumZoneModifOnFactureArg)
             {
                 case ConstantsTypes.EnumZoneModifOnFacture.MajChkFactureNonPrelevee:
@@ -139,7 +139,7 @@ namespace BillingDAO.Forms
                     {
                         this.chkFacAvoir.Checked = false;
                         strRecondMissionArg.strModifyFacture.strFac.viFacAvoir = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
-                        flag = false;
+                        bOk = false;
                     }
                     break;
 
@@ -159,7 +159,7 @@ namespace BillingDAO.Forms
                     }
                     break;
             }
-            if (flag && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) != 0.0))
+            if (bOk && (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) != 0.0))
             {
                 // If the amount due cannot be read, the method returns false with no dialog of its
                 // own.
@@ -176,10 +176,10 @@ namespace BillingDAO.Forms
                     string messageEnd = messageMiddle + ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.vszFixWithDouble(strRecondMissionArg.strModifyFacture.strFai.vlfFaiMontantDu, ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
                     string message = messageEnd + ".";
                     ClassesDAO.CopyLibrary.DialogMess(true, message, "Sage Gestion Cabinet Experts");
-                    flag = false;
+                    bOk = false;
                 }
             }
-            return flag;
+            return bOk;
         }
 
         /// <summary>
@@ -257,22 +257,22 @@ namespace BillingDAO.Forms
             this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref strRecondMissionArg, true);
             // The struct is rebuilt from the form on every save, so each field check below sees
             // the current control contents and not a cached copy.
-            bool flag = this.bTesteDatasEnregistrerOneFacture01Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
-            if (flag)
+            bool bOk = this.bTesteDatasEnregistrerOneFacture01Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
+            if (bOk)
             {
-                flag = this.bTesteDatasEnregistrerOneFacture02Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
+                bOk = this.bTesteDatasEnregistrerOneFacture02Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
             }
-            if (flag)
+            if (bOk)
             {
-                flag = this.bTesteDatasEnregistrerOneFacture03Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
+                bOk = this.bTesteDatasEnregistrerOneFacture03Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
             }
-            if (flag)
+            if (bOk)
             {
                 this.EnregDatasOneFacture01Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
             }
             // The second write stage is guarded by the same flag as the first, so recalculations
             // never run unless the invoice and label record were written.
-            if (flag)
+            if (bOk)
             {
                 this.EnregDatasOneFacture02Frm(ref strRecondMissionArg, ref enumZoneModifOnFactureArg);
                 // Only the foreign-currency deposit recalculation sets this flag, because it
@@ -289,7 +289,7 @@ namespace BillingDAO.Forms
                 this.AffDatasOneFactureFrm(ref strRecondMissionArg);
                 this.AddHandlerToControlsFactureFrm(ref strRecondMissionArg);
             }
-            return flag;
+            return bOk;
         }
 
         /// <summary>

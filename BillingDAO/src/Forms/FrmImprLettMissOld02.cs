@@ -232,34 +232,34 @@ namespace BillingDAO.Forms
 		{
 			StruDatasDevisWord strDatasDevisWordArg = new StruDatasDevisWord(this.ArgumentsDAO, this.ClassesDAO);
 			this.RensStruStruDatasDevisWordFrm(ref strDatasDevisWordArg);
-			bool flag = true;
+			bool bOk = true;
 			// The message uses the group's caption, so it follows any change to that caption.
-			string str = "Vous n'avez pas sélectionné le modèle dans '";
-			str = str + this.grpChoixModeleImpression.Text + "'.";
+			string szMess = "Vous n'avez pas sélectionné le modèle dans '";
+			szMess = szMess + this.grpChoixModeleImpression.Text + "'.";
 			if (strDatasDevisWordArg.strDatasForLettMissOld.lChoixModeleFrm == 0)
 			{
-				this.ClassesDAO.CopyLibrary.DialogMess(true, str, "Northwind Compta");
+				this.ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Northwind Compta");
 			}
 			else if (strDatasDevisWordArg.strDatasForLettMissOld.lChoixModeleFrm == 1 && this.ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strDatasForLettMissOld.szNomModeleClientDbcFrm) == "")
 			{
-				flag = false;
-				this.ClassesDAO.CopyLibrary.DialogMess(true, str, "Northwind Compta");
+				bOk = false;
+				this.ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Northwind Compta");
 			}
-			// Once flag is false, later checks are skipped, so the user sees only the first
+			// Once bOk is false, later checks are skipped, so the user sees only the first
 			// failing message.
-			if (flag && strDatasDevisWordArg.strDatasForLettMissOld.lTraitementOnModeleFrm == 0)
+			if (bOk && strDatasDevisWordArg.strDatasForLettMissOld.lTraitementOnModeleFrm == 0)
 			{
-				flag = false;
-				str = "Vous n'avez pas sélectionné de traitement sur le modèle local.";
-				this.ClassesDAO.CopyLibrary.DialogMess(true, str, "Northwind Compta");
+				bOk = false;
+				szMess = "Vous n'avez pas sélectionné de traitement sur le modèle local.";
+				this.ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Northwind Compta");
 			}
-			if (flag && this.ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strDatasForLettMissOld.szFileNameModeleLocalTxtFrm) == "")
+			if (bOk && this.ClassesDAO.CopyLibrary.szNullVide(strDatasDevisWordArg.strDatasForLettMissOld.szFileNameModeleLocalTxtFrm) == "")
 			{
-				flag = false;
-				str = "Le nom du modèle local n'est pas défini";
-				this.ClassesDAO.CopyLibrary.DialogMess(true, str, "Northwind Compta");
+				bOk = false;
+				szMess = "Le nom du modèle local n'est pas défini";
+				this.ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Northwind Compta");
 			}
-			if (flag)
+			if (bOk)
 			{
 				// The dialog is not closed after launching, so several templates can be edited in
 				// one session.

@@ -463,17 +463,17 @@ namespace BillingDAO.Forms
 
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
-            bool flag = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
+            bool bTrouve = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
 
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(selAlias1.strArg.strTbaSql);
 
             // An empty selection is reported here, so callers only need to test the returned flag
             // and must not show a second message.
-            if (!flag)
+            if (!bTrouve)
             {
                 this.ClassesDAO.CopyLibrary.DialogMess(true, "Aucune mission n'a été sélectionnée", "Sage Gestion Cabinet Experts");
             }
-            return flag;
+            return bTrouve;
         }
 
         private bool bRemplitTempMissionsWithCtrlForMiss01Frm()
@@ -491,15 +491,15 @@ namespace BillingDAO.Forms
 
             this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
-            bool flag = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
+            bool bTrouve = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
 
             this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(selAlias1.strArg.strTbaSql);
 
-            if (!flag)
+            if (!bTrouve)
             {
                 this.ClassesDAO.CopyLibrary.DialogMess(true, "Aucune mission n'a été sélectionnée", "Sage Gestion Cabinet Experts");
             }
-            return flag;
+            return bTrouve;
         }
 
         private void cmdEditerMissionsFact_Click(object sender, EventArgs e)

@@ -575,11 +575,11 @@ namespace BillingDAO.Forms
         /// </summary>
         private bool bExistsCollabAndDateSelectFrm(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogBoxArg)
         {
-            bool flag = false;
+            bool bExiste = false;
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelArg);
             if (ClassesDAO.CopyLibrary.szNullVide(strPlannCollPriberelArg.szCodeCollaboBua) == "")
             {
-                flag = false;
+                bExiste = false;
                 ClassesDAO.CopyLibrary.DialogMess(bDialogBoxArg, "Sélectionner un collaborateur.", "Logiciel de gestion");
             }
             else
@@ -589,10 +589,10 @@ namespace BillingDAO.Forms
                     return true;
                 }
                 // The message quotes the label's text, so renaming the label changes the message.
-                string str = "Sélectionner un mois dans " + ClassesDAO.Library.szEntourerChaineWithApostrophes(lblDbcMoisPlanning.Text) + ".";
-                ClassesDAO.CopyLibrary.DialogMess(bDialogBoxArg, str, "Logiciel de gestion");
+                string szMess = "Sélectionner un mois dans " + ClassesDAO.Library.szEntourerChaineWithApostrophes(lblDbcMoisPlanning.Text) + ".";
+                ClassesDAO.CopyLibrary.DialogMess(bDialogBoxArg, szMess, "Logiciel de gestion");
             }
-            return flag;
+            return bExiste;
         }
 
         private void OuvrirEtatsBudgetsFrm()

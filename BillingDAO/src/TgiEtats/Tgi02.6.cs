@@ -379,9 +379,9 @@ namespace BillingDAO.TgiEtats
     /// </summary>
     private void RensTccPourcVarPerRegrp(ref BillingDAO.ConstantsTypes.StruPortefClient strPortefClientArg)
     {
-      bool flag = false;
+      bool bFin = false;
       int lNbreRuptArg = 0;
-      while (!flag)
+      while (!bFin)
       {
         if (lNbreRuptArg <= strPortefClientArg.lNbFieldsRegrpForTpi)
         {
@@ -389,7 +389,7 @@ namespace BillingDAO.TgiEtats
           ++lNbreRuptArg;
         }
         else
-          flag = true;
+          bFin = true;
       }
     }
   }
