@@ -177,20 +177,20 @@ namespace BillingDAO.Forms
 		{
 			if (gEnumCodeProduitSaisie == ConstantsTypes.EnumCodeProduitSaisie.Libelle)
 			{
-				int num = lblActiviteSelectLibelle.Location.Y - lblActiviteSelectCode.Location.Y;
+				int lDecalageY = lblActiviteSelectLibelle.Location.Y - lblActiviteSelectCode.Location.Y;
 				lblActiviteSelectLibelle.Location = lblActiviteSelectCode.Location;
 				lblActiviteSelectLibelle.Text = "Produit";
 				lblActiviteSelectCode.Visible = false;
 				dbcActiviteSelectLibelle.Location = dbcActiviteSelectCode.Location;
 				dbcActiviteSelectCode.Visible = false;
 				Point location = panelButtons.Location;
-				location.Y -= num;
+				location.Y -= lDecalageY;
 				panelButtons.Location = location;
 				Size size = panelCtrls.Size;
-				size.Height -= num;
+				size.Height -= lDecalageY;
 				panelCtrls.Size = size;
 				size = Size;
-				size.Height -= num;
+				size.Height -= lDecalageY;
 				Size = size;
 			}
 		}

@@ -392,28 +392,28 @@ namespace BillingDAO.Forms
         /// </summary>
         private int iRenvChoixStatutVerrouProduitFrm()
         {
-            int result = 3;
-            if (this.optStatutVerrProdNonVerrouille.Checked) { result = 1; }
-            if (this.optStatutVerrProdVerrouille.Checked) { result = 2; }
-            return result;
+            int iChoix = 3;
+            if (this.optStatutVerrProdNonVerrouille.Checked) { iChoix = 1; }
+            if (this.optStatutVerrProdVerrouille.Checked) { iChoix = 2; }
+            return iChoix;
         }
 
 
         private int iRenvChoixExterneInterneFrm()
         {
-            int result = 3;
-            if (this.optTypeActiviteInterne.Checked) { result = 1; }
-            if (this.optTypeActiviteExterne.Checked) { result = 2; }
-            return result;
+            int iChoix = 3;
+            if (this.optTypeActiviteInterne.Checked) { iChoix = 1; }
+            if (this.optTypeActiviteExterne.Checked) { iChoix = 2; }
+            return iChoix;
         }
 
 
         private int iRenvChoixLettMissTravMissFrm()
         {
-            int result = 3;
-            if (this.optLettMissTravMissNon.Checked) { result = 1; }
-            if (this.optLettMissTravMissOui.Checked) { result = 2; }
-            return result;
+            int iChoix = 3;
+            if (this.optLettMissTravMissNon.Checked) { iChoix = 1; }
+            if (this.optLettMissTravMissOui.Checked) { iChoix = 2; }
+            return iChoix;
         }
 
 

@@ -55,14 +55,14 @@ namespace BillingDAO.Forms
             // The Names "cocher", "decocher", "toutCocher" and "toutDecocher" come from
             // InitialiseContextMenuStripGridFrm. Any other name does nothing.
             forme.szActionCocherDecocher = ((ToolStripMenuItem) sender).Name;
-            string text = forme.szActionCocherDecocher;
-            if (text == "cocher")
+            string szAction = forme.szActionCocherDecocher;
+            if (szAction == "cocher")
                 this.ClassesDAO.GestionCodeProduit11.CocherDecocherTableauGeneriqueMultiLinesForForm(ref forme);
-            else if (text == "decocher")
+            else if (szAction == "decocher")
                 this.ClassesDAO.GestionCodeProduit11.CocherDecocherTableauGeneriqueMultiLinesForForm(ref forme);
-            else if (text == "toutCocher")
+            else if (szAction == "toutCocher")
                 this.ClassesDAO.GestionCodeProduit11.CocherDecocherTableauGeneriqueHeaderColumnForForm(ref forme);
-            else if (text == "toutDecocher")
+            else if (szAction == "toutDecocher")
                 this.ClassesDAO.GestionCodeProduit11.CocherDecocherTableauGeneriqueHeaderColumnForForm(ref forme);
         }
 

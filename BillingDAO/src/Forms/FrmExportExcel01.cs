@@ -76,15 +76,15 @@ namespace BillingDAO.Forms
 
         private void choixCheminXlsFrm()
         {
-            string str;
+            string szPathXls;
 
-            str = ClassesDAO.Library
+            szPathXls = ClassesDAO.Library
                     .szGetCSharpDirectory("Choix du répertoire du fichier Excel", "");
 
             // An empty string from the picker leaves the current path unchanged.
-            if (str != "")
+            if (szPathXls != "")
             {
-                txtPathXls.Text = str;
+                txtPathXls.Text = szPathXls;
             }
         }
 

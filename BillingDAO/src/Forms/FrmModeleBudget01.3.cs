@@ -454,10 +454,10 @@ namespace BillingDAO.Forms
 			}
 			// The budget management type picks the budget grid: PRIBEREL_DETAILLE shows the detailed
 			// activities grid, PRIBEREL_GLOBAL the global budget grid, any other value shows neither.
-			string str = strGestionModeleArg.strMof.vszMofTypeGestionBudgetMission;
-			if (!(str == "PRIBEREL_DETAILLE"))
+			string szTypeGestion = strGestionModeleArg.strMof.vszMofTypeGestionBudgetMission;
+			if (!(szTypeGestion == "PRIBEREL_DETAILLE"))
 			{
-				if (!(str == "PRIBEREL_GLOBAL"))
+				if (!(szTypeGestion == "PRIBEREL_GLOBAL"))
 				{
 					return;
 				}

@@ -509,12 +509,12 @@ namespace BillingDAO.Forms
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelArg);
             TransfDatasToStruGridGenerFrm(ref strGridGenerFormArg);
             ClassesDAO.GestionBudgets03.ReaffCalcTableauActivitesPlanifiees(ref strGridGenerFormArg, ref strPlannCollPriberelArg, bRecalcIfPriberelGlobalArg);
-            string str = "Afficher tous les\r\nmois de l'année";
+            string szLibelleChk = "Afficher tous les\r\nmois de l'année";
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter))
             {
                 // Appends the year of the range start, so the checkbox label follows the selected
                 // month. It is left as it was when no month is chosen.
-                chkAfficherAllMonthsCurrentYear.Text = str + Strings.Space(1) + Convert.ToString(ClassesDAO.CopyLibrary.lAnneeDate(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter));
+                chkAfficherAllMonthsCurrentYear.Text = szLibelleChk + Strings.Space(1) + Convert.ToString(ClassesDAO.CopyLibrary.lAnneeDate(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter));
             }
             this.Text = strPlannCollPriberelArg.strPlannForAffecter.bAfficheCollaboPlanningGlobalForAffecter ? "Planning global du collaborateur" : "Planning détaillé du collaborateur";
             gbEvtValidatedActivateFrm = true;

@@ -498,8 +498,8 @@ namespace BillingDAO.TgiEtats
         /// </summary>
         private void RemplirTableTempPortefClientForSolnetorWithRuptBoucle(ref BillingDAO.ConstantsTypes.StruPortefClient strPortefClientArg)
         {
-            string str = this.ClassesDAO.LibraryBdd.szRenvQryForSelectBoucleWithStruRuptBclePro(ref strPortefClientArg.strTpiRupt.strRuptBclePro);
-            this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPortefClientArg.JeuCmaOrig, str, strPortefClientArg.strArg);
+            string szQry = this.ClassesDAO.LibraryBdd.szRenvQryForSelectBoucleWithStruRuptBclePro(ref strPortefClientArg.strTpiRupt.strRuptBclePro);
+            this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(strPortefClientArg.JeuCmaOrig, szQry, strPortefClientArg.strArg);
             // The RecordCount check keeps MoveFirst from running on an empty set.
             if (((Recordset) strPortefClientArg.JeuCmaOrig).RecordCount > 0)
             {
