@@ -394,8 +394,7 @@ namespace BillingDAO.Forms
 			if (!gbLoadFormFrm && gbOnValidatedDbComboLibelle)
 			{
 				gbOnValidatedDbComboCode = false;
-				string text = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle);
-				if (ClassesDAO.CopyLibrary.szNullVide(text) == "")
+				if (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle)) == "")
 				{
 					loadDbComboLibelleActiviteFrm(1);
 				}
@@ -416,8 +415,7 @@ namespace BillingDAO.Forms
 			if (!gbLoadFormFrm && gbOnValidatedDbComboCode)
 			{
 				gbOnValidatedDbComboLibelle = false;
-				string text = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectCode);
-				if (ClassesDAO.CopyLibrary.szNullVide(text) == "")
+				if (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectCode)) == "")
 				{
 					loadDbComboLibelleActiviteFrm(2);
 				}
