@@ -74,7 +74,7 @@ namespace BillingDAO.TgiEtats
 					{
 						// Cleared explicitly so a fee from an earlier row with a non-matching
 						// category is not carried into this one.
-						strPortefClientArg.strRuptData.vlfHonoraires = (double?)null;
+						strPortefClientArg.strRuptData.vlfHonoraires = null;
 					}
 					strPortefClientArg.strRuptData.vlfHonoraireFacturable = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
 					break; 
@@ -304,7 +304,7 @@ namespace BillingDAO.TgiEtats
 					}
 					else
 					{
-						strPortefClientArg.strRuptData.vlAnneeTpi = (int?) null;
+						strPortefClientArg.strRuptData.vlAnneeTpi = null;
 					}
 
 
@@ -316,7 +316,7 @@ namespace BillingDAO.TgiEtats
 					}
 					else
 					{
-						strPortefClientArg.strRuptData.vlAnneeTpi = (int?) null;
+						strPortefClientArg.strRuptData.vlAnneeTpi = null;
 					}
 
 					break; 
@@ -410,13 +410,13 @@ namespace BillingDAO.TgiEtats
 					}
 					else
 					{
-						strPortefClientArg.strRuptData.vlAnneeTpi = (int?) null;
+						strPortefClientArg.strRuptData.vlAnneeTpi = null;
 					}
 
 					break; 
 				case 38: // SAV
 					// SAV rows carry no year.
-					strPortefClientArg.strRuptData.vlAnneeTpi = (int?) null;
+					strPortefClientArg.strRuptData.vlAnneeTpi = null;
 					break; 
 				case 39: // RGM
 					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMois"));
