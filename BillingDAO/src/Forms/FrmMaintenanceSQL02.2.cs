@@ -16,9 +16,9 @@ namespace BillingDAO.Forms
         {
             // The folder selector is reset before its folder query is used, so that query does not
             // carry a previous result.
-            var selAlias1 = new ClsChoixDossier03(this.ArgumentsDAO, this.ClassesDAO);
+            var clsChoixDossier = new ClsChoixDossier03(this.ArgumentsDAO, this.ClassesDAO);
 
-            selAlias1.RazElementsForResultat();
+            clsChoixDossier.RazElementsForResultat();
 
             this.clsForDataComboEntiteFact.LoadDatas(
                 this.ObjetConnection,
@@ -34,7 +34,7 @@ namespace BillingDAO.Forms
 
             this.clsForDataComboDosFact.LoadDatas(
                 this.ObjetConnection,
-                selAlias1.szQryCtrlDossiers(), "Dossiers");
+                clsChoixDossier.szQryCtrlDossiers(), "Dossiers");
 
             this.clsForDataComboDosFact.ConnectDbComboToDatas(this.dbcDossierClientFact, "dosNomCodeDossier001", "dosCodeDossier", null);
 
@@ -65,9 +65,9 @@ namespace BillingDAO.Forms
         /// </summary>
         private void LoadControlesForMiss01()
         {
-            var selAlias1 = new ClsChoixDossier03(this.ArgumentsDAO, this.ClassesDAO);
+            var clsChoixDossier = new ClsChoixDossier03(this.ArgumentsDAO, this.ClassesDAO);
 
-            selAlias1.RazElementsForResultat();
+            clsChoixDossier.RazElementsForResultat();
 
             this.clsForDataComboEntiteMiss01.LoadDatas(
                 this.ObjetConnection,
@@ -83,7 +83,7 @@ namespace BillingDAO.Forms
 
             this.clsForDataComboDosMiss01.LoadDatas(
                 this.ObjetConnection,
-                selAlias1.szQryCtrlDossiers(), "Dossiers");
+                clsChoixDossier.szQryCtrlDossiers(), "Dossiers");
 
             this.clsForDataComboDosMiss01.ConnectDbComboToDatas(this.dbcDossierClientMiss01, "dosNomCodeDossier001", "dosCodeDossier", null);
 
@@ -188,9 +188,9 @@ namespace BillingDAO.Forms
             this.gStrFiltrePrcp01 = new CalneLia.BillingCore.ConstantsTypes.StruFiltrePrcp01();
             this.gStrFiltrePrcp01.Initialize();
 
-            var selAlias1 = new AppliFiltrePrcp01(this.ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
+            var appliFiltrePrcp = new AppliFiltrePrcp01(this.ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
 
-            this.gStrFiltrePrcp01 = selAlias1.RensStruFiltrePrcp01Library(ref this.ArgumentsDAO.strFiltrePrcp01);
+            this.gStrFiltrePrcp01 = appliFiltrePrcp.RensStruFiltrePrcp01Library(ref this.ArgumentsDAO.strFiltrePrcp01);
 
             // While this flag is true, the entity change handler of the erase tab does nothing; it
             // must be set before the combos are loaded and cleared only at the end of loading.
@@ -447,25 +447,25 @@ namespace BillingDAO.Forms
 
         private bool bRemplitTempMissionWithCtrlForFactFrm()
         {
-            var selAlias1 = new BillingDAO.ConstantsTypes.StruRemplirTmi(this.ArgumentsDAO, this.ClassesDAO);
+            var strRemplirTmi = new BillingDAO.ConstantsTypes.StruRemplirTmi(this.ArgumentsDAO, this.ClassesDAO);
 
-            selAlias1.Initialize();
-            selAlias1.RensStruFiltrePrcp01(this.ArgumentsDAO.strArg);
+            strRemplirTmi.Initialize();
+            strRemplirTmi.RensStruFiltrePrcp01(this.ArgumentsDAO.strArg);
 
-            this.RensStruFiltreForFactFrm(ref selAlias1.strFiltrePrcp01);
+            this.RensStruFiltreForFactFrm(ref strRemplirTmi.strFiltrePrcp01);
 
             // This call fills the temporary missions table that bRechEnregTempMissions reads just
             // below; the base is opened only after it, for the check alone, and closed again at
             // once.
-            this.ClassesDAO.Missions03.LancerRemplirTempMissionsWithStruRemplirTmi(ref selAlias1, ref selAlias1.strArg, false, true, true);
+            this.ClassesDAO.Missions03.LancerRemplirTempMissionsWithStruRemplirTmi(ref strRemplirTmi, ref strRemplirTmi.strArg, false, true, true);
 
             this.ArgumentsDAO.CacherFenFrmMain01();
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmi.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
-            bool bTrouve = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
+            bool bTrouve = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(strRemplirTmi.strArg);
 
-            this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(selAlias1.strArg.strTbaSql);
+            this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRemplirTmi.strArg.strTbaSql);
 
             // An empty selection is reported here, so callers only need to test the returned flag
             // and must not show a second message.
@@ -478,22 +478,22 @@ namespace BillingDAO.Forms
 
         private bool bRemplitTempMissionsWithCtrlForMiss01Frm()
         {
-            var selAlias1 = new BillingDAO.ConstantsTypes.StruRemplirTmi(this.ArgumentsDAO, this.ClassesDAO);
+            var strRemplirTmi = new BillingDAO.ConstantsTypes.StruRemplirTmi(this.ArgumentsDAO, this.ClassesDAO);
 
-            selAlias1.Initialize();
-            selAlias1.RensStruFiltrePrcp01(this.ArgumentsDAO.strArg);
+            strRemplirTmi.Initialize();
+            strRemplirTmi.RensStruFiltrePrcp01(this.ArgumentsDAO.strArg);
 
-            this.RensStruFiltreForMiss01Frm(ref selAlias1.strFiltrePrcp01);
+            this.RensStruFiltreForMiss01Frm(ref strRemplirTmi.strFiltrePrcp01);
 
-            this.ClassesDAO.Missions03.LancerRemplirTempMissionsWithStruRemplirTmi(ref selAlias1, ref selAlias1.strArg, false, true, true);
+            this.ClassesDAO.Missions03.LancerRemplirTempMissionsWithStruRemplirTmi(ref strRemplirTmi, ref strRemplirTmi.strArg, false, true, true);
 
             this.ArgumentsDAO.CacherFenFrmMain01();
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strRemplirTmi.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
-            bool bTrouve = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(selAlias1.strArg);
+            bool bTrouve = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempMissions(strRemplirTmi.strArg);
 
-            this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(selAlias1.strArg.strTbaSql);
+            this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strRemplirTmi.strArg.strTbaSql);
 
             if (!bTrouve)
             {
@@ -506,51 +506,51 @@ namespace BillingDAO.Forms
         {
             if (this.bRemplitTempMissionWithCtrlForFactFrm())
             {
-                var selAlias1 = new ClsReportViewer01(this.ArgumentsDAO, this.ClassesDAO);
+                var clsReportViewer = new ClsReportViewer01(this.ArgumentsDAO, this.ClassesDAO);
 
-                selAlias1.gszChoixSortieFrm = "E";
-                selAlias1.gszTypeEtat = "ListeMissions01";
-                selAlias1.gvszCodeApplicationForTmi = this.ArgumentsDAO.strArg.strArgConst.vszCodeApplicationTmiFrm;
-                selAlias1.OpenReportViewer();
+                clsReportViewer.gszChoixSortieFrm = "E";
+                clsReportViewer.gszTypeEtat = "ListeMissions01";
+                clsReportViewer.gvszCodeApplicationForTmi = this.ArgumentsDAO.strArg.strArgConst.vszCodeApplicationTmiFrm;
+                clsReportViewer.OpenReportViewer();
             }
         }
 
         private void cmdTesterGenerFact_Click(object sender, EventArgs e)
         {
-            var selAlias1 = new BillingDAO.ConstantsTypes.StruTstRecMiss(this.ArgumentsDAO, this.ClassesDAO);
+            var strTstRecMiss = new BillingDAO.ConstantsTypes.StruTstRecMiss(this.ArgumentsDAO, this.ClassesDAO);
 
-            var selAlias2 = new BillingDAO.ConstantsTypes.StruQryForDtg(this.ArgumentsDAO, this.ClassesDAO);
+            var strQryForDtg = new BillingDAO.ConstantsTypes.StruQryForDtg(this.ArgumentsDAO, this.ClassesDAO);
 
-            selAlias2.Initialize();
-            selAlias2.SetCodeAppliEleFactAndStruArg(this.ArgumentsDAO.strArg);
-            selAlias1.Initialize();
-            selAlias1.SetCodeAppliEleFactAndStruArg(this.ArgumentsDAO.strArg);
+            strQryForDtg.Initialize();
+            strQryForDtg.SetCodeAppliEleFactAndStruArg(this.ArgumentsDAO.strArg);
+            strTstRecMiss.Initialize();
+            strTstRecMiss.SetCodeAppliEleFactAndStruArg(this.ArgumentsDAO.strArg);
 
-            this.RensStruFiltreForFactFrm(ref selAlias1.strFiltrePrcp01);
+            this.RensStruFiltreForFactFrm(ref strTstRecMiss.strFiltrePrcp01);
 
             // The rule filter above is filled before the temporary missions, because the
-            // generation test below reads selAlias1.strFiltrePrcp01. When no mission matches, the
+            // generation test below reads strTstRecMiss.strFiltrePrcp01. When no mission matches, the
             // fill method has already warned the user and nothing else runs.
             if (this.bRemplitTempMissionWithCtrlForFactFrm())
             {
                 // The test writes its result to a temporary rules table;
                 // bRechEnregTempRptMisRegles then tells whether any rule still lacks an invoice
                 // line.
-                this.ClassesDAO.Missions01.LancerTesterGenerationFacturesWithStruTstRecMiss(ref selAlias1);
+                this.ClassesDAO.Missions01.LancerTesterGenerationFacturesWithStruTstRecMiss(ref strTstRecMiss);
 
                 this.ArgumentsDAO.CacherFenFrmMain01();
 
-                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(selAlias1.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
+                this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strTstRecMiss.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, EnumAffDialogException.No, EnumEndPrgException.No);
 
-                bool blnEnreg = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempRptMisRegles(selAlias1.strArg);
+                bool blnEnreg = this.ClassesDAO.RechEnregTablesTemp01.bRechEnregTempRptMisRegles(strTstRecMiss.strArg);
 
-                this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(selAlias1.strArg.strTbaSql);
+                this.ClassesDAO.LibraryBdd.CloseBaseSqlServerADO(strTstRecMiss.strArg.strTbaSql);
 
                 if (blnEnreg)
                 {
-                    // selAlias2 is filled with the query on the temporary rules table and is then
+                    // strQryForDtg is filled with the query on the temporary rules table and is then
                     // both the SQL text and the query object handed to the grid window.
-                    this.ClassesDAO.RenvQryTablesTempo01.RenvQryTempRptMisRegles(selAlias1.strArg, selAlias2);
+                    this.ClassesDAO.RenvQryTablesTempo01.RenvQryTempRptMisRegles(strTstRecMiss.strArg, strQryForDtg);
 
                     // The grid window takes its title from this tab's label, so renaming the label
                     // also renames the window.
@@ -558,19 +558,19 @@ namespace BillingDAO.Forms
 
                     this.ArgumentsDAO.StruFrmQueryDtg01.szNameDataSet = "TempRptMisRegles";
 
-                    this.ArgumentsDAO.StruFrmQueryDtg01.szQrySql = selAlias2.szRenvQrySelect();
+                    this.ArgumentsDAO.StruFrmQueryDtg01.szQrySql = strQryForDtg.szRenvQrySelect();
 
-                    this.ArgumentsDAO.StruFrmQueryDtg01.strQryForDtg = selAlias2;
+                    this.ArgumentsDAO.StruFrmQueryDtg01.strQryForDtg = strQryForDtg;
 
                     this.ClassesDAO.Tgi34.AfficherQueryInFrmQueryDtg01(true);
                 }
                 else
                 {
                     // The two text pieces form one message on two lines.
-                    string selAlias3;
-                    selAlias3 = "Toutes les règles des missions sélectionnées ont leur\r\n" + "ligne de facture.";
+                    string szMess;
+                    szMess = "Toutes les règles des missions sélectionnées ont leur\r\n" + "ligne de facture.";
 
-                    this.ClassesDAO.CopyLibrary.DialogMess(true, selAlias3, "Missions");
+                    this.ClassesDAO.CopyLibrary.DialogMess(true, szMess, "Missions");
                 }
             }
         }
@@ -581,49 +581,49 @@ namespace BillingDAO.Forms
         /// </summary>
         private void cmdEffacerRaz_Click(object sender, EventArgs e)
         {
-            var selAlias1 = new BillingDAO.ConstantsTypes.StruChgtMis(this.ArgumentsDAO, this.ClassesDAO);
-            selAlias1.Initialize();
+            var strChgtMis = new BillingDAO.ConstantsTypes.StruChgtMis(this.ArgumentsDAO, this.ClassesDAO);
+            strChgtMis.Initialize();
 
-            selAlias1.RensStruFiltrePrcp01(this.ArgumentsDAO.strArg);
+            strChgtMis.RensStruFiltrePrcp01(this.ArgumentsDAO.strArg);
 
             // The entity and group values are record numbers, because the erase tab combos bind to
             // dosNoEnreg and grpNoEnreg.
-            selAlias1.strMaintSql.vlNoEnregEnt = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteEffacer), true, true);
+            strChgtMis.strMaintSql.vlNoEnregEnt = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeEntiteEffacer), true, true);
 
-            selAlias1.strMaintSql.vlNoEnregGrp = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeGroupeEffacer), true, true);
+            strChgtMis.strMaintSql.vlNoEnregGrp = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeGroupeEffacer), true, true);
 
-            selAlias1.strMaintSql.bRazGestionCabinet = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazGestionCabinet, false));
+            strChgtMis.strMaintSql.bRazGestionCabinet = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazGestionCabinet, false));
 
-            selAlias1.strMaintSql.bRazBudgetsPlannings = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazBudgetsPlannings, false));
+            strChgtMis.strMaintSql.bRazBudgetsPlannings = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazBudgetsPlannings, false));
 
-            selAlias1.strMaintSql.bRazLettreMissionSimplifiee = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLettreMissionSimplifiee, false));
+            strChgtMis.strMaintSql.bRazLettreMissionSimplifiee = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLettreMissionSimplifiee, false));
 
-            selAlias1.strMaintSql.bRazLettreMissionDevisPMDossiers = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLettreMissionDevisPMDossiers, false));
+            strChgtMis.strMaintSql.bRazLettreMissionDevisPMDossiers = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLettreMissionDevisPMDossiers, false));
 
-            selAlias1.strMaintSql.bRazModelesDevisPM = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazModeleMissionDevisPM, false));
+            strChgtMis.strMaintSql.bRazModelesDevisPM = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazModeleMissionDevisPM, false));
 
-            selAlias1.strMaintSql.bRazMissions = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazMissions, false));
+            strChgtMis.strMaintSql.bRazMissions = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazMissions, false));
 
-            selAlias1.strMaintSql.bRazGroupesFacturation = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazGroupesFacturation, false));
+            strChgtMis.strMaintSql.bRazGroupesFacturation = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazGroupesFacturation, false));
 
-            selAlias1.strMaintSql.bEffacerLibellesMissionNonUtilises = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLibellesMissionNonUtilises, false));
+            strChgtMis.strMaintSql.bEffacerLibellesMissionNonUtilises = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLibellesMissionNonUtilises, false));
 
-            selAlias1.strMaintSql.bEffacerMillesimesMissionNonUtilises = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazMillesimesMissionNonUtilises, false));
+            strChgtMis.strMaintSql.bEffacerMillesimesMissionNonUtilises = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazMillesimesMissionNonUtilises, false));
 
-            selAlias1.strMaintSql.bEffacerARChgtMission = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazARTempsChgtMission, false));
+            strChgtMis.strMaintSql.bEffacerARChgtMission = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazARTempsChgtMission, false));
 
-            selAlias1.strMaintSql.bRazLibellesCommentaires = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLibellesCommentaires, false));
+            strChgtMis.strMaintSql.bRazLibellesCommentaires = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazLibellesCommentaires, false));
 
-            selAlias1.strMaintSql.bRazExercicesComptables = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazExercicesComptables, false));
+            strChgtMis.strMaintSql.bRazExercicesComptables = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazExercicesComptables, false));
 
-            selAlias1.strMaintSql.bRazSemCldTypeCldColl = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazSemCldTypeCldColl, false));
+            strChgtMis.strMaintSql.bRazSemCldTypeCldColl = this.ClassesDAO.Library.bNullBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkRazSemCldTypeCldColl, false));
 
             // A dialog box is shown before deletion, and this application code is passed to the
             // erase routine.
-            selAlias1.strMaintSql.strSupprOneData.bDialogBoxForSuppr = true;
-            selAlias1.strMaintSql.szCodeAppliSupprEntGrpDosCol = "SUPPR_DATAS_FACT";
+            strChgtMis.strMaintSql.strSupprOneData.bDialogBoxForSuppr = true;
+            strChgtMis.strMaintSql.szCodeAppliSupprEntGrpDosCol = "SUPPR_DATAS_FACT";
 
-            this.ClassesDAO.DossiersCoala02.LancerEffacerRazDatasEntiteGroupe(ref selAlias1);
+            this.ClassesDAO.DossiersCoala02.LancerEffacerRazDatasEntiteGroupe(ref strChgtMis);
 
             // Groups may have been deleted, so the group list is reloaded for the same entity.
             this.RequeryCtrlsForEffacerFrm();
