@@ -146,7 +146,7 @@ namespace BillingDAO.Forms
 				// After the requery the cursor is back at the start. The current position is
 				// restored from glPosLfa, which is kept by this method. If rows were removed,
 				// PositionneEnregLfaFrm clamps it to the new count.
-				gRcdLfa.Requery(-1);
+				gRcdLfa.Requery((int)ExecuteOptionEnum.adOptionUnspecified);
 				// EOF and BOF both true means the requeried set is empty.
 				if (!(gRcdLfa.EOF && gRcdLfa.BOF)) {
 					PositionneEnregLfaFrm();

@@ -293,7 +293,7 @@ namespace BillingDAO.Forms
         }
 
         /// <summary>
-        /// Requery(-1) reloads the annex lines after a save or delete; the form then returns to the
+        /// Requery reloads the annex lines after a save or delete; the form then returns to the
         /// same ordinal position, not the same record, so after a delete the following line is
         /// shown.
         /// </summary>
@@ -301,7 +301,7 @@ namespace BillingDAO.Forms
         {
             if (gRcdFaa.State == (int)ObjectStateEnum.adStateOpen)
             {
-                gRcdFaa.Requery(-1);
+                gRcdFaa.Requery((int)ExecuteOptionEnum.adOptionUnspecified);
                 // EOF and BOF both true means the requeried set is empty.
                 if (gRcdFaa.EOF == false || gRcdFaa.BOF == false)
                 {

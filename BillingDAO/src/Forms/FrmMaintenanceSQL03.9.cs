@@ -47,7 +47,7 @@ namespace BillingDAO.Forms
 			// shows what the save or delete just wrote, and RecordCount changes with it.
 			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
-				this.gRcdFae.Requery(-1);
+				this.gRcdFae.Requery((int)ExecuteOptionEnum.adOptionUnspecified);
 				// A requeried recordset that is at both EOF and BOF has no rows, so the fields are
 				// blanked and glPosFae drops to 0 rather than pointing at a line that no longer
 				// exists.
