@@ -405,7 +405,7 @@ namespace BillingDAO.Forms
 			AideDateFacture.IsBalloon = true;
 			AideDateFacture.ToolTipTitle = txtFacDateFacture.Text;
 			AideDateFacture.AutomaticDelay = 150;
-			AideDateFacture.SetToolTip(((Control)sender), ((string)("Par défaut quantième de fin de mois, vous " + ControlChars.CrLf + "pouvez insérer un autre jour de facturation. " + ControlChars.CrLf + "Si le jour de facturation est fixe et différent " + ControlChars.CrLf + "de fin de mois, fixez ce jour sur la mission.")));
+			AideDateFacture.SetToolTip(((Control)sender), "Par défaut quantième de fin de mois, vous " + ControlChars.CrLf + "pouvez insérer un autre jour de facturation. " + ControlChars.CrLf + "Si le jour de facturation est fixe et différent " + ControlChars.CrLf + "de fin de mois, fixez ce jour sur la mission.");
 		}
 
 
@@ -417,7 +417,7 @@ namespace BillingDAO.Forms
 			InfoMessage1.IsBalloon = true;
 			InfoMessage1.ToolTipTitle = chkFactureManuelle.Text;
 			InfoMessage1.AutomaticDelay = 150;
-			InfoMessage1.SetToolTip(((Control)sender), ((string)("Facture ajoutée manuellement à l'aide du " + ControlChars.CrLf + "traitement 'Ajouter une facture' sur le groupe ou le dossier. " + ControlChars.CrLf + "Attribut uniquement informatif.")));
+			InfoMessage1.SetToolTip(((Control)sender), "Facture ajoutée manuellement à l'aide du " + ControlChars.CrLf + "traitement 'Ajouter une facture' sur le groupe ou le dossier. " + ControlChars.CrLf + "Attribut uniquement informatif.");
 		}
 
 
@@ -429,7 +429,7 @@ namespace BillingDAO.Forms
 			InfoMessage2.IsBalloon = true;
 			InfoMessage2.ToolTipTitle = chkFacAcompte.Text;
 			InfoMessage2.AutomaticDelay = 150;
-			InfoMessage2.SetToolTip(((Control)sender), ((string)("Facture d'acompte ajoutée manuellement à l'aide du " + ControlChars.CrLf + "traitement 'Créer un acompte' sur le groupe ou le dossier. " + ControlChars.CrLf + "Attribut uniquement informatif.")));
+			InfoMessage2.SetToolTip(((Control)sender), "Facture d'acompte ajoutée manuellement à l'aide du " + ControlChars.CrLf + "traitement 'Créer un acompte' sur le groupe ou le dossier. " + ControlChars.CrLf + "Attribut uniquement informatif.");
 		}
 
 
@@ -440,7 +440,7 @@ namespace BillingDAO.Forms
 			InfoMessage6.IsBalloon = true;
 			InfoMessage6.ToolTipTitle = chkFacLimiterFraisComplAuxFO_AC.Text;
 			InfoMessage6.AutomaticDelay = 150;
-			InfoMessage6.SetToolTip(((Control)sender), ((string)("Option qui permet de calculer les frais complémentaires " + ControlChars.CrLf + "(mode de facturation CO) uniquement sur les sommes " + ControlChars.CrLf + "comprises dans les modes Forfait (FO) et Acompte (AC). " + ControlChars.CrLf + "Option à choisir uniquement au niveau du groupe.")));
+			InfoMessage6.SetToolTip(((Control)sender), "Option qui permet de calculer les frais complémentaires " + ControlChars.CrLf + "(mode de facturation CO) uniquement sur les sommes " + ControlChars.CrLf + "comprises dans les modes Forfait (FO) et Acompte (AC). " + ControlChars.CrLf + "Option à choisir uniquement au niveau du groupe.");
 		}
 
 
@@ -451,7 +451,7 @@ namespace BillingDAO.Forms
 			InfoMessage5.IsBalloon = true;
 			InfoMessage5.ToolTipTitle = chkFacSansLeNom.Text;
 			InfoMessage5.AutomaticDelay = 150;
-			InfoMessage5.SetToolTip(((Control)sender), ((string)("En mode 'temps passé' ou 'frais de mission', cochez " + ControlChars.CrLf + "cet attribut pour supprimer le nom du collaborateur, " + ControlChars.CrLf + "le mois et le millésime sur les lignes de factures, " + ControlChars.CrLf + "lors de l'impression de la facture.")));
+			InfoMessage5.SetToolTip(((Control)sender), "En mode 'temps passé' ou 'frais de mission', cochez " + ControlChars.CrLf + "cet attribut pour supprimer le nom du collaborateur, " + ControlChars.CrLf + "le mois et le millésime sur les lignes de factures, " + ControlChars.CrLf + "lors de l'impression de la facture.");
 		}
 
 
@@ -463,7 +463,7 @@ namespace BillingDAO.Forms
 			InfoMessage5.IsBalloon = true;
 			InfoMessage5.ToolTipTitle = chkFacAvecTvaIntra.Text;
 			InfoMessage5.AutomaticDelay = 150;
-			InfoMessage5.SetToolTip(((Control)sender), ((string)("N° d'identification à la TVA du preneur des prestations " + ControlChars.CrLf + "mentionnées à l'article 259 A 3°, 4° bis, 5° et 6° du CGI")));
+			InfoMessage5.SetToolTip(((Control)sender), "N° d'identification à la TVA du preneur des prestations " + ControlChars.CrLf + "mentionnées à l'article 259 A 3°, 4° bis, 5° et 6° du CGI");
 		}
 
 
@@ -474,7 +474,7 @@ namespace BillingDAO.Forms
 			InfoMessage1.IsBalloon = true;
 			InfoMessage1.ToolTipTitle = lblTxtTitreFactureMission.Text;
 			InfoMessage1.AutomaticDelay = 150;
-			InfoMessage1.SetToolTip(((Control)sender), ((string)("Cette zone permet de renseigner le titre porté sur la facture. " + ControlChars.CrLf + "Exemple:  'Note d'honoraires' , 'Prestations de services ...' " + ControlChars.CrLf + "Par défaut, c'est le titre porté au D.P. cabinet, sur le groupe " + ControlChars.CrLf + "de facturation ou la mission qui est présenté.")));
+			InfoMessage1.SetToolTip(((Control)sender), "Cette zone permet de renseigner le titre porté sur la facture. " + ControlChars.CrLf + "Exemple:  'Note d'honoraires' , 'Prestations de services ...' " + ControlChars.CrLf + "Par défaut, c'est le titre porté au D.P. cabinet, sur le groupe " + ControlChars.CrLf + "de facturation ou la mission qui est présenté.");
 		}
 
 
@@ -486,7 +486,7 @@ namespace BillingDAO.Forms
 			InfoMessage4.IsBalloon = true;
 			InfoMessage4.ToolTipTitle = lblTxtCommentairePrlvt.Text;
 			InfoMessage4.AutomaticDelay = 150;
-			InfoMessage4.SetToolTip(((Control)sender), ((string)("Indiquez ici le commentaire associé au prélèvement. " + ControlChars.CrLf + "Cela peut aider à mémoriser les modifications apportées" + ControlChars.CrLf + "aux données du prélèvement de la facture.")));
+			InfoMessage4.SetToolTip(((Control)sender), "Indiquez ici le commentaire associé au prélèvement. " + ControlChars.CrLf + "Cela peut aider à mémoriser les modifications apportées" + ControlChars.CrLf + "aux données du prélèvement de la facture.");
 		}
 
 
@@ -497,7 +497,7 @@ namespace BillingDAO.Forms
 			InfoMessage1.IsBalloon = true;
 			InfoMessage1.ToolTipTitle = lblTxtCommentaireFactureMission.Text;
 			InfoMessage1.AutomaticDelay = 150;
-			InfoMessage1.SetToolTip(((Control)sender), ((string)("Insérez ici un commentaire libre sur la facture " + ControlChars.CrLf + "qui se positionne en dessous du pied de facture. " + ControlChars.CrLf + "Cette zone peut être redéfinie sur chaque facture. " + ControlChars.CrLf + "Par défaut, elle hérite de l'information portée dans la mission.")));
+			InfoMessage1.SetToolTip(((Control)sender), "Insérez ici un commentaire libre sur la facture " + ControlChars.CrLf + "qui se positionne en dessous du pied de facture. " + ControlChars.CrLf + "Cette zone peut être redéfinie sur chaque facture. " + ControlChars.CrLf + "Par défaut, elle hérite de l'information portée dans la mission.");
 		}
 
 
@@ -508,7 +508,7 @@ namespace BillingDAO.Forms
 			InfoMessage1.IsBalloon = true;
 			InfoMessage1.ToolTipTitle = lblTxtPiedFactureMission.Text;
 			InfoMessage1.AutomaticDelay = 150;
-			InfoMessage1.SetToolTip(((Control)sender), ((string)("Zone de texte permettant de donner des informations diverses. " + ControlChars.CrLf + "Exemple: 'Pénalités de 3% pour non règlement sous 30 jours..., " + ControlChars.CrLf + "Membre d'une Association Agréée, le règlement par chèque...'. " + ControlChars.CrLf + "Par défaut, elle hérite de l'information portée dans la mission. " + ControlChars.CrLf + "Par défaut, c'est l'information figurant sur le groupe qui est présentée.")));
+			InfoMessage1.SetToolTip(((Control)sender), "Zone de texte permettant de donner des informations diverses. " + ControlChars.CrLf + "Exemple: 'Pénalités de 3% pour non règlement sous 30 jours..., " + ControlChars.CrLf + "Membre d'une Association Agréée, le règlement par chèque...'. " + ControlChars.CrLf + "Par défaut, elle hérite de l'information portée dans la mission. " + ControlChars.CrLf + "Par défaut, c'est l'information figurant sur le groupe qui est présentée.");
 		}
 	}
 }
