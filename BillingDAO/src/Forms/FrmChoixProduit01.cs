@@ -177,20 +177,20 @@ namespace BillingDAO.Forms
 		{
 			if (gEnumCodeProduitSaisie == ConstantsTypes.EnumCodeProduitSaisie.Libelle)
 			{
-				int num = lblActiviteSelectLibelle.Location.Y - lblActiviteSelectCode.Location.Y;
+				int lDecalageY = lblActiviteSelectLibelle.Location.Y - lblActiviteSelectCode.Location.Y;
 				lblActiviteSelectLibelle.Location = lblActiviteSelectCode.Location;
 				lblActiviteSelectLibelle.Text = "Produit";
 				lblActiviteSelectCode.Visible = false;
 				dbcActiviteSelectLibelle.Location = dbcActiviteSelectCode.Location;
 				dbcActiviteSelectCode.Visible = false;
 				Point location = panelButtons.Location;
-				location.Y -= num;
+				location.Y -= lDecalageY;
 				panelButtons.Location = location;
 				Size size = panelCtrls.Size;
-				size.Height -= num;
+				size.Height -= lDecalageY;
 				panelCtrls.Size = size;
 				size = Size;
-				size.Height -= num;
+				size.Height -= lDecalageY;
 				Size = size;
 			}
 		}
@@ -269,16 +269,16 @@ namespace BillingDAO.Forms
 		{
 			clsChoixProduit01Frm.strCafPrd.vlCafNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcTypeProduitSelProd), true, true);
 			clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle), true, true);
-			bool flag = true;
+			bool bProduitChoisi = true;
 			if (ClassesDAO.CopyLibrary.bTesteIsNull(clsChoixProduit01Frm.strCafPrd.vlCafNoEnreg))
 			{
-				flag = false;
+				bProduitChoisi = false;
 			}
 			if (ClassesDAO.CopyLibrary.bTesteIsNull(clsChoixProduit01Frm.clsStruTableProduit01Prd.strPrd.vlPrdNoEnreg))
 			{
-				flag = false;
+				bProduitChoisi = false;
 			}
-			if (!flag && gbChoixProduitObligatoireVpdFrm)
+			if (!bProduitChoisi && gbChoixProduitObligatoireVpdFrm)
 			{
 				ClassesDAO.CopyLibrary.DialogMess(true, "Vous n'avez pas sélectionné de produit", "Choix du produit");
 			}
@@ -394,8 +394,7 @@ namespace BillingDAO.Forms
 			if (!gbLoadFormFrm && gbOnValidatedDbComboLibelle)
 			{
 				gbOnValidatedDbComboCode = false;
-				string text = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle);
-				if (ClassesDAO.CopyLibrary.szNullVide(text) == "")
+				if (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectLibelle)) == "")
 				{
 					loadDbComboLibelleActiviteFrm(1);
 				}
@@ -416,8 +415,7 @@ namespace BillingDAO.Forms
 			if (!gbLoadFormFrm && gbOnValidatedDbComboCode)
 			{
 				gbOnValidatedDbComboLibelle = false;
-				string text = ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectCode);
-				if (ClassesDAO.CopyLibrary.szNullVide(text) == "")
+				if (ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcActiviteSelectCode)) == "")
 				{
 					loadDbComboLibelleActiviteFrm(2);
 				}

@@ -20,8 +20,7 @@ namespace BillingDAO.Forms
 			// Moves the Fae cursor back one row and keeps glPosFae as the 1-based position shown
 			// in the counter. If the cursor is already before the first row, it goes to the first
 			// row instead, so the position never goes below 1.
-			bool flag = this.gRcdFae.BOF;
-			if (flag)
+			if (this.gRcdFae.BOF)
 			{
 				this.gRcdFae.MoveFirst();
 				this.glPosFae = 1;
@@ -29,13 +28,12 @@ namespace BillingDAO.Forms
 			else
 			{
 				this.gRcdFae.MovePrevious();
-				int num = this.glPosFae - 1;
-				this.glPosFae = num;
+				int lPosFae = this.glPosFae - 1;
+				this.glPosFae = lPosFae;
 				// After stepping back from row 1, MovePrevious leaves the cursor at BOF and the
 				// position at 0. Both cases go back to the first row, so the display never shows
 				// position 0 or reads fields at BOF.
-				bool flag2 = num < 1 || this.gRcdFae.BOF;
-				if (flag2)
+				if (lPosFae < 1 || this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveFirst();
 					this.glPosFae = 1;
@@ -45,17 +43,15 @@ namespace BillingDAO.Forms
 
 		private void AfterUpdateEnregFaeOrSupprEnregFae()
 		{
-			// State 1 means the recordset is open. Requery reloads the schedule lines so the grid
+			// Only an open recordset is requeried. Requery reloads the schedule lines so the grid
 			// shows what the save or delete just wrote, and RecordCount changes with it.
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
-				this.gRcdFae.Requery(-1);
+				this.gRcdFae.Requery((int)ExecuteOptionEnum.adOptionUnspecified);
 				// A requeried recordset that is at both EOF and BOF has no rows, so the fields are
 				// blanked and glPosFae drops to 0 rather than pointing at a line that no longer
 				// exists.
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.PositionneEnregFaeFrm();
 				}
@@ -76,8 +72,7 @@ namespace BillingDAO.Forms
 			// EOF/BOF test, so an empty set still shows its count while the other fields keep
 			// their previous text.
 			this.txtFaeNbreEnregSelect.Text = Convert.ToString(this.glPosFae) + "/" + this.ClassesDAO.Library.szFixWithInteger(this.gRcdFae.RecordCount);
-			bool flag2 = !this.gRcdFae.EOF && !this.gRcdFae.BOF;
-			if (flag2)
+			if (!this.gRcdFae.EOF && !this.gRcdFae.BOF)
 			{
 				TableDeviseMonnaie tableDeviseMonnaie = new TableDeviseMonnaie();
 				// The currency table is looked up again on each display, because the number of
@@ -112,63 +107,56 @@ namespace BillingDAO.Forms
 
 		private void cmdEnregistrerFae_Click(object sender, EventArgs e)
 		{
-			Recordset recordset = new RecordsetClass();
-			Recordset recordset2 = recordset;
+			Recordset rcdEcheance = new RecordsetClass();
 			// The line number comes from the on-screen field, not from the cursor. A blank or
 			// non-numeric value turns into null or zero, and then nothing is written.
-			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
-			bool flag = this.ClassesDAO.CopyLibrary.lfNullZero(num) != 0.0;
-			if (flag)
+			int? vlNoEnregFae = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
+			if (this.ClassesDAO.CopyLibrary.lfNullZero(vlNoEnregFae) != 0.0)
 			{
 				TableDeviseMonnaie tableDeviseMonnaie = new TableDeviseMonnaie();
 				tableDeviseMonnaie = Devise01.GetTableDeviseMonnaieFromFactures(this.ArgumentsDAO.strArg, this.GetNoEnregFacDmoFrm(), false);
 				// A separate recordset is opened on the single line with this faeNoEnreg, so the
 				// update does not move the shared navigation cursor gRcdFae.
-				string sSql = "Select * From FactureEcheancier Where faeNoEnreg = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(num, false);
-				this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(recordset2, sSql, this.ArgumentsDAO.strArg);
+				string sSql = "Select * From FactureEcheancier Where faeNoEnreg = " + this.ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFae, false);
+				this.ClassesDAO.LibraryBdd.OpenRecordSetADODB(rcdEcheance, sSql, this.ArgumentsDAO.strArg);
 				// The line is tied to the invoice both by number (faeNoEnregFac) and by guid
 				// (faeRefGuidFac, set below). Both come from the invoice fields currently shown on
 				// the form.
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset2, "faeNoEnregFac", this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacNoEnreg.Text, true), true, false));
-				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset2, "faeDateReglement", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateReglement.Text, true)));
-				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(recordset2, "faeDateEcheance", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateEcheance.Text, true)));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(rcdEcheance, "faeNoEnregFac", this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacNoEnreg.Text, true), true, false));
+				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(rcdEcheance, "faeDateReglement", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateReglement.Text, true)));
+				this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(rcdEcheance, "faeDateEcheance", this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeDateEcheance.Text, true)));
 				// Amounts typed by the user are normalised for the decimal separator and then
 				// rounded before storage. For example, "12,345" becomes 12.35 when the money
 				// setting has 2 decimals.
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
-				bool? flag2 = this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false);
-				bool flag3 = true;
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
 				// The nullable check box result counts as ticked only when it is true and not
 				// null. An indeterminate state counts as unticked.
-				bool flag4 = flag2.GetValueOrDefault() == flag3 && flag2 != null;
-				if (flag4)
+				if (this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false) == true)
 				{
 					// A line marked as not direct-debited cannot keep a credit-note imputation.
 					// The text box is cleared before the amount is read, so zero or an empty value
 					// is what gets stored.
 					this.txtFaeImputationAvoirPrlvt.Text = "";
 				}
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(recordset2, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(recordset2, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(recordset2, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(rcdEcheance, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(rcdEcheance, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
 				// Update writes the pending field changes. The recordset is closed before the
 				// requery so the shared cursor reloads the saved values.
-				recordset2.Update(Type.Missing, Type.Missing);
-				recordset2.Close();
+				rcdEcheance.Update(Type.Missing, Type.Missing);
+				rcdEcheance.Close();
 				this.AfterUpdateEnregFaeOrSupprEnregFae();
 			}
 		}
 
 		private void cmdFaeEnregPcdt_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
 				// Each navigation button repeats the same guard: it needs an open recordset with
 				// at least one row, and otherwise blanks the fields.
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.EnregPcdtMovePreviousFae();
 					this.AffEnregCourantFaeRecordSetFrm();
@@ -186,11 +174,9 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeEnregSvt_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					// EnregSvtMoveNextFae is expected to do the reverse of the previous-line step,
 					// keeping glPosFae in step with the cursor at the end of the set.
@@ -210,11 +196,9 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeDebutEnreg_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveFirst();
 					this.glPosFae = 1;
@@ -233,11 +217,9 @@ namespace BillingDAO.Forms
 
 		private void cmdFaeFinEnreg_Click(object sender, EventArgs e)
 		{
-			bool flag = this.gRcdFae.State == 1;
-			if (flag)
+			if (this.gRcdFae.State == (int)ObjectStateEnum.adStateOpen)
 			{
-				bool flag2 = !this.gRcdFae.EOF || !this.gRcdFae.BOF;
-				if (flag2)
+				if (!this.gRcdFae.EOF || !this.gRcdFae.BOF)
 				{
 					this.gRcdFae.MoveLast();
 					// The last row's position equals RecordCount. This assumes the provider
@@ -258,19 +240,17 @@ namespace BillingDAO.Forms
 
 		private void cmdSupprimerFae_Click(object sender, EventArgs e)
 		{
-			int? num = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
+			int? vlNoEnregFae = this.ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeNoEnreg.Text, false), true, false);
 			// The delete happens only for a non-zero line number and after the user confirms. The
 			// dialog's default button is No, so pressing Enter does not delete.
-			bool flag = this.ClassesDAO.CopyLibrary.lNullZero(num) != 0;
-			if (flag)
+			if (this.ClassesDAO.CopyLibrary.lNullZero(vlNoEnregFae) != 0)
 			{
-				bool flag2 = this.ClassesDAO.Library.bDialogMess(true, "Voulez vous supprimer cette ligne d'échéancier ?\r\n", "Brelmont Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No);
-				if (flag2)
+				if (this.ClassesDAO.Library.bDialogMess(true, "Voulez vous supprimer cette ligne d'échéancier ?\r\n", "Brelmont Gestion Cabinet Experts", ConstantsTypes.EnumDefaultButtonMsgBoxYesNo.No))
 				{
 					// Only the line with this faeNoEnreg is removed. The navigation recordset is
 					// then requeried, and the display moves to a remaining line or is blanked if
 					// none are left.
-					string sqlRequest = "Delete From FactureEcheancier Where faeNoEnreg " + this.ClassesDAO.Library.szRenvNbreSQLInteger(num, true);
+					string sqlRequest = "Delete From FactureEcheancier Where faeNoEnreg " + this.ClassesDAO.Library.szRenvNbreSQLInteger(vlNoEnregFae, true);
 					this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(sqlRequest, this.ArgumentsDAO.strArg.strTbaSql, default(EnumAffDialogException), default(EnumEndPrgException), ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
 					this.AfterUpdateEnregFaeOrSupprEnregFae();
 				}
@@ -286,16 +266,14 @@ namespace BillingDAO.Forms
 			TableFactures tableFactures = new TableFactures();
 			int? noEnregFacFrm = this.GetNoEnregFacFrm();
 			tableFactures.vlFacNoEnreg = noEnregFacFrm;
-			bool flag = this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures);
-			if (flag)
+			if (this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures))
 			{
 				this.ClassesDAO.Factures01.RecalculerMontantDeviseEtrangereOneFacture(this.ArgumentsDAO.strArg, ref tableFactures);
 				this.LoadDatasLfaFrm(noEnregFacFrm);
 				// Computed invoice data is rebuilt only when the invoice state is "I" or "C". In
 				// any other state the recalculated amounts are saved, but the computed data is
 				// left untouched.
-				bool flag2 = tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C";
-				if (flag2)
+				if (tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C")
 				{
 					this.ClassesDAO.ImprFact04.LancerCalculDonneesCalculeesFacture(this.ArgumentsDAO.strArg, false, false, false, EnumLoadFileXml.No, true, noEnregFacFrm);
 				}
@@ -307,15 +285,13 @@ namespace BillingDAO.Forms
 			TableFactures tableFactures = new TableFactures();
 			int? noEnregFacFrm = this.GetNoEnregFacFrm();
 			tableFactures.vlFacNoEnreg = noEnregFacFrm;
-			bool flag = this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures);
-			if (flag)
+			if (this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures))
 			{
 				// The schedule is rebuilt by the shared invoice routine, and then only the
 				// schedule lines (Fae) are reloaded on the form.
 				this.ClassesDAO.Factures01.RecalculerEcheancierOneFacture(this.ArgumentsDAO.strArg, ref tableFactures);
 				this.LoadDatasFaeFrm(noEnregFacFrm);
-				bool flag2 = tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C";
-				if (flag2)
+				if (tableFactures.vszFacEtat == "I" || tableFactures.vszFacEtat == "C")
 				{
 					this.ClassesDAO.ImprFact04.LancerCalculDonneesCalculeesFacture(this.ArgumentsDAO.strArg, false, false, false, EnumLoadFileXml.No, true, noEnregFacFrm);
 				}
@@ -324,8 +300,7 @@ namespace BillingDAO.Forms
 			// schedule can change the invoice-level credit-note imputation shown in
 			// txtFacImputationAvoirPrlvt.
 			tableFactures.vlFacNoEnreg = noEnregFacFrm;
-			bool flag3 = this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures);
-			if (flag3)
+			if (this.ClassesDAO.RechEnregTables.bRechEnregTableFacturesWithNoEnreg(this.ArgumentsDAO.strArg, tableFactures))
 			{
 				this.txtFacImputationAvoirPrlvt.Text = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.Library.vszFixWithDouble(tableFactures.vlfFacImputationAvoirPrlvt, this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie(), true));
 			}
@@ -352,8 +327,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				// The order matters. The date and delay structure is filled first, then the change
 				// is applied, then the form zones are refreshed from the structure, and finally
@@ -374,8 +348,7 @@ namespace BillingDAO.Forms
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
 			// CheckedChanged fires both for the option being cleared and for the one being set.
 			// Only the newly checked option recalculates.
-			bool flag = this.optDateRgltDateDeFacture.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltDateDeFacture.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -389,8 +362,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltDeCeMois.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltDeCeMois.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -407,8 +379,7 @@ namespace BillingDAO.Forms
 			// For "end of month" and "undefined" the day-of-month field does not apply, so it is
 			// cleared even when no recalculation follows.
 			this.txtJourDateReglement.Text = "";
-			bool flag = this.optDateRgltFinDeMois.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltFinDeMois.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -423,8 +394,7 @@ namespace BillingDAO.Forms
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
 			this.txtJourDateReglement.Text = "";
-			bool flag = this.optDateRgltIndefini.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltIndefini.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -438,8 +408,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltMoisSuivant.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltMoisSuivant.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -453,8 +422,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltMoisSuivant10.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltMoisSuivant10.Checked && this.gbTestZonesRgltFrm)
 			{
 				// The "next month, 10" and "next month, 20" options fix the day at 10 or 20. The
 				// day is written under a lowered flag before the structure is filled, so the
@@ -472,8 +440,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.optDateRgltMoisSuivant20.Checked && this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.optDateRgltMoisSuivant20.Checked && this.gbTestZonesRgltFrm)
 			{
 				this.SetTxtJourDateReglementFrm(20);
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
@@ -488,8 +455,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				this.ClassesDAO.Missions06.ApresModifDateReglement(ref struRecondMission);
@@ -503,8 +469,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				// Changing the due date directly only goes through the path meant for invoices
@@ -518,14 +483,12 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				this.ClassesDAO.Missions06.RensStruDateDelaiRgltForMisOrFac(ref struRecondMission);
 				// An invoice in state "H" takes the same path as a due-date change. Every other
 				// state recomputes the whole payment terms from the new invoice date.
-				bool flag2 = this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacEtat.Text, true)) == "H";
-				if (flag2)
+				if (this.ClassesDAO.CopyLibrary.szNullVide(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacEtat.Text, true)) == "H")
 				{
 					this.ClassesDAO.Missions06.ApresModifJourFactForPHFAvoirAcompte(ref struRecondMission);
 				}
@@ -543,8 +506,7 @@ namespace BillingDAO.Forms
 			ConstantsTypes.StruRecondMission struRecondMission = new ConstantsTypes.StruRecondMission(this.ArgumentsDAO, this.ClassesDAO);
 			struRecondMission.Initialize();
 			this.AffecterDatasToStruRecondMissionAfterInitializeFrm(ref struRecondMission);
-			bool flag = this.gbTestZonesRgltFrm;
-			if (flag)
+			if (this.gbTestZonesRgltFrm)
 			{
 				// Changing the due type refreshes the payment zones only. No due date is
 				// recomputed here.
@@ -582,22 +544,22 @@ namespace BillingDAO.Forms
 
 		private void cmdAideFacture_Click(object sender, EventArgs e)
 		{
-			string text = "Ce formulaire permet de modifier les données d'une facture.";
-			text += "\r\n\r\n";
-			text += "Saisir le numéro ";
-			text += "d'enregistrement de la facture, puis cliquer sur le bouton 'Charger'.";
-			text += "\r\n\r\n";
-			text += "Pour modifier les lignes de facture, ouvrir l'onglet 'Lignes de facture'.";
-			text += "\r\n\r\n";
-			text += "L'enregistrement de la facture ou de la ligne de facture recalcule l'échéancier ";
-			text += "seulement si les données définissant l'échéancier ont été modifiées. ";
-			text += "Pour que ce dernier puisse être calculé, préciser les données de l'échéancier ";
-			text += "(type d'échéance,...) ; il faut également que la facture ait un montant du ";
-			text += "différent de zéro.";
-			text += "\r\n\r\n";
-			text += "L'enregistrement de la facture ou de la ligne de facture (re)calcule ";
-			text += "les données calculées si la facture est imprimée ou comptabilisée.";
-			this.ClassesDAO.Library.AppelFenetreAideContextuelle(text);
+			string szTexteAide = "Ce formulaire permet de modifier les données d'une facture.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "Saisir le numéro ";
+			szTexteAide += "d'enregistrement de la facture, puis cliquer sur le bouton 'Charger'.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "Pour modifier les lignes de facture, ouvrir l'onglet 'Lignes de facture'.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "L'enregistrement de la facture ou de la ligne de facture recalcule l'échéancier ";
+			szTexteAide += "seulement si les données définissant l'échéancier ont été modifiées. ";
+			szTexteAide += "Pour que ce dernier puisse être calculé, préciser les données de l'échéancier ";
+			szTexteAide += "(type d'échéance,...) ; il faut également que la facture ait un montant du ";
+			szTexteAide += "différent de zéro.";
+			szTexteAide += "\r\n\r\n";
+			szTexteAide += "L'enregistrement de la facture ou de la ligne de facture (re)calcule ";
+			szTexteAide += "les données calculées si la facture est imprimée ou comptabilisée.";
+			this.ClassesDAO.Library.AppelFenetreAideContextuelle(szTexteAide);
 		}
 
 		/// <summary>
@@ -618,8 +580,7 @@ namespace BillingDAO.Forms
 			frmChoixCommentaire.gbCommentaireObligatoireVpdFrm = true;
 			frmChoixCommentaire.gbOpenCloseDatabaseFrm = false;
 			frmChoixCommentaire.ShowDialog();
-			bool gbValiderResFrm = frmChoixCommentaire.gbValiderResFrm;
-			if (gbValiderResFrm)
+			if (frmChoixCommentaire.gbValiderResFrm)
 			{
 				// Strings.Left truncates rather than failing. For example, a 60-character label
 				// put into the advance label field keeps only its first 46 characters. If the user

@@ -200,12 +200,10 @@ namespace BillingDAO.Forms
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter))
             {
                 strPlannCollPriberelArg.strPlannForAffecter.vDateFinMonthForAffecter = ClassesDAO.CopyLibrary.vRechDateFinMois(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter);
-                bool? flag = ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkAfficherAllMonthsCurrentYear, false);
-                bool flag2 = true;
                 // Only an explicit true widens the range; a null from the checkbox helper counts
                 // as unchecked. Example: with March selected the range is 1–31 March, and when
                 // checked it becomes 1 January to 31 December of the same year.
-                if (flag.GetValueOrDefault() == flag2 && flag.HasValue)
+                if (ClassesDAO.Library.vbRenvCheckBoxEnBool(ref chkAfficherAllMonthsCurrentYear, false) == true)
                 {
                     strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter = ClassesDAO.CopyLibrary.vRechDateDebAnneeCivile(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter);
                     strPlannCollPriberelArg.strPlannForAffecter.vDateFinMonthForAffecter = ClassesDAO.CopyLibrary.vRechDateFinAnneeCivile(strPlannCollPriberelArg.strPlannForAffecter.vDateFinMonthForAffecter);
@@ -511,12 +509,12 @@ namespace BillingDAO.Forms
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelArg);
             TransfDatasToStruGridGenerFrm(ref strGridGenerFormArg);
             ClassesDAO.GestionBudgets03.ReaffCalcTableauActivitesPlanifiees(ref strGridGenerFormArg, ref strPlannCollPriberelArg, bRecalcIfPriberelGlobalArg);
-            string str = "Afficher tous les\r\nmois de l'année";
+            string szLibelleChk = "Afficher tous les\r\nmois de l'année";
             if (!ClassesDAO.CopyLibrary.bTesteIsNull(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter))
             {
                 // Appends the year of the range start, so the checkbox label follows the selected
                 // month. It is left as it was when no month is chosen.
-                chkAfficherAllMonthsCurrentYear.Text = str + Strings.Space(1) + Convert.ToString(ClassesDAO.CopyLibrary.lAnneeDate(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter));
+                chkAfficherAllMonthsCurrentYear.Text = szLibelleChk + Strings.Space(1) + Convert.ToString(ClassesDAO.CopyLibrary.lAnneeDate(strPlannCollPriberelArg.strPlannForAffecter.vDateDebutMonthForAffecter));
             }
             this.Text = strPlannCollPriberelArg.strPlannForAffecter.bAfficheCollaboPlanningGlobalForAffecter ? "Planning global du collaborateur" : "Planning détaillé du collaborateur";
             gbEvtValidatedActivateFrm = true;
@@ -577,11 +575,11 @@ namespace BillingDAO.Forms
         /// </summary>
         private bool bExistsCollabAndDateSelectFrm(ref StruPlannCollPriberel strPlannCollPriberelArg, bool bDialogBoxArg)
         {
-            bool flag = false;
+            bool bExiste = false;
             TransfDatasToStruPlannCollPriberelFrm(ref strPlannCollPriberelArg);
             if (ClassesDAO.CopyLibrary.szNullVide(strPlannCollPriberelArg.szCodeCollaboBua) == "")
             {
-                flag = false;
+                bExiste = false;
                 ClassesDAO.CopyLibrary.DialogMess(bDialogBoxArg, "Sélectionner un collaborateur.", "Logiciel de gestion");
             }
             else
@@ -591,10 +589,10 @@ namespace BillingDAO.Forms
                     return true;
                 }
                 // The message quotes the label's text, so renaming the label changes the message.
-                string str = "Sélectionner un mois dans " + ClassesDAO.Library.szEntourerChaineWithApostrophes(lblDbcMoisPlanning.Text) + ".";
-                ClassesDAO.CopyLibrary.DialogMess(bDialogBoxArg, str, "Logiciel de gestion");
+                string szMess = "Sélectionner un mois dans " + ClassesDAO.Library.szEntourerChaineWithApostrophes(lblDbcMoisPlanning.Text) + ".";
+                ClassesDAO.CopyLibrary.DialogMess(bDialogBoxArg, szMess, "Logiciel de gestion");
             }
-            return flag;
+            return bExiste;
         }
 
         private void OuvrirEtatsBudgetsFrm()

@@ -19,12 +19,9 @@ namespace BillingDAO.TgiEtats
             bool bSansProprietaire = true;
             // The owner-file grouping applies only when the filter value is exactly 1; a null
             // filter, or any other value, falls back to the plain file code below.
-            int? viGrpProprietaire = strPortefClientArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossierProprietaire;
-            int iGrpActif = 1;
-            // Both sides of the single & are always evaluated, but the && still skips the owner
-            // column unless the filter is exactly 1. An owner column that is null or empty counts
-            // as no owner, so that row is grouped on its own file code.
-            if ((viGrpProprietaire.GetValueOrDefault() == iGrpActif & viGrpProprietaire.HasValue) && ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier")) != "")
+            // An owner column that is null or empty counts as no owner, so that row is grouped on
+            // its own file code.
+            if (strPortefClientArg.strFiltrePrcp01.strFiltreDossiers.viGrpDossierProprietaire == 1 && ClassesDAO.CopyLibrary.szNullVide(ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosProprietaireDossier")) != "")
             {
                 // Clearing this flag makes the owner-file comparisons replace the plain file-code
                 // comparisons below for this row, so the two sets are never both applied.
@@ -166,11 +163,11 @@ namespace BillingDAO.TgiEtats
                 // 1998 gives "98". Years 2000 to 2009, along with null, which counts as 0 here,
                 // fall to the else branch and keep one digit, for example 2007 gives "7".
                 if (ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlAnneeTpi) > 2009)
-                    szAnnee = Strings.Right(Convert.ToString((object)strPortefClientArg.strRuptData.vlAnneeTpi), 2);
+                    szAnnee = Strings.Right(Convert.ToString(strPortefClientArg.strRuptData.vlAnneeTpi), 2);
                 else if (ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlAnneeTpi) < 2000)
-                    szAnnee = Strings.Right(Convert.ToString((object)strPortefClientArg.strRuptData.vlAnneeTpi), 2);
+                    szAnnee = Strings.Right(Convert.ToString(strPortefClientArg.strRuptData.vlAnneeTpi), 2);
                 else
-                    szAnnee = Strings.Right(Convert.ToString((object)strPortefClientArg.strRuptData.vlAnneeTpi), 1);
+                    szAnnee = Strings.Right(Convert.ToString(strPortefClientArg.strRuptData.vlAnneeTpi), 1);
                 // The month is padded to two characters through szCompleteJMASMH, so 2015 and
                 // month 3 give "1503", and 2007 and month 11 give "711". A null month counts as 0.
                 string szMois = ClassesDAO.CopyLibrary.szCompleteJMASMH(Convert.ToString(ClassesDAO.CopyLibrary.lNullZero(strPortefClientArg.strRuptData.vlNoMoisTpi)), 2);

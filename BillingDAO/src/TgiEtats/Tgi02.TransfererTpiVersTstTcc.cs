@@ -340,7 +340,7 @@ namespace BillingDAO.TgiEtats
             double? lfFacturePerPcdteArg = new double?(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "somFacturePerPcdte")));
             // When the previous-period sum is 0, the update is skipped to avoid dividing by zero.
             // Those rows keep whatever value the column already had.
-            if (!(lfFacturePerPcdteArg.GetValueOrDefault() == 0.0 && lfFacturePerPcdteArg.HasValue))
+            if (lfFacturePerPcdteArg != 0.0)
             {
               string vszSql1 = "Update TempCompCA Set " + "tccPourcVarPerRegrp" + System.Convert.ToString(lNbreRuptArg);
               // The value is dbo.lfGIRenv100Pourcent() * ((current - previous) / previous). For
@@ -379,9 +379,9 @@ namespace BillingDAO.TgiEtats
     /// </summary>
     private void RensTccPourcVarPerRegrp(ref BillingDAO.ConstantsTypes.StruPortefClient strPortefClientArg)
     {
-      bool flag = false;
+      bool bFin = false;
       int lNbreRuptArg = 0;
-      while (!flag)
+      while (!bFin)
       {
         if (lNbreRuptArg <= strPortefClientArg.lNbFieldsRegrpForTpi)
         {
@@ -389,7 +389,7 @@ namespace BillingDAO.TgiEtats
           ++lNbreRuptArg;
         }
         else
-          flag = true;
+          bFin = true;
       }
     }
   }
