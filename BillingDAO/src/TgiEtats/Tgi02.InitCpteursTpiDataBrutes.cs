@@ -136,7 +136,6 @@ namespace BillingDAO.TgiEtats
 					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
 
 					break; 
-			// ANO : #3248
 				case 29: // F390
 				case 42: // FA10
 					strPortefClientArg.strRuptData.vlfMontantFactureTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "lfaMontant");
@@ -199,7 +198,6 @@ namespace BillingDAO.TgiEtats
 					break; 
 				case 39: // REG MOIS
 
-					// ano #0836
 					strPortefClientArg.strRuptData.vlfMontantVenteBudgetsTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
 					strPortefClientArg.strRuptData.vlfMontantRevientBudgetsTpi = ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "regMontant");
 
@@ -255,7 +253,6 @@ namespace BillingDAO.TgiEtats
 			strPortefClientArg.strRuptData.vszCodeResponsableMission = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "misResponsableMission");
 			strPortefClientArg.strRuptData.vszCodeGroupeFacturation = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "grpCodeGroupe");
 			strPortefClientArg.strRuptData.vszCodeCollaborateurProduction = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "colCodeCollabo");
-			// ANO : #3191
 			strPortefClientArg.strRuptData.vszCodeProduit_TP_FD = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "codeProduit_TP_FD");
 			strPortefClientArg.strRuptData.vlNoEnregPrd = ClassesDAO.LibraryBdd.vlNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "prdNoEnreg");
 
@@ -269,7 +266,6 @@ namespace BillingDAO.TgiEtats
 
 			strPortefClientArg.strRuptData.vszCodeMission = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "micCodeMission");
 
-			// #2417  ----- DEBUT ---- (20080428)
 			// modif juin 2008
 			strPortefClientArg.strRuptData.vszNomJuridiqueExterne = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopNomJuridiqueExterne");
 			strPortefClientArg.strRuptData.vszModeReglementTpi = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dopModeReglement");
@@ -288,10 +284,8 @@ namespace BillingDAO.TgiEtats
 			strPortefClientArg.strRuptData.vszRegimeFiscal = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosRegimeFiscal");
 			strPortefClientArg.strRuptData.vDateCloture = ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dateFinMaxCloture001");
 			strPortefClientArg.strRuptData.vszFormeJuridique = ClassesDAO.LibraryBdd.vszNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "dosFormeJuridique");
-			// #2417  ----- FIN ---- (20080428)
 
 			int iNoTab = strPortefClientArg.iNoTable;
-			// ANO : #0567 / ANO : #0556
 			switch (iNoTab)
 			{
 				case 8: // TAC
@@ -377,7 +371,6 @@ namespace BillingDAO.TgiEtats
 					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));
 
 					break; 
-			// ANO : #3248
 				case 29: // F390
 				case 42: // FA10
 					strPortefClientArg.strRuptData.vlAnneeTpi = ClassesDAO.CopyLibrary.lAnneeDate(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "facDate"));

@@ -672,7 +672,7 @@ namespace BillingDAO.TgiEtats
                 szReq += Strings.Space(1) + "Where" + Strings.Space(1);
                 szReq += strTraitTtcArg.strFiltrePrcp01.strFiltreDatasEntete.szQryWhereFacturation + Strings.Space(1);
             }
-            // 29.04.2007 - #23214
+            // 29.04.2007
             szReq += "GROUP BY viewEtatsTtc01.facDate, ";
             szReq += "viewEtatsTtc01.grpCodeGroupe, viewEtatsTtc01.grpNoEnreg, ";
             szReq += "viewEtatsTtc01.grpLibelle, viewEtatsTtc01.misCodeMillesime, ";
@@ -726,7 +726,7 @@ namespace BillingDAO.TgiEtats
                         ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcMoisLigneFacture", ClassesDAO.CopyLibrary.vRechDateFinMois(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdTmp, "facDate")));
 
                         // 29.04.2007
-                        // #23214 : Ajout du libellé facture avec numéro pour les
+                        // Ajout du libellé facture avec numéro pour les
                         // lignes facturées (Par exemple "Facture F245")
                         // Si le numéro de facture est vide le libellé
                         // sera "Facture projet" (sinon le libelle deviens "Facture FF - 0001-0455")
