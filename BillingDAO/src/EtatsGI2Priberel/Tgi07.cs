@@ -551,7 +551,7 @@ namespace BillingDAO.EtatsGI2Priberel
             strEtatBudgetArg.lNoEnregTba = 0;
             strEtatBudgetArg.lNoEnregTbc = 0;
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, (CalneLia.BillingCore.Database.EnumAffDialogException)0, (CalneLia.BillingCore.Database.EnumEndPrgException)0);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             this.ClassesDAO.SupprTablesTemp01.SupprTempBudgAct12(strEtatBudgetArg.strArg, strEtatBudgetArg.vszCodeApplicationForTbt);
             RemplirTableTempBudgAct12WithValo(ref strEtatBudgetArg);
@@ -613,7 +613,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     }
                 }
 
-                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strEtatBudgetArg.strArg.strTbaSql, (CalneLia.BillingCore.Database.EnumAffDialogException)0, (CalneLia.BillingCore.Database.EnumEndPrgException)0, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
+                this.ClassesDAO.LibraryBdd.ExecuteRequeteSqlSvrADO(szReqSql, strEtatBudgetArg.strArg.strTbaSql, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes, BillingDAO.ConstantsTypes.EnumQUOTED_IDENTIFIER.No);
                 // The variance rates are computed after the delete, so they only cover the lines
                 // that remain.
                 this.ClassesDAO.Tgi03.RensFieldTbcTauxEcartTotMission(ref strEtatBudgetArg);
@@ -666,7 +666,7 @@ namespace BillingDAO.EtatsGI2Priberel
                     break;
             }
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, (CalneLia.BillingCore.Database.EnumAffDialogException)0, (CalneLia.BillingCore.Database.EnumEndPrgException)0);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
         }
 
         /// <summary>
@@ -680,7 +680,7 @@ namespace BillingDAO.EtatsGI2Priberel
 
             this.ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
 
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, (CalneLia.BillingCore.Database.EnumAffDialogException)0, (CalneLia.BillingCore.Database.EnumEndPrgException)0);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             this.ClassesDAO.SupprTablesTemp01.SupprTempBudgAct12(strEtatBudgetArg.strArg, strEtatBudgetArg.vszCodeApplicationForTbt);
             RemplirTableTempBudgAct12WithValo(ref strEtatBudgetArg);
@@ -714,7 +714,7 @@ namespace BillingDAO.EtatsGI2Priberel
             this.ArgumentsDAO.PreparerAffMsgLigneStatusCoala();
 
             this.ArgumentsDAO.AffCompteurInFrmMain01("Suppression contenu table temporaire");
-            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, (CalneLia.BillingCore.Database.EnumAffDialogException)0, (CalneLia.BillingCore.Database.EnumEndPrgException)0);
+            this.ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strEtatBudgetArg.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 
             this.ClassesDAO.ElementsFacturation03.RemplirTempBudgAct01OnSqlServerWithFiltre01(ref strEtatBudgetArg.strArg, ref strEtatBudgetArg.strFiltrePrcp01, strEtatBudgetArg.vszCodeApplicationForTba, false);
 

@@ -340,7 +340,7 @@ namespace BillingDAO.Forms
 			{
 				// The GI database is opened only for the display step. No try/finally surrounds
 				// it, so if AffDossierProprietaireFrm throws, the close call below is skipped.
-				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevis.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, (CalneLia.BillingCore.Database.EnumAffDialogException)0, (CalneLia.BillingCore.Database.EnumEndPrgException)0);
+				ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strDatasValidDevis.strArg, 3, BillingDAO.ConstantsTypes.EnumBaseOpened.BaseGI, CalneLia.BillingCore.Database.EnumAffDialogException.Yes, CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
 				AffDossierProprietaireFrm(ref strDatasValidDevis, ref strGestionDevis, strRecondMission.strModifyMission.szNewCodeDossierProprietaire);
 				// This closes the connection through strTbaSql taken from the same strArg that
 				// opened it.

@@ -780,7 +780,7 @@ namespace BillingDAO.MajStruBase
             szFileName = ClassesDAO.CopyLibrary.szRajouteAntiBarre(ClassesDAO.CoalaIni.szPathLocalBasesTemporaryFiles());
             szFileName += szNomFichier;
             ClassesDAO.ContenuRepertoire01.LancerEcrireResultStringInFileNameResultTestWithArg(strCreateDatabaseArg.strArg, szNomFichier, szMessErrArg);
-            ClassesDAO.CopyLibraries.logErreur("Maj structure base SQL", szMessErrArg, null, null, EnumFileNameLog.LocalBaseErreursLog, (EnumLevelFileNameLog)2);
+            ClassesDAO.CopyLibraries.logErreur("Maj structure base SQL", szMessErrArg, null, null, EnumFileNameLog.LocalBaseErreursLog, EnumLevelFileNameLog.Information);
             ClassesDAO.CopyLibraries.ShellProcessusExecute(ClassesDAO.CopyLibrary.szRenvCommandeBatExeWithGuillemets(szFileName));
         }
         private void ChgtVersionAddCompteurNoVersionCourante(ref ConstantsTypes.StruCreateDatabase strCreateDatabaseArg)
@@ -985,7 +985,7 @@ namespace BillingDAO.MajStruBase
                             ClassesDAO.MajStruBase01.bChgtVersionMajViewesOnBdd(ref strCreateDatabaseArg);
                             ClassesDAO.MajStruBase06.Wait3SecondsAfterForStruBase(ref strCreateDatabaseArg);
                             var exportDossierCoala = new ExportDossierCoala01(ArgumentsDAO.DatasCopyFilesOdbcVALBEDOR);
-                            exportDossierCoala.ExecuterMongoToSqlExeWithForcerOrNot((EnumTypeTraitMongoToSql)2, bWaitEndOfProcessArg, EnumMajDatasFromMajStruBase.No);
+                            exportDossierCoala.ExecuterMongoToSqlExeWithForcerOrNot(EnumTypeTraitMongoToSql.MajStruBaseForce, bWaitEndOfProcessArg, EnumMajDatasFromMajStruBase.No);
                             strCreateDatabaseArg.bMajMongoToSql = true;
                         }
                     }

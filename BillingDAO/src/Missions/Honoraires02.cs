@@ -232,8 +232,8 @@ namespace BillingDAO.Missions
             ClassesDAO.LibraryBdd.OuvrirBaseSqlServerADO(strMissionBudgetArg.strArg,
                 3,
                 ConstantsTypes.EnumBaseOpened.BaseGI,
-                (CalneLia.BillingCore.Database.EnumAffDialogException)0,
-                (CalneLia.BillingCore.Database.EnumEndPrgException)0);
+                CalneLia.BillingCore.Database.EnumAffDialogException.Yes,
+                CalneLia.BillingCore.Database.EnumEndPrgException.Yes);
             strRcdDest.Initialize("tmi");
             // Clearing the earlier rows first keeps missions from a previous export out of this
             // one.

@@ -426,7 +426,7 @@ namespace BillingDAO.Missions
 			// The option for the printed courtesy phrase is left unset here.
 			strDateDelaiRglt.viImprFactureSupprEnVotreAimable = default(int?);
 			
-			functionReturnValue = ClassesDAO.ImprFact02.szRenvModeReglementWithStruDateDelaiRgltForImpr(ref strDateDelaiRglt, (EnumEndPrgException) 0, (EnumAffDialogException) 0);
+			functionReturnValue = ClassesDAO.ImprFact02.szRenvModeReglementWithStruDateDelaiRgltForImpr(ref strDateDelaiRglt, EnumEndPrgException.Yes, EnumAffDialogException.Yes);
 			
 			return functionReturnValue;
 		}
