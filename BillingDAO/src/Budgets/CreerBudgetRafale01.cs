@@ -212,8 +212,8 @@ namespace BillingDAO.Budgets
 
             // The selection window runs from 1 January to 31 December of the given year. A null
             // year goes through lNullZero first.
-            vDateDebSelectBudget = new DateTime?(Microsoft.VisualBasic.DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(vlYearForSelectionArg), 1, 1));
-            vDateFinSelectBudget = new DateTime?(Microsoft.VisualBasic.DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(vlYearForSelectionArg), 12, 31));
+            vDateDebSelectBudget = Microsoft.VisualBasic.DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(vlYearForSelectionArg), 1, 1);
+            vDateFinSelectBudget = Microsoft.VisualBasic.DateAndTime.DateSerial(ClassesDAO.CopyLibrary.lNullZero(vlYearForSelectionArg), 12, 31);
 
             //*****
             bDroitUtilisateurEnCours = false;

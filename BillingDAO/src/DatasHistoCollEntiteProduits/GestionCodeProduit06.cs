@@ -795,7 +795,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                 case 1:
                     // The row index is passed, so the product choice rewrites this row instead of
                     // adding one, using the ClsFrmChoixProduit03 dialog.
-                    AppelFenetreChoixForPrestationsPackAllCategories(ref strGestProdLoadFormArg, ref strGestionProduitArg, new int?(lRowIndexArg), false);
+                    AppelFenetreChoixForPrestationsPackAllCategories(ref strGestProdLoadFormArg, ref strGestionProduitArg, lRowIndexArg, false);
                     break;
 
                 // Mission.
@@ -803,7 +803,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     var frmSelectMissionLoc = new Forms.FrmChoixMissionCode01(ArgumentsDAO, ClassesDAO)
                     {
                         // Par défaut en catégorie "Temps passé comptable".
-                        gviChoixLettreMissionFrm = new int?(1)
+                        gviChoixLettreMissionFrm = 1
                     };
                     frmSelectMissionLoc.ShowDialog();
                     // Validation and a non-zero mission number are both required.
@@ -825,7 +825,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
                     // record number and still clears the line's collaborator.
                     var frmSelectCollaboLoc = new Forms.FrmChoixCollabo02(ArgumentsDAO, ClassesDAO)
                     {
-                        gviGrpColArchiveVpdFrm = new int?(1),
+                        gviGrpColArchiveVpdFrm = 1,
                         gbAvecCollaboIndefiniVpdFrm = true,
                         gbCollaboObligatoireVpdFrm = false,
                         gbWithCurrentCollaboVpdFrm = true,

@@ -293,7 +293,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 				// The periods must be in the temp table before the check runs, because the check
 				// reads them there. The value 7 is passed to the check unchanged.
 				this.TransfererDataGridHistoDossierVersTempPeriodeFOAC(ref strGestProdLoadFormArg);
-				bEnregistrer = this.ClassesDAO.GestionCodeProduit02.bTesterContenuTableauHistoriquePeriodeVapOrFOAC(ref strGestProdLoadFormArg, new int?(7));
+				bEnregistrer = this.ClassesDAO.GestionCodeProduit02.bTesterContenuTableauHistoriquePeriodeVapOrFOAC(ref strGestProdLoadFormArg, 7);
 				// The history temp rows are written whatever the check returned. Only the
 				// procedure call below depends on the check.
 				this.TransfererDataGridHistoEntVersTempHistoDossier(ref strGestProdLoadFormArg);
@@ -339,7 +339,7 @@ namespace BillingDAO.DatasHistoCollEntiteProduits
 		private void TransfertOneEnregRcdOnStruOneLineHistoOneDossier(ref ConstantsTypes.StruGestProdLoadForm strGestProdLoadFormArg, ref ConstantsTypes.StruOneLineHistoOneDossier strOneLineHistoOneDossierArg)
 		{
 			// The tranche number is the load position plus one, not a stored value.
-			strOneLineHistoOneDossierArg.vlNoTranche = new int?(strGestProdLoadFormArg.lIndiceLigne + 1);
+			strOneLineHistoOneDossierArg.vlNoTranche = strGestProdLoadFormArg.lIndiceLigne + 1;
 			// The NullValue readers return nullable values, so an empty date or price in the
 			// database stays null instead of becoming a default.
 			strOneLineHistoOneDossierArg.vDateDebutChddNew = this.ClassesDAO.LibraryBdd.vDateNullValueDbADODB(strGestProdLoadFormArg.rcdRef, "hddDateDebut");

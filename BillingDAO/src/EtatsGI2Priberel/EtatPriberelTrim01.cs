@@ -213,10 +213,10 @@ namespace BillingDAO.EtatsGI2Priberel
         /// <param name="strSommeTrimArg"></param>
         private void RazElementsStruSommeTrim(ref ConstantsTypes.StruSommeTrim strSommeTrimArg)
         {
-            strSommeTrimArg.vlfTrim01 = new double?();
-            strSommeTrimArg.vlfTrim02 = new double?();
-            strSommeTrimArg.vlfTrim03 = new double?();
-            strSommeTrimArg.vlfTrim04 = new double?();
+            strSommeTrimArg.vlfTrim01 = null;
+            strSommeTrimArg.vlfTrim02 = null;
+            strSommeTrimArg.vlfTrim03 = null;
+            strSommeTrimArg.vlfTrim04 = null;
         }
 
         /// <summary>
@@ -225,9 +225,9 @@ namespace BillingDAO.EtatsGI2Priberel
         /// <param name="strSommeAnneeArg"></param>
         private void RazElementsStruSommeAnnee(ref ConstantsTypes.StruSommeAnnee strSommeAnneeArg)
         {
-            strSommeAnneeArg.vlfAn01 = new double?();
-            strSommeAnneeArg.vlfAn02 = new double?();
-            strSommeAnneeArg.vlfAn03 = new double?();
+            strSommeAnneeArg.vlfAn01 = null;
+            strSommeAnneeArg.vlfAn02 = null;
+            strSommeAnneeArg.vlfAn03 = null;
         }
 
         /// <summary>
@@ -251,8 +251,8 @@ namespace BillingDAO.EtatsGI2Priberel
             strTbaTbqArg.strRuptTbu.szLibelleProduit = null;
             strTbaTbqArg.strRuptTbu.szLibelleCollabo = null;
             strTbaTbqArg.strRuptTbu.vszOrigData = null;
-            strTbaTbqArg.strRuptTbu.viActiviteNonFacturable = new int?();
-            strTbaTbqArg.strRuptTbu.viActiviteNonPrevue = new int?();
+            strTbaTbqArg.strRuptTbu.viActiviteNonFacturable = null;
+            strTbaTbqArg.strRuptTbu.viActiviteNonPrevue = null;
             strTbaTbqArg.strRuptTbu.vszLibelleMissionMillesime = null;
             strTbaTbqArg.strRuptTbu.vszCodeResponsableDossier = null;
             strTbaTbqArg.strRuptTbu.vszCodeExpertComptableSignataire = null;

@@ -556,8 +556,8 @@ namespace BillingDAO.EtatsGI2Priberel
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
-            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotMontantCATot)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szFixWithDouble(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotNbreHeuresTot)), 2, "", true);
+            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(strTempsDuSiteArg.strRuptTempsDuSite.lfTotMontantCATot), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+            strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szFixWithDouble(this.ClassesDAO.CopyLibrary.lfNullZero(strTempsDuSiteArg.strRuptTempsDuSite.lfTotNbreHeuresTot), 2, "", true);
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
             strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = "";
 
@@ -780,8 +780,8 @@ namespace BillingDAO.EtatsGI2Priberel
 
                 // The amount is rounded to the decimal count set for the currency in
                 // SetCodePaysAndDecimalesForMonnaie; hours are always shown with 2 decimals.
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisMontantCATot)), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
-                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szFixWithDouble(this.ClassesDAO.CopyLibrary.lfNullZero(new double?(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisNbreHeuresTot)), 2, "", true);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szMoneyRounded(this.ClassesDAO.CopyLibrary.lfNullZero(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisMontantCATot), true, true, strTempsDuSiteArg.strDecimalisation.lNbreDecimalesForMonnaie, null);
+                strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szFixWithDouble(this.ClassesDAO.CopyLibrary.lfNullZero(strTempsDuSiteArg.strRuptTempsDuSite.lfTotOneMisNbreHeuresTot), 2, "", true);
 
                 strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strMia.vMiaDatePropositionLettreMission);
                 strTempsDuSiteArg.strImprPS.szTabArg[this.ClassesDAO.Library.lRenvCpteurPlusUn(ref lCpteur)] = this.ClassesDAO.Library.szRenvoieDatePourExportCoala(strTempsDuSiteArg.strMia.vMiaDateSignatureLettreMissionParClient);

@@ -1990,11 +1990,11 @@ namespace BillingDAO.EtatsGI2Priberel
 					case (int)EnumGrpCodeCollabo.GrpCodeCollaboActif:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strRetour);
 						// Active means colEstBloque null or 0. Inactive means any non-zero value.
-						strRetour = strRetour + "IsNull(colEstBloque, 0)" + Microsoft.VisualBasic.Strings.Space(1) + "=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						strRetour = strRetour + "IsNull(colEstBloque, 0)" + Microsoft.VisualBasic.Strings.Space(1) + "=" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					case (int)EnumGrpCodeCollabo.GrpCodeCollaboInActif:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref strRetour);
-						strRetour = strRetour + "IsNull(colEstBloque, 0)" + Microsoft.VisualBasic.Strings.Space(1) + "<>" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						strRetour = strRetour + "IsNull(colEstBloque, 0)" + Microsoft.VisualBasic.Strings.Space(1) + "<>" + Microsoft.VisualBasic.Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 				}
             }

@@ -1129,7 +1129,7 @@ namespace BillingDAO.Factures
             string szCodeDossierTemp;
             string szCodeEntiteTemp;
             int lRowIndexTemp;
-            DateTime? vdtTemp = new DateTime?();
+            DateTime? vdtTemp = null;
             szCodeDossierTemp = "";
             szCodeEntiteTemp = "";
 

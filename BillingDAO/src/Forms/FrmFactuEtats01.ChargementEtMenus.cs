@@ -67,7 +67,7 @@ namespace BillingDAO.Forms
 
             // The staff query is built once and reused for the four staff combos, so all four show
             // the same list.
-            szQrySelect = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, new int?(1), true, null, null);
+            szQrySelect = RenvQrySelectCtrl01.szQryCtrlCollaborateur(null, 1, true, null, null);
             this.LoadOneClsForDataComboFrm(ref this.clsForDataComboCollaboUn, szQrySelect, "Collaborateurs", bLoadOnlyClsForDataComboArg);
             this.ConnectDbComboToDatasFrm(ref this.clsForDataComboCollaboUn, ref this.dbcCodeCollaboUnColl, "colNomCodeCollabo0001", "colCodeCollabo", null, bLoadOnlyClsForDataComboArg);
 

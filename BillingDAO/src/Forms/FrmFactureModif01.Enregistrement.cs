@@ -20,11 +20,11 @@ namespace BillingDAO.Forms
             strRecondMissionArg.strModifyFacture.strFac.vFacDate = strRecondMissionArg.strDateDelaiRglt.vDateFacture;
             strRecondMissionArg.strModifyFacture.strFac.vFacDateEcheance = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacDateEcheanceFacture.Text, true));
             strRecondMissionArg.strModifyFacture.strFac.vFacDateReglement = ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacDateReglementFacture.Text, true));
-            strRecondMissionArg.strModifyFacture.strFac.viFacAvecNoTVAIntra = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacAvecTvaIntra, false)));
-            strRecondMissionArg.strModifyFacture.strFac.viFacAvoir = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacAvoir, false)));
-            strRecondMissionArg.strModifyFacture.strFac.viFacImprAnnexeRARAFO = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacImprAnnexeRARAFO, false)));
-            strRecondMissionArg.strModifyFacture.strFac.viFacLigneFactureTPSansNomCollabo = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacSansLeNom, false)));
-            strRecondMissionArg.strModifyFacture.strFac.viFacLimiterFraisComplAuxFO_AC = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacLimiterFraisComplAuxFO_AC, false)));
+            strRecondMissionArg.strModifyFacture.strFac.viFacAvecNoTVAIntra = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacAvecTvaIntra, false));
+            strRecondMissionArg.strModifyFacture.strFac.viFacAvoir = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacAvoir, false));
+            strRecondMissionArg.strModifyFacture.strFac.viFacImprAnnexeRARAFO = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacImprAnnexeRARAFO, false));
+            strRecondMissionArg.strModifyFacture.strFac.viFacLigneFactureTPSansNomCollabo = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacSansLeNom, false));
+            strRecondMissionArg.strModifyFacture.strFac.viFacLimiterFraisComplAuxFO_AC = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFacLimiterFraisComplAuxFO_AC, false));
             strRecondMissionArg.strModifyFacture.strFac.vlFacNombreEcheance = strRecondMissionArg.strDateDelaiRglt.vlNombreEcheance;
             strRecondMissionArg.strModifyFacture.strFac.vszFacTypeEcheance = strRecondMissionArg.strDateDelaiRglt.vszCodeTypeEcheance;
             strRecondMissionArg.strModifyFacture.strFac.vlFacNbreJoursMoisSemEcheance = strRecondMissionArg.strDateDelaiRglt.vlNbreSemJrsEcheanceSql;
@@ -46,10 +46,10 @@ namespace BillingDAO.Forms
             // Amounts are normalised to the decimal separator, parsed, then rounded to the
             // currency's decimal count. With 2 decimals, an entry of "12,345" is stored as 12.35
             // or 12.34 depending on the rounding rule of vlfMoneyRounded.
-            strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompte = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtAcompteMontant.Text, false)), true, false), new int?(ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+            strRecondMissionArg.strModifyFacture.strFac.vlfFacMontantAcompte = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtAcompteMontant.Text, false)), true, false), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie());
             LoadDatasCoursLibelleDeviseEtrangereOnTableFactures(ref strRecondMissionArg);
-            strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacImputationAvoirPrlvt.Text, false)), true, false), new int?(ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
-            strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFactureNonPrelevee, false)));
+            strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt = ClassesDAO.Library.vlfMoneyRounded(ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacImputationAvoirPrlvt.Text, false)), true, false), ClassesDAO.Library.lRenvNbreDecimalesForMonnaie());
+            strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee = ClassesDAO.Library.iRenvIntegerWithBoolean(ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFactureNonPrelevee, false));
             if (ClassesDAO.CopyLibrary.bTesteIsNull(strRecondMissionArg.strModifyFacture.strFac.vFacDateEcheance))
             {
                 string prompt = "La date d'échéance de la facture ne peut être nulle.";
@@ -126,7 +126,7 @@ namespace BillingDAO.Forms
                 case ConstantsTypes.EnumZoneModifOnFacture.MajImputationAvoirPrlvt:
                     if (ClassesDAO.CopyLibrary.lfNullZero(strRecondMissionArg.strModifyFacture.strFac.vlfFacImputationAvoirPrlvt) != 0.0)
                     {
-                        strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        strRecondMissionArg.strModifyFacture.strFac.viFacFactureNonPrelevee = ClassesDAO.Library.iRenvIntegerWithBoolean(false);
                         this.chkFactureNonPrelevee.Checked = false;
                     }
                     break;
@@ -138,7 +138,7 @@ namespace BillingDAO.Forms
                     if (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir) && (ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFac.viFacAvoir) != ClassesDAO.CopyLibrary.bRenvBooleanWithInteger(strRecondMissionArg.strModifyFacture.strFacBefore.viFacAvoir)) && !this.bTesterApresModifFacAvoir(ref strRecondMissionArg))
                     {
                         this.chkFacAvoir.Checked = false;
-                        strRecondMissionArg.strModifyFacture.strFac.viFacAvoir = new int?(ClassesDAO.Library.iRenvIntegerWithBoolean(false));
+                        strRecondMissionArg.strModifyFacture.strFac.viFacAvoir = ClassesDAO.Library.iRenvIntegerWithBoolean(false);
                         bOk = false;
                     }
                     break;

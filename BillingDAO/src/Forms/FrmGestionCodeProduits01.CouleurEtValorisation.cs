@@ -25,12 +25,12 @@ namespace BillingDAO.Forms
                 structGestProdNodeSelectedArg = this.strRenvStruGestionProduitNodeSelected();
                 // The dialog opens on the box's current colour; nothing changes when it returns
                 // false.
-                if (ClassesDAO.Library.bChoisirOneColorFormDialog(new Color?(txtPrdCouleurProduit.BackColor), ref color))
+                if (ClassesDAO.Library.bChoisirOneColorFormDialog(txtPrdCouleurProduit.BackColor, ref color))
                 {
                     structGestProdNodeSelectedArg.colorNewChoisie = color;
                     this.txtPrdCouleurProduit.BackColor = color;
                     nodeCurrent.ForeColor = color;
-                    structGestProdNodeSelectedArg.strPrd.vlPrdCouleurProduit = new int?(ClassesDAO.Library.lConvertColorToInteger(color));
+                    structGestProdNodeSelectedArg.strPrd.vlPrdCouleurProduit = ClassesDAO.Library.lConvertColorToInteger(color);
                     // The node's Tag holds a copy of the structure, so it is written back after
                     // the edits to keep the changes.
                     trvActivites.SelectedNode.Tag = structGestProdNodeSelectedArg;

@@ -123,7 +123,7 @@ namespace BillingDAO.Forms
             {
                 TreeNode nodeCurrent = trvActivites.SelectedNode;
                 StruGestionProduit strGestionProduit = strRenvStruGestionProduitNodeSelected();
-                if (ClassesDAO.Library.bChoisirOneColorFormDialog(new Color?(txtCouleurFamilleTP.BackColor), ref color))
+                if (ClassesDAO.Library.bChoisirOneColorFormDialog(txtCouleurFamilleTP.BackColor, ref color))
                 {
                     strGestionProduit.colorNewChoisie = color;
                     if (ClassesDAO.GestionCodeProduit01.bModifCouleurOnFamille(ref nodeCurrent, ArgumentsDAO.strArg, ref strGestionProduit))

@@ -88,7 +88,7 @@ namespace BillingDAO.Forms
                 // A size above 10 or below 0 is stored as null instead of being rejected.
                 if (ClassesDAO.CopyLibrary.lfNullZero(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture) > 10D || ClassesDAO.CopyLibrary.lfNullZero(pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture) < 0D)
                 {
-                    pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture = new double?();
+                    pTablDossierMail.vlfDmaTailleCaracteresCorpsMailFacture = null;
                 }
 
                 // The box is rewritten from the value being saved, so it shows what reaches the

@@ -243,42 +243,42 @@ namespace BillingDAO.Forms
             // date criteria below use 3.
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreDossiers.vszCodeDossier))
             {
-                strFiltrePrcp01Arg.strFiltreDossiers.viGrpDossier = new int?(2);
+                strFiltrePrcp01Arg.strFiltreDossiers.viGrpDossier = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vszCodeGroupeFacturation = this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcGroupeFacturationFact);
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vszCodeGroupeFacturation))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpGroupeFact = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpGroupeFact = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission = this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeLibelleMissionFact);
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpCodeMission = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpCodeMission = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vszMillesime001Frm = this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcMillesimeFact);
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vszMillesime001Frm))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpMillesime = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpMillesime = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale = this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateFinMissionFact.Text, true));
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateFinMission = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateFinMission = 3;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale = this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateDebutMissionFact.Text, true));
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateDebutMission = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateDebutMission = 3;
             }
 
             // Within each status group the options give 1 for the "not" option, 2 for the "yes"
@@ -286,47 +286,47 @@ namespace BillingDAO.Forms
             // more than one were checked the last test would decide.
             if (this.optStatutMissNonVerrouillee2Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = new int?(1);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = 1;
             }
 
             if (this.optStatutMissVerrouillee1Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = 2;
             }
 
             if (this.optStatutMissVerrouilleeOuPas3Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = 3;
             }
 
             if (this.optStatutMissNonCloturee2Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = new int?(1);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = 1;
             }
 
             if (this.optStatutMissCloturee1Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = 2;
             }
 
             if (this.optStatutMissClotureeOuPas3Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = 3;
             }
 
             if (this.optStatutMissNonTransferee2Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = new int?(1);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = 1;
             }
 
             if (this.optStatutMissTransferee1Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = 2;
             }
 
             if (this.optStatutMissTransfereeOuPas3Fact.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = 3;
             }
 
             // The start and end of the period are read as dd/mm/yyyy texts and set with no active
@@ -353,87 +353,87 @@ namespace BillingDAO.Forms
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreDossiers.vszCodeDossier))
             {
-                strFiltrePrcp01Arg.strFiltreDossiers.viGrpDossier = new int?(2);
+                strFiltrePrcp01Arg.strFiltreDossiers.viGrpDossier = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vszCodeGroupeFacturation = this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcGroupeFacturationMiss01);
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vszCodeGroupeFacturation))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpGroupeFact = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpGroupeFact = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission = this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcCodeLibelleMissionMiss01);
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vszCodeMission))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpCodeMission = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpCodeMission = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vszMillesime001Frm = this.ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(this.dbcMillesimeMiss01);
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vszMillesime001Frm))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpMillesime = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpMillesime = 2;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale = this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateFinMissionMiss01.Text, true));
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vDateFinMissionEgale))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateFinMission = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateFinMission = 3;
             }
 
             strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale = this.ClassesDAO.CopyLibrary.vRenvoieDateWithJJMMAAAA(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtDateDebutMissionMiss01.Text, true));
 
             if (!this.ClassesDAO.CopyLibrary.bTesteIsNull(strFiltrePrcp01Arg.strFiltreMissions.vDateDebutMissionEgale))
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateDebutMission = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpDateDebutMission = 3;
             }
 
             if (this.optStatutMissNonVerrouillee2Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = new int?(1);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = 1;
             }
 
             if (this.optStatutMissVerrouillee1Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = 2;
             }
 
             if (this.optStatutMissVerrouilleeOuPas3Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionVerrou = 3;
             }
 
             if (this.optStatutMissNonCloturee2Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = new int?(1);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = 1;
             }
 
             if (this.optStatutMissCloturee1Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = 2;
             }
 
             if (this.optStatutMissClotureeOuPas3Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionCloture = 3;
             }
 
             if (this.optStatutMissNonTransferee2Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = new int?(1);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = 1;
             }
 
             if (this.optStatutMissTransferee1Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = new int?(2);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = 2;
             }
 
             if (this.optStatutMissTransfereeouPas3Miss01.Checked)
             {
-                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = new int?(3);
+                strFiltrePrcp01Arg.strFiltreMissions.viGrpStatutMissionTransfert = 3;
             }
 
             // The category text is read with false as its second argument, while the date boxes

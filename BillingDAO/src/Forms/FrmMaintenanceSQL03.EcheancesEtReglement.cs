@@ -128,8 +128,8 @@ namespace BillingDAO.Forms
 				// Amounts typed by the user are normalised for the decimal separator and then
 				// rounded before storage. For example, "12,345" becomes 12.35 when the money
 				// setting has 2 decimals.
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), new int?(Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie))));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTC", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeMontantTTC.Text, false)), true, false), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeMontantTTCEnDeviseEtrangere", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.TxtFaeMontantTTCEnDeviseEtrangere.Text, false)), true, false), Devise01.lRenvNbreDecimalesDeviseEtrangereFromDmo(this.ArgumentsDAO.StruDecimalisation, tableDeviseMonnaie)));
 				// The nullable check box result counts as ticked only when it is true and not
 				// null. An indeterminate state counts as unticked.
 				if (this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false) == true)
@@ -139,8 +139,8 @@ namespace BillingDAO.Forms
 					// is what gets stored.
 					this.txtFaeImputationAvoirPrlvt.Text = "";
 				}
-				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(rcdEcheance, "faeEcheanceNonPrelevee", new int?(this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false))));
-				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), new int?(this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie())));
+				this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(rcdEcheance, "faeEcheanceNonPrelevee", this.ClassesDAO.Library.iRenvIntegerWithBoolean(this.ClassesDAO.Library.vbRenvCheckBoxEnBool(ref this.chkFaeEcheanceNonPrelevee, false)));
+				this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(rcdEcheance, "faeImputationAvoirPrlvt", this.ClassesDAO.Library.vlfMoneyRounded(this.ClassesDAO.CopyLibrary.vlfRenvoieDoubleWithString(this.ClassesDAO.CopyLibrary.vszFormateNombreWithSeparateurDecimal(this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFaeImputationAvoirPrlvt.Text, false)), true, false), this.ClassesDAO.Library.lRenvNbreDecimalesForMonnaie()));
 				this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(rcdEcheance, "faeRefGuidFac", this.ClassesDAO.CopyLibrary.vszRenvoieVariantChaine(this.txtFacGuid.Text, true));
 				// Update writes the pending field changes. The recordset is closed before the
 				// requery so the shared cursor reloads the saved values.

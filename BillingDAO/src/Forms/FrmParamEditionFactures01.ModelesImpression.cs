@@ -139,7 +139,7 @@ namespace BillingDAO.Forms
             int? lNoEnregFacModSug = ClassesDAO.CopyLibrary.vlRenvoieIntegerWithString(ClassesDAO.Library.szRenvContenuDbComboWithSelectedValue(dbcListeFactures), true, false);
             // A missing selection becomes 0 for vlNoEnregFacImprFrm. vlNoEnregFacMod and the JSON
             // generation still receive the nullable value as read.
-            strImprFactures.vlNoEnregFacImprFrm = new int?(ClassesDAO.CopyLibrary.lNullZero(lNoEnregFacModSug));
+            strImprFactures.vlNoEnregFacImprFrm = ClassesDAO.CopyLibrary.lNullZero(lNoEnregFacModSug);
             strImprFactures.strFacGenerPDF.szModelNameDesignerForModelisation = ClassesDAO.Library.szRenvContenuDbComboWithTextAndPointInterrogation(dbcModeleFactureForModification);
             // szRajouteAntiBarre makes sure there is a separator before the temporary XML file
             // name is appended.

@@ -102,7 +102,7 @@ namespace BillingDAO.Forms
             {
                 // Clearing the incoming date means the later-date branch below never runs while
                 // the option is hidden. The line then falls through to one of the other statuses.
-                gvDateFacturationUlterieureVpdFrm = new DateTime?();
+                gvDateFacturationUlterieureVpdFrm = null;
                 optLigneAFacturerUlterieurement.Visible = false;
             }
 
@@ -179,7 +179,7 @@ namespace BillingDAO.Forms
                 gbLigneDejaFactureeResFrm = false;
                 gbLigneAFacturerResFrm = true;
                 gbLigneNonFacturableResFrm = false;
-                gvDateFacturationUlterieureResFrm = new DateTime?();
+                gvDateFacturationUlterieureResFrm = null;
             }
 
             // Ligne déjà facturée.
@@ -188,7 +188,7 @@ namespace BillingDAO.Forms
                 gbLigneDejaFactureeResFrm = true;
                 gbLigneAFacturerResFrm = false;
                 gbLigneNonFacturableResFrm = false;
-                gvDateFacturationUlterieureResFrm = new DateTime?();
+                gvDateFacturationUlterieureResFrm = null;
             }
 
             // Ligne non facturable.
@@ -197,7 +197,7 @@ namespace BillingDAO.Forms
                 gbLigneDejaFactureeResFrm = false;
                 gbLigneAFacturerResFrm = false;
                 gbLigneNonFacturableResFrm = true;
-                gvDateFacturationUlterieureResFrm = new DateTime?();
+                gvDateFacturationUlterieureResFrm = null;
             }
             
             // Ligne à facturer ultérieurement.

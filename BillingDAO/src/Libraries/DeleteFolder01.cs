@@ -816,7 +816,7 @@ namespace BillingDAO.Libraries
                 int j;
                 bool bNonTrouveFile;
                 // "y" is the day-of-year interval, so this subtracts 150 days.
-                DateTime? vDate01 = new DateTime?(DateAndTime.DateAdd("y", -150, this.ClassesDAO.CopyLibrary.vDateJour()));
+                DateTime? vDate01 = DateAndTime.DateAdd("y", -150, this.ClassesDAO.CopyLibrary.vDateJour());
 
                 // When the path is empty, no listing is made and the lists keep their initial
                 // counts.

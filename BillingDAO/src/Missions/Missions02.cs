@@ -70,7 +70,7 @@ namespace BillingDAO.Missions
 							this.ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strReglesDoubleArg.strRcdDestTrm, strReglesDoubleArg.strArg);
 							this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmNoPoste", strReglesDoubleArg.strArg.GetUserIdCoalaFrm());
 							this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmCodeApplication", strReglesDoubleArg.vszCodeApplicationForTrm);
-							this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmNoEnreg", new int?(strReglesDoubleArg.lNoEnregTrm));
+							this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmNoEnreg", strReglesDoubleArg.lNoEnregTrm);
 							this.ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmCodeMillesime", strReglesDoubleArg.rcdReg025, "misCodeMillesime");
 							this.ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmCodeMission", strReglesDoubleArg.rcdReg025, "micCodeMission");
 							this.ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strReglesDoubleArg.strRcdDestTrm.rcdDest, "trmCodeGroupe", strReglesDoubleArg.rcdReg025, "grpCodeGroupe");

@@ -97,7 +97,7 @@ namespace BillingDAO.TgiEtats
             // Rows are tagged with the current user id, presumably to keep concurrent users' work
             // rows apart in the shared table.
             this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNoPoste", strPortefClientArg.strArg.GetUserIdCoalaFrm());
-            this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNoEnreg", new int?(strPortefClientArg.lNoEnregTpi));
+            this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNoEnreg", strPortefClientArg.lNoEnregTpi);
             this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiDateDebFrm", strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
             this.ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiDateFinFrm", strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
             this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNoEnregGrp", strPortefClientArg.strRuptData.vlNoEnregGrp);
@@ -174,7 +174,7 @@ namespace BillingDAO.TgiEtats
                 this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiAnneeMois", szAnnee + szMois);
             }
             else
-                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNoMois", new int?(0));
+                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNoMois", 0);
             // The year is written whether or not months are grouped.
             this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiAnnee", strPortefClientArg.strRuptData.vlAnneeTpi);
             this.ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiNameValorisationBudget", strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vszNameValorisationBudgetFrm);
@@ -189,15 +189,15 @@ namespace BillingDAO.TgiEtats
             this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiMontantRevientFD", strPortefClientArg.strRuptData.vlfMontantRevientFD);
             this.ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiMontantRevientBudgets", strPortefClientArg.strRuptData.vlfMontantRevientBudgetsTpi);
             if (bAffArg)
-                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiAfficher", new int?(1));
+                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiAfficher", 1);
             else
-                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiAfficher", new int?(0));
+                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiAfficher", 0);
             // Flags whether this row belongs to the previous period rather than the requested one,
             // as 1 or 0.
             if (strPortefClientArg.bPeriodePrecedenteTpi)
-                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiPeriodePrecedente", new int?(1));
+                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiPeriodePrecedente", 1);
             else
-                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiPeriodePrecedente", new int?(0));
+                this.ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTpi.rcdDest, "tpiPeriodePrecedente", 0);
             // Saves the record. No field should be set after this call, since it would no longer
             // belong to this row.
             this.ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strPortefClientArg.strRcdDestTpi, strPortefClientArg.strArg);

@@ -40,7 +40,7 @@ namespace BillingDAO.TgiEtats
             strPortefClientArg.lNoEnregTpi = strPortefClientArg.lNoEnregTpi + 1;
             ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strPortefClientArg.strRcdDestTst, strPortefClientArg.strArg);
             ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strPortefClientArg.strRcdDestTst.rcdDest, "tstNoPoste", strPortefClientArg.strArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTst.rcdDest, "tstNoEnreg", new int?(strPortefClientArg.lNoEnregTpi));
+            ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTst.rcdDest, "tstNoEnreg", strPortefClientArg.lNoEnregTpi);
             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strPortefClientArg.strRcdDestTst.rcdDest, "tstCodeDossier", strPortefClientArg.JeuCmaOrig, "tpiCodeDossier");
             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strPortefClientArg.strRcdDestTst.rcdDest, "tstLibelleDossier", strPortefClientArg.JeuCmaOrig, "tpiLibelleDossier");
             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strPortefClientArg.strRcdDestTst.rcdDest, "tstCodeExpertSignataire", strPortefClientArg.JeuCmaOrig, "tpiCodeExpertSignataire");
@@ -142,7 +142,7 @@ namespace BillingDAO.TgiEtats
             strPortefClientArg.lNoEnregTpi = strPortefClientArg.lNoEnregTpi + 1;
             ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strPortefClientArg.strRcdDestTcc, strPortefClientArg.strArg);
             ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strPortefClientArg.strRcdDestTcc.rcdDest, "tccNoPoste", strPortefClientArg.strArg.GetUserIdCoalaFrm());
-            ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTcc.rcdDest, "tccNoEnreg", new int?(strPortefClientArg.lNoEnregTpi));
+            ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strPortefClientArg.strRcdDestTcc.rcdDest, "tccNoEnreg", strPortefClientArg.lNoEnregTpi);
             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strPortefClientArg.strRcdDestTcc.rcdDest, "tccCodeResponsableDossier", strPortefClientArg.JeuCmaOrig, "tpiCodeResponsableDossier");
             ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strPortefClientArg.strRcdDestTcc.rcdDest, "tccCodeGroupe", strPortefClientArg.JeuCmaOrig, "tpiIdentificationZoneRegroupement");
             ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strPortefClientArg.strRcdDestTcc.rcdDest, "tccDateDebut", strPortefClientArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
@@ -336,8 +336,8 @@ namespace BillingDAO.TgiEtats
           {
             // Null sums count as 0, so the previous-period test below also covers groups with no
             // previous-period amounts.
-            double? lfFactureArg = new double?(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "somFacture")));
-            double? lfFacturePerPcdteArg = new double?(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "somFacturePerPcdte")));
+            double? lfFactureArg = ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "somFacture"));
+            double? lfFacturePerPcdteArg = ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(strPortefClientArg.JeuCmaOrig, "somFacturePerPcdte"));
             // When the previous-period sum is 0, the update is skipped to avoid dividing by zero.
             // Those rows keep whatever value the column already had.
             if (lfFacturePerPcdteArg != 0.0)

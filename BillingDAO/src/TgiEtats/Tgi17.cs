@@ -346,7 +346,7 @@ namespace BillingDAO.TgiEtats
                         // Unit price = total cost / quantity, rounded to the decimals configured
                         // for unit prices. Example: 450 over 3 units gives 150. It is a condensing
                         // key, so rounding keeps near-equal prices together.
-                        ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcPrixUnitaireProduction", new double?(ClassesDAO.Library.lfFix(ClassesDAO.Library.lfCalcPrixUnitaire(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proPrixRevientTotal"), ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proNombre")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true)));
+                        ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcPrixUnitaireProduction", ClassesDAO.Library.lfFix(ClassesDAO.Library.lfCalcPrixUnitaire(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proPrixRevientTotal"), ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proNombre")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
 
                         ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcLibelle", "En cours");
                         // The opening work-in-progress is the sale value.
@@ -355,7 +355,7 @@ namespace BillingDAO.TgiEtats
 
                         // The end value is stored as an absolute amount, with NULL read as 0, so a
                         // negative sale value appears positive here.
-                        ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcTecFinProduction", new double?(Math.Abs(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proPrixVenteTotal")))));
+                        ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcTecFinProduction", Math.Abs(ClassesDAO.CopyLibrary.lfNullZero(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proPrixVenteTotal"))));
 
                         ClassesDAO.LibraryBdd.UpdateAfterAddNewRecordSetRcdDest(strTraitTtcArg.strRcdDestTtc, strTraitTtcArg.strArg);
                         if (strTraitTtcArg.lNoEnregTtc > j + 555)
@@ -483,7 +483,7 @@ namespace BillingDAO.TgiEtats
                         ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcMoisProduction", ClassesDAO.CopyLibrary.vRechDateFinMois(ClassesDAO.LibraryBdd.vDateNullValueDbADODB(rcdTmpProd, "proDate")));
                         ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcNoEnregProduction", rcdTmpProd, "proNoEnreg");
                         ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcTypeCatProduction", rcdTmpProd, "cafCodeCategorie");
-                        ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcPrixUnitaireProduction", new double?(ClassesDAO.Library.lfFix(ClassesDAO.Library.lfCalcPrixUnitaire(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proPrixRevientTotal"), ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proNombre")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true)));
+                        ClassesDAO.LibraryBdd.SetDbValueDoubleToFieldADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcPrixUnitaireProduction", ClassesDAO.Library.lfFix(ClassesDAO.Library.lfCalcPrixUnitaire(ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proPrixRevientTotal"), ClassesDAO.LibraryBdd.vlfNullValueDbADODB(rcdTmpProd, "proNombre")), ClassesDAO.Library.lRenvNbreDecimalesForMonnaiePrixUnitaire(), true));
 
                         // The quantity is kept as hours for time lines.
                         ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strTraitTtcArg.strRcdDestTtc.rcdDest, "ttcHeures", rcdTmpProd, "proNombre");

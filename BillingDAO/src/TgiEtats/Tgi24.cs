@@ -169,11 +169,11 @@ namespace BillingDAO.TgiEtats
 					{
 					case 1:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-						szQryWhere = szQryWhere + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						szQryWhere = szQryWhere + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					case 2:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-						szQryWhere = szQryWhere + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						szQryWhere = szQryWhere + "IsNull(Dos01.dosArchive, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					}
 				}
@@ -189,11 +189,11 @@ namespace BillingDAO.TgiEtats
 					{
 					case 1:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-						szQryWhere = szQryWhere + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						szQryWhere = szQryWhere + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					case 2:
 						ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-						szQryWhere = szQryWhere + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+						szQryWhere = szQryWhere + "IsNull(Col02.colEstBloque, 0)" + Strings.Space(1) + "<>" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 						break;
 					}
 				}
@@ -357,11 +357,11 @@ namespace BillingDAO.TgiEtats
 				// as not done.
 				case 1:
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-					szQryWhere = szQryWhere + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 					break;
 				case 2:
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-					szQryWhere = szQryWhere + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationRealisee, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 					break;
 				}
 			}
@@ -374,11 +374,11 @@ namespace BillingDAO.TgiEtats
 				// null counts as not kept.
 				case 1:
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-					szQryWhere = szQryWhere + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(0), false);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(0, false);
 					break;
 				case 2:
 					ClassesDAO.Library.AjoutAndSqlWhereFrm(ref szQryWhere);
-					szQryWhere = szQryWhere + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(new int?(1), false);
+					szQryWhere = szQryWhere + "IsNull(V01.olrObligationTenueParClient, 0)" + Strings.Space(1) + "=" + Strings.Space(1) + ClassesDAO.Library.szRenvNbreSQLInteger(1, false);
 					break;
 				}
 			}
@@ -506,7 +506,7 @@ namespace BillingDAO.TgiEtats
 						strObligLegalesArg.lNoEnregTol++;
 						ClassesDAO.LibraryBdd.AddNewRecordSetRcdDest(strObligLegalesArg.strRcdDestTol, strObligLegalesArg.strArg);
 						ClassesDAO.LibraryBdd.SetDbValueStringToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoPoste", strObligLegalesArg.strArg.GetUserIdCoalaFrm());
-						ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoEnreg", new int?(strObligLegalesArg.lNoEnregTol));
+						ClassesDAO.LibraryBdd.SetDbValueIntegerToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolNoEnreg", strObligLegalesArg.lNoEnregTol);
 						ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDateDebFrm", strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateDebut);
 						ClassesDAO.LibraryBdd.SetDbValueDateTimeToFieldADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDateFinFrm", strObligLegalesArg.strFiltrePrcp01.strFiltreDatasEntete.vDateFin);
 						ClassesDAO.LibraryBdd.SetDbValueRcdToRcdADODB(strObligLegalesArg.strRcdDestTol.rcdDest, "tolDatePrevue", strObligLegalesArg.rcdOrigTol, "olrDatePrevue");
