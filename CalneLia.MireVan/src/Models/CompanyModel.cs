@@ -220,7 +220,7 @@ namespace CalneLia.MireVan.Models
         createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenParametrageMarketPlace, name, marketplaceTips)
         {
           Tips = marketplaceTips,
-          BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+          BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
           Action = () => this.OpenParametrageMarketPlace()
         };
         this.Commands.Add(createOrGetCommandFor);
@@ -232,7 +232,7 @@ namespace CalneLia.MireVan.Models
         createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenCompanyActivation, name, activationTips)
         {
           Tips = activationTips,
-          BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+          BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
           Action = () => this.OpenCompanyActivation()
         };
         this.Commands.Add(createOrGetCommandFor);
@@ -246,7 +246,7 @@ namespace CalneLia.MireVan.Models
         createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenLinkup, linkUpName, linkUpTips)
         {
           Tips = linkUpTips,
-          BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+          BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
           Action = () => this.OpenLinkUp()
         };
         this.Commands.Add(createOrGetCommandFor);
@@ -258,7 +258,7 @@ namespace CalneLia.MireVan.Models
         createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenSuperviseurEDI, ediName, ediTips)
         {
           Tips = ediTips,
-          BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+          BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
           Action = () => this.OpenSuperviseurEDI()
         };
         this.Commands.Add(createOrGetCommandFor);
@@ -268,7 +268,7 @@ namespace CalneLia.MireVan.Models
       createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenCentreAideEnLigneCompany, helpName, helpTips)
       {
         Tips = helpTips,
-        BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+        BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
         Action = () => this.OpenCentreAideEnLigne()
       };
       this.Commands.Add(createOrGetCommandFor);
@@ -277,7 +277,7 @@ namespace CalneLia.MireVan.Models
       createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenQonto, formalitiesName, formalitiesTips)
       {
         Tips = formalitiesTips,
-        BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+        BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
         Action = () => this.OpenQonto()
       };
       this.Commands.Add(createOrGetCommandFor);
@@ -295,7 +295,7 @@ namespace CalneLia.MireVan.Models
         createOrGetCommandFor = new MireVanCommand((int) MireVanCommandType.OpenAutomEvoicingCabinet, name, eInvoicingTips)
         {
           Tips = eInvoicingTips,
-          BackColor = new Color?(App.Instance.MireVanPresenter.MultiApplicationColor),
+          BackColor = App.Instance.MireVanPresenter.MultiApplicationColor,
           Action = () => this.OpenAutomEvoicingCabinet(customAcc),
           isForCompany = customAcc == CustomerOrAccountingFirm.Customer,
           isForEntity = customAcc == CustomerOrAccountingFirm.AccountingFirm
@@ -1061,7 +1061,7 @@ namespace CalneLia.MireVan.Models
         MireVanCommand closeCommand = this.GetOrCreateCommandFor(null, (int) MireVanCommandType.CloseCompany, closeText);
         closeCommand.Tips = closeText;
         closeCommand.Name = closeText;
-        closeCommand.BackColor = new Color?(App.Instance.MireVanPresenter.CloseCompanyColor);
+        closeCommand.BackColor = App.Instance.MireVanPresenter.CloseCompanyColor;
         closeCommand.Action = () => this.CloseCompany(isCompany);
         closeCommand.isForCompany = isCompany;
         closeCommand.isForEntity = !isCompany;
@@ -1082,7 +1082,7 @@ namespace CalneLia.MireVan.Models
           // A negative id marks the locked variant of the tile: -2001 when the permanent file is
           // held, 2001 otherwise. SortCommands and IsDossierPermanentAvailable check both signs.
           MireVanCommand cardCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? (int) MireVanCommandType.OpenCompanyCardLocked : (int) MireVanCommandType.OpenCompanyCard, cardText);
-          cardCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          cardCommand.BackColor = dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           cardCommand.Action = () => this.OpenCompanyCard(company);
           cardCommand.Tips = cardText;
           cardCommand.isForCompany = isCompany;
@@ -1091,7 +1091,7 @@ namespace CalneLia.MireVan.Models
           if (isPermanentLocked)
             contactsText += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           MireVanCommand contactsCommand = this.GetOrCreateCommandFor(group, isPermanentLocked ? (int) MireVanCommandType.OpenContactsLocked : (int) MireVanCommandType.OpenContacts, contactsText);
-          contactsCommand.BackColor = new Color?(dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          contactsCommand.BackColor = dossier.DossierPermanent != null ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           contactsCommand.Action = () => this.OpenContacts(company);
           contactsCommand.Tips = contactsText;
           contactsCommand.isForCompany = isCompany;
@@ -1114,7 +1114,7 @@ namespace CalneLia.MireVan.Models
           // The id follows the lock: a locked accounting cluster produces tile -2002 and a free
           // one produces 2002. IsComptabiliteAvailable accepts either.
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenAccountsLocked : (int) MireVanCommandType.OpenAccounts, text);
-          commandFor.BackColor = new Color?(company.HasAccounting ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasAccounting ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenAccounting(company);
           commandFor.OpenContextMenuAction = (x, y) => this.OpenAccountingPeriod(company, x, y);
           commandFor.Tips = text;
@@ -1138,7 +1138,7 @@ namespace CalneLia.MireVan.Models
               text += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenAnalyticLocked : (int) MireVanCommandType.OpenAnalytic, text);
-          commandFor.BackColor = new Color?(company.HasAnalytics ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasAnalytics ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenAnalytics(company);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
@@ -1165,7 +1165,7 @@ namespace CalneLia.MireVan.Models
               text += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenImmobilizationLocked : (int) MireVanCommandType.OpenImmobilization, text);
-          commandFor.BackColor = new Color?(company.HasImmobilization ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasImmobilization ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenImmobilization(company);
           commandFor.Tips = text;
           commandFor.isForCompany = isCompany;
@@ -1190,7 +1190,7 @@ namespace CalneLia.MireVan.Models
               s += (locker.Contains("_loc") ? " extraite par " : " prise par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenPayLocked : (int) MireVanCommandType.OpenPay, s);
-          commandFor.BackColor = new Color?(company.HasPay ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasPay ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenPay(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
@@ -1227,7 +1227,7 @@ namespace CalneLia.MireVan.Models
             }
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenRevisionLocked : (int) MireVanCommandType.OpenRevision, text);
-          commandFor.BackColor = new Color?(company.HasRevision.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasRevision.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           // Only a tile whose text differs from the no-revision string gets an Action, so the tile
           // with no revision path cannot be launched.
           if (text != "Pas de révsion présente")
@@ -1241,7 +1241,7 @@ namespace CalneLia.MireVan.Models
           string s = "Facturation";
           bool isBillingLocked = false;
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isBillingLocked ? (int) MireVanCommandType.OpenFactEntityLocked : (int) MireVanCommandType.OpenFactEntity, s);
-          commandFor.BackColor = new Color?(company.HasFacturation ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasFacturation ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenFactEntity(company);
           commandFor.Tips = s;
           // This tile is built only when isCompany is false, so it is flagged for entities.
@@ -1253,14 +1253,14 @@ namespace CalneLia.MireVan.Models
           string s = "GED";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenGed, s);
           commandFor.Action = () => this.OpenGed(isCompany);
-          commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
+          commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
           commandFor.isForEntity = !isCompany;
         }
         string s1 = "Notes du dossier";
         MireVanCommand notesCommand = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenReminder, s1);
-        notesCommand.BackColor = new Color?(company.HasNote ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+        notesCommand.BackColor = company.HasNote ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
         notesCommand.Action = () => this.OpenReminder(isCompany);
         notesCommand.Tips = s1;
         notesCommand.isForCompany = isCompany;
@@ -1345,7 +1345,7 @@ namespace CalneLia.MireVan.Models
               s += (locker.Contains("_loc") ? " extrait par " : " pris par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenBudgetsDesTempsLocked : (int) MireVanCommandType.OpenBudgetsDesTemps, s);
-          commandFor.BackColor = new Color?(company.HasBugetTps ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasBugetTps ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenBudgetsDesTemps(company, false);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
@@ -1371,7 +1371,7 @@ namespace CalneLia.MireVan.Models
               s += (locker.Contains("_loc") ? " extraits par " : " pris par ") + locker;
           }
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, isLocked ? (int) MireVanCommandType.OpenConseilsLocked : (int) MireVanCommandType.OpenConseils, s);
-          commandFor.BackColor = new Color?(company.HasConseil ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = company.HasConseil ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenConseils(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
@@ -1382,7 +1382,7 @@ namespace CalneLia.MireVan.Models
           bool? isActivated = this.IsLinkUpActivatedCompany(company.Code);
           string s = "LinkUp";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenLinkUpExpertDossier, s);
-          commandFor.BackColor = new Color?(isActivated.HasValue && isActivated.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor);
+          commandFor.BackColor = isActivated.HasValue && isActivated.Value ? App.Instance.MireVanPresenter.CompanyApplicationColor : App.Instance.MireVanPresenter.CompanyApplicationCreationColor;
           commandFor.Action = () => this.OpenLinkUpDossier(company, isActivated);
           commandFor.Tips = isActivated.HasValue ? (isActivated.Value ? "Ouvrir le dossier sur LinkUp" : "Activer le dossier sur LinkUp") : "Etat d'activation du dossier sur LinkUp inconnu";
           commandFor.isForCompany = isCompany;
@@ -1392,7 +1392,7 @@ namespace CalneLia.MireVan.Models
         {
           string s = "Superviseur EDI";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenSuperviseurEDICompany, s);
-          commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
+          commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
           commandFor.Action = () => this.OpenSupervisorEdiCompany(company);
           commandFor.Tips = "Ouvrir les EDI du dossier ouvert";
           commandFor.isForCompany = isCompany;
@@ -1404,7 +1404,7 @@ namespace CalneLia.MireVan.Models
         {
           string s = "Encours financier";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenFinancialOutStanding, s);
-          commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
+          commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
           commandFor.Action = () => this.OpenFinancialOutStanding(company);
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
@@ -1417,7 +1417,7 @@ namespace CalneLia.MireVan.Models
         {
           string s = "Sage for Accountants";
           MireVanCommand commandFor = this.GetOrCreateCommandFor(group, (int) MireVanCommandType.OpenCompanySfa, s);
-          commandFor.BackColor = new Color?(App.Instance.MireVanPresenter.CompanyApplicationColor);
+          commandFor.BackColor = App.Instance.MireVanPresenter.CompanyApplicationColor;
           commandFor.Action = () => this.OpenSfa(erpClientId.ToString());
           commandFor.Tips = s;
           commandFor.isForCompany = isCompany;
@@ -1871,13 +1871,13 @@ namespace CalneLia.MireVan.Models
       {
         // A LinkUpManagerException yields null, meaning unknown. Errors are shown only when
         // displayErrors is true.
-        return new bool?(LinkUpManager.Instance.IsActivatedCompany(companyCode));
+        return LinkUpManager.Instance.IsActivatedCompany(companyCode);
       }
       catch (LinkUpManagerException ex)
       {
         if (displayErrors)
           this.HandleLinkUpManagerException(ex);
-        return new bool?();
+        return null;
       }
     }
 
@@ -2098,7 +2098,7 @@ namespace CalneLia.MireVan.Models
       {
         this.ActionSurLaRevision(CompanyModel.ActionType.Create, exerciceComptable, 0, tag.isCompany);
         // HasRevision is reset to null before the file is reopened, so its value is recomputed.
-        companyOrEntity.HasRevision = new bool?();
+        companyOrEntity.HasRevision = null;
         this.OpenCompany(companyOrEntity, tag.isCompany);
       }
     }
@@ -2121,7 +2121,7 @@ namespace CalneLia.MireVan.Models
       else
       {
         this.ActionSurLaRevision(CompanyModel.ActionType.Delete, exerciceComptable, 0, tag.isCompany);
-        companyOrEntity.HasRevision = new bool?();
+        companyOrEntity.HasRevision = null;
         this.OpenCompany(companyOrEntity, tag.isCompany);
       }
     }
