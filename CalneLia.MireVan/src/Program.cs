@@ -267,7 +267,7 @@ namespace CalneLia.MireVan
                 tcpBinding.CloseTimeout = TimeSpan.FromMinutes(10);
                 tcpBinding.SendTimeout = TimeSpan.FromMinutes(10);
                 tcpBinding.ReceiveTimeout = TimeSpan.FromMinutes(10);
-                serviceHost.AddServiceEndpoint(typeof(CoalaScript.Compiler.Contract.ICoalaScriptCompilerService), tcpBinding, baseAddress.AbsoluteUri);
+                serviceHost.AddServiceEndpoint(typeof(CoalaScript.Compiler.Contract.ICoalaScriptCompilerService), tcpBinding, baseAddress.AbsoluteUri, new Uri(string.Format("net.tcp://127.0.0.1:{0}/CompilerService", port)));
 
                 serviceHost.Faulted += delegate
                 {

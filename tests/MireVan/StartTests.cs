@@ -2,8 +2,13 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.ServiceModel;
 using System.Reflection;
 using System.Windows.Forms;
+using CalneLia.CoalaScript.Compiler.Contract;
 using CalneLia.Kernel.Core.Common;
 using CalneLia.Kernel.Model.Dossier;
 using CalneLia.Kernel.Model.Site;
@@ -101,6 +106,31 @@ namespace Tests.MireVan
                 Assert.Contains("-l, --login=VALUE", output);
                 Assert.Contains("--edit", output);
                 Assert.Equal(0, program.ExitCode);
+            }
+        }
+
+        /// <summary>-compiler serves the script compiler to this machine alone while the program runs.</summary>
+        [Fact]
+        public void CompilerModeServesTheCompilerToThisMachineOnly()
+        {
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MireVan.exe");
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" -compiler -port 8795 -l ADMIN -p admin") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var program = Process.Start(start))
+            {
+                try
+                {
+                    Assert.Equal("The service is ready at net.tcp://localhost:8795/CompilerService", program.StandardOutput.ReadLine());
+                    string Compile(string host) => new ChannelFactory<ICoalaScriptCompilerService>(new NetTcpBinding(SecurityMode.None), new EndpointAddress($"net.tcp://{host}:8795/CompilerService")).CreateChannel().Compile("x = 1");
+                    Assert.NotEmpty(Compile("localhost"));
+                    var address = NetworkInterface.GetAllNetworkInterfaces().SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(u => u.Address)
+                        .FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a));
+                    if (address != null)
+                        Assert.ThrowsAny<Exception>(() => Compile(address.ToString()));
+                }
+                finally
+                {
+                    program.Kill();
+                }
             }
         }
 
