@@ -357,7 +357,7 @@ namespace CalneLia.MireVan.Forms
         }
         public void NotifyUserOAuth2Error()
         {
-            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_UserIsNotRootAdministrator}");
+            Kernel.Gui.Dialog.CoalaCommonDialog.MessageInfo_($"{Properties.Resources.LU_OAuth2Error}");
         }
         public void NotifyUserLinkupServiceTokenToAuthenticate(TimeSpan expiresIn, string fullName, string email)
         {
