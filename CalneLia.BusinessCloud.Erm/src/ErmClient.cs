@@ -367,7 +367,8 @@ namespace CalneLia.BusinessCloud.Erm
 
                 // Retry only when the service returned per-field error details and every one of
                 // their codes is in correctableExceptions. If even one code is not correctable,
-                // nothing is changed and the error is described and rethrown below.
+                // nothing is changed and the error is described and rethrown below; so is it when
+                // the corrections leave the request unchanged.
                 if (exception is ApiException correctableException && correctableException.SbcErrorCodeDetails != null)
                     if (correctableException.SbcErrorCodeDetails.Select(c => c.Code).Intersect(correctableExceptions)
                             .Count() == correctableException.SbcErrorCodeDetails.Count())
@@ -399,7 +400,7 @@ namespace CalneLia.BusinessCloud.Erm
                                 case "422-11-":
                                     // Only the first registration number whose type id equals this
                                     // fixed id is removed. Other registration numbers are sent
-                                    // again unchanged.
+                                    // again unchanged; with none of that type, nothing is removed.
                                     createClientRequest.AdditionalRegistrationNumbers.Remove(createClientRequest
                                         .AdditionalRegistrationNumbers.FirstOrDefault(by =>
                                             by.RegistrationNumberType.Id == "02fdb001-877f-f964-c069-506b8de8bf2e"));
@@ -428,10 +429,12 @@ namespace CalneLia.BusinessCloud.Erm
                             }
                         }
 
-                        // The stripped request is sent again through this same method. A new
-                        // idempotency key and payload are built from it, and the same retry rules
-                        // apply to its own failure.
-                        return await CreateClientAsync(tenantId, createClientRequest, cancellationToken);
+                        // The stripped request is sent again through this same method, unless the
+                        // corrections changed nothing (same signature as the key), as it would fail
+                        // the same way. A new idempotency key and payload are built from it, and the
+                        // same retry rules apply to its own failure.
+                        if (createClientRequest.GetRequestSignature(tenantId) != idempotencyKey)
+                            return await CreateClientAsync(tenantId, createClientRequest, cancellationToken);
                     }
 
                 // This runs only when no retry was made. The description comes from the top-level

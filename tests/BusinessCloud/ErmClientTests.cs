@@ -109,6 +109,24 @@ namespace Tests.BusinessCloud
         }
 
         [Fact]
+        public void CreateClient_On422ForANumberThatIsNotSiret_FailsWithoutResending()
+        {
+            var request = NewClient();
+            request.AdditionalRegistrationNumbers.Add(new AdditionalRegistrationNumberModel { RegistrationNumber = "123", RegistrationNumberType = new LinkedModel { Id = Guid.NewGuid().ToString() } });
+            var calls = 0;
+            // The third call is accepted, so a resend loop ends instead of hanging the test.
+            using var server = new LocalServer(r => ++calls < 3
+                ? LocalServer.Ok(new { code = "422-0-0", details = new[] { new { code = "422-11-31" } } }, 422)
+                : LocalServer.Ok(new { id = Guid.NewGuid() }, 201));
+            using var services = LocalServer.Services(s => s.AddErmClient(server.BaseUrl));
+
+            var error = Assert.Throws<AggregateException>(() => services.GetRequiredService<IErmClient>().CreateClientAsync(Tenant, request, None).Wait());
+
+            Assert.IsType<ApiException>(Assert.IsType<InvalidOperationException>(error.InnerException).InnerException);
+            Assert.Single(server.Requests);
+        }
+
+        [Fact]
         public void UpdateClient_SubTypeAndIndustryCodes_SendTheirChanges()
         {
             var sent = Run(r => r.Method == "PATCH" ? LocalServer.Ok(new { id = ClientId, name = "Dupont SAS" }) : new LocalServer.Answer { Status = 204 },
