@@ -370,8 +370,7 @@ namespace CalneLia.BusinessCloud.Erm
                 // nothing is changed and the error is described and rethrown below; so is it when
                 // the corrections leave the request unchanged.
                 if (exception is ApiException correctableException && correctableException.SbcErrorCodeDetails != null)
-                    if (correctableException.SbcErrorCodeDetails.Select(c => c.Code).Intersect(correctableExceptions)
-                            .Count() == correctableException.SbcErrorCodeDetails.Count())
+                    if (correctableException.SbcErrorCodeDetails.All(c => correctableExceptions.Contains(c.Code)))
                     {
                         // Each detail code drops one part of the request, so several codes in one
                         // family clear the same part more than once. The changes are made on the

@@ -109,6 +109,27 @@ namespace Tests.BusinessCloud
         }
 
         [Fact]
+        public void CreateClient_OnTwoAlike422Details_RetriesWithoutThePhones()
+        {
+            var request = NewClient();
+            request.PhoneNumbers.Add(new PhoneNumberModel { Number = "01", PhoneNumberType = new LinkedModel { Id = Guid.NewGuid().ToString() } });
+            request.PhoneNumbers.Add(new PhoneNumberModel { Number = "02", PhoneNumberType = new LinkedModel { Id = Guid.NewGuid().ToString() } });
+            var created = Guid.NewGuid();
+            var calls = 0;
+            var response = Run(r => ++calls == 1
+                    ? LocalServer.Ok(new { code = "422-0-0", details = new[] { new { code = "422-15-31" }, new { code = "422-15-31" } } }, 422)
+                    : LocalServer.Ok(new { id = created }, 201),
+                c => c.CreateClientAsync(Tenant, request, None), out var server);
+            using (server)
+            {
+                Assert.Equal(created, response.Id);
+                Assert.Equal(2, server.Requests.Count);
+                Assert.Equal(2, JObject.Parse(server.Requests[0].Body)["phoneNumbers"].Count());
+                Assert.Null(JObject.Parse(server.Requests[1].Body)["phoneNumbers"]);
+            }
+        }
+
+        [Fact]
         public void CreateClient_On422ForANumberThatIsNotSiret_FailsWithoutResending()
         {
             var request = NewClient();
