@@ -109,6 +109,45 @@ namespace Tests.BusinessCloud
         }
 
         [Fact]
+        public void CreateClient_OnTwoAlike422Details_RetriesWithoutThePhones()
+        {
+            var request = NewClient();
+            request.PhoneNumbers.Add(new PhoneNumberModel { Number = "01", PhoneNumberType = new LinkedModel { Id = Guid.NewGuid().ToString() } });
+            request.PhoneNumbers.Add(new PhoneNumberModel { Number = "02", PhoneNumberType = new LinkedModel { Id = Guid.NewGuid().ToString() } });
+            var created = Guid.NewGuid();
+            var calls = 0;
+            var response = Run(r => ++calls == 1
+                    ? LocalServer.Ok(new { code = "422-0-0", details = new[] { new { code = "422-15-31" }, new { code = "422-15-31" } } }, 422)
+                    : LocalServer.Ok(new { id = created }, 201),
+                c => c.CreateClientAsync(Tenant, request, None), out var server);
+            using (server)
+            {
+                Assert.Equal(created, response.Id);
+                Assert.Equal(2, server.Requests.Count);
+                Assert.Equal(2, JObject.Parse(server.Requests[0].Body)["phoneNumbers"].Count());
+                Assert.Null(JObject.Parse(server.Requests[1].Body)["phoneNumbers"]);
+            }
+        }
+
+        [Fact]
+        public void CreateClient_On422ForANumberThatIsNotSiret_FailsWithoutResending()
+        {
+            var request = NewClient();
+            request.AdditionalRegistrationNumbers.Add(new AdditionalRegistrationNumberModel { RegistrationNumber = "123", RegistrationNumberType = new LinkedModel { Id = Guid.NewGuid().ToString() } });
+            var calls = 0;
+            // The third call is accepted, so a resend loop ends instead of hanging the test.
+            using var server = new LocalServer(r => ++calls < 3
+                ? LocalServer.Ok(new { code = "422-0-0", details = new[] { new { code = "422-11-31" } } }, 422)
+                : LocalServer.Ok(new { id = Guid.NewGuid() }, 201));
+            using var services = LocalServer.Services(s => s.AddErmClient(server.BaseUrl));
+
+            var error = Assert.Throws<AggregateException>(() => services.GetRequiredService<IErmClient>().CreateClientAsync(Tenant, request, None).Wait());
+
+            Assert.IsType<ApiException>(Assert.IsType<InvalidOperationException>(error.InnerException).InnerException);
+            Assert.Single(server.Requests);
+        }
+
+        [Fact]
         public void UpdateClient_SubTypeAndIndustryCodes_SendTheirChanges()
         {
             var sent = Run(r => r.Method == "PATCH" ? LocalServer.Ok(new { id = ClientId, name = "Dupont SAS" }) : new LocalServer.Answer { Status = 204 },
