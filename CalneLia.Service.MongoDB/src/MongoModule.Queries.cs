@@ -508,23 +508,6 @@ namespace CalneLia.Service.MongoDB
             if (jsonArray == null)
                 return "[]";
             nbElmnt = jsonArray._Array.Count;
-            // The local list is 1-based as well. A start index beyond the number of items leaves
-            // the list untouched instead of returning an empty page.
-            if (startIndex > 1 && startIndex <= nbElmnt)
-            {
-                JSONArray tmpArray = new JSONArray();
-                tmpArray._Array.AddAll_(jsonArray._Array.CopyFrom_to_(startIndex, nbElmnt));
-                jsonArray = tmpArray;
-            }
-            // The count is applied after the start offset, keeping the first count items of what
-            // remains.
-            if (count != null && count < jsonArray._Array.Count)
-            {
-                JSONArray tmpArray = new JSONArray();
-                tmpArray._Array.AddAll_(jsonArray._Array.CopyFrom_to_(1, count.GetValueOrDefault()));
-                jsonArray = tmpArray;
-            }
-
             // Sorts run from the last key to the first. Each pass is a stable merge sort, so
             // earlier keys end up taking precedence.
             for (int i = request.OrderBy.Count - 1; i >= 0; i--)
@@ -585,6 +568,22 @@ namespace CalneLia.Service.MongoDB
                     }
                     return comparaison;
                 }));
+            }
+            // The local list is 1-based as well. A start index beyond the number of items leaves
+            // the list untouched instead of returning an empty page.
+            if (startIndex > 1 && startIndex <= nbElmnt)
+            {
+                JSONArray tmpArray = new JSONArray();
+                tmpArray._Array.AddAll_(jsonArray._Array.CopyFrom_to_(startIndex, nbElmnt));
+                jsonArray = tmpArray;
+            }
+            // The count is applied after the start offset, keeping the first count items of what
+            // remains.
+            if (count != null && count < jsonArray._Array.Count)
+            {
+                JSONArray tmpArray = new JSONArray();
+                tmpArray._Array.AddAll_(jsonArray._Array.CopyFrom_to_(1, count.GetValueOrDefault()));
+                jsonArray = tmpArray;
             }
             var jsonReponse = new List<BsonDocument>();
             foreach (JSONObject jso in jsonArray._Array)

@@ -26,7 +26,8 @@ namespace Tests.MongoDB
         public MongoHostFixture() : this(false) { }
 
         /// <param name="withMongo">Whether the local MongoDB server replacement (stubs/MongoServer) runs for the host.</param>
-        protected MongoHostFixture(bool withMongo)
+        /// <param name="settings">When given, the host runs from a copy of its folder in the site, with these lines as its site.settings.</param>
+        protected internal MongoHostFixture(bool withMongo, string settings = null)
         {
             Site = Path.Combine(Path.GetTempPath(), "mongohost-" + Guid.NewGuid().ToString("N"));
             // A site holds local/contacts, where the routes write their logs (the code's local\contacts under MONO_IOMAP=all).
@@ -35,7 +36,15 @@ namespace Tests.MongoDB
             if (withMongo) mongo = Run(Path.Combine("stubs", "MongoServer", "bin", "Debug", "net48", "MongoServer.exe"), mongoPort.ToString(), "MongoServer listening");
             int port = FreePort();
             BaseUrl = "http://127.0.0.1:" + port;
-            host = Run(Path.Combine("CalneLia.Service.MongoDB", "host", "bin", "Debug", "net48", "CalneLia.Service.MongoDB.Host.exe"),
+            string exe = Path.Combine("CalneLia.Service.MongoDB", "host", "bin", "Debug", "net48", "CalneLia.Service.MongoDB.Host.exe");
+            if (settings != null)
+            {
+                string copy = Directory.CreateDirectory(Path.Combine(Site, "host")).FullName;
+                foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Path.Combine(Root, exe)))) File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+                File.WriteAllText(Path.Combine(copy, "site.settings"), settings);
+                exe = Path.Combine(copy, Path.GetFileName(exe));
+            }
+            host = Run(exe,
                 port + " mongodb://127.0.0.1:" + mongoPort + "/?serverSelectionTimeoutMS=2000", "Listening");
         }
 

@@ -81,6 +81,21 @@ namespace Tests.MongoDB
         }
 
         [Fact]
+        public void LocalListIsSortedBeforeItsPageIsTaken()
+        {
+            // In local mode (site setting Local=true) the list comes from the site's local\contacts files.
+            using (var local = new MongoHostFixture(false, "Local=true"))
+            {
+                File.WriteAllText(Path.Combine(local.Site, "local", "contacts", "contacts.js"), "[" +
+                    "{\"_id\":\"p1\",\"nom\":\"Blanc\",\"nomClasse\":\"Personne\"}," +
+                    "{\"_id\":\"p2\",\"nom\":\"Caron\",\"nomClasse\":\"Personne\"}," +
+                    "{\"_id\":\"p3\",\"nom\":\"Adam\",\"nomClasse\":\"Personne\"}]");
+                Assert.Contains("Adam", local.Text("GET", "/mongo/Personne?orderBy=nom&count=1"));
+                Assert.Contains("Caron", local.Text("GET", "/mongo/Personne?orderBy=nom&startIndex=3"));
+            }
+        }
+
+        [Fact]
         public void MaintenanceStatsCountsContactsInItsLog()
         {
             PostPerson("5f0000000000000000000007", "{\"nom\":\"Faure\",\"estUnContactSocial\":true,\"estGlobal\":true,\"classe\":\"Personne\",\"nomClasse\":\"Personne\"}");
