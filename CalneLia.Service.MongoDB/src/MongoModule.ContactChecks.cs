@@ -299,12 +299,11 @@ namespace CalneLia.Service.MongoDB
                         {
                             docToDelete.Add(doc);
                         }
-                        else if (count == 1)
+                        else if (count == 1 && doc.Contains("_old"))
                         {
-                            // With exactly one counted field, the contact is kept only if its _old
-                            // version has some meaningful field. A contact whose single counted
-                            // field is not _old has no _old to check, so countAhead stays 0 and it
-                            // is deleted too.
+                            // When _old is the single counted field, the contact is kept only if its
+                            // _old version has some meaningful field. A contact whose single counted
+                            // field is another one is kept.
                             var countAhead = 0;
                             if (doc.Contains("_old") && doc["_old"].IsBsonDocument)
                             {

@@ -96,6 +96,17 @@ namespace Tests.MongoDB
         }
 
         [Fact]
+        public void EmptyContactsMaintenanceDeletesAnEmptyContactAndKeepsOneWithOnlyAName()
+        {
+            const string empty = "5f0000000000000000000008", named = "5f0000000000000000000009";
+            PostPerson(empty, "{\"classe\":\"Personne\",\"nomClasse\":\"Personne\"}");
+            PostPerson(named, "{\"nom\":\"Garnier\",\"classe\":\"Personne\",\"nomClasse\":\"Personne\"}");
+            host.Text("POST", "/mongo/$service/maintenanceContactsVides", "");
+            Assert.Equal(HttpStatusCode.NotFound, host.Send("GET", "/mongo/Personne/" + empty).StatusCode);
+            Assert.Contains("\"nom\" : \"Garnier\"", host.Text("GET", "/mongo/Personne/" + named));
+        }
+
+        [Fact]
         public void MaintenanceStatsCountsContactsInItsLog()
         {
             PostPerson("5f0000000000000000000007", "{\"nom\":\"Faure\",\"estUnContactSocial\":true,\"estGlobal\":true,\"classe\":\"Personne\",\"nomClasse\":\"Personne\"}");
