@@ -142,6 +142,27 @@ namespace Tests.SharedAccounting
         }
 
         [Fact]
+        public void PublishLeavesAnUnbalancedTailOfLinesNotOwnedByGEUnlocked()
+        {
+            var container = Azurite.NewContainer();
+            var period = new FakePeriod();
+            var journal = (FakeJournal)period.CreateJournal("OD");
+            foreach (var amount in new[] { 100, -100, 50 })
+                journal.LineList.Add(new FakeLine { Uuid = Guid.NewGuid().ToString(), JournalCode = "OD", AccountCode = "471000", DateTime = new DateTime(2023, 5, 2),
+                    DebitAmount = Math.Max(amount, 0), CreditAmount = Math.Max(-amount, 0), IsOwnedByGE = false });
+
+            NewService(container, new List<SharedAccountingServiceErrorEventArgs>()).Publish(period);
+
+            Assert.False(journal.LineList[2].IsOwnedByGE);
+            WaitFor(container, n => n == "20231231.zip");
+            using (var zip = new ZipArchive(container.GetBlobClient("20231231.zip").OpenRead()))
+            {
+                var lines = JObject.Parse(new StreamReader(zip.GetEntry("financialAccountJournalLine.json").Open()).ReadToEnd());
+                Assert.Equal(new[] { 0, 0, 0 }, lines["Resources"].Select(r => (int)r["Status"]));
+            }
+        }
+
+        [Fact]
         public void DownloadsTheContainerFilesOfTheChosenPeriodsAndAReference()
         {
             var container = Azurite.NewContainer();

@@ -273,14 +273,18 @@ namespace CalneLia.SharedAccounting.Services
                     }
                 }
 
-                // The list is never empty here, because it starts with one entry and every removal
-                // is followed by an add. The trailing set, whose sum did not return to zero, is
-                // also processed.
+                // The trailing set, whose sum did not return to zero, follows the same rule as a
+                // closed set, so the list may be empty here.
+                if (!(hasGESLines && hasNoGESLines))
+                {
+                    lastLineSetList.RemoveAt(lastLineSetList.Count - 1);
+                    lastFALineSetList.RemoveAt(lastFALineSetList.Count - 1);
+                }
                 if (lastFALineSetList.Any())
                 {
-                    // Every kept set, including the last open one, has its source lines marked
-                    // IsOwnedByGE and its converted lines forced to status _4. The two lists are
-                    // kept index-aligned by adding and removing from both together.
+                    // Every kept set has its source lines marked IsOwnedByGE and its converted
+                    // lines forced to status _4. The two lists are kept index-aligned by adding
+                    // and removing from both together.
                     for (int index = 0; index < lastFALineSetList.Count; index++)
                     {
                         var lineSet = lastLineSetList[index];
